@@ -1,0 +1,7 @@
+/// <summary>
+/// Contains no members.
+/// </summary>
+public class ChatReplayData  {
+
+		
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+public class GuildAmenityObject : MonoBehaviour
+{
+	/// <summary>
+	/// Finds the first higher level whose value differs from the current one; if none exists the
+	/// level column shows "--" and the value stays the current one.
+	/// </summary>
+	public bool setup(string amenityId, List<int> valueList, int guildLevel)
+	{
+		int num = valueList[guildLevel - 1];
+		int num2 = guildLevel;
+		bool flag = true;
+		// Loop index i is level i + 1, so it starts at the next level. Example: values [5,5,8],
+		// level 1 finds 8 at level 3.
+		for (int i = guildLevel; i < valueList.Count; i++)
+		{
+			int num3 = valueList[i];
+			if (num3 != num)
+			{
+				num = num3;
+				num2 = i + 1;
+				flag = false;
+				break;
+			}
+		}
+		string text = (!flag) ? num2.ToString() : this.maximumLevelText_;
+		// Next-level perks get a highlight colour; this also decides the return value.
+		bool flag2 = num2 - guildLevel == 1;
+		Color color = (!flag2) ? ColorTmp.LightOrangeGray_ : ColorTmp.PaleYellow_;
+		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
+		Guild_amenityTableAccessor instance2 = Singleton<Guild_amenityTableAccessor>.Instance;
+		float arg = 0f;
+		string format = string.Empty;
+		string valueType = instance2.getValueType(amenityId);
+		switch (valueType)
+		{
+		case "per":
+			format = instance.getMessage("SystemMsg_DestructionRatio");
+			arg = (float)num / 100f;
+			break;
+		case "lv":
+			format = instance.getMessage("SystemMsg_LevelValue");
+			arg = (float)num;
+			break;
+		case "sec":
+			arg = (float)num / 10000f;
+			format = instance.getLocalMessageFormat("SystemMsg_Seconds", (int)arg);
+			break;
+		}
+		string message = instance.getMessage(StringUtil.format(this.amenityNameFormat_, new object[]
+		{
+			amenityId
+		}));
+		// Line breaks in the perk name are removed so name and value fit on one line.
+		string text2 = message.Replace("\n", string.Empty);
+		string arg2 = StringUtil.format(format, new object[]
+		{
+			arg
+		});
+		string arg3 = StringUtil.format("{0} {1}", new object[]
+		{
+			text2,
+			arg2
+		});
+		string message2 = instance.getMessage(StringUtil.format(this.amenityDescFormat_, new object[]
+		{
+			amenityId
+		}));
+		this.nameText_.Text = arg3;
+		this.descText_.Text = message2;
+		this.levelTitleText_.Text = instance.getMessage("GuildBattleMsg_AmenityGetLevel");
+		this.levelValueText_.Text = text;
+		this.levelPanel_.SetColor(color);
+		localizeTextScale.Instance.scalingTextToButton(this.levelPanel_, this.nameText_, 0f);
+		return flag2;
+	}
+
+	[SerializeField]
+	private SpriteText nameText_;
+
+	[SerializeField]
+	private SpriteText descText_;
+
+	[SerializeField]
+	private SpriteText levelTitleText_;
+
+	[SerializeField]
+	private SpriteText levelValueText_;
+
+	[SerializeField]
+	private BTButton levelPanel_;
+
+	private string amenityNameFormat_ = "GuildBattleMsg_AmenityName_{0}";
+
+	private string amenityDescFormat_ = "GuildBattleMsg_AmenityDesc_{0}";
+
+	private string maximumLevelText_ = "--";
+}

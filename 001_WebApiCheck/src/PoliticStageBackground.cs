@@ -1,0 +1,424 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Text.RegularExpressions;
+using UnityEngine;
+
+public class PoliticStageBackground : MonoBehaviour
+{
+	private string stageName_ = string.Empty;
+
+	private GameObject graundModel_;
+
+	private GameObject shadowModel_;
+
+	private readonly string shadowModelRootName_g = "shadow_root";
+
+	private readonly string shieldAnimatorName_g = "shadow_root/shield_p4";
+
+	private AnimationClip animationClip_;
+
+	private AnimationState animationState_;
+
+	private BitsTexture currentCollision_;
+
+	private List<BitsTexture> shadowCollisions_ = new List<BitsTexture>();
+
+	private Animator shieldAnimator_;
+
+	private AsyncAssetLoader.ObjectArray last_object_array_;
+
+	private Color baseColor_ = Color.white;
+
+	private const float defaultLightnessMaxLevel_g = 1f;
+
+	private const float defaultLightnessMinLevel_g = 0f;
+
+	public Animator ShieldAnimator
+	{
+		get
+		{
+			return this.shieldAnimator_;
+		}
+	}
+
+	private void Awake()
+	{
+		this.LightnessMaxLevel = 1f;
+		this.LightnessMinLevel = 0f;
+	}
+
+	/// <summary>
+	/// Loads a stage's ground and shadow art off this component, so StopAllCoroutines and clear
+	/// cannot cancel the load. The helper object runs the load and destroys itself once the
+	/// callback has run. Asking for the stage already loaded only runs the callback.
+	/// </summary>
+	public void setup(PoliticMap map, string stageName, Action callback)
+	{
+		if (stageName == this.stageName_)
+		{
+			if (callback != null)
+			{
+				callback();
+			}
+			return;
+		}
+		this.StopAllCoroutines();
+		this.clear();
+		OneTimeCoroutineCaller oneTimeCoroutineCaller = new GameObject().AddComponent<OneTimeCoroutineCaller>();
+		Action a = delegate
+		{
+			if (callback != null)
+			{
+				callback();
+			}
+			UnityEngine.Object.Destroy(oneTimeCoroutineCaller.gameObject);
+		};
+		oneTimeCoroutineCaller.StartCoroutine(this.load(map, stageName, a, oneTimeCoroutineCaller));
+	}
+
+	/// <summary>
+	/// Fetches the stage bundle and keeps it for loadCache without building anything. stageName_ is
+	/// set before the wait, so a second request for the same name returns at once, even while the
+	/// first is still loading.
+	/// </summary>
+	public IEnumerator cache(string stageName, Action callback)
+	{
+		if (stageName == this.stageName_)
+		{
+			if (callback != null)
+			{
+				callback();
+			}
+			yield break;
+		}
+		this.StopAllCoroutines();
+		this.clear();
+		this.stageName_ = stageName;
+		AsyncAssetLoader loader = ServiceLocator<AsyncAssetLoader>.Instance;
+		string url = AssetPathConverter.convertUnity3dUrl(stageName);
+		AsyncAssetLoader.ObjectArray objectArray = null;
+		loader.load(url, string.Empty, delegate(AsyncAssetLoader.ObjectArray result)
+		{
+			objectArray = result;
+		});
+		// The loader reports through a callback; poll each frame until it has delivered a non-null
+		// result.
+		while (objectArray == null)
+		{
+			yield return null;
+		}
+		this.last_object_array_ = objectArray;
+		if (callback != null)
+		{
+			callback();
+		}
+		yield break;
+	}
+
+	public void loadCache(PoliticMap map)
+	{
+		this.loadBase(map, this.stageName_, this.last_object_array_, null);
+	}
+
+	public void clear()
+	{
+		this.last_object_array_ = null;
+		this.stageName_ = string.Empty;
+		if (null != this.graundModel_)
+		{
+			UnityEngine.Object.Destroy(this.graundModel_);
+			this.graundModel_ = null;
+		}
+		if (null != this.shadowModel_)
+		{
+			UnityEngine.Object.Destroy(this.shadowModel_);
+			this.shadowModel_ = null;
+		}
+		for (int i = 0; i < this.shadowCollisions_.Count; i++)
+		{
+			this.shadowCollisions_[i].clear();
+		}
+		this.shadowCollisions_.Clear();
+		this.animationClip_ = null;
+		this.animationState_ = null;
+		this.currentCollision_ = null;
+	}
+
+	private IEnumerator load(PoliticMap map, string stageName, Action callback, OneTimeCoroutineCaller caller)
+	{
+		bool isEnded = false;
+		// This waits for cache to finish; the isEnded loop after it only covers a callback that
+		// fires later than the coroutine's end.
+		yield return caller.StartCoroutine(this.cache(stageName, delegate
+		{
+			isEnded = true;
+		}));
+		while (!isEnded)
+		{
+			yield return null;
+		}
+		this.loadCache(map);
+		if (callback != null)
+		{
+			callback();
+		}
+		yield break;
+	}
+
+	/// <summary>
+	/// Asset names come from the stage name: "&lt;stage&gt;_1" is the ground, "&lt;stage&gt;_2" the
+	/// shadow, and "&lt;stage&gt;_3_0001" with its "_mask" texture feed the lawn grid. For stage
+	/// "s01" the ground is "s01_1".
+	/// </summary>
+	private void loadBase(PoliticMap map, string stageName, AsyncAssetLoader.ObjectArray objectArray, Action callback)
+	{
+		string text = StringUtil.format("{0}_1", new object[]
+		{
+			stageName
+		});
+		string text2 = StringUtil.format("{0}_2", new object[]
+		{
+			stageName
+		});
+		string name = StringUtil.format("{0}_3_0001", new object[]
+		{
+			stageName
+		});
+		string name2 = StringUtil.format("{0}_3_0001_mask", new object[]
+		{
+			stageName
+		});
+		GameObject original = objectArray.find<GameObject>(text);
+		GameObject original2 = objectArray.find<GameObject>(text2);
+		Texture2D texture2D = objectArray.find<Texture2D>(name);
+		Texture2D texture2D2 = objectArray.find<Texture2D>(name2);
+		// The lawn texture is applied only when both it and its mask are present.
+		if (null != texture2D && null != texture2D2)
+		{
+			map.Field.setupLawnGridMeshTexture(texture2D, texture2D2);
+		}
+		this.graundModel_ = (GameObject)UnityEngine.Object.Instantiate(original);
+		this.shadowModel_ = (GameObject)UnityEngine.Object.Instantiate(original2);
+		Vector3 stageBackgroundPosition = map.Field.StageBackgroundPosition;
+		Transform transform = map.transform;
+		this.graundModel_.transform.parent = transform;
+		// The ground sits 3000 units of render priority below the shadow's 1000, so the shadow
+		// draws over it.
+		this.graundModel_.transform.localPosition = stageBackgroundPosition + PoliticUtil.getRenderPriorityUpper(-3000f);
+		this.shadowModel_.transform.parent = transform;
+		this.shadowModel_.transform.localPosition = stageBackgroundPosition + PoliticUtil.getRenderPriorityUpper(-1000f);
+		this.sortGraundPriority(this.graundModel_);
+		this.sortShadowPriority(this.shadowModel_);
+		this.collectShadowCollisions(objectArray);
+		this.baseColor_ = Color.white;
+		if (null != this.shadowModel_)
+		{
+			Transform transform2 = this.shadowModel_.transform.FindChild(this.shadowModelRootName_g);
+			if (null != transform2 && null != transform2.gameObject.GetComponent<Animation>())
+			{
+				Animation component = transform2.gameObject.GetComponent<Animation>();
+				this.animationClip_ = component.clip;
+				this.animationClip_.wrapMode = WrapMode.Loop;
+				this.animationState_ = component[this.animationClip_.name];
+				// Speed 0 stops Unity from advancing the clip; Update moves the time by hand so
+				// the frame index can pick the matching shadow mask.
+				this.animationState_.speed = 0f;
+				this.animationState_.time = 0f;
+				Transform transform3 = transform2.transform.FindChild(this.shieldAnimatorName_g);
+				if (null != transform3)
+				{
+					this.shieldAnimator_ = transform3.GetComponent<Animator>();
+				}
+			}
+			ParameterTable.Array shadowColor = Singleton<Map_settingTableAccessor>.Instance.getShadowColor(stageName);
+			// Shadow colour entries 0 to 2 are RGB and entry 3 is the lightness in shade. Lit
+			// lightness takes the red channel.
+			float num = (float)(double)shadowColor[3];
+			this.baseColor_.r = (float)(double)shadowColor[0];
+			this.baseColor_.g = (float)(double)shadowColor[1];
+			this.baseColor_.b = (float)(double)shadowColor[2];
+			this.baseColor_.a = 1f;
+			this.LightnessMinLevel = num;
+			this.LightnessMaxLevel = this.baseColor_.r;
+		}
+		if (callback != null)
+		{
+			callback();
+		}
+	}
+
+	/// <summary>
+	/// Children named "..._pN" are ordered by N, and each one's height is added to its depth. Child
+	/// j then moves a further (j+1)*460 downward, so "_p1" lands at -460 and "_p2" at -920.
+	/// Unnumbered children are left alone.
+	/// </summary>
+	private void sortGraundPriority(GameObject shadowObject)
+	{
+		List<KeyValuePair<int, Transform>> list = new List<KeyValuePair<int, Transform>>();
+		List<Transform> list2 = new List<Transform>();
+		Regex regex = new Regex(".*_p([0-9]+)", RegexOptions.IgnoreCase);
+		foreach (Transform transform in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
+		{
+			Match match = regex.Match(transform.name);
+			if (match.Success && 1 < match.Groups.Count)
+			{
+				string value = match.Groups[1].ToString();
+				int key = int.Parse(value);
+				list.Add(new KeyValuePair<int, Transform>(key, transform));
+			}
+			else
+			{
+				list2.Add(transform);
+			}
+		}
+		// Ascending order by N; equal numbers keep no guaranteed order because List.Sort is
+		// unstable.
+		list.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
+		for (int j = 0; j < list.Count; j++)
+		{
+			Transform value2 = list[j].Value;
+			Vector3 position = value2.position;
+			Vector3 renderPriorityUpper = PoliticUtil.getRenderPriorityUpper(position.y);
+			value2.position = position + renderPriorityUpper + PoliticUtil.getRenderPriorityUpper((float)((j + 1) * -460));
+		}
+	}
+
+	/// <summary>
+	/// The shadow sort is the reverse of the ground sort. Every child's height term is taken out of
+	/// its depth, so the layer stays flat. Numbered children then step up 500 per rank starting
+	/// from 0, so "_p1" gets 0 and "_p2" gets 500.
+	/// </summary>
+	private void sortShadowPriority(GameObject shadowObject)
+	{
+		List<KeyValuePair<int, Transform>> list = new List<KeyValuePair<int, Transform>>();
+		List<Transform> list2 = new List<Transform>();
+		Regex regex = new Regex(".*_p([0-9]+)", RegexOptions.IgnoreCase);
+		foreach (Transform transform in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
+		{
+			Match match = regex.Match(transform.name);
+			if (match.Success && 1 < match.Groups.Count)
+			{
+				string value = match.Groups[1].ToString();
+				int key = int.Parse(value);
+				list.Add(new KeyValuePair<int, Transform>(key, transform));
+			}
+			else
+			{
+				list2.Add(transform);
+			}
+		}
+		list.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
+		for (int j = 0; j < list2.Count; j++)
+		{
+			Transform transform2 = list2[j];
+			Vector3 position = transform2.position;
+			Vector3 renderPriorityUpper = PoliticUtil.getRenderPriorityUpper(position.y);
+			transform2.position = position - renderPriorityUpper;
+		}
+		for (int k = 0; k < list.Count; k++)
+		{
+			Transform value2 = list[k].Value;
+			Vector3 position2 = value2.position;
+			Vector3 renderPriorityUpper2 = PoliticUtil.getRenderPriorityUpper(position2.y);
+			value2.position = position2 - renderPriorityUpper2 + PoliticUtil.getRenderPriorityUpper((float)((k + 1) * 500)) - PoliticUtil.getRenderPriorityUpper(500f);
+		}
+	}
+
+	private void collectShadowCollisions(AsyncAssetLoader.ObjectArray objects)
+	{
+		this.shadowCollisions_.Clear();
+		// Collision masks are binary assets named "..._4_NNNN.bin" with four digits. They are
+		// stored in frame order, so list index equals animation frame.
+		Regex regex = new Regex(".*_4_([0-9]{4}).bin", RegexOptions.IgnoreCase);
+		List<KeyValuePair<int, TextAsset>> list = new List<KeyValuePair<int, TextAsset>>();
+		for (int i = 0; i < objects.Count; i++)
+		{
+			UnityEngine.Object @object = objects[i];
+			Match match = regex.Match(@object.name);
+			if (match.Success && 1 < match.Groups.Count)
+			{
+				string value = match.Groups[1].ToString();
+				int key = int.Parse(value);
+				// The cast assumes every matching asset is a TextAsset; anything else throws here.
+				list.Add(new KeyValuePair<int, TextAsset>(key, (TextAsset)@object));
+			}
+		}
+		list.Sort((KeyValuePair<int, TextAsset> lhs, KeyValuePair<int, TextAsset> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
+		for (int j = 0; j < list.Count; j++)
+		{
+			this.shadowCollisions_.Add(new BitsTexture(list[j].Value.bytes));
+		}
+	}
+
+	private void Update()
+	{
+		if (this.shadowCollisions_.Count == 0)
+		{
+			return;
+		}
+		int num = 0;
+		if (null != this.animationClip_)
+		{
+			// Wraps time into the clip length. The frame is time times frameRate, capped at the
+			// last mask so a clip longer than the mask list reuses the final mask.
+			float num2 = (this.animationState_.time + Time.deltaTime) % this.animationClip_.length;
+			this.animationState_.time = num2;
+			num = Mathf.Min(this.shadowCollisions_.Count - 1, (int)(num2 * this.animationClip_.frameRate));
+		}
+		this.currentCollision_ = this.shadowCollisions_[num];
+	}
+
+	public float LightnessMinLevel { get; set; }
+
+	public float LightnessMaxLevel { get; set; }
+
+	/// <summary>
+	/// Lightness at normalised (u, v): a set mask bit gives the lit level, a clear bit gives the
+	/// shaded level. With no mask it is fully lit.
+	/// </summary>
+	public float this[float u, float v]
+	{
+		get
+		{
+			if (this.currentCollision_ == null)
+			{
+				return this.LightnessMaxLevel;
+			}
+			return (!this.currentCollision_[u, v]) ? this.LightnessMinLevel : this.LightnessMaxLevel;
+		}
+	}
+
+	/// <summary>
+	/// Averages lightness over the pixel rectangle after clamping it to 0..limit. An empty or fully
+	/// clipped rectangle counts as lit. For example, 2 lit and 2 shaded samples at 1 and 0.3 give
+	/// 0.65.
+	/// </summary>
+	public float getAmbientColor(int x, int y, int w, int h, int limitW, int limitH)
+	{
+		int num = Mathf.Clamp(x, 0, limitW);
+		int num2 = Mathf.Clamp(y, 0, limitH);
+		int num3 = Mathf.Clamp(x + w, 0, limitW);
+		int num4 = Mathf.Clamp(y + h, 0, limitH);
+		float num5 = 1f / (float)limitW;
+		float num6 = 1f / (float)limitH;
+		int num7 = 0;
+		float num8 = 0f;
+		for (int i = num2; i < num4; i++)
+		{
+			float v = (float)i * num6;
+			for (int j = num; j < num3; j++)
+			{
+				float u = (float)j * num5;
+				num8 += this[u, v];
+				num7++;
+			}
+		}
+		if (num7 == 0)
+		{
+			return this.LightnessMaxLevel;
+		}
+		num8 /= (float)num7;
+		return num8;
+	}
+}

@@ -1,0 +1,220 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class QuestSelectPvpDropPanel : QuestSelectPanelBase
+{
+	[SerializeField]
+	private UIScrollList list_;
+
+	[SerializeField]
+	private Transform highlightRoot_;
+
+	[SerializeField]
+	private ScrollListSlider slider_;
+
+	[SerializeField]
+	private SpriteText body_;
+
+	private UIButton mask_;
+
+	private List<monsterIcon> monsterIcons_;
+
+	private static readonly float itemSizeBig_g;
+
+	private static readonly List<string> highlightList_;
+
+	/// <summary>
+	/// Static lists are filled once per run and shared by every instance, so setup rebuilds only
+	/// when dropList_ is empty.
+	/// </summary>
+	private static readonly List<string> dropList_;
+
+	static QuestSelectPvpDropPanel()
+	{
+		itemSizeBig_g = 82f;
+		highlightList_ = new List<string>();
+		dropList_ = new List<string>();
+	}
+
+	public void setup()
+	{
+		if (dropList_.Count == 0)
+		{
+			getDropRewardList();
+		}
+		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
+		body_.Text = instance.getMessage("SystemMsg_PvpDropViewDesc");
+		monsterIcons_ = new List<monsterIcon>();
+		createList();
+	}
+
+	/// <summary>
+	/// Scans reward rows whose id contains "pv"; columns itemId1..itemId10 are read until the first
+	/// empty one.
+	/// </summary>
+	private void getDropRewardList()
+	{
+		Reward01_battleTableAccessor instance = Singleton<Reward01_battleTableAccessor>.Instance;
+		List<string> list = new List<string>(instance.Keys);
+		list = list.FindAll((string id) => id.Contains("pv"));
+		string text = "itemId";
+		foreach (string item in list)
+		{
+			int num = (int)instance.getPickupReward(item);
+			for (int i = 1; i <= 10; i++)
+			{
+				string key = text + i;
+				string value = (string)instance.get(item)[key];
+				if ((value == null || value.Length == 0) ? true : false)
+				{
+					break;
+				}
+				if (!dropList_.Contains(value))
+				{
+					dropList_.Add(value);
+				}
+				// The first getPickupReward(row) columns of each row are highlighted.
+				if (i <= num && !highlightList_.Contains(value))
+				{
+					highlightList_.Add(value);
+				}
+			}
+		}
+		// Highlighted ids are removed from the plain list so no id appears twice.
+		foreach (string highlight in highlightList_)
+		{
+			if (dropList_.Contains(highlight))
+			{
+				dropList_.Remove(highlight);
+			}
+		}
+		ItemTableAccessor itemTable = Singleton<ItemTableAccessor>.Instance;
+		MonsterTableAccessor monsTable = Singleton<MonsterTableAccessor>.Instance;
+		string none = "none";
+		// Items with parameter "none" come before monsters; monsters sort by rarity, ties and same
+		// parameter by sort id.
+		dropList_.Sort(delegate(string x, string y)
+		{
+			string parameterId = itemTable.getParameterId(x);
+			string parameterId2 = itemTable.getParameterId(y);
+			if (parameterId == parameterId2)
+			{
+				return (int)itemTable.getSortId(x) - (int)itemTable.getSortId(y);
+			}
+			if (parameterId == none)
+			{
+				return -1;
+			}
+			if (parameterId2 == none)
+			{
+				return 1;
+			}
+			int num2 = monsTable.getRare(parameterId) - monsTable.getRare(parameterId2);
+			return (num2 != 0) ? num2 : ((int)itemTable.getSortId(x) - (int)itemTable.getSortId(y));
+		});
+	}
+
+	private void createList()
+	{
+		summonMonsterCache instance = ServiceLocator<summonMonsterCache>.Instance;
+		ItemTableAccessor instance2 = Singleton<ItemTableAccessor>.Instance;
+		string text = "none";
+		for (int i = 0; i < highlightList_.Count; i++)
+		{
+			string parameterId = instance2.getParameterId(highlightList_[i]);
+			if (parameterId == text)
+			{
+				GameObject gameObject = UnityEngine.Object.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
+				gameObject.GetComponent<itemObject>().setSprite(highlightList_[i], -1, -1);
+				gameObject.GetComponent<SimpleSprite>().SetSize(80f, 80f);
+				gameObject.transform.parent = highlightRoot_;
+				// Centres the row: with 3 icons, offsets are 82 units left, 0 and 82 right.
+				gameObject.transform.localPosition = Vector3.back + Vector3.left * itemSizeBig_g * ((float)(highlightList_.Count - 1) / 2f - (float)i);
+				gameObject.transform.localScale = Vector3.one;
+				continue;
+			}
+			monsterIcon monsterIcon = instance.MonsterIconPool.alloc();
+			monsterIcon.setup(parameterId);
+			monsterIcon.SetSize(80f, 80f);
+			monsterIcon.transform.parent = highlightRoot_;
+			monsterIcon.transform.localPosition = Vector3.back + Vector3.left * itemSizeBig_g * ((float)(highlightList_.Count - 1) / 2f - (float)i);
+			monsterIcon.transform.localScale = Vector3.one;
+			monsterIcons_.Add(monsterIcon);
+		}
+		GameObject gameObject2 = SceneResources.load<GameObject>("globalAssets.unity3d", "monsterListContainerPvpDrop");
+		GameObject gameObject3 = SceneResources.load<GameObject>("globalAssets.unity3d", "summonMonsterEmptyBg");
+		SummonMonsterScrollContainer summonMonsterScrollContainer = null;
+		for (int j = 0; j < dropList_.Count; j++)
+		{
+			// Two icons per container; a full container is added when the next starts, and the
+			// last after the loop.
+			if (j % 2 == 0)
+			{
+				if (summonMonsterScrollContainer != null)
+				{
+					list_.AddItem(summonMonsterScrollContainer.gameObject);
+				}
+				summonMonsterScrollContainer = UnityEngine.Object.Instantiate(gameObject2).GetComponent<SummonMonsterScrollContainer>();
+				summonMonsterScrollContainer.setEmptyBg(gameObject3, 2);
+			}
+			// Walks dropList_ from the end, so the list shows the sort order reversed.
+			int index = dropList_.Count - j - 1;
+			string parameterId2 = instance2.getParameterId(dropList_[index]);
+			if (parameterId2 == text)
+			{
+				GameObject gameObject4 = UnityEngine.Object.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
+				gameObject4.GetComponent<itemObject>().setSprite(dropList_[index], -1, -1);
+				gameObject4.GetComponent<SimpleSprite>().SetSize(94f, 94f);
+				gameObject4.transform.parent = summonMonsterScrollContainer.transform;
+				// The second icon of a pair sits DistanceH lower than the first.
+				gameObject4.transform.localPosition = Vector3.down * summonMonsterScrollContainer.DistanceH * (j % 2) + Vector3.back;
+				gameObject4.transform.localScale = Vector3.one;
+				summonMonsterScrollContainer.GetComponent<UIListItemContainer>().AddChild(gameObject4.gameObject);
+			}
+			else
+			{
+				monsterIcon monsterIcon2 = instance.MonsterIconPool.alloc();
+				monsterIcon2.setup(parameterId2);
+				monsterIcon2.SetSize(94f, 94f);
+				monsterIcon2.transform.parent = summonMonsterScrollContainer.transform;
+				monsterIcon2.transform.localPosition = Vector3.down * summonMonsterScrollContainer.DistanceH * (j % 2) + Vector3.back;
+				monsterIcon2.transform.localScale = Vector3.one;
+				monsterIcons_.Add(monsterIcon2);
+				summonMonsterScrollContainer.GetComponent<UIListItemContainer>().AddChild(monsterIcon2.gameObject);
+			}
+		}
+		if (summonMonsterScrollContainer != null)
+		{
+			list_.AddItem(summonMonsterScrollContainer.gameObject);
+		}
+		slider_.calcSize();
+	}
+
+	/// <summary>
+	/// Only pooled monster icons are returned; item icons are destroyed with their parents.
+	/// </summary>
+	public override void free()
+	{
+		summonMonsterCache instance = ServiceLocator<summonMonsterCache>.Instance;
+		if (monsterIcons_ == null)
+		{
+			return;
+		}
+		using (List<monsterIcon>.Enumerator enumerator = monsterIcons_.GetEnumerator())
+		{
+			while (enumerator.MoveNext())
+			{
+				monsterIcon current = enumerator.Current;
+				if (!(current == null))
+				{
+					current.transform.parent = null;
+					current.transform.localScale = Vector3.one;
+					current.free();
+					instance.MonsterIconPool.free(current);
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
+
+///
+/// SNSサービスの実装クラス(iOS)
+///
+public class SocialServiceUtilityIOS : SocialServiceUtilityInterface
+{
+}

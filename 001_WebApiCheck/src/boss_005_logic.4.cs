@@ -1,0 +1,394 @@
+using UnityEngine;
+#pragma warning disable 0219
+public partial class boss_005_logic : uScriptLogic
+{
+    /// <summary> sets the graph's parenting gameobject.</summary>
+    public override void SetParent(GameObject g)
+    {
+        // The parent is stored first because the owner connections at the end read it back. Every
+        // node below receives the same object, so a null g is passed on unchanged to each node and
+        // ends up in every owner connection too.
+        parentGameObject = g;
+        // Every node the graph holds must appear in this list. A node left out keeps the parent it
+        // had before, so after a second call it would act on a different object from the rest of
+        // the graph. When a node is added to the graph, add its SetParent call here as well.
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_2.SetParent(g);
+        // This node is parented in the same pass as the nodes that come after it. The list is
+        // alphabetical by nothing; it follows the order of the node numbers in the graph.
+        logic_uScript_GetBossBase_uScript_GetBossBase_5.SetParent(g);
+        logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_9.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_11.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_13.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_15.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_16.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_17.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_18.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_19.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_21.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_23.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_25.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_31.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_34.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_36.SetParent(g);
+        logic_uScript_BossBaseSwitchRotationSideByDirection_uScript_BossBaseSwitchRotationSideByDirection_38.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_41.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_45.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_49.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_53.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_56.SetParent(g);
+        logic_uScriptAct_Break_uScriptAct_Break_58.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_64.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_65.SetParent(g);
+        // Delay nodes are re-parented together with the nodes whose timing they control, so a
+        // timer and the steps it gates always belong to the same object.
+        logic_uScript_DelayFixed_uScript_DelayFixed_67.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_69.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_70.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_72.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_76.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_78.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_80.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_83.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_86.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_89.SetParent(g);
+        logic_uScript_BossBaseRotateByDirectionTo_uScript_BossBaseRotateByDirectionTo_94.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_98.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_99.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_101.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_103.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_104.SetParent(g);
+        logic_uScript_BossBaseMoveTo_uScript_BossBaseMoveTo_109.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_110.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_113.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_116.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_118.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_119.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_124.SetParent(g);
+        logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_125.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_128.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_131.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_133.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_134.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_137.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_140.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_141.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_144.SetParent(g);
+        logic_uScript_BossBaseMoveTo_uScript_BossBaseMoveTo_147.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_151.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_154.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_156.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_158.SetParent(g);
+        logic_uScript_BossBaseMoveBack_uScript_BossBaseMoveBack_159.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_160.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_164.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_166.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_167.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_170.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_172.SetParent(g);
+        logic_uScript_BossBaseSwitchRotationSideByDirection_uScript_BossBaseSwitchRotationSideByDirection_175.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_178.SetParent(g);
+        logic_uScriptAct_SetVector3_uScriptAct_SetVector3_179.SetParent(g);
+        logic_uScript_BossBaseFindTargetNearest_uScript_BossBaseFindTargetNearest_180.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_185.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_186.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_187.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_188.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_189.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_190.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_191.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_193.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_195.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_196.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_200.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_204.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_210.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_211.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_213.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_214.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_215.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_217.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_222.SetParent(g);
+        logic_uScript_BossBaseSwitchRotationSide_uScript_BossBaseSwitchRotationSide_223.SetParent(g);
+        // Log nodes are given the parent as well, even though the other nodes do the acting. Every
+        // node is treated alike here, whatever its kind.
+        logic_uScriptAct_Log_uScriptAct_Log_224.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_225.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_226.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_227.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_228.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_229.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_230.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_231.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_232.SetParent(g);
+        logic_uScript_BossBaseRotateTo_uScript_BossBaseRotateTo_233.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_234.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_240.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_241.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_242.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_243.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_244.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_247.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_251.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_256.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_257.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_258.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_260.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_261.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_262.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_263.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_267.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_269.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_270.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_273.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_275.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_277.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_278.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_279.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_283.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_284.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_285.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_286.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_287.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_291.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_294.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_295.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_296.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_298.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_299.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_301.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_303.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_307.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_309.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_312.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_314.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_316.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_317.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_321.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_324.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_326.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_329.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_330.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_333.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_335.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_336.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_337.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_340.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_341.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_342.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_344.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_345.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_347.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_348.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_350.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_351.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_352.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_355.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_356.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_357.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_358.SetParent(g);
+        logic_uScriptAct_SubtractInt_uScriptAct_SubtractInt_360.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_361.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_367.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_368.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_370.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_371.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_372.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_374.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_375.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_380.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_382.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_383.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_386.SetParent(g);
+        logic_uScript_BossBaseStateSetBool_uScript_BossBaseStateSetBool_392.SetParent(g);
+        logic_uScript_BossBaseStateSetBool_uScript_BossBaseStateSetBool_393.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_397.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_400.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_402.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_404.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_405.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_408.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_412.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_413.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_414.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_415.SetParent(g);
+        logic_uScript_BossBaseMoveDirection_uScript_BossBaseMoveDirection_416.SetParent(g);
+        logic_uScript_BossBaseMoveDirection_uScript_BossBaseMoveDirection_419.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_422.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_424.SetParent(g);
+        logic_uScript_BossBaseMoveBack_uScript_BossBaseMoveBack_425.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_432.SetParent(g);
+        logic_uScript_BossBaseMoveForward_uScript_BossBaseMoveForward_434.SetParent(g);
+        logic_uScriptAct_SetInt_uScriptAct_SetInt_436.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_437.SetParent(g);
+        logic_uScript_BossBaseMoveTo_uScript_BossBaseMoveTo_440.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_441.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_447.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_449.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_450.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_453.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_454.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_455.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_457.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_461.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_463.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_468.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_472.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_474.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_476.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_478.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_479.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_481.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_484.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_485.SetParent(g);
+        logic_uScript_BossBaseSetInviolabilityArea_uScript_BossBaseSetInviolabilityArea_486.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_489.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_490.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_492.SetParent(g);
+        logic_uScript_BossBaseSetInviolabilityArea_uScript_BossBaseSetInviolabilityArea_495.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_496.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_497.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_498.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_499.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_501.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_502.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_504.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_506.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_508.SetParent(g);
+        logic_uScript_BossBaseCreateBossEffect_uScript_BossBaseCreateBossEffect_510.SetParent(g);
+        logic_uScript_BossBaseDestroyBossEffect_uScript_BossBaseDestroyBossEffect_511.SetParent(g);
+        logic_uScript_BossBaseCreateBossEffect_uScript_BossBaseCreateBossEffect_519.SetParent(g);
+        logic_uScript_BossBaseCreateBossEffect_uScript_BossBaseCreateBossEffect_522.SetParent(g);
+        logic_uScript_BossBaseDestroyBossEffect_uScript_BossBaseDestroyBossEffect_528.SetParent(g);
+        logic_uScript_BossBaseDestroyBossEffect_uScript_BossBaseDestroyBossEffect_529.SetParent(g);
+        logic_uScript_BossBaseCreateBossEffect_uScript_BossBaseCreateBossEffect_533.SetParent(g);
+        logic_uScript_BossBaseDestroyBossEffect_uScript_BossBaseDestroyBossEffect_539.SetParent(g);
+        logic_uScript_BossBaseCreateBossEffect_uScript_BossBaseCreateBossEffect_540.SetParent(g);
+        logic_uScript_BossBaseDestroyBossEffect_uScript_BossBaseDestroyBossEffect_545.SetParent(g);
+        // This nested boss_005 graph is handed the same parent as the plain nodes, so its logic
+        // acts on the same boss object as this graph.
+        logic_boss_005_first_contact_boss_005_first_contact_548.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_551.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_555.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_556.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_558.SetParent(g);
+        logic_uScript_BossBaseSetTargetRangeCollected_uScript_BossBaseSetTargetRangeCollected_559.SetParent(g);
+        logic_uScript_BossBaseSetTargetRangeCollected_uScript_BossBaseSetTargetRangeCollected_561.SetParent(g);
+        logic_uScript_BossBaseSetTargetRangeCollected_uScript_BossBaseSetTargetRangeCollected_565.SetParent(g);
+        logic_uScript_BossBaseSetTargetRangeCollected_uScript_BossBaseSetTargetRangeCollected_568.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_572.SetParent(g);
+        logic_uScript_BossBaseFindTargetPie_uScript_BossBaseFindTargetPie_575.SetParent(g);
+        logic_uScript_BossBaseFindTargetPie_uScript_BossBaseFindTargetPie_576.SetParent(g);
+        // This nested graph also receives the shared parent, like the other nested boss_005 graphs
+        // in this list.
+        logic_boss_005_level_param_boss_005_level_param_577.SetParent(g);
+        logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_601.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_603.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_606.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_607.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_609.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_614.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_615.SetParent(g);
+        logic_uScriptAct_SetFloat_uScriptAct_SetFloat_616.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_619.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_621.SetParent(g);
+        logic_uScriptAct_SetBool_uScriptAct_SetBool_627.SetParent(g);
+        logic_uScript_ChoiceInt_uScript_ChoiceInt_631.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_632.SetParent(g);
+        logic_uScript_ChoiceInt_uScript_ChoiceInt_633.SetParent(g);
+        logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_635.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_636.SetParent(g);
+        logic_uScript_BossBaseSetInviolabilityArea_uScript_BossBaseSetInviolabilityArea_637.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_638.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_639.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_646.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_648.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_650.SetParent(g);
+        logic_uScript_BossBaseMoveNextWeak_uScript_BossBaseMoveNextWeak_651.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_654.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_656.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_658.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_659.SetParent(g);
+        // This interruption node gets the shared parent too, like every other node of the graph.
+        logic_uScript_RiseInterruption_uScript_RiseInterruption_666.SetParent(g);
+        // Both camera-focus nodes are given the boss's game object, the same object every other
+        // node here receives.
+        logic_uScript_SetCameraFocus_uScript_SetCameraFocus_667.SetParent(g);
+        logic_uScript_BossBaseGetPosture_uScript_BossBaseGetPosture_668.SetParent(g);
+        logic_uScript_SetCameraFocus_uScript_SetCameraFocus_671.SetParent(g);
+        logic_uScript_BossBaseCreateBossEffect_uScript_BossBaseCreateBossEffect_676.SetParent(g);
+        logic_uScript_BossBaseGetCurrentWeak_uScript_BossBaseGetCurrentWeak_679.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_684.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_685.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_687.SetParent(g);
+        logic_uScript_BossBaseSetTargetRangeCollected_uScript_BossBaseSetTargetRangeCollected_689.SetParent(g);
+        logic_uScriptCon_CompareFloat_uScriptCon_CompareFloat_691.SetParent(g);
+        logic_uScript_BossBaseSetInviolabilityArea_uScript_BossBaseSetInviolabilityArea_694.SetParent(g);
+        logic_uScript_BossBaseSetInviolabilityArea_uScript_BossBaseSetInviolabilityArea_697.SetParent(g);
+        logic_uScriptCon_CompareFloat_uScriptCon_CompareFloat_698.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_700.SetParent(g);
+        logic_uScriptAct_SetRandomInt_uScriptAct_SetRandomInt_702.SetParent(g);
+        // Both bomb-creating nodes are given this graph's parent, so both act on the same boss
+        // object.
+        logic_uScript_BossBase005CreateBomb_uScript_BossBase005CreateBomb_704.SetParent(g);
+        logic_uScript_BossBase005CreateBomb_uScript_BossBase005CreateBomb_707.SetParent(g);
+        logic_uScriptCon_CompareInt_uScriptCon_CompareInt_709.SetParent(g);
+        logic_uScriptAct_SetRandomInt_uScriptAct_SetRandomInt_710.SetParent(g);
+        // This nested graph is parented like every other node, so its logic targets the same
+        // object as the rest of this graph.
+        logic_boss_005_feather_boss_005_feather_713.SetParent(g);
+        logic_uScript_ChoiceInt_uScript_ChoiceInt_716.SetParent(g);
+        logic_uScriptAct_Log_uScriptAct_Log_719.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_721.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_722.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_724.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_726.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_729.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_732.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_733.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_736.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_737.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_738.SetParent(g);
+        logic_uScript_BossBaseFindTargetNearest_uScript_BossBaseFindTargetNearest_741.SetParent(g);
+        logic_uScript_DelayFixed_uScript_DelayFixed_742.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_743.SetParent(g);
+        logic_uScript_BossBaseSetInviolabilityArea_uScript_BossBaseSetInviolabilityArea_746.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_748.SetParent(g);
+        logic_uScript_BossBaseSetTargetRangeCollected_uScript_BossBaseSetTargetRangeCollected_749.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_753.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_754.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_756.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_757.SetParent(g);
+        logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_758.SetParent(g);
+        logic_uScriptCon_CompareFloat_uScriptCon_CompareFloat_761.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_762.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_763.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_765.SetParent(g);
+        logic_uScript_MecanimStateIs_uScript_MecanimStateIs_766.SetParent(g);
+        // Sound nodes get the same parent as the animation and movement nodes, so the boss's
+        // sounds follow the object this graph is attached to.
+        logic_uScript_StopLoopSound_uScript_StopLoopSound_768.SetParent(g);
+        logic_uScript_PlaySound_uScript_PlaySound_770.SetParent(g);
+        logic_uScript_PlaySound_uScript_PlaySound_773.SetParent(g);
+        logic_uScriptCon_CompareBool_uScriptCon_CompareBool_775.SetParent(g);
+        logic_uScript_BossBaseGetCurrentWeak_uScript_BossBaseGetCurrentWeak_779.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_780.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_781.SetParent(g);
+        logic_uScript_BossBaseStateTransition_uScript_BossBaseStateTransition_783.SetParent(g);
+        logic_uScript_BossBaseSetInviolabilityArea_uScript_BossBaseSetInviolabilityArea_787.SetParent(g);
+        logic_uScript_BossBaseSetTargetRangeCollected_uScript_BossBaseSetTargetRangeCollected_788.SetParent(g);
+        logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_794.SetParent(g);
+        logic_uScriptAct_SendSignal_uScriptAct_SendSignal_796.SetParent(g);
+        logic_uScriptCon_CompareString_uScriptCon_CompareString_797.SetParent(g);
+        logic_uScript_BossBaseMoveNextWeak_uScript_BossBaseMoveNextWeak_798.SetParent(g);
+        // The owner connections are copied from the field, not from g, so they hold whatever was
+        // stored on line 12. Keep these assignments after that store; moved above it, they would
+        // pick up the previous parent instead of the new one.
+        owner_Connection_4 = parentGameObject;
+        // All five owner connections point at the same object. A node linked to any one of them
+        // therefore acts on the graph's own parent.
+        owner_Connection_42 = parentGameObject;
+        owner_Connection_59 = parentGameObject;
+        owner_Connection_465 = parentGameObject;
+        owner_Connection_777 = parentGameObject;
+    }
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+[FriendlyName("Find Target Farest", "ボスから最も遠いユニットを探す")]
+[NodePath("Nest/Actions/Boss")]
+public class uScript_BossBaseFindTargetFarest : uScriptLogic
+{
+	bool isFound = false;
+	public bool Found { get { return isFound; } }
+	public bool NotFound { get { return !isFound; } }
+
+	public void In(BossBase bossBase
+		, [SocketState(false, false)] bool hostOnly
+		, ref Vector3 point
+		)
+	{
+		isFound = false;
+		Vector3 foundPoint;
+		BossBehaviorMecanimBase behavior = (BossBehaviorMecanimBase)bossBase.BossBehavior;
+		if ( behavior != null ){
+			if (behavior.findTargetFarest(out foundPoint)) {
+				isFound = true;
+			}
+		} else {
+			foundPoint = Vector3.zero;
+		}
+
+		BossBehaviorMecanimBase mecanimBehavior = bossBase.BossBehavior as BossBehaviorMecanimBase;
+		// With hostOnly set on a client, point keeps its old value while Found may still fire.
+		if(!hostOnly || mecanimBehavior.IsAllowHostOnlyLogic) {
+			point = foundPoint;
+		}
+	}
+}
