@@ -10,6 +10,8 @@ using MiscUiTable;
 /// Every getter returns string.Empty, 0f or null when the key has no row.
 /// </summary>
 public class AchievementTableAccessor : TableAccessorCore {
+	public static AchievementTableAccessor Instance { get { return Singleton<AchievementTableAccessor>.Instance; } }
+
     public AchievementTableAccessor() : base()
     {
 		reset("achievement.json", "achievement");

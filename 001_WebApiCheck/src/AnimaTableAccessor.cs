@@ -11,6 +11,8 @@ using MiscUiTable;
 /// flags to false and arrays to null.
 /// </summary>
 public class AnimaTableAccessor : TableAccessorCore {
+	public static AnimaTableAccessor Instance { get { return Singleton<AnimaTableAccessor>.Instance; } }
+
     public AnimaTableAccessor() : base()
     {
 		reset("anima.json", "anima");

@@ -10,6 +10,8 @@ using MiscUiTable;
 /// zero limit.
 /// </summary>
 public class Anima_building_gradeTableAccessor : TableAccessorCore {
+	public static Anima_building_gradeTableAccessor Instance { get { return Singleton<Anima_building_gradeTableAccessor>.Instance; } }
+
     public Anima_building_gradeTableAccessor() : base()
     {
 		reset("anima_building_grade.json", "anima_building_grade");

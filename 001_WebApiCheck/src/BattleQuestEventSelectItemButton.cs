@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using uScriptAct;
 
 /// <summary>
 /// One selectable event quest entry, filled once by setup and then kept ticking by Update until its

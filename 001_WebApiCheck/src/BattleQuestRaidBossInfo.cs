@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using uScriptAct;
 using UnityEngine;
 
 /// <summary>

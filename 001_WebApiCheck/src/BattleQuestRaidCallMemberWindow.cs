@@ -1,4 +1,3 @@
-using uScriptAct;
 using System;
 using System.Collections.Generic;
 using System.Collections;

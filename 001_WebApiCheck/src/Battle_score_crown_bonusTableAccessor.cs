@@ -10,6 +10,8 @@ using MiscUiTable;
 /// stored zeros.
 /// </summary>
 public class Battle_score_crown_bonusTableAccessor : TableAccessorCore {
+	public static Battle_score_crown_bonusTableAccessor Instance { get { return Singleton<Battle_score_crown_bonusTableAccessor>.Instance; } }
+
     public Battle_score_crown_bonusTableAccessor() : base()
     {
 		reset("battle_score_crown_bonus.json", "battle_score_crown_bonus");

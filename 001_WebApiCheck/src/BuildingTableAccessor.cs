@@ -2,6 +2,8 @@ using UnityEngine;
 
 // buildingテーブル
 public class BuildingTableAccessor : TableAccessorCore {
+	public static BuildingTableAccessor Instance { get { return Singleton<BuildingTableAccessor>.Instance; } }
+
 	/**
 	 * Constructor
 	 */

@@ -2,6 +2,8 @@ using UnityEngine;
 
 // building_gradeテーブル
 public class Building_gradeTableAccessor : TableAccessorCore {
+	public static Building_gradeTableAccessor Instance { get { return Singleton<Building_gradeTableAccessor>.Instance; } }
+
 	/**
 	 * Constructor
 	 */

@@ -4,6 +4,8 @@ using UnityEngine;
 /// Deck building grade table; scalars are returned as floats and param_rate as a raw array.
 /// </summary>
 public class Deck_building_gradeTableAccessor : TableAccessorCore {
+	public static Deck_building_gradeTableAccessor Instance { get { return Singleton<Deck_building_gradeTableAccessor>.Instance; } }
+
 	public Deck_building_gradeTableAccessor() {
 		reset ("deck_building_grade.json", "deck_building_grade");
 	}	

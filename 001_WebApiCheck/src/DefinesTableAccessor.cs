@@ -5,6 +5,8 @@ using UnityEngine;
 /// type.
 /// </summary>
 public class DefinesTableAccessor : TableAccessorCore {
+	public static DefinesTableAccessor Instance { get { return Singleton<DefinesTableAccessor>.Instance; } }
+
 	public DefinesTableAccessor() {
 		reset ("defines.json", "defines");
 	}	

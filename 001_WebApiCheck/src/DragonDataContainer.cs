@@ -8,6 +8,8 @@ using WebApiCheck.Checkers;
 
 public class DragonDataContainer
 {
+	public static DragonDataContainer Instance { get { return Singleton<DragonDataContainer>.Instance; } }
+
 	public static readonly string UnpaintFaceDrgonId_g = "drg1_100"; // face_suppin
 
 	public int ActiveAnimaSkillSetId;

@@ -5,6 +5,8 @@
 /// </summary>
 public class DragonTableAccessor : TableAccessorCore
 {
+	public static DragonTableAccessor Instance { get { return Singleton<DragonTableAccessor>.Instance; } }
+
     /// <summary>
     /// The file name and table name passed to reset must match the JSON asset; every getter depends
     /// on this load.

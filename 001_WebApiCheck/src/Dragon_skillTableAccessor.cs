@@ -4,6 +4,8 @@
 /// </summary>
 public class Dragon_skillTableAccessor : TableAccessorCore
 {
+	public static Dragon_skillTableAccessor Instance { get { return Singleton<Dragon_skillTableAccessor>.Instance; } }
+
     public Dragon_skillTableAccessor()
     {
         reset("dragon_skill.json", "dragon_skill");

@@ -4,6 +4,8 @@
 /// </summary>
 public class Dragon_skill_levelupTableAccessor : TableAccessorCore
 {
+	public static Dragon_skill_levelupTableAccessor Instance { get { return Singleton<Dragon_skill_levelupTableAccessor>.Instance; } }
+
     public Dragon_skill_levelupTableAccessor()
     {
         reset("dragon_skill_levelup.json", "dragon_skill_levelup");

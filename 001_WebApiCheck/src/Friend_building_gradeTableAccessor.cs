@@ -3,6 +3,8 @@
 /// </summary>
 public class Friend_building_gradeTableAccessor :  TableAccessorCore
 {
+	public static Friend_building_gradeTableAccessor Instance { get { return Singleton<Friend_building_gradeTableAccessor>.Instance; } }
+
 	public	Friend_building_gradeTableAccessor()
 	{
 		reset ("friend_building_grade.json", "friend_building_grade");

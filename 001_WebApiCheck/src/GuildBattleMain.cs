@@ -5,6 +5,8 @@ using UnityEngine;
 
 public class GuildBattleMain
 {
+	public static GuildBattleMain Instance { get { return Singleton<GuildBattleMain>.Instance; } }
+
 	public const string tipsTypeStandBy_g = "Setting";
 	public const string tipsTypeBattle_g = "Battle";
 	public const string tipsTypeResult_g = "Result";

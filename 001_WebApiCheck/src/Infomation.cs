@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using SceneManager = GameSceneManager;
 
 /// <summary>
 /// Announcement screen. It shows the info page in a web view placed over this prefab, below the

@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using SceneManager = GameSceneManager;
 
 /// <summary>
 /// Support screen that shows OS, device model and app version.

@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public class InsertEventParameter
 {
+	public static InsertEventParameter Instance { get { return Singleton<InsertEventParameter>.Instance; } }
+
     /// <summary>
     /// 게임모드를 변경할수 있는 게임씬도중 다른 스테이지로 진입하는 연출이 필요할때 사용하는 변수
     /// </summary>

@@ -5,6 +5,8 @@ using System.Collections.Generic;
 /// Holds one-shot callbacks keyed by UI target name.
 /// </summary>
 public class InsertEventUIManager {
+	public static InsertEventUIManager Instance { get { return Singleton<InsertEventUIManager>.Instance; } }
+
 	
 	private Dictionary<string, Action> uiCallbackDict_;
 	

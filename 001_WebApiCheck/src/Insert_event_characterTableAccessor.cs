@@ -5,6 +5,8 @@ using UnityEngine;
 /// </summary>
 public class Insert_event_characterTableAccessor : TableAccessorCore
 {
+	public static Insert_event_characterTableAccessor Instance { get { return Singleton<Insert_event_characterTableAccessor>.Instance; } }
+
 	public Insert_event_characterTableAccessor()
 	{
 		reset("insert_event_character.json", "insert_event_character");

@@ -6,6 +6,8 @@ using System;
 /// </summary>
 public class ItemTableAccessor : TableAccessorCore
 {
+	public static ItemTableAccessor Instance { get { return Singleton<ItemTableAccessor>.Instance; } }
+
 	public ItemTableAccessor()
 	{
 		reset("item.json", "item");

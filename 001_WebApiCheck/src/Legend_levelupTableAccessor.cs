@@ -5,6 +5,8 @@ using UnityEngine;
 /// real zero look the same.
 /// </summary>
 public class Legend_levelupTableAccessor : TableAccessorCore {
+	public static Legend_levelupTableAccessor Instance { get { return Singleton<Legend_levelupTableAccessor>.Instance; } }
+
 	public Legend_levelupTableAccessor() {
 		reset ("legend_levelup.json", "legend_levelup");
 	}

@@ -5,6 +5,8 @@ using System.Collections;
 ///<summary> メンテナンス告知を扱う </summary>
 public class MainteAnnounce
 {
+	public static MainteAnnounce Instance { get { return Singleton<MainteAnnounce>.Instance; } }
+
 	/// <summary>
 	/// メンテナンス情報の状態
 	/// </summary>

@@ -6,6 +6,8 @@ using UnityEngine;
 /// </summary>
 public class MessageTableAccessor : ITableAccessorReleasable
 {
+	public static MessageTableAccessor Instance { get { return Singleton<MessageTableAccessor>.Instance; } }
+
 	private Dictionary<string, MessageTable> tableCollection_ = new Dictionary<string, MessageTable>();
 
 	public MessageTableAccessor() {

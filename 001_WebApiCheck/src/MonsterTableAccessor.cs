@@ -4,6 +4,8 @@
 /// </summary>
 public class MonsterTableAccessor : TableAccessorCore
 {
+	public static MonsterTableAccessor Instance { get { return Singleton<MonsterTableAccessor>.Instance; } }
+
 	/// <summary>
 	/// Binds this accessor to its file and table name. Both strings must match the data file, or
 	/// every lookup comes back empty.

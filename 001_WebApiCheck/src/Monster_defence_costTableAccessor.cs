@@ -3,6 +3,8 @@
 /// </summary>
 public class Monster_defence_costTableAccessor : TableAccessorCore
 {
+	public static Monster_defence_costTableAccessor Instance { get { return Singleton<Monster_defence_costTableAccessor>.Instance; } }
+
 	public Monster_defence_costTableAccessor()
 	{
 		reset( "monster_defence_cost.json", "monster_defence_cost" );

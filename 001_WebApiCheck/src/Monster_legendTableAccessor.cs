@@ -4,6 +4,8 @@
 /// </summary>
 public class Monster_legendTableAccessor : TableAccessorCore
 {
+	public static Monster_legendTableAccessor Instance { get { return Singleton<Monster_legendTableAccessor>.Instance; } }
+
 	public Monster_legendTableAccessor()
 	{
 		reset( "monster_legend.json", "monster_legend" );

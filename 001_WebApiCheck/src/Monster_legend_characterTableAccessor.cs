@@ -3,6 +3,8 @@
 /// </summary>
 public class Monster_legend_characterTableAccessor : TableAccessorCore
 {
+	public static Monster_legend_characterTableAccessor Instance { get { return Singleton<Monster_legend_characterTableAccessor>.Instance; } }
+
 	public Monster_legend_characterTableAccessor()
 	{
 	}

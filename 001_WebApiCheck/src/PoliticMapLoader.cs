@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using SpriteColorAnimation;
-using uScriptRuntime;
 using Nest;
 using SM;
 

@@ -5,6 +5,8 @@ using System;
 /// </summary>
 public class Pvp_classTableAccessor : TableAccessorCore
 {
+	public static Pvp_classTableAccessor Instance { get { return Singleton<Pvp_classTableAccessor>.Instance; } }
+
 	public Pvp_classTableAccessor()
 	{
 		reset("pvp_class.json", "pvp_class");

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public class Rental_costTableAccessor : TableAccessorCore
 {
+	public static Rental_costTableAccessor Instance { get { return Singleton<Rental_costTableAccessor>.Instance; } }
+
 	public Rental_costTableAccessor() {
 		reset( "rental_cost.json", "rental_cost" );
 	}

@@ -6,6 +6,8 @@ using UnityEngine;
 /// </summary>
 public class SkillTableAccessor : TableAccessorCore
 {
+	public static SkillTableAccessor Instance { get { return Singleton<SkillTableAccessor>.Instance; } }
+
 	public SkillTableAccessor() { reset("skill.json",
 		"skill");
 }

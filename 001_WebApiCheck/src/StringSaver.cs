@@ -3,6 +3,8 @@ using System.Collections.Generic;
 
 // デスクのパーツなどで使われている文字列を保存するクラス
 public class StringSaver : IDisposable {
+	public static StringSaver Instance { get { return Singleton<StringSaver>.Instance; } }
+
   
   private Dictionary<int, string> dict_;
 	// コンストラクタ

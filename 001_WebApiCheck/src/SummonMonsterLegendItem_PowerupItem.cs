@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using PhotonHashtable = ExitGames.Client.Photon.Hashtable;
-using SMVarietyDefine = UserStatus.ShopUserStatus.ShopMaster.SubscriptionVariety;
 
 public class SummonMonsterLegendItem_PowerupItem : SummonMonsterLegendItem {
 	[SerializeField]

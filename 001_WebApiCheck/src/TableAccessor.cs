@@ -51,6 +51,10 @@ public class TableAccessor
 	}
 	private Hashtable tables_ = new Hashtable();
 
+	public static TableAccessor Instance { get { return Singleton<TableAccessor>.Instance; } }
+
+	public static TableAccessor InstanceOrNull { get { return Singleton<TableAccessor>.InstanceOrNull; } }
+
 	public TableAccessor()
 	{
 	}

@@ -1,6 +1,7 @@
 using System;
 using MsgPack;
 
+namespace ParameterTable {
 /**
  * パラメータテーブルの１レコードの値を保持するクラス
  */
@@ -46,4 +47,5 @@ public class TableData
 		// Unlike the other getters, a missing name gives null, so callers must check before use.
 		return data.ContainsKey( name ) ? (ParameterTable.Array)data[ name ] : null;
 	}
+}
 }

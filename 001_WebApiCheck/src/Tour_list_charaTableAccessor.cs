@@ -15,6 +15,8 @@ using MessagePack;
 /// </summary>
 public class Tour_list_charaTableAccessor : TableAccessorCore
 {
+	public static Tour_list_charaTableAccessor Instance { get { return Singleton<Tour_list_charaTableAccessor>.Instance; } }
+
     /// <summary>
     /// The table's values come from the file and table names passed to reset; the getters below
     /// only read rows through get and never modify them.

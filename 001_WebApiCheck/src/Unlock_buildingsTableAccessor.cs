@@ -5,6 +5,8 @@
 /// </summary>
 public class Unlock_buildingsTableAccessor : TableAccessorCore
 {
+	public static Unlock_buildingsTableAccessor Instance { get { return Singleton<Unlock_buildingsTableAccessor>.Instance; } }
+
     public Unlock_buildingsTableAccessor():base()
     {
         // Binds this accessor to its JSON file and table name once the base constructor has run.

@@ -5,6 +5,8 @@
 /// </summary>
 public class Unlock_buildings_gradeTableAccessor : TableAccessorCore
 {
+	public static Unlock_buildings_gradeTableAccessor Instance { get { return Singleton<Unlock_buildings_gradeTableAccessor>.Instance; } }
+
     public Unlock_buildings_gradeTableAccessor():base()
     {
         // Binds this accessor to unlock_buildings_grade after the base constructor has run. The

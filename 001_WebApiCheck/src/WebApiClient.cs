@@ -168,7 +168,7 @@ public partial class WebApiClient : MonoBehaviour
 		return httpCallCount;
 	}
 
-	private void httpCall(string api, Hashtable parameter, Responder responder, Func<object, object> responseFilter = null, int noteType = NoteType_None, ServerType serverType = ServerType.Api, ErrorBehavior errorBehavior = ErrorBehavior.Default)
+	private void httpCall(string api, Hashtable parameter, Responder responder, Func<object, object> responseFilter = null, int noteType = NoteType_None, ServerType serverType = ServerType.Api, ErrorBehavior errorBehavior = ErrorBehavior.Default, int retryNum = -1)
 	{
 		Configs c = ServiceLocator<Configs>.Instance;
 		if (parameter == null) {
@@ -183,19 +183,20 @@ public partial class WebApiClient : MonoBehaviour
 		parameter["table_v"] = c.tableVersion;
 
 		if (isDebugMessagePack) {
-			httpCall(api, parameter, true, responder, responseFilter, noteType, true, serverType, errorBehavior);
+			httpCall(api, parameter, true, responder, responseFilter, noteType, true, serverType, errorBehavior, retryNum);
 		}
 		else {
-			httpCall(api, parameter, c.IsUseMessagePack, responder, responseFilter, noteType, true, serverType, errorBehavior);
+			httpCall(api, parameter, c.IsUseMessagePack, responder, responseFilter, noteType, true, serverType, errorBehavior, retryNum);
 		}
 	}
 
-	private void httpCall(string api, Hashtable parameter, bool isUseMsgPack, Responder responder, Func<object, object> responseFilter = null, int noteType = NoteType_None, bool isSequentialResponse = true, ServerType serverType = ServerType.Api, ErrorBehavior errorBehavior = ErrorBehavior.Default)
+	private void httpCall(string api, Hashtable parameter, bool isUseMsgPack, Responder responder, Func<object, object> responseFilter = null, int noteType = NoteType_None, bool isSequentialResponse = true, ServerType serverType = ServerType.Api, ErrorBehavior errorBehavior = ErrorBehavior.Default, int retryNum = -1)
 	{
 		httpCallTotalCount_++;
 		httpCallCount_++;
 
 		Parameter param = new Parameter(api, parameter, isUseMsgPack, checkPointCallback_, responder, responseFilter, noteType, isSequentialResponse, serverType, errorBehavior);
+		param.retryNum_ = retryNum;
 		activeRequests_.Add(param);
 
 		StartCoroutine("_httpCall", param);
@@ -349,7 +350,7 @@ public partial class WebApiClient : MonoBehaviour
 		HTTPRequest www = null;
 		string wwwError = null;
 
-		int retryCount = configs.WebAPIErrorRetryCountEx;
+		int retryCount = param.retryNum_ >= 0 ? param.retryNum_ : configs.WebAPIErrorRetryCountEx;
 		while (true) {
 			bool isTimeout = false;
 

@@ -1,7 +1,5 @@
 using System;
 
-using uScript;
-using uScript.MathNode;
 
 using UnityEngine;
 

@@ -1,7 +1,4 @@
 using System;
-using uScript;
-using uScriptAct;
-using uScriptCon;
 using UnityEngine;
 
 public partial class boss_005_logic : uScriptLogic

@@ -11,7 +11,7 @@ public partial class boss_009_logic : uScriptLogic
    private uScript_GUI thisScriptsOnGuiListener;
    private bool m_RegisteredForEvents = false;
    
-   private ContinueExecution m_ContinueExecution = ContinueExecution.Continue;
+   private ContinueExecution m_ContinueExecution = null;
    private bool m_Breakpoint = false;
    private int relayCallCount = 0;
    

@@ -8,7 +8,6 @@ using System.Runtime.InteropServices;
 
 using UnityEngine;
 using Debug = UnityEngine.Debug;
-using Helpers = uScriptRuntime.Helpers;
 
 [Serializable]
 [FriendlyNameAttribute("Untitled", "")]

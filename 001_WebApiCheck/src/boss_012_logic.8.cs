@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using uScript;
 
 public partial class boss_012_logic : uScriptLogic
 {

@@ -12,8 +12,6 @@ using UnityEngine;
 using UnityEngine.Rendering;
 using UnityEngine.SceneManagement;
 using Object = UnityEngine.Object;
-using uScript;
-using uScriptRuntime;
 
 public partial class boss_013_logic : uScriptLogic
 {

@@ -1,13 +1,5 @@
 using System;
 using Random = System.Random;
-using uScript;
-using uScriptConditions;
-using uScriptActions;
-using uScriptEvents;
-using uScriptCallbacks;
-using uScriptAct;
-using uScript_Lists;
-using uScript_Sequence;
 using TypeInformation;
 using TypeInformationEnums;
 

@@ -1,8 +1,4 @@
 using MsgPack.Serialization;
-using uScript.Behaviours;
-using uScriptAct;
-using uScriptCon;
-using uScript;
 using UnityEngine;
 
 

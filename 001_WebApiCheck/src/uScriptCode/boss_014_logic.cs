@@ -1,7 +1,6 @@
 using ExitGames.Client.Photon;
 using System.Runtime.InteropServices;
 using System.Collections;
-using uScript.MathLib;
 using UnityEngine;
 using uScriptCode;
 #region Namespaces

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// Base of the battle monsters (CommonMonster): a monster model on the town map.
+public class MonsterBase : PoliticMonsterModel
+{
+}

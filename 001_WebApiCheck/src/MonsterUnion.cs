@@ -1,0 +1,4 @@
+// A group of monsters that act together.
+public class MonsterUnion
+{
+}

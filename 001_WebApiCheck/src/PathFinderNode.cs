@@ -1,0 +1,4 @@
+// One step of a path found on the town map grid.
+public struct PathFinderNode
+{
+}

@@ -1,0 +1,4 @@
+// Base of the town map's path finders.
+public class PoliticPathFinderBase
+{
+}

@@ -1,0 +1,126 @@
+// Stand-in for the Unity engine: legacy Animation with its states and clips, animation events and the Animator (nothing moves).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
+    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
+    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
+
+    public class AnimationClip : Object
+    {
+        readonly List<AnimationEvent> events_ = new List<AnimationEvent>();
+        public float length { get; set; }
+        public float frameRate { get; set; } = 60f;
+        public WrapMode wrapMode { get; set; }
+        public void AddEvent(AnimationEvent evt) { if (evt != null) events_.Add(evt); }
+    }
+
+    public class AnimationEvent
+    {
+        public string functionName { get; set; }
+        public int intParameter { get; set; }
+        public float time { get; set; }
+        public SendMessageOptions messageOptions { get; set; }
+    }
+
+    public class AnimationState
+    {
+        internal AnimationState(AnimationClip clip, string name) { this.clip = clip; this.name = name; speed = 1f; wrapMode = clip != null ? clip.wrapMode : default(WrapMode); }
+        public AnimationClip clip { get; private set; }
+        public string name { get; set; }
+        public bool enabled { get; set; }
+        public float time { get; set; }
+        public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
+        public float speed { get; set; }
+        public int layer { get; set; }
+        public float length { get { return clip != null ? clip.length : 0f; } }
+        public WrapMode wrapMode { get; set; }
+        public AnimationBlendMode blendMode { get; set; }
+    }
+
+    // Keeps its clips and states; playing moves nothing, so nothing is ever left playing.
+    public class Animation : Behaviour, IEnumerable
+    {
+        readonly List<AnimationState> states_ = new List<AnimationState>();
+        public AnimationClip clip { get; set; }
+        public bool playAutomatically { get; set; } = true;
+        public WrapMode wrapMode { get; set; }
+        public AnimationCullingType cullingType { get; set; }
+        public bool isPlaying { get { return false; } }
+        public AnimationState this[string name] { get { return states_.Find(s => s.name == name); } }
+        public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            states_.RemoveAll(s => s.name == newName);
+            states_.Add(new AnimationState(clip, newName));
+        }
+        public bool IsPlaying(string name) { return false; }
+        public bool Play() { return clip != null; }
+        public bool Play(string animation) { return this[animation] != null; }
+        public bool Play(string animation, PlayMode mode) { return Play(animation); }
+        public void CrossFade(string animation) { }
+        public void CrossFade(string animation, float fadeLength) { }
+        public void Blend(string animation, float targetWeight, float fadeLength) { }
+        public void Stop() { }
+        public void Stop(string name) { }
+        public IEnumerator GetEnumerator() { return states_.ToArray().GetEnumerator(); }
+    }
+
+    public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
+
+    public class AnimatorControllerParameter
+    {
+        public string name { get; set; }
+        public AnimatorControllerParameterType type { get; set; }
+    }
+
+    public struct AnimatorStateInfo
+    {
+        internal string name_;
+        // Nothing plays, so a state that was entered is already at its end.
+        public float normalizedTime { get { return name_ != null ? 1f : 0f; } }
+        public bool IsName(string name) { return name_ != null && (name == name_ || name == "Base Layer." + name_); }
+    }
+
+    // Keeps the parameters set on it and the state last played; there is no state machine, so
+    // no transition is ever taken.
+    public class Animator : Behaviour
+    {
+        readonly Dictionary<string, object> params_ = new Dictionary<string, object>();
+        readonly Dictionary<int, string> stateByLayer_ = new Dictionary<int, string>();
+        public float speed { get; set; } = 1f;
+        public int layerCount { get { return 1; } }
+        public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : null; }
+        // No controller is loaded, so there are no declared parameters.
+        public AnimatorControllerParameter[] parameters { get { return new AnimatorControllerParameter[0]; } }
+        public static int StringToHash(string name)
+        {
+            // A stable hash of the name (CRC-32), so the same name always gives the same id.
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in System.Text.Encoding.UTF8.GetBytes(name ?? string.Empty))
+            {
+                crc ^= b;
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320u : crc >> 1;
+            }
+            return (int)~crc;
+        }
+        public void SetTrigger(string name) { params_[name] = true; }
+        public void ResetTrigger(string name) { params_[name] = false; }
+        public void SetBool(string name, bool value) { params_[name] = value; }
+        public void SetInteger(string name, int value) { params_[name] = value; }
+        public void SetFloat(string name, float value) { params_[name] = value; }
+        public float GetFloat(string name) { object v; return params_.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
+        {
+            AnimatorStateInfo info = new AnimatorStateInfo();
+            string state;
+            if (stateByLayer_.TryGetValue(layerIndex, out state)) info.name_ = state;
+            return info;
+        }
+        public void Play(string stateName) { Play(stateName, -1, 0f); }
+        public void Play(string stateName, int layer, float normalizedTime) { stateByLayer_[layer < 0 ? 0 : layer] = stateName; }
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for the Unity engine: 3D text and text assets.
+using System;
+
+namespace UnityEngine
+{
+    public class TextAsset : Object
+    {
+        readonly byte[] bytes_;
+        internal TextAsset(byte[] bytes) { bytes_ = bytes ?? new byte[0]; }
+        public byte[] bytes { get { return (byte[])bytes_.Clone(); } }
+        public string text { get { return System.Text.Encoding.UTF8.GetString(bytes_); } }
+    }
+
+    // Keeps the text and look set on it; nothing is drawn.
+    public class TextMesh : Component
+    {
+        public string text { get; set; } = string.Empty;
+        public Color color { get; set; } = Color.white;
+        public float characterSize { get; set; } = 1f;
+        public float lineSpacing { get; set; } = 1f;
+        public TextAnchor anchor { get; set; }
+    }
+}
