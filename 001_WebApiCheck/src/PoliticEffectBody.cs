@@ -1,6 +1,54 @@
 using UnityEngine;
 
-// An effect object placed on the town map (synergy aura, guide marker, boss effect).
-public class PoliticEffectBody : MonoBehaviour
+// An effect placed on the town map (bullet, blast, aura, guide marker): its particle, damage data, collision size and the player that runs it.
+public class PoliticEffectBody : PoliticObject
 {
+	public PoliticEffectPlayer effectPlayer_;
+
+	public PoliticEffectParameter EffectParam { get; set; }
+	public SkillParam EffectSkill { get; set; }
+	public ParticlePlayer.Handle ParticleHandle { get; set; }
+
+	// Running on the map (until stopped).
+	public bool IsActive { get; set; }
+
+	// Still bound to a live particle.
+	public bool IsValid
+	{
+		get { return IsActive && ParticleHandle != null && ParticleHandle.IsActive; }
+	}
+
+	public DamageParameter DamageParam
+	{
+		get { return DamageParameter; }
+		set { DamageParameter = value; }
+	}
+
+	// Moves the effect and its particle; withRotation also turns the particle to the body's rotation.
+	public void setPosition(Vector3 position, bool withRotation)
+	{
+		Position = position;
+		if (ParticleHandle != null && ParticleHandle.IsActive)
+		{
+			ParticleHandle.Position = position;
+			if (withRotation)
+			{
+				ParticleHandle.Rotation = Rotation;
+			}
+		}
+	}
+
+	// Ends the effect through the player that made it.
+	public void stop()
+	{
+		if (!IsActive)
+		{
+			return;
+		}
+		IsActive = false;
+		if (effectPlayer_ != null)
+		{
+			effectPlayer_.stop(this);
+		}
+	}
 }

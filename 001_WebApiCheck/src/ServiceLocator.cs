@@ -27,6 +27,8 @@ public static class ServiceLocator<T> where T : MonoBehaviour
 		ServiceLocatorClassCollection.unregist(typeof(T));
 		if (created && null != implementation)
 		{
+			// Switched off first, so a lookup before the end of the frame does not find it again.
+			implementation.gameObject.SetActive(false);
 			Object.Destroy(implementation.gameObject);
 		}
 	}

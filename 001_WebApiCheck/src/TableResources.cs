@@ -135,8 +135,8 @@ public class TableResources : MonoBehaviour
     {
         Hashtable table = null;
 
-        // TEXT mode reads loose files from streaming assets, but only for non-resource tables.
-        if (Configs.TableLoadTarget == Configs.TableLoadTargetType.TEXT && !isResources)
+        // The streaming-assets target reads loose files from streaming assets, but only for non-resource tables.
+        if (Configs.TableLoadTarget == Configs.LoadTarget.StreamingAssets && !isResources)
         {
             string fileString = loadTextFile(name);
             table = MiniJSON.JsonDecode(fileString) as Hashtable;
@@ -169,7 +169,7 @@ public class TableResources : MonoBehaviour
     {
         byte[] bytes = null;
 
-        if (Configs.TableLoadTarget == Configs.TableLoadTargetType.TEXT && !isResources)
+        if (Configs.TableLoadTarget == Configs.LoadTarget.StreamingAssets && !isResources)
         {
             bytes = loadBinaryFile(name);
         }

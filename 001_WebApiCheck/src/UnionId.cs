@@ -1,4 +1,4 @@
-// Which body-part group a monster model is assembled from.
+// Which behaviour set (union) a politic monster model runs: the common one, a dragon's or a hero's.
 public enum UnionId
 {
 	Common,

@@ -56,11 +56,10 @@ public class AutoSpriteControlBase : AutoSpriteBase, IUIObject
     public void RemoveInputDelegate(EZInputDelegate del) { inputDelegate -= del; }
     public void SetValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate = del; }
     public void AddValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate += del; }
-    public void RemoveValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate -= del; }
     public void SetDragDropDelegate(EZDragDropDelegate del) { dragDropDelegate = del; }
 
     /// <summary>Whether a tap would reach the control now: enabled, shown, active, and input not blocked.</summary>
-    public virtual bool AcceptsInput
+    protected virtual bool AcceptsInput
     {
         get
         {
@@ -70,8 +69,9 @@ public class AutoSpriteControlBase : AutoSpriteBase, IUIObject
     }
 
     /// <summary>
-    /// Taps the control as a finger would: press, release and tap reach OnInput in turn. Returns
-    /// false, firing nothing, when the control does not accept input (see AcceptsInput).
+    /// Taps the control as a finger would: a press, then a tap (a release over the control that
+    /// did not move is reported as a tap, not as a release) reach OnInput in turn. Returns false,
+    /// firing nothing, when the control does not accept input (see AcceptsInput).
     /// </summary>
     public bool Tap()
     {
@@ -85,8 +85,6 @@ public class AutoSpriteControlBase : AutoSpriteBase, IUIObject
         OnInput(ref ptr);
         ptr.active = false;
         ptr.isTap = true;
-        ptr.evt = POINTER_INFO.INPUT_EVENT.RELEASE;
-        OnInput(ref ptr);
         ptr.evt = POINTER_INFO.INPUT_EVENT.TAP;
         OnInput(ref ptr);
         return true;
@@ -161,7 +159,7 @@ public class UIButton : AutoSpriteControlBase
         }
     }
 
-    public override bool AcceptsInput
+    protected override bool AcceptsInput
     {
         get { return base.AcceptsInput && m_ctrlState != CONTROL_STATE.DISABLED; }
     }
@@ -185,7 +183,7 @@ public class UIButton : AutoSpriteControlBase
     {
         if (evt == POINTER_INFO.INPUT_EVENT.PRESS || evt == POINTER_INFO.INPUT_EVENT.DRAG)
             SetControlState(CONTROL_STATE.ACTIVE);
-        else if (evt == POINTER_INFO.INPUT_EVENT.RELEASE || evt == POINTER_INFO.INPUT_EVENT.RELEASE_OFF || evt == POINTER_INFO.INPUT_EVENT.MOVE_OFF)
+        else if (evt == POINTER_INFO.INPUT_EVENT.TAP || evt == POINTER_INFO.INPUT_EVENT.RELEASE || evt == POINTER_INFO.INPUT_EVENT.RELEASE_OFF || evt == POINTER_INFO.INPUT_EVENT.MOVE_OFF)
             SetControlState(CONTROL_STATE.NORMAL);
     }
 }

@@ -53,7 +53,6 @@ public interface IUIObject
     void RemoveInputDelegate(EZInputDelegate del);
     void SetValueChangedDelegate(EZValueChangedDelegate del);
     void AddValueChangedDelegate(EZValueChangedDelegate del);
-    void RemoveValueChangedDelegate(EZValueChangedDelegate del);
     void OnInput(ref POINTER_INFO ptr);
 }
 

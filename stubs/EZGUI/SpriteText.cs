@@ -13,7 +13,6 @@ public class SpriteText : MonoBehaviour
     public Anchor_Pos anchor = Anchor_Pos.Upper_Left;
     public Alignment_Type alignment = Alignment_Type.Left;
     public float characterSize = 1f;
-    public float characterSpacing = 1f;
     public float lineSpacing = 1.1f;
     public float maxWidth;
 
@@ -100,7 +99,7 @@ public class SpriteText : MonoBehaviour
                 line = 0f;
                 continue;
             }
-            line += (c < 0x80 ? 0.5f : 1f) * characterSize * characterSpacing;
+            line += (c < 0x80 ? 0.5f : 1f) * characterSize;
             if (line > widest)
                 widest = line;
         }
@@ -112,7 +111,7 @@ public class SpriteText : MonoBehaviour
         get { return GetWidth(text); }
     }
 
-    public float TotalHeight
+    private float TotalHeight
     {
         get
         {

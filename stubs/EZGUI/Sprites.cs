@@ -174,8 +174,8 @@ public class SpriteRoot : MonoBehaviour
 public class SimpleSprite : SpriteRoot
 {
     public Vector2 supposedTextureSize;
-    public Vector2 lowerLeftPixel;
-    public Vector2 pixelDimensions;
+    protected Vector2 lowerLeftPixel;
+    protected Vector2 pixelDimensions;
 
     public void SetTexture(Texture tex)
     {

@@ -158,7 +158,6 @@ public class UIListItemContainer : MonoBehaviour, IUIListObject, IUIContainer
     public void RemoveInputDelegate(EZInputDelegate del) { inputDelegate -= del; }
     public void SetValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate = del; }
     public void AddValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate += del; }
-    public void RemoveValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate -= del; }
 
     /// <summary>A tap on the row selects it in its list and fires the value-changed delegates.</summary>
     public void OnInput(ref POINTER_INFO ptr)

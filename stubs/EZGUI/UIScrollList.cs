@@ -459,14 +459,15 @@ public class UIScrollList : MonoBehaviour, IUIObject
             bool inView = hi >= -half && lo <= half;
             if (inView)
             {
-                item.Hide(false);
+                if (item.IsHidden())
+                    item.Hide(false);
                 if (lo < -half || hi > half)
                     item.ClippingRect = clientClippingRect;
-                else
+                else if (item.Clipped)
                     item.Clipped = false;
                 visibleItems.Add(item);
             }
-            else
+            else if (!item.IsHidden())
                 item.Hide(true);
         }
     }
@@ -492,7 +493,7 @@ public class UIScrollList : MonoBehaviour, IUIObject
     }
 
     /// <summary>Called by a row when it is tapped: it becomes the selected row and the value-changed delegates fire.</summary>
-    public void DidClick(IUIObject item)
+    internal void DidClick(IUIObject item)
     {
         lastClickedControl = item;
         IUIListObject row = item as IUIListObject;
@@ -510,13 +511,11 @@ public class UIScrollList : MonoBehaviour, IUIObject
     }
 
     public void AddItemSnappedDelegate(ItemSnappedDelegate del) { itemSnappedDel += del; }
-    public void RemoveItemSnappedDelegate(ItemSnappedDelegate del) { itemSnappedDel -= del; }
     public void SetInputDelegate(EZInputDelegate del) { inputDelegate = del; }
     public void AddInputDelegate(EZInputDelegate del) { inputDelegate += del; }
     public void RemoveInputDelegate(EZInputDelegate del) { inputDelegate -= del; }
     public void SetValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate = del; }
     public void AddValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate += del; }
-    public void RemoveValueChangedDelegate(EZValueChangedDelegate del) { changeDelegate -= del; }
 
     public void OnInput(ref POINTER_INFO ptr)
     {

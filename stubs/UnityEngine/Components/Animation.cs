@@ -79,10 +79,12 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
-        internal string name_;
-        // Nothing plays, so a state that was entered is already at its end.
-        public float normalizedTime { get { return name_ != null ? 1f : 0f; } }
-        public bool IsName(string name) { return name_ != null && (name == name_ || name == "Base Layer." + name_); }
+        internal int? hash_;
+        // Nothing plays, so a state that was entered is already at its end; no clip data is
+        // loaded, so a state counts as one second long.
+        public float normalizedTime { get { return hash_.HasValue ? 1f : 0f; } }
+        public float length { get { return 1f; } }
+        public bool IsName(string name) { return hash_.HasValue && (Animator.StringToHash(name) == hash_.Value || Animator.StringToHash("Base Layer." + name) == hash_.Value); }
     }
 
     // Keeps the parameters set on it and the state last played; there is no state machine, so
@@ -90,7 +92,7 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> params_ = new Dictionary<string, object>();
-        readonly Dictionary<int, string> stateByLayer_ = new Dictionary<int, string>();
+        readonly Dictionary<int, int> stateByLayer_ = new Dictionary<int, int>();
         public float speed { get; set; } = 1f;
         public int layerCount { get { return 1; } }
         public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : null; }
@@ -116,11 +118,14 @@ namespace UnityEngine
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             AnimatorStateInfo info = new AnimatorStateInfo();
-            string state;
-            if (stateByLayer_.TryGetValue(layerIndex, out state)) info.name_ = state;
+            int state;
+            if (stateByLayer_.TryGetValue(layerIndex, out state)) info.hash_ = state;
             return info;
         }
         public void Play(string stateName) { Play(stateName, -1, 0f); }
-        public void Play(string stateName, int layer, float normalizedTime) { stateByLayer_[layer < 0 ? 0 : layer] = stateName; }
+        public void Play(string stateName, int layer, float normalizedTime) { stateByLayer_[layer < 0 ? 0 : layer] = StringToHash(stateName); }
+        public void CrossFade(int stateNameHash, float transitionDuration) { stateByLayer_[0] = stateNameHash; }
+        // Steps the animation: with nothing to play, there is nothing to advance.
+        public void Update(float deltaTime) { }
     }
 }

@@ -11,7 +11,6 @@ namespace UnityEngine
     {
         internal AsyncOperation() { }
         public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
     }
 
     public class ResourceRequest : AsyncOperation
@@ -33,6 +32,7 @@ namespace UnityEngine
         public bool Contains(string name) { return false; }
         public Object LoadAsset(string name) { return null; }
         public Object LoadAsset(string name, Type type) { return null; }
+        public Object[] LoadAllAssets() { return new Object[0]; }
         public AssetBundleRequest LoadAssetAsync(string name) { return new AssetBundleRequest(); }
         public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest(); }
         public void Unload(bool unloadAllLoadedObjects) { }
@@ -61,7 +61,6 @@ namespace UnityEngine
 
         public WWW(string url)
         {
-            this.url = url;
             task_ = Task.Run(() => fetch(url));
         }
 
@@ -94,12 +93,19 @@ namespace UnityEngine
         public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
         public static string EscapeURL(string s) { return s == null ? null : Uri.EscapeDataString(s).Replace("%20", "+"); }
 
-        public string url { get; private set; }
         public bool isDone { get { return task_.IsCompleted; } }
         public float progress { get { return task_.IsCompleted ? 1f : 0f; } }
         public string error { get { return isDone ? error_ : null; } }
         public byte[] bytes { get { return isDone ? (bytes_ ?? new byte[0]) : new byte[0]; } }
-        public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
+        public string text
+        {
+            get
+            {
+                byte[] b = bytes;
+                int skip = b.Length >= 3 && b[0] == 0xEF && b[1] == 0xBB && b[2] == 0xBF ? 3 : 0;
+                return System.Text.Encoding.UTF8.GetString(b, skip, b.Length - skip);
+            }
+        }
         // Pictures and sounds are not decoded: there is no drawing or sound.
         public Texture2D texture { get { return new Texture2D(2, 2); } }
         public AssetBundle assetBundle { get { return null; } }

@@ -37,6 +37,7 @@ namespace UnityEngine
 
     public class SphereCollider : Collider
     {
+        public Vector3 center { get; set; }
         public float radius { get; set; } = 0.5f;
     }
 }

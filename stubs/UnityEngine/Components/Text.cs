@@ -8,7 +8,14 @@ namespace UnityEngine
         readonly byte[] bytes_;
         internal TextAsset(byte[] bytes) { bytes_ = bytes ?? new byte[0]; }
         public byte[] bytes { get { return (byte[])bytes_.Clone(); } }
-        public string text { get { return System.Text.Encoding.UTF8.GetString(bytes_); } }
+        public string text
+        {
+            get
+            {
+                int skip = bytes_.Length >= 3 && bytes_[0] == 0xEF && bytes_[1] == 0xBB && bytes_[2] == 0xBF ? 3 : 0;
+                return System.Text.Encoding.UTF8.GetString(bytes_, skip, bytes_.Length - skip);
+            }
+        }
     }
 
     // Keeps the text and look set on it; nothing is drawn.

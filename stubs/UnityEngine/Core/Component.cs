@@ -16,8 +16,6 @@ namespace UnityEngine
             get { return gameObject_ == null ? base.name : gameObject_.name; }
             set { if (gameObject_ == null) base.name = value; else gameObject_.name = value; }
         }
-        public string tag { get { return gameObject_.tag; } set { gameObject_.tag = value; } }
-        public bool CompareTag(string tag) { return gameObject_.tag == tag; }
 
         // The old shortcuts to a component of the object.
         public Renderer renderer { get { return gameObject_.GetComponent<Renderer>(); } }
@@ -28,30 +26,23 @@ namespace UnityEngine
         public Component GetComponent(Type type) { return gameObject_.GetComponent(type); }
         public Component GetComponent(string type) { return gameObject_.GetComponent(type); }
         public T[] GetComponents<T>() { return gameObject_.GetComponents<T>(); }
-        public Component[] GetComponents(Type type) { return gameObject_.GetComponents(type); }
-        public T GetComponentInChildren<T>() { return gameObject_.GetComponentInChildren<T>(false); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return gameObject_.GetComponentInChildren<T>(includeInactive); }
-        public Component GetComponentInChildren(Type t) { return gameObject_.GetComponentInChildren(t, false); }
-        public Component GetComponentInChildren(Type t, bool includeInactive) { return gameObject_.GetComponentInChildren(t, includeInactive); }
-        public T[] GetComponentsInChildren<T>() { return gameObject_.GetComponentsInChildren<T>(false); }
+        public T GetComponentInChildren<T>() { return gameObject_.GetComponentInChildren<T>(); }
+        public T[] GetComponentsInChildren<T>() { return gameObject_.GetComponentsInChildren<T>(); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return gameObject_.GetComponentsInChildren<T>(includeInactive); }
-        public Component[] GetComponentsInChildren(Type t) { return gameObject_.GetComponentsInChildren(t, false); }
         public Component[] GetComponentsInChildren(Type t, bool includeInactive) { return gameObject_.GetComponentsInChildren(t, includeInactive); }
         public T GetComponentInParent<T>() { return gameObject_.GetComponentInParent<T>(); }
-        public Component GetComponentInParent(Type t) { return gameObject_.GetComponentInParent(t); }
+        public Component GetComponentInParent(Type type) { return gameObject_.GetComponentInParent(type); }
+        public bool CompareTag(string tag) { return gameObject_.tag == tag; }
 
-        public void SendMessage(string methodName) { gameObject_.SendMessage(methodName); }
         public void SendMessage(string methodName, object value) { gameObject_.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, SendMessageOptions options) { gameObject_.SendMessage(methodName, options); }
+        public void SendMessage(string methodName, SendMessageOptions options) { gameObject_.SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObject_.SendMessage(methodName, value, options); }
-        public void BroadcastMessage(string methodName) { gameObject_.BroadcastMessage(methodName); }
-        public void BroadcastMessage(string methodName, object parameter) { gameObject_.BroadcastMessage(methodName, parameter); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { gameObject_.BroadcastMessage(methodName, parameter, options); }
     }
 
     public class Behaviour : Component
     {
         internal bool enabled_ = true;
+        public bool isActiveAndEnabled { get { return enabled_ && gameObject_ != null && gameObject_.activeInHierarchy; } }
         public bool enabled
         {
             get { return enabled_; }
@@ -62,6 +53,5 @@ namespace UnityEngine
                 Runtime.RefreshComponent(this);
             }
         }
-        public bool isActiveAndEnabled { get { return enabled_ && gameObject_ != null && gameObject_.activeInHierarchy; } }
     }
 }

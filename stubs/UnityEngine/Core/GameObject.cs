@@ -16,13 +16,11 @@ namespace UnityEngine
         internal bool asset_;      // a prefab registered as an asset: outside the scene
 
         public GameObject() : this("New Game Object") { }
-        public GameObject(string name) : this(name, null) { }
-        public GameObject(string name, params Type[] components)
+        public GameObject(string name)
         {
             this.name = name;
             transform_ = (Transform)AddComponentCore(typeof(Transform), false);
             Runtime.RegisterGameObject(this);
-            if (components != null) foreach (Type t in components) AddComponent(t);
         }
 
         public static GameObject CreatePrimitive(PrimitiveType type)
@@ -64,8 +62,6 @@ namespace UnityEngine
             Runtime.RefreshTree(this);
         }
 
-        public bool CompareTag(string tag) { return this.tag == tag; }
-
         // ---- Components ----
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
         public Component AddComponent(Type componentType) { return AddComponentCore(componentType, true); }
@@ -79,8 +75,7 @@ namespace UnityEngine
             }
             if (wake)
                 foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                    foreach (Type r in new Type[] { req.m_Type0, req.m_Type1, req.m_Type2 })
-                        if (r != null && GetComponent(r) == null && !r.IsAbstract) AddComponentCore(r, true);
+                    if (req.m_Type0 != null && GetComponent(req.m_Type0) == null && !req.m_Type0.IsAbstract) AddComponentCore(req.m_Type0, true);
 
             Component c = Runtime.Construct(type, this);
             if (c is Transform && transform_ != null)
@@ -111,20 +106,14 @@ namespace UnityEngine
         }
 
         public T[] GetComponents<T>() { return Runtime.Collect<T>(this, false, false, true); }
-        public Component[] GetComponents(Type type) { return (Component[])Runtime.Collect(type, this, false, false, true); }
 
-        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-        public T GetComponentInChildren<T>(bool includeInactive) { return (T)(object)GetComponentInChildren(typeof(T), includeInactive); }
-        public Component GetComponentInChildren(Type type) { return GetComponentInChildren(type, false); }
-        public Component GetComponentInChildren(Type type, bool includeInactive)
+        public T GetComponentInChildren<T>()
         {
-            Array a = Runtime.Collect(type, this, true, includeInactive, false);
-            return a.Length > 0 ? (Component)a.GetValue(0) : null;
+            T[] a = Runtime.Collect<T>(this, true, false, false);
+            return a.Length > 0 ? a[0] : default(T);
         }
-
         public T[] GetComponentsInChildren<T>() { return Runtime.Collect<T>(this, true, false, true); }
         public T[] GetComponentsInChildren<T>(bool includeInactive) { return Runtime.Collect<T>(this, true, includeInactive, true); }
-        public Component[] GetComponentsInChildren(Type type) { return (Component[])Runtime.Collect(type, this, true, false, true); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive) { return (Component[])Runtime.Collect(type, this, true, includeInactive, true); }
 
         public T GetComponentInParent<T>() { return (T)(object)GetComponentInParent(typeof(T)); }
@@ -140,23 +129,11 @@ namespace UnityEngine
         }
 
         // ---- Messages (called on every MonoBehaviour of this object by name) ----
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
         public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             if (!Runtime.SendMessage(this, methodName, value) && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            bool any = false;
-            foreach (Transform t in Runtime.Subtree(transform_))
-                if (t.gameObject_.activeInHierarchy && Runtime.SendMessage(t.gameObject_, methodName, parameter)) any = true;
-            if (!any && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
         }
 
         // ---- Finding by name ("a/b" is a path from a root) among active objects ----

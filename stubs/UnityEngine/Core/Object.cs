@@ -38,20 +38,12 @@ namespace UnityEngine
         // ---- Instantiate: a copy of the object (for a GameObject or Component: its whole tree) ----
         public static Object Instantiate(Object original) { return Cloner.Clone(original, null, false, null); }
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Cloner.Clone(original, null, false, new KeyValuePair<Vector3, Quaternion>(position, rotation)); }
-        public static Object Instantiate(Object original, Transform parent) { return Cloner.Clone(original, parent, false, null); }
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) { return Cloner.Clone(original, parent, instantiateInWorldSpace, null); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Cloner.Clone(original, null, false, null); }
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Cloner.Clone(original, null, false, new KeyValuePair<Vector3, Quaternion>(position, rotation)); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Cloner.Clone(original, parent, false, null); }
-        public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Cloner.Clone(original, parent, worldPositionStays, null); }
 
-        // ---- Destroy: done after the frame (or after t seconds); DestroyImmediate at once ----
-        public static void Destroy(Object obj) { Destroy(obj, 0f); }
-        public static void Destroy(Object obj, float t) { if (!IsNull(obj)) Runtime.ScheduleDestroy(obj, t); }
-        public static void DestroyObject(Object obj) { Destroy(obj, 0f); }
-        public static void DestroyObject(Object obj, float t) { Destroy(obj, t); }
+        // ---- Destroy: done after the frame; DestroyImmediate at once ----
+        public static void Destroy(Object obj) { if (!IsNull(obj)) Runtime.ScheduleDestroy(obj); }
+        public static void DestroyObject(Object obj) { Destroy(obj); }
         public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) Runtime.DestroyNow(obj); }
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets) { DestroyImmediate(obj); }
 
         public static void DontDestroyOnLoad(Object target)
         {
@@ -64,6 +56,5 @@ namespace UnityEngine
         public static Object[] FindObjectsOfType(Type type) { return Runtime.FindObjects(type); }
         public static T[] FindObjectsOfType<T>() where T : Object { return (T[])Runtime.FindObjects(typeof(T)); }
         public static Object FindObjectOfType(Type type) { Object[] all = Runtime.FindObjects(type); return all.Length > 0 ? all[0] : null; }
-        public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
     }
 }

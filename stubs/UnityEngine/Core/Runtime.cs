@@ -15,7 +15,7 @@ namespace UnityEngine
         static readonly List<GameObject> gameObjects_ = new List<GameObject>();
         static readonly List<MonoBehaviour> behaviours_ = new List<MonoBehaviour>();
         static readonly List<Coroutine> coroutines_ = new List<Coroutine>();
-        static readonly List<KeyValuePair<Object, float>> pendingDestroy_ = new List<KeyValuePair<Object, float>>();
+        static readonly List<Object> pendingDestroy_ = new List<Object>();
         static readonly Dictionary<string, Action> scenes_ = new Dictionary<string, Action>();
         static readonly Dictionary<Type, Dictionary<string, MethodInfo[]>> methods_ = new Dictionary<Type, Dictionary<string, MethodInfo[]>>();
         internal static string pendingScene_;
@@ -252,17 +252,16 @@ namespace UnityEngine
         }
 
         // ---- Destruction ----
-        internal static void ScheduleDestroy(Object obj, float delay)
-        {
-            pendingDestroy_.Add(new KeyValuePair<Object, float>(obj, Time.time + delay));
-        }
+        internal static void ScheduleDestroy(Object obj) { pendingDestroy_.Add(obj); }
 
-        static void ProcessDestroy(bool all)
+        static void ProcessDestroy()
         {
-            if (pendingDestroy_.Count == 0) return;
-            List<KeyValuePair<Object, float>> due = new List<KeyValuePair<Object, float>>();
-            pendingDestroy_.RemoveAll(p => { bool d = all || p.Value <= Time.time; if (d) due.Add(p); return d; });
-            foreach (KeyValuePair<Object, float> p in due) DestroyNow(p.Key);
+            while (pendingDestroy_.Count > 0)
+            {
+                Object[] due = pendingDestroy_.ToArray();
+                pendingDestroy_.Clear();
+                foreach (Object o in due) DestroyNow(o);
+            }
         }
 
         internal static void DestroyNow(Object obj)
@@ -353,7 +352,7 @@ namespace UnityEngine
             RunCoroutines(false);
             EachLive("LateUpdate");
             RunCoroutines(true);
-            ProcessDestroy(false);
+            ProcessDestroy();
         }
 
         static void EachLive(string method)

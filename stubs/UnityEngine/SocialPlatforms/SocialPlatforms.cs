@@ -3,13 +3,9 @@ using System;
 
 namespace UnityEngine.SocialPlatforms
 {
-    public interface IUserProfile
+    public interface ILocalUser
     {
         string id { get; }
-    }
-
-    public interface ILocalUser : IUserProfile
-    {
         void Authenticate(Action<bool> callback);
         bool authenticated { get; }
     }
@@ -32,7 +28,7 @@ namespace UnityEngine.SocialPlatforms
     {
         sealed class User : ILocalUser
         {
-            public string id { get { return "0"; } }
+            public string id { get { return string.Empty; } }
             public bool authenticated { get { return false; } }
             public void Authenticate(Action<bool> callback) { if (callback != null) callback(false); }
         }

@@ -1,0 +1,26 @@
+// Guild battle constants of the battle-top screen: the battle phases under their screen names, and the animation indexes of a member's ship.
+public static class GuildBattleDefine
+{
+	// Same values as GuildBattleDataHolder.BattleState.
+	public enum BattleState
+	{
+		WAIT_SET_DEF_UNIT = (int)GuildBattleDataHolder.BattleState.StandBy,	// defence units are being set
+		IN_BATTLE = (int)GuildBattleDataHolder.BattleState.Battle,
+	}
+
+	// Animation index of a ship's number plate.
+	public enum BattleShipNumPlateColor
+	{
+		OwnTop,
+		Own,
+		Enemy,
+	}
+
+	// Animation index of a ship's state.
+	public enum BattleShipAnimType
+	{
+		NoBattle,
+		Battle,
+		Battle2,
+	}
+}

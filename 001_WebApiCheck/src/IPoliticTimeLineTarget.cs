@@ -1,0 +1,4 @@
+// An object whose moves are run by a PoliticTimeLine.
+public interface IPoliticTimeLineTarget
+{
+}
