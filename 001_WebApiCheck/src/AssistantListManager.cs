@@ -11,18 +11,58 @@ public class AssistantListManager : UnityEngine.MonoBehaviour
 		DontShow,	// nothing
 	}
 
-	// The battles whose helper list is loaded before the battle starts; the others load it when the helper list opens.
+	private static int[] limitedAssistantIds_g;	// helpers of the quest stage being played, when it allows only those
+
+	// The battles whose helpers come from the server (and are paid for); the others have none.
 	public static bool isGetListFromServer(PoliticMap.MapMode mode)
 	{
 		switch (mode) {
+		case PoliticMap.MapMode.QuestBattle:
 		case PoliticMap.MapMode.PvpBattle:
 		case PoliticMap.MapMode.RevengeBattle:
 		case PoliticMap.MapMode.GuildPvpBattle:
 		case PoliticMap.MapMode.MiniRankingPvpBattle:
-			return false;
-		default:
 			return true;
+		default:
+			return false;
 		}
+	}
+
+	// A quest whose stage lends only its own listed helpers.
+	public static bool isLimitedAssistantQuest(PoliticMap.MapMode mode, PoliticQuestSettings settings)
+	{
+		return mode == PoliticMap.MapMode.QuestBattle && limitedAssistantIds_g != null && 0 < limitedAssistantIds_g.Length;
+	}
+
+	// Makes the helper list of a quest stage from the limited-helper table ("limited_assistant", in the given order); no ids means the stage has none.
+	public void loadAssistantListFromTable(int[] limitedAssistantIds)
+	{
+		limitedAssistantIds_g = limitedAssistantIds;
+		if (limitedAssistantIds == null || limitedAssistantIds.Length == 0) {
+			return;
+		}
+		Limited_rental_userTableAccessor table = Singleton<Limited_rental_userTableAccessor>.Instance;
+		MessageTableAccessor msg = Singleton<MessageTableAccessor>.Instance;
+		System.Collections.Hashtable assistants = new System.Collections.Hashtable();
+		for (int i = 0; i < limitedAssistantIds.Length; i++) {
+			string key = limitedAssistantIds[i].ToString();
+			System.Collections.Hashtable monster = new System.Collections.Hashtable();
+			monster[summonMonsterStatus.idKey_g] = limitedAssistantIds[i];
+			monster[summonMonsterStatus.monsterIdKey_g] = table.getMonsterId(key);
+			monster[summonMonsterStatus.levelKey_g] = (int)table.getMonsterLv(key);
+			monster[summonMonsterStatus.unitKey_g] = (int)table.getMonsterUnit(key);
+			System.Collections.Hashtable assistant = new System.Collections.Hashtable();
+			assistant["user_id"] = limitedAssistantIds[i];
+			assistant["name"] = msg.getMessage(table.getUserNameMsgId(key));
+			assistant["level"] = (int)table.getUserLv(key);
+			assistant["cost"] = (int)table.getCost(key);
+			assistant["sortId"] = i;
+			assistant["rental_monster"] = monster;
+			assistants[key] = assistant;
+		}
+		System.Collections.Hashtable result = new System.Collections.Hashtable();
+		result["limited_assistant"] = assistants;
+		UserDataHolder.Own.AssitantListApiResult = result;
 	}
 
 	public void loadAssistantList(PoliticMap.MapMode mode, Action callback, LockType lockType)

@@ -227,7 +227,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 		}
 		Quaternion to = Quaternion.LookRotation(dir);
 		Rotation = Quaternion.RotateTowards(Rotation, to, speed);
-		return Quaternion.Angle(Rotation, to) <= 0.01f;
+		return Rotation == to;
 	}
 
 	// Keeps a move inside the map's grid: a position outside it stays at the old one.

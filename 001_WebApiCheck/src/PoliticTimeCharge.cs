@@ -20,6 +20,8 @@ public class PoliticTimeCharge
 	public bool IsNowCharging { get; private set; }
 	public bool IsEndCharge { get; private set; }
 	public bool IsEndCutTime { get; private set; }
+	// Gem paid by the last cutTime.
+	public int UsedGemForCutTime { get; private set; }
 
 	private static DateTime Now
 	{
@@ -90,6 +92,7 @@ public class PoliticTimeCharge
 			user.Status.WalletGem.Value -= gem;
 		}
 		IsEndCutTime = true;
+		UsedGemForCutTime = gem;
 		endCharge();
 	}
 

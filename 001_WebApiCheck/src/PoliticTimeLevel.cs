@@ -23,6 +23,8 @@ public class PoliticTimeLevel
 	public bool IsNowUpgrading { get; private set; }
 	public bool IsEndUpgrade { get; private set; }
 	public bool IsEndCutTime { get; private set; }
+	// Gem paid by the last cutTime.
+	public int UsedGemForCutTime { get; private set; }
 	public EndUpgradeEvent LastEndUpgradeEvent { get; private set; }
 
 	private static DateTime Now
@@ -124,6 +126,7 @@ public class PoliticTimeLevel
 			user.Status.WalletGem.Value -= gem;
 		}
 		IsEndCutTime = true;
+		UsedGemForCutTime = gem;
 		endUpgrade();
 	}
 

@@ -1,4 +1,4 @@
-// WebApiClient's nested types: the callback delegates, the per-request record, the in-order response queue and the check-point counter.
+// WebApiClient's nested types: the callback delegates, the per-request record, the held responses and the check-point counter.
 using System;
 using System.Collections;
 using System.Collections.Generic;
