@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using BattleObject;
 
 /// <summary>
 /// Inactive until IsActive is set. It fires every interval, but only when the nearest offense
@@ -100,7 +99,7 @@ public class BossObject_01_0014_RapidGun : BossObject_01_0014_Base
 		{
 		}
 
-		public void checkAttacker(BattleObject.PoliticObject po)
+		public void checkAttacker(PoliticObject po)
 		{
 		}
 

@@ -278,7 +278,7 @@ public class Login : MonoBehaviour
 			if (languageChanged)
 			{
 				// 言語を変更したらここで再読み込み
-				SceneManager.LoadScene("login");
+				UnityEngine.SceneManagement.SceneManager.LoadScene("login");
 				loadingRoot.removeCameras();
 				setLanguage = false;//あんまりきれいじゃないけど変更されていたら再ロードさせる
 			}

@@ -1,4 +1,9 @@
-// One step of a path found on the town map grid.
-public struct PathFinderNode
+namespace Algorithms
 {
+	// One cell of a path found on the town map grid.
+	public struct PathFinderNode
+	{
+		public int X;
+		public int Y;
+	}
 }

@@ -19,14 +19,14 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	public static readonly Pattern[] standPtns_g = new Pattern[] { Pattern.StandRightUp, Pattern.StandRight, Pattern.StandRightDown, Pattern.StandLeftDown, Pattern.StandLeft, Pattern.StandLeftUp };
 	public static readonly Pattern[] attackPtns_g = new Pattern[] { Pattern.AttackRightUp, Pattern.AttackRight, Pattern.AttackRightDown, Pattern.AttackLeftDown, Pattern.AttackLeft, Pattern.AttackLeftUp };
 
-	protected PoliticTimeLine tl_;
-	protected LannoriaModel model_;
-	protected FSMBase fsm_ = new FSMBase();
-	protected FSMBase fsmSub_ = new FSMBase();
+	public PoliticTimeLine tl_;
+	public LannoriaModel model_;
+	public FSMBase fsm_ = new FSMBase();
+	public FSMBase fsmSub_ = new FSMBase();
 
-	protected PoliticRange range_;
-	protected float moveSpeed_;
-	protected Pattern[] ptns_;
+	public PoliticRange range_;
+	public float moveSpeed_;
+	public Pattern[] ptns_;
 	protected bool isAnimationChanged_;
 	protected bool isFineAdjust_;
 
@@ -37,7 +37,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 
 	protected DamageParameter originalDp_;
 	protected DamageParameter afterPassiveDp_;
-	protected DamageParameter.HitParameter damageHit_;
+	public DamageParameter.HitParameter damageHit_;
 
 	private bool isRender_ = true;
 	private Color ambient_ = Color.white;
@@ -114,7 +114,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	}
 
 	// Plays the facing of ptns that matches the unit's rotation.
-	protected void setAnimation(Pattern[] ptns)
+	public void setAnimation(Pattern[] ptns)
 	{
 		if (ptns_ != ptns)
 		{
@@ -124,7 +124,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 		updateAnimation();
 	}
 
-	protected void updateAnimation()
+	public void updateAnimation()
 	{
 		if (ptns_ == null || model_ == null)
 		{
@@ -146,7 +146,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	}
 
 	// Moves toward target by at most speed; returns the distance covered (0 once it stands on the target).
-	protected float run(Vector3 target, float speed)
+	public float run(Vector3 target, float speed)
 	{
 		Vector3 diff = target - Position;
 		float dist = diff.magnitude;
@@ -165,7 +165,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	}
 
 	// Sets a way point where the straight line from from to to turns onto the grid's diagonal or axis, so units walk in the map's directions.
-	protected void makeWayPoint(Vector3 from, Vector3 to)
+	public void makeWayPoint(Vector3 from, Vector3 to)
 	{
 		float dx = to.x - from.x;
 		float dz = to.z - from.z;
@@ -182,7 +182,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	}
 
 	// A detour from entry to exit around rect (x/z plane): along the rect's nearer corner.
-	protected void makeAvoidingPath(Vector3 entry, Vector3 exit, Rect rect)
+	public void makeAvoidingPath(Vector3 entry, Vector3 exit, Rect rect)
 	{
 		avoidingPath_.Clear();
 		avoidingPath_.Add(entry);
@@ -206,7 +206,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	}
 
 	// Turns at once to face target on the XZ plane.
-	protected void quickLookAtXZ(Vector3 target)
+	public void quickLookAtXZ(Vector3 target)
 	{
 		Vector3 dir = target - Position;
 		dir.y = 0f;
@@ -218,7 +218,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	}
 
 	// Turns toward dir on the XZ plane by at most speed degrees; true once facing it.
-	protected bool rotateFromVelocityXZ(Vector3 dir, float speed)
+	public bool rotateFromVelocityXZ(Vector3 dir, float speed)
 	{
 		dir.y = 0f;
 		if (dir.sqrMagnitude <= 0f)
@@ -231,7 +231,7 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	}
 
 	// Keeps a move inside the map's grid: a position outside it stays at the old one.
-	protected Vector3 fixUpPosition(Vector3 newPosition, Vector3 oldPosition, out bool collided)
+	public Vector3 fixUpPosition(Vector3 newPosition, Vector3 oldPosition, out bool collided)
 	{
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
 		if (map != null && !map.Field.MainGrid.isInside(newPosition))

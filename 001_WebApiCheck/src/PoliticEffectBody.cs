@@ -25,7 +25,7 @@ public class PoliticEffectBody : PoliticObject
 	}
 
 	// Moves the effect and its particle; withRotation also turns the particle to the body's rotation.
-	public void setPosition(Vector3 position, bool withRotation)
+	public void setPosition(Vector3 position, bool withRotation = false)
 	{
 		Position = position;
 		if (ParticleHandle != null && ParticleHandle.IsActive)
@@ -36,6 +36,25 @@ public class PoliticEffectBody : PoliticObject
 				ParticleHandle.Rotation = Rotation;
 			}
 		}
+	}
+
+	private object hitReceptor_;
+	private System.Action<object, PoliticEffectBody> hitCallback_;
+
+	// Each hit of this effect is reported to callback with receptor, the object that takes the report.
+	public void SetHitCallback(object receptor, System.Action<object, PoliticEffectBody> callback)
+	{
+		hitReceptor_ = receptor;
+		hitCallback_ = callback;
+	}
+
+	public override bool onCollided(PoliticObject other, object collidedHolder)
+	{
+		if (hitCallback_ != null)
+		{
+			hitCallback_(hitReceptor_, this);
+		}
+		return base.onCollided(other, collidedHolder);
 	}
 
 	// Ends the effect through the player that made it.

@@ -5,10 +5,10 @@ public class PoliticObject : MonoBehaviour
 {
 	private Transform transform_;
 
-	protected Side.Type side_;
-	protected long hpL_;
-	protected long maxHpL_;
-	protected DamageParameter damageParameter_;
+	public Side.Type side_;
+	public long hpL_;
+	public long maxHpL_;
+	public DamageParameter damageParameter_;
 
 	public int attackerViewerId_;
 
@@ -18,7 +18,7 @@ public class PoliticObject : MonoBehaviour
 	public int AttackMapMonsterId { get; set; }
 
 	// Caches the transform; derived classes call it from Awake.
-	protected void init()
+	public void init()
 	{
 		transform_ = transform;
 		AttackSlotId = -1;

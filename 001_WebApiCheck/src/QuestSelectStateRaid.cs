@@ -526,7 +526,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
                     String titleText = mesTable.getMessage("WindowMsg_271_Title");
                     String bodyText = mesTable.getMessage("WindowMsg_271_Body");
                     String closeText = mesTable.getMessage("WindowMsg_OK");
-                    this.commonWindow.pushOneButtonWindow(
+                    commonWindow.pushOneButtonWindow(
                         titleText, bodyText, closeText, null,
                         (hash) => { this.transition(new State(this.stateInit)); },
                         0f, null, true, false
@@ -700,7 +700,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
         else
         {
             Table.MessageTableAccessor mesTable = Table.MessageTableAccessor.Instance;
-            this.commonWindow.pushOneButtonWindow(
+            commonWindow.pushOneButtonWindow(
                 mesTable.getMessage("WindowMsg_536_Title"),
                 mesTable.getMessage("WindowMsg_536_Body"),
                 mesTable.getMessage("WindowMsg_OK")
@@ -751,7 +751,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
         {
             var mesTable = Table.MessageTableAccessor.Instance;
 
-            this.commonWindow.pushOneButtonWindow(
+            commonWindow.pushOneButtonWindow(
                 mesTable.getMessage(unionRaidEndtitle),
                 mesTable.getMessage(unionRaidEndbody),
                 mesTable.getMessage("WindowMsg_OK"),
@@ -768,7 +768,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
     {
         var mesTable = Table.MessageTableAccessor.Instance;
 
-        this.commonWindow.pushYesNoWindow(
+        commonWindow.pushYesNoWindow(
             mesTable.getMessage(unionRaidShortTitle),
             mesTable.getMessage(unionRaidShortBody),
             null,
@@ -812,7 +812,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
         var mesTable = Table.MessageTableAccessor.Instance;
 
-        this.commonWindow.pushYesNoWindow(
+        commonWindow.pushYesNoWindow(
             mesTable.getMessage(unionRaidStartTitle),
             mesTable.getMessage(unionRaidStartBody),
             null,

@@ -878,7 +878,8 @@ public partial class WebApiClient : MonoBehaviour
 		// Byte配列の状態まで戻した暗合化された文字列情報をCryptoStreamで復号化して文字列に戻す
 		MemoryStream msDecrypt = new MemoryStream(toDecrypt);
 		CryptoStream csDecrypt = new CryptoStream(msDecrypt, decryptor, CryptoStreamMode.Read);
-		int decryptedLength = csDecrypt.Read(decrypted, 0, decrypted.Length);
+		int decryptedLength = 0, readLength;
+		while ((readLength = csDecrypt.Read(decrypted, decryptedLength, decrypted.Length - decryptedLength)) > 0) decryptedLength += readLength;
 
 		return System.Text.Encoding.UTF8.GetString(decrypted, 0, decryptedLength);
 	}

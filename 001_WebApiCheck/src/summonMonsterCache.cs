@@ -1828,7 +1828,7 @@ public class summonMonsterCache : MonoBehaviour
 	/// ギルド情報をリロード
 	/// </summary>
 	/// <param name="callback">Callback.</param>
-	public void guildReinforceReload(System.Action callback)
+	public void guildReinforceReload(System.Action callback = null)
 	{
 		RpcQueue queue = ServiceLocator<RpcQueue>.Instance;
 		queue.sequential(delegate (object sender) {
@@ -1846,7 +1846,7 @@ public class summonMonsterCache : MonoBehaviour
 	/// デッキ情報をリロード
 	/// </summary>
 	/// <param name="callback">Callback.</param>
-	public void guildDeckReload(System.Action callback)
+	public void guildDeckReload(System.Action callback = null)
 	{
 		RpcQueue queue = ServiceLocator<RpcQueue>.Instance;
 		queue.sequential(delegate (object sender) {
@@ -2138,7 +2138,7 @@ public class summonMonsterCache : MonoBehaviour
 	/// ギルド情報をリロード
 	/// </summary>
 	/// <param name="callback">Callback.</param>
-	public void guildTournamentReinforceReload(System.Action callback)
+	public void guildTournamentReinforceReload(System.Action callback = null)
 	{
 		RpcQueue queue = ServiceLocator<RpcQueue>.Instance;
 		queue.sequential(delegate (object sender) {
@@ -2156,7 +2156,7 @@ public class summonMonsterCache : MonoBehaviour
 	/// デッキ情報をリロード
 	/// </summary>
 	/// <param name="callback">Callback.</param>
-	public void guildTournamentDeckReload(System.Action callback)
+	public void guildTournamentDeckReload(System.Action callback = null)
 	{
 		RpcQueue queue = ServiceLocator<RpcQueue>.Instance;
 		queue.sequential(delegate (object sender) {

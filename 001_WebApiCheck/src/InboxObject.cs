@@ -1,0 +1,6 @@
+// One mail of the inbox list.
+using UnityEngine;
+
+public class InboxObject : MonoBehaviour
+{
+}

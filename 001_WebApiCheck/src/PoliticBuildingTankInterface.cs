@@ -1,0 +1,6 @@
+// A building part that stores money (tank or maker): how much it holds and can hold.
+public interface PoliticBuildingTankInterface
+{
+	int Value { get; }
+	int ValueMax { get; }
+}

@@ -1,0 +1,53 @@
+// Base of the states of the quest select screen (story, event, raid, pvp, coop): each is a state handler of
+// QuestSelectStateManager and runs its own inner state machine while active.
+public abstract class QuestSelectStateBase : FSMBase
+{
+	protected QuestSelectObjectHolder objectHolder_;
+	protected QuestSelectDataHolder dataHolder_;
+	protected QuestSelectSceneChanger sceneChanger_;
+	protected QuestSelectApiManager apiManager_;
+	protected ClockTimer clockTimer_;
+
+	/// <summary>Takes the screen's holders and lets the state make its lists.</summary>
+	public void setup(QuestSelectObjectHolder objectHolder, QuestSelectDataHolder dataHolder, QuestSelectSceneChanger sceneChanger)
+	{
+		objectHolder_ = objectHolder;
+		dataHolder_ = dataHolder;
+		sceneChanger_ = sceneChanger;
+		apiManager_ = Singleton<QuestSelectApiManager>.Instance;
+		clockTimer_ = ServiceLocator<ClockTimer>.Instance;
+		init();
+	}
+
+	/// <summary>State handler for the manager: enter and exit on its signals, the inner state machine each update.</summary>
+	public int update(int signal)
+	{
+		switch (signal)
+		{
+		case FSMBase.Event.ENTER:
+			enter();
+			break;
+		case FSMBase.Event.UPDATE:
+			update();
+			break;
+		case FSMBase.Event.EXIT:
+			exit();
+			break;
+		}
+		return FSMBase.State.HANDLED;
+	}
+
+	/// <summary>Inner state that waits and does nothing.</summary>
+	protected int idleState(int signal)
+	{
+		return FSMBase.State.HANDLED;
+	}
+
+	protected abstract void init();
+
+	protected abstract void enter();
+
+	protected abstract void exit();
+
+	public abstract void free();
+}

@@ -1,0 +1,241 @@
+// Stand-in for the game server: the web API calls of the client's boot. A request is a MessagePack map, either the
+// parameters or {"input": AES-encrypted JSON in Base64, "hash": SHA-256 of "/" + api + JSON}; a reply goes back the same way
+// ({"output": ...} when the request was encrypted). One fixed, free player; nothing paid is granted.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace GameServer
+{
+    class Api
+    {
+        // The key and initial vector WebApiClient encrypts with.
+        const string aesKey_g = "PLACEHOLDER_AES_KEY_0123456789AB";
+        const string aesIv_g = "PLACEHOLDER_AES_IV__0123456789AB";
+        // WebApiClient's result codes.
+        const int resultSuccess_g = 0;
+        const int resultInvalidSession_g = 7;
+        // Seconds a session lasts.
+        const long sessionSeconds_g = 3600;
+
+        class Account
+        {
+            public string userId;
+            public string passCode;
+        }
+
+        readonly int assetVersion_;
+        readonly int tableVersion_;
+        readonly Dictionary<string, Account> accounts_ = new Dictionary<string, Account>();
+        readonly Dictionary<string, string> sessions_ = new Dictionary<string, string>();
+        readonly System.Random random_ = new System.Random();
+        int nextUserId_ = 1000001;
+
+        public Api(int assetVersion, int tableVersion)
+        {
+            assetVersion_ = assetVersion;
+            tableVersion_ = tableVersion;
+        }
+
+        // Answers one call: the reply body, and the HTTP status in status.
+        public byte[] call(string api, byte[] body, out int status)
+        {
+            object unpacked = body.Length == 0 ? null : new MsgPack.ObjectPacker().Unpack<object>(body);
+            Dictionary<string, object> packet = strings(unpacked as IDictionary) ?? new Dictionary<string, object>();
+            bool encrypted = packet.ContainsKey("input");
+            Dictionary<string, object> param;
+            if (encrypted)
+            {
+                string json = decrypt((string)packet["input"]);
+                if (!(packet["hash"] as string == sha256("/" + api + json)))
+                {
+                    status = 400;
+                    return new byte[0];
+                }
+                param = JsonText.Read(json) as Dictionary<string, object>;
+                if (param == null)
+                {
+                    status = 400;
+                    return new byte[0];
+                }
+                // Values the client sent outside the encryption.
+                foreach (KeyValuePair<string, object> e in packet)
+                {
+                    if (e.Key != "input" && e.Key != "hash") param[e.Key] = e.Value;
+                }
+            }
+            else
+            {
+                param = packet;
+            }
+
+            Dictionary<string, object> reply = answer(api, param, out status);
+            if (reply == null) return new byte[0];
+            if (!reply.ContainsKey("result")) reply["result"] = resultSuccess_g;
+            reply["server_time"] = now();
+            if (param.ContainsKey("request_id")) reply["request_id"] = param["request_id"];
+            if (encrypted)
+            {
+                return PackWriter.Write(new Dictionary<string, object> { { "output", encrypt(JsonText.Write(reply)) } });
+            }
+            return PackWriter.Write(reply);
+        }
+
+        Dictionary<string, object> answer(string api, Dictionary<string, object> param, out int status)
+        {
+            status = 200;
+            switch (api)
+            {
+            case "system/get_version":
+                return new Dictionary<string, object> { { "asset_v", assetVersion_ }, { "table_v", tableVersion_ } };
+            case "system/get_system_defines":
+                return new Dictionary<string, object> { { "is_div_download", false } };
+            case "account/create":
+                return createAccount();
+            case "account/login":
+                return login(param, out status);
+            case "session/rotate":
+                {
+                    string userId;
+                    if (!session(param, out userId)) return invalidSession();
+                    sessions_.Remove((string)param["session_id"]);
+                    return newSession(userId);
+                }
+            case "insert_event/get_unread_group_list":
+                {
+                    string userId;
+                    if (!session(param, out userId)) return invalidSession();
+                    // No insert event has been read: no group lists.
+                    return new Dictionary<string, object> { { "list", new Dictionary<string, object>() }, { "sr", 2 } };
+                }
+            }
+            status = 404;
+            return null;
+        }
+
+        Dictionary<string, object> createAccount()
+        {
+            Account account = new Account();
+            account.userId = (nextUserId_++).ToString();
+            account.passCode = Guid.NewGuid().ToString("N");
+            string loginId;
+            do
+            {
+                loginId = random_.Next(100000000, 999999999).ToString();
+            } while (accounts_.ContainsKey(loginId));
+            accounts_[loginId] = account;
+            Dictionary<string, object> reply = newSession(account.userId);
+            reply["user_id"] = account.userId;
+            reply["login_id"] = loginId;
+            reply["pass_code"] = account.passCode;
+            return reply;
+        }
+
+        // An account this server has not seen (it keeps none between runs) is taken in with the pass code it gives.
+        Dictionary<string, object> login(Dictionary<string, object> param, out int status)
+        {
+            status = 200;
+            string loginId = param.ContainsKey("login_id") ? Convert.ToString(param["login_id"]) : null;
+            string passCode = param.ContainsKey("pass_code") ? Convert.ToString(param["pass_code"]) : null;
+            if (string.IsNullOrEmpty(loginId) || string.IsNullOrEmpty(passCode))
+            {
+                status = 400;
+                return null;
+            }
+            Account account;
+            if (!accounts_.TryGetValue(loginId, out account))
+            {
+                account = new Account();
+                account.userId = (nextUserId_++).ToString();
+                account.passCode = passCode;
+                accounts_[loginId] = account;
+            }
+            else if (account.passCode != passCode)
+            {
+                status = 403;
+                return null;
+            }
+            Dictionary<string, object> reply = newSession(account.userId);
+            reply["user_id"] = account.userId;
+            reply["lock_status"] = 0;
+            reply["lock_expire_at"] = 0;
+            return reply;
+        }
+
+        Dictionary<string, object> newSession(string userId)
+        {
+            string id = Guid.NewGuid().ToString("N");
+            sessions_[id] = userId;
+            return new Dictionary<string, object> { { "session_id", id }, { "expire_at", now() + sessionSeconds_g } };
+        }
+
+        bool session(Dictionary<string, object> param, out string userId)
+        {
+            userId = null;
+            string id = param.ContainsKey("session_id") ? param["session_id"] as string : null;
+            return id != null && sessions_.TryGetValue(id, out userId);
+        }
+
+        static Dictionary<string, object> invalidSession()
+        {
+            return new Dictionary<string, object> { { "result", resultInvalidSession_g } };
+        }
+
+        static long now()
+        {
+            return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
+        static Dictionary<string, object> strings(IDictionary map)
+        {
+            if (map == null) return null;
+            Dictionary<string, object> r = new Dictionary<string, object>();
+            foreach (DictionaryEntry e in map) r[Convert.ToString(e.Key)] = e.Value;
+            return r;
+        }
+
+        static string sha256(string text)
+        {
+            using (SHA256 sha = SHA256.Create())
+            {
+                StringBuilder hex = new StringBuilder();
+                foreach (byte b in sha.ComputeHash(Encoding.UTF8.GetBytes(text))) hex.Append(b.ToString("x2"));
+                return hex.ToString();
+            }
+        }
+
+        // The client's cipher: Rijndael with 256-bit key and block, CBC, PKCS7 padding, Base64 text.
+        static RijndaelManaged cipher()
+        {
+            RijndaelManaged aes = new RijndaelManaged();
+            aes.Padding = PaddingMode.PKCS7;
+            aes.Mode = CipherMode.CBC;
+            aes.KeySize = 256;
+            aes.BlockSize = 256;
+            return aes;
+        }
+
+        static string encrypt(string text)
+        {
+            ICryptoTransform encryptor = cipher().CreateEncryptor(Encoding.UTF8.GetBytes(aesKey_g), Encoding.UTF8.GetBytes(aesIv_g));
+            MemoryStream ms = new MemoryStream();
+            CryptoStream cs = new CryptoStream(ms, encryptor, CryptoStreamMode.Write);
+            byte[] plain = Encoding.UTF8.GetBytes(text);
+            cs.Write(plain, 0, plain.Length);
+            cs.FlushFinalBlock();
+            return Convert.ToBase64String(ms.ToArray());
+        }
+
+        static string decrypt(string base64)
+        {
+            ICryptoTransform decryptor = cipher().CreateDecryptor(Encoding.UTF8.GetBytes(aesKey_g), Encoding.UTF8.GetBytes(aesIv_g));
+            CryptoStream cs = new CryptoStream(new MemoryStream(Convert.FromBase64String(base64)), decryptor, CryptoStreamMode.Read);
+            MemoryStream plain = new MemoryStream();
+            cs.CopyTo(plain);
+            return Encoding.UTF8.GetString(plain.ToArray());
+        }
+    }
+}

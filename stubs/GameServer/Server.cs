@@ -1,0 +1,196 @@
+// Stand-in for the game server: on 127.0.0.1, at the port its caller gives, it serves the host list, the boot's
+// web API calls (MessagePack bodies, AES-encrypted JSON inside, as WebApiClient sends them) and blank asset and table files.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace GameServer
+{
+    public class Server : IDisposable
+    {
+        // The versions of the asset and table files this server publishes.
+        public const int AssetVersion = 1;
+        public const int TableVersion = 1;
+        const string platform_g = "Android";
+        // The display languages whose table file the table list names.
+        static readonly string[] tableLanguages_g = { "jp", "en", "cs", "ct", "de", "fr", "es" };
+
+        readonly HttpListener listener_ = new HttpListener();
+        readonly string appVersion_;
+        readonly Api api_;
+        Thread thread_;
+
+        public int Port { get; private set; }
+        // "host:port" of this server, as the host list gives it to the client (the client puts the scheme in front).
+        public string HostAndPort { get { return IPAddress.Loopback + ":" + Port; } }
+        // The address of the host list, for the setting the client reads it from.
+        public string HostListUrl { get { return "http://" + HostAndPort + "/boot/hosts.json"; } }
+
+        // appVersion: the app version this server asks for (the client compares it with its own).
+        public Server(int port, string appVersion)
+        {
+            Port = port;
+            appVersion_ = appVersion ?? string.Empty;
+            api_ = new Api(AssetVersion, TableVersion);
+            listener_.Prefixes.Add("http://" + HostAndPort + "/");
+        }
+
+        // A loopback port that nothing listens on now.
+        public static int FreePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        public void Start()
+        {
+            listener_.Start();
+            thread_ = new Thread(serve);
+            thread_.IsBackground = true;
+            thread_.Start();
+        }
+
+        public void Dispose()
+        {
+            if (listener_.IsListening) listener_.Stop();
+            listener_.Close();
+        }
+
+        void serve()
+        {
+            while (listener_.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = listener_.GetContext(); }
+                catch (HttpListenerException) { return; }
+                catch (ObjectDisposedException) { return; }
+                catch (InvalidOperationException) { return; }
+                answer(context);
+            }
+        }
+
+        void answer(HttpListenerContext context)
+        {
+            HttpListenerRequest request = context.Request;
+            string path = request.Url.AbsolutePath;
+            int status = 200;
+            byte[] body;
+            string type = "application/octet-stream";
+            try
+            {
+                if (request.HttpMethod == "POST" && path.StartsWith("/api/"))
+                {
+                    byte[] input;
+                    using (MemoryStream ms = new MemoryStream())
+                    {
+                        request.InputStream.CopyTo(ms);
+                        input = ms.ToArray();
+                    }
+                    body = api_.call(path.Substring("/api/".Length), input, out status);
+                }
+                else if (request.HttpMethod == "GET")
+                {
+                    body = file(path, out status, out type);
+                }
+                else
+                {
+                    status = 405;
+                    body = new byte[0];
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("[server] " + path + ": " + e.GetType().Name + ": " + e.Message);
+                status = 500;
+                body = new byte[0];
+            }
+            Console.WriteLine("[server] " + request.HttpMethod + " " + path + " -> " + status);
+            try
+            {
+                context.Response.StatusCode = status;
+                context.Response.ContentType = type;
+                context.Response.ContentLength64 = body.Length;
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            }
+            catch (HttpListenerException) { }
+        }
+
+        // GET: the host list, the asset and table lists, and blank asset and table bundles.
+        byte[] file(string path, out int status, out string type)
+        {
+            status = 200;
+            type = "application/octet-stream";
+            if (path == "/boot/hosts.json")
+            {
+                type = "application/json";
+                return Encoding.UTF8.GetBytes(JsonText.Write(new List<object> { hostEntry() }));
+            }
+            string assets = "/assets/" + AssetVersion + "/" + platform_g + "/";
+            string tables = "/tables/" + TableVersion + "/" + platform_g + "/";
+            if (path == assets + "assets.json.txt")
+            {
+                // No asset pack is published: the list of files is empty.
+                type = "text/plain";
+                return Encoding.UTF8.GetBytes("{}");
+            }
+            if (path == tables + "tables.json.txt")
+            {
+                // One entry, keyed by the MD5 of its name, for each language's table file.
+                Dictionary<string, object> list = new Dictionary<string, object>();
+                foreach (string lang in tableLanguages_g)
+                {
+                    list[md5("binaryTableAssets" + lang)] = new Dictionary<string, object> { { "hash", 0 } };
+                }
+                type = "text/plain";
+                return Encoding.UTF8.GetBytes(JsonText.Write(list));
+            }
+            if ((path.StartsWith(assets) || path.StartsWith(tables)) && path.EndsWith(".unity3d"))
+            {
+                // A blank placeholder bundle.
+                return new byte[0];
+            }
+            status = 404;
+            return new byte[0];
+        }
+
+        // The client's settings for this server (Configs reads these keys).
+        Dictionary<string, object> hostEntry()
+        {
+            string host = HostAndPort;
+            return new Dictionary<string, object>
+            {
+                { "name", "local" },
+                { "api", host + "/api" },
+                { "chat_api", host + "/api" },
+                { "assets", host + "/assets/" },
+                { "tables", host + "/tables/" },
+                { "url_base", "http://" + host + "/web/" },
+                { "photon", string.Empty },
+                { "phapp", string.Empty },
+                { "server_health", "ok" },
+                { "server_appver", appVersion_ },
+                // This server publishes no terms of service or privacy policy.
+                { "tos_ver", string.Empty },
+                { "policy_ver", string.Empty },
+            };
+        }
+
+        static string md5(string text)
+        {
+            using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
+            {
+                StringBuilder hex = new StringBuilder();
+                foreach (byte b in md5.ComputeHash(Encoding.UTF8.GetBytes(text))) hex.Append(b.ToString("x2"));
+                return hex.ToString();
+            }
+        }
+    }
+}
