@@ -9,6 +9,7 @@ public class PoliticDecoration
 	private readonly Dictionary<Purpose, string> particles_ = new Dictionary<Purpose, string>();
 	private readonly Dictionary<Purpose, string> sounds_ = new Dictionary<Purpose, string>();
 	private readonly List<ParticlePlayer.Handle> playing_ = new List<ParticlePlayer.Handle>();
+	private readonly Dictionary<Purpose, ParticlePlayer.Handle> lastPlayed_ = new Dictionary<Purpose, ParticlePlayer.Handle>();
 
 	public void clear()
 	{
@@ -57,6 +58,7 @@ public class PoliticDecoration
 		{
 			playing_.RemoveAll(h => h == null || !h.IsActive);
 			playing_.Add(handle);
+			lastPlayed_[purpose] = handle;
 		}
 	}
 
@@ -66,6 +68,20 @@ public class PoliticDecoration
 		if (!string.IsNullOrEmpty(name))
 		{
 			PoliticUtil.playSound(name);
+		}
+	}
+
+	// Stops the particle last played for purpose.
+	public void stopParticle(Purpose purpose)
+	{
+		ParticlePlayer.Handle handle;
+		if (lastPlayed_.TryGetValue(purpose, out handle))
+		{
+			lastPlayed_.Remove(purpose);
+			if (handle != null && handle.IsActive)
+			{
+				handle.stop();
+			}
 		}
 	}
 
@@ -80,5 +96,6 @@ public class PoliticDecoration
 			}
 		}
 		playing_.Clear();
+		lastPlayed_.Clear();
 	}
 }

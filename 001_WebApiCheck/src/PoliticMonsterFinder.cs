@@ -91,7 +91,7 @@ public class PoliticMonsterFinder
         float foundSqrDistance = 0f;
 
         // Chosen once per search so every candidate is ranked by the same rule.
-        var compFunc = compFuncs_[(int)attackAbility.AttackTargetSortType];
+        var compFunc = compFuncs_[(int)attackAbility.TargetSortType];
 
         for (int i = 0, size = monsters.Count; i < size; ++i)
         {
@@ -167,7 +167,7 @@ public class PoliticMonsterFinder
 
         float foundSqrDistance = 0f;
 
-        var compFunc = compFuncs_[(int)attackAbility.AttackTargetSortType];
+        var compFunc = compFuncs_[(int)attackAbility.TargetSortType];
 
         // 見つける
         for (int i = 0, size = monsters.Count; i < size; ++i)

@@ -58,9 +58,13 @@ public class PoliticTimeLevel
 		IsNowUpgrading = false;
 	}
 
+	// With keepLevel the level stays when the time ends (a plain countdown).
+	private bool keepLevel_;
+
 	// level is the level now held; an upgrade is running while the range has not ended at now.
-	public void loadFromServer(int level, DateTimeRange range, DateTime now)
+	public void loadFromServer(int level, DateTimeRange range, DateTime now, bool keepLevel = false)
 	{
+		keepLevel_ = keepLevel;
 		Level = level;
 		BuildupTimeRange = range;
 		IsNowUpgrading = now < range.EndAt;
@@ -70,6 +74,7 @@ public class PoliticTimeLevel
 
 	public void startUpgrade(int nextLevel, DateTimeRange range)
 	{
+		keepLevel_ = false;
 		Level = nextLevel - 1;
 		BuildupTimeRange = range;
 		IsNowUpgrading = true;
@@ -135,7 +140,10 @@ public class PoliticTimeLevel
 		int oldLevel = Level;
 		IsNowUpgrading = false;
 		IsEndUpgrade = true;
-		Level = oldLevel + 1;
+		if (!keepLevel_)
+		{
+			Level = oldLevel + 1;
+		}
 		LastEndUpgradeEvent = new EndUpgradeEvent(this, oldLevel);
 		if (EndUpgradeHandler != null)
 		{

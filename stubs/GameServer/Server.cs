@@ -133,29 +133,34 @@ namespace GameServer
                 type = "application/json";
                 return Encoding.UTF8.GetBytes(JsonText.Write(new List<object> { hostEntry() }));
             }
-            string assets = "/assets/" + AssetVersion + "/" + platform_g + "/";
-            string tables = "/tables/" + TableVersion + "/" + platform_g + "/";
-            if (path == assets + "assets.json.txt")
+            // "/assets/" or "/tables/", a version, the platform, a file name: every version answers alike.
+            string[] parts = path.Split('/');
+            int version;
+            if (parts.Length >= 5 && (parts[1] == "assets" || parts[1] == "tables") && int.TryParse(parts[2], out version) && parts[3] == platform_g)
             {
-                // No asset pack is published: the list of files is empty.
-                type = "text/plain";
-                return Encoding.UTF8.GetBytes("{}");
-            }
-            if (path == tables + "tables.json.txt")
-            {
-                // One entry, keyed by the MD5 of its name, for each language's table file.
-                Dictionary<string, object> list = new Dictionary<string, object>();
-                foreach (string lang in tableLanguages_g)
+                string name = string.Join("/", parts, 4, parts.Length - 4);
+                if (parts[1] == "assets" && name == "assets.json.txt")
                 {
-                    list[md5("binaryTableAssets" + lang)] = new Dictionary<string, object> { { "hash", 0 } };
+                    // No asset pack is published: the list of files is empty.
+                    type = "text/plain";
+                    return Encoding.UTF8.GetBytes("{}");
                 }
-                type = "text/plain";
-                return Encoding.UTF8.GetBytes(JsonText.Write(list));
-            }
-            if ((path.StartsWith(assets) || path.StartsWith(tables)) && path.EndsWith(".unity3d"))
-            {
-                // A blank placeholder bundle.
-                return new byte[0];
+                if (parts[1] == "tables" && name == "tables.json.txt")
+                {
+                    // One entry, keyed by the MD5 of its name, for each language's table file.
+                    Dictionary<string, object> list = new Dictionary<string, object>();
+                    foreach (string lang in tableLanguages_g)
+                    {
+                        list[md5("binaryTableAssets" + lang)] = new Dictionary<string, object> { { "hash", 0 } };
+                    }
+                    type = "text/plain";
+                    return Encoding.UTF8.GetBytes(JsonText.Write(list));
+                }
+                if (name.EndsWith(".unity3d"))
+                {
+                    // A blank placeholder bundle.
+                    return new byte[0];
+                }
             }
             status = 404;
             return new byte[0];
