@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using DataContainer;
 
 public class BattleHudAnimaObject : MonoBehaviour
 {

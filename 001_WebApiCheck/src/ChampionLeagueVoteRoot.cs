@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using LeagueBattle;
 
 /// <summary>
 /// Screen with two tabs: championship voting or watching, and the defence log. The vote data must

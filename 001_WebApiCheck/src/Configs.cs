@@ -8,7 +8,6 @@ using System.Text;
 using UnityEngine;
 using Kayac;
 
-using localization;
 
 public class Configs : MonoBehaviour
 {

@@ -1,10 +1,6 @@
 using System.Collections;
 using UnityEngine;
 using System.Collections.Generic;
-using SocialCardManager;
-using SocialSns;
-using SocialSwitch;
-using BIProtocol;
 
 /// <summary>
 /// 引き継ぎ設定

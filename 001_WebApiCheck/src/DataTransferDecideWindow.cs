@@ -1,5 +1,4 @@
 using UnityEngine;
-using SocialSwitch;
 
 /// <summary>
 /// Window that asks which account to keep; decide stays disabled until an account is chosen and the

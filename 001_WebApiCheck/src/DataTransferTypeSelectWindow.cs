@@ -1,5 +1,4 @@
 using UnityEngine;
-using SocialSns;
 
 public class DataTransferTypeSelectWindow : MonoBehaviour {
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using BIProtocol;
 
 /// <summary>
 /// History tab; fetches the redeemed codes, lists them newest first and shows the first one in the

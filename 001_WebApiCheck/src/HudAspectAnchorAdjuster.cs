@@ -1,13 +1,10 @@
 // Keeps HUD anchors at the screen edges whatever the screen's aspect: anchor x positions, laid out for the design
-// aspect, are scaled by the camera's aspect against it.
+// aspect (Configs.baseAspect_g), are scaled by the camera's aspect against it.
 using System.Collections.Generic;
 using UnityEngine;
 
 public class HudAspectAnchorAdjuster
 {
-	// Width over height of the screen the HUD was laid out for.
-	private const float designAspect_g = 1.5f;
-
 	private Transform root_;
 	private float scale_ = 1f;
 	private readonly Dictionary<Transform, Vector3> anchors_ = new Dictionary<Transform, Vector3>();
@@ -20,7 +17,7 @@ public class HudAspectAnchorAdjuster
 	/// <summary>Takes the camera's aspect and moves every anchor for it.</summary>
 	public void checkCamera(Camera camera)
 	{
-		scale_ = (null != camera && 0f < camera.aspect) ? camera.aspect / designAspect_g : 1f;
+		scale_ = (null != camera && 0f < camera.aspect) ? camera.aspect / Configs.baseAspect_g : 1f;
 		foreach (var anchor in anchors_)
 		{
 			apply(anchor.Key, anchor.Value);

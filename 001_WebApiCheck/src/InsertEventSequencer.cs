@@ -1,6 +1,5 @@
 using System.Collections;
 using UnityEngine;
-using Modules.Sound;
 
 /// <summary>
 /// インサートイベントのシーケンスを管理するクラス.

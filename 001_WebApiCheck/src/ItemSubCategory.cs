@@ -1,4 +1,3 @@
-using Global;
 
 public static class ItemSubCategory
 {

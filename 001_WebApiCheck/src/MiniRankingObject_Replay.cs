@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using TownData;
 
 
 public class MiniRankingObject_Replay : MonoBehaviour

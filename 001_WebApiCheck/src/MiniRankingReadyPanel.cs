@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using TownData;
 
 public class MiniRankingReadyPanel : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-using TownData;
 
 
 public class MiniRankingRewardReceived : HudScenePrefab
@@ -51,7 +50,7 @@ public class MiniRankingRewardReceived : HudScenePrefab
 		
 		
 		// 報酬アイテムの表示
-		var ha = (TownData.HashAccessor)initHash["items"];
+		var ha = (HashAccessor)initHash["items"];
 		
 		var itemicon = SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon");
 		

@@ -84,7 +84,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	public BuildingUpgradeType UpgradeType { get; private set; }
 	public BuildingUpgradeEndInfo LastUpgradeEndInfo { get; private set; }
 	public DamageParameter.ElementType MiniRankingElementType { get; set; }
-	public DamageParameter.ElementType[] ElementTypes { get; private set; }
+	public DamageParameter.ElementType[] ElementTypes { get; set; }
 	public long ElementEndAt { get; private set; }
 	public List<RewardItem> Rewards { get; private set; }
 	public PoliticDecoration Decoration { get; private set; }
@@ -448,7 +448,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		get
 		{
 			ParameterTable.Array size = BuildingTableAccessor.Instance.getSize(BuildingId);
-			return size != null && size.Count >= 2 ? new Vector2(Convert.ToSingle(size[0]), Convert.ToSingle(size[1])) : Vector2.one;
+			return size != null && size.Count >= 2 ? new Vector2((float)size[0], (float)size[1]) : Vector2.one;
 		}
 	}
 
@@ -879,10 +879,12 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 	}
 
-	// Counts one more unit of the brigade this building sends.
+	private int brigadeCount_;
+
+	// Counts one more guide (brigade) sent at this building.
 	public void brigadeCounter()
 	{
-		MapShortId++;
+		brigadeCount_++;
 	}
 
 	// Brings a broken building back to full HP.
@@ -909,15 +911,23 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		brain_ = null;
 	}
 
-	// Tears the building down: its parts are destroyed with it.
-	public void Destruct()
+	// Breaks the building at once (HP to 0); isRemote is true when the room's host broke it, and then no effect plays here.
+	public void Destruct(bool isRemote = false)
 	{
-		clear();
-		foreach (PoliticBuildingComponent c in GetComponents<PoliticBuildingComponent>())
+		if (IsDead)
 		{
-			c.destroy();
+			return;
 		}
-		Destroy(gameObject);
+		applyDamage((int)Math.Min(int.MaxValue, hpL_));
+		if (targetManager_ != null)
+		{
+			targetManager_.dieAll();
+		}
+		if (!isRemote)
+		{
+			Decoration.playParticle(PoliticDecoration.Purpose.Die, Position);
+			Decoration.playSound(PoliticDecoration.Purpose.Die);
+		}
 	}
 
 	public void fire(PoliticTargetPointWatcher target, Vector3 from)

@@ -48,6 +48,21 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	public PoliticCharacter()
 	{
 		tl_ = new PoliticTimeLine(this);
+		model_ = new LannoriaModel();
+	}
+
+	// The drawn model follows the unit.
+	public override Vector3 Position
+	{
+		get { return base.Position; }
+		set
+		{
+			base.Position = value;
+			if (model_ != null)
+			{
+				model_.Position = value;
+			}
+		}
 	}
 
 	public virtual bool IsRender

@@ -45,6 +45,11 @@ public class PoliticTargetPoint
 		get { return HpL <= 0L; }
 	}
 
+	public bool IsHpFull
+	{
+		get { return HpL >= MaxHpL; }
+	}
+
 	public virtual Vector3 LocalPosition { get; set; }
 	public virtual Vector3 WorldPosition { get; set; }
 

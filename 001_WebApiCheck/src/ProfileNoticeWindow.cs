@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Save;
 
 /// <summary>
 /// Dialog for reporting a player or their guild: the player picks a reason by radio button,

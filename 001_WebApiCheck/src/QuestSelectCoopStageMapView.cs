@@ -1,6 +1,5 @@
 using System.Security.Cryptography;
 using UnityEngine;
-using BridaFen.Web.GameAPI;
 
 /// <summary>
 /// Behaviour with no logic in its Unity callbacks.

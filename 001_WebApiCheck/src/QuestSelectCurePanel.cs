@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using BridaFen.Web.GameAPI;
 
 /// <summary>
 /// Recovery panel: shows battle points and companion health and turns a choice in the cure window
@@ -515,7 +514,7 @@ public class QuestSelectCurePanel : MonoBehaviour
 			ConnectingPanel connectingPanel = ServiceLocator<ConnectingPanel>.Instance;
 			connectingPanel.onEnable( ConnectingPanel.PanelType.Loading );
 			
-			BridaFen.Web.GameAPI.WebApiCheck.Checkers.GemToResourceChecker checker = new BridaFen.Web.GameAPI.WebApiCheck.Checkers.GemToResourceChecker();
+			WebApiCheck.Checkers.GemToResourceChecker checker = new WebApiCheck.Checkers.GemToResourceChecker();
 			// The wallets change locally before the request; checker is loaded afterwards, and its
 			// result is checked against the server reply.
 			walletGran.Value += empty;
@@ -527,7 +526,7 @@ public class QuestSelectCurePanel : MonoBehaviour
 				client.shopBuyResources( DataModel.MoneyType.Gran, empty,
 						( object result ) =>
 				{
-					BridaFen.Web.GameAPI.WebApiCheck.Root.check( result, checker );
+					WebApiCheck.Root.check( result, checker );
 					connectingPanel.onDisable();
 					// 全回復の要求時間を更新する
 					cache.recoveryAllCutTime( ServiceLocator<ClockTimer>.Instance.ServerSec );

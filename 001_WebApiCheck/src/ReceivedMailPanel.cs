@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using TabRoll;
 using UnityEngine;
-using WebAPIRequest;
 /// <summary>
 /// Inbox side of the mailbox: lists mail sent to the player, marks mail read on selection and can
 /// erase every read mail at once.

@@ -280,7 +280,7 @@ public class SceneResources : MonoBehaviour
 		// A reused local asset runs the callback at once and skips loading and caching.
 		if (null == localAsset_)
 		{
-			GameObject nodeObj = new GameObject(SceneManager.GetActiveScene().name + "_Asset");
+			GameObject nodeObj = new GameObject(UnityEngine.SceneManagement.SceneManager.GetActiveScene().name + "_Asset");
 			localAsset_ = nodeObj.AddComponent<ResidentAsset>();
 			DontDestroyOnLoad(localAsset_.gameObject);
 		}

@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using TabRoll;
 using UnityEngine;
-using WebAPIRequest;
 /// <summary>
 /// Outbox side of the mailbox: lists mail the player sent, with single and bulk erase.
 /// </summary>

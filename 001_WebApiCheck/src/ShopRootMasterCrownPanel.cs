@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Linq.Expressions;
-using Blur;
 using DataModel;
 using AssemblyCSharp;
 

@@ -34,7 +34,7 @@ public class StreamingSceneChanger : MonoBehaviour
 	/// <summary>
 	/// Falls back to the active scene's name until a first change has recorded a previous scene.
 	/// </summary>
-	public string PrevSceneName	{ get { if(prevSceneName_.Length == 0) { return SceneManager.GetActiveScene().name; } return prevSceneName_; } }
+	public string PrevSceneName	{ get { if(prevSceneName_.Length == 0) { return UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; } return prevSceneName_; } }
 	public string SubSceneName	{ get { return subSceneName_; } }
 	public string ExtName		{ get { return extName_; } }
 
@@ -235,11 +235,11 @@ public class StreamingSceneChanger : MonoBehaviour
 		{
 			// Without BGM the load is synchronous; with BGM it is async so playback keeps running
 			// while the scene loads.
-			SceneManager.LoadScene(paramater.sceneName_);
+			UnityEngine.SceneManagement.SceneManager.LoadScene(paramater.sceneName_);
 		}
 		else
 		{
-			AsyncOperation sceneLoadOperation = SceneManager.LoadSceneAsync(paramater.sceneName_);
+			AsyncOperation sceneLoadOperation = UnityEngine.SceneManagement.SceneManager.LoadSceneAsync(paramater.sceneName_);
 
 			// 待つ
 			while(!sceneLoadOperation.isDone)
@@ -300,7 +300,7 @@ public class StreamingSceneChanger : MonoBehaviour
 
 		// ソースのシーンを取得
 		string scene = string.Empty;
-		if(sceneName_.Length == 0)	{ scene = SceneManager.GetActiveScene().name; }
+		if(sceneName_.Length == 0)	{ scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name; }
 		else						{ scene = sceneName_; }
 
 		// 無効指定

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using SH.Code.UI.Window;
 
 public static class StringUtil
 {

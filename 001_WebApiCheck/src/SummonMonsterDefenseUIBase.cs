@@ -3,8 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-using Monster;
-using monsterLib;
 
 /// <summary>
 /// Base for the home-base defender screen: one slot holding at most one monster, fed from the

@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using WebAPIRequest;
 
 public class SummonMonsterSell : SummonMonsterListPage
 {

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using WebAPIRequest;
 /// <summary>
 /// Pop-up listing one bulk-collect button per gift category, closed by tapping outside or by the
 /// Android back key.

@@ -59,11 +59,9 @@ namespace UnityEngine
         }
         public bool IsPlaying(string name) { return false; }
         public bool Play() { return clip != null; }
-        public bool Play(string animation) { return this[animation] != null; }
-        public bool Play(string animation, PlayMode mode) { return Play(animation); }
-        public void CrossFade(string animation) { }
-        public void CrossFade(string animation, float fadeLength) { }
-        public void Blend(string animation, float targetWeight, float fadeLength) { }
+        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { return this[animation] != null; }
+        public void CrossFade(string animation, float fadeLength = 0.3f) { }
+        public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f) { }
         public void Stop() { }
         public void Stop(string name) { }
         public IEnumerator GetEnumerator() { return states_.ToArray().GetEnumerator(); }

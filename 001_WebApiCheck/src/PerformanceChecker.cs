@@ -1,0 +1,4 @@
+// Per-frame timing of the map update; the map, monster manager and monsters fetch it each frame.
+public class PerformanceChecker
+{
+}
