@@ -1040,7 +1040,7 @@ public class BattleQuestRaidAreaSelectHud : MonoBehaviour
 		if ( photonManager != null ) {
 			photonManager.disconnect( false );
 			// Photon must finish disconnecting and be cleared before the ready hud is created.
-			while ( photonManager.ConnectState != PhotonConnectState.DISCONNECT ) {
+			while ( photonManager.ConnectState != NestPhotonPeerListener.State.Disconnected ) {
 				yield return null;
 			}
 			ServiceLocator<NestPhotonManager>.clear();

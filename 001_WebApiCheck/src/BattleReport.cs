@@ -155,7 +155,7 @@ public class BattleReport : HudScenePrefab
 		talker = talkerObject.AddComponent<TalkingMecanimCharacter>();
 		talker.setup();
 
-		talker.playAnime(GameWebAPI.RespDataLS_BoardDataGulidMemberProf.Characters.Reception, mecCommand);
+		talker.playAnime(1, mecCommand);
 
 		yield break;
 	}

@@ -247,7 +247,7 @@ public class BossBehavior_01_0020 : BossBehaviorMecanimBase
 		bool isFood = false;
 		for (int i = 0; i < attacker.base_.elementTypes_.Length; i++)
 		{
-			if (attacker.base_.elementTypes_[i] != BattleParam.ElementType.NORMAL)
+			if (attacker.base_.elementTypes_[i] != DamageParameter.ElementType.None)
 			{
 				isFood = true;
 				break;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using SPAccessor;
 
 /// <summary>
 /// Per-boss table cache keyed by lookup labels. Param, drop and stage tables are keyed by the

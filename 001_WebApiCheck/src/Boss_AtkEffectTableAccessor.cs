@@ -1,4 +1,3 @@
-using SPAccessor;
 
 /// <summary>
 /// Unlike the other accessors, the constructor loads nothing; setup must be called before any

@@ -1,4 +1,3 @@
-using SPAccessor;
 
 /// <summary>
 /// Loads the fixed boss_ai_02 table at construction. Missing rows read as 0 or an empty string.

@@ -1,4 +1,3 @@
-using SPAccessor;
 
 /// <summary>
 /// Same columns and fallbacks as the boss_ai_02 accessor, read from boss_ai_05.

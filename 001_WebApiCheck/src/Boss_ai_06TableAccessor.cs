@@ -1,4 +1,3 @@
-using SPAccessor;
 
 /// <summary>
 /// Action weighting table. Missing rows read as an empty string or 0.

@@ -1,5 +1,4 @@
 using System;
-using SPAccessor;
 
 /// <summary>
 /// The table name doubles as the file stem and the section name; for example "x" reads section "x"

@@ -1,4 +1,3 @@
-using SPAccessor;
 
 /// <summary>
 /// The name is both the file stem and the section name. Rates read 0 and drop ids read empty when

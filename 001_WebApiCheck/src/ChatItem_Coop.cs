@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using BattleFormationModel = BattleModel<BattleStageData>;
 
 /// <summary>
 /// A co-op invitation post. Its join button can be used for LIMIT_MIN minutes after the post time,

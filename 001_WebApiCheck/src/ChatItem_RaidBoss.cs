@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using System;
-using BattleFormationModel = BattleModel<BattleStageData>;
 
 /// <summary>
 /// A raid boss post. It shows a countdown until the boss escapes, and its battle button can be used

@@ -58,7 +58,7 @@ public class DataTransfer : HudScenePrefab
 		// Only German gets a 0.8 scale on the entry tab label; other languages keep the scale
 		// getScale returns for them.
 		localizeTextScale.LangScale[] enterLangList = new localizeTextScale.LangScale[] {
-																				new localizeTextScale.LangScale(eLanguage.de.ToString(), 0.8f)
+																				new localizeTextScale.LangScale("de", 0.8f)
 																				};
 		hikiTsugiEnterTab_.transform.localScale = localizeTextScale.Instance.getScale(enterLangList, hikiTsugiEnterTab_.transform);
 

@@ -42,18 +42,18 @@ public class GuildBattleBattleStatus : MonoBehaviour {
 			// Shrinks long titles to half size for German, French and Spanish so they fit the
 			// label.
 			localizeTextScale.LangScale[]	scaleList = new localizeTextScale.LangScale[]
-			{new localizeTextScale.LangScale( Language.Type.de.ToString(), 0.5f )
-			,new localizeTextScale.LangScale( Language.Type.fr.ToString(), 0.5f )
-			,new localizeTextScale.LangScale( Language.Type.es.ToString(), 0.5f )
+			{new localizeTextScale.LangScale( "de", 0.5f )
+			,new localizeTextScale.LangScale( "fr", 0.5f )
+			,new localizeTextScale.LangScale( "es", 0.5f )
 			};
 			medalAverageTitleText_.transform.localScale = localizeTextScale.Instance.getScale( scaleList, medalAverageTitleText_.transform );
 		}
 
 		{
 			localizeTextScale.LangScale[]	scaleList = new localizeTextScale.LangScale[]
-			{new localizeTextScale.LangScale( Language.Type.de.ToString(), 0.5f )
-			,new localizeTextScale.LangScale( Language.Type.fr.ToString(), 0.5f )
-			,new localizeTextScale.LangScale( Language.Type.es.ToString(), 0.5f )
+			{new localizeTextScale.LangScale( "de", 0.5f )
+			,new localizeTextScale.LangScale( "fr", 0.5f )
+			,new localizeTextScale.LangScale( "es", 0.5f )
 			};
 			destroyTatioAverageTitleText_.transform.localScale = localizeTextScale.Instance.getScale( scaleList, destroyTatioAverageTitleText_.transform );
 		}

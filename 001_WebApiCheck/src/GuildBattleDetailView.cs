@@ -146,7 +146,7 @@ public class GuildBattleDetailView : HudScenePrefab {
 		bg_.CalcSize();
 		
 		// ES対応
-		localizeTextScale.LangScale	medalLangList = new localizeTextScale.LangScale( Language.Type.es.ToString(), 0.75f );
+		localizeTextScale.LangScale	medalLangList = new localizeTextScale.LangScale( "es", 0.75f );
 		tab4_.spriteText.transform.localScale = localizeTextScale.Instance.getScale( new localizeTextScale.LangScale[]{ medalLangList }, tab4_.spriteText.transform );
 
 		yield break;

@@ -103,23 +103,23 @@ public class GuildBattlePetitionTop : MonoBehaviour
         // 言語ごとにサイズ調整.
         localizeTextScale.LangScale[] foldingTimeLabel_scale =
         {
-                           new localizeTextScale.LangScale(Language.ID.French.ToString(), 0.45f),
+                           new localizeTextScale.LangScale("fr", 0.45f),
                        };
         labels_[0].transform.localScale = localizeTextScale.Instance.getScale(foldingTimeLabel_scale, labels_[0].transform);
 
         localizeTextScale.LangScale[] foldingDetailLabel_scale =
         {
-                            new localizeTextScale.LangScale(Language.ID.German.ToString(), 0.8f),
-                            new localizeTextScale.LangScale(Language.ID.French.ToString(), 0.8f),
-                            new localizeTextScale.LangScale(Language.ID.Spanish.ToString(), 0.8f)
+                            new localizeTextScale.LangScale("de", 0.8f),
+                            new localizeTextScale.LangScale("fr", 0.8f),
+                            new localizeTextScale.LangScale("es", 0.8f)
                        };
         labels_[11].transform.localScale = localizeTextScale.Instance.getScale(foldingDetailLabel_scale, labels_[11].transform);
 
         //ボタンテキスト（ギルドを探す）
         localizeTextScale.LangScale[] searchLangList = new localizeTextScale.LangScale[]
         {
-            new localizeTextScale.LangScale(Language.ID.French.ToString(), 0.75f),
-            new localizeTextScale.LangScale(Language.ID.Spanish.ToString(), 0.65f)
+            new localizeTextScale.LangScale("fr", 0.75f),
+            new localizeTextScale.LangScale("es", 0.65f)
         };
         buttonSearchGuildText_.transform.localScale 
             = localizeTextScale.Instance.getScale(searchLangList, buttonSearchGuildText_.transform);

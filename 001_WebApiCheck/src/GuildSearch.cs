@@ -150,7 +150,7 @@ public class GuildSearch : MonoBehaviour
 		setupButtonDel();
 		
 		localizeTextScale.LangScale[] scales = new localizeTextScale.LangScale[]{
-			new localizeTextScale.LangScale( Language.ID.es.ToString(), 0.76f )
+			new localizeTextScale.LangScale( "es", 0.76f )
 		};
 		trophyTitleText_.transform.localScale = localizeTextScale.Instance.getScale( scales, trophyTitleText_.transform );
 		

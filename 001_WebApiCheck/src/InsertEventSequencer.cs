@@ -1649,7 +1649,7 @@ public class InsertEventSequencer
                 LayerCntl_.getLayerAnchor(LayerController.LayerName.ForegroundLayer, InsertEventLayer.Anchor.Center).gameObject.SetActive(true);
                 callback();
             },
-            true, MovieController.DrawOption.VIDEO_WITHOUT_DIALOG ) );
+            true ) );
     }
 
     /// <summary>

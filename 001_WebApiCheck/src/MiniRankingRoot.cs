@@ -98,13 +98,13 @@ public class MiniRankingRoot : HudScenePrefab {
         ruleDetailBtn_.Text = msgTable_.getMessage("SystemMsg_league_regulation");
 
         var langList = new localizeTextScale.LangScale[]{
-            new localizeTextScale.LangScale(Language.de.ToString(), 0.8f),
+            new localizeTextScale.LangScale("de", 0.8f),
         };
         rankingTab_.spriteText.transform.localScale = localizeTextScale.Instance.getScale(langList, rankingTab_.spriteText.transform);   
         var infoLangList = new localizeTextScale.LangScale[]{
-            new localizeTextScale.LangScale(Language.de.ToString(), 0.7f),
-            new localizeTextScale.LangScale(Language.fr.ToString(), 0.7f),
-            new localizeTextScale.LangScale(Language.es.ToString(), 0.7f),
+            new localizeTextScale.LangScale("de", 0.7f),
+            new localizeTextScale.LangScale("fr", 0.7f),
+            new localizeTextScale.LangScale("es", 0.7f),
         };
         info_.transform.localScale = localizeTextScale.Instance.getScale(infoLangList, info_.transform);
 

@@ -19,6 +19,9 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	public static readonly Pattern[] standPtns_g = new Pattern[] { Pattern.StandRightUp, Pattern.StandRight, Pattern.StandRightDown, Pattern.StandLeftDown, Pattern.StandLeft, Pattern.StandLeftUp };
 	public static readonly Pattern[] attackPtns_g = new Pattern[] { Pattern.AttackRightUp, Pattern.AttackRight, Pattern.AttackRightDown, Pattern.AttackLeftDown, Pattern.AttackLeft, Pattern.AttackLeftUp };
 
+	// What a state function returns when it has handled its signal.
+	protected const int ACHIEVED = 0;
+
 	public PoliticTimeLine tl_;
 	public LannoriaModel model_;
 	public FSMBase fsm_ = new FSMBase();
@@ -43,6 +46,18 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	private Color ambient_ = Color.white;
 
 	public float DefaultAirHeight { get; set; }
+
+	public LannoriaModel Model
+	{
+		get { return model_; }
+	}
+
+	// The ranges (ground, air) the unit is in.
+	public PoliticRange Range
+	{
+		get { return range_; }
+		set { range_ = value; }
+	}
 	public float DefaultScale { get; set; }
 
 	public PoliticCharacter()
@@ -123,9 +138,15 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	{
 	}
 
+	// States that do nothing: stateEmpty is the cleared state, stateNothing the one held while nothing may run.
 	protected int stateEmpty(int signal)
 	{
-		return 0;
+		return ACHIEVED;
+	}
+
+	protected int stateNothing(int signal)
+	{
+		return ACHIEVED;
 	}
 
 	// Plays the facing of ptns that matches the unit's rotation.

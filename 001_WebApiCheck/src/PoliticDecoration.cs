@@ -71,6 +71,13 @@ public class PoliticDecoration
 		}
 	}
 
+	// The particle last played for purpose (it may have ended), or null.
+	public ParticlePlayer.Handle getLannoriaParticle(Purpose purpose)
+	{
+		ParticlePlayer.Handle handle;
+		return lastPlayed_.TryGetValue(purpose, out handle) ? handle : null;
+	}
+
 	// Stops the particle last played for purpose.
 	public void stopParticle(Purpose purpose)
 	{

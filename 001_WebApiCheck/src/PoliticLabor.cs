@@ -14,11 +14,6 @@ public class PoliticLabor : PoliticCharacter
 	private readonly Queue<Vector3> route_ = new Queue<Vector3>();
 	private string arrivalSe_;
 
-	public LannoriaModel Model
-	{
-		get { return model_; }
-	}
-
 	public bool IsRenderShadow { get; set; }
 
 	// No walk is queued or running.

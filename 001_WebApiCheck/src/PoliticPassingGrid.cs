@@ -10,6 +10,12 @@ public class PoliticPassingGrid : PoliticGrid<bool>
 		mainGrid.each(markBuilding);
 	}
 
+	// A cell inside the grid that no building blocks.
+	public bool isPassable(Vector2 gridPos)
+	{
+		return isInside(gridPos) && !get(gridPos);
+	}
+
 	private void markBuilding(PoliticBuilding building, int x, int y)
 	{
 		if (building == null || building.IsDead || building.GridPos != new Vector2(x, y))

@@ -149,12 +149,12 @@ public class QuestSelectListItemBase : MonoBehaviour
 	}
 
 	/// <summary>Shows the chosen panel instead of the normal one while chosen.</summary>
-	public virtual void setPanelActive(bool isChoice)
+	public virtual void setPanelActive(bool isActive)
 	{
 		if (null != choiceBasePanel_)
 		{
-			basePanel_.gameObject.SetActive(!isChoice);
-			choiceBasePanel_.gameObject.SetActive(isChoice);
+			basePanel_.gameObject.SetActive(!isActive);
+			choiceBasePanel_.gameObject.SetActive(isActive);
 		}
 	}
 

@@ -34,13 +34,13 @@ public abstract class QuestSelectStateBase : FSMBase
 			exit();
 			break;
 		}
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	/// <summary>Inner state that waits and does nothing.</summary>
 	protected int idleState(int signal)
 	{
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	protected abstract void init();

@@ -44,7 +44,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
         this.leftScrollListPanel_ = this.objectHolder_.LeftScrollListPanel;
         this.calledScrollListPanel_ = this.objectHolder_.RaidScrollListPanel;
 
-        var table = Table.DefinesTableAccessor.Instance;
+        var table = DefinesTableAccessor.Instance;
 
         // This is the length of one battle in seconds. It is used to judge whether a union raid
         // still leaves enough time to fight.
@@ -522,7 +522,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
                 }
                 else
                 {
-                    var mesTable = Table.MessageTableAccessor.Instance;
+                    var mesTable = MessageTableAccessor.Instance;
                     String titleText = mesTable.getMessage("WindowMsg_271_Title");
                     String bodyText = mesTable.getMessage("WindowMsg_271_Body");
                     String closeText = mesTable.getMessage("WindowMsg_OK");
@@ -699,7 +699,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
         }
         else
         {
-            Table.MessageTableAccessor mesTable = Table.MessageTableAccessor.Instance;
+            MessageTableAccessor mesTable = MessageTableAccessor.Instance;
             commonWindow.pushOneButtonWindow(
                 mesTable.getMessage("WindowMsg_536_Title"),
                 mesTable.getMessage("WindowMsg_536_Body"),
@@ -749,7 +749,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
         }
         else
         {
-            var mesTable = Table.MessageTableAccessor.Instance;
+            var mesTable = MessageTableAccessor.Instance;
 
             commonWindow.pushOneButtonWindow(
                 mesTable.getMessage(unionRaidEndtitle),
@@ -766,7 +766,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private void confirmUnionRaidShort(System.Action callback, int useBp)
     {
-        var mesTable = Table.MessageTableAccessor.Instance;
+        var mesTable = MessageTableAccessor.Instance;
 
         commonWindow.pushYesNoWindow(
             mesTable.getMessage(unionRaidShortTitle),
@@ -774,7 +774,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
             null,
             (hash) =>
             {
-                if (hash == null || this.commonWindow_ContentYesNo.isResultNo(hash))
+                if (hash == null || commonWindow_ContentYesNo.isResultNo(hash))
                 {
                     this.transition(new State(this.stateGlobalInit));
                 }
@@ -810,7 +810,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
             return;
         }
 
-        var mesTable = Table.MessageTableAccessor.Instance;
+        var mesTable = MessageTableAccessor.Instance;
 
         commonWindow.pushYesNoWindow(
             mesTable.getMessage(unionRaidStartTitle),
@@ -818,7 +818,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
             null,
             (hash) =>
             {
-                if (hash == null || this.commonWindow_ContentYesNo.isResultNo(hash))
+                if (hash == null || commonWindow_ContentYesNo.isResultNo(hash))
                 {
                     this.transition(new State(this.stateGlobalInit));
                 }

@@ -63,7 +63,7 @@ public class RentalReport : HudScenePrefab
 
 		TalkingCharacterController.MecanimCommandValue mecCommand = new TalkingCharacterController.MecanimCommandValue();
 		mecCommand.setAnimeIds(1, 1, 1, 1, 1);
-		talker.playAnime(GameWebAPI.RespDataLS_BoardDataGulidMemberProf.Characters.Reception, mecCommand);
+		talker.playAnime(1, mecCommand);
 
 
 		GameObject mask = Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "mask")) as GameObject;

@@ -332,7 +332,7 @@ public class ShopItemObjFillingProducts : ShopItemObjFillingBase
 		// (合計にして個別で15%アップになっているので条件が重なると改変必要かも).
 		// ----------
 		localizeTextScale.LangScale[] scale = new localizeTextScale.LangScale[] {
-			new localizeTextScale.LangScale(Language.LANG.es.ToString(), 0.6f)
+			new localizeTextScale.LangScale("es", 0.6f)
 		};
 		// One Spanish scale of 0.6 is computed from the time text and reused so all four labels
 		// share the same size.

@@ -248,7 +248,7 @@ public class ShopItemObjFillingResources : ShopItemObjFillingBase
 		// 数表示は一旦setSizeのため100固定としているのでparameter.jsonからではなく
 		// ここで直打ちしている.
 		localizeTextScale.LangScale[] scale = new localizeTextScale.LangScale[] {
-			new localizeTextScale.LangScale(Language.LANG.es.ToString(), 0.6f)
+			new localizeTextScale.LangScale("es", 0.6f)
 		};
 		Vector2 scale2 = localizeTextScale.Instance.getScale(scale, valueText_.transform);
 		valueText_.transform.localScale = scale2;

@@ -27,9 +27,9 @@ public class ShopRootMasterCrownPanel : MonoBehaviour
 
         // 多言語対応のスケール
         localizeTextScale.LangScale[] ls = new localizeTextScale.LangScale[]{
-            new localizeTextScale.LangScale(CommonConst.LANG_CODE_CS.ToString(), 0.58f),
-            new localizeTextScale.LangScale(CommonConst.LANG_CODE_CS.ToString(), 0.58f),
-            new localizeTextScale.LangScale(CommonConst.LANG_CODE_FR.ToString(), 0.45f)
+            new localizeTextScale.LangScale("cs", 0.58f),
+            new localizeTextScale.LangScale("cs", 0.58f),
+            new localizeTextScale.LangScale("fr", 0.45f)
             };
         // Replaces the label's local scale with whatever getScale returns for the per-language
         // factors in ls.

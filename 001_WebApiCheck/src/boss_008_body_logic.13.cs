@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 [FriendlyNameAttribute("Untitled", "")]
 [NodePath("Graphs")]
-[System.Serializable()]
 public partial class boss_008_body_logic : uScriptLogic {
     /// <summary>
     /// Places the effect on the left hand at the stored left-hand return position. The chain

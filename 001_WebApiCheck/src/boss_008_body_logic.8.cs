@@ -3,7 +3,6 @@ using System;
 [NodePath("Graphs")]
 
 [FriendlyName("Untitled", "")]
-[System.Serializable]
 public partial class boss_008_body_logic : uScriptLogic
 {
     /// <summary>

@@ -4,7 +4,6 @@ using System;
 
 [FriendlyNameAttribute("Untitled", "")]
 [NodePath("Graphs")]
-[Serializable]
 public partial class boss_009_logic 
 	: uScriptLogic
 {

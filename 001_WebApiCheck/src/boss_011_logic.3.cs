@@ -4,14 +4,9 @@ using UnityEngine;
 public partial class boss_011_logic : uScriptLogic
 {
 	//event nodes
-	boss_011a_first_contact logic_boss_011a_first_contact_boss_011a_first_contact_747;
-	/// <summary>
-	/// Unlike the switches and buttons below, this field, the one above it and the next one are
-	/// never created in this class. Each must already hold an instance before Awake runs, because
-	/// Awake, Start, OnEnable and OnDisable all call into them with no null check.
-	/// </summary>
-	boss_011b_first_contact logic_boss_011b_first_contact_boss_011b_first_contact_748;
-	boss_011_level_param logic_boss_011_level_param_boss_011_level_param_1397;
+	boss_011a_first_contact logic_boss_011a_first_contact_boss_011a_first_contact_747 = new boss_011a_first_contact();
+	boss_011b_first_contact logic_boss_011b_first_contact_boss_011b_first_contact_748 = new boss_011b_first_contact();
+	boss_011_level_param logic_boss_011_level_param_boss_011_level_param_1397 = new boss_011_level_param();
 	//act entry nodes
 	uScriptCon_ManualSwitch logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_4 = new uScriptCon_ManualSwitch();
 	/// <summary>

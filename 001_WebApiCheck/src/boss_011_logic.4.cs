@@ -1,13 +1,6 @@
 public partial class boss_011_logic : uScriptLogic
 {
     /// <summary>
-    /// Sub-graph instances updated from Update. They must be assigned before the first frame, or
-    /// the calls to Update on them throw.
-    /// </summary>
-    private boss_011a_first_contact logic_boss_011a_first_contact_boss_011a_first_contact_747;
-    private boss_011b_first_contact logic_boss_011b_first_contact_boss_011b_first_contact_748;
-    private boss_011_level_param logic_boss_011_level_param_boss_011_level_param_1397;
-    /// <summary>
     /// Runs once per frame. It either resumes one paused step or does the normal frame work, never
     /// both in the same frame.
     /// </summary>

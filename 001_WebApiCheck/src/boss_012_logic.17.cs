@@ -10,7 +10,6 @@ using System;
 [NodePath("Graphs")]
 
 
-[System.Serializable]
 
 public partial class boss_012_logic : uScriptLogic
 {

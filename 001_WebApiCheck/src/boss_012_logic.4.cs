@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
 
-[Serializable]
 [FriendlyNameAttribute("Untitled", "")]
 [NodePath("Graphs")]
 public partial class boss_012_logic : uScriptLogic

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 
 //uScript -> C#
-[Serializable]
 [FriendlyNameAttribute("Untitled", ""), NodePath("Graphs")]
 public partial class boss_013_logic : uScriptLogic
 {

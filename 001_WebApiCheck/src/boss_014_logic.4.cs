@@ -3,7 +3,6 @@ using System;
 using MsgPack;
 using MsgPack.Serialization;
 
-[Serializable]
 [FriendlyName("Untitled","")]
 [NodePath("Graphs")]
 public partial class boss_014_logic : uScriptLogic

@@ -5,7 +5,6 @@ using UnityEngine;  //Required for all Unity base script functions
 
 [FriendlyName("down")]
 [NodePath("Graphs")]
-[Serializable]
 public partial class boss_015_logic : uScriptLogic
 {
     /// <summary>

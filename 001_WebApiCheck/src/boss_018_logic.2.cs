@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 
 
-[Serializable]
 [FriendlyName("Untitled", "")]
 [NodePath("Graphs")]
 public partial class boss_018_logic : uScriptLogic

@@ -45,8 +45,8 @@ public class monsterIcon : MonoBehaviour
 
 	public Color IconColor
 	{
-		get { return Picture.color; }
-		set { Picture.color = value; }
+		get { return (null != Picture) ? Picture.color : Color.white; }
+		set { if (null != Picture) { Picture.color = value; } }
 	}
 
 	public Color iconColor
@@ -95,7 +95,7 @@ public class monsterIcon : MonoBehaviour
 	{
 		MonsterStatus = status;
 		unitSignage_ = string.Empty;
-		if (null != status)
+		if (null != status && null != Picture)
 		{
 			Picture.setSprite(status.MonsterId);
 		}
@@ -166,7 +166,7 @@ public class monsterIcon : MonoBehaviour
 
 	public void SetSize(float width, float height)
 	{
-		var sprite = Picture.GetComponent<SimpleSprite>();
+		var sprite = (null != Picture) ? Picture.GetComponent<SimpleSprite>() : null;
 		if (null != sprite)
 		{
 			sprite.SetSize(width, height);

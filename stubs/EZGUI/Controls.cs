@@ -146,6 +146,12 @@ public class UIButton : AutoSpriteControlBase
         SetState((int)s);
     }
 
+    /// <summary>As SetControlState(s); the flag would skip the state's transition, and there are none to draw.</summary>
+    public void SetControlState(CONTROL_STATE s, bool suppressTransitions)
+    {
+        SetControlState(s);
+    }
+
     public override bool controlIsEnabled
     {
         get { return m_controlIsEnabled; }

@@ -228,34 +228,48 @@ public class AutoSpriteBase : SpriteBase
 
     public UVAnimation GetAnim(string name)
     {
-        for (int i = 0; i < animations.Length; i++)
-        {
-            if (animations[i] != null && animations[i].name == name)
-                return animations[i];
-        }
-        return null;
+        int index = IndexOfAnim(name);
+        return index < 0 ? null : animations[index];
     }
 
     public void PlayAnim(int index)
     {
+        PlayAnim(index, 0);
+    }
+
+    /// <summary>Plays an animation from the given frame.</summary>
+    public void PlayAnim(int index, int frame)
+    {
         if (index < 0 || index >= animations.Length)
             return;
         curAnimIndex = index;
-        curFrame = 0;
+        curFrame = frame;
         animPlaying = true;
         ShowFrame();
     }
 
-    public void PlayAnim(string name)
+    /// <summary>Plays the named animation from the given frame, or the default one when the sprite has no animation of that name.</summary>
+    public void PlayAnim(string name, int frame, string defaultName)
+    {
+        int index = IndexOfAnim(name);
+        if (index < 0)
+            index = IndexOfAnim(defaultName);
+        PlayAnim(index, frame);
+    }
+
+    private int IndexOfAnim(string name)
     {
         for (int i = 0; i < animations.Length; i++)
         {
             if (animations[i] != null && animations[i].name == name)
-            {
-                PlayAnim(i);
-                return;
-            }
+                return i;
         }
+        return -1;
+    }
+
+    public void PlayAnim(string name)
+    {
+        PlayAnim(IndexOfAnim(name), 0);
     }
 
     public void StopAnim()

@@ -250,6 +250,12 @@ public class UIScrollList : MonoBehaviour, IUIObject
         RemoveItem(items[index], destroy, doEasing);
     }
 
+    /// <summary>Takes the row out without destroying it.</summary>
+    public void RemoveItem(IUIListObject item)
+    {
+        RemoveItem(item, false, false);
+    }
+
     public virtual void RemoveItem(IUIListObject item, bool destroy)
     {
         RemoveItem(item, destroy, false);
@@ -279,6 +285,12 @@ public class UIScrollList : MonoBehaviour, IUIObject
             item.gameObject.SetActive(false);
         }
         PositionItems();
+    }
+
+    /// <summary>Empties the list without destroying the rows.</summary>
+    public void ClearList()
+    {
+        ClearList(false);
     }
 
     public virtual void ClearList(bool destroy)
@@ -416,7 +428,7 @@ public class UIScrollList : MonoBehaviour, IUIObject
     }
 
     /// <summary>Scrolls so that the row starts at the start edge (as far as the range allows), then reports it as snapped.</summary>
-    public void ScrollToItem(int index, float scrollTime)
+    public void ScrollToItem(int index, float scrollTime = 0f)
     {
         IUIListObject item = GetItem(index);
         if (item != null)

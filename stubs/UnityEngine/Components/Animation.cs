@@ -6,7 +6,7 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
-    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
+    public enum AnimationCullingType { AlwaysAnimate = 0 }
     public enum AnimationBlendMode { Blend = 0, Additive = 1 }
 
     public class AnimationClip : Object
@@ -31,11 +31,9 @@ namespace UnityEngine
         internal AnimationState(AnimationClip clip, string name) { this.clip = clip; this.name = name; speed = 1f; wrapMode = clip != null ? clip.wrapMode : default(WrapMode); }
         public AnimationClip clip { get; private set; }
         public string name { get; set; }
-        public bool enabled { get; set; }
         public float time { get; set; }
         public float normalizedTime { get { return length > 0f ? time / length : 0f; } set { time = value * length; } }
         public float speed { get; set; }
-        public int layer { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
         public WrapMode wrapMode { get; set; }
         public AnimationBlendMode blendMode { get; set; }
@@ -67,7 +65,7 @@ namespace UnityEngine
         public IEnumerator GetEnumerator() { return states_.ToArray().GetEnumerator(); }
     }
 
-    public enum AnimatorControllerParameterType { Float = 1, Int = 3, Bool = 4, Trigger = 9 }
+    public enum AnimatorControllerParameterType { Trigger = 9 }
 
     public class AnimatorControllerParameter
     {
@@ -111,8 +109,6 @@ namespace UnityEngine
         public void ResetTrigger(string name) { params_[name] = false; }
         public void SetBool(string name, bool value) { params_[name] = value; }
         public void SetInteger(string name, int value) { params_[name] = value; }
-        public void SetFloat(string name, float value) { params_[name] = value; }
-        public float GetFloat(string name) { object v; return params_.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
             AnimatorStateInfo info = new AnimatorStateInfo();

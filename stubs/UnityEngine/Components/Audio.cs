@@ -3,9 +3,9 @@ using System;
 
 namespace UnityEngine
 {
-    public enum AudioType { UNKNOWN = 0, ACC = 1, AIFF = 2, IT = 10, MOD = 12, MPEG = 13, OGGVORBIS = 14, S3M = 17, WAV = 20, XM = 21 }
-    public enum AudioDataLoadState { Unloaded = 0, Loading = 1, Loaded = 2, Failed = 3 }
-    public enum AudioVelocityUpdateMode { Auto = 0, Fixed = 1, Dynamic = 2 }
+    public enum AudioType { OGGVORBIS = 14 }
+    public enum AudioDataLoadState { Loaded = 2 }
+    public enum AudioVelocityUpdateMode { Auto = 0, Fixed = 1 }
 
     public class AudioClip : Object
     {

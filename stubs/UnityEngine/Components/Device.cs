@@ -3,7 +3,7 @@ using System;
 
 namespace UnityEngine
 {
-    public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumbersAndPunctuation = 2, URL = 3, NumberPad = 4, PhonePad = 5, NamePhonePad = 6, EmailAddress = 7 }
+    public enum TouchScreenKeyboardType { Default = 0, NumberPad = 4 }
 
     public class TouchScreenKeyboard
     {

@@ -41,7 +41,6 @@ namespace UnityEngine
 
     public class SkinnedMeshRenderer : Renderer
     {
-        public Mesh sharedMesh { get; set; }
         public Transform[] bones { get; set; } = new Transform[0];
         public Transform rootBone { get; set; }
     }
@@ -53,10 +52,7 @@ namespace UnityEngine
         public void SetPosition(int index, Vector3 position) { if (index >= 0 && index < positions_.Length) positions_[index] = position; }
     }
 
-    public class TrailRenderer : Renderer
-    {
-        public float time { get; set; } = 5f;
-    }
+    public class TrailRenderer : Renderer { }
 
     public class MeshFilter : Component
     {
@@ -101,17 +97,15 @@ namespace UnityEngine
         public bool HasProperty(string name) { return props_.ContainsKey(name); }
         public void SetColor(string name, Color value) { props_[name] = value; }
         public Color GetColor(string name) { return get(name, Color.white); }
-        public void SetFloat(string name, float value) { props_[name] = value; }
-        public float GetFloat(string name) { return get(name, 0f); }
         public void SetTexture(string name, Texture value) { props_[name] = value; }
         public Texture GetTexture(string name) { return get<Texture>(name, null); }
         public void SetTextureOffset(string name, Vector2 value) { props_[name + ".offset"] = value; }
         public void SetTextureScale(string name, Vector2 value) { props_[name + ".scale"] = value; }
     }
 
-    public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7 }
-    public enum FilterMode { Point = 0, Bilinear = 1, Trilinear = 2 }
-    public enum RenderTextureFormat { ARGB32 = 0, Depth = 1, Default = 7 }
+    public enum TextureFormat { RGB24 = 3, RGBA32 = 4 }
+    public enum FilterMode { Bilinear = 1 }
+    public enum RenderTextureFormat { ARGB32 = 0, Default = 7 }
 
     public class Texture : Object
     {
@@ -157,8 +151,8 @@ namespace UnityEngine
         public void Release() { created_ = false; }
     }
 
-    public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0, Forward = 1, DeferredLighting = 2 }
-    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3, Nothing = 4 }
+    public enum RenderingPath { UsePlayerSettings = -1 }
+    public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3 }
 
     // Draws nothing; the projection between world, viewport and screen is computed from its settings.
     public class Camera : Behaviour

@@ -24,7 +24,6 @@ namespace UnityEngine
         public string text { get; set; } = string.Empty;
         public Color color { get; set; } = Color.white;
         public float characterSize { get; set; } = 1f;
-        public float lineSpacing { get; set; } = 1f;
         public TextAnchor anchor { get; set; }
     }
 }
