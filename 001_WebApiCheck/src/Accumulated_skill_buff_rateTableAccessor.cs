@@ -3,7 +3,6 @@
 * 累計スキル発動回数が達成されたとき増えるステータスバフ値テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// Lookups by row key; a missing row yields 0f, which callers cannot tell apart from a stored 0.

@@ -4,7 +4,6 @@
 * 
 ********************************************/
 using System;
-using MiscUiTable;
 
 /// <summary>
 /// Every getter returns string.Empty, 0f or null when the key has no row.

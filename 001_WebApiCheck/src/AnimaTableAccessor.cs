@@ -4,7 +4,6 @@
 * 
 ********************************************/
 using System;
-using MiscUiTable;
 
 /// <summary>
 /// Lookups by row key. When the key has no row, strings default to string.Empty, numbers to 0f,

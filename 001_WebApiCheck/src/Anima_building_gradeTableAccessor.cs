@@ -3,7 +3,6 @@
 * アニマ棟テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// Limits per grade row; each getter yields 0f for an unknown key, so an unknown grade reads as a

@@ -3,7 +3,6 @@
 * ハリケーン累積ゲイン量テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// All getters return 0f for a key with no row, the same as a stored zero.

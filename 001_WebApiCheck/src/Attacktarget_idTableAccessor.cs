@@ -3,7 +3,6 @@
 * 固有スキル属性ターゲットテーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// id and row_id are numeric, favorite_id is text; each uses its own missing-row default.

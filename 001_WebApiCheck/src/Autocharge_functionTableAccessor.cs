@@ -3,7 +3,6 @@
 * 購入依存回復価格テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// Unknown keys give 0f cost and 0f time, so check the key before treating a 0 as a real value.

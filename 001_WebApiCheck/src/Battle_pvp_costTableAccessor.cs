@@ -3,7 +3,6 @@
 * pvp挑戦時消費リソーステーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// An unknown key returns 0f from getCost, the same as a zero-cost row.

@@ -3,7 +3,6 @@
 * クラウンごとのボーナステーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// Each bonus column is read independently; a missing row gives 0f for all of them, the same as

@@ -3,7 +3,6 @@
 * battlechatに登場する様々なパーツの参照テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// Both columns are strings; a missing row gives string.Empty, the same as a stored empty value.

@@ -3,7 +3,6 @@
 * battle chat テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 public class Battlechat_stampTableAccessor : TableAccessorCore {
     public Battlechat_stampTableAccessor() : base()

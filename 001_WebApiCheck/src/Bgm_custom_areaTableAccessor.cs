@@ -3,7 +3,6 @@
 * エリアコードIDに対して流すボス登場時BGM指定テーブル。
 * 
 ********************************************/
-using MiscUiTable;
 
 /// <summary>
 /// id_num is numeric and bgm_id is text; an unknown key gives 0f and string.Empty.

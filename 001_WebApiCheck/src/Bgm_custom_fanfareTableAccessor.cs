@@ -3,7 +3,6 @@
 * 特定のステージの勝利敗北時BGMの指定テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 public class Bgm_custom_fanfareTableAccessor : TableAccessorCore {
     public Bgm_custom_fanfareTableAccessor() : base()

@@ -3,7 +3,6 @@
 * Boss専用レイドで使用可能な値テーブル
 * 
 ********************************************/
-using MiscUiTable;
 
 public class BossEffectAliasTableAccessor : TableAccessorCore {
     /// <summary>

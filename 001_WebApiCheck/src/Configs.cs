@@ -1075,7 +1075,7 @@ public class Configs : MonoBehaviour
 	{
 		string bgm = playingBgmName;
 
-		UserData userData = UserDataHolder.Own;
+		UserDataHolder userData = UserDataHolder.Own;
 		int nestGrade = userData.HomeMap.NestGrade;
 		if ( Configs.bgmSettingOpenNestGrade > nestGrade )
 		{

@@ -245,6 +245,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	public PoliticBuildingLaborHouse LaborHouse { get { return GetComponent<PoliticBuildingLaborHouse>(); } }
 	public PoliticBuildingMoneyMaker MoneyMaker { get { return GetComponent<PoliticBuildingMoneyMaker>(); } }
 	public PoliticBuildingMoneyTank MoneyTank { get { return GetComponent<PoliticBuildingMoneyTank>(); } }
+	public PoliticBuildingAntiDragon AntiDragon { get { return GetComponent<PoliticBuildingAntiDragon>(); } }
 
 	public PoliticBuildingMoneyMaker GoldMaker { get { return getMoneyMaker(DataModel.MoneyType.Gold); } }
 	public PoliticBuildingMoneyMaker ManaMaker { get { return getMoneyMaker(DataModel.MoneyType.Mana); } }
@@ -337,14 +338,134 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		side_ = side;
 		UpgradeType = BuildingUpgradeType.Normal;
 		timeLevel_.resetLevel(grade);
-		targetManager_ = new PoliticTargetManager(this, 1);
+		prepareParts();
+		raiseLoadGrade();
+	}
+
+	// The target point (sized to the building) and the parts that need the building's ids.
+	private void prepareParts()
+	{
+		if (targetManager_ == null)
+		{
+			targetManager_ = new PoliticTargetManager(this, 1);
+		}
 		PoliticTargetPoint point = targetManager_.TargetPoints[0];
 		Vector2 size = GridSize;
 		point.Radius = Mathf.Max(size.x, size.y) * 0.5f;
 		point.Range = PoliticRange.Ground;
 		Recover.setup(this);
 		Joint.setup(this);
-		raiseLoadGrade();
+		attachParts();
+	}
+
+	// Adds the part that makes this category of building work, once (a pooled building drops its parts in clear).
+	private void attachParts()
+	{
+		if (isPartsAttached_)
+		{
+			return;
+		}
+		isPartsAttached_ = true;
+		switch (Category)
+		{
+		case PoliticBuildingCategory.Cannon:
+		case PoliticBuildingCategory.CannonTower:
+		case PoliticBuildingCategory.BarrelCannon:
+		case PoliticBuildingCategory.AnticraftCannon:
+		case PoliticBuildingCategory.LaserCannon:
+		case PoliticBuildingCategory.HideCannon:
+		case PoliticBuildingCategory.RapidCannon:
+		case PoliticBuildingCategory.DragonCannon:
+		case PoliticBuildingCategory.MarotTower:
+		case PoliticBuildingCategory.FixCannon:
+		case PoliticBuildingCategory.FixCannon1:
+		case PoliticBuildingCategory.FixCannon2:
+		case PoliticBuildingCategory.FixCannon3:
+		case PoliticBuildingCategory.FixCannon4:
+		case PoliticBuildingCategory.KnockbackCannon:
+		case PoliticBuildingCategory.KnockbackCannon1:
+		case PoliticBuildingCategory.KnockbackCannon2:
+		case PoliticBuildingCategory.KnockbackCannon3:
+		case PoliticBuildingCategory.KnockbackCannon4:
+		case PoliticBuildingCategory.KnockbackTotemCannon1:
+		case PoliticBuildingCategory.KnockbackTotemCannon2:
+		case PoliticBuildingCategory.KnockbackTotemCannon3:
+		case PoliticBuildingCategory.KnockbackTotemCannon4:
+			gameObject.AddComponent<PoliticBuildingCannon>().setup(this);
+			break;
+		case PoliticBuildingCategory.AntiDragon:
+		case PoliticBuildingCategory.AntiDragonPump:
+			gameObject.AddComponent<PoliticBuildingAntiDragon>().setup(this);
+			break;
+		case PoliticBuildingCategory.Charm:
+			gameObject.AddComponent<PoliticBuildingCharm>().setup(this);
+			break;
+		case PoliticBuildingCategory.ClanGate:
+			gameObject.AddComponent<PoliticBuildingClanGate>().setup(this);
+			break;
+		case PoliticBuildingCategory.Exobstacle:
+			gameObject.AddComponent<PoliticBuildingExObstacle>().setup(this);
+			break;
+		case PoliticBuildingCategory.Obstacle:
+		case PoliticBuildingCategory.ObstacleNoLawn:
+			gameObject.AddComponent<PoliticBuildingObstacle>().setup(this);
+			break;
+		case PoliticBuildingCategory.Friend:
+			gameObject.AddComponent<PoliticBuildingFriend>().setup(this);
+			break;
+		case PoliticBuildingCategory.Guild:
+			gameObject.AddComponent<PoliticBuildingGuild>().setup(this);
+			break;
+		case PoliticBuildingCategory.BuilderHouse:
+			gameObject.AddComponent<PoliticBuildingLaborHouse>().setup(this);
+			break;
+		case PoliticBuildingCategory.LegendMonsterMaker:
+			gameObject.AddComponent<PoliticBuildingLegend>().setup(this);
+			break;
+		case PoliticBuildingCategory.MagicMaker:
+			gameObject.AddComponent<PoliticBuildingMagicMaker>().setup(this);
+			break;
+		case PoliticBuildingCategory.GoldMaker:
+			gameObject.AddComponent<PoliticBuildingMoneyMaker>().setup(this, DataModel.MoneyType.Gold, 0, ServiceLocator<ClockTimer>.Instance.Date);
+			break;
+		case PoliticBuildingCategory.ManaMaker:
+			gameObject.AddComponent<PoliticBuildingMoneyMaker>().setup(this, DataModel.MoneyType.Mana, 0, ServiceLocator<ClockTimer>.Instance.Date);
+			break;
+		case PoliticBuildingCategory.GranMaker:
+			gameObject.AddComponent<PoliticBuildingMoneyMaker>().setup(this, DataModel.MoneyType.Gran, 0, ServiceLocator<ClockTimer>.Instance.Date);
+			break;
+		case PoliticBuildingCategory.GoldTank:
+			gameObject.AddComponent<PoliticBuildingMoneyTank>().setup(this, DataModel.MoneyType.Gold, 0);
+			break;
+		case PoliticBuildingCategory.ManaTank:
+			gameObject.AddComponent<PoliticBuildingMoneyTank>().setup(this, DataModel.MoneyType.Mana, 0);
+			break;
+		case PoliticBuildingCategory.GranTank:
+			gameObject.AddComponent<PoliticBuildingMoneyTank>().setup(this, DataModel.MoneyType.Gran, 0);
+			break;
+		case PoliticBuildingCategory.MonsterMaker:
+			gameObject.AddComponent<PoliticBuildingMonsterMaker>().setup(this);
+			break;
+		case PoliticBuildingCategory.MonsterSender:
+			gameObject.AddComponent<PoliticBuildingMonsterSender>().setup(this);
+			break;
+		case PoliticBuildingCategory.Nest:
+			gameObject.AddComponent<PoliticBuildingNest>().setup(this);
+			break;
+		case PoliticBuildingCategory.Prison:
+			gameObject.AddComponent<PoliticBuildingPrison>().setup(this);
+			break;
+		case PoliticBuildingCategory.Trap:
+			gameObject.AddComponent<PoliticBuildingTrap>().setup(this);
+			break;
+		case PoliticBuildingCategory.Wall:
+		case PoliticBuildingCategory.MagicWall:
+			gameObject.AddComponent<PoliticBuildingWall>().setup(this);
+			break;
+		case PoliticBuildingCategory.WallAssister:
+			gameObject.AddComponent<PoliticBuildingWallAssister>().setup(this);
+			break;
+		}
 	}
 
 	// Reads a building of the user's map from the server's hash: grade, place and build-up time.
@@ -352,21 +473,17 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	{
 		EditMapId = editMapId;
 		UserBuildingId = userBuildingId;
+		BuildingId = grade2BuildingId(userBuildingId);
 		CurGrade = ha.getInt("grade");
+		UpgradeType = BuildingUpgradeType.Normal;
+		prepareParts();
 		Vector2 pos = new Vector2(ha.getInt("x"), ha.getInt("y"));
 		setGridPos(editMapId, pos);
 		IsOnGrid = pos != ConflictPosition_g && pos != InventoryPosition_g;
-		long buildupAt = ha.getLong("buildup_at");
-		DateTime end = ClockTimer.getDateTimeByUnixTime(buildupAt);
-		if (end > now)
-		{
-			double sec = (end - now).TotalSeconds;
-			timeLevel_.loadFromServer(CurGrade - 1, DateTimeRange.makeByEndAt(end, sec), now);
-		}
-		else
-		{
-			timeLevel_.resetLevel(CurGrade);
-		}
+		// The grade is the one built; while buildup_at is ahead, the next grade is being built.
+		DateTime end = ClockTimer.getDateTimeByUnixTime(ha.getLong("buildup_at"));
+		double sec = getUpgradeInfo(CurGrade).TimeCostSeconds;
+		timeLevel_.loadFromServer(CurGrade, DateTimeRange.makeByEndAt(end, sec), now);
 		raiseLoadGrade();
 	}
 
@@ -880,6 +997,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	}
 
 	private int brigadeCount_;
+	private bool isPartsAttached_;
 
 	// Counts one more guide (brigade) sent at this building.
 	public void brigadeCounter()
@@ -901,6 +1019,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	{
 	}
 
+	// Back to the pool: watchers let go, effects stop and the category's parts are destroyed.
 	public void clear()
 	{
 		if (targetManager_ != null)
@@ -908,6 +1027,12 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 			targetManager_.removeWatchersAll();
 		}
 		Decoration.stopAll();
+		foreach (PoliticBuildingComponent part in GetComponents<PoliticBuildingComponent>())
+		{
+			part.destroy();
+			Destroy(part);
+		}
+		isPartsAttached_ = false;
 		brain_ = null;
 	}
 

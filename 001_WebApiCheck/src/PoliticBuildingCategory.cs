@@ -1,7 +1,7 @@
-// A building's kind, as the building table's category id names it.
+// A building's kind, as the building table's category id names it (numbered from 1 in the order of the favourite table's columns).
 public enum PoliticBuildingCategory
 {
-	Cannon,
+	Cannon = 1,
 	CannonTower,
 	BarrelCannon,
 	AnticraftCannon,

@@ -126,6 +126,11 @@ public class PoliticEffectPlayer : MonoBehaviour
 		return playCore(effectId, position, rotation, target, targetIndex, null, damage, Side.Type.None, callback, false);
 	}
 
+	public PoliticEffectBody play(string effectId, Vector3 position, Quaternion rotation, IPoliticTarget target, int targetIndex, DamageParameter damage)
+	{
+		return playCore(effectId, position, rotation, target, targetIndex, null, damage, Side.Type.None, null, false);
+	}
+
 	// A shot that flies to a place.
 	public PoliticEffectBody play(string effectId, Vector3 position, Quaternion rotation, Vector3 targetPos, DamageParameter damage, Action callback)
 	{

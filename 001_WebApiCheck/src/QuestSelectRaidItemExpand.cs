@@ -101,9 +101,9 @@ public class QuestSelectRaidItemExpand : ExpandListItem {
 		// German, French and Spanish shrink the sub-description to 0.6 scale because their longer
 		// text would overflow.
 		var tmpScales = new localizeTextScale.LangScale[] {
-				new localizeTextScale.LangScale(Configs.LanguageType.DE.ToString(), 0.6f),
-				new localizeTextScale.LangScale(Configs.LanguageType.FR.ToString(), 0.6f),
-				new localizeTextScale.LangScale(Configs.LanguageType.ES.ToString(), 0.6f)
+				new localizeTextScale.LangScale("de", 0.6f),
+				new localizeTextScale.LangScale("fr", 0.6f),
+				new localizeTextScale.LangScale("es", 0.6f)
 				};
 		rewardSubDescText_.transform.localScale =
 			localizeTextScale.Instance.getScale(tmpScales, rewardSubDescText_.transform);

@@ -132,7 +132,7 @@ public class ShopItemObjFillingDecorates : ShopItemObjFillingBase
 		setImage();
 
 		localizeTextScale.LangScale[] langScaleArray = {
-			new localizeTextScale.LangScale(LocalizeInfo.AlphabetLanguages.Spanish.ToString(), 0.6f)
+			new localizeTextScale.LangScale("es", 0.6f)
 		};
 		Vector2 scale = localizeTextScale.Instance.getScale(langScaleArray, time_.transform);
 

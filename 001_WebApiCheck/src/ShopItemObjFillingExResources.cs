@@ -63,7 +63,7 @@ public class ShopItemObjFillingExResources : ShopItemObjFillingBase
 		}
 
 		localizeTextScale.LangScale[] langScaleArray = {
-			new localizeTextScale.LangScale(LocalizeInfo.AlphabetLanguages.Spanish.ToString(), 0.6f)
+			new localizeTextScale.LangScale("es", 0.6f)
 		};
 		Vector2 scale = localizeTextScale.Instance.getScale(langScaleArray, pgemText_.transform);
 		pgemText_.transform.localScale = scale;
@@ -115,9 +115,9 @@ public class ShopItemObjFillingExResources : ShopItemObjFillingBase
 		oneTimeText_.Text = msgTA.getMessage(@"SystemMsg_ShopResourceSale");
 
 		localizeTextScale.LangScale[] langScaleArray = {
-			new localizeTextScale.LangScale(LocalizeInfo.AlphabetLanguages.German.ToString(), 0.7f),
-			new localizeTextScale.LangScale(LocalizeInfo.AlphabetLanguages.French.ToString(), 0.7f),
-			new localizeTextScale.LangScale(LocalizeInfo.AlphabetLanguages.Spanish.ToString(), 0.55f)
+			new localizeTextScale.LangScale("de", 0.7f),
+			new localizeTextScale.LangScale("fr", 0.7f),
+			new localizeTextScale.LangScale("es", 0.55f)
 		};
 		oneTimeText_.transform.localScale = localizeTextScale.Instance.getScale(langScaleArray, oneTimeText_.transform);
 	}

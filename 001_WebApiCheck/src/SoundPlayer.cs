@@ -706,7 +706,7 @@ public class SoundPlayer : MonoBehaviour
 	}
 
 //	<!-- ポイントループBGM再生（通常のBGM再生)
-	public void bgmPlayWithPointLoop(string musicId, float sec, float volume, bool isLoop, Callback callback)
+	public void bgmPlayWithPointLoop(string musicId, float sec = 0.25f, float volume = -1f, bool isLoop = true, Callback callback = null)
 	{
 		if ( this.CanOperateBgm == false || this.isSkipBgmWithMusicId(musicId))
 		{
@@ -718,7 +718,7 @@ public class SoundPlayer : MonoBehaviour
 	//-------------------------------------------------
 	/// <summary> 強制ジングル </summary>
 	//-------------------------------------------------
-	public void forceJingPlay(string musicId, float sec, float volume, bool isLoop, int tracks, Callback callback)
+	public void forceJingPlay(string musicId, float sec, float volume, bool isLoop, int tracks, Callback callback = null)
 	{
         if (this.isSkipBgmWithMusicId(musicId))
         {
@@ -1765,7 +1765,7 @@ public class SoundPlayer : MonoBehaviour
 		}
 	}
 	
-	public AudioSource sePlayWithClip(AudioClip clip, float volume,bool isLoop, int lowCent, int highCent, int stepCent)
+	public AudioSource sePlayWithClip(AudioClip clip, float volume = 1f, bool isLoop = false, int lowCent = 0, int highCent = 0, int stepCent = 1)
 	{
 		int cent = lowCent + random_g.Range(0, (int)((highCent - lowCent) / stepCent) + 1) * stepCent;
 		

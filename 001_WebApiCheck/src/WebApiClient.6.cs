@@ -3,7 +3,6 @@ using UnityEngine;
 using MsgPack;
 using MsgPackSerializer = MsgPack.Serialization.MessagePackSerializer;
 using Protocol;
-using SPGroup;
 
 /// <summary>
 /// web-apiへのアクセスを行います.

@@ -8,7 +8,7 @@ namespace PoliticBrains
 	{
 		public enum Purpose { None, Searching, AttackBuilding, AttackMonster, AttackCoverFire, MoveToGuide }
 
-		// Building categories that count as each favourite; switchfavoriteBuilding swaps one for another.
+		// Favourite columns read for other categories: switchfavoriteBuilding(from, to) makes buildings of to weigh as from.
 		private static readonly Dictionary<PoliticBuildingCategory, PoliticBuildingCategory> favoriteSwitch_g = new Dictionary<PoliticBuildingCategory, PoliticBuildingCategory>();
 
 		private const float heuristicEstimate_g = 4f;
@@ -75,16 +75,43 @@ namespace PoliticBrains
 			favoriteSwitch_g.Clear();
 		}
 
-		// From now on a favourite of from is looked for as to.
+		// From now on buildings of to are weighed by the favourite column of from.
 		public static void switchfavoriteBuilding(PoliticBuildingCategory from, PoliticBuildingCategory to)
 		{
-			favoriteSwitch_g[from] = to;
+			favoriteSwitch_g[to] = from;
 		}
 
+		// The monster table gives the favourite row's id in the category field.
 		public int getFavoriteTargetId(PoliticBuildingCategory favoriteCategory)
 		{
-			PoliticBuildingCategory switched;
-			return (int)(favoriteSwitch_g.TryGetValue(favoriteCategory, out switched) ? switched : favoriteCategory);
+			return (int)favoriteCategory;
+		}
+
+		// How much the favourite row favoriteId likes a building of category (0 when not at all).
+		private static float getFavoriteWeight(int favoriteId, PoliticBuildingCategory category)
+		{
+			PoliticBuildingCategory column;
+			if (!favoriteSwitch_g.TryGetValue(category, out column))
+			{
+				column = category;
+			}
+			string columnName = PoliticBuildingCategoryConv.categoryToString(column);
+			if (columnName.Length == 0)
+			{
+				return 0f;
+			}
+			FavoriteTableAccessor table = Singleton<FavoriteTableAccessor>.Instance;
+			foreach (string key in table.Keys)
+			{
+				if ((int)table.getId(key) != favoriteId)
+				{
+					continue;
+				}
+				ParameterTable.Value value;
+				ParameterTable.Map row = table.get(key);
+				return row != null && row.TryGetValue(columnName, out value) ? (float)value : 0f;
+			}
+			return 0f;
 		}
 
 		// ---- each frame ----
@@ -156,7 +183,7 @@ namespace PoliticBrains
 		{
 			if (monster_.SideType == Side.Type.Offense)
 			{
-				PoliticBuilding building = findNearestBuilding(getFavoriteTargetId(monster_.favoriteCategory_));
+				PoliticBuilding building = findFavoriteBuilding(monster_.favoriteCategoryId_);
 				if (building == null)
 				{
 					building = findNearestBuilding(-1);
@@ -182,7 +209,7 @@ namespace PoliticBrains
 			return !ignoreList_.Contains(point.Parent);
 		}
 
-		// The nearest living building the monster can hit; category -1 takes any but walls.
+		// The nearest living building of category the monster can hit; -1 takes any but walls, obstacles and traps.
 		private PoliticBuilding findNearestBuilding(int category)
 		{
 			PoliticBuilding best = null;
@@ -196,6 +223,35 @@ namespace PoliticBrains
 					continue;
 				}
 				if (category >= 0 ? (int)b.Category != category : (b.IsCategoryWall || b.IsCategoryObstacle || b.IsCategoryExObstacle || b.IsCategoryTrap))
+				{
+					continue;
+				}
+				PoliticTargetPoint[] points = b.findTargetablePoints(monster_.attackAbility_.AttackRange);
+				if (points == null || points.Length == 0)
+				{
+					continue;
+				}
+				float dist = (b.Position - monster_.Position).sqrMagnitude;
+				if (dist < bestDist)
+				{
+					bestDist = dist;
+					best = b;
+				}
+			}
+			return best;
+		}
+
+		// The nearest building the favourite row likes; none when it likes nothing standing.
+		private PoliticBuilding findFavoriteBuilding(int favoriteId)
+		{
+			PoliticBuilding best = null;
+			float bestDist = float.MaxValue;
+			List<PoliticBuilding> buildings = ServiceLocator<PoliticMap>.Instance.BuildingManager.Buildings;
+			for (int i = 0; i < buildings.Count; i++)
+			{
+				PoliticBuilding b = buildings[i];
+				if (b == null || b.IsDead || !b.IsOnGrid || b.SideType == monster_.SideType || ignoreList_.Contains(b)
+					|| getFavoriteWeight(favoriteId, b.Category) <= 0f)
 				{
 					continue;
 				}
@@ -409,7 +465,7 @@ namespace PoliticBrains
 
 		public void snipeFavorite(int favoriteId)
 		{
-			PoliticBuilding building = findNearestBuilding(favoriteId);
+			PoliticBuilding building = findFavoriteBuilding(favoriteId);
 			if (building != null)
 			{
 				setPurpose(Purpose.AttackBuilding, building, 0);

@@ -75,12 +75,15 @@ namespace UnityEngine
 
     public struct AnimatorStateInfo
     {
-        internal int? hash_;
+        internal bool entered_;
+        internal int fullHash_, shortHash_;
         // Nothing plays, so a state that was entered is already at its end; no clip data is
         // loaded, so a state counts as one second long.
-        public float normalizedTime { get { return hash_.HasValue ? 1f : 0f; } }
+        public float normalizedTime { get { return entered_ ? 1f : 0f; } }
         public float length { get { return 1f; } }
-        public bool IsName(string name) { return hash_.HasValue && (Animator.StringToHash(name) == hash_.Value || Animator.StringToHash("Base Layer." + name) == hash_.Value); }
+        public int fullPathHash { get { return fullHash_; } }
+        public int nameHash { get { return fullHash_; } }
+        public bool IsName(string name) { int h = Animator.StringToHash(name); return entered_ && (h == fullHash_ || h == shortHash_); }
     }
 
     // Keeps the parameters set on it and the state last played; there is no state machine, so
@@ -88,7 +91,7 @@ namespace UnityEngine
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> params_ = new Dictionary<string, object>();
-        readonly Dictionary<int, int> stateByLayer_ = new Dictionary<int, int>();
+        readonly Dictionary<int, AnimatorStateInfo> stateByLayer_ = new Dictionary<int, AnimatorStateInfo>();
         public float speed { get; set; } = 1f;
         public int layerCount { get { return 1; } }
         public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : null; }
@@ -111,14 +114,29 @@ namespace UnityEngine
         public void SetInteger(string name, int value) { params_[name] = value; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex)
         {
-            AnimatorStateInfo info = new AnimatorStateInfo();
-            int state;
-            if (stateByLayer_.TryGetValue(layerIndex, out state)) info.hash_ = state;
-            return info;
+            AnimatorStateInfo info;
+            return stateByLayer_.TryGetValue(layerIndex, out info) ? info : new AnimatorStateInfo();
         }
+        // Enters the state at once (there is only the base layer); a name without a layer is taken
+        // as a state of the base layer.
         public void Play(string stateName) { Play(stateName, -1, 0f); }
-        public void Play(string stateName, int layer, float normalizedTime) { stateByLayer_[layer < 0 ? 0 : layer] = StringToHash(stateName); }
-        public void CrossFade(int stateNameHash, float transitionDuration) { stateByLayer_[0] = stateNameHash; }
+        public void Play(string stateName, int layer, float normalizedTime)
+        {
+            AnimatorStateInfo info = new AnimatorStateInfo();
+            info.entered_ = true;
+            int dot = stateName.LastIndexOf('.');
+            info.shortHash_ = StringToHash(dot < 0 ? stateName : stateName.Substring(dot + 1));
+            info.fullHash_ = StringToHash(dot < 0 ? "Base Layer." + stateName : stateName);
+            stateByLayer_[layer < 0 ? 0 : layer] = info;
+        }
+        public void CrossFade(int stateNameHash, float transitionDuration)
+        {
+            AnimatorStateInfo info = new AnimatorStateInfo();
+            info.entered_ = true;
+            info.shortHash_ = stateNameHash;
+            info.fullHash_ = stateNameHash;
+            stateByLayer_[0] = info;
+        }
         // Steps the animation: with nothing to play, there is nothing to advance.
         public void Update(float deltaTime) { }
     }

@@ -38,13 +38,14 @@ namespace UnityEngine
             double tNear = 0.0, tFar = double.PositiveInfinity;
             for (int i = 0; i < 3; i++)
             {
-                if (Math.Abs(d[i]) < 1e-12f)
+                float di = Axis(d, i), oi = Axis(o, i), li = Axis(lo, i), hi_ = Axis(hi, i);
+                if (Math.Abs(di) < 1e-12f)
                 {
-                    if (o[i] < lo[i] || o[i] > hi[i]) return false;
+                    if (oi < li || oi > hi_) return false;
                     continue;
                 }
-                double t1 = (lo[i] - o[i]) / d[i];
-                double t2 = (hi[i] - o[i]) / d[i];
+                double t1 = (li - oi) / di;
+                double t2 = (hi_ - oi) / di;
                 if (t1 > t2) { double s = t1; t1 = t2; t2 = s; }
                 if (t1 > tNear) tNear = t1;
                 if (t2 < tFar) tFar = t2;
@@ -52,6 +53,8 @@ namespace UnityEngine
             }
             return true;
         }
+
+        private static float Axis(Vector3 v, int i) { return i == 0 ? v.x : (i == 1 ? v.y : v.z); }
 
         public override string ToString()
         {

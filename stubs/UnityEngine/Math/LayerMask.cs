@@ -15,8 +15,6 @@ namespace UnityEngine
         private const int FirstUserLayer = 8;
         private const int LayerCount = 32;
 
-        public int value { get { return m_Mask; } set { m_Mask = value; } }
-
         public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
 
         public static implicit operator LayerMask(int intVal)

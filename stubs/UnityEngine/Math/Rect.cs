@@ -26,18 +26,6 @@ namespace UnityEngine
             m_x = x; m_y = y; m_width = width; m_height = height;
         }
 
-        public Vector2 position
-        {
-            get { return new Vector2(m_x, m_y); }
-            set { m_x = value.x; m_y = value.y; }
-        }
-
-        public Vector2 size
-        {
-            get { return new Vector2(m_width, m_height); }
-            set { m_width = value.x; m_height = value.y; }
-        }
-
         public Vector2 center
         {
             get { return new Vector2(m_x + m_width / 2f, m_y + m_height / 2f); }
@@ -73,8 +61,6 @@ namespace UnityEngine
         {
             return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
         }
-
-        public bool Contains(Vector3 point) { return Contains(new Vector2(point.x, point.y)); }
 
         public bool Overlaps(Rect other)
         {

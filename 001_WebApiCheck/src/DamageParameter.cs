@@ -1,0 +1,484 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// What one attacker or target brings to a hit: base values (life, speed, range, elements,
+/// categories, buffs), attack and defence values, the show of a hit, and speed-ups. The values
+/// come from the damageparameters table under the unit's, effect's or building's id;
+/// calcHitParameter works out one hit from an attacker's and a target's parameters.
+/// </summary>
+public class DamageParameter
+{
+	public enum ElementType
+	{
+		None = 0,
+		Fire = 1,
+		Water = 2,
+		Wind = 3,
+		Dark = 4,
+		Light = 5,
+	}
+
+	/// <summary>Bit flags, so a resistance can hold several.</summary>
+	public enum StatusAilmentType
+	{
+		None = 0,
+		none = 0,
+		Poison = 1,
+		Slow = 2,
+		Ice = 4,
+		Burn = 8,
+		Blow = 16,
+		Barrier = 32,
+		NastyBress = 64,
+	}
+
+	[Flags]
+	public enum AttackOption
+	{
+		None = 0,
+	}
+
+	/// <summary>The two elements of a unit; both None when it has none.</summary>
+	public class ElementTypes
+	{
+		private readonly ElementType[] types_ = { ElementType.None, ElementType.None };
+
+		public static readonly ElementType[] None = { ElementType.None, ElementType.None };
+		public static readonly ElementType[] Empty = new ElementType[0];
+
+		public ElementType this[int index]
+		{
+			get { return types_[index]; }
+			set { types_[index] = value; }
+		}
+
+		public int Length { get { return types_.Length; } }
+
+		/// <summary>"fire", "Water" and so on; an unknown name gives None.</summary>
+		public static ElementType elemStringToEnum(string name)
+		{
+			foreach (ElementType type in Enum.GetValues(typeof(ElementType))) {
+				if (string.Equals(type.ToString(), name, StringComparison.OrdinalIgnoreCase)) {
+					return type;
+				}
+			}
+			return ElementType.None;
+		}
+	}
+
+	/// <summary>One status ailment an attack gives: its strength, length and tick interval.</summary>
+	public struct AilmentParam
+	{
+		public float value_;
+		public float time_;
+		public float interval_;
+	}
+
+	/// <summary>Speed-ups (rates) and the order of the skill that set them.</summary>
+	public struct AccelBoostParam
+	{
+		public float attackWait_;
+		public float speed_;
+		public float attack_;
+		public int ordinal_;
+	}
+
+	/// <summary>The outcome of one hit.</summary>
+	public class HitParameter
+	{
+		public int damage_;
+		public float nockbackForce_;
+		public bool isCancelAction_;
+		public bool isCritical_;
+		public bool isWeakElement_;
+		public bool isBurnned_;
+	}
+
+	public class BaseParam
+	{
+		public long hitPointL_;
+		public float moveSpeed_;
+		public float attackWait_;
+		public float attackNear_;
+		public float attackFar_;
+		public float damageArea_;
+		public PoliticRange range_;
+		public ElementTypes elementTypes_ = new ElementTypes();
+		public ulong attackTarget_;
+		public ulong defenseTarget_;
+		public ulong attackCategory_;
+		public ulong defenseCategory_;
+		public ulong skillCategory_;
+		public ulong specialKnockbackTarget_;
+		public Dictionary<ulong, int> attackCriticalRateList_ = new Dictionary<ulong, int>();
+		public Dictionary<ulong, int> defenseCriticalRateList_ = new Dictionary<ulong, int>();
+		public List<ulong> attackTargetIndexList_ = new List<ulong>();
+		public List<ulong> defenseTargetIndexList_ = new List<ulong>();
+		public SkillBuffTimer skillBuf_;
+		public SkillBuffTimer skillDebuf_;
+		public Xorshift dmgRand_ = new Xorshift();
+		public float ParamRate = 1f;
+
+		internal float[] synergyRate_ = new float[(int)BuffCategory.Num];
+
+		internal BaseParam clone()
+		{
+			var c = (BaseParam)MemberwiseClone();
+			c.elementTypes_ = new ElementTypes();
+			c.elementTypes_[0] = elementTypes_[0];
+			c.elementTypes_[1] = elementTypes_[1];
+			c.attackCriticalRateList_ = new Dictionary<ulong, int>(attackCriticalRateList_);
+			c.defenseCriticalRateList_ = new Dictionary<ulong, int>(defenseCriticalRateList_);
+			c.attackTargetIndexList_ = new List<ulong>(attackTargetIndexList_);
+			c.defenseTargetIndexList_ = new List<ulong>(defenseTargetIndexList_);
+			c.dmgRand_ = new Xorshift(dmgRand_.Seed);
+			c.synergyRate_ = (float[])synergyRate_.Clone();
+			return c;
+		}
+
+		/// <summary>The ranges (ground, air) this attacker reaches, as PoliticRange bits.</summary>
+		public int AttackRange { get { return (int)range_; } }
+
+		/// <summary>
+		/// The multiplier of one parameter: 1 plus the skill buff, minus the skill debuff, plus
+		/// the synergy, all in percent; never below one tenth.
+		/// </summary>
+		public float getBufRate(BuffCategory category)
+		{
+			float percent = synergyRate_[(int)category];
+			if (skillBuf_.isWork) {
+				percent += skillBuf_.getBuffRate(category);
+			}
+			if (skillDebuf_.isWork) {
+				percent -= skillDebuf_.getBuffRate(category);
+			}
+			return Mathf.Max(0.1f, 1f + percent / 100f);
+		}
+
+		/// <summary>A number in [min, max) from this unit's own damage generator.</summary>
+		public int getDmgRand(int min, int max)
+		{
+			return dmgRand_.Range(min, max);
+		}
+	}
+
+	public class AttackParam
+	{
+		public int attack_;
+		public float nockbackRatio_;
+		public float nockbackForce_;
+		public float critical_;
+		public bool isPenetrable_;
+		public AttackOption attackOption_;
+		public bool isEnableDamage_ = true;
+		public StatusAilmentType statusAilmentType_;
+		public float statusAilmentRatio_;
+		public List<AilmentParam> statusAilmentStruct_ = new List<AilmentParam>();
+		public float specialBoostAtkRate_ = 1f;
+		public float guildBoostAtkRate_ = 1f;
+		public Dictionary<ulong, float> skillAttackRate_ = new Dictionary<ulong, float>();
+
+		internal AttackParam clone()
+		{
+			var c = (AttackParam)MemberwiseClone();
+			c.statusAilmentStruct_ = new List<AilmentParam>(statusAilmentStruct_);
+			c.skillAttackRate_ = new Dictionary<ulong, float>(skillAttackRate_);
+			return c;
+		}
+	}
+
+	public class DefenseParam
+	{
+		public int defense_;
+		public float nockbackRatio_;
+		public float nockbackForce_;
+		public bool isInvalidCritical_;
+		public int resistStatusAilmentType_;
+		public float specialNockbackForce_;
+		public float attackCutRate_;
+		public float guildBoostDefRate_ = 1f;
+		public int damageCutValue_;
+
+		internal DefenseParam clone()
+		{
+			return (DefenseParam)MemberwiseClone();
+		}
+	}
+
+	/// <summary>How a hit shows: where, which particles and sound, and who made it.</summary>
+	public class EventParam
+	{
+		public Vector3 hitPosition_;
+		public string hitParticle_;
+		public string hitCriticalParticle_;
+		public string hitWeakElementParticle_;
+		public string hitSound_;
+		public SkillParam hitSkill_;
+		public PoliticMonster.Belong belong_;
+		public Side.Type attackerSide_;
+		public PoliticObject attackObject_;
+		public int attackObjectId_;
+
+		internal EventParam clone()
+		{
+			return (EventParam)MemberwiseClone();
+		}
+
+		/// <summary>Goes back to the plain hit show.</summary>
+		public void resetDecoration()
+		{
+			hitParticle_ = null;
+			hitCriticalParticle_ = null;
+			hitWeakElementParticle_ = null;
+			hitSound_ = null;
+		}
+
+		/// <summary>Plays the hit show for one hit at hitPosition_.</summary>
+		public void play(HitParameter hit)
+		{
+			string particle = hit.isCritical_ && !string.IsNullOrEmpty(hitCriticalParticle_) ? hitCriticalParticle_
+				: hit.isWeakElement_ && !string.IsNullOrEmpty(hitWeakElementParticle_) ? hitWeakElementParticle_
+				: hitParticle_;
+			var map = ServiceLocator<PoliticMap>.InstanceOrNull;
+			if (map != null && map.ParticlePlayer != null && !string.IsNullOrEmpty(particle)) {
+				map.ParticlePlayer.play(particle, hitPosition_, Vector3.one, Color.white);
+			}
+			if (!string.IsNullOrEmpty(hitSound_)) {
+				ServiceLocator<SoundPlayer>.Instance.sePlay(hitSound_);
+			}
+		}
+	}
+
+	/// <summary>The random source shared by every hit of a battle; the rule's generator sets it.</summary>
+	public static Xorshift RandomSeed;
+
+	public BaseParam base_ = new BaseParam();
+	public AttackParam attack_ = new AttackParam();
+	public DefenseParam defense_ = new DefenseParam();
+	public EventParam event_ = new EventParam();
+	public AccelBoostParam accelParam_;
+
+	public DamageParameter()
+	{
+		clearAccel();
+	}
+
+	public void clearAccel()
+	{
+		accelParam_.attackWait_ = 1f;
+		accelParam_.speed_ = 1f;
+		accelParam_.attack_ = 1f;
+		accelParam_.ordinal_ = 0;
+	}
+
+	public long getHp()
+	{
+		return base_.hitPointL_;
+	}
+
+	public bool isStatusAilment()
+	{
+		return attack_.statusAilmentType_ != StatusAilmentType.None && attack_.statusAilmentRatio_ > 0f;
+	}
+
+	public bool isBuff(BuffCategory category)
+	{
+		return base_.getBufRate(category) > 1f;
+	}
+
+	public float getSynergyBuffRate(BuffCategory category)
+	{
+		return base_.synergyRate_[(int)category];
+	}
+
+	public void setSynergyBuffRate(BuffCategory category, float rate)
+	{
+		base_.synergyRate_[(int)category] = rate;
+	}
+
+	public void clearSynergyBuffRate()
+	{
+		for (int i = 0; i < base_.synergyRate_.Length; i++) {
+			base_.synergyRate_[i] = 0f;
+		}
+	}
+
+	/// <summary>The synergy multiplier of one parameter (1 plus its percent).</summary>
+	public float getSynergyBuffScale(BuffCategory category)
+	{
+		return 1f + getSynergyBuffRate(category) / 100f;
+	}
+
+	/// <summary>The buff multiplier of one parameter, skill and synergy together.</summary>
+	public float getAmplifiedBuffScale(BuffCategory category)
+	{
+		return base_.getBufRate(category);
+	}
+
+	/// <summary>Marks obj (with its map id) as the maker of the hits this parameter gives.</summary>
+	public void setAttackObject(PoliticObject obj, int id)
+	{
+		event_.attackObject_ = obj;
+		event_.attackObjectId_ = id;
+	}
+
+	/// <summary>A deep copy.</summary>
+	public DamageParameter clone()
+	{
+		var dp = new DamageParameter();
+		dp.copyFrom(this);
+		return dp;
+	}
+
+	/// <summary>Makes other a copy of this and returns it.</summary>
+	public DamageParameter copy(DamageParameter other)
+	{
+		other.copyFrom(this);
+		return other;
+	}
+
+	private void copyFrom(DamageParameter src)
+	{
+		base_ = src.base_.clone();
+		attack_ = src.attack_.clone();
+		defense_ = src.defense_.clone();
+		event_ = src.event_.clone();
+		accelParam_ = src.accelParam_;
+	}
+
+	/// <summary>A unit's parameter (e.g. "monster01_0001" or "chr..."); level 1.</summary>
+	public static DamageParameter createFromMonster(string id)
+	{
+		return createFromTable(id);
+	}
+
+	/// <summary>
+	/// A unit's parameter at level: life, attack and defence times the growth of the unit's grow
+	/// type at that level (the level-up row "TYPE_LLL", param_grow_total_10000 / 10000). Without
+	/// such a row the level-1 values stay.
+	/// </summary>
+	public static DamageParameter createFromMonster(string id, int level)
+	{
+		var dp = createFromTable(id);
+		string growType = Singleton<MonsterTableAccessor>.Instance.getGrowType(id);
+		var levelup = Singleton<Monster_levelupTableAccessor>.Instance;
+		string key = growType + "_" + level.ToString("D3");
+		if (!string.IsNullOrEmpty(growType) && levelup.get(key) != null) {
+			float rate = levelup.getParam_grow_total_10000_int(key) / 10000f;
+			if (rate > 0f) {
+				dp.base_.hitPointL_ = (long)(dp.base_.hitPointL_ * rate);
+				dp.attack_.attack_ = (int)(dp.attack_.attack_ * rate);
+				dp.defense_.defense_ = (int)(dp.defense_.defense_ * rate);
+			}
+		}
+		return dp;
+	}
+
+	public static DamageParameter createFromLegendTable(string id, int level)
+	{
+		return createFromMonster(id, level);
+	}
+
+	public static DamageParameter createFromDragon(DragonDataContainer.Data data)
+	{
+		return createFromTable(data.id_);
+	}
+
+	/// <summary>An attack effect's parameter (e.g. "eff_bo01_0042", "effect01_0010").</summary>
+	public static DamageParameter createFromEffect(string name)
+	{
+		return createFromTable(name);
+	}
+
+	public static DamageParameter createFromBuilding(string name)
+	{
+		return createFromTable(name);
+	}
+
+	/// <summary>
+	/// Reads the damageparameters row of id; an id without a row gives all zeros (no life, no
+	/// attack).
+	/// </summary>
+	private static DamageParameter createFromTable(string id)
+	{
+		var table = Singleton<DamageparametersTableAccessor>.Instance;
+		var dp = new DamageParameter();
+		dp.base_.hitPointL_ = table.getHpInt(id);
+		dp.base_.moveSpeed_ = table.getMove_speed(id);
+		dp.base_.attackWait_ = table.getAttack_wait(id);
+		dp.base_.attackNear_ = table.getAttackNear(id);
+		dp.base_.attackFar_ = table.getAttackFar(id);
+		dp.base_.damageArea_ = table.getDamageArea(id);
+		dp.base_.range_ = (PoliticRange)table.getRangeInt(id);
+		dp.base_.elementTypes_[0] = (ElementType)(int)table.getElemId1(id);
+		dp.base_.elementTypes_[1] = (ElementType)(int)table.getElemId2(id);
+		dp.attack_.attack_ = table.getAttackInt(id);
+		dp.attack_.nockbackRatio_ = table.getNockback_attack_ratio(id);
+		dp.attack_.nockbackForce_ = table.getNockback_attack_force(id);
+		dp.attack_.critical_ = table.getCritical_ratio(id);
+		dp.attack_.isPenetrable_ = table.getIs_penetrable(id);
+		dp.attack_.attackOption_ = (AttackOption)(int)table.getAttack_option(id);
+		dp.defense_.defense_ = table.getDefenseInt(id);
+		dp.defense_.nockbackRatio_ = table.getNockback_defense_ratio(id);
+		dp.defense_.nockbackForce_ = table.getNockback_defense_force(id);
+		dp.defense_.isInvalidCritical_ = table.getIs_invalid_critical(id);
+		return dp;
+	}
+
+	/// <summary>
+	/// One hit of attacker on target. Damage is the attacker's attack (with its buffs, boosts and
+	/// speed-up) less the target's defence (with its buffs), at least 1 while the attack can
+	/// damage, times the element rate of the attacker's first element on the target's; a
+	/// critical (attacker's critical ratio in percent, unless the target blocks criticals)
+	/// doubles it. Knockback goes when the attack's ratio beats the target's.
+	/// </summary>
+	public static HitParameter calcHitParameter(DamageParameter attacker, DamageParameter target)
+	{
+		var hit = new HitParameter();
+		if (!attacker.attack_.isEnableDamage_) {
+			return hit;
+		}
+		float attack = attacker.attack_.attack_ * attacker.base_.getBufRate(BuffCategory.Attack)
+			* attacker.attack_.specialBoostAtkRate_ * attacker.attack_.guildBoostAtkRate_ * attacker.accelParam_.attack_;
+		float defense = target.defense_.defense_ * target.base_.getBufRate(BuffCategory.Defence) * target.defense_.guildBoostDefRate_;
+		float damage = Mathf.Max(attack - defense, attack > 0f ? 1f : 0f);
+		float elementRate = elementRateOf(attacker.base_.elementTypes_[0], target.base_.elementTypes_[0]);
+		hit.isWeakElement_ = elementRate > 1f;
+		damage *= elementRate;
+		float critical = attacker.attack_.critical_ * attacker.base_.getBufRate(BuffCategory.Critical);
+		if (!target.defense_.isInvalidCritical_ && critical > 0f && randomPercent() < critical) {
+			hit.isCritical_ = true;
+			damage *= 2f;
+		}
+		damage *= 1f - Mathf.Clamp01(target.defense_.attackCutRate_);
+		damage -= target.defense_.damageCutValue_;
+		hit.damage_ = Mathf.Max(0, (int)damage);
+		hit.isCancelAction_ = attacker.attack_.nockbackRatio_ > target.defense_.nockbackRatio_;
+		hit.nockbackForce_ = hit.isCancelAction_ ? Mathf.Max(0f, attacker.attack_.nockbackForce_ - target.defense_.nockbackForce_) : 0f;
+		return hit;
+	}
+
+	private static float randomPercent()
+	{
+		return RandomSeed != null ? RandomSeed.Range(0f, 100f) : UnityEngine.Random.Range(0f, 100f);
+	}
+
+	/// <summary>The element matrix rate of attack element on target element (1 when unset).</summary>
+	private static float elementRateOf(ElementType attack, ElementType target)
+	{
+		var table = Singleton<Element_damage_matrixTableAccessor>.Instance;
+		string key = ((int)attack).ToString();
+		float rate;
+		switch (target) {
+		case ElementType.Fire: rate = table.getFire(key); break;
+		case ElementType.Water: rate = table.getWater(key); break;
+		case ElementType.Wind: rate = table.getWind(key); break;
+		case ElementType.Dark: rate = table.getDark(key); break;
+		case ElementType.Light: rate = table.getLight(key); break;
+		default: rate = table.getNone(key); break;
+		}
+		return rate > 0f ? rate : 1f;
+	}
+}
