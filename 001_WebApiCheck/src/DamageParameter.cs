@@ -45,8 +45,19 @@ public class DamageParameter
 	{
 		private readonly ElementType[] types_ = { ElementType.None, ElementType.None };
 
-		public static readonly ElementType[] None = { ElementType.None, ElementType.None };
-		public static readonly ElementType[] Empty = new ElementType[0];
+		/// <summary>The value of a slot without an element.</summary>
+		public const ElementType None = ElementType.None;
+		public const ElementType Empty = ElementType.None;
+
+		/// <summary>The first two entries of types fill the slots; missing ones stay None.</summary>
+		public static implicit operator ElementTypes(ElementType[] types)
+		{
+			var result = new ElementTypes();
+			for (int i = 0; types != null && i < types.Length && i < result.Length; i++) {
+				result[i] = types[i];
+			}
+			return result;
+		}
 
 		public ElementType this[int index]
 		{
@@ -79,9 +90,9 @@ public class DamageParameter
 	/// <summary>Speed-ups (rates) and the order of the skill that set them.</summary>
 	public struct AccelBoostParam
 	{
-		public float attackWait_;
-		public float speed_;
-		public float attack_;
+		public double attackWait_;
+		public double speed_;
+		public double attack_;
 		public int ordinal_;
 	}
 
@@ -104,7 +115,8 @@ public class DamageParameter
 		public float attackNear_;
 		public float attackFar_;
 		public float damageArea_;
-		public PoliticRange range_;
+		/// <summary>PoliticRange bits of the ranges (ground, air) the attack reaches.</summary>
+		public int range_;
 		public ElementTypes elementTypes_ = new ElementTypes();
 		public ulong attackTarget_;
 		public ulong defenseTarget_;
@@ -119,9 +131,10 @@ public class DamageParameter
 		public SkillBuffTimer skillBuf_;
 		public SkillBuffTimer skillDebuf_;
 		public Xorshift dmgRand_ = new Xorshift();
-		public float ParamRate = 1f;
+		public double ParamRate = 1.0;
 
 		internal float[] synergyRate_ = new float[(int)BuffCategory.Num];
+		internal int[] amplificationRate_ = new int[(int)BuffCategory.Num];
 
 		internal BaseParam clone()
 		{
@@ -135,11 +148,12 @@ public class DamageParameter
 			c.defenseTargetIndexList_ = new List<ulong>(defenseTargetIndexList_);
 			c.dmgRand_ = new Xorshift(dmgRand_.Seed);
 			c.synergyRate_ = (float[])synergyRate_.Clone();
+			c.amplificationRate_ = (int[])amplificationRate_.Clone();
 			return c;
 		}
 
 		/// <summary>The ranges (ground, air) this attacker reaches, as PoliticRange bits.</summary>
-		public int AttackRange { get { return (int)range_; } }
+		public int AttackRange { get { return range_; } }
 
 		/// <summary>
 		/// The multiplier of one parameter: 1 plus the skill buff, minus the skill debuff, plus
@@ -157,7 +171,7 @@ public class DamageParameter
 			return Mathf.Max(0.1f, 1f + percent / 100f);
 		}
 
-		/// <summary>A number in [min, max) from this unit's own damage generator.</summary>
+		/// <summary>A whole number from min to max (both included) from this unit's damage generator.</summary>
 		public int getDmgRand(int min, int max)
 		{
 			return dmgRand_.Range(min, max);
@@ -176,8 +190,10 @@ public class DamageParameter
 		public StatusAilmentType statusAilmentType_;
 		public float statusAilmentRatio_;
 		public List<AilmentParam> statusAilmentStruct_ = new List<AilmentParam>();
-		public float specialBoostAtkRate_ = 1f;
-		public float guildBoostAtkRate_ = 1f;
+		/// <summary>Special attack boost in percent (100 is none).</summary>
+		public int specialBoostAtkRate_ = 100;
+		/// <summary>Guild boost in ten-thousandths (10000 is none).</summary>
+		public int guildBoostAtkRate_ = 10000;
 		public Dictionary<ulong, float> skillAttackRate_ = new Dictionary<ulong, float>();
 
 		internal AttackParam clone()
@@ -198,7 +214,8 @@ public class DamageParameter
 		public int resistStatusAilmentType_;
 		public float specialNockbackForce_;
 		public float attackCutRate_;
-		public float guildBoostDefRate_ = 1f;
+		/// <summary>Guild boost in ten-thousandths (10000 is none).</summary>
+		public int guildBoostDefRate_ = 10000;
 		public int damageCutValue_;
 
 		internal DefenseParam clone()
@@ -251,8 +268,11 @@ public class DamageParameter
 		}
 	}
 
-	/// <summary>The random source shared by every hit of a battle; the rule's generator sets it.</summary>
-	public static Xorshift RandomSeed;
+	/// <summary>
+	/// The seed of the next hit's random draws; the battle sets it from the rule's generator before
+	/// each hit, so every device draws alike.
+	/// </summary>
+	public static uint RandomSeed;
 
 	public BaseParam base_ = new BaseParam();
 	public AttackParam attack_ = new AttackParam();
@@ -278,14 +298,42 @@ public class DamageParameter
 		return base_.hitPointL_;
 	}
 
-	public bool isStatusAilment()
+	/// <summary>True when attacker's attack gives an ailment that target does not resist.</summary>
+	public static bool isStatusAilment(DamageParameter attacker, DamageParameter target)
 	{
-		return attack_.statusAilmentType_ != StatusAilmentType.None && attack_.statusAilmentRatio_ > 0f;
+		var type = attacker.attack_.statusAilmentType_;
+		return type != StatusAilmentType.None && attacker.attack_.statusAilmentRatio_ > 0f
+			&& (target.defense_.resistStatusAilmentType_ & (int)type) == 0;
 	}
 
-	public bool isBuff(BuffCategory category)
+	/// <summary>True while a skill buff works on this unit.</summary>
+	public bool isBuff()
 	{
-		return base_.getBufRate(category) > 1f;
+		return base_.skillBuf_.isWork;
+	}
+
+	/// <summary>
+	/// Scales life, attack and defence by rate and keeps the rate (e.g. a summon at 1.5 of its
+	/// table values).
+	/// </summary>
+	public void setParamByRate(double rate)
+	{
+		base_.hitPointL_ = (long)(base_.hitPointL_ * rate);
+		attack_.attack_ = (int)(attack_.attack_ * rate);
+		defense_.defense_ = (int)(defense_.defense_ * rate);
+		base_.ParamRate = rate;
+	}
+
+	/// <summary>How much stronger (in percent) this unit's buffs of one parameter work.</summary>
+	public void setBuffAmplificationRate(BuffCategory category, int percent)
+	{
+		base_.amplificationRate_[(int)category] = percent;
+	}
+
+	/// <summary>The life in the table row of key (0 without one).</summary>
+	public static long getHp(TableAccessorCore table, string key)
+	{
+		return (long)number(table.get(key), "hp");
 	}
 
 	public float getSynergyBuffRate(BuffCategory category)
@@ -311,10 +359,13 @@ public class DamageParameter
 		return 1f + getSynergyBuffRate(category) / 100f;
 	}
 
-	/// <summary>The buff multiplier of one parameter, skill and synergy together.</summary>
-	public float getAmplifiedBuffScale(BuffCategory category)
+	/// <summary>
+	/// A buff multiplier with this unit's amplification of that parameter applied to the part
+	/// above (or below) 1: with 50 percent, 1.2 becomes 1.3.
+	/// </summary>
+	public double getAmplifiedBuffScale(BuffCategory category, double scale)
 	{
-		return base_.getBufRate(category);
+		return 1.0 + (scale - 1.0) * (1.0 + base_.amplificationRate_[(int)category] / 100.0);
 	}
 
 	/// <summary>Marks obj (with its map id) as the maker of the hits this parameter gives.</summary>
@@ -348,10 +399,10 @@ public class DamageParameter
 		accelParam_ = src.accelParam_;
 	}
 
-	/// <summary>A unit's parameter (e.g. "monster01_0001" or "chr..."); level 1.</summary>
+	/// <summary>A unit's parameter from its monster row; level 1.</summary>
 	public static DamageParameter createFromMonster(string id)
 	{
-		return createFromTable(id);
+		return createFromTable(Singleton<MonsterTableAccessor>.Instance, id);
 	}
 
 	/// <summary>
@@ -361,7 +412,7 @@ public class DamageParameter
 	/// </summary>
 	public static DamageParameter createFromMonster(string id, int level)
 	{
-		var dp = createFromTable(id);
+		var dp = createFromMonster(id);
 		string growType = Singleton<MonsterTableAccessor>.Instance.getGrowType(id);
 		var levelup = Singleton<Monster_levelupTableAccessor>.Instance;
 		string key = growType + "_" + level.ToString("D3");
@@ -383,48 +434,64 @@ public class DamageParameter
 
 	public static DamageParameter createFromDragon(DragonDataContainer.Data data)
 	{
-		return createFromTable(data.id_);
+		return createFromMonster(data.id_);
 	}
 
-	/// <summary>An attack effect's parameter (e.g. "eff_bo01_0042", "effect01_0010").</summary>
+	/// <summary>An attack effect's parameter from its effect row (e.g. "eff_bo01_0042").</summary>
 	public static DamageParameter createFromEffect(string name)
 	{
-		return createFromTable(name);
+		return createFromTable(Singleton<EffectTableAccessor>.Instance, name);
 	}
 
 	public static DamageParameter createFromBuilding(string name)
 	{
-		return createFromTable(name);
+		return createFromTable(Singleton<BuildingTableAccessor>.Instance, name);
 	}
 
 	/// <summary>
-	/// Reads the damageparameters row of id; an id without a row gives all zeros (no life, no
-	/// attack).
+	/// Reads the damage columns of id's row in table, or in the damageparameters table when table
+	/// has no such row; an id in neither gives all zeros (no life, no attack).
 	/// </summary>
-	private static DamageParameter createFromTable(string id)
+	private static DamageParameter createFromTable(TableAccessorCore table, string id)
 	{
-		var table = Singleton<DamageparametersTableAccessor>.Instance;
+		ParameterTable.Map row = table.get(id);
+		if (row == null) {
+			row = Singleton<DamageparametersTableAccessor>.Instance.get(id);
+		}
 		var dp = new DamageParameter();
-		dp.base_.hitPointL_ = table.getHpInt(id);
-		dp.base_.moveSpeed_ = table.getMove_speed(id);
-		dp.base_.attackWait_ = table.getAttack_wait(id);
-		dp.base_.attackNear_ = table.getAttackNear(id);
-		dp.base_.attackFar_ = table.getAttackFar(id);
-		dp.base_.damageArea_ = table.getDamageArea(id);
-		dp.base_.range_ = (PoliticRange)table.getRangeInt(id);
-		dp.base_.elementTypes_[0] = (ElementType)(int)table.getElemId1(id);
-		dp.base_.elementTypes_[1] = (ElementType)(int)table.getElemId2(id);
-		dp.attack_.attack_ = table.getAttackInt(id);
-		dp.attack_.nockbackRatio_ = table.getNockback_attack_ratio(id);
-		dp.attack_.nockbackForce_ = table.getNockback_attack_force(id);
-		dp.attack_.critical_ = table.getCritical_ratio(id);
-		dp.attack_.isPenetrable_ = table.getIs_penetrable(id);
-		dp.attack_.attackOption_ = (AttackOption)(int)table.getAttack_option(id);
-		dp.defense_.defense_ = table.getDefenseInt(id);
-		dp.defense_.nockbackRatio_ = table.getNockback_defense_ratio(id);
-		dp.defense_.nockbackForce_ = table.getNockback_defense_force(id);
-		dp.defense_.isInvalidCritical_ = table.getIs_invalid_critical(id);
+		dp.base_.hitPointL_ = (long)number(row, "hp");
+		dp.base_.moveSpeed_ = (float)number(row, "move_speed");
+		dp.base_.attackWait_ = (float)number(row, "attack_wait");
+		dp.base_.attackNear_ = (float)number(row, "attackNear");
+		dp.base_.attackFar_ = (float)number(row, "attackFar");
+		dp.base_.damageArea_ = (float)number(row, "damageArea");
+		dp.base_.range_ = (int)number(row, "range");
+		dp.base_.elementTypes_[0] = (ElementType)(int)number(row, "elemId1");
+		dp.base_.elementTypes_[1] = (ElementType)(int)number(row, "elemId2");
+		dp.attack_.attack_ = (int)number(row, "attack");
+		dp.attack_.nockbackRatio_ = (float)number(row, "nockback_attack_ratio");
+		dp.attack_.nockbackForce_ = (float)number(row, "nockback_attack_force");
+		dp.attack_.critical_ = (float)number(row, "critical_ratio");
+		dp.attack_.isPenetrable_ = number(row, "is_penetrable") != 0.0;
+		dp.attack_.attackOption_ = (AttackOption)(int)number(row, "attack_option");
+		dp.defense_.defense_ = (int)number(row, "defense");
+		dp.defense_.nockbackRatio_ = (float)number(row, "nockback_defense_ratio");
+		dp.defense_.nockbackForce_ = (float)number(row, "nockback_defense_force");
+		dp.defense_.isInvalidCritical_ = number(row, "is_invalid_critical") != 0.0;
 		return dp;
+	}
+
+	/// <summary>A number (or flag, as 1 or 0) of a row; 0 when the row or key is missing.</summary>
+	private static double number(ParameterTable.Map row, string key)
+	{
+		if (row == null || !row.ContainsKey(key)) {
+			return 0.0;
+		}
+		object value = row[key];
+		if (value is bool) {
+			return (bool)value ? 1.0 : 0.0;
+		}
+		return value is double ? (double)value : Convert.ToDouble(value);
 	}
 
 	/// <summary>
@@ -441,8 +508,8 @@ public class DamageParameter
 			return hit;
 		}
 		float attack = attacker.attack_.attack_ * attacker.base_.getBufRate(BuffCategory.Attack)
-			* attacker.attack_.specialBoostAtkRate_ * attacker.attack_.guildBoostAtkRate_ * attacker.accelParam_.attack_;
-		float defense = target.defense_.defense_ * target.base_.getBufRate(BuffCategory.Defence) * target.defense_.guildBoostDefRate_;
+			* attacker.attack_.specialBoostAtkRate_ / 100f * attacker.attack_.guildBoostAtkRate_ / 10000f * (float)attacker.accelParam_.attack_;
+		float defense = target.defense_.defense_ * target.base_.getBufRate(BuffCategory.Defence) * target.defense_.guildBoostDefRate_ / 10000f;
 		float damage = Mathf.Max(attack - defense, attack > 0f ? 1f : 0f);
 		float elementRate = elementRateOf(attacker.base_.elementTypes_[0], target.base_.elementTypes_[0]);
 		hit.isWeakElement_ = elementRate > 1f;
@@ -462,7 +529,7 @@ public class DamageParameter
 
 	private static float randomPercent()
 	{
-		return RandomSeed != null ? RandomSeed.Range(0f, 100f) : UnityEngine.Random.Range(0f, 100f);
+		return new Xorshift(RandomSeed).Range(0f, 100f);
 	}
 
 	/// <summary>The element matrix rate of attack element on target element (1 when unset).</summary>

@@ -8,9 +8,9 @@ public class FSMBase
 	/// <summary>Signal values handed to a state; the capitalised names are the same values.</summary>
 	public static class Signal
 	{
-		public const int Enter = 0;
-		public const int Update = 1;
-		public const int Exit = 2;
+		public const int Enter = global::Signal.Enter;
+		public const int Update = global::Signal.Update;
+		public const int Exit = global::Signal.Exit;
 		public const int Leave = Exit;
 		public const int ENTRY = Enter;
 		public const int UPDATE = Update;
@@ -28,6 +28,9 @@ public class FSMBase
 	public const int SIGNAL_ENTER = Signal.Enter;
 	public const int SIGNAL_UPDATE = Signal.Update;
 	public const int SIGNAL_LEAVE = Signal.Exit;
+	public const int SIG_SETUP = Signal.Enter;
+	public const int SIG_UPDATE = Signal.Update;
+	public const int SIG_TEARDOWN = Signal.Exit;
 
 	/// <summary>A state is (re)started: the enter signal.</summary>
 	public const int Restart = Signal.Enter;
@@ -115,4 +118,15 @@ public class FSMBase
 	{
 		exitCallback_ = callback;
 	}
+}
+
+/// <summary>
+/// The signal values of FSMBase for states outside an FSMBase class (e.g. StateBase's sequences).
+/// </summary>
+public static class Signal
+{
+	public const int Enter = 0;
+	public const int Update = 1;
+	public const int Exit = 2;
+	public const int Leave = Exit;
 }

@@ -443,7 +443,7 @@ public class HudGeneric : SceneHudBase
 		}
 	}
 
-	public void pushHeaderData(string title, Action backDel, Action homeDel, Action helpDel)
+	public void pushHeaderData(string title, Action backDel = null, Action homeDel = null, Action helpDel = null)
 	{
 		if (headerDataStack_ == null)
 		{

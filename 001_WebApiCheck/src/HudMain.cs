@@ -491,7 +491,7 @@ public class HudMain : MonoBehaviour
 		}
 	}
 	
-	public void pushLayout( string layoutName, Action<HudLayoutSwitcher.LayoutEndEvent> onComplete )
+	public void pushLayout( string layoutName, Action<HudLayoutSwitcher.LayoutEndEvent> onComplete = null )
 	{
 		this.pushLayout( layoutName, true, onComplete );
 	}
@@ -576,7 +576,7 @@ public class HudMain : MonoBehaviour
 		}
 	}
 	
-	public void popLayout( Action<HudLayoutSwitcher.LayoutEndEvent> onComplete )
+	public void popLayout( Action<HudLayoutSwitcher.LayoutEndEvent> onComplete = null )
 	{
 		this.popLayout( true, onComplete );
 	}

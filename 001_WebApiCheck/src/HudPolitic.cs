@@ -1485,7 +1485,7 @@ public class HudPolitic : SceneHudBase {
 		var sceneManager = ServiceLocator<SceneManager>.Instance;
 
 		//GuildBattleMain.UIArea/Canvasの先頭へsceneLoaderを張り付けて、Hudと同時に遷移するようにする
-		var temp = GuildBattleMain.Instantiate(scene) as GameObject;
+		var temp = UnityEngine.Object.Instantiate(scene) as GameObject;
 		// The loader goes under the first child of the first child of GuildBattleMain, so it moves
 		// together with the HUD. This depends on that child order in the prefab.
 		temp.transform.parent = guildBattleMain_.transform.GetChild(0).GetChild(0);
@@ -1518,7 +1518,7 @@ public class HudPolitic : SceneHudBase {
 		var sceneManager = ServiceLocator<SceneManager>.Instance;
 
 		//GuildBattleMain.UIArea/Canvasの先頭へsceneLoaderを張り付けて、Hudと同時に遷移するようにする
-		var temp = GuildBattleMain.Instantiate(scene) as GameObject;
+		var temp = UnityEngine.Object.Instantiate(scene) as GameObject;
 		temp.transform.parent = guildBattleMain_.transform.GetChild(0).GetChild(0);
 		temp.transform.localPosition = new Vector3(0,0,0);
 

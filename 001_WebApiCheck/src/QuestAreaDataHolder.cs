@@ -49,8 +49,8 @@ public class QuestAreaDataHolder
         selectAreasList_ = new List<QuestAreaData>();
 
         // ロードされましたら一回だけ実行する
-        eventAreaTa_ = QuestSelectDataHolder.getQuestAreaListTable(QuestTabDataHolder.QuestTabType.EVENT);
-        coopAreaTa_ = QuestSelectDataHolder.getQuestAreaListTable(QuestTabDataHolder.QuestTabType.COOP);
+        eventAreaTa_ = QuestSelectDataHolder.getQuestAreaListTable((int)PoliticQuestSettings.QuestType.Event);
+        coopAreaTa_ = QuestSelectDataHolder.getQuestAreaListTable((int)PoliticQuestSettings.QuestType.Coop);
 
         // とりあえず現在開かれている順調のクエスト情報を全部残す
         foreach (string key in eventAreaTa_.Keys)

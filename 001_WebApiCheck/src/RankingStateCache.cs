@@ -21,5 +21,8 @@ public class RankingStateCache
 	// The masters-stage ranking period the banner above the player ranking tells of.
 	public class MastersStageData
 	{
+		public bool IsValid { get; set; }	// a masters-stage ranking has been held
+		public int Year { get; set; }	// its month (local time)
+		public int Month { get; set; }
 	}
 }

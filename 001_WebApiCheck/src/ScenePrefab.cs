@@ -51,7 +51,7 @@ public abstract class ScenePrefab : MonoBehaviour {
 		get{ return isDeleting_; }
 	}
 
-	protected void onDelete(Hashtable hash)
+	protected void onDelete(Hashtable hash = null)
 	{
 		// Guards against starting a second delete while one is running.
 		if(isDeleting_){ return; }

@@ -179,7 +179,7 @@ namespace PoliticBrains
 		}
 
 		// Picks the nearest target: an attacker goes for buildings (its favourite first), a defender for enemy monsters.
-		public void searchTarget()
+		public virtual void searchTarget()
 		{
 			if (monster_.SideType == Side.Type.Offense)
 			{
@@ -270,7 +270,7 @@ namespace PoliticBrains
 			return best;
 		}
 
-		private void setPurpose(Purpose purpose, IPoliticTarget target, int pointId)
+		protected void setPurpose(Purpose purpose, IPoliticTarget target, int pointId)
 		{
 			cancelPath();
 			CurrentPurpose = purpose;

@@ -1,0 +1,6 @@
+// One pooled damage number floating over the battle field.
+using UnityEngine;
+
+public class PoliticBattleDamageValue : MonoBehaviour
+{
+}

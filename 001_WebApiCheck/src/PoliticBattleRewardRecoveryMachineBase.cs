@@ -1,0 +1,6 @@
+// Base of the machines that carry battle rewards off the field.
+using UnityEngine;
+
+public class PoliticBattleRewardRecoveryMachineBase : MonoBehaviour
+{
+}

@@ -1,0 +1,5 @@
+// Animation id tables of the buildings' motions.
+
+public static class PoliticBuildingMotion
+{
+}

@@ -1,0 +1,5 @@
+// Base of what moves the town map camera by itself.
+
+public abstract class PoliticCameraOperator
+{
+}

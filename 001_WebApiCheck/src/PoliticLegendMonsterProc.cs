@@ -1,0 +1,5 @@
+// The legend monster's part of a battle: its gauge and level changes.
+
+public class PoliticLegendMonsterProc
+{
+}

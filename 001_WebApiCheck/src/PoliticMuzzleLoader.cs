@@ -1,0 +1,5 @@
+// Loads the muzzle effects of the town map buildings.
+
+public class PoliticMuzzleLoader
+{
+}
