@@ -65,6 +65,24 @@ public class AssistantListManager : UnityEngine.MonoBehaviour
 		UserDataHolder.Own.AssitantListApiResult = result;
 	}
 
+	// The helper levels a nest grade may borrow ("rent_lv" of its nest grade row), each as "Lv n", joined by " / ".
+	public static string getLimitMessageShort(int nestGrade)
+	{
+		ParameterTable.Array levels = Singleton<Nest_building_gradeTableAccessor>.Instance.getRent_lv("nest_max_grade_" + nestGrade.ToString("D2"));
+		MessageTableAccessor msg = Singleton<MessageTableAccessor>.Instance;
+		System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+		for (int i = 0; levels != null && i < levels.Count; i++) {
+			texts.Add(StringUtil.format(msg.getMessage("SystemMsg_LevelValue"), (int)(double)levels[i]));
+		}
+		return string.Join(" / ", texts.ToArray());
+	}
+
+	// The rental level notice followed by the levels of that nest grade.
+	public static string getLimitMessage(int nestGrade)
+	{
+		return Singleton<MessageTableAccessor>.Instance.getMessage("SystemMsg_RentalLv") + "\n" + getLimitMessageShort(nestGrade);
+	}
+
 	public void loadAssistantList(PoliticMap.MapMode mode, Action callback, LockType lockType)
 	{
 		if (lockType != LockType.DontShow) {

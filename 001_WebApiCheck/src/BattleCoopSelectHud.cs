@@ -449,7 +449,7 @@ public class BattleCoopSelectHud : MonoBehaviour
 										GameObject.Destroy(battleCoopStageSelectHud.gameObject);
 										battleCoopStageSelectHud = null;
 										HudMain.Instance.popAndroidBackKeyAction (stgSelAndoroidBackKeyActId);
-										battleCoopLobyHud = BattleCoopLobbyHud.create(()=>
+										battleCoopLobyHud = BattleCoopLobbyHud.create(0L, ()=>
 										                                              {
 											HudMain.Instance.popAndroidBackKeyAction (lobbyAndoroidBackKeyActId);
 											base_.gameObject.SetActive(true);
@@ -546,7 +546,7 @@ public class BattleCoopSelectHud : MonoBehaviour
 					selectPanel_.gameObject.SetActive(false);
 
 					if (parentScene.buttonRoot_ != null) { parentScene.buttonRoot_.gameObject.SetActive (false); }
-					battleCoopLobyHud = BattleCoopLobbyHud.create(()=>{
+					battleCoopLobyHud = BattleCoopLobbyHud.create(0L, ()=>{
 						HudMain.Instance.popAndroidBackKeyAction (lobbyAndoroidBackKeyActId);
 						base_.gameObject.SetActive(true);
 						selectPanel_.gameObject.SetActive(true);

@@ -338,7 +338,7 @@ public class BattleCoopStageSelectHud : HudScenePrefab
 
                 // Only the first reward item and its minimum count are shown, placed under slot
                 // key "0".
-                Hashtable reward = new Hashtable {
+                Hashtable stageReward = new Hashtable {
                     { "0",
                         new Hashtable{
                             { "itemId", rewardListTable.getItemId1(rewardMsg) },
@@ -348,7 +348,7 @@ public class BattleCoopStageSelectHud : HudScenePrefab
                 };
 
                 window_.iconFree ();
-                window_.setIcon (reward);
+                window_.setIcon (stageReward);
 
                 // A hard-coded 3 stars greys out the reward icon. This is separate from the
                 // isComplete check, which compares against startObjNum_g.

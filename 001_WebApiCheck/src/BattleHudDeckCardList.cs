@@ -16,7 +16,7 @@ public class BattleHudDeckCardList : UnityEngine.MonoBehaviour {
 	public bool checkCardsContinue() {
 		foreach( var card in cards_ ) {
 			// True when every card is either empty (None) or waiting for a continue.
-			if( card.State_ != BattleHudCommandBase.State.Continue && card.State_ != BattleHudCommandBase.State.None ) {
+			if( card.State_ != BattleHudCommandBase.State.Continue && card.State_ != BattleHudCommandBase.State.Empty ) {
 				return false;
 			}
 		}
@@ -27,7 +27,7 @@ public class BattleHudDeckCardList : UnityEngine.MonoBehaviour {
 		foreach( var card in cards_ ) {
 			// Like checkCardsContinue, but a non-empty card must also have ContinueCount exactly
 			// 1.
-			if( ( card.State_ != BattleHudCommandBase.State.None && card.State_ != BattleHudCommandBase.State.Continue ) || ( card.State_ != BattleHudCommandBase.State.None && card.ContinueCount != 1 ) ) {
+			if( ( card.State_ != BattleHudCommandBase.State.Empty && card.State_ != BattleHudCommandBase.State.Continue ) || ( card.State_ != BattleHudCommandBase.State.Empty && card.ContinueCount != 1 ) ) {
 				return false;
 			}
 		}

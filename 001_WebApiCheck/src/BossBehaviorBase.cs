@@ -28,6 +28,8 @@ public abstract class BossBehaviorBase
 		public SetForceMotionParam action_;
 		public int priority_;
 
+		public ForceMotionParam(string name) : this(name, null) { }
+
 		public ForceMotionParam(string name, SetForceMotionParam action)
 		{
 			name_	 	= name;

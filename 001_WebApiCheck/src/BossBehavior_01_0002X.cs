@@ -1114,6 +1114,18 @@ public class BossBehavior_01_0002X : BossBehaviorBase
 		elapsedFrame_ = 0;
 	}
 
+	// As in BossBehavior_01_0002: the weak point is held at 1 HP, then onDamage (before the last one) or the broken reaction plays.
+	public override void breakWeakPoint(PoliticMonsterTargetNode target) {
+		if (isBroken_ || nowWeak == null) return;
+		nowWeak.HpL = 1; nowWeak.IsWeak = false; nowWeak.breakClear();
+		ServiceLocator<PoliticMap>.Instance.EffectPlayer.play("eff_te01_0004", nowWeak.WorldPosition, Quaternion.identity, null);
+		brokenMotion = nowWeak.brokenMotion_;
+		if (weakIndex + 1 >= (WeakList.Count - 1)) bossBase_.ActivityController.play("onDamage", () => { setNextWeakPoint(); });
+		else bossBase_.ActivityController.play("onBrokenWeakPoint", () => { });
+		bossBase_.playWeakMotion("in", 0.0f);
+		setNextWeakPoint();
+	}
+
 	//-----------------------------------------------------------
 	//【関数】弱点破壊時処理
 	//【引数】＜なし＞

@@ -852,7 +852,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
 
         bossBase_.AnimationController.play(animationName, bossBase_.TimeScale);
 
-        while (!LanneVan.ClanGate.isStartBattle())
+        while (!PoliticBrains.ClanGate.isStartBattle())
             yield return null;
 
         if (nowWeak != null && nowWeak.CurrentWeak)
@@ -1014,7 +1014,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
         if (isDefeatNow || (!isBroken_ && nowWeak != node))
         {
             bool actWeakDestroyAnim = false;
-            if (LanneVan.ClanGate.isStartBattle() && nowWeak != null)
+            if (PoliticBrains.ClanGate.isStartBattle() && nowWeak != null)
             {
                 if (node != null)
                 {

@@ -3,6 +3,23 @@ using UnityEngine;
 public class EquipmentItem {
 	public DragonDataContainer.Data.EquipmentData ParamData;
 
+	public EquipmentItem() {}
+
+	// Closet piece from an equipment id; whether it is owned or only worn changes nothing here.
+	public EquipmentItem(string equipId, bool isHave, bool isCloset) {
+		createFromEquipId(equipId);
+	}
+
+	// Shop piece from an equipment id: its sale end and discount window come from the shop table.
+	public EquipmentItem(string equipId, bool isNew) {
+		createFromEquipId(equipId);
+		IsNew = isNew;
+		Equipment_shopTableAccessor shop = Singleton<Equipment_shopTableAccessor>.Instance;
+		SaleEnd = (long)shop.getP_end(equipId);
+		DiscountStart = (long)shop.getDiscount_start(equipId);
+		DiscountEnd = (long)shop.getDiscount_end(equipId);
+	}
+
 	public void createFromItemId(string itemId, int partsId = 0) {
 		ItemId = itemId;
 		EquipId = Singleton<ItemTableAccessor>.Instance.getParameterId(itemId);

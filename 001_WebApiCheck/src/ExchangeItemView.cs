@@ -322,7 +322,7 @@ public class ExchangeItemView : HudScenePrefab {
 			monsterIconObject_.transform.localPosition = Vector3.back;
 			monsterIconObject_.transform.localScale = Vector3.one;
 
-			int monsterId = itemTable.getParameterId( itemId );
+			string monsterId = itemTable.getParameterId( itemId );
 			monsterIconObject_.setup( monsterId );
 			monsterIconObject_.gameObject.SetActive(true);
 

@@ -192,7 +192,7 @@ public class GuildBattleLog : MonoBehaviour
 					}
 					var scenePrefab = SceneResources.load<GameObject>("globalAssets.unity3d","GuildBattleTop");
 					ServiceLocator<SceneManager>.Instance.pushScenePrefab(
-						SceneManager.PrevSceneVisibilityType.INVISIBLE,
+						SceneManager.PrevSceneVisibilityType.AfterInvisible,
 						scenePrefab,
 						new Hashtable { { " guildBattleId", battleId_ } },
 						delegate ( GameObject prefabObj ) {

@@ -314,7 +314,7 @@ public class GuildSearch : MonoBehaviour
 						if ((0 <= ha.getInt("result")) && (ha.getHash("guild_list") != null) && (0 < ha.getHash("guild_list").Count)) {
 							Hashtable hash = new Hashtable();
 							hash.Add( GuildList.listHashKey_g, ha.getHash("guild_list") );
-							hash.Add( GuildList.sortTypeKey_g, GuildList.SortType.GuildId );	//NOTE 並び順はヒットした順で
+							hash.Add( GuildList.sortTypeKey_g, GuildList.SortType.None );	//NOTE 並び順はヒットした順で
 							callback_( GuildView.EventId.Search, hash );
 							isRunEvent_ = false;
 						}

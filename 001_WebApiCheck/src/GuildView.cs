@@ -185,8 +185,8 @@ public class GuildView : HudScenePrefab
 
     public static void pushOtherGuildView(
         int guildId,
-        SceneManager.PrefabStartCallback startCallback,
-        SceneManager.PrefabEndCallback endCallback,
+        SceneManager.PrefabStartCallback startCallback = null,
+        SceneManager.PrefabEndCallback endCallback = null,
         bool acceptInvitation = false)
     {
         HudMain.Instance.HudCoroutines.startCoroutine(

@@ -153,19 +153,14 @@ public class HeroDressUp : HudScenePrefab
 		closetButton_.Value = true;
 		
 		itemTable_ = new ItemTableAccessor();
-		yield return StartCoroutine(itemTable_.load());
 		
 		equipmentTable_ = new EquipmentTableAccessor();
-		yield return StartCoroutine(equipmentTable_.load());
 		
 		equipmentShopTable_ = new Equipment_shopTableAccessor();
-		yield return StartCoroutine(equipmentShopTable_.load());
 		
 		msgTable_ = new MessageTableAccessor();
-		yield return StartCoroutine(msgTable_.load());
 		
 		timeFormatter_ = new TimeFormatter();
-		yield return StartCoroutine(timeFormatter_.load());
 		
 		Dictionary<int, string> paramEquipIds = null;
 		Dictionary<int, string> avatarEquipIds = null;
@@ -407,38 +402,29 @@ public class HeroDressUp : HudScenePrefab
 		buy_.onClick = (obj) => buy();
 		
 		setHeroStatus();
-		idleUpdate_ = (ref POINTER_INFO ptr) =>
+		toHeroHudButton_.SetInputDelegate((ref POINTER_INFO ptr) =>
 		{
 			if(ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
 			{
 				if(ptr.targetObj == toHeroHudButton_)	toHeroHud();
 			}
-		};
+		});
 		
 		scaleSlider_.onValueChange = (obj) => modelCamera_.cameraSizeChange(scaleSlider_.Value);
 		
 		onExitCallback = (Action<Action>)initHash["exitCallback"];
 		
-		avatarBuilder_ = modelObject_.getAvatarBuilder();
-		avatarBuilder_.setDressUp(true);
+		avatarBuilder_ = modelObject_.ModelObject.GetComponent<AvatarBuilder>();
 		// Indexes all four parts, so each must have a worn item by this point or the lookup
 		// throws.
 		avatarBuilder_.setAvatarEquipment(new string[]{equipDic_[PartsType.Helm].ItemId, equipDic_[PartsType.Eyepatch].ItemId, equipDic_[PartsType.Clothes].ItemId, equipDic_[PartsType.Weapon].ItemId}, false);
 
 		// The sound player is assigned only here, after the model is set up; click handlers wired
 		// earlier would throw if fired before this line.
-		soundPlayer_ = SingletonMonoBehaviour<SoundPlayer>.Instance;
-		if(ServiceLocator<SoundPool>.Instance.allexistSE("eqm"))
-		{
-			yield return StartCoroutine(ServiceLocator<SoundPool>.Instance.async(new string[]{"se_eqm"}, null));
-		}
-		else
-		{
-			yield return StartCoroutine(SingletonMonoBehaviour<SoundPlayer>.Instance.alivePartSE("eqm", true));
-		}
+		// SoundPlayer loads each sound effect from its bundle when it is first played.
+		soundPlayer_ = ServiceLocator<SoundPlayer>.Instance;
 		
-		helpButtonActive = true;
-		helpButtonAction = () =>	HudMain.Instance.Generic.openHelpWindow("Html_Guide56");
+		HudMain.Instance.Generic.setupHeader(null, toBack, toHome, () =>	HudMain.Instance.Generic.openHelpWindow("Html_Guide56"));
 	}
 	
 	/// <summary>

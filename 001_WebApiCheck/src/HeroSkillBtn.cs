@@ -154,7 +154,7 @@ public class HeroSkillBtn : MonoBehaviour
 
 	private bool isModeEdit()
 	{
-		return this.viewMode_ == AnimaSkillSetView.Mode.EditSkillSet;
+		return this.viewMode_ == AnimaSkillSetView.Mode.EditSkill;
 	}
 
 	private void _OnInput(ref POINTER_INFO ptr)

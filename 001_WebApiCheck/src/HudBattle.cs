@@ -3569,7 +3569,7 @@ public class HudBattle : SceneHudBase
 
         NestPhotonManager photonManager = ServiceLocator<NestPhotonManager>.InstanceOrNull;        
         int serverMasterFrame = photonManager.LocalRoomData.getFrame(RoomData.FrameKeyMaster);
-        float lifeSpan = photonManager.LocalRoomData.BossEndAtUtc-photonManager.LocalRoomData.BossStartAtUtc;
+        float lifeSpan = (float)(photonManager.LocalRoomData.BossEndAtUtc-photonManager.LocalRoomData.BossStartAtUtc);
 
         var mm = PoliticMap.Instance.MonsterManager;
         while (!timer.IsFinish)

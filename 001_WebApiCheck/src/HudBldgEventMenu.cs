@@ -1500,7 +1500,7 @@ public class HudBldgEventMenu : MonoBehaviour
                                 null,
                                 (hash) =>
                                 {
-                                    if (hash.isResultYes())
+                                    if (commonWindow_ContentYesNo.isResultYes(hash))
                                     {
                                         this.clearButtons();
                                         HudPolitic.openMapLayoutSelectView(true, MapLayoutSelectView.LayoutType.None, MapLayoutSelectView.Mode.MockBattle, string.Empty, 0, false);
@@ -1525,7 +1525,7 @@ public class HudBldgEventMenu : MonoBehaviour
                             null,
                             (hash) =>
                             {
-                                if (hash.isResultYes())
+                                if (commonWindow_ContentYesNo.isResultYes(hash))
                                 {
                                     this.clearButtons();
                                     HudPolitic.openMapLayoutSelectView(true, MapLayoutSelectView.LayoutType.None, MapLayoutSelectView.Mode.MockBattle, string.Empty, 0, false);
@@ -1751,7 +1751,7 @@ public class HudBldgEventMenu : MonoBehaviour
                 null,
                 (res1) =>
                 {
-                    if (!res1.isResultYes()) isEnd = true;
+                    if (!commonWindow_ContentYesNo.isResultYes(res1)) isEnd = true;
                     toNext = true;
                 }
             );

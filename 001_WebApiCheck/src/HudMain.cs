@@ -500,7 +500,7 @@ public class HudMain : MonoBehaviour
 	 * レイアウト切り替え (Replace)
 	 * Do not update the header data.
 	 */
-	public void replaceLayout( string layoutName, Action<HudLayoutSwitcher.LayoutEndEvent> onComplete )
+	public void replaceLayout( string layoutName, Action<HudLayoutSwitcher.LayoutEndEvent> onComplete = null )
 	{
 		// InsertEvent中はレイアウトを変更しない
 		if (! insertEventParam_.isAutoLayout) {

@@ -453,7 +453,7 @@ public class HudPolitic : SceneHudBase {
 	/// StartCoroutine/StopCoroutine("bpInfoFadePingPong"). The string must match the method name.
 	/// </summary>
 	private IEnumerator bpInfoFadePingPong() {
-		IEnumerator fadePingPong = fadePingPong( bpInfoText_, (flg) => { bpInfoExchangeText(flg); }, () => { return bpInfoCheckEnd(); } );	//行数調整
+		IEnumerator fadePingPong = this.fadePingPong( bpInfoText_, (flg) => { bpInfoExchangeText(flg); }, () => { return bpInfoCheckEnd(); } );	//行数調整
 		while( fadePingPong.MoveNext() ) {
 			yield return fadePingPong.Current;
 		}
@@ -463,7 +463,7 @@ public class HudPolitic : SceneHudBase {
 	/// to 0 or below.
 	/// </summary>
 	private IEnumerator battleButtonTextFadePingPong() {
-		IEnumerator fadePingPong = fadePingPong( battleBtnText_, (flg) => { battleBtnTextExchangeText(flg); }, () => { return battleBtnTextCheckEnd(); } );	//行数調整
+		IEnumerator fadePingPong = this.fadePingPong( battleBtnText_, (flg) => { battleBtnTextExchangeText(flg); }, () => { return battleBtnTextCheckEnd(); } );	//行数調整
 		while( fadePingPong.MoveNext() ) {
 			yield return fadePingPong.Current;
 		}

@@ -206,7 +206,7 @@ public class InboxDetail : MonoBehaviour
 				monsterIcon_.transform.localPosition = Vector3.zero;
 			}
 
-			int monsterId = itemTableAccessor.getParameterId(itemId);
+			string monsterId = itemTableAccessor.getParameterId(itemId);
 
 			monsterIcon_.gameObject.SetActive(true);
 			monsterIcon_.setup( monsterId );		

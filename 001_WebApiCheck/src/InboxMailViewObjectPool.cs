@@ -27,13 +27,13 @@ public class InboxMailViewObjectPool : MonoBehaviour
 			inboxObjectPool_=new FlexibleGameObjectPool<InboxObject>();
 			GameObject prefab=SceneResources.load<GameObject>("globalAssets.unity3d","inboxObject");
 			// int.MaxValue as the limit lets the pool keep growing past its ten initial objects.
-			inboxObjectPool_.setup(inBoxObjectNum_g, int.MaxValue, prefab);
+			inboxObjectPool_.setup(inBoxObjectNum_g, int.MaxValue, prefab, transform);
 		}
 		if(mailObjectPool_==null)
 		{
 			mailObjectPool_=new FlexibleGameObjectPool<MailObject>();
 			GameObject prefab=SceneResources.load<GameObject>("globalAssets.unity3d","mailObject");
-			mailObjectPool_.setup(mailObjectNum_g, int.MaxValue, prefab);
+			mailObjectPool_.setup(mailObjectNum_g, int.MaxValue, prefab, transform);
 		}
 	}
 }

@@ -403,7 +403,7 @@ public class LogHudScene : HudScenePrefab
 				GuildView.pushOtherGuildView(in_info.userProfile_.guildId_, null, null, false);
 			}
 		}
-		else if (in_type == LogMenu.MenuButtonType.Profile)
+		else if (in_type == LogMenu.MenuButtonType.Info)
 		{
 			if (isFromLoginOneTimeWindow)
 			{

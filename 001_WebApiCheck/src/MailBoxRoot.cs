@@ -60,7 +60,7 @@ public class MailBoxRoot : HudScenePrefab {
 		HudMain.Instance.pushLayout("header", null);
 		HudMain.Instance.Generic.setupHeader( msgTable_.getMessage("HeaderMsg_013"), toBack, toHome );
 		// The handle is kept so onClose can pop the same back-key action.
-		cij = HudMain.Instance.pushAndroidBackKeyAction( toBack );
+		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction( toBack );
 	}
 
 	void createReceiveList()
@@ -360,7 +360,7 @@ public class MailBoxRoot : HudScenePrefab {
 	protected override IEnumerator onClose ()
 	{
 		HudMain.Instance.popLayout (null);
-		HudMain.Instance.popAndroidBackKeyAction (cij);
+		HudMain.Instance.popAndroidBackKeyAction (androidBackKeyActionId_);
 		return base.onClose ();
 	}
 }

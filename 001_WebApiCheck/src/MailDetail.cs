@@ -99,7 +99,7 @@ public class MailDetail : MonoBehaviour
             toGuildBtn_.gameObject.SetActive(true);
             deleteBtn_.gameObject.transform.localPosition = deleteBtnPos_;
         }
-        else if (type == MailPanel.MailType.RECEIVED
+        else if (type == MailPanel.MailType.Receive
                  && mailItem_.Info.UserId != "0")
         {
             replyBtn_.gameObject.SetActive(true);

@@ -1,9 +1,4 @@
 using UnityEngine;
-using UIExtensions;
-using GameDataHolder;
-using GameUtility;
-using WebUserData;
-using EffectHolder;
 
 /// <summary>
 /// Obstacle component: counts down to NextTime on the server clock, then shows its reward icon and

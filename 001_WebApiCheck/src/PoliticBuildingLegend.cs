@@ -1,6 +1,4 @@
-using EffectHolder;
 using UnityEngine;
-using GameDataHolder;
 
 //summonmonsterDataがメモリ上にロードされているかに依存しているため、
 //summonmonsterDataが一本ロードされている必要がある。

@@ -2096,6 +2096,16 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	,   new ReactionData(MotionName.INDEX.sulk_long    , "VOICE_noah_0013")
 	};
 
+	// Waits for a turn in progress to end, then goes on to the reaction waitReactState_ holds.
+	int stateReactWait(int signal)
+	{
+		if (signal == (int)FSMBase.Signal.Update && !isNeedLerpRotation_)
+		{
+			fsmSub_.transition(waitReactState_);
+		}
+		return 0;
+	}
+
 	int stateReactMotion(int signal)
 	{
 		switch (signal)

@@ -3,11 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using DragonDataContainer;
 using System;
-using PolitelyBuildingButton;
 using WebApiCheck;
 using WebApiCheck.Checkers;
-using CommonUIWindow;
-using CommonWindow;
 using DataModel;
 
 public class PoliticMapEdit : MonoBehaviour

@@ -1,9 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using SpriteColorAnimation;
-using Nest;
-using SM;
 
 public class PoliticMapLoader : MonoBehaviour {
     private AnimationFader fader_;

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using PoliticBrains;
-using ConceptEffectTable;
 
 /// <summary>
 /// 竜の制御モデル

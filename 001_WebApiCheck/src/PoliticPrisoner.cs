@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using Tokusatsu;
 
 /** 囚人  */
 public class PoliticPrisoner : PoliticCharacter

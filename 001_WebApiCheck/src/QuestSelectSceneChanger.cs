@@ -73,7 +73,7 @@ public class QuestSelectSceneChanger
                 finishCallback();
             }
         };
-        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("questSelectStageMapView", null, true);
+        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("questSelectStageMapView");
         ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(prefab, hashtable, null, prefabEndCallback);
     }
 
@@ -149,7 +149,7 @@ public class QuestSelectSceneChanger
         };
         global::System.Collections.Hashtable hashtable = new global::System.Collections.Hashtable();
         hashtable.Add("exitCallback", exitCallback);
-        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "summonCoopDeckEdit", null, true);
+        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "summonCoopDeckEdit");
         ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(prefab, hashtable, null, prefabEndCallback);
     }
 
@@ -190,7 +190,7 @@ public class QuestSelectSceneChanger
                 finishCallback();
             }
         };
-        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "questSelectRaidLobbyWrapView", null, true);
+        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "questSelectRaidLobbyWrapView");
         global::System.Collections.Hashtable param = new global::System.Collections.Hashtable
         {
             {
@@ -246,7 +246,7 @@ public class QuestSelectSceneChanger
         };
         global::System.Collections.Hashtable hashtable = new global::System.Collections.Hashtable();
         hashtable.Add(MiniRankingRoot.homeDelegateKey_g, homeDelegate);
-        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "miniRankingRoot", null, true);
+        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "miniRankingRoot");
         ServiceLocator<SceneManager>.Instance.pushScenePrefab(SceneManager.PrevSceneVisibilityType.BeforeInvisible, prefab, hashtable, null, prefabEndCallback);
     }
 
@@ -269,7 +269,7 @@ public class QuestSelectSceneChanger
         // The vote screen reuses MiniRankingRoot's home-delegate key, so its root must read that
         // same key.
         hashtable.Add(MiniRankingRoot.homeDelegateKey_g, homeDelegate);
-        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "championLeagueVoteRoot", null, true);
+        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "championLeagueVoteRoot");
         ServiceLocator<SceneManager>.Instance.pushScenePrefab(SceneManager.PrevSceneVisibilityType.BeforeInvisible, prefab, hashtable, null, prefabEndCallback);
     }
 
@@ -280,7 +280,7 @@ public class QuestSelectSceneChanger
 
     public static void openPvpDropListWindow()
     {
-        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "questSelectPvpDropWrapView", null, true);
+        global::UnityEngine.GameObject prefab = SceneResources.load<global::UnityEngine.GameObject>("globalAssets.unity3d", "questSelectPvpDropWrapView");
         ServiceLocator<SceneManager>.Instance.pushScenePrefab_visiblePrev(prefab, null, null, null);
     }
 }

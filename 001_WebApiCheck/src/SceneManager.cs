@@ -95,7 +95,7 @@ public class SceneManager : MonoBehaviour
 	/// 過去のシーンより前に生成し作成処理中は過去のシーンを表示したままにします
 	/// 作成処理中は処理をブロックします
 	/// </summary>
-	public void pushScenePrefab_visiblePrev( GameObject original, Hashtable initTable, PrefabStartCallback startCall, PrefabEndCallback endCall )
+	public void pushScenePrefab_visiblePrev( GameObject original, Hashtable initTable, PrefabStartCallback startCall = null, PrefabEndCallback endCall = null )
 	{	
 		StartCoroutine( _pushScenePrefab(PrevSceneVisibilityType.Visible, original, initTable , startCall , endCall ) );
 	}

@@ -115,7 +115,7 @@ public abstract class ScenePrefab : MonoBehaviour {
 		removeAllScenes_(this);
 	}
 
-	protected void replaceScenePrefab( GameObject original, Hashtable initHash, SceneManager.PrefabStartCallback startCall )
+	protected void replaceScenePrefab( GameObject original, Hashtable initHash, SceneManager.PrefabStartCallback startCall = null )
 	{	
 		replaceScene_(this , original , initHash , startCall , callback_ );
 	}

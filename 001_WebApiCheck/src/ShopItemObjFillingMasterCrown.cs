@@ -351,7 +351,7 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
     if (wallet.Value < this.price_)
     {
       UIManager.instance.UnlockInput();
-      commonWindow.pushOneButtonWindow(msgTable.getMessage("WindowMsg_585_Title"), msgTable.getMessage("WindowMsg_585_Body"), msgTable.getMessage("SystemMsg_OK"), (ButtonColorKindType) null, null, 0.0f, (Texture) null, true, false);
+      commonWindow.pushOneButtonWindow(msgTable.getMessage("WindowMsg_585_Title"), msgTable.getMessage("WindowMsg_585_Body"), msgTable.getMessage("SystemMsg_OK"), null, null, 0.0f, null, true, false);
       callback(string.Empty);
       yield break;
     }
@@ -374,13 +374,13 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
           // The server's balance is written directly instead of subtracting the price locally.
           UserDataHolder.Own.Status.WalletMasterCrown.Value = ha.getInt("master_crown");
           this.setRewardData(ha);
-          commonWindow.pushOneButtonWindow(StringUtil.format(msgTable.getMessage("WindowMsg_586_Title"), (object) this.name_), msgTable.getMessage("WindowMsg_586_Body"), msgTable.getMessage("WindowMsg_OK"), (ButtonColorKindType) null, (SceneManager.PrefabEndCallback) (res =>
+          commonWindow.pushOneButtonWindow(StringUtil.format(msgTable.getMessage("WindowMsg_586_Title"), (object) this.name_), msgTable.getMessage("WindowMsg_586_Body"), msgTable.getMessage("WindowMsg_OK"), null, (SceneManager.PrefabEndCallback) (res =>
           {
             // The server's "cnt" is added to the local count and stored as a string, so later
             // getInt reads must accept string values.
             this.data_.Hashtable[(object) "cnt"] = (object) (this.data_.getInt("cnt") + ha.getInt("cnt")).ToString();
             isWndClose = true;
-          }), 0.0f, (Texture) null, true, false);
+          }), 0.0f, null, true, false);
         }
         else
           this.openErrorWindow(resultCode, (Action) (() => isWndClose = true));
@@ -422,7 +422,7 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
     string title = instance.getMessage(titleKey);
     string body = instance.getMessage(bodyKey);
     string okLabel = instance.getMessage("WindowMsg_OK");
-    commonWindow.pushOneButtonWindow(title, body, okLabel, (ButtonColorKindType) null, (SceneManager.PrefabEndCallback) (res => closedCallback()), 0.0f, (Texture) null, true, false);
+    commonWindow.pushOneButtonWindow(title, body, okLabel, null, (SceneManager.PrefabEndCallback) (res => closedCallback()), 0.0f, null, true, false);
   }
 
   private void onPossessionButtonInput(ref POINTER_INFO ptr)

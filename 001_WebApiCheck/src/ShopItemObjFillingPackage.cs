@@ -342,14 +342,14 @@ public class ShopItemObjFillingPackage : ShopItemObjFillingBase
     yield return this.StartCoroutine(this.checkInbox((Action<bool>) (enableSpace => isCompleteBuyResource = enableSpace)));
     if (!isCompleteBuyResource)
     {
-      commonWindow.pushOneButtonWindow(msgTable.getMessage("WindowMsg_357_Title"), msgTable.getMessage("WindowMsg_357_Body"), msgTable.getMessage("SystemMsg_OK"), (ButtonColorKindType) null, null, 0.0f, (Texture) null, true, false);
+      commonWindow.pushOneButtonWindow(msgTable.getMessage("WindowMsg_357_Title"), msgTable.getMessage("WindowMsg_357_Body"), msgTable.getMessage("SystemMsg_OK"), null, null, 0.0f, null, true, false);
       callback(string.Empty);
       yield break;
     }
     MainteAnnounce mainte = Singleton<MainteAnnounce>.Instance;
     if (mainte.isMaintenannce(MainteAnnounce.MainteType.Shop))
     {
-      commonWindow.pushOneButtonWindow(msgTable.getMessage("WindowMsg_173_Title"), mainte.Message, msgTable.getMessage("SystemMsg_OK"), (ButtonColorKindType) null, null, 0.0f, (Texture) null, true, false);
+      commonWindow.pushOneButtonWindow(msgTable.getMessage("WindowMsg_173_Title"), mainte.Message, msgTable.getMessage("SystemMsg_OK"), null, null, 0.0f, null, true, false);
       callback(string.Empty);
       yield break;
     }
@@ -400,7 +400,7 @@ public class ShopItemObjFillingPackage : ShopItemObjFillingBase
           status.WalletMana.Value = resources.getInt("mana");
           status.WalletGran.Value = resources.getInt("gran");
           status.WalletGem.Value = resources.getInt("gem");
-          commonWindow.pushOneButtonWindow(StringUtil.format(msgTable.getMessage("WindowMsg_358_Title"), (object) this.name_), msgTable.getMessage("WindowMsg_358_Body"), msgTable.getMessage("WindowMsg_OK"), (ButtonColorKindType) null, (SceneManager.PrefabEndCallback) (res =>
+          commonWindow.pushOneButtonWindow(StringUtil.format(msgTable.getMessage("WindowMsg_358_Title"), (object) this.name_), msgTable.getMessage("WindowMsg_358_Body"), msgTable.getMessage("WindowMsg_OK"), null, (SceneManager.PrefabEndCallback) (res =>
           {
             object boughtCount = this.data_.Hashtable[(object) "cnt"];
             // "cnt" may arrive as an int or as a double depending on how the record was parsed, so
@@ -410,7 +410,7 @@ public class ShopItemObjFillingPackage : ShopItemObjFillingBase
             else
               this.data_.Hashtable[(object) "cnt"] = (object) ((int) (double) boughtCount + 1);
             isWndClose = true;
-          }), 0.0f, (Texture) null, true, false);
+          }), 0.0f, null, true, false);
         }
         else
           this.openErrorWindow(resultCode, (Action) (() => isWndClose = true));
@@ -448,7 +448,7 @@ public class ShopItemObjFillingPackage : ShopItemObjFillingBase
     string title = instance.getMessage(titleKey);
     string body = instance.getMessage(bodyKey);
     string okLabel = instance.getMessage("WindowMsg_OK");
-    commonWindow.pushOneButtonWindow(title, body, okLabel, (ButtonColorKindType) null, (SceneManager.PrefabEndCallback) (res => closedCallback()), 0.0f, (Texture) null, true, false);
+    commonWindow.pushOneButtonWindow(title, body, okLabel, null, (SceneManager.PrefabEndCallback) (res => closedCallback()), 0.0f, null, true, false);
   }
 
   private void onPossessionButtonInput(ref POINTER_INFO ptr)

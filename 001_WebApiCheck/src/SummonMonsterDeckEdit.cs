@@ -226,9 +226,9 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
             {
               summonMonsterStatus monsterStatus = this.cache_.getMonsterStatus(current2);
               this.dontSelectListIcon_.Add(current2, monsterStatus);
-              SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(monsterStatus);
+              SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(monsterStatus);
               if ((Object) scrollItem != (Object) null)
-                scrollItem.setUnselectable(current1.Key, (SummonMonsterScrollItemSlot) null);
+                scrollItem.setUnselectable(current1.Key, null);
             }
           }
         }
@@ -360,7 +360,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
             KeyValuePair<summonMonsterCache.UnSelectableType, List<int>> current = enumerator.Current;
             // Stops at the first type that setUnselectable accepts, so an icon shows only one
             // unselectable reason.
-            if (current.Value.Contains(scrollItem.Status.Id) && scrollItem.setUnselectable(current.Key, (SummonMonsterScrollItemSlot) null))
+            if (current.Value.Contains(scrollItem.Status.Id) && scrollItem.setUnselectable(current.Key, null))
               break;
           }
         }
@@ -430,10 +430,10 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       }
     }
     this.soundPlayer_.sePlay("nt_sys_000");
-    this.commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_142_Title"), StringUtil.format(this.msgTable_.getMessage("WindowMsg_142_Body"), new object[1]
+    commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_142_Title"), StringUtil.format(this.msgTable_.getMessage("WindowMsg_142_Body"), new object[1]
     {
       (object) num
-    }), this.msgTable_.getMessage("WindowMsg_OK"), (System.Action) null, (System.Action) null, 0.0f, (System.Action) null, true, false);
+    }), this.msgTable_.getMessage("WindowMsg_OK"), null, null, 0.0f, null, true, false);
   }
 
   private void setDeckMonster(int index)
@@ -450,8 +450,8 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
         // list icon marked as in a deck.
         if (party[index1] != null && this.deckMonsterListIcon_.ContainsKey(party[index1].Id))
         {
-          this.groups_[index].slots_[index1].set(party[index1], ((SummonMonsterListPage) this).list_.ParamviewType, true);
-          SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(party[index1]);
+          this.groups_[index].slots_[index1].set(party[index1], this.list_.ParamviewType, true);
+          SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(party[index1]);
           if ((Object) scrollItem != (Object) null)
           {
             if (this.option_.ContainOtherDeck)
@@ -461,7 +461,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
           }
         }
         else
-          this.groups_[index].slots_[index1].set(party[index1], ((SummonMonsterListPage) this).list_.ParamviewType, true);
+          this.groups_[index].slots_[index1].set(party[index1], this.list_.ParamviewType, true);
         // For a masked deck the slot colliders are turned off, so its monsters cannot be tapped or
         // dragged.
         if (flag)
@@ -555,7 +555,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
         while (enumerator.MoveNext())
         {
           KeyValuePair<int, summonMonsterStatus> current = enumerator.Current;
-          SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(current.Value.Id);
+          SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(current.Value.Id);
           if ((Object) scrollItem != (Object) null)
             scrollItem.setOutSelect();
         }
@@ -590,9 +590,9 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       {
         if ((Object) scrollItemSlot.MonsterItem != (Object) null && scrollItemSlot.MonsterItem.Status != null)
         {
-          scrollItemSlot.set(scrollItemSlot.MonsterItem.Status, ((SummonMonsterListPage) this).list_.ParamviewType, true);
+          scrollItemSlot.set(scrollItemSlot.MonsterItem.Status, this.list_.ParamviewType, true);
           this.deckMonsterListIcon_[scrollItemSlot.MonsterItem.Status.Id] = scrollItemSlot.MonsterItem.Status;
-          SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(scrollItemSlot.MonsterItem.Status);
+          SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(scrollItemSlot.MonsterItem.Status);
           if ((Object) scrollItem != (Object) null)
             scrollItem.setInDeck(false, -1, -1);
         }
@@ -606,9 +606,9 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
         {
           if ((Object) scrollItemSlot.MonsterItem != (Object) null && scrollItemSlot.MonsterItem.Status != null)
           {
-            scrollItemSlot.set(scrollItemSlot.MonsterItem.Status, ((SummonMonsterListPage) this).list_.ParamviewType, true);
+            scrollItemSlot.set(scrollItemSlot.MonsterItem.Status, this.list_.ParamviewType, true);
             this.deckMonsterListIcon_[scrollItemSlot.MonsterItem.Status.Id] = scrollItemSlot.MonsterItem.Status;
-            SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(scrollItemSlot.MonsterItem.Status);
+            SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(scrollItemSlot.MonsterItem.Status);
             if ((Object) scrollItem != (Object) null)
               scrollItem.setInDeck(false, index1 + 1, this.option_.getIndexSetInDeckColor(index1));
           }
@@ -625,9 +625,9 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
           while (enumerator2.MoveNext())
           {
             int current1 = enumerator2.Current;
-            SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(this.cache_.getMonsterStatus(current1));
+            SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(this.cache_.getMonsterStatus(current1));
             if ((Object) scrollItem != (Object) null)
-              scrollItem.setUnselectable(current.Key, (SummonMonsterScrollItemSlot) null);
+              scrollItem.setUnselectable(current.Key, null);
           }
         }
       }
@@ -798,7 +798,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     // Expects SelectItem to be in the current group and to hold a monster; an index of -1 or a
     // null Status would throw.
     int index = this.group_.slotsIndex(this.group_.SelectItem);
-    SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(this.group_.slots_[index].MonsterItem.Status);
+    SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(this.group_.slots_[index].MonsterItem.Status);
     if ((Object) scrollItem != (Object) null)
       scrollItem.setOutSelect();
     this.deckMonsterListIcon_.Remove(this.group_.SelectItem.Status.Id);
@@ -822,13 +822,13 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     // collide on a replace.
     if (this.group_.SelectItem.Status != null)
     {
-      SummonMonsterScrollItem scrollItem = ((SummonMonsterListPage) this).list_.getScrollItem(this.group_.slots_[index].MonsterItem.Status);
+      SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(this.group_.slots_[index].MonsterItem.Status);
       if ((Object) scrollItem != (Object) null)
         scrollItem.setOutSelect();
       this.deckMonsterListIcon_.Remove(this.group_.slots_[index].MonsterItem.Status.Id);
     }
     this.group_.slots_[index].MonsterItem.setMarker((string) null, -1, -1);
-    this.group_.slots_[index].set(this.ListSelectItem, ((SummonMonsterListPage) this).list_.ParamviewType);
+    this.group_.slots_[index].set(this.ListSelectItem, this.list_.ParamviewType);
     if (this.option_.ContainOtherDeck)
       this.ListSelectItem.setInDeck(false, -1, -1);
     else
@@ -865,7 +865,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     {
       this.option_.setDeck(this.cache_, this.selectingDeckId_ - 1, index, -1);
       this.option_.setDeck(this.cache_, this.selectingDeckId_ - 1, gropDroppedIndex, this.group_.SelectItem.Status.Id);
-      this.group_.slots_[gropDroppedIndex].set(this.group_.slots_[index].MonsterItem.Status, ((SummonMonsterListPage) this).list_.ParamviewType, true);
+      this.group_.slots_[gropDroppedIndex].set(this.group_.slots_[index].MonsterItem.Status, this.list_.ParamviewType, true);
       this.group_.slots_[index].remove();
       this.parties_[this.selectingDeckId_ - 1][gropDroppedIndex] = this.parties_[this.selectingDeckId_ - 1][index];
       this.parties_[this.selectingDeckId_ - 1][index] = (summonMonsterStatus) null;
@@ -874,8 +874,8 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     {
       summonMonsterStatus status1 = this.group_.slots_[gropDroppedIndex].MonsterItem.Status;
       summonMonsterStatus status2 = this.group_.slots_[index].MonsterItem.Status;
-      this.group_.slots_[index].set(status1, ((SummonMonsterListPage) this).list_.ParamviewType, true);
-      this.group_.slots_[gropDroppedIndex].set(status2, ((SummonMonsterListPage) this).list_.ParamviewType, true);
+      this.group_.slots_[index].set(status1, this.list_.ParamviewType, true);
+      this.group_.slots_[gropDroppedIndex].set(status2, this.list_.ParamviewType, true);
       this.parties_[this.selectingDeckId_ - 1][index] = status1;
       this.parties_[this.selectingDeckId_ - 1][gropDroppedIndex] = status2;
       this.option_.setDeck(this.cache_, this.selectingDeckId_ - 1, index, status1.Id);
@@ -913,22 +913,22 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
           case summonMonsterCache.ChangeNameResult.Success:
             this.panels_.setDeckName(this.selectingDeckId_, str);
             this.decks_[this.selectingDeckId_ - 1].Name = newName;
-            this.commonWindow.pushNameEditConfirmOneButton(this.msgTable_.getMessage("WindowMsg_062_Title"), this.msgTable_.getMessage("WindowMsg_062_Body"), newName, "OK", (System.Action) null, (System.Action) null, 0.0f, (System.Action) null);
+            commonWindow.pushNameEditConfirmOneButton(this.msgTable_.getMessage("WindowMsg_062_Title"), this.msgTable_.getMessage("WindowMsg_062_Body"), newName, "OK", null, null, 0.0f, null);
             break;
           case summonMonsterCache.ChangeNameResult.NoWord:
-            this.commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_167_Title"), StringUtil.format(this.msgTable_.getMessage("WindowMsg_167_Body"), new object[1]
+            commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_167_Title"), StringUtil.format(this.msgTable_.getMessage("WindowMsg_167_Body"), new object[1]
             {
               (object) newName
-            }), "OK", (System.Action) null, (System.Action) null, 0.0f, (System.Action) null, true, false);
+            }), "OK", null, null, 0.0f, null, true, false);
             break;
           case summonMonsterCache.ChangeNameResult.ContainSameName:
-            this.commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_063_Title"), this.msgTable_.getMessage("WindowMsg_063_Body"), "OK", (System.Action) null, (System.Action) null, 0.0f, (System.Action) null, true, false);
+            commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_063_Title"), this.msgTable_.getMessage("WindowMsg_063_Body"), "OK", null, null, 0.0f, null, true, false);
             break;
           case summonMonsterCache.ChangeNameResult.NgWord:
-            this.commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_064_Title"), this.msgTable_.getMessage("WindowMsg_064_Body"), "OK", (System.Action) null, (System.Action) null, 0.0f, (System.Action) null, true, false);
+            commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_064_Title"), this.msgTable_.getMessage("WindowMsg_064_Body"), "OK", null, null, 0.0f, null, true, false);
             break;
           case summonMonsterCache.ChangeNameResult.OverLength:
-            this.commonWindow.pushOneButtonWindow("changeDeckName", "names over length", "OK", (System.Action) null, (System.Action) null, 0.0f, (System.Action) null, true, false);
+            commonWindow.pushOneButtonWindow("changeDeckName", "names over length", "OK", null, null, 0.0f, null, true, false);
             break;
         }
         ServiceLocator<ConnectingPanel>.Instance.onDisable();
@@ -938,7 +938,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
 
   private void openCostOverWindow()
   {
-    this.commonWindow.pushOneButtonWindow(this.msgTable_.getMessage(this.option_.CostOverWindowTitle), this.msgTable_.getMessage(this.option_.CostOverWindowBody), this.msgTable_.getMessage("WindowMsg_OK"), (System.Action) null, (System.Action) null, 0.0f, (System.Action) null, true, false);
+    commonWindow.pushOneButtonWindow(this.msgTable_.getMessage(this.option_.CostOverWindowTitle), this.msgTable_.getMessage(this.option_.CostOverWindowBody), this.msgTable_.getMessage("WindowMsg_OK"), null, null, 0.0f, null, true, false);
   }
 
   private void openCostInfoWindow()
@@ -953,7 +953,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       float num3 = Mathf.Floor(num2 * 100f);
       num1 = (int) Mathf.Min(num3, this.option_.CostBonusLimit);
     }
-    this.commonWindow.pushOneButtonWindow(this.msgTable_.getMessage(this.option_.CostOverWindowTitle), StringUtil.format(this.msgTable_.getMessage(this.option_.CostOverWindowBody), new object[2]{ (object) num1, (object) num1 }), this.msgTable_.getMessage("WindowMsg_OK"), (System.Action) null, (System.Action) null, 0.0f, (System.Action) null, true, false);
+    commonWindow.pushOneButtonWindow(this.msgTable_.getMessage(this.option_.CostOverWindowTitle), StringUtil.format(this.msgTable_.getMessage(this.option_.CostOverWindowBody), new object[2]{ (object) num1, (object) num1 }), this.msgTable_.getMessage("WindowMsg_OK"), null, null, 0.0f, null, true, false);
   }
 
   private void toBack()

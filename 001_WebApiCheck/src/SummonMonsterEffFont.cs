@@ -51,7 +51,7 @@ public class SummonMonsterEffFont : MonoBehaviour
 	}
 	
 	
-	public void startJumpFont(float jumpHeight)
+	public void startJumpFont(float jumpHeight = 80f)
 	{
 		// 自分の座標が中心にくるように
 		setCenter();

@@ -93,7 +93,7 @@ public class SummonMonsterGuildReinforce : SummonMonsterListPage
 		setButton_.Text = msgTable_.getMessage("SystemMsg_GuildReinforceSet");
 
 		//ベースの選択モンスター部分の設定。
-		baseGroup_ = groups_[GroupIndex.Base];
+		baseGroup_ = groups_[0];
 		baseGroup_.setSlot(baseGroup_.slots_.Length, null, -1);
 		baseGroup_.setSlotInput(SummonMonsterScrollItem.DraggableDirection.Down);
 

@@ -275,7 +275,7 @@ public class SummonMonsterItemMenu : MonoBehaviour
     /// <summary>
     /// enable false hides the button, but the text and callback are still replaced.
     /// </summary>
-    public void setButton(bool enable, string str, System.Action callback)
+    public void setButton(bool enable, string str = "", System.Action callback = null)
     {
 		button_.Text = str;
 		button_.gameObject.SetActive(enable);

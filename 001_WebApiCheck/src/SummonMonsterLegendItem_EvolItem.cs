@@ -123,7 +123,7 @@ public class SummonMonsterLegendItem_EvolItem : SummonMonsterLegendItem
 		// 進化先の専用工房での解放段階取得
 		if (legendAccessor.ContainsKey(monsterId_))
 		{
-			int releaseGrade = legendAccessor.getEvoLegendGrade(monsterId_);
+			int releaseGrade = (int)legendAccessor.getEvoLegendGrade(monsterId_);
 			if (releaseGrade > grade)
 			{
 				// もう１つ工房のレベルが足りない
@@ -599,6 +599,8 @@ public class SummonMonsterLegendItem_EvolItem : SummonMonsterLegendItem
 	/// 素材モンスターのLv UNit 探すを表示
 	/// </summary>
 	/// <returns></returns>
+	enum SwitchIndex { defString, levelString, unitString, size }
+
 	IEnumerator changeMaterialUnitText(SpriteText text, string levelString, string unitString)
 	{
 		int textNo = 0;

@@ -136,7 +136,7 @@ public class SummonMonsterScrollItem : MonoBehaviour
         // init runs again.
         if (maraker_ == null)
         {
-            string settingLanguage = ServiceLocator<Elements.Configs>.Instance.getLanguageAssetName();
+            string settingLanguage = ServiceLocator<Configs>.Instance.getLanguageAssetName();
             GameObject markerObj = SceneResources.load<GameObject>(settingLanguage, "marker");
             GameObject marker = GameObject.Instantiate(markerObj) as GameObject;
             maraker_ = marker.GetComponent<PackedSprite>();
@@ -438,7 +438,7 @@ public class SummonMonsterScrollItem : MonoBehaviour
         }
     }
 
-    public void setMarker(string frame, int deckIndex = invalidId, int deckColorIndex = invalidId)
+    public void setMarker(string frame = null, int deckIndex = invalidId, int deckColorIndex = invalidId)
     {
         if (frame == null)
         {
@@ -586,7 +586,7 @@ public class SummonMonsterScrollItem : MonoBehaviour
     /// レンタル選択中
     /// </summary>
     /// <param name="canTap">タップ可能か</param>
-    public void setInRental(bool canTap)
+    public void setInRental(bool canTap = true)
     {
         setMarker("rentalSelect");
         setEnableInput(canTap, true);
@@ -654,7 +654,7 @@ public class SummonMonsterScrollItem : MonoBehaviour
         setEnableInput(false, true);
     }
 
-    public void setEnableInput(bool enable, bool colorChange, bool changeCanTap = true)
+    public void setEnableInput(bool enable, bool colorChange = true, bool changeCanTap = true)
     {
         // colorChange false leaves the tint alone, and changeCanTap false leaves tap and drag
         // alone.

@@ -25,7 +25,7 @@ public class SummonMonsterStoryPageBase : MonoBehaviour {
 
 
 	public virtual void setAlphaRate(float rate) {
-		var color = ColorTmp.Black_;
+		Color color = ColorTmp.Black_;
 		color.a = rate;
 		titleText_.SetColor(color);
 		pageNumberText_.SetColor(color);

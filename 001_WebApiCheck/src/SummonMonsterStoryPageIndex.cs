@@ -66,7 +66,7 @@ public class SummonMonsterStoryPageIndex : SummonMonsterStoryPageBase {
 			specialStoryIndexObjs_[i].setAlphaRate(rate);
 		}
 
-		var bottomColor = ColorTmp.Black_;
+		Color bottomColor = ColorTmp.Black_;
 		bottomColor.a = rate;
 		bottomText_.SetColor(bottomColor);
 	}
@@ -155,7 +155,7 @@ public class SummonMonsterStoryPageIndex : SummonMonsterStoryPageBase {
 		}
 
 		private void setAlpha(float alpha) {
-			var color = ColorTmp.Black_;
+			Color color = ColorTmp.Black_;
 			color.a = alpha;
 			icon_.SetColor(color);
 			text_.SetColor(color);

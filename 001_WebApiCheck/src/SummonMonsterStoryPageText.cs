@@ -35,7 +35,7 @@ public class SummonMonsterStoryPageText : SummonMonsterStoryPageBase {
 	public override void setAlphaRate(float rate) {
 		base.setAlphaRate(rate);
 
-		var color = ColorTmp.Black_;
+		Color color = ColorTmp.Black_;
 		color.a = rate;
 		bodyText_.SetColor(color);
 	}

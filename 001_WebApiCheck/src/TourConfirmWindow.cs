@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using TourState;
 
 /**
  * 最終的な編成チーム決定画面.

@@ -138,7 +138,7 @@ public partial class boss_005_logic : uScriptLogic
 
 	private void Relay_In_233()
 	{
-		logic_uScript_BossBaseRotateTo_bossBase0_233 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseRotateTo_bossBase0_233 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseRotateTo_speed0_233 = (System.Single)local_rotSpeed_System_Single;
 		logic_uScript_BossBaseRotateTo_uScript_BossBaseRotateTo_233.In(logic_uScript_BossBaseRotateTo_bossBase0_233, logic_uScript_BossBaseRotateTo_to0_233, logic_uScript_BossBaseRotateTo_speed0_233, logic_uScript_BossBaseRotateTo_permissible0_233, logic_uScript_BossBaseRotateTo_linear0_233, logic_uScript_BossBaseRotateTo_stopSignals_233);
 		// Setting the driven flag keeps the rotation ticking through Relay_Driven_233 after this
@@ -156,7 +156,7 @@ public partial class boss_005_logic : uScriptLogic
 	/// </summary>
 	private void Relay_Cancel_233()
 	{
-		logic_uScript_BossBaseRotateTo_bossBase0_233 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseRotateTo_bossBase0_233 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseRotateTo_speed0_233 = (System.Single)local_rotSpeed_System_Single;
 		logic_uScript_BossBaseRotateTo_uScript_BossBaseRotateTo_233.Cancel(logic_uScript_BossBaseRotateTo_bossBase0_233, logic_uScript_BossBaseRotateTo_to0_233, logic_uScript_BossBaseRotateTo_speed0_233, logic_uScript_BossBaseRotateTo_permissible0_233, logic_uScript_BossBaseRotateTo_linear0_233, logic_uScript_BossBaseRotateTo_stopSignals_233);
 		logic_uScript_BossBaseRotateTo_Driven_233 = true;
@@ -173,7 +173,7 @@ public partial class boss_005_logic : uScriptLogic
 	/// </summary>
 	private void Relay_Driven_233()
 	{
-		logic_uScript_BossBaseRotateTo_bossBase0_233 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseRotateTo_bossBase0_233 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseRotateTo_speed0_233 = (System.Single)local_rotSpeed_System_Single;
 		logic_uScript_BossBaseRotateTo_Driven_233 = logic_uScript_BossBaseRotateTo_uScript_BossBaseRotateTo_233.Driven();
 		if (logic_uScript_BossBaseRotateTo_Driven_233 && logic_uScript_BossBaseRotateTo_uScript_BossBaseRotateTo_233.Finished)
@@ -205,7 +205,7 @@ public partial class boss_005_logic : uScriptLogic
 
 	private void Relay_In_240()
 	{
-		logic_uScript_BossBaseStateSetTrigger_bossBase_240 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseStateSetTrigger_bossBase_240 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_240.In(logic_uScript_BossBaseStateSetTrigger_bossBase_240, logic_uScript_BossBaseStateSetTrigger_name_240, logic_uScript_BossBaseStateSetTrigger_hostOnly_240);
 	}
 
@@ -279,7 +279,7 @@ public partial class boss_005_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_251()
 	{
-		logic_uScript_BossBaseStateSetTrigger_bossBase_251 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseStateSetTrigger_bossBase_251 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_251.In(logic_uScript_BossBaseStateSetTrigger_bossBase_251, logic_uScript_BossBaseStateSetTrigger_name_251, logic_uScript_BossBaseStateSetTrigger_hostOnly_251);
 		
 		
@@ -425,7 +425,7 @@ public partial class boss_005_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_263()
 	{
-		logic_uScript_BossBaseStateSetInt_bossBase_263 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseStateSetInt_bossBase_263 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_263.In(logic_uScript_BossBaseStateSetInt_bossBase_263, logic_uScript_BossBaseStateSetInt_name_263, logic_uScript_BossBaseStateSetInt_value_263, logic_uScript_BossBaseStateSetInt_hostOnly_263);
 		
 		
@@ -556,7 +556,7 @@ public partial class boss_005_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_279()
 	{
-		logic_uScript_BossBaseStateSetInt_bossBase_279 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseStateSetInt_bossBase_279 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseStateSetInt_value_279 = (System.Int32)local__atk_ID_System_Int32;
 		logic_uScript_BossBaseStateSetInt_uScript_BossBaseStateSetInt_279.In(logic_uScript_BossBaseStateSetInt_bossBase_279, logic_uScript_BossBaseStateSetInt_name_279, logic_uScript_BossBaseStateSetInt_value_279, logic_uScript_BossBaseStateSetInt_hostOnly_279);
 		
@@ -765,13 +765,13 @@ public partial class boss_005_logic : uScriptLogic
 
 	private void Relay_In_309()
 	{
-		logic_uScript_BossBaseStateSetTrigger_bossBase_309 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseStateSetTrigger_bossBase_309 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_309.In(logic_uScript_BossBaseStateSetTrigger_bossBase_309, logic_uScript_BossBaseStateSetTrigger_name_309, logic_uScript_BossBaseStateSetTrigger_hostOnly_309);
 	}
 
 	private void Relay_In_312()
 	{
-		logic_uScript_BossBaseStateSetTrigger_bossBase_312 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseStateSetTrigger_bossBase_312 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_312.In(logic_uScript_BossBaseStateSetTrigger_bossBase_312, logic_uScript_BossBaseStateSetTrigger_name_312, logic_uScript_BossBaseStateSetTrigger_hostOnly_312);
 	}
 
@@ -832,7 +832,7 @@ public partial class boss_005_logic : uScriptLogic
 
 	private void Relay_In_317()
 	{
-		logic_uScript_BossBaseStateSetTrigger_bossBase_317 = (uScript_BossBase)local_myBoss_BossBase;
+		logic_uScript_BossBaseStateSetTrigger_bossBase_317 = (BossBase)local_myBoss_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_317.In(logic_uScript_BossBaseStateSetTrigger_bossBase_317, logic_uScript_BossBaseStateSetTrigger_name_317, logic_uScript_BossBaseStateSetTrigger_hostOnly_317);
 	}
 

@@ -6,7 +6,7 @@ using System;
 [Serializable()]
 public partial class boss_009_logic : uScriptLogic
 {
-   private const int MaxRelayCallCount = 1000;
+   private readonly int MaxRelayCallCount = 1000;
    private GameObject parentGameObject;
    private uScript_GUI thisScriptsOnGuiListener;
    private bool m_RegisteredForEvents = false;

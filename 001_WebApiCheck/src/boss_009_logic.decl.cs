@@ -3,6 +3,7 @@ using UnityEngine;
 // Node instances, sockets and variables that the pieces of this graph use but none declares.
 public partial class boss_009_logic : uScriptLogic
 {
+    public Vector3 target;
     private Vector3 local_103_UnityEngine_Vector3;
     private float local_breath_System_Single;
     private Vector3 local_center_UnityEngine_Vector3;

@@ -3,7 +3,10 @@ using UnityEngine;
 // Node instances, sockets and variables that the pieces of this graph use but none declares.
 public partial class boss_011_logic : uScriptLogic
 {
-    private const int MaxRelayCallCount = 1000;
+    public Vector3 target;
+    public Vector3 position_far;
+    private GameObject parentGameObject;
+    private readonly int MaxRelayCallCount = 1000;
     private string event_UnityEngine_GameObject_Signal_823;
     private int event_UnityEngine_GameObject_StateHash_286;
     private string event_UnityEngine_GameObject_targetName_396;

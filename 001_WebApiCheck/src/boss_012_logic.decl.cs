@@ -3,6 +3,7 @@ using UnityEngine;
 // Node instances, sockets and variables that the pieces of this graph use but none declares.
 public partial class boss_012_logic : uScriptLogic
 {
+    public Vector3 target;
     private float local_1308_System_Single;
     private Vector3 local_194_UnityEngine_Vector3;
     private string local_273_System_String;

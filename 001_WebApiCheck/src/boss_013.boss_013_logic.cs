@@ -52,7 +52,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1770()
 	{
-		this.logic_uScript_BossBaseMoveTo_bossBase0_1770 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseMoveTo_bossBase0_1770 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseMoveTo_to0_1770 = (UnityEngine.Vector3) this.local_center_UnityEngine_Vector3;
 		logic_uScript_BossBaseMoveTo_uScript_BossBaseMoveTo_1770.In(logic_uScript_BossBaseMoveTo_bossBase0_1770, logic_uScript_BossBaseMoveTo_to0_1770, logic_uScript_BossBaseMoveTo_range0_1770, logic_uScript_BossBaseMoveTo_speed0_1770, logic_uScript_BossBaseMoveTo_stopSignals_1770);
 		logic_uScript_BossBaseMoveTo_Driven_1770 = true;
@@ -71,7 +71,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_Cancel_1770()
 	{
-		this.logic_uScript_BossBaseMoveTo_bossBase0_1770 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseMoveTo_bossBase0_1770 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseMoveTo_to0_1770 = (UnityEngine.Vector3) this.local_center_UnityEngine_Vector3;
 		logic_uScript_BossBaseMoveTo_uScript_BossBaseMoveTo_1770.Cancel(logic_uScript_BossBaseMoveTo_bossBase0_1770, logic_uScript_BossBaseMoveTo_to0_1770, logic_uScript_BossBaseMoveTo_range0_1770, logic_uScript_BossBaseMoveTo_speed0_1770, logic_uScript_BossBaseMoveTo_stopSignals_1770);
 		logic_uScript_BossBaseMoveTo_Driven_1770 = true;
@@ -89,7 +89,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_Driven_1770()
 	{
-		this.logic_uScript_BossBaseMoveTo_bossBase0_1770 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseMoveTo_bossBase0_1770 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseMoveTo_to0_1770 = (UnityEngine.Vector3) this.local_center_UnityEngine_Vector3;
 		logic_uScript_BossBaseMoveTo_Driven_1770 = logic_uScript_BossBaseMoveTo_uScript_BossBaseMoveTo_1770.Driven();
 		if ( logic_uScript_BossBaseMoveTo_Driven_1770 == true && logic_uScript_BossBaseMoveTo_uScript_BossBaseMoveTo_1770.Finished == true )
@@ -103,7 +103,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1773()
 	{
-		this.logic_uScript_BossBaseStateSetTrigger_bossBase_1773 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseStateSetTrigger_bossBase_1773 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_1773.In(logic_uScript_BossBaseStateSetTrigger_bossBase_1773, logic_uScript_BossBaseStateSetTrigger_name_1773, logic_uScript_BossBaseStateSetTrigger_hostOnly_1773);
 	}
 
@@ -113,7 +113,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1776()
 	{
-		this.logic_uScript_BossBaseGetRotateSpeed_bossBase_1776 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseGetRotateSpeed_bossBase_1776 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseGetRotateSpeed_to0_1776 = (UnityEngine.Vector3) this.local_center_UnityEngine_Vector3;
 		logic_uScript_BossBaseGetRotateSpeed_uScript_BossBaseGetRotateSpeed_1776.In(logic_uScript_BossBaseGetRotateSpeed_bossBase_1776, logic_uScript_BossBaseGetRotateSpeed_to0_1776, out logic_uScript_BossBaseGetRotateSpeed_speed_1776);
 		// The speed is written to the local before the Out test. Relay_In_1778 and its later
@@ -132,7 +132,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1778()
 	{
-		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseRotateByDirectionTo_to0_1778 = (UnityEngine.Vector3) this.local_center_UnityEngine_Vector3;
 		this.logic_uScript_BossBaseRotateByDirectionTo_speed0_1778 = (System.Single) this.local_1774_System_Single;
 		logic_uScript_BossBaseRotateByDirectionTo_uScript_BossBaseRotateByDirectionTo_1778.In(logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778, logic_uScript_BossBaseRotateByDirectionTo_to0_1778, logic_uScript_BossBaseRotateByDirectionTo_speed0_1778, logic_uScript_BossBaseRotateByDirectionTo_permissible0_1778, logic_uScript_BossBaseRotateByDirectionTo_linear0_1778, logic_uScript_BossBaseRotateByDirectionTo_stopSignals_1778);
@@ -141,7 +141,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_Cancel_1778()
 	{
-		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseRotateByDirectionTo_to0_1778 = (UnityEngine.Vector3) this.local_center_UnityEngine_Vector3;
 		this.logic_uScript_BossBaseRotateByDirectionTo_speed0_1778 = (System.Single) this.local_1774_System_Single;
 		logic_uScript_BossBaseRotateByDirectionTo_uScript_BossBaseRotateByDirectionTo_1778.Cancel(logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778, logic_uScript_BossBaseRotateByDirectionTo_to0_1778, logic_uScript_BossBaseRotateByDirectionTo_speed0_1778, logic_uScript_BossBaseRotateByDirectionTo_permissible0_1778, logic_uScript_BossBaseRotateByDirectionTo_linear0_1778, logic_uScript_BossBaseRotateByDirectionTo_stopSignals_1778);
@@ -154,7 +154,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_Driven_1778()
 	{
-		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1778 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseRotateByDirectionTo_to0_1778 = (UnityEngine.Vector3) this.local_center_UnityEngine_Vector3;
 		this.logic_uScript_BossBaseRotateByDirectionTo_speed0_1778 = (System.Single) this.local_1774_System_Single;
 		logic_uScript_BossBaseRotateByDirectionTo_Driven_1778 = logic_uScript_BossBaseRotateByDirectionTo_uScript_BossBaseRotateByDirectionTo_1778.Driven();
@@ -190,7 +190,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1783()
 	{
-		this.logic_uScript_BossBaseGetPosture_bossBase_1783 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseGetPosture_bossBase_1783 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseGetPosture_uScript_BossBaseGetPosture_1783.In(logic_uScript_BossBaseGetPosture_bossBase_1783, out logic_uScript_BossBaseGetPosture_position_1783, out logic_uScript_BossBaseGetPosture_rotation_1783, out logic_uScript_BossBaseGetPosture_forword_1783);
 		// local_1782 must be set before Relay_In_1780 runs, because the comparison reads this
 		// local, not the out field.
@@ -229,13 +229,13 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1787()
 	{
-		this.logic_uScript_BossBaseStateSetTrigger_bossBase_1787 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseStateSetTrigger_bossBase_1787 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_1787.In(logic_uScript_BossBaseStateSetTrigger_bossBase_1787, logic_uScript_BossBaseStateSetTrigger_name_1787, logic_uScript_BossBaseStateSetTrigger_hostOnly_1787);
 	}
 
 	private void Relay_In_1788()
 	{
-		this.logic_uScript_BossBaseStateSetTrigger_bossBase_1788 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseStateSetTrigger_bossBase_1788 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseStateSetTrigger_uScript_BossBaseStateSetTrigger_1788.In(logic_uScript_BossBaseStateSetTrigger_bossBase_1788, logic_uScript_BossBaseStateSetTrigger_name_1788, logic_uScript_BossBaseStateSetTrigger_hostOnly_1788);
 	}
 
@@ -265,7 +265,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1793()
 	{
-		this.logic_uScript_BossBaseGetRotateSpeed_bossBase_1793 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseGetRotateSpeed_bossBase_1793 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseGetRotateSpeed_to0_1793 = (UnityEngine.Vector3) this.local_move_south_position_UnityEngine_Vector3;
 		logic_uScript_BossBaseGetRotateSpeed_uScript_BossBaseGetRotateSpeed_1793.In(logic_uScript_BossBaseGetRotateSpeed_bossBase_1793, logic_uScript_BossBaseGetRotateSpeed_to0_1793, out logic_uScript_BossBaseGetRotateSpeed_speed_1793);
 		this.local_1796_System_Single = logic_uScript_BossBaseGetRotateSpeed_speed_1793;
@@ -277,7 +277,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1795()
 	{
-		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseRotateByDirectionTo_to0_1795 = (UnityEngine.Vector3) this.local_move_south_position_UnityEngine_Vector3;
 		this.logic_uScript_BossBaseRotateByDirectionTo_speed0_1795 = (System.Single) this.local_1796_System_Single;
 		logic_uScript_BossBaseRotateByDirectionTo_uScript_BossBaseRotateByDirectionTo_1795.In(logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795, logic_uScript_BossBaseRotateByDirectionTo_to0_1795, logic_uScript_BossBaseRotateByDirectionTo_speed0_1795, logic_uScript_BossBaseRotateByDirectionTo_permissible0_1795, logic_uScript_BossBaseRotateByDirectionTo_linear0_1795, logic_uScript_BossBaseRotateByDirectionTo_stopSignals_1795);
@@ -286,7 +286,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_Cancel_1795()
 	{
-		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseRotateByDirectionTo_to0_1795 = (UnityEngine.Vector3) this.local_move_south_position_UnityEngine_Vector3;
 		this.logic_uScript_BossBaseRotateByDirectionTo_speed0_1795 = (System.Single) this.local_1796_System_Single;
 		logic_uScript_BossBaseRotateByDirectionTo_uScript_BossBaseRotateByDirectionTo_1795.Cancel(logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795, logic_uScript_BossBaseRotateByDirectionTo_to0_1795, logic_uScript_BossBaseRotateByDirectionTo_speed0_1795, logic_uScript_BossBaseRotateByDirectionTo_permissible0_1795, logic_uScript_BossBaseRotateByDirectionTo_linear0_1795, logic_uScript_BossBaseRotateByDirectionTo_stopSignals_1795);
@@ -299,7 +299,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_Driven_1795()
 	{
-		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseRotateByDirectionTo_bossBase0_1795 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseRotateByDirectionTo_to0_1795 = (UnityEngine.Vector3) this.local_move_south_position_UnityEngine_Vector3;
 		this.logic_uScript_BossBaseRotateByDirectionTo_speed0_1795 = (System.Single) this.local_1796_System_Single;
 		logic_uScript_BossBaseRotateByDirectionTo_Driven_1795 = logic_uScript_BossBaseRotateByDirectionTo_uScript_BossBaseRotateByDirectionTo_1795.Driven();
@@ -310,7 +310,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1798()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1798 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1798 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1798.In(logic_uScript_BossBaseCreateEffect_bossBase_1798, logic_uScript_BossBaseCreateEffect_name_1798, logic_uScript_BossBaseCreateEffect_position_1798, out logic_uScript_BossBaseCreateEffect_effectBody_1798);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1798.Out;
 		if ( test_0 == true )
@@ -321,7 +321,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1801()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1801 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1801 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1801.In(logic_uScript_BossBaseCreateEffect_bossBase_1801, logic_uScript_BossBaseCreateEffect_name_1801, logic_uScript_BossBaseCreateEffect_position_1801, out logic_uScript_BossBaseCreateEffect_effectBody_1801);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1801.Out;
 		if ( test_0 == true )
@@ -332,7 +332,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1802()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1802 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1802 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1802.In(logic_uScript_BossBaseCreateEffect_bossBase_1802, logic_uScript_BossBaseCreateEffect_name_1802, logic_uScript_BossBaseCreateEffect_position_1802, out logic_uScript_BossBaseCreateEffect_effectBody_1802);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1802.Out;
 		if ( test_0 == true )
@@ -347,7 +347,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1805()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1805 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1805 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1805.In(logic_uScript_BossBaseCreateEffect_bossBase_1805, logic_uScript_BossBaseCreateEffect_name_1805, logic_uScript_BossBaseCreateEffect_position_1805, out logic_uScript_BossBaseCreateEffect_effectBody_1805);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1805.Out;
 		if ( test_0 == true )
@@ -361,13 +361,13 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1806()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1806 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1806 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1806.In(logic_uScript_BossBaseCreateEffect_bossBase_1806, logic_uScript_BossBaseCreateEffect_name_1806, logic_uScript_BossBaseCreateEffect_position_1806, out logic_uScript_BossBaseCreateEffect_effectBody_1806);
 	}
 
 	private void Relay_In_1809()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1809 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1809 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1809.In(logic_uScript_BossBaseCreateEffect_bossBase_1809, logic_uScript_BossBaseCreateEffect_name_1809, logic_uScript_BossBaseCreateEffect_position_1809, out logic_uScript_BossBaseCreateEffect_effectBody_1809);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1809.Out;
 		if ( test_0 == true )
@@ -378,7 +378,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1814()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1814 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1814 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1814.In(logic_uScript_BossBaseCreateEffect_bossBase_1814, logic_uScript_BossBaseCreateEffect_name_1814, logic_uScript_BossBaseCreateEffect_position_1814, out logic_uScript_BossBaseCreateEffect_effectBody_1814);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1814.Out;
 		if ( test_0 == true )
@@ -389,7 +389,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1815()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1815 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1815 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1815.In(logic_uScript_BossBaseCreateEffect_bossBase_1815, logic_uScript_BossBaseCreateEffect_name_1815, logic_uScript_BossBaseCreateEffect_position_1815, out logic_uScript_BossBaseCreateEffect_effectBody_1815);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1815.Out;
 		if ( test_0 == true )
@@ -400,7 +400,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1816()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1816 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1816 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1816.In(logic_uScript_BossBaseCreateEffect_bossBase_1816, logic_uScript_BossBaseCreateEffect_name_1816, logic_uScript_BossBaseCreateEffect_position_1816, out logic_uScript_BossBaseCreateEffect_effectBody_1816);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1816.Out;
 		if ( test_0 == true )
@@ -411,7 +411,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1817()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1817 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1817 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1817.In(logic_uScript_BossBaseCreateEffect_bossBase_1817, logic_uScript_BossBaseCreateEffect_name_1817, logic_uScript_BossBaseCreateEffect_position_1817, out logic_uScript_BossBaseCreateEffect_effectBody_1817);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1817.Out;
 		if ( test_0 == true )
@@ -422,7 +422,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1822()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1822 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1822 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1822.In(logic_uScript_BossBaseCreateEffect_bossBase_1822, logic_uScript_BossBaseCreateEffect_name_1822, logic_uScript_BossBaseCreateEffect_position_1822, out logic_uScript_BossBaseCreateEffect_effectBody_1822);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1822.Out;
 		if ( test_0 == true )
@@ -433,7 +433,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1823()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1823 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1823 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1823.In(logic_uScript_BossBaseCreateEffect_bossBase_1823, logic_uScript_BossBaseCreateEffect_name_1823, logic_uScript_BossBaseCreateEffect_position_1823, out logic_uScript_BossBaseCreateEffect_effectBody_1823);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1823.Out;
 		if ( test_0 == true )
@@ -444,7 +444,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1824()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1824 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1824 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1824.In(logic_uScript_BossBaseCreateEffect_bossBase_1824, logic_uScript_BossBaseCreateEffect_name_1824, logic_uScript_BossBaseCreateEffect_position_1824, out logic_uScript_BossBaseCreateEffect_effectBody_1824);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1824.Out;
 		if ( test_0 == true )
@@ -455,7 +455,7 @@ public partial class boss_013_logic : uScriptLogic
 
 	private void Relay_In_1825()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1825 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1825 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1825.In(logic_uScript_BossBaseCreateEffect_bossBase_1825, logic_uScript_BossBaseCreateEffect_name_1825, logic_uScript_BossBaseCreateEffect_position_1825, out logic_uScript_BossBaseCreateEffect_effectBody_1825);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1825.Out;
 		if ( test_0 == true )
@@ -470,7 +470,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1828()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1828 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1828 = (BossBase) this.local_BossBase_BossBase;
 		this.logic_uScript_BossBaseCreateEffect_position_1828 = (UnityEngine.Vector3) this.local_special_chg_p1_UnityEngine_Vector3;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1828.In(logic_uScript_BossBaseCreateEffect_bossBase_1828, logic_uScript_BossBaseCreateEffect_name_1828, logic_uScript_BossBaseCreateEffect_position_1828, out logic_uScript_BossBaseCreateEffect_effectBody_1828);
 	}
@@ -482,7 +482,7 @@ public partial class boss_013_logic : uScriptLogic
 	/// </summary>
 	private void Relay_In_1830()
 	{
-		this.logic_uScript_BossBaseCreateEffect_bossBase_1830 = (uScriptAct_GetBossBase) this.local_BossBase_BossBase;
+		this.logic_uScript_BossBaseCreateEffect_bossBase_1830 = (BossBase) this.local_BossBase_BossBase;
 		logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1830.In(logic_uScript_BossBaseCreateEffect_bossBase_1830, logic_uScript_BossBaseCreateEffect_name_1830, logic_uScript_BossBaseCreateEffect_position_1830, out logic_uScript_BossBaseCreateEffect_effectBody_1830);
 		bool test_0 = logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_1830.Out;
 		if ( test_0 == true )

@@ -3,6 +3,8 @@ using UnityEngine;
 // Node instances, sockets and variables that the pieces of this graph use but none declares.
 public partial class boss_013_logic : uScriptLogic
 {
+    public Vector3 target;
+    private GameObject parentGameObject;
     private string event_UnityEngine_GameObject_Signal_39;
     private int event_UnityEngine_GameObject_StateHash_112;
     private string event_UnityEngine_GameObject_targetName_150;

@@ -3,6 +3,7 @@ using UnityEngine;
 // Node instances, sockets and variables that the pieces of this graph use but none declares.
 public partial class boss_017_logic : uScriptLogic
 {
+    private GameObject parentGameObject;
     private int event_UnityEngine_GameObject_StateHash_0;
     private int local__atk_ID_System_Int32;
     private float local_act_wait_System_Single;

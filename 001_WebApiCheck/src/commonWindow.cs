@@ -1247,7 +1247,7 @@ public class commonWindow : HudScenePrefab
 			SceneResources.load<GameObject>("globalAssets.unity3d", "commonWindow"), hash, startCall, endCall);
 	}
 	
-	public static void pushOneButtonWindow(string title, string text, string buttonText, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, float depth = 0.0f, Transform parentTf = null, bool backBtnEnable = true, bool isUseSystemFont = false)
+	public static void pushOneButtonWindow(string title, string text, string buttonText, SceneManager.PrefabStartCallback startCall = null, SceneManager.PrefabEndCallback endCall = null, float depth = 0.0f, Transform parentTf = null, bool backBtnEnable = true, bool isUseSystemFont = false)
 	{
 		Hashtable hash = new Hashtable();
 		hash.Add(titleKey_g, title);
@@ -2128,7 +2128,7 @@ public class commonWindow : HudScenePrefab
 	}
 
 
-	public static void pushEmptyBuildingLvWindow(string title, string body, string emptyBuildingName, int needLevel, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, float depth = 0.0f, Transform parentTf = null)
+	public static void pushEmptyBuildingLvWindow(string title, string body, string emptyBuildingName, int needLevel, SceneManager.PrefabStartCallback startCall = null, SceneManager.PrefabEndCallback endCall = null, float depth = 0.0f, Transform parentTf = null)
 	{
 		UIManager.instance.LockInput();
 		

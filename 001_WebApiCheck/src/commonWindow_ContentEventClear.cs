@@ -119,7 +119,7 @@ public class commonWindow_ContentEventClear : commonWindow_ContentBase
 				monsterIcon.transform.localScale = Vector3.one;
 				monsterIcon.gameObject.SetActive(true);
 
-				int id = instance.getParameterId(hashUserList[i.ToString()].getString("itemId"));
+				string id = instance.getParameterId(hashUserList[i.ToString()].getString("itemId"));
 				monsterIcon.setup(id);
 
 				// Daily mission rewards show their count in a label under the icon instead of the

@@ -47,7 +47,7 @@ public class inboxRoot : HudScenePrefab
 		HudMain.Instance.pushLayout("header", null);
 		HudMain.Instance.Generic.setupHeader(msgTable.getMessage("HeaderMsg_012"), toBack, toHome);
 		// The returned handle is kept so onClose can pop this same back-key action.
-		cij = HudMain.Instance.pushAndroidBackKeyAction(this.toBack);
+		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction(this.toBack);
 
 		history_.AddValueChangedDelegate((obj) => 
 		{ 
@@ -191,7 +191,7 @@ public class inboxRoot : HudScenePrefab
 	protected override IEnumerator onClose()
 	{
 		HudMain.Instance.popLayout(null);
-		HudMain.Instance.popAndroidBackKeyAction(cij);
+		HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
 		yield return null;
 	}
 

@@ -77,20 +77,33 @@ public class uScriptCon_CompareVector3 : uScriptLogic
     }
 }
 
-// Fires the one output (1 to 6) that CurrentOutput names; a number outside that range is clamped.
+// Fires the one output event (1 to 6) that CurrentOutput names; a number outside that range is clamped.
 public class uScriptCon_ManualSwitch : uScriptLogic
 {
-    private int current;
+    public delegate void uScriptEventHandler(object sender, System.EventArgs args);
 
-    public bool Output1 { get { return current == 1; } }
-    public bool Output2 { get { return current == 2; } }
-    public bool Output3 { get { return current == 3; } }
-    public bool Output4 { get { return current == 4; } }
-    public bool Output5 { get { return current == 5; } }
-    public bool Output6 { get { return current == 6; } }
+    public event uScriptEventHandler Output1;
+    public event uScriptEventHandler Output2;
+    public event uScriptEventHandler Output3;
+    public event uScriptEventHandler Output4;
+    public event uScriptEventHandler Output5;
+    public event uScriptEventHandler Output6;
 
     public void In(int CurrentOutput)
     {
-        current = Mathf.Clamp(CurrentOutput, 1, 6);
+        uScriptEventHandler handler;
+        switch (Mathf.Clamp(CurrentOutput, 1, 6))
+        {
+            case 1: handler = Output1; break;
+            case 2: handler = Output2; break;
+            case 3: handler = Output3; break;
+            case 4: handler = Output4; break;
+            case 5: handler = Output5; break;
+            default: handler = Output6; break;
+        }
+        if (handler != null)
+        {
+            handler(this, System.EventArgs.Empty);
+        }
     }
 }

@@ -4,7 +4,6 @@ namespace PoliticMapEditModules
 	using System.Collections;
 	using System.Collections.Generic;
 	using UnityEngine;
-	using Renlavia.AttributeRenderSystem;
 	using Text = UnityEngine.UI.Text;
 	using Image = UnityEngine.UI.Image;
 	using Button = UnityEngine.UI.Button;

@@ -1,7 +1,6 @@
 namespace PoliticMapEditModules
 {
 	using UnityEngine;
-	using Renlavia.AttributeRenderSystem;
 	using Text = UnityEngine.UI.Text;
 	using Image = UnityEngine.UI.Image;
 	using Button = UnityEngine.UI.Button;
