@@ -157,7 +157,7 @@ public class AnimaDataHolder
 		init();
 
 		// Only the first key of the hash is used as the dragon id.
-		string tableAnimaId = System.Linq.Enumerable.ToList(hashAccessor.Keys)[0];
+		string tableAnimaId = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<string>(hashAccessor.Keys))[0];
 		de = hashAccessor[tableAnimaId];
 		if (null != de)
 		{			

@@ -403,7 +403,7 @@ public class BattleHudCommandCard : BattleHudCommandBase
         };
 
         AutoSpriteControlBase uiButton = button_ as AutoSpriteControlBase;
-        uiButton.AddInputDelegate(ptr =>
+        uiButton.AddInputDelegate((ref POINTER_INFO ptr) =>
         {
             // проверка: нельзя жать кнопку при ожидании расстановки
             if (!ServiceLocator<PoliticMap>.Instance.Battle.isStartBattle())

@@ -106,9 +106,9 @@ public class BattleHudCommandList : UnityEngine.MonoBehaviour {
 	/// </summary>
 	private void onSelectCallback( BattleHudCommandBase cmdCard ) {
 		if( null != CurCommand && CurCommand != cmdCard ) {
-			CurCommand.selectAction( isSelect: false );
+			CurCommand.selectAction( false );
 		}
-		cmdCard.selectAction( isSelect: true );
+		cmdCard.selectAction( true );
 		CurCommand = cmdCard;
 	}
 	

@@ -280,7 +280,7 @@ public class Boss0004Tornado : PoliticObject
 			return;
 		}
 		
-		PoliticTargetPoint[] targetablePoints = target.findTargetablePoints(damageParam_.base_.range_);
+		PoliticTargetPoint[] targetablePoints = target.findTargetablePoints((PoliticRange)damageParam_.base_.range_);
 		if (targetablePoints == null || targetablePoints.Length <= 0) {
 			return;
 		}

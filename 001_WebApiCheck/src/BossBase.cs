@@ -84,6 +84,9 @@ public class BossBase : PoliticMonsterModel, IPoliticTarget
 
     public void setParent(BossBase parent){ parent_ = parent; }
     public BossBase parent_{ get; private set; }
+    public Vector3 LocalPosition{ get { return transform.localPosition; } set { transform.localPosition = value; } }
+    // Turns at once to face dir on the XZ plane.
+    public void quickRotateXZ(Vector3 dir){ dir.y = 0f; if (dir.sqrMagnitude > 0f) Rotation = Quaternion.LookRotation(dir); }
 
     public void addSlave(BossBase slave)
     {

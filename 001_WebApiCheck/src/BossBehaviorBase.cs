@@ -1555,7 +1555,7 @@ public abstract class BossBehaviorBase
 		}
 	}
 
-	protected PoliticEffectBody playAttackEffect(string motionName, Vector3 pos, Vector3 targetPos, Action callback)
+	protected PoliticEffectBody playAttackEffect(string motionName, Vector3 pos, Vector3 targetPos, Action callback = null)
 	{
 		// Throws if the motion has no registered effect row.
 		AttackEffectParam param = atkEffectList[motionName];

@@ -194,6 +194,9 @@ public abstract class BossBehaviorMecanimBase : BossBehaviorBase
 	/// <summary>影の表示切り替え。</summary>
 	public bool IsShadowVisible{ get; set; }
 
+	// The Mecanim bosses build their target nodes and weak lists from the same tables as the others.
+	private void createBossNode2() { createBossNode(); }
+
 	public override void setup ()
 	{
 		base.setup ();

@@ -11,6 +11,12 @@ public class BossBehavior_01_0001_body : BossBehaviorBase
 	{
 	}
 
+	public override void setup()
+	{
+		base.setup();
+		createBossNode();
+	}
+
 	public override void standby()
 	{
 		base.standby();

@@ -19,6 +19,12 @@ public class BossBehavior_01_0006_body : BossBehaviorBase
 		get { return isInitialized_; }
 	}
 
+	public override void setup()
+	{
+		base.setup();
+		createBossNode();
+	}
+
 	public override void standby()
 	{
 		base.standby();

@@ -13,6 +13,12 @@ public class BossBehavior_01_0007_shield : BossBehaviorBase
 	{
 	}
 
+	public override void setup()
+	{
+		base.setup();
+		createBossNode();
+	}
+
 	public override void standby()
 	{
 		base.standby();

@@ -1,4 +1,3 @@
-using boss;
 using UnityEngine;
 
 

@@ -289,6 +289,11 @@ public class CampaignDataHolder
 		public string HudBattleBtnImageName { get; private set; }
 		public string GrandMenuBattleBtnImageName { get; private set; }
 		public JumpSceneType JumpSceneType { get; private set; }
+		// The quest and raid area screens show the campaign's topic image and description (the table has no others).
+		public string QuestImageName { get { return TopicImageName; } }
+		public string QuestDescMsg { get { return Desc; } }
+		public string RaidImageName { get { return TopicImageName; } }
+		public string RaidDescMsg { get { return Desc; } }
 		
 		public CampaignData(HashAccessor cpHa, CampaignTableAccessor cpTable, MessageTableAccessor msgTable, int campaignId)
 		{

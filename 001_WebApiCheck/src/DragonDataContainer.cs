@@ -902,6 +902,8 @@ public class DragonDataContainer
 				}
 			}
 		}
+		// The id name, as callers that build monster status texts name it.
+		public string monsterIdName_ { get { return this.id; } }
 		public bool bLock_;	// true : 未所持
 
 		public int level_; // 現在のレベル
@@ -1025,6 +1027,7 @@ public class DragonDataContainer
 			public enum eType : int
 			{
 				ACITVE  = 0,
+				ACTIVE  = ACITVE,	// the same, as most callers spell it
 				PASSIVE = 1,
 			};
 

@@ -79,7 +79,7 @@ public class ExtendedChar274 : ExtendedAction {
     public override void activeAct( int remainCount ) {
         Vector3 worldPos = Vector3.zero;
 
-        FieldMap map = BattleShare.Map.field_;
+        PoliticField map = BattleShare.Map.field_;
         // The aura is centred on the middle grid cell, and integer division rounds odd sizes down.
         worldPos = map.MainGrid.getGridToWorldPosition( new Vector2( BattleShare.Map.Field.FieldGridNumX / 2, BattleShare.Map.Field.FieldGridNumY / 2 ) );
 

@@ -1,11 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ShipModule;
-using LayerShipSkin;
-using Battle;
 using UnityEngine;
-using BattleTable;
-using BattleShare.Map;
 
 public class ExtendedChar282 : ExtendedAction
 {

@@ -207,7 +207,7 @@ public class FacebookGear : MonoBehaviour {
 	private void afterInit() {
 		if(AccessToken.CurrentAccessToken != null) {
 			string fbId = AccessToken.CurrentAccessToken.UserId;
-			Status.UserInfo ownInfo = UserDataHolder.Own.Status;
+			UserStatus ownInfo = UserDataHolder.Own.Status;
 			if(ownInfo.facebookId != string.Empty &&
 			  fbId == ownInfo.facebookId) {
 				

@@ -24,6 +24,16 @@ public class GuildBattleMain
 
 	private static readonly string addGuildResourceKey_g = "add_guild_resource_bank";
 
+	// The battle's time phases as State gives them (same values as GuildBattleDataHolder.BattleState).
+	public enum TimeState
+	{
+		TIME_STATE_BATTLE = (int)GuildBattleDataHolder.BattleState.Battle,
+		TIME_STATE_RESULT = (int)GuildBattleDataHolder.BattleState.Result,
+	}
+
+	// The scene object of the same name; its first child (UIArea) holds the HUD canvas.
+	public Transform transform { get { return GameObject.Find("GuildBattleMain").transform; } }
+
 	public enum DeckUseState
 	{
 		Used,

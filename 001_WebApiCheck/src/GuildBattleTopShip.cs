@@ -289,7 +289,7 @@ public class GuildBattleTopShip : MonoBehaviour
     /// <summary>
     /// 初期化
     /// </summary>
-    public void init(bool isOwnGuild, Action<Action> updateApi, bool isMiniWindow = false)
+    public void init(bool isOwnGuild, Action<Action> updateApi = null, bool isMiniWindow = false)
     {
         // The localized target text is loaded and attached once. Later init calls reuse it.
         if (null == word_ && null != wordRoot_)

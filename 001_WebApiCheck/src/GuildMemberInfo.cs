@@ -6,6 +6,13 @@ using System.Collections.Generic;
 /// </summary>
 public class GuildMemberInfo {
 
+	// Authority values under the member's names (same as GuildDataHolder.AuthorityId).
+	public enum Authoritys
+	{
+		LEADER = GuildDataHolder.AuthorityId.LEADER,
+		VICE_LEADER = GuildDataHolder.AuthorityId.SUB_LEADER,
+	}
+
 	private Hashtable monsterHash_;	//< 部隊長モンスターのハッシュ.
 
 	public GuildMemberInfo() {

@@ -236,7 +236,7 @@ public class GuildTournamentDataHolder
 	public TableData SecondLastTableData { get; private set; }
 	public PlayerState OwnState { get; private set; }
 	public int MyAuthority { get; private set; }
-	public bool IsJoinBattle { get; private set; }
+	public bool IsJoinBattle { get; set; }
 	public int PaticipateMemberNum { get; private set; }
 	public OwnEntriedGuildMember[] OwnEntriedGuildMembers { get; set; }
 	public bool HasGetDetailInfoInGetState { get; set; }

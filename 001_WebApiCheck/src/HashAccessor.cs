@@ -160,7 +160,7 @@ public class HashAccessor
 	}
 
 	// The object under key, or a list turned into an object keyed by index text; null for anything else.
-	public Hashtable getHash(string key)
+	public Hashtable getHash(string key, Hashtable defaultValue = null)
 	{
 		object v = value(key);
 		Hashtable hash = v as Hashtable;
@@ -171,7 +171,7 @@ public class HashAccessor
 		IList list = v as IList;
 		if (null == list)
 		{
-			return null;
+			return defaultValue;
 		}
 		hash = new Hashtable();
 		for (int i = 0; i < list.Count; ++i)

@@ -11,6 +11,7 @@ public class HeroSkillBtn : MonoBehaviour
 		Unlock,
 		Lock,
 		Invisible,
+		Normal = Unlock,	// the unlocked state, as the anima skill slots name it
 	}
 
 	[SerializeField] private UIButton baseButton_;

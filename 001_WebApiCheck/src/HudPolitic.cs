@@ -973,7 +973,7 @@ public class HudPolitic : SceneHudBase {
 	/// DungeonHUDのメニューから呼ばれます
 	/// </summary>
 	private void showShop( HudLayoutSwitcher.LayoutEndEvent evt ) {
-		showShop(null);
+		showShop((ShopRoot.ShopCategory?)null);
 	}
 	private void toShop() {
 		//イベントメニューのボタン消去

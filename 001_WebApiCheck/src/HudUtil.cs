@@ -61,7 +61,8 @@ public class HudUtil
 					UIButton btn,
 					string seId,
 					System.Action tapAction,
-					bool ReleaseOffReset = false
+					bool ReleaseOffReset = false,
+					bool isBlockWhenTouched = true
 	)
 	{
 		if( btn == null ) {
@@ -85,7 +86,7 @@ public class HudUtil
 				if( hudButtonManager.isLastPressButton( btn ) ) {
 
 					// ウインドウ表示切替中だったら処理中止
-					if( UIManager.instance.blockInput ) {
+					if( isBlockWhenTouched && UIManager.instance.blockInput ) {
 						return;
 					}
 

@@ -198,7 +198,7 @@ public class InsertEventIconController : InsertEventControllerBase {
     		src.stop();
     		// Removed before Destroy so the dictionary never holds a destroyed finger.
     		fingerDict_.Remove(values.FingerId_);
-    		Destroy(src.gameObject);
+    		UnityEngine.Object.Destroy(src.gameObject);
     	}
 	}
 
@@ -225,7 +225,7 @@ public class InsertEventIconController : InsertEventControllerBase {
 		for (int count = 0; count < arrowList_.Count; ++count)
 		{
 			var go = arrowList_[count];
-			Destroy(go.gameObject);
+			UnityEngine.Object.Destroy(go.gameObject);
 		}
 		// Fingers are not cleared here; they stay until stopFinger is called with their ID.
 		arrowList_.Clear();

@@ -154,6 +154,14 @@ public class MessageTableAccessor : ITableAccessorReleasable
 		return table.getMessage(key);
 	}
 
+	/// <summary>
+	/// The message formatted with args; with no args the message is returned as it is.
+	/// </summary>
+	public string getMessage(string key, object[] args) {
+		string message = getMessage(key);
+		return (args == null || args.Length == 0) ? message : StringUtil.format(message, args);
+	}
+
 	private	string inSentencePostfix_ = "_s";
 
 	public string this[string key] {

@@ -230,6 +230,12 @@ public class MiniRankingListItem : MonoBehaviour
 	/// Wires callbacks once; the closures read rankingUser_, replayUser_ and isOwnAtk_ at tap time,
 	/// so later setup calls change what a tap sends.
 	/// </summary>
+	// A row only shown (as in the login window's ranking): no actions are given.
+	public void init()
+	{
+		init(0, null, null, null, null, null, null);
+	}
+
 	public void init(int needBp, Action<int> toBattleCall, Action toDeckEditCall, Action toReceiveNowRankingCall, Action<int, bool> toReplayCall, Action<int, int, MiniRankingObject_Receive> toReceiveCall, Action<int, int> toDetailCall, Action<MiniRankingListItem, UserData> tapAction = null)
 	{
 		guild_.Text = Singleton<MessageTableAccessor>.Instance.getMessage("MiniRankingMsg_Guild");

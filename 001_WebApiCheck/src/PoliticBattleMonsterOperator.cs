@@ -20,6 +20,7 @@ public class PoliticBattleMonsterOperator
 	private readonly int endFrame_;
 	private int playIndex_;
 	private bool isPlaying_;
+	private readonly List<Vector2> pendingTaps_ = new List<Vector2>();
 
 	public int FrameCount { get; private set; }
 	public bool IsIgnoreOperation { get; set; }
@@ -127,13 +128,49 @@ public class PoliticBattleMonsterOperator
 		FrameCount++;
 	}
 
-	// Taps on the field are read by the HUD's own controls; the operator takes none of its own.
-	public void updateInput()
-	{
-	}
-
+	// A tap on the field puts down the unit chosen in the battle HUD where the tap meets the ground.
 	public void manualOperation(Vector2 devicePos)
 	{
+		pendingTaps_.Add(devicePos);
+	}
+
+	public void updateInput()
+	{
+		if (pendingTaps_.Count == 0)
+		{
+			return;
+		}
+		List<Vector2> taps = new List<Vector2>(pendingTaps_);
+		pendingTaps_.Clear();
+		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
+		if (isReplay_ || IsIgnoreOperation || map == null || map.Battle == null || map.Battle.BattleHud == null || map.MapCamera == null)
+		{
+			return;
+		}
+		HudBattle hud = map.Battle.BattleHud;
+		Camera camera = map.MapCamera.GetComponent<Camera>();
+		Plane ground = new Plane();
+		ground.SetNormalAndPosition(Vector3.up, Vector3.zero);
+		foreach (Vector2 tap in taps)
+		{
+			BattleCmdData command = hud.CommandData;
+			if (command == null || command.Type != BattleCmdData.CommandType.Monster || command.MonsterStatus == null || !hud.CanSummonMonster)
+			{
+				return;
+			}
+			Ray ray = camera.ScreenPointToRay(tap);
+			float enter;
+			if (!ground.Raycast(ray, out enter))
+			{
+				continue;
+			}
+			summonMonsterStatus status = command.MonsterStatus;
+			Vector2 gridPos = map.Field.PassingGrid.getWorldToGridPositionSafe(ray.origin + ray.direction * enter);
+			PoliticBattleReplayLog log = makeMonsterLog(status.MonsterId, status.Level, Side.Type.Offense, PoliticMonster.Belong.Own, ref gridPos, int.Parse(UserDataHolder.Own.UserId));
+			log.slotId_ = command.SlotId;
+			post(log);
+			hud.informSummonMonster();
+		}
 	}
 
 	// A seed for a new brain's random, different for each frame.

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-// The part of an anti-dragon building (or its pump) that links it with the others of its group, so they share the HP the boss table gives them.
+// The part of an anti-dragon building (or its pump) that gives it its shooting brain and links it with the others of its group, so they share the HP the boss table gives them.
 public class PoliticBuildingAntiDragon : PoliticBuildingComponent
 {
 	private PoliticBuilding building_;
@@ -10,6 +10,7 @@ public class PoliticBuildingAntiDragon : PoliticBuildingComponent
 	{
 		building_ = building;
 		partners_.Clear();
+		building.brain_ = PoliticBrains.AntiDragon.createInstance(building);
 	}
 
 	public void setPartner(PoliticBuilding partner)

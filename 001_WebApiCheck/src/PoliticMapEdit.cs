@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using DragonDataContainer;
 using System;
 using WebApiCheck;
 using WebApiCheck.Checkers;

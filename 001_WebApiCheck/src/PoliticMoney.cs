@@ -39,7 +39,7 @@ public struct PoliticMoney
 			// two form the building id.
 			var buildingId 	= parts[0] + "_" + parts[1];
 			var categoryId 	= bta.getCategoryId(buildingId);
-			if( (int)categoryId == (int)BuildingCategoryId.LaborHouse )
+			if( (int)categoryId == (int)PoliticBuildingCategory.BuilderHouse )
 			{
 				//右クリック時のみ正確なので●金額を表示する建物だけ注意すること（灰色で●金額を表示する時は使わないように）
 				Gem_for_builderTableAccessor bft 	= Singleton<Gem_for_builderTableAccessor>.Instance;

@@ -7,6 +7,8 @@ public class Profile : MonoBehaviour
         Mypage = 0,
         OtherProfile,
         MyProfile,
+        OWN = MyProfile,        // the profile window's names for the own and another player's profile
+        OTHER = OtherProfile,
     }
 
     [SerializeField]

@@ -20,7 +20,7 @@ public class ProfileMiniAchievementPanel : MonoBehaviour
 
 		var achievements = new List<GameAchievement>();
 
-		foreach (var key in userAchieveHa.Keys)
+		foreach (string key in userAchieveHa.Keys)
 		{
 			var achievement = userAchieveHa.getHashAccessor(key);
 			achievements.Add(new GameAchievement(achievement, true));

@@ -46,7 +46,7 @@ public class ProfileNoticeWindow : HudScenePrefab
     /// <summary>
     /// 遷移
     /// </summary>
-    public static void pushNoticeWindow(int userId, int guildId, SceneManager.PrefabStartCallback startCallback, SceneManager.PrefabEndCallback endCallback)
+    public static void pushNoticeWindow(int userId, int guildId, SceneManager.PrefabStartCallback startCallback = null, SceneManager.PrefabEndCallback endCallback = null)
     {
         // The keys must match the ones onStart reads back through HashAccessor, or userId_ and
         // guildId_ will not carry over.

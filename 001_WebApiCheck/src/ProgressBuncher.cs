@@ -56,7 +56,7 @@ public class ProgressBuncher
         this.nameQueue_ = new Dictionary<string, Queue>();
     }
 
-    public bool addElm(string fileName, int fileSize, bool isAboutSize)
+    public bool addElm(string fileName, int fileSize, bool isAboutSize = false)
     {
         // Duplicate names are rejected and the first entry kept.
         if (this.nameQueue_.ContainsKey(fileName))

@@ -2353,6 +2353,7 @@ public class QuestSelectDataHolder
 		{
 			Normal,										// 通常リーグ
 			CoreSymbolAndCost,							// コア編成＋総コストリーグ
+			NORMAL = Normal,							// the same, as the ready panel names it
 		}
 
 		//--------------------------------------------------

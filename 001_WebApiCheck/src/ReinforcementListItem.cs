@@ -82,10 +82,10 @@ public class ReinforcementListItem : MonoBehaviour {
 	/// Items are reused: the icon is allocated and the button delegate bound only on the first
 	/// call, or again after FreeObject has cleared isInit.
 	/// </summary>
-	public void Setup(PlayerInfo info, bool nowSelect, System.Action<ReinforcementListItem> action) {
+	public void Setup(PlayerInfo info, bool isSelect, System.Action<ReinforcementListItem> action) {
 		equippedIcon_.PlayAnim(HudUtil.getEquipMarkAnimIndex());
 		Info = info;
-		// Selection is reset before the new data is applied; IsSelect below stores nowSelect
+		// Selection is reset before the new data is applied; IsSelect below stores isSelect
 		// without changing the visuals.
 		SelectItem (false);
 		if (!isInit) {
@@ -106,7 +106,7 @@ public class ReinforcementListItem : MonoBehaviour {
 		monsterStatus_ = Info.RentalMonster;
 		setMonsterIcon();
 		selectAction_ = action;
-		IsSelect = nowSelect;
+		IsSelect = isSelect;
 	}
 
 	private void setMonsterIcon() {
@@ -140,10 +140,10 @@ public class ReinforcementListItem : MonoBehaviour {
 		isInit = false;
 	}
 
-	public void SelectItem(bool active) {
-		selectedBg_.SetActive(active);
-		button_.gameObject.SetActive(!active);
-		if (active)
+	public void SelectItem(bool select) {
+		selectedBg_.SetActive(select);
+		button_.gameObject.SetActive(!select);
+		if (select)
 		{
 			// The text is moved under whichever object stays active, so it stays visible when the
 			// button is hidden; the scale is reset because reparenting can alter it.
@@ -156,8 +156,8 @@ public class ReinforcementListItem : MonoBehaviour {
 		textRoot_.localScale = Vector3.one;
 	}
 
-	public void Equip(bool activate)
+	public void Equip(bool equip)
 	{
-		equippedIcon_.gameObject.SetActive(activate);
+		equippedIcon_.gameObject.SetActive(equip);
 	}
 }

@@ -83,7 +83,7 @@ public abstract class ScenePrefab : MonoBehaviour {
 		}
 	}
 
-	public IEnumerator onDelete ( bool call , Hashtable hash){
+	public IEnumerator onDelete ( bool call , Hashtable hash = null){
 
 		// Set first so removal loops in SceneManager see the scene as already closing.
 		isDeleting_ = true;

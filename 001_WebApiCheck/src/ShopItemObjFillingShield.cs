@@ -223,9 +223,9 @@ public class ShopItemObjFillingShield : ShopItemObjFillingBase
 
 
 		// ----------
-		Viewer.MainteAnnounce mainte = Singleton<Viewer.MainteAnnounce>.Instance;
+		MainteAnnounce mainte = Singleton<MainteAnnounce>.Instance;
 		// Under shop maintenance the purchase stops after the notice.
-		if (mainte.isMaintenannce(Viewer.MainteAnnounce.MainteType.Shop))
+		if (mainte.isMaintenannce(MainteAnnounce.MainteType.Shop))
 		{
 			MessageTableAccessor msgTable_ = Singleton<MessageTableAccessor>.Instance;
 			commonWindow.pushOneButtonWindow(msgTable_.getMessage("WindowMsg_173_Title"), mainte.Message, msgTable_.getMessage("SystemMsg_OK"));

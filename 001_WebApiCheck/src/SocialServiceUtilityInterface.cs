@@ -246,7 +246,7 @@ public class SocialServiceUtilityInterface : MonoBehaviour
 	* @param id	アチーブメントＩＤ
 	* @param ratio	達成率
 	*/
-	public virtual bool updateAchievement( string id, double ratio, System.Action<bool> callback )
+	public virtual bool updateAchievement( string id, double ratio, System.Action<bool> callback = null )
 	{
 		// Zero or negative progress is never reported; completeProgressValue is the value the
 		// service treats as done.

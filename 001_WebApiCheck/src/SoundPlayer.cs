@@ -696,7 +696,7 @@ public class SoundPlayer : MonoBehaviour
 	//-------------------------------------------------
 	/// <summary> 通常のBGM再生 </summary>
 	//-------------------------------------------------
-	public void bgmPlay(string musicId, float sec, float volume, bool isLoop, int tracks, Callback callback)
+	public void bgmPlay(string musicId, float sec = 0.25f, float volume = -1f, bool isLoop = false, int tracks = 1, Callback callback = null)
 	{
 		if (this.CanOperateBgm == false || this.isSkipBgmWithMusicId(musicId))
 		{

@@ -194,7 +194,7 @@ public static class StringUtil
 		return str.Replace("(Clone)", string.Empty);
 	}
 
-	public static string replaceDisableCharCategory(string str , char replaceChar)
+	public static string replaceDisableCharCategory(string str , char replaceChar = '?')
 	{
 		System.Text.StringBuilder sb = new System.Text.StringBuilder();
 		for (int i = 0 ; i < str.Length; ++i)
@@ -675,6 +675,14 @@ public static class StringUtil
 	public static string ToSeparatorString(this float num)
 	{
 		return format("{0:#,0}", num);
+	}
+
+	// Half-width digits 0-9 become full-width ones; other characters stay as they are.
+	public static string toZenkakuNumber(string str)
+	{
+		System.Text.StringBuilder sb = new System.Text.StringBuilder(str.Length);
+		foreach (char c in str) { sb.Append(('0' <= c && c <= '9') ? (char)('\uFF10' + (c - '0')) : c); }
+		return sb.ToString();
 	}
 
 	// CurrentCultureにしたがったフォーマッティング

@@ -174,6 +174,32 @@ public class SummonMonsterTour : SummonMonsterListPage
 		initTourRecommendIcon();
 	}
 
+	// Collects the player's monsters whose master id is among the selected tour's recommended ones (the list the recommend marks read).
+	private void initTourRecommendIcon()
+	{
+		TourManager tm = tourManager.GetComponent<TourManager>();
+		ParameterTable.Array tableIds = null;
+		System.Collections.Generic.List<int> serverIds = null;
+		if (tm.getSelectedTourAssort() == tourAssort.RESOURCE_TOUR) {
+			ResourceTourData data = tm.getSelectedResourceTourData();
+			if (data.IsResourceTourLater28()) {
+				serverIds = data.bestCharaIds;
+			} else {
+				tableIds = Singleton<Tour_list_dispatchTableAccessor>.Instance.getBestChara(data.missionId.ToString());
+			}
+		} else if (tm.getSelectedStoryTourData() != null) {
+			tableIds = Singleton<Tour_list_charaTableAccessor>.Instance.getBestChara(tm.getSelectedStoryTourData().missionId.ToString());
+		}
+		ownerRecommendUserMonsterIds.Clear();
+		MonsterTableAccessor monsterTable = Singleton<MonsterTableAccessor>.Instance;
+		foreach (summonMonsterStatus status in ServiceLocator<summonMonsterCache>.Instance.MonstersList) {
+			int idNum = monsterTable.getId_num(status.MonsterId);
+			if ((serverIds != null && serverIds.Contains(idNum)) || (tableIds != null && tableIds.Contains(idNum))) {
+				ownerRecommendUserMonsterIds.Add(status.Id);
+			}
+		}
+	}
+
 	/// <summary>
 	/// コール初期化
 	/// </summary>
@@ -245,7 +271,7 @@ public class SummonMonsterTour : SummonMonsterListPage
 		changeBtns();
 
 		// リストのアイテムのスイッチが完了したら操作を不能にする
-		UITreeList.OnSwitchItem listCallback = (obj, index) => 
+		System.Action<IUIListObject, int> listCallback = (obj, index) => 
 		{
 
 			SummonMonsterScrollContainer container = obj.gameObject.GetComponent<SummonMonsterScrollContainer>();

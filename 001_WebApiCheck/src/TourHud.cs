@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using TourState;
 
 /**
  * m0349TourHud.prefab に張り付けるスクリプト.

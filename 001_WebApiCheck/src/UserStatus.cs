@@ -175,6 +175,20 @@ public class UserStatus
 
 	}
 	
+	// ChangeEvent ids by name, as the town map's status handler switches on them (no event is sent for a name change).
+	public static class Change
+	{
+		public const int Name = 0;
+		public const int Exp = ChangeEvent.idExp_g;
+		public const int LocalWalletValueMana = ChangeEvent.idMana_g;
+		public const int LocalWalletMaxMana = ChangeEvent.idManaCapacity_g;
+		public const int LocalWalletValueGold = ChangeEvent.idGold_g;
+		public const int LocalWalletMaxGold = ChangeEvent.idGoldCapacity_g;
+		public const int LocalWalletValueGem = ChangeEvent.idGem_g;
+		public const int LocalWalletValueGran = ChangeEvent.idGran_g;
+		public const int LocalWalletMaxGran = ChangeEvent.idGranCapacity_g;
+	}
+
 	public event Action<ChangeEvent> ChangeHandler;
 
 	public void dispatchChangeEvent(ChangeEvent evt)

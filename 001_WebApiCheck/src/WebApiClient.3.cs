@@ -270,12 +270,13 @@ public partial class WebApiClient : MonoBehaviour
         httpCall("monster/get_collection", options, responder);
     }
 
-    public void setReadMonsterStory(Hashtable readStoryHash, Responder responder)
+    public void setReadMonsterStory(Hashtable readStoryHash, Responder responder = null)
     {
         var options = new Hashtable();
         options.Add("session_id", SessionId);
         options.Add("read_monster_story_list", readStoryHash);
-        httpCall("monster/set_read_monster_story", options, responder);
+        // Without a responder the answer is not needed.
+        httpCall("monster/set_read_monster_story", options, responder ?? (result => { }));
     }
 
     /// <summary>

@@ -422,6 +422,12 @@ public partial class WebApiClient : UnityEngine.MonoBehaviour {
 			ErrorBehavior.ShowDialogOneButtonRetry);
 	}
 
+	// The same without a unit-use log.
+	public void raidFinish(int bossId, int dragonHp, Hashtable continues, Hashtable attackLog, long time, Responder responder)
+	{
+		raidFinish(bossId, dragonHp, continues, attackLog, null, time, responder);
+	}
+
 	/// <summary>
 	/// ボス戦を終了します。
 	/// </summary>

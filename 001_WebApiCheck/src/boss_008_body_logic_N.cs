@@ -1,5 +1,4 @@
 using UnityEngine;
-using PropertyAttributes;
 
 public partial class @boss_008_body_logic : uScriptLogic
 {

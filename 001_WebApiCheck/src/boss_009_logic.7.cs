@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using MoleMole;
 
 public partial class boss_009_logic : uScriptLogic
 {

@@ -3,6 +3,10 @@ using UnityEngine;
 // Node instances, sockets and variables that the pieces of this graph use but none declares.
 public partial class boss_009_logic : uScriptLogic
 {
+    // This graph's components raise no events that need syncing each frame (as in the other graphs).
+    private void SyncEventListeners() { }
+    // The watched-variable view is the editor's; nothing in a run reads it, so there is nothing to refresh.
+    private void UpdateEditorValues() { }
     public Vector3 target;
     private Vector3 local_103_UnityEngine_Vector3;
     private float local_breath_System_Single;

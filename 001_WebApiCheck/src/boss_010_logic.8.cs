@@ -264,7 +264,7 @@ public partial class boss_010_logic : uScriptLogic
       logic_uScript_BossBaseFindTargetNearest_bossBase_110 = (BossBase)local_BossBase_BossBase;
       // target is passed by ref and is written back unconditionally. On NotFound it holds whatever
       // value the node left there, which may differ from the previous target.
-      logic_uScript_BossBaseFindTargetNearest_point_110 = (UnityEngine.GameObject)target;
+      logic_uScript_BossBaseFindTargetNearest_point_110 = (UnityEngine.Vector3)target;
       logic_uScript_BossBaseFindTargetNearest_uScript_BossBaseFindTargetNearest_110 .In(logic_uScript_BossBaseFindTargetNearest_bossBase_110, logic_uScript_BossBaseFindTargetNearest_hostOnly_110, ref logic_uScript_BossBaseFindTargetNearest_point_110);
       target = logic_uScript_BossBaseFindTargetNearest_point_110;
       

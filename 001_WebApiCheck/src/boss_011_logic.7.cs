@@ -1,10 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using Messages;
-using Network;
-using UI;
-using StateMachine;
 
 public partial class boss_011_logic : uScriptLogic
 {

@@ -70,7 +70,7 @@ public partial class boss_012_logic : uScriptLogic
         logic_uScript_BossBaseCreateBossEffect_bossBase_197 = local_BossBase_BossBase;
         logic_uScript_BossBaseCreateBossEffect_uScript_BossBaseCreateBossEffect_197.In(logic_uScript_BossBaseCreateBossEffect_bossBase_197, logic_uScript_BossBaseCreateBossEffect_name_197, out logic_uScript_BossBaseCreateBossEffect_effectBody_197);
         {
-            BossBaseEffectBody self = local_p_special_chg2_BossEffectBody;
+            BossEffectBody self = local_p_special_chg2_BossEffectBody;
             // The body is written back even when Out is not raised, so the local is replaced by
             // whatever the node returned on this call.
             self = logic_uScript_BossBaseCreateBossEffect_effectBody_197;

@@ -1,5 +1,3 @@
-using Maps;
-using MapScript;
 using UnityEngine;
 
 public partial class boss_012_logic : uScriptLogic

@@ -694,8 +694,8 @@ public partial class boss_012_logic : uScriptLogic
     private uScript_BossBaseMoveNextWeak logic_uScript_BossBaseMoveNextWeak_uScript_BossBaseMoveNextWeak_275 = new uScript_BossBaseMoveNextWeak();
     private uScript_BossBaseMoveNextWeak logic_uScript_BossBaseMoveNextWeak_uScript_BossBaseMoveNextWeak_282 = new uScript_BossBaseMoveNextWeak();
     private float logic_uScript_BossBaseMoveToCurb_speed0_1221;
-    private string logic_uScript_BossBaseMoveToCurb_stopSignals_1221;
-    private string logic_uScript_BossBaseMoveToCurb_stopSignals_265;
+    private string[] logic_uScript_BossBaseMoveToCurb_stopSignals_1221;
+    private string[] logic_uScript_BossBaseMoveToCurb_stopSignals_265;
     private Vector3 logic_uScript_BossBaseMoveToCurb_to0_1221;
     private Vector3 logic_uScript_BossBaseMoveToCurb_to0_265;
     private uScript_BossBaseMoveToCurb logic_uScript_BossBaseMoveToCurb_uScript_BossBaseMoveToCurb_1221 = new uScript_BossBaseMoveToCurb();

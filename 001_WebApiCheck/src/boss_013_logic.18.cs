@@ -20,10 +20,10 @@ public partial class boss_013_logic : uScriptLogic
     /// </summary>
     System.String[] logic_uScript_BossBaseMoveTo_stopSignals_1980 = new System.String[] { "" };
     uScript_BossBaseGetPosture logic_uScript_BossBaseGetPosture_uScript_BossBaseGetPosture_1988 = new uScript_BossBaseGetPosture();
-    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1989 = new uScriptAct_SetBool( true );
-    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1992 = new uScriptAct_SetBool( true );
-    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1994 = new uScriptAct_SetBool( true );
-    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1996 = new uScriptAct_SetBool( true );
+    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1989 = new uScriptAct_SetBool();
+    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1992 = new uScriptAct_SetBool();
+    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1994 = new uScriptAct_SetBool();
+    uScriptAct_SetBool logic_uScriptAct_SetBool_uScriptAct_SetBool_1996 = new uScriptAct_SetBool();
     uScript_BossBaseGetPosture logic_uScript_BossBaseGetPosture_uScript_BossBaseGetPosture_1997 = new uScript_BossBaseGetPosture();
     void Relay_In_1979()
     {

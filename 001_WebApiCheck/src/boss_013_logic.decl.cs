@@ -413,8 +413,8 @@ public partial class boss_013_logic : uScriptLogic
     private uScriptAct_Log logic_uScriptAct_Log_uScriptAct_Log_338 = new uScriptAct_Log();
     private uScriptAct_Log logic_uScriptAct_Log_uScriptAct_Log_36 = new uScriptAct_Log();
     private uScriptAct_Log logic_uScriptAct_Log_uScriptAct_Log_45 = new uScriptAct_Log();
-    private float logic_uScriptAct_MultiplyFloat_A_1713;
-    private float logic_uScriptAct_MultiplyFloat_B_1713;
+    private float[] logic_uScriptAct_MultiplyFloat_A_1713 = new float[0];
+    private float[] logic_uScriptAct_MultiplyFloat_B_1713 = new float[0];
     private float logic_uScriptAct_MultiplyFloat_FloatResult_1713;
     private int logic_uScriptAct_MultiplyFloat_IntResult_1713;
     private uScriptAct_MultiplyFloat logic_uScriptAct_MultiplyFloat_uScriptAct_MultiplyFloat_1713 = new uScriptAct_MultiplyFloat();
@@ -2013,9 +2013,9 @@ public partial class boss_013_logic : uScriptLogic
     private float logic_uScript_BossBaseMoveToCurb_speed0_1662;
     private float logic_uScript_BossBaseMoveToCurb_speed0_1669;
     private float logic_uScript_BossBaseMoveToCurb_speed0_760;
-    private string logic_uScript_BossBaseMoveToCurb_stopSignals_1662;
-    private string logic_uScript_BossBaseMoveToCurb_stopSignals_1669;
-    private string logic_uScript_BossBaseMoveToCurb_stopSignals_760;
+    private string[] logic_uScript_BossBaseMoveToCurb_stopSignals_1662;
+    private string[] logic_uScript_BossBaseMoveToCurb_stopSignals_1669;
+    private string[] logic_uScript_BossBaseMoveToCurb_stopSignals_760;
     private Vector3 logic_uScript_BossBaseMoveToCurb_to0_1662;
     private Vector3 logic_uScript_BossBaseMoveToCurb_to0_1669;
     private Vector3 logic_uScript_BossBaseMoveToCurb_to0_760;

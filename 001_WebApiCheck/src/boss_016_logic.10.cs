@@ -1,7 +1,5 @@
 using System;
 using Random = System.Random;
-using TypeInformation;
-using TypeInformationEnums;
 
 public partial class boss_016_logic : uScriptLogic
 {

@@ -361,7 +361,7 @@ public partial class boss_020_logic : uScriptLogic
     private uScriptCon_ManualSwitch logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_473 = new uScriptCon_ManualSwitch();
     private uScriptCon_ManualSwitch logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_493 = new uScriptCon_ManualSwitch();
     private uScriptCon_ManualSwitch logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_699 = new uScriptCon_ManualSwitch();
-    private string logic_uScript_BossBase020Barrior_stopSignals_204;
+    private string[] logic_uScript_BossBase020Barrior_stopSignals_204;
     private uScript_BossBase020Barrior logic_uScript_BossBase020Barrior_uScript_BossBase020Barrior_204 = new uScript_BossBase020Barrior();
     private uScript_BossBase020DestroyAllIcePillar logic_uScript_BossBase020DestroyAllIcePillar_uScript_BossBase020DestroyAllIcePillar_611 = new uScript_BossBase020DestroyAllIcePillar();
     private string logic_uScript_BossBaseCreateBossEffect_name_202;

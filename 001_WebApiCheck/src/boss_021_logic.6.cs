@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Garbetro.Boss;
 using RootMotion.FinalIK;
 
 public partial class boss_021_logic : uScriptLogic

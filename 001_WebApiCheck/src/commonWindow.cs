@@ -1146,6 +1146,12 @@ public class commonWindow : HudScenePrefab
 		                                                                      hash, startCall, endCall);
 	}
 
+	// Yes/No with a second body text and a yes-button label: the two-text Yes/No window.
+	public static void pushYesNoWindow(string title, string text, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, string buttonText1, string contentBodyText)
+	{
+		pushTwoTextYesNoWindow(title, text, contentBodyText, startCall, endCall, 0.0f, null, buttonText1);
+	}
+
 	public static void pushCoopYesNoWindow(string title, string text, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, float depth = 0.0f, Transform parentTf = null, string yesButtonText = "", string noButtonText = "", int titlePos = 0, int textPos = 0)
 	{
 		// 画面操作を停止
@@ -1247,14 +1253,15 @@ public class commonWindow : HudScenePrefab
 			SceneResources.load<GameObject>("globalAssets.unity3d", "commonWindow"), hash, startCall, endCall);
 	}
 	
-	public static void pushOneButtonWindow(string title, string text, string buttonText, SceneManager.PrefabStartCallback startCall = null, SceneManager.PrefabEndCallback endCall = null, float depth = 0.0f, Transform parentTf = null, bool backBtnEnable = true, bool isUseSystemFont = false)
+	// isReturn: the back (return) button is enabled; isUnlimited: the system font, not limited to the bitmap font's glyphs.
+	public static void pushOneButtonWindow(string title, string text, string buttonText, SceneManager.PrefabStartCallback startCall = null, SceneManager.PrefabEndCallback endCall = null, float depth = 0.0f, Transform parentTf = null, bool isReturn = true, bool isUnlimited = false)
 	{
 		Hashtable hash = new Hashtable();
 		hash.Add(titleKey_g, title);
 		hash.Add(textKey_g, text);
 		hash.Add("buttonText", buttonText);
 		hash.Add(windowTypeKey_g, WindowType.OneButton);
-		hash.Add(backButtonEnableKey_g, backBtnEnable);
+		hash.Add(backButtonEnableKey_g, isReturn);
 		
 		startCall += delegate { 
 			UIManager.instance.UnlockInput();
@@ -1270,7 +1277,7 @@ public class commonWindow : HudScenePrefab
 		{
 			hash.Add(depthKey_g, depth);
 		}
-		if(isUseSystemFont)
+		if(isUnlimited)
 		{
 			hash.Add(isUseSystemFontKey_g, true);
 		}
@@ -1279,6 +1286,18 @@ public class commonWindow : HudScenePrefab
 		sceneManager.pushScenePrefab_visiblePrev(
 			SceneResources.load<GameObject>("globalAssets.unity3d", "commonWindow"),
 		                                                                      hash, startCall, endCall);
+	}
+
+	// Form with the depth as a z offset and the parent under other names; the HUD mouse-layout check has nothing to act on here.
+	public static void pushOneButtonWindow(string title, string text, string buttonText, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, bool checkHudMouseLayout, float offsetZ = 0.0f, Transform parent = null)
+	{
+		pushOneButtonWindow(title, text, buttonText, startCall, endCall, offsetZ, parent);
+	}
+
+	// Form with only an end callback; aux is accepted as the callers pass it.
+	public static void pushOneButtonWindow(string title, string text, string buttonText, bool aux, SceneManager.PrefabEndCallback callback = null)
+	{
+		pushOneButtonWindow(title, text, buttonText, null, callback);
 	}
 	
 	public static void pushCoopOneButtonWindow(string title, string text, string buttonText, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, float depth = 0.0f, Transform parentTf = null, bool backBtnEnable = true, int titlePos = 0, int textPos = 0)

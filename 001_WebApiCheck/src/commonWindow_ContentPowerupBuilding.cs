@@ -2212,8 +2212,7 @@ public class commonWindow_ContentPowerupBuilding : commonWindow_ContentBase
             {
                 paramScrollList_.ScrollToItem(index, 0.1f);
                 ServiceLocator<SoundPlayer>.Instance.sePlay("nt_sys_000");
-            },
-            isRectArrangement:true);            
+            });
         }
         else
         {

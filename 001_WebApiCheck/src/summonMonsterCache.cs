@@ -44,6 +44,8 @@ public class summonMonsterCache : MonoBehaviour
 		GuildTournamentReinforcement,	// ギルドトーナメントで支援使用中
 		MiniRanking,				// ミニランキング使用中
 		DefenseMonster,				// 防衛モンスター使用中
+		DefenceMonster = DefenseMonster,	// the same, under the spellings some callers use
+		Defense = DefenseMonster,
 		Banned,						// アカウント一時制限中
 
 		Other,						// その他
@@ -124,6 +126,8 @@ public class summonMonsterCache : MonoBehaviour
 	public List<int> RentalMonsters { get { return rentalMonsterIds_; } set { rentalMonsterIds_ = value; } }
 	public CoopDeckData CoopDeckData { get { return CoopDeckList[0]; } private set { CoopDeckList[0] = value; } }
 	public List<CoopDeckData> CoopDeckList { get; private set; }
+	// The first coop deck's monster ids (-1 for an empty slot).
+	public List<int> CoopMonster { get { return CoopDeckData.MonsterIds; } }
 
 	// 増殖スロットに関するデータとロジック-----------//
 	public class IncreaseData

@@ -1,6 +1,6 @@
 namespace PoliticBrains
 {
-	// Brain of the clan gate: it lets its defending monsters out while enemies are in reach, up to MonsterRemainMax at a time.
+	// Brain of the clan gate: it lets its defending monsters out while enemies are in reach, up to MonsterRemainMax (its grade's monster slots) at a time.
 	// isStartBattle tells everyone whether the battle has begun (the first attacker has been put down).
 	public class ClanGate : BuildingBrain
 	{
@@ -40,7 +40,7 @@ namespace PoliticBrains
 		protected ClanGate(PoliticBuilding building)
 		{
 			building_ = building;
-			MonsterRemainMax = 5;
+			MonsterRemainMax = Building_gradeTableAccessor.Instance.getMonsterslot(building.BuildingGradeId);
 		}
 
 		public static ClanGate createInstance(PoliticBuilding building)
