@@ -271,6 +271,26 @@ public class BattleHudCommandCard : BattleHudCommandBase
     }
 
     /// <summary>
+    /// Replay dragon card: the dragon of the table data at the replay's level, with no tap action.
+    /// </summary>
+    public void setupReplayDragon(string dragonId, int lv)
+    {
+        setupDragon(Singleton<DragonDataContainer>.Instance.dataDic[dragonId], -1, null);
+        CommandData.MonsterStatus.Level = lv;
+        setLevel(lv);
+    }
+
+    /// <summary>
+    /// Replay dragon skill card: as setupDragonSkill, but taps do nothing.
+    /// </summary>
+    public void setupDragonSkillForReplay(DragonDataContainer.Data.SkillData skillData, int slotId)
+    {
+        setupDragonSkill(skillData, slotId, null, null);
+        // リプレイでは操作しない
+        setButtonDelegate(() => { });
+    }
+
+    /// <summary>
     /// ドラゴンスキルを配備する.
     /// </summary>
     public void setupDragonSkill(DragonDataContainer.Data.SkillData skillData,

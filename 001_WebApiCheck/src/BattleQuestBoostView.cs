@@ -94,6 +94,15 @@ public class BattleQuestBoostView : MonoBehaviour {
 		setup( data.PickupFactor, data.PickupId, data.MsgId, data.EndAt );
 	}
 
+	// The same with the pickup id as a number (as the boost info's "3" pair gives it).
+	public bool setup( float boostForce, int itemId, string titleMsg, long endTime ) {
+		return setup( boostForce, itemId.ToString(), titleMsg, endTime );
+	}
+
+	public void setup( BattleSelectButtonBase.SETUP_DATA_ST data ) {
+		setup( data.boostForce, data.boostMonsId, data.boostMsgId, data.boostEndAt );
+	}
+
 	public void hide() {
 		gameObject.SetActive( false );
 	}

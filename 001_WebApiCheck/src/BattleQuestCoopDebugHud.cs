@@ -267,7 +267,7 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 				{
 					// Each button captures its own areaId, and the stage request runs only when
 					// that button is pressed.
-					foreach(var areaId in areas_.Keys)
+					foreach(string areaId in areas_.Keys)
 					{
 						if(GUILayout.Button("Area-" + areaId))
 						{
@@ -407,7 +407,7 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 			
 				if(stages_ != null)
 				{
-					foreach(var stageId in stages_.Keys)
+					foreach(string stageId in stages_.Keys)
 					{
 						if(GUILayout.Button("Stage-" + stageId))
 						{
@@ -473,7 +473,7 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 				else
 				{
 					
-					foreach(var key in roomList_.Keys)
+					foreach(string key in roomList_.Keys)
 					{
 						// Room list keys must be numeric strings; any other key throws here.
 						long roomId = long.Parse(key);
@@ -610,7 +610,7 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 						}
 						memberList.Clear();
 						
-						foreach (var key in members.Keys)
+						foreach (string key in members.Keys)
 						{
 							var member = members[key];
 							var profile = member["profile"];
@@ -650,7 +650,7 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 				
 				
 				var members_ = curRoomInfo_["members"];
-				foreach(var key in members_.Keys)
+				foreach(string key in members_.Keys)
 				{
 					var member = members_[key];
 					var profile = member["profile"];

@@ -70,6 +70,14 @@ public class BossBase : PoliticMonsterModel, IPoliticTarget
             stunHitPointL_ = stunRemainL_;
         }
     }
+    // The stun threshold and max HP as plain numbers.
+    public int StunRemain{
+        get{ return (int)StunRemainL; }
+        set{ StunRemainL = value; }
+    }
+    public long MaxHp{
+        get{ return MaxHpL; }
+    }
     public bool isStunDamage_{ get; set; }
     public bool isStunState{ get; set; }
     public void resetStunRemain()

@@ -1553,7 +1553,7 @@ public class BossBehavior_01_0002X : BossBehaviorBase
 		}
 
 		// PoliticRangeビット反転
-		List<PoliticTargetPoint> targetPoints =  bossBase_.TargetManager.TargetPoints;
+		IList<PoliticTargetPoint> targetPoints =  bossBase_.TargetManager.TargetPoints;
 		for (int i = 0; i < targetPoints.Count; ++i) {
 			// XOR flips the Ground and Sky bits of every target point. A point with only Ground
 			// becomes Sky, and the reverse. A point with both bits set ends with neither.
@@ -1618,7 +1618,7 @@ public class BossBehavior_01_0002X : BossBehaviorBase
 			{
 				// While the boss is down, every target point becomes Ground-only so ground units
 				// can hit it. The old ranges are kept in oriRange by index and put back afterward.
-				List<PoliticTargetPoint> tp = bossBase_.TargetManager.TargetPoints;
+				IList<PoliticTargetPoint> tp = bossBase_.TargetManager.TargetPoints;
 				for (int i = 0; i < tp.Count; ++i) {
 					oriRange[ i ] = tp[i].Range;
 					tp[i].Range = PoliticRange.Ground;
@@ -1642,7 +1642,7 @@ public class BossBehavior_01_0002X : BossBehaviorBase
 
 			// PoliticRange手記に戻す
 			{
-				List<PoliticTargetPoint> tp = bossBase_.TargetManager.TargetPoints;
+				IList<PoliticTargetPoint> tp = bossBase_.TargetManager.TargetPoints;
 				for (int i = 0; i < tp.Count; ++i) {
 					tp[i].Range = oriRange[ i ];
 				}

@@ -3303,7 +3303,7 @@ public class BossBehavior_01_0004 : BossBehaviorBase
 
 			// When the single tornado stops, it is sent once toward the nearest enemy within
 			// tornado range.
-			if (tornadoList_ [0].state == Boss0004Tornado.Pattern.Stop && isTornadoEnd) {//対象変更
+			if (tornadoList_ [0].state == 0 && isTornadoEnd) {//対象変更
 				isTornadoEnd = false;
 				checkCurrentActionIndex ("onAttackTornado");
 

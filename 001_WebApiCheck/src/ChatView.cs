@@ -535,7 +535,7 @@ public class ChatView : MonoBehaviour
 		
 		ServiceLocator<SoundPlayer>.Instance.sePlay( "nt_sys_000" );
 		Close();
-		StartCoroutine(HudMain.Instance.Generic.GrandMenu.onBattle(PoliticQuestSettings.QuestType.Raid));
+		StartCoroutine(HudMain.Instance.Generic.GrandMenu.onBattle(QuestSelectDataHolder.PreOpenDataHolder.OpenType.Raid));
 	}
 	private void toCoopBattle(ChatStatement statemant)
 	{

@@ -284,6 +284,7 @@ public class Configs : MonoBehaviour
 	{
 		NonDummyUser,
 		UseDummyUser,
+		NotBlessings,
 	}
 
 	public enum VisibleDamage

@@ -9,6 +9,13 @@ using UnityEngine;
 /// </summary>
 public class DailyMissionRoot : MissionRootBase
 {
+	// What nowCondition_ tells the town's info window: a mission to notice, or one cleared.
+	public enum Condition
+	{
+		NoticeHudInfoWindow,
+		ClearHudInfoWindow
+	}
+
 	public enum rootCondition
 	{
 		None,

@@ -59,6 +59,12 @@ public class DamageParameter
 			return result;
 		}
 
+		/// <summary>A copy of the two slots as an array.</summary>
+		public static implicit operator ElementType[](ElementTypes types)
+		{
+			return types == null ? null : (ElementType[])types.types_.Clone();
+		}
+
 		public ElementType this[int index]
 		{
 			get { return types_[index]; }
@@ -102,6 +108,7 @@ public class DamageParameter
 		public int damage_;
 		public float nockbackForce_;
 		public bool isCancelAction_;
+		public bool isNockback_;
 		public bool isCritical_;
 		public bool isWeakElement_;
 		public bool isBurnned_;
@@ -194,13 +201,14 @@ public class DamageParameter
 		public int specialBoostAtkRate_ = 100;
 		/// <summary>Guild boost in ten-thousandths (10000 is none).</summary>
 		public int guildBoostAtkRate_ = 10000;
-		public Dictionary<ulong, float> skillAttackRate_ = new Dictionary<ulong, float>();
+		public Dictionary<ulong, double> skillAttackRate_ = new Dictionary<ulong, double>();
+		public float attackAttackRate_ = 1f;
 
 		internal AttackParam clone()
 		{
 			var c = (AttackParam)MemberwiseClone();
 			c.statusAilmentStruct_ = new List<AilmentParam>(statusAilmentStruct_);
-			c.skillAttackRate_ = new Dictionary<ulong, float>(skillAttackRate_);
+			c.skillAttackRate_ = new Dictionary<ulong, double>(skillAttackRate_);
 			return c;
 		}
 	}
@@ -217,6 +225,9 @@ public class DamageParameter
 		/// <summary>Guild boost in ten-thousandths (10000 is none).</summary>
 		public int guildBoostDefRate_ = 10000;
 		public int damageCutValue_;
+		public float attackDefenseRate_ = 1f;
+		public float skillDefenseRate_ = 1f;
+		public float statusAilmentRatio_;
 
 		internal DefenseParam clone()
 		{
@@ -499,9 +510,14 @@ public class DamageParameter
 	/// speed-up) less the target's defence (with its buffs), at least 1 while the attack can
 	/// damage, times the element rate of the attacker's first element on the target's; a
 	/// critical (attacker's critical ratio in percent, unless the target blocks criticals)
-	/// doubles it. Knockback goes when the attack's ratio beats the target's.
+	/// doubles it; damageRate scales it. Knockback goes when the attack's ratio beats the target's.
 	/// </summary>
 	public static HitParameter calcHitParameter(DamageParameter attacker, DamageParameter target)
+	{
+		return calcHitParameter(attacker, target, 1f);
+	}
+
+	public static HitParameter calcHitParameter(DamageParameter attacker, DamageParameter target, float damageRate)
 	{
 		var hit = new HitParameter();
 		if (!attacker.attack_.isEnableDamage_) {
@@ -513,7 +529,7 @@ public class DamageParameter
 		float damage = Mathf.Max(attack - defense, attack > 0f ? 1f : 0f);
 		float elementRate = elementRateOf(attacker.base_.elementTypes_[0], target.base_.elementTypes_[0]);
 		hit.isWeakElement_ = elementRate > 1f;
-		damage *= elementRate;
+		damage *= elementRate * damageRate;
 		float critical = attacker.attack_.critical_ * attacker.base_.getBufRate(BuffCategory.Critical);
 		if (!target.defense_.isInvalidCritical_ && critical > 0f && randomPercent() < critical) {
 			hit.isCritical_ = true;
@@ -523,6 +539,7 @@ public class DamageParameter
 		damage -= target.defense_.damageCutValue_;
 		hit.damage_ = Mathf.Max(0, (int)damage);
 		hit.isCancelAction_ = attacker.attack_.nockbackRatio_ > target.defense_.nockbackRatio_;
+		hit.isNockback_ = hit.isCancelAction_;
 		hit.nockbackForce_ = hit.isCancelAction_ ? Mathf.Max(0f, attacker.attack_.nockbackForce_ - target.defense_.nockbackForce_) : 0f;
 		return hit;
 	}

@@ -41,11 +41,11 @@ public class Dragon_skillTableAccessor : TableAccessorCore
         
         return data == null ? string.Empty : (string)data["dragonId"];
     }
-    public float getUnlockDragonLevel(string key)
+    public int getUnlockDragonLevel(string key)
     {
         var data = get(key);
         
-        return data == null ? 0 : (float)(double)data["unlockDragonLevel"];
+        return data == null ? 0 : (int)(double)data["unlockDragonLevel"];
     }
     public string getCategory(string key)
     {
@@ -171,11 +171,11 @@ public class Dragon_skillTableAccessor : TableAccessorCore
         
         return data == null ? false : (bool)data["gage_3"];
     }
-    public float getSort_id(string key)
+    public int getSort_id(string key)
     {
         var data = get(key);
         
-        return data == null ? 0 : (float)(double)data["sort_id"];
+        return data == null ? 0 : (int)(double)data["sort_id"];
     }
     public bool getInvalid_boss(string key)
     {
@@ -184,11 +184,11 @@ public class Dragon_skillTableAccessor : TableAccessorCore
         // A missing row gives false, so a skill with no row is not treated as invalid for bosses.
         return data == null ? false : (bool)data["invalid_boss"];
     }
-    public float getLimited_flag(string key)
+    public int getLimited_flag(string key)
     {
         var data = get(key);
         
         // Read as a number, not a bool, unlike the flags above; 0 for a missing row.
-        return data == null ? 0 : (float)(double)data["limited_flag"];
+        return data == null ? 0 : (int)(double)data["limited_flag"];
     }
 }

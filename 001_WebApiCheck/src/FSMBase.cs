@@ -17,6 +17,9 @@ public class FSMBase
 		public const int EXIT = Exit;
 	}
 
+	/// <summary>The signal values as an enum, for states that cast them to int.</summary>
+	public enum signal { Enter = Signal.Enter, Update = Signal.Update, Exit = Signal.Exit }
+
 	/// <summary>The same signal values under the names some states use.</summary>
 	public static class Event
 	{
@@ -60,11 +63,21 @@ public class FSMBase
 	}
 
 	/// <summary>
-	/// Applies a pending transition, then gives the current state its update signal.
+	/// Applies a pending transition, then gives the current state its update signal and returns
+	/// what it returns (STATE_CONTINUE without a state).
 	/// </summary>
-	public void update()
+	public int update()
 	{
-		// A state's enter may ask for another transition; it is applied here in the same update.
+		return call(Signal.Update);
+	}
+
+	/// <summary>
+	/// As update, but the current state gets signal instead of the update signal (e.g. the id of
+	/// a pressed button).
+	/// </summary>
+	public int call(int signal)
+	{
+		// A state's enter may ask for another transition; it is applied here in the same call.
 		while (hasNext_) {
 			State next = next_;
 			hasNext_ = false;
@@ -78,8 +91,9 @@ public class FSMBase
 			}
 		}
 		if (current_ != null) {
-			current_(Signal.Update);
+			return current_(signal);
 		}
+		return STATE_CONTINUE;
 	}
 
 	/// <summary>

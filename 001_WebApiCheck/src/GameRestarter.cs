@@ -126,7 +126,7 @@ public class GameRestarter : Notifications
 		lastErrorCode_ = 0;
 	}
 
-	public void notifyForce(string msg, string time = "", string type = "no")
+	public void notifyForce(string msg = "", string time = "", string type = "no")
 	{
 		notifyForce(msg, null, time, type);
 	}

@@ -473,7 +473,7 @@ public class GuildBattleMain
 		State = state;
 	}
 
-	public IEnumerator onGuildPvp(int userId, System.Action onFadeInEnd, System.Action onFadeOutStart)
+	public IEnumerator onGuildPvp(int userId, System.Action onFadeInEnd, System.Action onFadeOutStart = null)
 	{
 		GuildBattleDataHolder dataHolder_ = Singleton<GuildBattleDataHolder>.Instance;
 

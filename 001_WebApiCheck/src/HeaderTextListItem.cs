@@ -38,7 +38,7 @@ public class HeaderTextListItem : MonoBehaviour
 		public string mainText_;
 		public HeaderTextBtn btn_;
 
-		public HeaderTextData(string mainText, HeaderTextBtn button)
+		public HeaderTextData(string mainText, HeaderTextBtn button = null)
 		{
 			mainText_ = mainText;
 			btn_ = button;

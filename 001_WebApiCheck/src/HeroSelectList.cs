@@ -38,6 +38,15 @@ public class HeroSelectList : MonoBehaviour
 	// パブリック関数.
 	// ========================================================================= //
 	/// <summary>
+	/// セットアップ (locked heroes listed).
+	/// </summary>
+	public void setup(DragonDataContainer dragonContainer, System.Action<string,bool> selectCall, bool isControllActiveLockHero,
+			List<KeyValuePair<string,GameObject>> forwardListItem, List<KeyValuePair<string,GameObject>> backListItem)
+	{
+		setup(dragonContainer, selectCall, isControllActiveLockHero, true, forwardListItem, backListItem);
+	}
+
+	/// <summary>
 	/// セットアップ.
 	/// </summary>
 	public void setup(DragonDataContainer dragonContainer, System.Action<string,bool> selectCall, bool isControllActiveLockHero=true, bool containLockHero=true,

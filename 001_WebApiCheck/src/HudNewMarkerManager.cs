@@ -153,6 +153,17 @@ public class HudNewMarkerManager
 		return PlayerPrefs.GetString(seenKeyPrefix_ + id, "false");
 	}
 
+	// The same for an announcement id given as text (the key is the same).
+	public string getnewsBeSeen(string id)
+	{
+		return PlayerPrefs.GetString(seenKeyPrefix_ + id, "false");
+	}
+
+	public void setNewsBeSeenTrue(string id)
+	{
+		PlayerPrefs.SetString(seenKeyPrefix_ + id, "true");
+	}
+
 	public void setNewsBeSeen(int id)
 	{
 		setNewsBeSeenTrue(id);

@@ -5,7 +5,7 @@ public interface IPoliticTarget
 {
 	long addDamageL(int id, DamageParameter param, ref Vector3 force);
 	long addDamageL(int id, int damage, ref Vector3 force);
-	long addExplosionDamageL(int id, DamageParameter param, ref Vector3 origin, float power);
+	long addExplosionDamageL(int id, DamageParameter param, ref Vector3 origin, float power = 0f);
 	long addExplosionDamageL(int id, int damage, ref Vector3 origin, float power);
 	void aim(int id);
 	void checkAttacker(PoliticObject po);

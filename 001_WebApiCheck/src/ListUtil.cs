@@ -49,7 +49,7 @@ public static class ListUtil
 	/// <summary>
 	/// Throws on an empty list, unlike safePop.
 	/// </summary>
-	public static T pop<T>( IList<T> list )
+	public static T pop<T>( this IList<T> list )
 	{
 		var index = list.Count - 1;
 		var ret = list[index];

@@ -69,6 +69,20 @@ public class ParticlePlayer : MonoBehaviour
 		playing_.Clear();
 	}
 
+	/// <summary>Ends everything playing, the layers of two-layer particles too.</summary>
+	public void nestStopAll()
+	{
+		foreach (var handle in playing_) {
+			if (handle.Body != null) {
+				handle.Body.forceStop();
+			}
+			if (handle.Bg != null) {
+				handle.Bg.forceStop();
+			}
+		}
+		stopAll();
+	}
+
 	public Handle play(string name, Vector3 position, Vector3 scale, Color color)
 	{
 		playing_.RemoveAll(x => !x.IsActive);

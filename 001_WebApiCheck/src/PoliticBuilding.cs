@@ -342,6 +342,12 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		raiseLoadGrade();
 	}
 
+	// A building of the player's own town (the defence side), set up for the layout mapId.
+	public void setup(int mapId, string userBuildingId, string buildingId, int grade)
+	{
+		setup(userBuildingId, buildingId, grade, Side.Type.Defense);
+	}
+
 	// The target point (sized to the building) and the parts that need the building's ids.
 	private void prepareParts()
 	{

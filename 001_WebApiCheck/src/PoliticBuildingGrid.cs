@@ -111,6 +111,51 @@ public class PoliticBuildingGrid : PoliticGrid<PoliticBuilding>
 		return !isEmpty(gridPos);
 	}
 
+	/// <summary>
+	/// The nearest cell to center (center itself first, then ring by ring outward; within a ring
+	/// by distance, then by angle from dir) for which match holds.
+	/// </summary>
+	public bool findAround(Vector2 center, Vector2 dir, Func<PoliticBuildingGrid, Vector2, bool> match, out Vector2 found)
+	{
+		int maxRing = Mathf.Max(CellNumX, CellNumY);
+		for (int r = 0; r <= maxRing; ++r)
+		{
+			var ring = new List<Vector2>();
+			for (int y = -r; y <= r; ++y)
+			{
+				for (int x = -r; x <= r; ++x)
+				{
+					if (Mathf.Max(Mathf.Abs(x), Mathf.Abs(y)) == r)
+					{
+						ring.Add(new Vector2(x, y));
+					}
+				}
+			}
+			ring.Sort((a, b) => {
+				int d = a.sqrMagnitude.CompareTo(b.sqrMagnitude);
+				return d != 0 ? d : angleFrom(dir, a).CompareTo(angleFrom(dir, b));
+			});
+			foreach (Vector2 offset in ring)
+			{
+				Vector2 pos = center + offset;
+				if (isInside(pos) && match(this, pos))
+				{
+					found = pos;
+					return true;
+				}
+			}
+		}
+		found = center;
+		return false;
+	}
+
+	// The counterclockwise angle (0 to 360) from dir to offset.
+	private static float angleFrom(Vector2 dir, Vector2 offset)
+	{
+		float a = (Mathf.Atan2(offset.y, offset.x) - Mathf.Atan2(dir.y, dir.x)) * Mathf.Rad2Deg;
+		return a < 0f ? a + 360f : a;
+	}
+
 	public bool canPutBuilding(Vector2 gridPos, PoliticBuilding building)
 	{
 		Vector2 gridSize = building.GridSize;

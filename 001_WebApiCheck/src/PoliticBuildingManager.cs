@@ -1112,7 +1112,7 @@ public class PoliticBuildingManager : MonoBehaviour
 		}
 	}
 	
-	public List<PoliticBuilding> getBuildings(PoliticBuildingCategory[] collectCategorys)
+	public List<PoliticBuilding> getBuildings(params PoliticBuildingCategory[] collectCategorys)
 	{
 		List<PoliticBuilding> result = new List<PoliticBuilding>();
 		// A null or empty category array gives an empty list, not every building.

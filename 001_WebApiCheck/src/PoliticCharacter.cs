@@ -37,8 +37,11 @@ public class PoliticCharacter : PoliticObject, IPoliticTimeLineTarget
 	protected Vector3 wayPoint_;
 	protected bool isEnableWayPoint_;
 	protected List<Vector3> avoidingPath_ = new List<Vector3>();
+	public List<Vector3> AvoidingPath { get { return avoidingPath_; } }
 
 	protected DamageParameter originalDp_;
+	// The parameters as set up, before skills and buffs.
+	public DamageParameter OriDamageParameter { get { return originalDp_; } }
 	protected DamageParameter afterPassiveDp_;
 	public DamageParameter.HitParameter damageHit_;
 

@@ -132,7 +132,7 @@ public class PoliticEffectPlayer : MonoBehaviour
 	}
 
 	// A shot that flies to a place.
-	public PoliticEffectBody play(string effectId, Vector3 position, Quaternion rotation, Vector3 targetPos, DamageParameter damage, Action callback)
+	public PoliticEffectBody play(string effectId, Vector3 position, Quaternion rotation, Vector3 targetPos, DamageParameter damage, Action callback = null)
 	{
 		return playCore(effectId, position, rotation, null, 0, targetPos, damage, Side.Type.None, callback, false);
 	}

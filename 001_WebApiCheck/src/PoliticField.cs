@@ -66,6 +66,7 @@ public class PoliticField : MonoBehaviour {
 	public event System.Action SortiedHandler;
 
 	public static readonly float passingCellSizeBin_g = Rounder.Cutoff(passingCellSize_g);
+	public static readonly float cellSizeBin_g = Rounder.Cutoff(mainCellSize_g);
 
 	private void Awake() {
 		position_ = transform.position;
@@ -113,7 +114,7 @@ public class PoliticField : MonoBehaviour {
 		zocMesh_.setTexture(mainTexture, maskTexture);
 	}
 
-	public void removeBuilding(PoliticBuilding building, bool isSilent) {
+	public void removeBuilding(PoliticBuilding building, bool isSilent = false) {
 		if (null == building) {
 			return;
 		}
@@ -170,7 +171,7 @@ public class PoliticField : MonoBehaviour {
 		return new Rect(gridRect.x - lawnGridRect_.x, gridRect.y - lawnGridRect_.y, gridRect.width, gridRect.height);
 	}
 
-	public void putBuilding(Vector2 gridPos, PoliticBuilding building, bool isSilent) {
+	public void putBuilding(Vector2 gridPos, PoliticBuilding building, bool isSilent = true) {
 		// 配置できる場所かどうか.
 		if (!building.IsCategoryObstacle && !building.IsCategoryExObstacle && !building.IsCategorySignboard) {
 			Vector2 buildingGridSize = building.GridSize;

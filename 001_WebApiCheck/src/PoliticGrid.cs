@@ -193,6 +193,10 @@ public class PoliticGrid<T> {
 		return defaultValue;
 	}
 
+	public T this[Vector2 gridPos] {
+		get { return get(gridPos); }
+	}
+
 	public T get(Vector2 gridPos) {
 		return get((int)(gridPos.x), (int)(gridPos.y));
 	}

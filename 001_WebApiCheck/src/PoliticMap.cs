@@ -59,6 +59,14 @@ public class PoliticMap : MonoBehaviour
 		LiveViewPvp,                // ライブ観戦表示の人間用.
 		ChampLeaguePvpReplay,				// Leagueリプレイ.
 		DebugLogBattle = 99,				// Debug用.
+		EDIT = Edit,					// the player's own map: the edit mode.
+		USER = Edit,
+	}
+
+	// The map modes under the names some callers use: HOME is the player's own map.
+	public static class ModeType
+	{
+		public const MapMode HOME = MapMode.Edit;
 	}
 
 	public class DebugConfig
@@ -1940,6 +1948,12 @@ public class PoliticMap : MonoBehaviour
 	public PoliticMapCamera MapCamera
 	{
 		get { return mapCamera_; }
+	}
+
+	// The camera that draws the map (the map camera's own).
+	public Camera RenderCamera
+	{
+		get { return mapCamera_.GetComponent<Camera>(); }
 	}
 
 	public PoliticEffectPlayer EffectPlayer

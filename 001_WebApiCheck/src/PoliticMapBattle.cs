@@ -3168,6 +3168,30 @@ public partial class PoliticMapBattle : MonoBehaviour
 		return true;
 	}
 
+	// Ends the battle: at once, or after the post-attack countdown when isDelay.
+	private void startResult(bool isDelay)
+	{
+		if (isDelay)
+		{
+			StartCoroutine(delayStartResult());
+		}
+		else
+		{
+			setStartResult();
+		}
+	}
+
+	// The return button (and a lost connection): leaves the battle for the player's own map.
+	private void onPushReturnMyMap()
+	{
+		changeInBattleStateToNotIn();
+		if (!isReturnMap_)
+		{
+			StopAllCoroutines();
+			onReturnMyMap(null);
+		}
+	}
+
 	private void onForceReturnMyMap()
 	{
 		StopAllCoroutines();

@@ -101,7 +101,7 @@ public class PoliticMapCamera : MonoBehaviour {
         CameraChangeHandler.Invoke(GetComponent<Camera>());
     }
 
-    public void focusXZ(Vector2 worldXZ, bool isSmooth){
+    public void focusXZ(Vector2 worldXZ, bool isSmooth = true){
         cameraOperator_.focusXZ(worldXZ, ZoomAmount, isSmooth);
     }
 

@@ -54,12 +54,23 @@ public class PoliticMapEdit : MonoBehaviour
 
 	private List<MapStatus> mapStatuses_;
 
+	// The signals the edit states get (START on enter, END on exit, INIT apart from the machine's) and the code they return.
+	public static class Signal
+	{
+		public const int NONE = 0;
+		public const int START = FSMBase.Signal.Enter;
+		public const int END = FSMBase.Signal.Exit;
+		public const int INIT = 3;
+	}
+
 	public enum MapStatus
 	{
 		None = 0,
 		NoEdit = 1,
 		ConflictObstacles = 2,
 		ContainsInventory = 4,
+		EditLock = 8,
+		HasRaided = 16,
 	}
 
     private enum COLLECT_VALUE
@@ -153,6 +164,9 @@ public class PoliticMapEdit : MonoBehaviour
 	/// mapStatuses_. Any other id falls back to index 0, so an unknown id reads or writes map 1's
 	/// status rather than failing.
 	/// </summary>
+	// The number of map slots (layouts) getArrayIdToMapId maps.
+	public const int countMapPosType = MapCount_g;
+
 	public static int getMapIdToArrayId(int mapId)
 	{
 		int ret  = -1;
@@ -308,6 +322,12 @@ public class PoliticMapEdit : MonoBehaviour
 			this.IconTimeGaugePool.clear();
 			this.IconTimeGaugePool = null;
 		}
+	}
+
+	// Frees the pools before the module is destroyed.
+	public void clear()
+	{
+		clearPool();
 	}
 
 	private void Awake()
@@ -1628,7 +1648,7 @@ public class PoliticMapEdit : MonoBehaviour
 		}
 	}
 
-	public void focus(PoliticBuilding building, bool isPlaySe)
+	public void focus(PoliticBuilding building, bool isPlaySe = false)
 	{
 		focusBase(building, isPlaySe);
 		groupFocus_.updateCursor();
@@ -1642,7 +1662,7 @@ public class PoliticMapEdit : MonoBehaviour
 		}
 	}
 	
-	public void focusByViewMode(PoliticBuilding building, bool isPlaySe)
+	public void focusByViewMode(PoliticBuilding building, bool isPlaySe = true)
 	{
 		if (!fsm_.equals(StateView))
 		{
@@ -1706,6 +1726,12 @@ public class PoliticMapEdit : MonoBehaviour
 		deleteBuildingButtons();
 		detachBuildingNamePlate();
     }
+
+	// Sends the move only when one is pending.
+	public void putFocus()
+	{
+		putFocus(groupFocus_.IsNeedSend);
+	}
 
 	public void putFocus(bool isSendMove)
 	{

@@ -309,6 +309,11 @@ public class PoliticMapLoader : MonoBehaviour {
 		StartCoroutine(fadeInOut(makeClearMapAnd(onFadeInEnd), _loadRevenge(defenseLogId), onFadeOutStart, false));
 	}
 
+	// The player's own town, in edit mode.
+	public void loadFromPlayer(string userId, System.Action onFadeInEnd) {
+		loadFromPlayer(userId, onFadeInEnd, null, PoliticMap.MapMode.Edit);
+	}
+
 	public void loadFromPlayer(string userId, System.Action onFadeInEnd, System.Action onFadeOutStart, PoliticMap.MapMode mapMode, bool isManualFadeout = false, int mapId = -1) {
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
 		if(null == map) {

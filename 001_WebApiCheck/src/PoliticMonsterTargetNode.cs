@@ -691,8 +691,23 @@ public class PoliticMonsterTargetNode : PoliticTargetPoint, IPoliticTarget
         this.isWeak_ = false;
     }
 
+    /// <summary>True once the part has broken.</summary>
+    public bool IsBroken { get; private set; }
+
+    /// <summary>Breaks the part as its damage would: its break action, the count, the weak effect off.</summary>
+    public void setBreak()
+    {
+        if (this.breakNode_ != null)
+        {
+            this.breakNode_(this);
+        }
+        breakPart();
+        breakClear();
+    }
+
     public void breakPart()
     {
+        IsBroken = true;
         if (coreBoss_ != null && (coreBoss_.isEnablePartsBrokenCount_))
         {
             coreBoss_.progressBrokenCount(null);

@@ -3,6 +3,15 @@
 /// </summary>
 public struct PoliticMonsterUnionCommon
 {
+        // The state machine's signals; a handler may shift them by SIGNEL_OFFSET and match the *_OFFSET values.
+        public const int ENTRY_SIGNAL = FSMBase.Signal.Enter;
+        public const int UPDATE_SIGNAL = FSMBase.Signal.Update;
+        public const int EXIT_SIGNAL = FSMBase.Signal.Exit;
+        public const int SIGNEL_OFFSET = 100;
+        public const int ENTRY_SIGNAL_OFFSET = ENTRY_SIGNAL + SIGNEL_OFFSET;
+        public const int UPDATE_SIGNAL_OFFSET = UPDATE_SIGNAL + SIGNEL_OFFSET;
+        public const int EXIT_SIGNAL_OFFSET = EXIT_SIGNAL + SIGNEL_OFFSET;
+
         public PoliticMonsterModel.ModelAction fire_;
         public FSMBase.State stateAttacking_Attacking_;
         public FSMBase.State stateSkill_DoActive_;

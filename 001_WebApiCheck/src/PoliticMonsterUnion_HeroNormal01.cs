@@ -246,7 +246,7 @@ public class PoliticMonsterUnion_HeroNormal01 : PoliticMonsterUnionBase, IMonste
 					attackAnimation();
 					
 					//! 攻撃ボイス
-					DragonTableAccessor dragonAccessor = Singleton<DragonTableAccessor>.Instance;
+					dragonAccessor = Singleton<DragonTableAccessor>.Instance;
 					common.body_.playHeroVoice(dragonAccessor.getAttackVoice(common.body_.dragonId_), 200);
 				}
 
@@ -583,7 +583,7 @@ public class PoliticMonsterUnion_HeroNormal01 : PoliticMonsterUnionBase, IMonste
 					attackAnimation();
 
 					//! 攻撃ボイス
-					DragonTableAccessor dragonAccessor = Singleton<DragonTableAccessor>.Instance;
+					dragonAccessor = Singleton<DragonTableAccessor>.Instance;
 					common.body_.playHeroVoice(dragonAccessor.getAttackVoice(common.body_.dragonId_), 200);
 				}
 

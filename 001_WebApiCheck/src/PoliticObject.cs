@@ -55,6 +55,11 @@ public class PoliticObject : MonoBehaviour
 		set { side_ = value; }
 	}
 
+	public Side.Type OtherSideType
+	{
+		get { return Side.getOpposite(side_); }
+	}
+
 	public DamageParameter DamageParameter
 	{
 		get { return damageParameter_; }

@@ -38,7 +38,7 @@ public class ProfileWindow : HudScenePrefab
 	{
 	}
 
-	public static void pushProfileWindow(int userId, SceneManager.PrefabStartCallback startCallback, SceneManager.PrefabEndCallback endCallback)
+	public static void pushProfileWindow(int userId, SceneManager.PrefabStartCallback startCallback = null, SceneManager.PrefabEndCallback endCallback = null)
 	{
 		// The window prefab is pushed only once the "none" layout switch has finished; the layout
 		// is popped again when the window ends, before endCallback runs.

@@ -67,7 +67,7 @@ public class QuestSelectStateCoop : QuestSelectStateBase
 			});
 			break;
 		}
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	private int stateSetupView(int signal)
@@ -100,7 +100,7 @@ public class QuestSelectStateCoop : QuestSelectStateBase
 			}
 			break;
 		}
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	// Idle while shown: the deck panel's timers run.
@@ -112,7 +112,7 @@ public class QuestSelectStateCoop : QuestSelectStateBase
 			coopDeckPanel_.update();
 			break;
 		}
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	private int stateLoadStageList(int signal)
@@ -129,7 +129,7 @@ public class QuestSelectStateCoop : QuestSelectStateBase
 			});
 			break;
 		}
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	private int stateOpenStageSelectMap(int signal)
@@ -145,7 +145,7 @@ public class QuestSelectStateCoop : QuestSelectStateBase
 			transition(new FSMBase.State(stateIdleView));
 			break;
 		}
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	private void choiceAreaCallback(string areaId)

@@ -142,7 +142,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateInit(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 // stateInit can be reached from callbacks while in global mode. In that case it
@@ -183,7 +183,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateGlobalInit(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 this.currentChoiceRaidbossId_ = 0;
@@ -218,7 +218,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateGlobalBossList(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 this.calledListController_.free();
@@ -265,7 +265,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateCreateDailyGlobalBossList(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 this.objectHolder_.showPanel(this.leftScrollListPanel_);
@@ -301,7 +301,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateCreateSearchList(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 this.objectHolder_.showPanel(this.leftScrollListPanel_);
@@ -330,7 +330,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateCreateCalledList(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 this.calledListController_.free();
@@ -375,7 +375,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateCreateDifficultyList(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 this.calledListController_.free();
@@ -412,7 +412,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateCreateGlobalDifficultyList(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 this.calledListController_.free();
@@ -449,7 +449,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateUpdate(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 break;
@@ -478,7 +478,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateCallBoss(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 System.Action<HashAccessor> loadCallback = (dataHa) =>
@@ -547,7 +547,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateOpenGlobalResult(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 System.Action<HashAccessor> loadCallback = (dataHa) =>
@@ -600,7 +600,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
     private int stateOpenResult(int signal)
     {
-        switch ((Signal)signal)
+        switch (signal)
         {
             case Signal.Enter:
                 System.Action<HashAccessor> loadCallback = (dataHa) =>

@@ -86,7 +86,7 @@ public class QuestSelectStateStory : QuestSelectStateBase
 			break;
 		}
 
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 
@@ -138,7 +138,7 @@ public class QuestSelectStateStory : QuestSelectStateBase
 			break;
 		}
 
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 
@@ -174,7 +174,7 @@ public class QuestSelectStateStory : QuestSelectStateBase
 			break;
 		}
 
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 
@@ -199,7 +199,7 @@ public class QuestSelectStateStory : QuestSelectStateBase
 			break;
 		}
 
-		return FSMBase.State.HANDLED;
+		return FSMBase.STATE_CONTINUE;
 	}
 
 	

@@ -63,7 +63,7 @@ public class RewardItem
 	}
 
 	/// <summary>Infobar text of the rewards, one "name xamount" line each.</summary>
-	public static string getInfobarMessageByList(List<RewardItem> rewards)
+	public static string getInfobarMessageByList(IList<RewardItem> rewards)
 	{
 		var builder = new StringBuilder();
 		for (int i = 0; i < rewards.Count; ++i)

@@ -15,7 +15,7 @@ public class RpcQueue : MonoBehaviour
 
 	private readonly List<Request> requests_ = new List<Request>();
 
-	public object Sender { get { return ServiceLocator<WebApiClient>.Instance; } }
+	public WebApiClient Sender { get { return ServiceLocator<WebApiClient>.Instance; } }
 
 	public void sequential(Function function)
 	{

@@ -85,7 +85,7 @@ public class SceneManager : MonoBehaviour
 	/// シーンプレハブをスタックに入れる
 	/// 過去のシーンを消してから作成を開始します
 	/// </summary>
-	public void pushScenePrefab_invisiblePrev( GameObject original, Hashtable initTable, PrefabStartCallback startCall, PrefabEndCallback endCall )
+	public void pushScenePrefab_invisiblePrev( GameObject original, Hashtable initTable = null, PrefabStartCallback startCall = null, PrefabEndCallback endCall = null )
 	{	
 		StartCoroutine( _pushScenePrefab(PrevSceneVisibilityType.AfterInvisible, original, initTable , startCall , endCall ) );
 	}
@@ -101,7 +101,21 @@ public class SceneManager : MonoBehaviour
 	}
 
 
-	public void createScenePrefab( GameObject original, Hashtable initTable, PrefabStartCallback startCall, PrefabEndCallback endCall )
+	/// <summary>Same as above, with only the table and the end callback (named addHash / onClosed by callers).</summary>
+	public void pushScenePrefab_visiblePrev( GameObject original, Hashtable addHash, PrefabEndCallback onClosed )
+	{
+		pushScenePrefab_visiblePrev( original, addHash, null, onClosed );
+	}
+
+	/// <summary>
+	/// Pushes an object already placed in the scene: it is not instantiated again nor moved to the HUD root.
+	/// </summary>
+	public void pushScenePrefab_NoAddUI( GameObject obj, Hashtable initTable, PrefabStartCallback startCall, PrefabEndCallback endCall )
+	{
+		StartCoroutine( _pushScenePrefab(PrevSceneVisibilityType.Visible, obj, initTable , startCall , endCall, false ) );
+	}
+
+	public void createScenePrefab( GameObject original, Hashtable initTable = null, PrefabStartCallback startCall = null, PrefabEndCallback endCall = null )
 	{	
 		removeAll();
 		StartCoroutine( _createScenePrefab( original, initTable , startCall , endCall ) );
@@ -174,7 +188,7 @@ public class SceneManager : MonoBehaviour
 	/// <summary>
 	/// シーンプレハブ一本読み込み
 	/// </summary>
-	IEnumerator _pushScenePrefab( PrevSceneVisibilityType prevVisibility , GameObject original, Hashtable initTable, PrefabStartCallback startCall, PrefabEndCallback endCall )
+	IEnumerator _pushScenePrefab( PrevSceneVisibilityType prevVisibility , GameObject original, Hashtable initTable, PrefabStartCallback startCall, PrefabEndCallback endCall, bool isAddUI = true )
 	{
 		// A null prefab returns before input is locked, so nothing needs unlocking.
 		if( null == original )
@@ -186,7 +200,7 @@ public class SceneManager : MonoBehaviour
         PoliticInput politicInput = ServiceLocator<PoliticMap>.Instance.Input;
         politicInput.InputEnable = false;
 
-        GameObject prefab = (GameObject)Instantiate( original );
+        GameObject prefab = isAddUI ? (GameObject)Instantiate( original ) : original;
 
 		//念のためOriginalセット
 		original= null;
@@ -213,7 +227,7 @@ public class SceneManager : MonoBehaviour
 		}
 
 		// NOTE : HUD ルートにひっつける場合
-		if (root is HudScenePrefab) {
+		if (isAddUI && root is HudScenePrefab) {
 			HudScenePrefab hsp = (HudScenePrefab)root;
 			hsp.addToHudRoot();
 		}

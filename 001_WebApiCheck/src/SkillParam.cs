@@ -39,6 +39,12 @@ public partial class SkillParam
 		Active,
 	}
 
+	// Skill kinds by trigger: CoolTime is the special move that fills by destroy count (trigger Active).
+	public enum type
+	{
+		CoolTime = SkillTrigger.Active,
+	}
+
 	public const int MaxActuateRate = 99;
 	private const string FAVORITE_WALL = "walls";
 
@@ -460,6 +466,165 @@ public partial class SkillParam
 		}
 	}
 
+	/// <summary>
+	/// Hooks the skill up from its table row: its action (what usingSkill_ or the special and trap
+	/// hooks do), the hook its trigger fires it from, how it aims, its effect and its duration.
+	/// </summary>
+	private void setSkillAction(string id, SkillTrigger skillTrigger)
+	{
+		SkillTableAccessor skillTable = Singleton<SkillTableAccessor>.Instance;
+		action_ = skillTable.getAction(id);
+		setSkillSnipe(skillTable.getShot_target(id));
+		// Durations are given eight times over in the table.
+		duration_time_ = skillTable.getDuration(id) / 8d;
+
+		// The effect is the one of the highest change level the skill level reaches.
+		ParameterTable.Array changeLvs = skillTable.getEffect_change_lv(id);
+		ParameterTable.Array effectIds = skillTable.getEffect_id(id);
+		if (effectIds != null && effectIds.Count > 0)
+		{
+			int index = 0;
+			for (int i = 0; changeLvs != null && i < changeLvs.Count && i < effectIds.Count; ++i)
+			{
+				if (lv_ >= System.Convert.ToInt32(changeLvs[i]))
+				{
+					index = i;
+				}
+			}
+			effectId_ = System.Convert.ToString(effectIds[index]);
+			passiveEffectId_ = effectId_;
+		}
+
+		ActuateSkill fire = new ActuateSkill(this.doSkill);
+		usingSkill_ = doNop_;
+		isAction_ = false;
+		switch (action_)
+		{
+			case skillAction_areaAttack:
+				usingSkill_ = new SkillAction(this.attackArea);
+				isAction_ = true;
+				break;
+			case skillAction_revive:
+				usingSkill_ = new SkillAction(this.revive);
+				isAction_ = true;
+				break;
+			case skillAction_allAttack:
+				usingSkill_ = new SkillAction(this.allAttack);
+				isAction_ = true;
+				break;
+			case skillAction_allreinforce:
+				usingSkill_ = new SkillAction(this.allReinforce);
+				isAction_ = true;
+				break;
+			case skillAction_allbuff:
+				usingSkill_ = new SkillAction(this.allBuff);
+				isAction_ = true;
+				break;
+			case skillAction_trapAttack:
+				usingSkill_ = new SkillAction(this.areaTrap);
+				trapSkill_ = new ActuateSkill(this.trapAttack);
+				isAction_ = true;
+				break;
+			case skillAction_trapReinforce:
+				trapSkill_ = new ActuateSkill(this.trapReinforce);
+				cancelTrapSkill_ = new ActuateSkill(this.cancelReinforce);
+				initialTrapSkill_ = new ActuateSkill(this.initializeAccelReinforce);
+				break;
+			case skillAction_trapTerritory:
+				specialSkill_ = this.trapTerritory;
+				break;
+			case skillAction_guide:
+				specialSkill_ = this.guideMonster;
+				break;
+			case skillAction_mist:
+				specialSkill_ = this.mistMonster;
+				break;
+		}
+
+		// Born skills work as passives from the start; Active is the special move.
+		switch (skillTrigger)
+		{
+			case SkillTrigger.Born:
+				activateSkill_ = fire;
+				IsPassiveSkill = true;
+				break;
+			case SkillTrigger.Attack:
+				attackSkill_ = fire;
+				break;
+			case SkillTrigger.Damage:
+				counterSkill_ = fire;
+				break;
+			case SkillTrigger.Dead:
+			case SkillTrigger.Result:
+				actuateSkill_ = fire;
+				break;
+			case SkillTrigger.Active:
+				activeSkill_ = fire;
+				IsActiveSkill = true;
+				break;
+		}
+	}
+
+	/// <summary>Aims the skill (its snipe) and tells whether its owner now has a target.</summary>
+	public bool searchSkillSnipe()
+	{
+		skillSnipe_(calcBuf);
+		return monster_ != null && monster_.brain_.PurposeTargetPoint != null;
+	}
+
+	public bool isAttackSkill()
+	{
+		return action_ == skillAction_singleAttack || action_ == skillAction_areaAttack
+			|| action_ == skillAction_allAttack || action_ == skillAction_trapAttack;
+	}
+
+	public bool isBuffSkill()
+	{
+		return action_ == skillAction_reinforce || action_ == skillAction_allreinforce
+			|| action_ == skillAction_allbuff || action_ == skillAction_trapReinforce;
+	}
+
+	/// <summary>
+	/// The skill's effect on dp, written into buf and returned: life, attack, defence, speeds and
+	/// reach scaled by the skill's rates, knockback and critical raised, its elements where it has
+	/// them, and the skill marked as the source of the hit. Null without a parameter.
+	/// </summary>
+	public DamageParameter calcSkillDamage(DamageParameter dp, DamageParameter buf)
+	{
+		if (dp == null)
+		{
+			return null;
+		}
+		if (dp != buf)
+		{
+			dp.copy(buf);
+		}
+		buf.base_.hitPointL_ = (long)(buf.base_.hitPointL_ * hp_);
+		buf.base_.moveSpeed_ *= (float)move_speed_;
+		buf.base_.attackWait_ *= (float)attack_wait_;
+		buf.base_.attackNear_ += (float)attackNear_;
+		buf.base_.attackFar_ += (float)attackFar_;
+		buf.base_.damageArea_ += (float)damageArea_;
+		for (int i = 0; i < 2; ++i)
+		{
+			if (element_[i] != DamageParameter.ElementType.None)
+			{
+				buf.base_.elementTypes_[i] = element_[i];
+			}
+		}
+		buf.attack_.attack_ = (int)(buf.attack_.attack_ * attack_);
+		buf.attack_.nockbackRatio_ += (float)nockback_attack_ratio_;
+		buf.attack_.nockbackForce_ += (float)nockback_attack_force_;
+		buf.attack_.critical_ += (float)critical_ratio_;
+		buf.attack_.isPenetrable_ |= is_penetrable_;
+		buf.defense_.defense_ = (int)(buf.defense_.defense_ * defense_);
+		buf.defense_.nockbackRatio_ += (float)nockback_defense_ratio_;
+		buf.defense_.nockbackForce_ += (float)nockback_defense_force_;
+		buf.defense_.isInvalidCritical_ |= is_invalid_critical_;
+		buf.event_.hitSkill_ = this;
+		return buf;
+	}
+
 	public DamageParameter calcSkillDamage(DamageParameter dp)
 	{
 		return calcSkillDamage(dp , calcBuf);
@@ -861,6 +1026,26 @@ public partial class SkillParam
 		return fastSkill(pos , null, SkillParam.MaxActuateRate , fixedValue);
 	}
 
+	/// <summary>
+	/// Fires the skill at pos without a roll against a caster's turn: on po's parameters (the
+	/// skill's buffer without one) when actuateVal is below the actuate rate. A fixed value makes
+	/// hits on the skill's targets deal that amount (scaled by the attack rate).
+	/// </summary>
+	public DamageParameter fastSkill(Vector3 pos, PoliticObject po, int actuateVal, int fixedValue)
+	{
+		pos_ = pos;
+		TargetPos = pos;
+		isFixedEffect_ = fixedValue != 0;
+		fixedEffectVal_ = fixedValue;
+		DamageParameter ret = po != null ? po.DamageParameter : calcBuf;
+		if (actuateVal < actuate_rate)
+		{
+			ret = calcSkillDamage(ret);
+			usingSkill_(ret);
+		}
+		return ret;
+	}
+
 
 	/** トラップスキル トラップ攻撃
 	 */
@@ -1083,4 +1268,7 @@ public partial class SkillParam
 	private SkillTrigger trigger;
 
 	private bool isAction_;
+
+	// The action column of the skill's row.
+	private string action_ = skillAction_none;
 }

@@ -21,6 +21,7 @@ public class SocialServiceUtilityInterface : MonoBehaviour
 		Unregister = 2,	// 登録解除
 		Chain = 3,	// 引き継ぎ
 		Registered = 4,	// 登録済み
+		Failed = 5,	// 失敗
 	};
 
 

@@ -11,6 +11,11 @@ public static class StringUtil
 	/// <summary>
 	/// 文字列がNullか空白文字のみで構成された文字列かどうか
 	/// </summary>
+	public static bool isNotEmpty(string v)
+	{
+		return !string.IsNullOrEmpty(v);
+	}
+
 	public static bool isEmptyOrWhiteSpace(string v)
 	{
 		// Null, empty, and whitespace-only strings all return true.

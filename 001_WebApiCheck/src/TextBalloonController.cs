@@ -91,7 +91,7 @@ public class TextBalloonController : InsertEventControllerBase {
 	public TextBalloon createBalloon(CommandValue values, string prefabName){
 		// プレハブ生成
 		GameObject balloonChildOrg = sequencer_.getResource<GameObject>(prefabName);
-		GameObject balloonChild = Instantiate(balloonChildOrg) as GameObject;
+		GameObject balloonChild = UnityEngine.Object.Instantiate(balloonChildOrg) as GameObject;
 		InsertEventLayer layer = sequencer_.LayerCntl_.getLayer(LayerController.LayerName.BalloonLaryer);
 		// Positions are relative to the balloon layer center.
 		balloonChild.transform.parent = layer.getAnchor(InsertEventLayer.Anchor.Center);

@@ -58,10 +58,12 @@ public partial class WebApiClient
 	}
 
 	/// <summary>リードミッションの達成確認</summary>
-	public void missionCheck(Responder responder)
+	/// <param name="isGetHint">1 で "hint_list" も返させる (0 なら返さない)</param>
+	public void missionCheck(Responder responder, int isGetHint = 0)
 	{
 		Hashtable query = new Hashtable();
 		query.Add("session_id", SessionId);
+		query.Add("is_get_hint", isGetHint);
 		httpCall("mission/check", query, responder);
 	}
 

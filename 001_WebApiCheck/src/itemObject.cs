@@ -72,7 +72,7 @@ public class itemObject : MonoBehaviour
 		
 		IEnumerator numFadePingPong()
 		{
-				var	color	= ColorTmp.White;
+				Color	color	= ColorTmp.White;
 				
 				color.a	= 0.0f;
 				
@@ -122,7 +122,7 @@ public class itemObject : MonoBehaviour
 				
 				if( this.num_ != null && !string.IsNullOrEmpty( this.num_.Text ) )
 				{
-						var color = ColorTmp.White;
+						Color color = ColorTmp.White;
 						
 						color.a		= alpha;
 						this.num_.Color		= color;

@@ -43,6 +43,7 @@ namespace ExitGames.Client.Photon
     {
         readonly IPhotonPeerListener listener_;
         bool connecting_;
+        bool disconnecting_;
 
         public PhotonPeer(IPhotonPeerListener listener, ConnectionProtocol protocolType)
         {
@@ -56,13 +57,26 @@ namespace ExitGames.Client.Photon
             return true;
         }
 
-        // Dispatches the pending outcome: no server is reachable, so the attempt fails and the peer is disconnected.
+        // Dispatches the pending outcome: a requested disconnect, or a failed attempt (no server is reachable) and the peer disconnected.
         public void Service()
         {
+            if (disconnecting_)
+            {
+                disconnecting_ = false;
+                listener_.OnStatusChanged(StatusCode.Disconnect);
+                return;
+            }
             if (!connecting_) return;
             connecting_ = false;
             listener_.OnStatusChanged(StatusCode.ExceptionOnConnect);
             listener_.OnStatusChanged(StatusCode.Disconnect);
+        }
+
+        // Drops a pending attempt; the Disconnect status arrives from Service.
+        public void Disconnect()
+        {
+            connecting_ = false;
+            disconnecting_ = true;
         }
 
         // Not connected, so nothing is sent.

@@ -13,6 +13,14 @@ namespace PoliticMapEditModules
 		public const int resultDrag_g = 2;
 		public const int resultDragEnd_g = 3;
 
+		// The results under the names the normal state uses: the drag starts moving, goes on, ends.
+		public static class ReturnType
+		{
+			public const int Move = resultDragStart_g;
+			public const int Wait = resultDrag_g;
+			public const int End = resultDragEnd_g;
+		}
+
 		public Vector2 dragFocusTouchStartXZ_; //!< フォーカスが指定指定あるグリッド内のどこでタッチ開始したか相対座標
 
 		private Vector2 prevGridPos_;

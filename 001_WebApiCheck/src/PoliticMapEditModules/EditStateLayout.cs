@@ -1014,6 +1014,14 @@ namespace PoliticMapEditModules
 			isWallLayout = false;
 		}
 
+		// The state machine's signals under the names this state uses.
+		private static class UpdateSignal
+		{
+			public const int Entering = FSMBase.Signal.Enter;
+			public const int Updating = FSMBase.Signal.Update;
+			public const int Leaving = FSMBase.Signal.Exit;
+		}
+
 		private class MyFsm : FSMBase
 		{
 			public MyFsm() : base() {}

@@ -151,7 +151,7 @@ namespace UnityEngine
         public void Release() { created_ = false; }
     }
 
-    public enum RenderingPath { UsePlayerSettings = -1 }
+    public enum RenderingPath { UsePlayerSettings = -1, VertexLit = 0 }
     public enum CameraClearFlags { Skybox = 1, SolidColor = 2, Depth = 3 }
 
     // Draws nothing; the projection between world, viewport and screen is computed from its settings.
