@@ -421,13 +421,13 @@ public class BattleQuestRaidReadyHud : MonoBehaviour
 		BattleQuestRaidReadyHud.Disconnect(false);
 	}
 
-	public void setup(int in_BossId)
+	public void setup(int in_BossId, int callType = -1)
 	{
 		this.photonElapsedTime_ = 0f;
 		this.isFinished = false;
 		this.rewardInfo_.gameObject.SetActive(false);
 		base.StartCoroutine(this.fadein(0.25f));
-		base.StartCoroutine(this.setupData(in_BossId));
+		base.StartCoroutine(this.setupData(in_BossId, callType));
 	}
 
 	/// <summary>
@@ -437,7 +437,7 @@ public class BattleQuestRaidReadyHud : MonoBehaviour
 	/// raidDead runs and the coroutine keeps waiting forever, with input still locked until
 	/// raidDead unlocks it.
 	/// </summary>
-	public IEnumerator setupData(int in_BossId)
+	public IEnumerator setupData(int in_BossId, int callType = -1)
 	{
 		this.msgTable_ = Singleton<MessageTableAccessor>.Instance;
 		UIManager.instance.LockInput();
@@ -539,6 +539,11 @@ public class BattleQuestRaidReadyHud : MonoBehaviour
 		while (needWait)
 		{
 			yield return null;
+		}
+		// A guild or recommend call type from the select hud asks those members once entry succeeded.
+		if (callType == BattleQuestRaidCallMemberWindow.callTypeGuild_g || callType == BattleQuestRaidCallMemberWindow.callTypeRecommend_g)
+		{
+			this.callMemberApi(callType == BattleQuestRaidCallMemberWindow.callTypeGuild_g, null);
 		}
 		BossTableAccessor bossParamsTable = Singleton<BossTableAccessor>.Instance;
 		Boss_drop_rate_TableAccessor dropTable = bossParamsTable.getDropTable(this.bossLevelMasterId);

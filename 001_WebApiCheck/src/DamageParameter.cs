@@ -243,7 +243,8 @@ public class DamageParameter
 		public string hitCriticalParticle_;
 		public string hitWeakElementParticle_;
 		public string hitSound_;
-		public SkillParam hitSkill_;
+		// What made the hit a skill hit: the SkillParam, or a trap's effect id; null for a plain hit.
+		public object hitSkill_;
 		public PoliticMonster.Belong belong_;
 		public Side.Type attackerSide_;
 		public PoliticObject attackObject_;

@@ -139,8 +139,9 @@ public class FSMBase
 /// </summary>
 public static class Signal
 {
-	public const int Enter = 0;
-	public const int Update = 1;
-	public const int Exit = 2;
+	// The values the edit states spell out (SIGNAL_ENTER = -3 ... SIGNAL_LEAVE = -1).
+	public const int Enter = -3;
+	public const int Update = -2;
+	public const int Exit = -1;
 	public const int Leave = Exit;
 }

@@ -62,7 +62,8 @@ public class HudUtil
 					string seId,
 					System.Action tapAction,
 					bool ReleaseOffReset = false,
-					bool isBlockWhenTouched = true
+					bool isBlockWhenTouched = true,
+					bool is_it_used_when_skip = true	// no code gives it a meaning; accepted and unused
 	)
 	{
 		if( btn == null ) {

@@ -11,6 +11,7 @@ public class HudView : SceneHudBase
 		GuildTop,						// ギルド
 		RankingTop,						// ランキング
 		FriendList,						// フレンドリスト
+		View,
 	}
 	
 	public enum ViewType {

@@ -194,8 +194,8 @@ public class Loader : MonoBehaviour
 		}
 	}
 
-	// Like cancelAllRequest, and the running download is left at once.
-	public void stopAllRequest()
+	// Like cancelAllRequest, and the running download is left at once; the work runs when the returned enumerator is stepped.
+	public IEnumerator stopAllRequest()
 	{
 		cancelAllRequest();
 		if (null != current_)
@@ -204,6 +204,7 @@ public class Loader : MonoBehaviour
 			current_ = null;
 			--loadingCount_g;
 		}
+		yield break;
 	}
 
 	void Update()

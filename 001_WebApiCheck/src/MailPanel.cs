@@ -235,11 +235,11 @@ public class MailPanel : MonoBehaviour
 
             if (null != mailObj)
             {
-                forceScroll = list.RemoveItem(mailObj.GetComponent<IUIListObject>(), forceList: false, targetIndex: targetIndex, maxItemNum_: mailItemList_.Count);
+                forceScroll = list.RemoveItem(mailObj.GetComponent<IUIListObject>(), false, targetIndex, mailItemList_.Count);
             }
             else
             {
-                forceScroll = list.RemoveItem(null, forceList: false, targetIndex: targetIndex, maxItemNum_: mailItemList_.Count);
+                forceScroll = list.RemoveItem(null, false, targetIndex, mailItemList_.Count);
             }
             mailItemList_.Remove(erase[i]);
 

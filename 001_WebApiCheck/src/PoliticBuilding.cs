@@ -342,10 +342,11 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		raiseLoadGrade();
 	}
 
-	// A building of the player's own town (the defence side), set up for the layout mapId.
+	// A building of the player's own town (the defence side), placed on the layout mapId.
 	public void setup(int mapId, string userBuildingId, string buildingId, int grade)
 	{
 		setup(userBuildingId, buildingId, grade, Side.Type.Defense);
+		EditMapId = mapId;
 	}
 
 	// The target point (sized to the building) and the parts that need the building's ids.

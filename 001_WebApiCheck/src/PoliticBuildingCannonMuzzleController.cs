@@ -162,6 +162,8 @@ public partial class PoliticBuildingCannonMuzzleController
 	}
 	
 	private Vector3 getDefaultPosition(Vector3 targetPos ) {  return defaultNodePosition_; }
+	// A node's place in the scene: the rotated root already turns the prefab's axes into the map's.
+	private Vector3 getUnityNodePos(Transform node) { return node.position; }
 	private Vector3 getDicrectNodePosition(Vector3 targetPos )
 	{
 		if( null == root_ || null == building_ ){ return Vector3.zero; }

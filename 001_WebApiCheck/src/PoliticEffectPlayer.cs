@@ -5,7 +5,6 @@ using UnityEngine;
 // Plays the effects of the town map: each play makes an effect body from the effect table's entry (its particle, life, damage, collision), steps it every frame and ends it when its life is over or it is stopped.
 public class PoliticEffectPlayer : MonoBehaviour
 {
-	private readonly Dictionary<string, PoliticEffectParameter> params_ = new Dictionary<string, PoliticEffectParameter>();
 	private readonly List<PoliticEffectBody> active_ = new List<PoliticEffectBody>();
 	private readonly Stack<PoliticEffectBody> free_ = new Stack<PoliticEffectBody>();
 	private bool isNextPlayClone_;
@@ -49,12 +48,7 @@ public class PoliticEffectPlayer : MonoBehaviour
 
 	private PoliticEffectParameter getParameter(string effectId)
 	{
-		PoliticEffectParameter param;
-		if (!params_.TryGetValue(effectId, out param))
-		{
-			param = PoliticEffectParameter.load(effectId);
-			params_[effectId] = param;
-		}
+		PoliticEffectParameter param = Singleton<PoliticEffectParameterCache>.Instance.get(effectId);
 		if (isNextPlayClone_)
 		{
 			isNextPlayClone_ = false;

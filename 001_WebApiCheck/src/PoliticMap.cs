@@ -61,6 +61,10 @@ public class PoliticMap : MonoBehaviour
 		DebugLogBattle = 99,				// Debug用.
 		EDIT = Edit,					// the player's own map: the edit mode.
 		USER = Edit,
+		Normal = Edit,
+		Free = Edit,
+		Politic = Edit,
+		None = -1,						// no mode set yet.
 	}
 
 	// The map modes under the names some callers use: HOME is the player's own map.

@@ -523,6 +523,18 @@ public partial class PoliticMapBattle : MonoBehaviour
 
 	public InBattleState InTheBattleState { get; private set; }
 
+	// The battle states under the name the HUD uses: None is not in a battle.
+	public static class InTheBattleStateEnum
+	{
+		public const InBattleState None = InBattleState.NotIn;
+	}
+
+	// True while a battle runs (from its start to its end or leaving).
+	public bool isBattling()
+	{
+		return isBattleRunning_;
+	}
+
 	public PoliticBattleUserBag battleUserBag_ { get; private set; }
 
 	public BattleRuleData RuleData { get; private set; }
@@ -1420,7 +1432,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 		if (param != null && param.ContainsKey("profile"))
 		{
-			UserStatus.BattlePt battlePoint = UserDataHolder.Own.Status.BattlePoint;
+			UserBattlePoint battlePoint = UserDataHolder.Own.Status.BattlePoint;
 			battlePoint.setFromHash(param);
 		}
 		state_ = stateBattle;

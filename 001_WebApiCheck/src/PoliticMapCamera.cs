@@ -105,7 +105,7 @@ public class PoliticMapCamera : MonoBehaviour {
         cameraOperator_.focusXZ(worldXZ, ZoomAmount, isSmooth);
     }
 
-    public void focusXZ(Vector2 worldXZ, float zoomAmount, bool isSmooth){
+    public void focusXZ(Vector2 worldXZ, float zoomAmount, bool isSmooth = false){
         cameraOperator_.focusXZ(worldXZ, zoomAmount, isSmooth);
     }
 

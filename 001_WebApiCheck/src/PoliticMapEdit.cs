@@ -71,6 +71,11 @@ public class PoliticMapEdit : MonoBehaviour
 		ContainsInventory = 4,
 		EditLock = 8,
 		HasRaided = 16,
+		// The same states under the names other screens use.
+		DISABLED = NoEdit,
+		InAvailable = NoEdit,
+		READ_ONLY = EditLock,
+		Attacked = HasRaided,
 	}
 
     private enum COLLECT_VALUE

@@ -314,7 +314,7 @@ public class PoliticMapLoader : MonoBehaviour {
 		loadFromPlayer(userId, onFadeInEnd, null, PoliticMap.MapMode.Edit);
 	}
 
-	public void loadFromPlayer(string userId, System.Action onFadeInEnd, System.Action onFadeOutStart, PoliticMap.MapMode mapMode, bool isManualFadeout = false, int mapId = -1) {
+	public void loadFromPlayer(string userId, System.Action onFadeInEnd, System.Action onFadeOutStart, PoliticMap.MapMode mapMode, bool isManualFadeout = false, int mapId = -1, bool viewIcon = true /* no code gives it a meaning: unused */) {
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
 		if(null == map) {
 			return;
@@ -334,7 +334,7 @@ public class PoliticMapLoader : MonoBehaviour {
 		StartCoroutine(fadeInOut(makeClearMapAnd(onFadeInEnd), _loadFromPlayer(userId, mapMode, mapId), onFadeOutStart, isEnableVersionRestart(mapMode), isManualFadeout));
 	}
 
-	public void loadFromPresetMap(PoliticQuestSettings settings, System.Action onFadeInEnd, System.Action onFadeOutStart) {
+	public void loadFromPresetMap(PoliticQuestSettings settings, System.Action onFadeInEnd, System.Action onFadeOutStart = null) {
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
 		if(null == map) {
 			return;
@@ -371,7 +371,7 @@ public class PoliticMapLoader : MonoBehaviour {
 
 	private PoliticPvpBattleReplayId lastReplayId_;
 
-	public void loadFromReplayMap(PoliticPvpBattleReplayId id, System.Action onFadeInEnd, System.Action onFadeOutStart) {
+	public void loadFromReplayMap(PoliticPvpBattleReplayId id, System.Action onFadeInEnd, System.Action onFadeOutStart = null) {
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
 		if(null == map) {
 			return;

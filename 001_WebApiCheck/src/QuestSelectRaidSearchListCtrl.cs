@@ -103,7 +103,7 @@ public class QuestSelectRaidSearchListCtrl : QuestSelectListCtrlBase
 			QuestSelectRaidSearchItem questSelectRaidSearchItem = activeItemList_[i] as QuestSelectRaidSearchItem;
 			if (!(questSelectRaidSearchItem == null))
 			{
-				scrollListPanel_.ScrollList.RemoveItem(questSelectRaidSearchItem.ItemContainer, isDestroy: false);
+				scrollListPanel_.ScrollList.RemoveItem(questSelectRaidSearchItem.ItemContainer, false);
 				questSelectRaidSearchItem.free();
 				objectHolder_.RaidSearchItemPool.free(questSelectRaidSearchItem);
 			}

@@ -556,7 +556,7 @@ public class ReinforcementList : HudScenePrefab
 				// The purchase flow needs input, so the lock is released and taken again only if
 				// the purchase succeeds.
 				UIManager.instance.UnlockInput();
-				StartCoroutine(PoliticMapEditModules.BuyResourceFlow.waitBuyResourceFlow(moneyType_g, amount, withDefaultSE: true, delegate(bool b)
+				StartCoroutine(PoliticMapEditModules.BuyResourceFlow.waitBuyResourceFlow(moneyType_g, amount, isBuyGem: true, delegate(bool b)
 				{
 					if (b)
 					{
@@ -682,10 +682,10 @@ public class ReinforcementList : HudScenePrefab
 		{
 			int buyGemNum = Mathf.Max(cost.amount_ - wallet.Value, 0);
 			bool isSucceedBuyGem = false;
-			yield return StartCoroutine(PoliticMapEditModules.BuyResourceFlow.waitBuyResourceFlow(cost.moneyType_, buyGemNum, withDefaultSE: true, delegate(bool b)
+			yield return StartCoroutine(PoliticMapEditModules.BuyResourceFlow.waitBuyResourceFlow(cost.moneyType_, buyGemNum, isBuyGem: true, delegate(bool b)
 			{
 				isSucceedBuyGem = b;
-			}, overrideSe: true));
+			}, isPolitic: true));
 			if (!isSucceedBuyGem)
 			{
 				yield break;
@@ -933,7 +933,7 @@ public class ReinforcementList : HudScenePrefab
 			listItems_[i].FreeObject();
 			UnityEngine.Object.Destroy(listItems_[i].gameObject);
 		}
-		rentalList_.ClearList(destroyItem: true);
+		rentalList_.ClearList(true);
 		listItems_.Clear();
 	}
 

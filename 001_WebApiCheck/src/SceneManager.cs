@@ -107,6 +107,12 @@ public class SceneManager : MonoBehaviour
 		pushScenePrefab_visiblePrev( original, addHash, null, onClosed );
 	}
 
+	/// <summary>Same as above, by push/pop callbacks; qualifier is the init table (object, so calls with nulls stay unambiguous).</summary>
+	public void pushScenePrefab_visiblePrev( GameObject original, PrefabStartCallback onPush, object qualifier, PrefabEndCallback onPop )
+	{
+		pushScenePrefab_visiblePrev( original, qualifier as Hashtable, onPush, onPop );
+	}
+
 	/// <summary>
 	/// Pushes an object already placed in the scene: it is not instantiated again nor moved to the HUD root.
 	/// </summary>

@@ -42,7 +42,7 @@ public partial class SkillParam
 	// Skill kinds by trigger: CoolTime is the special move that fills by destroy count (trigger Active).
 	public enum type
 	{
-		CoolTime = SkillTrigger.Active,
+		CoolTime = (int)SkillTrigger.Active,
 	}
 
 	public const int MaxActuateRate = 99;

@@ -91,7 +91,7 @@ public class TestBoss : Game
 		bool isFinished = false;
 
 		// 敵をプールしておくを追加（外周処理）
-		var monstInst = new FlexibleGameObjectPool<PoliticMonster>();
+		var monstInst = new FlexibleGameObjectPool<PoliticMonster, CommonMonster>();
 		// The monster pool has to exist before map.setup, because the map takes it as a parameter.
 		monstInst.setup(512, 832, null, null);
 

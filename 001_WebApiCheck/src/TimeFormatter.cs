@@ -115,12 +115,13 @@ public class TimeFormatter {
 	/// 一分以上は分、秒
 	/// </summary>
 	public string formatTimeSpan_DH_to_S(
-      TimeSpan ts, bool allowedSec = true, bool zeroEnabled = true) {
+      TimeSpan ts, bool allowedSec = true, bool zeroEnabled = true,
+      bool isDayCompact = false, bool isHourCompact = false) {
 		string str = string.Empty;
     // Only the largest unit and the next one are shown. With zeroEnabled false a zero second part
-    // is dropped, e.g. 2 d 0 h shows only the days text.
+    // is dropped, e.g. 2 d 0 h shows only the days text; isDayCompact/isHourCompact always drop it.
     if(0 < ts.Days) {
-      if(ts.Hours == 0 && false == zeroEnabled) {
+      if((ts.Hours == 0 && false == zeroEnabled) || isDayCompact) {
         string format = Singleton<MessageTableAccessor>.Instance.
             getLocalMessageFormat("SystemMsg_Days", ts.Days);
         str = string.Format(format, ts.Days);
@@ -130,7 +131,7 @@ public class TimeFormatter {
       }
     }
 		else if(0 < ts.Hours) {
-      if(ts.Minutes == 0 && false == zeroEnabled) {
+      if((ts.Minutes == 0 && false == zeroEnabled) || isHourCompact) {
         string format = Singleton<MessageTableAccessor>.Instance.
             getLocalMessageFormat("SystemMsg_Hours", ts.Hours);
         str = string.Format(format, ts.Hours);

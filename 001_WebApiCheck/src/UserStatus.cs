@@ -490,6 +490,10 @@ public class UserStatus
 		}
 		return ret;
 	}
+	public Hashtable walletToCheckerFormat(MoneyType moneyType)
+	{
+		return walletToCheckerFormat(new MoneyType[] { moneyType });
+	}
 
 	// 0未満は未所属の意味.
 	// (参考) Pvp_classTableAccessor.pvp_class_Count

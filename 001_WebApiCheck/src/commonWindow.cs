@@ -2060,7 +2060,7 @@ public class commonWindow : HudScenePrefab
 	}
 
 	//ボタンや画像を並べられて選択できるウィンドウ
-	public static void pushButtonSelect(string title,string text ,List<string> buttonList, int index, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, commonWindow_ContentButtonSelect.BtnNumOneLine num, float depth = 0.0f)
+	public static void pushButtonSelect(string title,string text ,List<string> buttonList, int index, SceneManager.PrefabStartCallback startCall, SceneManager.PrefabEndCallback endCall, commonWindow_ContentButtonSelect.BtnNumOneLine num, float depth = 0.0f, float btnLabelAreaOffset_ = 0.0f /* no code gives it a meaning: unused */)
 	{
 		// 画面操作を停止
 		UIManager.instance.LockInput();		

@@ -306,3 +306,8 @@ public class AutoSpriteBase : SpriteBase
 public class PackedSprite : AutoSpriteBase
 {
 }
+
+/// <summary>A plain sprite drawn from its whole texture.</summary>
+public class Sprite : SpriteRoot
+{
+}

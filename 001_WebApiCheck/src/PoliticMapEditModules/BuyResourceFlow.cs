@@ -99,7 +99,7 @@ namespace PoliticMapEditModules
 		/// <param name="isBuyGem">If set to <c>true</c> opens the gem shop when gems are short.</param>
 		/// <param name="onComplete">On complete.</param>
 		/// <param name="isPolitic">If set to <c>true</c> is politic.</param>
-		public static IEnumerator waitBuyResourceFlow(DataModel.MoneyType moneyType, int additionResource, bool isBuyGem, System.Action<bool> onComplete, bool isPolitic = false) {
+		public static IEnumerator waitBuyResourceFlow(DataModel.MoneyType moneyType, int additionResource, bool isBuyGem, System.Action<bool> onComplete, bool isPolitic = false, bool isAutoBuy = false) {
 
 			// Gems cannot be bought with gems, so this opens the gem shop instead. onComplete
 			// always gets false, even after a purchase.
@@ -247,7 +247,7 @@ namespace PoliticMapEditModules
 			status.WalletGem.Value -= needGem;
 			BuyResourceFlow.sendGemToResource(needGem, moneyType, additionResource, ServiceLocator<ClockTimer>.Instance.ServerDate, () => {
 				isEndedBuy = true;
-			}, isPolitic);
+			}, isPolitic || isAutoBuy);	// auto-charge buys run on the politic screen, as PoliticSettingWindow's passes isPolitic
 
 			while (!isEndedBuy) {
 				yield return null;

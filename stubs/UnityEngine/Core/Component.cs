@@ -32,6 +32,7 @@ namespace UnityEngine
         public Component[] GetComponentsInChildren(Type t, bool includeInactive) { return gameObject_.GetComponentsInChildren(t, includeInactive); }
         public T GetComponentInParent<T>() { return gameObject_.GetComponentInParent<T>(); }
         public Component GetComponentInParent(Type type) { return gameObject_.GetComponentInParent(type); }
+        public string tag { get { return gameObject_.tag; } set { gameObject_.tag = value; } }
         public bool CompareTag(string tag) { return gameObject_.tag == tag; }
 
         public void SendMessage(string methodName, object value) { gameObject_.SendMessage(methodName, value); }
