@@ -1,12 +1,220 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using UnityEngine;
 
-// The start: does the engine's part of a run. Until the game's classes are in the build
-// (see README), it can only say so.
+// The start: does the engine's part of a run. It starts the game server's stand-in on a free loopback port, points the
+// client's boot setting (BOOT_SETTINGS_URL, read by ConfigurationLoader) at it, registers each scene the code loads with
+// the MonoBehaviours its root holds, gives the resources the boot loads blank placeholders, loads the first scene and
+// runs frames until the program reaches its main scene ("game") or stops. Usage: start [max frames]
 public static class Program
 {
-    public static int Main(string[] args)
-    {
-        Console.WriteLine("The first scene (Login) is not in the build yet: see README, 'Left out of the build'.");
-        return 1;
-    }
+	const string firstScene_g = "login";
+	const string mainScene_g = "game";
+	// Five minutes at 60 frames a second.
+	const int maxFrames_g = 60 * 60 * 5;
+	// Frames (ten seconds) of silence after an exception that count as the boot having stopped.
+	const int stallFrames_g = 60 * 10;
+	static int frame_g;
+
+	public static int Main(string[] args)
+	{
+		int maxFrames = args.Length > 0 ? int.Parse(args[0]) : maxFrames_g;
+
+		// The app version in the placeholder "appVer" resource, which the server also asks for.
+		string appVersion = string.Empty;
+		Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", placeholderResources(appVersion));
+		// Each run is a fresh install on a fresh device: its own saved settings and data folder, removed afterwards.
+		string device = Path.Combine(Path.GetTempPath(), "game-start-device-" + Environment.ProcessId);
+		Directory.CreateDirectory(device);
+		Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", Path.Combine(device, "playerprefs.txt"));
+		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(device, "persistent"));
+		try
+		{
+			return run(maxFrames, appVersion);
+		}
+		finally
+		{
+			try { Directory.Delete(device, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+		}
+	}
+
+	static int run(int maxFrames, string appVersion)
+	{
+		using (GameServer.Server server = new GameServer.Server(GameServer.Server.FreePort(), appVersion))
+		{
+			server.Start();
+			Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
+			Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl);
+
+			// Each scene name the code loads, with the MonoBehaviours its root object holds.
+			EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
+			EngineLoop.RegisterScene("install", () => root("Install", typeof(Install)));
+			EngineLoop.RegisterScene("game", () => root("Game", typeof(Game), typeof(PoliticCameraProperty)));
+			// GameRestarter's full restart goes back to the title, which Login boots.
+			EngineLoop.RegisterScene("restart", () => root("Login", typeof(Login)));
+
+			// Prefabs the boot instantiates: blank objects with the components the code reads from them.
+			EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
+			EngineLoop.RegisterAsset("jp/object/prefab/fadePlate", () => prefab("fadePlate", typeof(Sprite)));
+			foreach (string lang in Configs.supportLanguages_g)
+			{
+				EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => new GameObject("mainteMessageWindow"));
+			}
+
+			// Game time follows the wall clock, so the client's timeouts mean what they say.
+			EngineLoop.Paced = true;
+			LogWatch log = LogWatch.Install();
+			int frames = 0;
+			bool stalled = false;
+			bool reached = false;
+			try
+			{
+				EngineLoop.LoadScene(firstScene_g);
+				reached = EngineLoop.RunUntil(() =>
+				{
+					frames++;
+					frame_g = frames;
+					if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == mainScene_g) return true;
+					// An exception with nothing logged for stallFrames_g frames after it: the boot has stopped.
+					stalled = log.LastException != null && log.Lines - log.LinesAtException == 0 && frames - log.FrameAtException > stallFrames_g;
+					return stalled;
+				}, maxFrames) && !stalled;
+			}
+			catch (Exception e)
+			{
+				// An exception the engine's part itself could not hand to the log (for example while loading the first scene).
+				log.Exception("start: the engine's part threw: " + e, frames);
+			}
+
+			string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+			if (reached)
+			{
+				Console.WriteLine("start: the program reached its main scene \"" + mainScene_g + "\" after " + frames + " frames");
+				return 0;
+			}
+			string why = EngineLoop.QuitRequested ? "the program quit"
+				: stalled ? "nothing was logged for " + stallFrames_g + " frames after an exception"
+				: log.LastException != null && frames < maxFrames ? "an exception stopped the engine's part"
+				: maxFrames + " frames ran without reaching \"" + mainScene_g + "\"";
+			string[] last = log.Last;
+			Console.WriteLine();
+			Console.WriteLine("start: STOPPED in scene \"" + scene + "\" after " + frames + " frames: " + why + ".");
+			Console.WriteLine("start: the last logs:");
+			foreach (string line in last) Console.WriteLine("    " + line);
+			if (log.LastException != null)
+			{
+				Console.WriteLine("start: the last exception (frame " + log.FrameAtException + "):");
+				Console.WriteLine(log.LastException);
+			}
+			return 1;
+		}
+	}
+
+	// A scene's root object with its components; the engine runs their Awake/OnEnable after the scene is built.
+	static void root(string name, params Type[] components)
+	{
+		prefab(name, components);
+	}
+
+	// A blank prefab with the components the code reads from it.
+	static GameObject prefab(string name, params Type[] components)
+	{
+		GameObject go = new GameObject(name);
+		foreach (Type component in components)
+		{
+			go.AddComponent(component);
+		}
+		return go;
+	}
+
+	// A folder of the text resources the boot reads: the app version and, per language, an empty device list.
+	static string placeholderResources(string appVersion)
+	{
+		string folder = Path.Combine(Path.GetTempPath(), "game-start-resources");
+		Directory.CreateDirectory(folder);
+		File.WriteAllText(Path.Combine(folder, "appVer.txt"), appVersion);
+		foreach (string lang in Configs.supportLanguages_g)
+		{
+			string dialogs = Path.Combine(folder, lang, "ErrorDialog");
+			Directory.CreateDirectory(dialogs);
+			File.WriteAllText(Path.Combine(dialogs, "non_supported_devices.json"), "{}");
+		}
+		return folder;
+	}
+
+	// Keeps the last log lines and the last exception the engine stand-in writes to the console, which still shows them.
+	sealed class LogWatch : TextWriter
+	{
+		const int keep_g = 15;
+		readonly TextWriter inner_;
+		readonly LogWatch shared_;
+		readonly Queue<string> last_ = new Queue<string>();
+		readonly StringBuilder line_ = new StringBuilder();
+		bool inException_;
+
+		public string LastException;
+		public int Lines;
+		public int LinesAtException;
+		public int FrameAtException;
+		public string[] Last { get { lock (this) { return last_.ToArray(); } } }
+
+		LogWatch(TextWriter inner, LogWatch shared) { inner_ = inner; shared_ = shared; }
+
+		public override Encoding Encoding { get { return inner_.Encoding; } }
+
+		public static LogWatch Install()
+		{
+			LogWatch watch = new LogWatch(Console.Out, null);
+			Console.SetOut(watch);
+			Console.SetError(new LogWatch(Console.Error, watch));
+			return watch;
+		}
+
+		public void Exception(string text, int frame)
+		{
+			Console.Error.WriteLine(text);
+			LastException = text;
+			LinesAtException = Lines;
+			FrameAtException = frame;
+		}
+
+		// The game server's stand-in logs from its own thread.
+		public override void Write(char value)
+		{
+			lock (shared_ ?? this)
+			{
+				inner_.Write(value);
+				if (value == '\n') { take(line_.ToString().TrimEnd('\r')); line_.Length = 0; }
+				else line_.Append(value);
+			}
+		}
+
+		void take(string line)
+		{
+			LogWatch w = shared_ ?? this;
+			{
+				if (line.StartsWith("Exception: "))
+				{
+					w.LastException = line;
+					w.LinesAtException = w.Lines;
+					w.FrameAtException = frame_g;
+					inException_ = true;
+				}
+				else if (inException_ && line.StartsWith("   at "))
+				{
+					w.LastException += "\n" + line;
+					return;
+				}
+				else
+				{
+					inException_ = false;
+					w.Lines++;
+				}
+				w.last_.Enqueue(line);
+				while (w.last_.Count > keep_g) w.last_.Dequeue();
+			}
+		}
+	}
 }
