@@ -12,6 +12,8 @@ public static class Program
 {
 	const string firstScene_g = "login";
 	const string mainScene_g = "game";
+	// AssetInstaller.LoadTiming.Primary: bundles the login installs before its loading screen.
+	const int primaryTiming_g = (int)AssetInstaller.LoadTiming.Primary;
 	// Five minutes at 60 frames a second.
 	const int maxFrames_g = 60 * 60 * 5;
 	// Frames (ten seconds) of silence after an exception that count as the boot having stopped.
@@ -44,6 +46,12 @@ public static class Program
 	{
 		using (GameServer.Server server = new GameServer.Server(GameServer.Server.FreePort(), appVersion))
 		{
+			// The asset bundles the boot installs and loads, each a blank placeholder.
+			server.AddBundle("primaryAssets", primaryTiming_g, null);
+			foreach (string lang in Configs.supportLanguages_g)
+			{
+				server.AddBundle(Path.GetFileNameWithoutExtension(fontBundle(lang)), primaryTiming_g, lang);
+			}
 			server.Start();
 			Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
 			Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl);
@@ -61,7 +69,12 @@ public static class Program
 			foreach (string lang in Configs.supportLanguages_g)
 			{
 				EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => new GameObject("mainteMessageWindow"));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingFirstLanguageSettingWindow", () => wired("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow)));
 			}
+
+			// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
+			EngineLoop.RegisterBundleText("primaryAssets", "loadingMessageTable.json", "{\"loadingMessageTable\":{}}");
+			EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");
 
 			// Game time follows the wall clock, so the client's timeouts mean what they say.
 			EngineLoop.Paced = true;
@@ -99,8 +112,11 @@ public static class Program
 				: log.LastException != null && frames < maxFrames ? "an exception stopped the engine's part"
 				: maxFrames + " frames ran without reaching \"" + mainScene_g + "\"";
 			string[] last = log.Last;
+			SortedSet<string> behaviours = new SortedSet<string>();
+			foreach (MonoBehaviour mb in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>()) behaviours.Add(mb.GetType().Name);
 			Console.WriteLine();
 			Console.WriteLine("start: STOPPED in scene \"" + scene + "\" after " + frames + " frames: " + why + ".");
+			Console.WriteLine("start: the behaviours in the scene: " + string.Join(", ", behaviours));
 			Console.WriteLine("start: the last logs:");
 			foreach (string line in last) Console.WriteLine("    " + line);
 			if (log.LastException != null)
@@ -110,6 +126,32 @@ public static class Program
 			}
 			return 1;
 		}
+	}
+
+	// The file name of a language's bundle, as the client names it ("fontAssets" + "Jp" + ".unity3d").
+	static string fontBundle(string lang)
+	{
+		return PrimarySceneResources.fontAssetName_g + System.Globalization.CultureInfo.InvariantCulture.TextInfo.ToTitleCase(lang) + ".unity3d";
+	}
+
+	// A blank prefab with the component and, for each of its serialized component fields left empty, a child
+	// object holding a blank component of that field's type, as the prefab's editor links them.
+	static GameObject wired(string name, Type component)
+	{
+		GameObject go = prefab(name, component);
+		Component c = go.GetComponent(component);
+		for (Type t = component; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+		{
+			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+			{
+				if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || !typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.IsAbstract) continue;
+				if ((f.GetValue(c) as Component) != null) continue;
+				GameObject child = new GameObject(f.Name);
+				child.transform.parent = go.transform;
+				f.SetValue(c, f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType));
+			}
+		}
+		return go;
 	}
 
 	// A scene's root object with its components; the engine runs their Awake/OnEnable after the scene is built.

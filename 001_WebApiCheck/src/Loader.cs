@@ -114,7 +114,7 @@ public class Loader : MonoBehaviour
 		load(group, name, url, lv, hash, true, true, true, callback, null);
 	}
 
-	// One request: a bundle (isAssetBundle, from the cache when isCache) or text; with retry a failed fetch is tried once more.
+	// One request: a bundle (isAssetBundle; bundles always go through the engine's cache, which the installer fills with isCache false) or text; with retry a failed fetch is tried once more.
 	public void load(string group, string assetName, string url, int lv, uint hash, bool isAssetBundle, bool isCache, bool retry, CallbackWWW callback, DownLoadStatus status)
 	{
 		Request request = new Request();
@@ -236,7 +236,7 @@ public class Loader : MonoBehaviour
 				request.status.error_ = null;
 				request.status.progress_ = 0f;
 			}
-			WWW www = (request.isAssetBundle && request.isCache)
+			WWW www = request.isAssetBundle
 				? WWW.LoadFromCacheOrDownload(request.url, request.lv, request.hash)
 				: new WWW(request.url);
 			while (!www.isDone)

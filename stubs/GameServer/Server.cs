@@ -19,6 +19,17 @@ namespace GameServer
         // The display languages whose table file the table list names.
         static readonly string[] tableLanguages_g = { "jp", "en", "cs", "ct", "de", "fr", "es" };
 
+        // The placeholder bundles this server publishes, by name, with the stage of the boot that installs them
+        // (AssetInstaller.LoadTiming: 0 the install scene, 1 first, 2 the login's primary data) and the display
+        // language they are for ("none": every language).
+        readonly List<string[]> bundles_ = new List<string[]>();
+
+        // Lists a bundle; call before Start.
+        public void AddBundle(string name, int loadTiming, string language)
+        {
+            bundles_.Add(new[] { name, loadTiming.ToString(), language ?? "none" });
+        }
+
         readonly HttpListener listener_ = new HttpListener();
         readonly string appVersion_;
         readonly Api api_;
@@ -141,9 +152,25 @@ namespace GameServer
                 string name = string.Join("/", parts, 4, parts.Length - 4);
                 if (parts[1] == "assets" && name == "assets.json.txt")
                 {
-                    // No asset pack is published: the list of files is empty.
+                    // Each bundle, keyed by an id, under the MD5 of its name (the file name the client fetches
+                    // and keeps it under), in the order listed.
+                    Dictionary<string, object> list = new Dictionary<string, object>();
+                    for (int i = 0; i < bundles_.Count; i++)
+                    {
+                        list[(i + 1).ToString()] = new Dictionary<string, object>
+                        {
+                            { "name", md5(bundles_[i][0]) },
+                            { "seq", i + 1 },
+                            { "ver", AssetVersion },
+                            { "hash", 0 },
+                            { "size", bundleFile(bundles_[i][0]).Length },
+                            { "loadTiming", int.Parse(bundles_[i][1]) },
+                            { "isFirstLoad", true },
+                            { "d_lang", bundles_[i][2] },
+                        };
+                    }
                     type = "text/plain";
-                    return Encoding.UTF8.GetBytes("{}");
+                    return Encoding.UTF8.GetBytes(JsonText.Write(list));
                 }
                 if (parts[1] == "tables" && name == "tables.json.txt")
                 {
@@ -158,8 +185,13 @@ namespace GameServer
                 }
                 if (name.EndsWith(".unity3d"))
                 {
-                    // A blank placeholder bundle.
-                    return new byte[0];
+                    // A listed asset bundle: blank, holding only its name; a table bundle: empty.
+                    string hashed = name.Substring(0, name.Length - ".unity3d".Length);
+                    if (parts[1] == "tables") return new byte[0];
+                    foreach (string[] bundle in bundles_)
+                    {
+                        if (md5(bundle[0]) == hashed) return bundleFile(bundle[0]);
+                    }
                 }
             }
             status = 404;
@@ -187,6 +219,8 @@ namespace GameServer
                 { "policy_ver", string.Empty },
             };
         }
+
+        static byte[] bundleFile(string name) { return Encoding.UTF8.GetBytes(name); }
 
         static string md5(string text)
         {

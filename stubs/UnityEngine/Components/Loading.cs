@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine: asset bundles, asynchronous operations, the asset cache and WWW downloads.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Net.Http;
 using System.Threading.Tasks;
 
@@ -21,33 +22,91 @@ namespace UnityEngine
 
     public class AssetBundleRequest : AsyncOperation
     {
-        internal AssetBundleRequest() { }
-        public Object asset { get { return null; } }
+        internal AssetBundleRequest(Object asset) { this.asset = asset; }
+        public Object asset { get; private set; }
     }
 
-    // No bundle content exists on this machine: a bundle holds no assets.
+    // A bundle file here holds only its bundle's name (UTF-8); its assets are the placeholders the start
+    // registered for that name (EngineLoop.RegisterBundleAsset), each built once per bundle.
     public class AssetBundle : Object
     {
-        internal AssetBundle() { }
-        public bool Contains(string name) { return false; }
-        public Object LoadAsset(string name) { return null; }
-        public Object LoadAsset(string name, Type type) { return null; }
-        public Object[] LoadAllAssets() { return new Object[0]; }
-        public AssetBundleRequest LoadAssetAsync(string name) { return new AssetBundleRequest(); }
-        public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest(); }
-        public void Unload(bool unloadAllLoadedObjects) { }
+        static readonly Dictionary<string, Dictionary<string, Func<Object>>> builders_g = new Dictionary<string, Dictionary<string, Func<Object>>>();
+        readonly Dictionary<string, Object> built_ = new Dictionary<string, Object>();
+        readonly string bundle_;
+
+        internal AssetBundle(string bundleName) { bundle_ = bundleName; name = bundleName; }
+
+        internal static void Register(string bundleName, string assetName, Func<Object> build)
+        {
+            Dictionary<string, Func<Object>> assets;
+            if (!builders_g.TryGetValue(bundleName, out assets)) builders_g[bundleName] = assets = new Dictionary<string, Func<Object>>(StringComparer.OrdinalIgnoreCase);
+            assets[assetName] = build;
+        }
+        internal static void Reset() { builders_g.Clear(); }
+
+        Dictionary<string, Func<Object>> assets
+        {
+            get
+            {
+                Dictionary<string, Func<Object>> a;
+                return builders_g.TryGetValue(bundle_, out a) ? a : new Dictionary<string, Func<Object>>();
+            }
+        }
+
+        public bool Contains(string name) { return name != null && assets.ContainsKey(name); }
+        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
+        public Object LoadAsset(string name, Type type)
+        {
+            Func<Object> build;
+            if (name == null || !assets.TryGetValue(name, out build)) return null;
+            Object asset;
+            if (!built_.TryGetValue(name, out asset) || !asset)
+            {
+                Runtime.deferLifecycle_++;
+                try { asset = build(); }
+                finally { Runtime.deferLifecycle_--; }
+                GameObject go = asset as GameObject;
+                if (go == null && asset is Component) go = ((Component)asset).gameObject;
+                if (go != null) Runtime.MakeAsset(go);
+                built_[name] = asset;
+            }
+            return type == null || type.IsInstanceOfType(asset) ? asset : null;
+        }
+        public Object[] LoadAllAssets()
+        {
+            List<Object> all = new List<Object>();
+            foreach (string name in new List<string>(assets.Keys)) all.Add(LoadAsset(name));
+            return all.ToArray();
+        }
+        public AssetBundleRequest LoadAssetAsync(string name) { return new AssetBundleRequest(LoadAsset(name)); }
+        public AssetBundleRequest LoadAssetAsync(string name, Type type) { return new AssetBundleRequest(LoadAsset(name, type)); }
+        public void Unload(bool unloadAllLoadedObjects) { if (unloadAllLoadedObjects) built_.Clear(); }
     }
 
-    // The engine's download cache: empty, never holding a version.
+    // The engine's download cache: what LoadFromCacheOrDownload fetched, per address (without its query) and version.
     public static class Caching
     {
+        static readonly Dictionary<string, byte[]> files_g = new Dictionary<string, byte[]>();
+
+        internal static string key(string url, int version)
+        {
+            int q = url.IndexOf('?');
+            return (q < 0 ? url : url.Substring(0, q)) + "#" + version;
+        }
+        internal static byte[] get(string url, int version)
+        {
+            byte[] data;
+            lock (files_g) { return files_g.TryGetValue(key(url, version), out data) ? data : null; }
+        }
+        internal static void put(string url, int version, byte[] data) { lock (files_g) { files_g[key(url, version)] = data; } }
+
         public static bool ready { get { return true; } }
         public static bool compressionEnabled { get; set; }
         public static long maximumAvailableDiskSpace { get; set; }
         public static int expirationDelay { get; set; }
-        public static bool CleanCache() { return true; }
-        public static bool IsVersionCached(string url, int version) { return false; }
-        public static bool MarkAsUsed(string url, int version) { return false; }
+        public static bool CleanCache() { lock (files_g) { files_g.Clear(); } return true; }
+        public static bool IsVersionCached(string url, int version) { return get(url, version) != null; }
+        public static bool MarkAsUsed(string url, int version) { return IsVersionCached(url, version); }
     }
 
     // A download of one address with .NET's HttpClient (or a local file). A coroutine that yields
@@ -56,12 +115,26 @@ namespace UnityEngine
     {
         static readonly HttpClient client_g = new HttpClient();
         readonly Task task_;
+        readonly string url_;
         byte[] bytes_;
         string error_;
 
         public WWW(string url)
         {
+            url_ = url;
             task_ = Task.Run(() => fetch(url));
+        }
+
+        // From the cache when it holds that version; otherwise downloaded, and kept in the cache when that worked.
+        WWW(string url, int version)
+        {
+            url_ = url;
+            byte[] cached = Caching.get(url, version);
+            task_ = cached != null ? Task.FromResult(bytes_ = cached) : Task.Run(async () =>
+            {
+                await fetch(url).ConfigureAwait(false);
+                if (error_ == null) Caching.put(url, version, bytes_);
+            });
         }
 
         async Task fetch(string address)
@@ -90,7 +163,7 @@ namespace UnityEngine
             }
         }
 
-        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
+        public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url, version); }
         public static string EscapeURL(string s) { return s == null ? null : Uri.EscapeDataString(s).Replace("%20", "+"); }
 
         public bool isDone { get { return task_.IsCompleted; } }
@@ -108,7 +181,21 @@ namespace UnityEngine
         }
         // Pictures and sounds are not decoded: there is no drawing or sound.
         public Texture2D texture { get { return new Texture2D(2, 2); } }
-        public AssetBundle assetBundle { get { return null; } }
+        // A bundle named by the file's text, or by the file name of the address when the file is empty.
+        public AssetBundle assetBundle
+        {
+            get
+            {
+                if (!isDone || error_ != null) return null;
+                string name = text.Trim();
+                if (name.Length == 0)
+                {
+                    string path = url_.Split('?')[0];
+                    name = System.IO.Path.GetFileNameWithoutExtension(path);
+                }
+                return new AssetBundle(name);
+            }
+        }
         public AudioClip GetAudioClip(bool threeD, bool stream, AudioType audioType) { return null; }
         public void Dispose() { }
 

@@ -22,6 +22,17 @@ namespace UnityEngine
         // object); it is built once, on the first load, and a GameObject so built stays out of the scene.
         public static void RegisterAsset(string resourcePath, Func<Object> build) { Resources.Register(resourcePath, build); }
 
+        // What builds the asset assetName (matched ignoring case) of the bundle bundleName (the bundle file's name
+        // without extension); built once per loaded bundle, a GameObject so built is a prefab.
+        public static void RegisterBundleAsset(string bundleName, string assetName, Func<Object> build) { AssetBundle.Register(bundleName, assetName, build); }
+
+        // A text asset of that bundle, holding text (UTF-8).
+        public static void RegisterBundleText(string bundleName, string assetName, string text)
+        {
+            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty);
+            AssetBundle.Register(bundleName, assetName, () => new TextAsset(bytes));
+        }
+
         // Loads a scene at once (objects not kept with DontDestroyOnLoad are destroyed first).
         public static void LoadScene(string sceneName) { Runtime.LoadSceneNow(sceneName); }
 
@@ -50,6 +61,6 @@ namespace UnityEngine
         }
 
         // Forgets every object, coroutine, scene and the time, so a new run starts from nothing.
-        public static void Reset() { Runtime.Reset(); }
+        public static void Reset() { Runtime.Reset(); AssetBundle.Reset(); }
     }
 }
