@@ -2,65 +2,6 @@ using UnityEngine;
 
 [NodePath("Graphs")]
 [FriendlyName("boss_016_first_contact", "ボスの初回登場演出")]
-public class boss_016_first_contact : uScriptLogic
+public class boss_016_first_contact : BossFirstContactLogic
 {
-    public class LogicEventArgs : System.EventArgs
-    {
-    }
-
-    public delegate void uScriptEventHandler(object sender, LogicEventArgs args);
-
-    [FriendlyName("Finished")]
-    public event uScriptEventHandler Finished;
-
-    private BossBase bossBase_;
-    private bool pending_;
-
-    public void Awake()
-    {
-    }
-
-    public void Start()
-    {
-    }
-
-    public void OnEnable()
-    {
-    }
-
-    public void OnDisable()
-    {
-    }
-
-    public void Update()
-    {
-        // The start is answered on the next frame, so the boss is on show for at least one frame.
-        if (pending_)
-        {
-            pending_ = false;
-            (bossBase_.BossBehavior as BossBehaviorMecanimBase).finishFirstContact();
-            if (Finished != null)
-            {
-                Finished(this, new LogicEventArgs());
-            }
-        }
-    }
-
-    public void OnDestroy()
-    {
-    }
-
-    public override void SetParent(GameObject g)
-    {
-        base.SetParent(g);
-    }
-
-    /// <summary>
-    /// Starts the first contact of the boss; Finished follows once the system has been told it is over.
-    /// </summary>
-    public void _Start([FriendlyName("bossBase", "")] BossBase bossBase)
-    {
-        bossBase_ = bossBase;
-        pending_ = true;
-    }
 }
