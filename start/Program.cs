@@ -13,6 +13,8 @@ public static class Program
 	const string firstScene_g = "login";
 	const string mainScene_g = "game";
 	// AssetInstaller.LoadTiming.Primary: bundles the login installs before its loading screen.
+	// The app version in the placeholder "appVer" resource, which the server also asks for.
+	const string appVersion_g = "";
 	const int primaryTiming_g = (int)AssetInstaller.LoadTiming.Primary;
 	// Five minutes at 60 frames a second.
 	const int maxFrames_g = 60 * 60 * 5;
@@ -24,17 +26,10 @@ public static class Program
 	{
 		int maxFrames = args.Length > 0 ? int.Parse(args[0]) : maxFrames_g;
 
-		// The app version in the placeholder "appVer" resource, which the server also asks for.
-		string appVersion = string.Empty;
-		Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", placeholderResources(appVersion));
-		// Each run is a fresh install on a fresh device: its own saved settings and data folder, removed afterwards.
-		string device = Path.Combine(Path.GetTempPath(), "game-start-device-" + Environment.ProcessId);
-		Directory.CreateDirectory(device);
-		Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", Path.Combine(device, "playerprefs.txt"));
-		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(device, "persistent"));
+		string device = NewDevice();
 		try
 		{
-			return run(maxFrames, appVersion);
+			return run(maxFrames);
 		}
 		finally
 		{
@@ -42,9 +37,22 @@ public static class Program
 		}
 	}
 
-	static int run(int maxFrames, string appVersion)
+	// Each run is a fresh install on a fresh device: its own saved settings and data folder (returned; the caller
+	// removes it), and the text resources the boot reads.
+	public static string NewDevice()
 	{
-		using (GameServer.Server server = new GameServer.Server(GameServer.Server.FreePort(), appVersion))
+		Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", placeholderResources(appVersion_g));
+		string device = Path.Combine(Path.GetTempPath(), "game-start-device-" + Environment.ProcessId + "-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(device);
+		Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", Path.Combine(device, "playerprefs.txt"));
+		Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", Path.Combine(device, "persistent"));
+		return device;
+	}
+
+	// Starts the game server's stand-in, points the client at it and registers the scenes and placeholders.
+	public static GameServer.Server Serve()
+	{
+		GameServer.Server server = new GameServer.Server(GameServer.Server.FreePort(), appVersion_g);
 		{
 			// The asset bundles the boot installs and loads, each a blank placeholder.
 			server.AddBundle("primaryAssets", primaryTiming_g, null);
@@ -69,18 +77,27 @@ public static class Program
 			foreach (string lang in Configs.supportLanguages_g)
 			{
 				EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => new GameObject("mainteMessageWindow"));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingYesNoWindow", () => wired("loadingYesNoWindow", typeof(LoadingYesNoWindow)));
 				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingFirstLanguageSettingWindow", () => wired("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow)));
 			}
 
 			// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
 			EngineLoop.RegisterBundleText("primaryAssets", "loadingMessageTable.json", "{\"loadingMessageTable\":{}}");
 			EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");
+		}
+		return server;
+	}
 
+	static int run(int maxFrames)
+	{
+		using (GameServer.Server server = Serve())
+		{
 			// Game time follows the wall clock, so the client's timeouts mean what they say.
 			EngineLoop.Paced = true;
 			LogWatch log = LogWatch.Install();
 			int frames = 0;
 			bool stalled = false;
+			List<string> waiting = new List<string>();
 			bool reached = false;
 			try
 			{
@@ -92,8 +109,10 @@ public static class Program
 					if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == mainScene_g) return true;
 					// An exception with nothing logged for stallFrames_g frames after it: the boot has stopped.
 					stalled = log.LastException != null && log.Lines - log.LinesAtException == 0 && frames - log.FrameAtException > stallFrames_g;
-					return stalled;
-				}, maxFrames) && !stalled;
+					// Nothing logged for stallFrames_g frames while controls wait for a tap: the program waits for the player.
+					if (!stalled && frames - log.FrameAtLine > stallFrames_g) waiting = tappable();
+					return stalled || waiting.Count > 0;
+				}, maxFrames) && !stalled && waiting.Count == 0;
 			}
 			catch (Exception e)
 			{
@@ -108,6 +127,7 @@ public static class Program
 				return 0;
 			}
 			string why = EngineLoop.QuitRequested ? "the program quit"
+				: waiting.Count > 0 ? "it waits for the player's input (a headless run has none): nothing was logged for " + stallFrames_g + " frames while these controls wait for a tap: " + string.Join(", ", waiting)
 				: stalled ? "nothing was logged for " + stallFrames_g + " frames after an exception"
 				: log.LastException != null && frames < maxFrames ? "an exception stopped the engine's part"
 				: maxFrames + " frames ran without reaching \"" + mainScene_g + "\"";
@@ -126,6 +146,19 @@ public static class Program
 			}
 			return 1;
 		}
+	}
+
+	// The controls a player could tap now (enabled, shown, active), each named with the behaviour whose object holds it.
+	static List<string> tappable()
+	{
+		List<string> names = new List<string>();
+		foreach (AutoSpriteControlBase c in UnityEngine.Object.FindObjectsOfType<AutoSpriteControlBase>())
+		{
+			if (!c.controlIsEnabled || c.IsHidden() || !c.gameObject.activeInHierarchy) continue;
+			MonoBehaviour owner = c.transform.parent != null ? c.transform.parent.GetComponent<MonoBehaviour>() : null;
+			names.Add((owner != null ? owner.GetType().Name + "." : "") + c.name);
+		}
+		return names;
 	}
 
 	// The file name of a language's bundle, as the client names it ("fontAssets" + "Jp" + ".unity3d").
@@ -200,6 +233,7 @@ public static class Program
 		public int Lines;
 		public int LinesAtException;
 		public int FrameAtException;
+		public int FrameAtLine;
 		public string[] Last { get { lock (this) { return last_.ToArray(); } } }
 
 		LogWatch(TextWriter inner, LogWatch shared) { inner_ = inner; shared_ = shared; }
@@ -254,6 +288,7 @@ public static class Program
 					inException_ = false;
 					w.Lines++;
 				}
+				w.FrameAtLine = frame_g;
 				w.last_.Enqueue(line);
 				while (w.last_.Count > keep_g) w.last_.Dequeue();
 			}

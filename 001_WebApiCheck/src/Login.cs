@@ -803,8 +803,8 @@ public class Login : MonoBehaviour
 
 
 			// 決定
-			configs.changeDispLanguage(configs.DispLanguage);
-			configs.changeVoiceLanguage(configs.VoiceLanguage);
+			configs.changeDispLanguage(configs.DispLanguage, true);
+			configs.changeVoiceLanguage(configs.VoiceLanguage, true);
 
 			fader.play(1.0f, 0.0f);
 		}

@@ -1,0 +1,60 @@
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The boot's first launch on a fresh device, set up as the start does it: Login reaches the server stand-in,
+// installs the primary bundles, asks the player for the language until the choice is confirmed, and keeps it,
+// so that the next launch does not ask again.
+[Collection("engine")]
+public class BootTests
+{
+    static T open<T>() where T : Object
+    {
+        T[] found = Object.FindObjectsOfType<T>();
+        return found.Length > 0 ? found[0] : null;
+    }
+
+    static void tap(MonoBehaviour window, string button)
+    {
+        Assert.True(window.transform.Find(button).GetComponent<UIButton>().Tap());
+    }
+
+    [Fact]
+    public void FirstLaunchAsksTheLanguageUntilConfirmedAndKeepsIt()
+    {
+        EngineLoop.Reset();
+        ServiceLocatorClassCollection.release();
+        string device = Program.NewDevice();
+        EngineLoop.Paced = true;
+        try
+        {
+            using (Program.Serve())
+            {
+                EngineLoop.LoadScene("login");
+                Assert.True(EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60 * 30));
+                Configs configs = ServiceLocator<Configs>.Instance;
+                Assert.True(configs.IsFirstLoadLanguage);
+
+                // "No" in the confirmation opens the language window again.
+                tap(open<loadingFirstLanguageSettingWindow>(), "button_");
+                Assert.True(EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60));
+                tap(open<LoadingYesNoWindow>(), "noButton_");
+                Assert.True(EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60));
+
+                tap(open<loadingFirstLanguageSettingWindow>(), "button_");
+                Assert.True(EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60));
+                tap(open<LoadingYesNoWindow>(), "yesButton_");
+                EngineLoop.RunFrames(2);
+
+                // The next launch reads the saved choice.
+                configs.reloadPrefs();
+                Assert.False(configs.IsFirstLoadLanguage);
+            }
+        }
+        finally
+        {
+            EngineLoop.Paced = false;
+            Directory.Delete(device, true);
+        }
+    }
+}
