@@ -169,7 +169,7 @@ public static class Program
 
 	// A blank prefab with the component and, for each of its serialized component fields left empty, a child
 	// object holding a blank component of that field's type, as the prefab's editor links them.
-	static GameObject wired(string name, Type component)
+	public static GameObject wired(string name, Type component)
 	{
 		GameObject go = prefab(name, component);
 		Component c = go.GetComponent(component);
