@@ -79,6 +79,15 @@ public static class Program
 				EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => new GameObject("mainteMessageWindow"));
 				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingYesNoWindow", () => wired("loadingYesNoWindow", typeof(LoadingYesNoWindow)));
 				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingFirstLanguageSettingWindow", () => wired("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow)));
+				// The loading screen's default layout, and the town's root prefab that the login hands to the game scene.
+				EngineLoop.RegisterAsset(lang + "/object/texture/loginMaterial", () => new Texture2D(2, 2));
+				EngineLoop.RegisterAsset(lang + "/object/material/loginBgMaterial", () => new Material((Shader)null));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelTitle", () => new GameObject("loadingPanelTitle"));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelParts", () => wired("loadingPanelParts", typeof(LoadingPanelParts)));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingProgressBar", () => wired("loadingProgressBar", typeof(LoadingProgressBar)));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/floatingShip", () => wired("floatingShip", typeof(FloatingShip)));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/politic", () => wired("politic", typeof(Politic)));
+				EngineLoop.RegisterAsset(lang + "/object/prefab/bldgEventButton", () => new GameObject("bldgEventButton"));
 			}
 
 			// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
@@ -167,8 +176,8 @@ public static class Program
 		return PrimarySceneResources.fontAssetName_g + System.Globalization.CultureInfo.InvariantCulture.TextInfo.ToTitleCase(lang) + ".unity3d";
 	}
 
-	// A blank prefab with the component and, for each of its serialized component fields left empty, a child
-	// object holding a blank component of that field's type, as the prefab's editor links them.
+	// A blank prefab with the component and, for each of its serialized object or component fields left empty, a
+	// child object (holding a blank component of that field's type), as the prefab's editor links them.
 	public static GameObject wired(string name, Type component)
 	{
 		GameObject go = prefab(name, component);
@@ -177,11 +186,12 @@ public static class Program
 		{
 			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
 			{
-				if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || !typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.IsAbstract) continue;
-				if ((f.GetValue(c) as Component) != null) continue;
+				bool isObject = f.FieldType == typeof(GameObject);
+				if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || !(isObject || typeof(Component).IsAssignableFrom(f.FieldType)) || f.FieldType.IsAbstract) continue;
+				if ((f.GetValue(c) as UnityEngine.Object) != null) continue;
 				GameObject child = new GameObject(f.Name);
 				child.transform.parent = go.transform;
-				f.SetValue(c, f.FieldType == typeof(Transform) ? child.transform : child.AddComponent(f.FieldType));
+				f.SetValue(c, isObject ? child : f.FieldType == typeof(Transform) ? child.transform : (object)child.AddComponent(f.FieldType));
 			}
 		}
 		return go;

@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The boot's first launch on a fresh device, set up as the start does it: Login reaches the server stand-in,
-// installs the primary bundles, asks the player for the language until the choice is confirmed, and keeps it,
-// so that the next launch does not ask again.
+// installs the primary bundles, asks the player for the language until the choice is confirmed, keeps it, so
+// that the next launch does not ask again, and goes on to the game scene.
 [Collection("engine")]
 public class BootTests
 {
@@ -44,7 +44,8 @@ public class BootTests
                 tap(open<loadingFirstLanguageSettingWindow>(), "button_");
                 Assert.True(EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60));
                 tap(open<LoadingYesNoWindow>(), "yesButton_");
-                EngineLoop.RunFrames(2);
+                // Then the account is made on the server, the tables are loaded, and the town scene follows.
+                Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "game", 60 * 60));
 
                 // The next launch reads the saved choice.
                 configs.reloadPrefs();
