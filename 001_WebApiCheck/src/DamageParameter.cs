@@ -499,11 +499,12 @@ public class DamageParameter
 		if (row == null || !row.ContainsKey(key)) {
 			return 0.0;
 		}
-		object value = row[key];
-		if (value is bool) {
+		ParameterTable.Value value = row[key];
+		try {
+			return (double)value;
+		} catch (InvalidCastException) {
 			return (bool)value ? 1.0 : 0.0;
 		}
-		return value is double ? (double)value : Convert.ToDouble(value);
 	}
 
 	/// <summary>
@@ -554,7 +555,7 @@ public class DamageParameter
 	private static float elementRateOf(ElementType attack, ElementType target)
 	{
 		var table = Singleton<Element_damage_matrixTableAccessor>.Instance;
-		string key = ((int)attack).ToString();
+		string key = attack.ToString().ToLower();
 		float rate;
 		switch (target) {
 		case ElementType.Fire: rate = table.getFire(key); break;
