@@ -362,6 +362,9 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		point.Range = PoliticRange.Ground;
 		Recover.setup(this);
 		Joint.setup(this);
+		// The overlays' root, set up before the parts that use it (a trap's setup shows or hides it; putBuilding reads its balloon).
+		PoliticBuildingOptionRoot root = OptionRoot;
+		(root != null ? root : gameObject.AddComponent<PoliticBuildingOptionRoot>()).setup(this);
 		attachParts();
 	}
 

@@ -33,6 +33,9 @@ namespace UnityEngine
             AssetBundle.Register(bundleName, assetName, () => new TextAsset(bytes));
         }
 
+        // A text asset of that bundle holding these bytes as they are (a binary file, such as a packed table).
+        public static void RegisterBundleText(string bundleName, string assetName, byte[] bytes) { AssetBundle.Register(bundleName, assetName, () => new TextAsset(bytes)); }
+
         // Loads a scene at once (objects not kept with DontDestroyOnLoad are destroyed first).
         public static void LoadScene(string sceneName) { Runtime.LoadSceneNow(sceneName); }
 
