@@ -181,7 +181,8 @@ namespace GameServer
 
         static Dictionary<string, object> invalidSession()
         {
-            return new Dictionary<string, object> { { "result", resultInvalidSession_g } };
+            // The client's error filter (GameRestarter, WebApiRetransmissionProcessor) reads the code under "result_code".
+            return new Dictionary<string, object> { { "result", resultInvalidSession_g }, { "result_code", resultInvalidSession_g } };
         }
 
         static long now()

@@ -1,0 +1,62 @@
+using System;
+using System.Collections;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The player's session with the game server (SessionKeeper.login, as Login starts it after ConfigurationLoader): a
+// device without saved credentials creates an account and saves its login id and pass code (PlayerPrefs and keychain);
+// every later launch logs in with them, as the same player, even when PlayerPrefs was wiped and only the keychain kept.
+[Collection("engine")]
+public class SessionKeeperTests
+{
+    // One launch of the app on the device: a fresh engine, the host list, the session's login until it reports back.
+    static Configs launch()
+    {
+        ServiceLocatorClassCollection.release();
+        EngineLoop.Reset();
+        IEnumerator config = ConfigurationLoader.process(null);
+        Assert.True(EngineLoop.RunUntil(() => !config.MoveNext(), 60 * 10));
+        bool? succeeded = null;
+        ServiceLocator<SessionKeeper>.Instance.login(ok => succeeded = ok, () => { });
+        Assert.True(EngineLoop.RunUntil(() => succeeded != null, 60 * 10));
+        Assert.True(succeeded.Value && ServiceLocator<SessionKeeper>.Instance.IsValid);
+        return ServiceLocator<Configs>.Instance;
+    }
+
+    [Fact]
+    public void LaterLaunchesLogInWithTheSavedAccountInsteadOfCreatingOne()
+    {
+        string device = Program.NewDevice();
+        EngineLoop.Paced = true;
+        try
+        {
+            using (Program.Serve())
+            {
+                Configs first = launch();
+                string loginId = first.LoginId, userId = first.UserId;
+                Assert.False(string.IsNullOrEmpty(loginId) || string.IsNullOrEmpty(userId));
+                Assert.True(first.IsFirstTime);
+
+                // Relaunch: the saved account logs in; the server knows it as the same player.
+                Configs second = launch();
+                Assert.Equal(loginId, second.LoginId);
+                Assert.Equal(userId, second.UserId);
+                Assert.False(second.IsFirstTime);
+
+                // PlayerPrefs wiped, the keychain kept: the account is taken back from the keychain.
+                Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", Path.Combine(device, "wiped-playerprefs.txt"));
+                Configs third = launch();
+                Assert.Equal(loginId, third.LoginId);
+                Assert.Equal(userId, third.UserId);
+                Assert.False(third.IsFirstTime);
+            }
+        }
+        finally
+        {
+            ServiceLocatorClassCollection.release();
+            EngineLoop.Paced = false;
+            Directory.Delete(device, true);
+        }
+    }
+}
