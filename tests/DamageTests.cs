@@ -34,8 +34,6 @@ public class DamageTests
         EngineLoop.Reset();
         ServiceLocatorClassCollection.release();
         string device = Program.NewDevice();
-        string resources = Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH");
-        Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", device);
         EngineLoop.Paced = true;
         try
         {
@@ -45,9 +43,7 @@ public class DamageTests
                 while (boot.MoveNext()) { }
                 for (int i = 0; i < tables_g.Length; i += 2)
                 {
-                    string name = tables_g[i];
-                    File.WriteAllBytes(Path.Combine(device, name + ".bytes"), TableResources.convertJsonToMessagePack(tables_g[i + 1]));
-                    EngineLoop.RegisterBundleAsset(TableResources.TableFileId, name + ".json", () => Resources.Load(name));
+                    EngineLoop.RegisterBundleText(TableResources.TableFileId, tables_g[i] + ".json.bytes", TableResources.convertJsonToMessagePack(tables_g[i + 1]));
                 }
                 bool loaded = false;
                 ServiceLocator<TableResources>.Instance.loadTable(1, 0, () => loaded = true);
@@ -72,7 +68,6 @@ public class DamageTests
         {
             forgetTables();
             EngineLoop.Paced = false;
-            Environment.SetEnvironmentVariable("UNITY_RESOURCES_PATH", resources);
             Directory.Delete(device, true);
         }
     }
