@@ -76,7 +76,7 @@ public static class Program
 			EngineLoop.RegisterAsset("jp/object/prefab/fadePlate", () => prefab("fadePlate", typeof(Sprite)));
 			foreach (string lang in Configs.supportLanguages_g)
 			{
-				EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => new GameObject("mainteMessageWindow"));
+				EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => wired("mainteMessageWindow", typeof(MainteMessageWindow)));
 				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingYesNoWindow", () => wired("loadingYesNoWindow", typeof(LoadingYesNoWindow)));
 				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingFirstLanguageSettingWindow", () => wired("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow)));
 				// The loading screen's default layout, and the town's root prefab that the login hands to the game scene.
