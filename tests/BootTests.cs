@@ -1,4 +1,3 @@
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -22,40 +21,28 @@ public class BootTests
     [Fact]
     public void FirstLaunchAsksTheLanguageUntilConfirmedAndKeepsIt()
     {
-        EngineLoop.Reset();
-        ServiceLocatorClassCollection.release();
-        string device = Program.NewDevice();
-        EngineLoop.Paced = true;
-        try
+        using (new Device())
         {
-            using (Program.Serve())
-            {
-                EngineLoop.LoadScene("login");
-                Assert.True(EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60 * 30));
-                Configs configs = ServiceLocator<Configs>.Instance;
-                Assert.True(configs.IsFirstLoadLanguage);
+            EngineLoop.LoadScene("login");
+            Assert.True(EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60 * 30));
+            Configs configs = ServiceLocator<Configs>.Instance;
+            Assert.True(configs.IsFirstLoadLanguage);
 
-                // "No" in the confirmation opens the language window again.
-                tap(open<loadingFirstLanguageSettingWindow>(), "button_");
-                Assert.True(EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60));
-                tap(open<LoadingYesNoWindow>(), "noButton_");
-                Assert.True(EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60));
+            // "No" in the confirmation opens the language window again.
+            tap(open<loadingFirstLanguageSettingWindow>(), "button_");
+            Assert.True(EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60));
+            tap(open<LoadingYesNoWindow>(), "noButton_");
+            Assert.True(EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60));
 
-                tap(open<loadingFirstLanguageSettingWindow>(), "button_");
-                Assert.True(EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60));
-                tap(open<LoadingYesNoWindow>(), "yesButton_");
-                // Then the account is made on the server, the tables are loaded, and the town scene follows.
-                Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "game", 60 * 60));
+            tap(open<loadingFirstLanguageSettingWindow>(), "button_");
+            Assert.True(EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60));
+            tap(open<LoadingYesNoWindow>(), "yesButton_");
+            // Then the account is made on the server, the tables are loaded, and the town scene follows.
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "game", 60 * 60));
 
-                // The next launch reads the saved choice.
-                configs.reloadPrefs();
-                Assert.False(configs.IsFirstLoadLanguage);
-            }
-        }
-        finally
-        {
-            EngineLoop.Paced = false;
-            Directory.Delete(device, true);
+            // The next launch reads the saved choice.
+            configs.reloadPrefs();
+            Assert.False(configs.IsFirstLoadLanguage);
         }
     }
 }

@@ -1,7 +1,3 @@
-using System;
-using System.Collections;
-using System.IO;
-using UnityEngine;
 using Xunit;
 
 // Battle damage: one hit as units, buildings and bosses work it out (DamageParameter.calcHitParameter), the
@@ -31,23 +27,12 @@ public class DamageTests
     [Fact]
     public void HitIsAttackLessDefenceTimesTheElementRateOfTheMatrix()
     {
-        EngineLoop.Reset();
-        ServiceLocatorClassCollection.release();
-        string device = Program.NewDevice();
-        EngineLoop.Paced = true;
-        try
+        using (new Device())
         {
-            using (Program.Serve())
+            try
             {
-                IEnumerator boot = ConfigurationLoader.process(null);
-                while (boot.MoveNext()) { }
-                for (int i = 0; i < tables_g.Length; i += 2)
-                {
-                    EngineLoop.RegisterBundleText(TableResources.TableFileId, tables_g[i] + ".json.bytes", TableResources.convertJsonToMessagePack(tables_g[i + 1]));
-                }
-                bool loaded = false;
-                ServiceLocator<TableResources>.Instance.loadTable(1, 0, () => loaded = true);
-                Assert.True(EngineLoop.RunUntil(() => loaded, 600));
+                Device.LoadHostList();
+                Device.LoadTables(tables_g);
                 forgetTables();
 
                 // Fire on wind is 1.5 in the matrix (a weak element), fire on water 0.5, fire on none 1.0.
@@ -63,12 +48,10 @@ public class DamageTests
                 Assert.Equal(160, critical.damage_);
                 Assert.Equal(80, hit("eff_crit", "chr_guard").damage_);
             }
-        }
-        finally
-        {
-            forgetTables();
-            EngineLoop.Paced = false;
-            Directory.Delete(device, true);
+            finally
+            {
+                forgetTables();
+            }
         }
     }
 }

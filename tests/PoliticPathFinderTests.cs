@@ -1,4 +1,4 @@
-using System.Collections;
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -7,8 +7,9 @@ using Xunit;
 // Path finding of the map's units: their requests to PoliticPathFinderManager, searched by PoliticPathFinder (type 0)
 // or PoliticPathFinderEx (other types) over the buildings putBuilding marked on the field's grid, as the tables say.
 [Collection("engine")]
-public class PoliticPathFinderTests
+public class PoliticPathFinderTests : IDisposable
 {
+    readonly Device device_ = new Device();
     PoliticBuildingGrid grid_;
     List<Vector3> path_ = new List<Vector3>();
     List<PoliticBuilding> walls_ = new List<PoliticBuilding>();
@@ -58,23 +59,12 @@ public class PoliticPathFinderTests
     // The tables loaded from the table bundle, the map and its field, a wall in column 11 from row 4 to 12.
     PoliticPathFinderManager mapWithWall(int finderType)
     {
-        EngineLoop.Reset();
-        ServiceLocatorClassCollection.release();
         Singleton<TableAccessor>.clear(); Singleton<BuildingTableAccessor>.clear(); Singleton<Building_gradeTableAccessor>.clear();
-        using (var server = new GameServer.Server(GameServer.Server.FreePort(), ""))
-        {
-            server.Start();
-            ServiceLocator<Configs>.Instance.setupList(new List<Hashtable> { new Hashtable { { "tables", server.HostAndPort + "/tables/" } } });
-            ServiceLocator<Configs>.Instance.changeDispLanguage("jp");
-            // The bundle's files, packed as the table server packs them (category 23: wall; 14: no wall).
-            EngineLoop.RegisterBundleText(TableResources.TableFileId, "building.json.bytes", TableResources.convertJsonToMessagePack(
-                "{\"building\":{\"bld_wall\":{\"categoryId\":23,\"size\":[1,1]},\"bld_house\":{\"categoryId\":14,\"size\":[2,2]}}}"));
-            EngineLoop.RegisterBundleText(TableResources.TableFileId, "building_grade.json.bytes", TableResources.convertJsonToMessagePack(
-                "{\"building_grade\":{\"bld_wall_01\":{\"hp\":100},\"bld_house_01\":{\"hp\":100}}}"));
-            bool loaded = false;
-            ServiceLocator<TableResources>.Instance.loadTable(GameServer.Server.TableVersion, 0, () => loaded = true);
-            Assert.True(EngineLoop.RunUntil(() => loaded, 100000));
-        }
+        Device.LoadHostList();
+        // The bundle's files (category 23: wall; 14: no wall).
+        Device.LoadTables(
+            "building", "{\"building\":{\"bld_wall\":{\"categoryId\":23,\"size\":[1,1]},\"bld_house\":{\"categoryId\":14,\"size\":[2,2]}}}",
+            "building_grade", "{\"building_grade\":{\"bld_wall_01\":{\"hp\":100},\"bld_house_01\":{\"hp\":100}}}");
         PoliticMap map = new GameObject("map").AddComponent<PoliticMap>();
         grid_ = (map.field_ = new GameObject("field").AddComponent<PoliticField>()).MainGrid;
         grid_.TownGridRect = new Rect(4, 4, 40, 40);    // the town inside the field, as the field's resize sets it
@@ -90,6 +80,11 @@ public class PoliticPathFinderTests
         b.setup(id + "_u" + x + "_" + y, id, 1, Side.Type.Defense);
         ServiceLocator<PoliticMap>.Instance.Field.putBuilding(new Vector2(x, y), b);
         return b;
+    }
+
+    public void Dispose()
+    {
+        device_.Dispose();
     }
 
     // The centre of a cell in world space, where a unit standing on it is.

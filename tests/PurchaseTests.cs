@@ -1,6 +1,4 @@
-using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using PoliticMapEditModules;
 using Prime31;
 using UnityEngine;
@@ -15,25 +13,16 @@ public class PurchaseTests
     [Fact]
     public void UnpaidPurchaseFailsAndDeliveredOneWaitsForTheServersVerification()
     {
-        ServiceLocatorClassCollection.release();
-        EngineLoop.Reset();
-        string device = Program.NewDevice();
         List<string> consumed = new List<string>();
         System.Action<GooglePurchase> onConsumed = p => consumed.Add(p.productId);
         GoogleIABManager.consumePurchaseSucceededEvent += onConsumed;
-        EngineLoop.Paced = true;
         try
         {
-            using (Program.Serve())
+            using (new Device())
             {
-                IEnumerator config = ConfigurationLoader.process(null);
-                Assert.True(EngineLoop.RunUntil(() => !config.MoveNext(), 60 * 10));
                 // What a failed call's restart dialog needs on screen.
-                new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
-                EngineLoop.RegisterAsset(ServiceLocator<Configs>.Instance.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
-                SessionKeeper session = ServiceLocator<SessionKeeper>.Instance;
-                session.login(ok => { }, () => { });
-                Assert.True(EngineLoop.RunUntil(() => session.IsValid, 60 * 10));
+                Device.PrepareRestartDialog();
+                Device.LogIn();
                 GoogleIABEventListener store = ServiceLocator<GoogleIABEventListener>.Instance;
                 store.init();
                 List<string> failedCalls = new List<string>();
@@ -62,9 +51,6 @@ public class PurchaseTests
         finally
         {
             GoogleIABManager.consumePurchaseSucceededEvent -= onConsumed;
-            ServiceLocatorClassCollection.release();
-            EngineLoop.Paced = false;
-            Directory.Delete(device, true);
         }
     }
 }

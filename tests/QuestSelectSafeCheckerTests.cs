@@ -28,8 +28,7 @@ public class QuestSelectSafeCheckerTests
         // wired stand-in prefab is the window itself.
         Singleton<ErrorMessageTableAccessor>.Instance.setup((Hashtable)MiniJSON.JsonDecode(
             "{\"errorMessage\":{\"ErrorMsg_MainteFinishTime_TBA\":{\"" + configs.DispLanguage + "\":\"TBA\"}}}"));
-        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
-        EngineLoop.RegisterAsset(configs.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
+        Device.PrepareRestartDialog();
         EngineLoop.RegisterAsset(configs.Language + "/ErrorDialog/mainteMessageWindow", () => Program.wired("mainteMessageWindow", typeof(MainteMessageWindow)));
         EngineLoop.RegisterAsset(configs.Language + "/object/prefab/mask", () => new GameObject("mask"));
         _ = ServiceLocator<GameRestarter>.Instance;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -15,8 +14,7 @@ public class SessionKeeperTests
     {
         ServiceLocatorClassCollection.release();
         EngineLoop.Reset();
-        IEnumerator config = ConfigurationLoader.process(null);
-        Assert.True(EngineLoop.RunUntil(() => !config.MoveNext(), 60 * 10));
+        Device.LoadHostList();
         bool? succeeded = null;
         ServiceLocator<SessionKeeper>.Instance.login(ok => succeeded = ok, () => { });
         Assert.True(EngineLoop.RunUntil(() => succeeded != null, 60 * 10));
@@ -27,36 +25,25 @@ public class SessionKeeperTests
     [Fact]
     public void LaterLaunchesLogInWithTheSavedAccountInsteadOfCreatingOne()
     {
-        string device = Program.NewDevice();
-        EngineLoop.Paced = true;
-        try
+        using (Device device = new Device())
         {
-            using (Program.Serve())
-            {
-                Configs first = launch();
-                string loginId = first.LoginId, userId = first.UserId;
-                Assert.False(string.IsNullOrEmpty(loginId) || string.IsNullOrEmpty(userId));
-                Assert.True(first.IsFirstTime);
+            Configs first = launch();
+            string loginId = first.LoginId, userId = first.UserId;
+            Assert.False(string.IsNullOrEmpty(loginId) || string.IsNullOrEmpty(userId));
+            Assert.True(first.IsFirstTime);
 
-                // Relaunch: the saved account logs in; the server knows it as the same player.
-                Configs second = launch();
-                Assert.Equal(loginId, second.LoginId);
-                Assert.Equal(userId, second.UserId);
-                Assert.False(second.IsFirstTime);
+            // Relaunch: the saved account logs in; the server knows it as the same player.
+            Configs second = launch();
+            Assert.Equal(loginId, second.LoginId);
+            Assert.Equal(userId, second.UserId);
+            Assert.False(second.IsFirstTime);
 
-                // PlayerPrefs wiped, the keychain kept: the account is taken back from the keychain.
-                Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", Path.Combine(device, "wiped-playerprefs.txt"));
-                Configs third = launch();
-                Assert.Equal(loginId, third.LoginId);
-                Assert.Equal(userId, third.UserId);
-                Assert.False(third.IsFirstTime);
-            }
-        }
-        finally
-        {
-            ServiceLocatorClassCollection.release();
-            EngineLoop.Paced = false;
-            Directory.Delete(device, true);
+            // PlayerPrefs wiped, the keychain kept: the account is taken back from the keychain.
+            Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", Path.Combine(device.Folder, "wiped-playerprefs.txt"));
+            Configs third = launch();
+            Assert.Equal(loginId, third.LoginId);
+            Assert.Equal(userId, third.UserId);
+            Assert.False(third.IsFirstTime);
         }
     }
 }

@@ -42,8 +42,7 @@ public class WebApiCheckTests
         Configs configs = ServiceLocator<Configs>.Instance;
         Singleton<ErrorMessageTableAccessor>.Instance.setup((Hashtable)MiniJSON.JsonDecode(
             "{\"errorMessage\":{\"ErrorMsg_WebApiCheck\":{\"" + configs.DispLanguage + "\":\"check {0}\"}}}"));
-        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
-        EngineLoop.RegisterAsset(configs.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
+        Device.PrepareRestartDialog();
         _ = ServiceLocator<GameRestarter>.Instance;
         EngineLoop.RunFrames(1);
 

@@ -1,6 +1,4 @@
-using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -14,42 +12,24 @@ public class WebApiErrorReplyTests
     [Fact]
     public void InvalidSessionReplyRestartsWithoutTheErrorDialog()
     {
-        ServiceLocatorClassCollection.release();
-        EngineLoop.Reset();
-        string device = Program.NewDevice();
-        EngineLoop.Paced = true;
-        try
+        using (new Device())
         {
-            using (Program.Serve())
-            {
-                IEnumerator config = ConfigurationLoader.process(null);
-                Assert.True(EngineLoop.RunUntil(() => !config.MoveNext(), 60 * 10));
-                // What the error dialog would need on screen, so that a dialog could open if the rule broke.
-                new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
-                EngineLoop.RegisterAsset(ServiceLocator<Configs>.Instance.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
-                SessionKeeper session = ServiceLocator<SessionKeeper>.Instance;
-                session.login(ok => { }, () => { });
-                Assert.True(EngineLoop.RunUntil(() => session.IsValid, 60 * 10));
-                WebApiClient client = ServiceLocator<WebApiClient>.Instance;
-                List<string> failedCalls = new List<string>();
-                client.addErrorNotifer((api, error, connected) => failedCalls.Add(api + " " + error));
+            // What the error dialog would need on screen, so that a dialog could open if the rule broke.
+            Device.PrepareRestartDialog();
+            Device.LogIn();
+            WebApiClient client = ServiceLocator<WebApiClient>.Instance;
+            List<string> failedCalls = new List<string>();
+            client.addErrorNotifer((api, error, connected) => failedCalls.Add(api + " " + error));
 
-                // The server has dropped the session: its reply carries result_code 7.
-                client.SessionId = "expired";
-                bool answered = false;
-                ServiceLocator<InsertEventManager>.Instance.loadGroupList(() => answered = true);
-                Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "restart", 60 * 30));
+            // The server has dropped the session: its reply carries result_code 7.
+            client.SessionId = "expired";
+            bool answered = false;
+            ServiceLocator<InsertEventManager>.Instance.loadGroupList(() => answered = true);
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "restart", 60 * 30));
 
-                Assert.False(answered);
-                Assert.StartsWith("insert_event/get_unread_group_list ", Assert.Single(failedCalls));
-                Assert.Empty(Object.FindObjectsOfType<GameRestarterWindow>());
-            }
-        }
-        finally
-        {
-            ServiceLocatorClassCollection.release();
-            EngineLoop.Paced = false;
-            Directory.Delete(device, true);
+            Assert.False(answered);
+            Assert.StartsWith("insert_event/get_unread_group_list ", Assert.Single(failedCalls));
+            Assert.Empty(Object.FindObjectsOfType<GameRestarterWindow>());
         }
     }
 }

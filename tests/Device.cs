@@ -1,0 +1,67 @@
+using System;
+using System.Collections;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// A run of the program on a fresh device, set up as the start sets it up (Program.NewDevice, Program.Serve: the
+// server stand-in, the scenes and placeholders), with game time following the wall clock. Disposing it releases
+// the services and removes the device.
+public sealed class Device : IDisposable
+{
+    public readonly string Folder;
+    readonly GameServer.Server server_;
+
+    public Device()
+    {
+        ServiceLocatorClassCollection.release();
+        EngineLoop.Reset();
+        Folder = Program.NewDevice();
+        EngineLoop.Paced = true;
+        server_ = Program.Serve();
+    }
+
+    // The host list, read first as Login reads it.
+    public static void LoadHostList()
+    {
+        IEnumerator config = ConfigurationLoader.process(null);
+        Assert.True(EngineLoop.RunUntil(() => !config.MoveNext(), 60 * 10));
+    }
+
+    // A session as Login makes it: the host list, then SessionKeeper.login.
+    public static SessionKeeper LogIn()
+    {
+        LoadHostList();
+        SessionKeeper session = ServiceLocator<SessionKeeper>.Instance;
+        session.login(ok => { }, () => { });
+        Assert.True(EngineLoop.RunUntil(() => session.IsValid, 60 * 10));
+        return session;
+    }
+
+    // Tables (name, JSON, name, JSON ...) packed as the table server packs them into the table bundle, loaded as the boot loads it.
+    public static void LoadTables(params string[] nameAndJson)
+    {
+        for (int i = 0; i < nameAndJson.Length; i += 2)
+        {
+            EngineLoop.RegisterBundleText(TableResources.TableFileId, nameAndJson[i] + ".json.bytes", TableResources.convertJsonToMessagePack(nameAndJson[i + 1]));
+        }
+        bool loaded = false;
+        ServiceLocator<TableResources>.Instance.loadTable(GameServer.Server.TableVersion, 0, () => loaded = true);
+        Assert.True(EngineLoop.RunUntil(() => loaded, 60 * 10));
+    }
+
+    // What GameRestarter's dialog needs on screen: a main camera and the window's prefab.
+    public static void PrepareRestartDialog()
+    {
+        new GameObject("camera").AddComponent<Camera>().tag = "MainCamera";
+        EngineLoop.RegisterAsset(ServiceLocator<Configs>.Instance.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
+    }
+
+    public void Dispose()
+    {
+        ServiceLocatorClassCollection.release();
+        EngineLoop.Paced = false;
+        server_.Dispose();
+        Directory.Delete(Folder, true);
+    }
+}
