@@ -12,9 +12,9 @@ public static class Program
 {
 	const string firstScene_g = "login";
 	const string mainScene_g = "game";
-	// AssetInstaller.LoadTiming.Primary: bundles the login installs before its loading screen.
 	// The app version in the placeholder "appVer" resource, which the server also asks for.
 	const string appVersion_g = "";
+	// AssetInstaller.LoadTiming.Primary: bundles the login installs before its loading screen.
 	const int primaryTiming_g = (int)AssetInstaller.LoadTiming.Primary;
 	// Five minutes at 60 frames a second.
 	const int maxFrames_g = 60 * 60 * 5;
@@ -53,47 +53,45 @@ public static class Program
 	public static GameServer.Server Serve()
 	{
 		GameServer.Server server = new GameServer.Server(GameServer.Server.FreePort(), appVersion_g);
+		// The asset bundles the boot installs and loads, each a blank placeholder.
+		server.AddBundle("primaryAssets", primaryTiming_g, null);
+		foreach (string lang in Configs.supportLanguages_g)
 		{
-			// The asset bundles the boot installs and loads, each a blank placeholder.
-			server.AddBundle("primaryAssets", primaryTiming_g, null);
-			foreach (string lang in Configs.supportLanguages_g)
-			{
-				server.AddBundle(Path.GetFileNameWithoutExtension(fontBundle(lang)), primaryTiming_g, lang);
-			}
-			server.Start();
-			Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
-			Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl);
-
-			// Each scene name the code loads, with the MonoBehaviours its root object holds.
-			EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
-			EngineLoop.RegisterScene("install", () => root("Install", typeof(Install)));
-			EngineLoop.RegisterScene("game", () => root("Game", typeof(Game), typeof(PoliticCameraProperty)));
-			// GameRestarter's full restart goes back to the title, which Login boots.
-			EngineLoop.RegisterScene("restart", () => root("Login", typeof(Login)));
-
-			// Prefabs the boot instantiates: blank objects with the components the code reads from them.
-			EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
-			EngineLoop.RegisterAsset("jp/object/prefab/fadePlate", () => prefab("fadePlate", typeof(Sprite)));
-			foreach (string lang in Configs.supportLanguages_g)
-			{
-				EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => wired("mainteMessageWindow", typeof(MainteMessageWindow)));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingYesNoWindow", () => wired("loadingYesNoWindow", typeof(LoadingYesNoWindow)));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingFirstLanguageSettingWindow", () => wired("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow)));
-				// The loading screen's default layout, and the town's root prefab that the login hands to the game scene.
-				EngineLoop.RegisterAsset(lang + "/object/texture/loginMaterial", () => new Texture2D(2, 2));
-				EngineLoop.RegisterAsset(lang + "/object/material/loginBgMaterial", () => new Material((Shader)null));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelTitle", () => new GameObject("loadingPanelTitle"));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelParts", () => wired("loadingPanelParts", typeof(LoadingPanelParts)));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/loadingProgressBar", () => wired("loadingProgressBar", typeof(LoadingProgressBar)));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/floatingShip", () => wired("floatingShip", typeof(FloatingShip)));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/politic", () => wired("politic", typeof(Politic)));
-				EngineLoop.RegisterAsset(lang + "/object/prefab/bldgEventButton", () => new GameObject("bldgEventButton"));
-			}
-
-			// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
-			EngineLoop.RegisterBundleText("primaryAssets", "loadingMessageTable.json", "{\"loadingMessageTable\":{}}");
-			EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");
+			server.AddBundle(Path.GetFileNameWithoutExtension(fontBundle(lang)), primaryTiming_g, lang);
 		}
+		server.Start();
+		Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
+		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl);
+
+		// Each scene name the code loads, with the MonoBehaviours its root object holds.
+		EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
+		EngineLoop.RegisterScene("install", () => root("Install", typeof(Install)));
+		EngineLoop.RegisterScene("game", () => root("Game", typeof(Game), typeof(PoliticCameraProperty)));
+		// GameRestarter's full restart goes back to the title, which Login boots.
+		EngineLoop.RegisterScene("restart", () => root("Login", typeof(Login)));
+
+		// Prefabs the boot instantiates: blank objects with the components the code reads from them.
+		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
+		EngineLoop.RegisterAsset("jp/object/prefab/fadePlate", () => prefab("fadePlate", typeof(Sprite)));
+		foreach (string lang in Configs.supportLanguages_g)
+		{
+			EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => wired("mainteMessageWindow", typeof(MainteMessageWindow)));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingYesNoWindow", () => wired("loadingYesNoWindow", typeof(LoadingYesNoWindow)));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingFirstLanguageSettingWindow", () => wired("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow)));
+			// The loading screen's default layout, and the town's root prefab that the login hands to the game scene.
+			EngineLoop.RegisterAsset(lang + "/object/texture/loginMaterial", () => new Texture2D(2, 2));
+			EngineLoop.RegisterAsset(lang + "/object/material/loginBgMaterial", () => new Material((Shader)null));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelTitle", () => new GameObject("loadingPanelTitle"));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelParts", () => wired("loadingPanelParts", typeof(LoadingPanelParts)));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingProgressBar", () => wired("loadingProgressBar", typeof(LoadingProgressBar)));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/floatingShip", () => wired("floatingShip", typeof(FloatingShip)));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/politic", () => wired("politic", typeof(Politic)));
+			EngineLoop.RegisterAsset(lang + "/object/prefab/bldgEventButton", () => new GameObject("bldgEventButton"));
+		}
+
+		// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
+		EngineLoop.RegisterBundleText("primaryAssets", "loadingMessageTable.json", "{\"loadingMessageTable\":{}}");
+		EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");
 		return server;
 	}
 

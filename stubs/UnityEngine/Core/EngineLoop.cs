@@ -29,8 +29,7 @@ namespace UnityEngine
         // A text asset of that bundle, holding text (UTF-8).
         public static void RegisterBundleText(string bundleName, string assetName, string text)
         {
-            byte[] bytes = System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty);
-            AssetBundle.Register(bundleName, assetName, () => new TextAsset(bytes));
+            RegisterBundleText(bundleName, assetName, System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty));
         }
 
         // A text asset of that bundle holding these bytes as they are (a binary file, such as a packed table).
