@@ -2,7 +2,7 @@ using UnityEngine;
 
 [NodePath("Graphs")]
 [FriendlyName("boss_014_level_param", "ボスのレベルパラメータを読み出す")]
-public class boss_014_level_param : uScriptLogic
+public class boss_014_level_param : BossLevelParamLogic
 {
     public class LogicEventArgs : System.EventArgs
     {
@@ -21,51 +21,13 @@ public class boss_014_level_param : uScriptLogic
     [FriendlyName("Out")]
     public event uScriptEventHandler Out;
 
-    public void Awake()
-    {
-    }
-
-    public void Start()
-    {
-    }
-
-    public void OnEnable()
-    {
-    }
-
-    public void OnDisable()
-    {
-    }
-
-    public void Update()
-    {
-    }
-
-    public void OnDestroy()
-    {
-    }
-
-    public override void SetParent(GameObject g)
-    {
-        base.SetParent(g);
-    }
-
     /// <summary>
     /// Reads each output from the boss's level row under the output's own name and hands them
     /// all over at once through Out. A name the row lacks gives 0.
     /// </summary>
     public void In([FriendlyName("bossBase", "")] BossBase bossBase)
     {
-        var p = (bossBase.BossBehavior as BossBehaviorMecanimBase).LevelParams;
-        var args = new LogicEventArgs();
-        args.atk01L_chg_time = p.ContainsKey("atk01L_chg_time") ? p.getFloat("atk01L_chg_time") : 0;
-        args.difficulty_easy = p.ContainsKey("difficulty_easy") ? p.getInt("difficulty_easy") : 0;
-        args.down_time = p.ContainsKey("down_time") ? p.getFloat("down_time") : 0;
-        args.atk03_chg_time = p.ContainsKey("atk03_chg_time") ? p.getFloat("atk03_chg_time") : 0;
-        args.action_end_wait_time = p.ContainsKey("action_end_wait_time") ? p.getFloat("action_end_wait_time") : 0;
-        args.atk01_chg_time = p.ContainsKey("atk01_chg_time") ? p.getFloat("atk01_chg_time") : 0;
-        args.atk02_chg_time = p.ContainsKey("atk02_chg_time") ? p.getFloat("atk02_chg_time") : 0;
-        args.atk01R_chg_time = p.ContainsKey("atk01R_chg_time") ? p.getFloat("atk01R_chg_time") : 0;
+        var args = read<LogicEventArgs>(bossBase);
         if (Out != null)
         {
             Out(this, args);
