@@ -89,6 +89,17 @@ public static class Program
 			EngineLoop.RegisterAsset(lang + "/object/prefab/bldgEventButton", () => new GameObject("bldgEventButton"));
 		}
 
+		// The parameter tables the server stand-in publishes, packed into each language's table bundle as the table
+		// server packs them.
+		foreach (KeyValuePair<string, string> table in GameServer.Tables.Texts)
+		{
+			byte[] packed = TableResources.convertJsonToMessagePack(table.Value);
+			foreach (string lang in Configs.supportLanguages_g)
+			{
+				EngineLoop.RegisterBundleText("binaryTableAssets" + lang.ToLower(), table.Key + ".json.bytes", packed);
+			}
+		}
+
 		// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
 		EngineLoop.RegisterBundleText("primaryAssets", "loadingMessageTable.json", "{\"loadingMessageTable\":{}}");
 		EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");

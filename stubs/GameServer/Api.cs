@@ -1,6 +1,7 @@
 // Stand-in for the game server: the web API calls of the client's boot. A request is a MessagePack map, either the
 // parameters or {"input": AES-encrypted JSON in Base64, "hash": SHA-256 of "/" + api + JSON}; a reply goes back the same way
-// ({"output": ...} when the request was encrypted). One fixed, free player; nothing paid is granted.
+// ({"output": ...} when the request was encrypted). It keeps each player's state in memory (Player); nothing paid is granted.
+// The calls of each API group are the [Call] methods of that group's partial file (Api.Town.cs, Api.Guild.cs ...).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -10,7 +11,16 @@ using System.Text;
 
 namespace GameServer
 {
-    class Api
+    // A web API call this server answers, by its name ("home/map/get_all"). The method takes the caller's player
+    // (the session's) and the call's parameters, and returns the reply's fields; null answers 404.
+    [AttributeUsage(AttributeTargets.Method)]
+    sealed class CallAttribute : Attribute
+    {
+        public readonly string Name;
+        public CallAttribute(string name) { Name = name; }
+    }
+
+    partial class Api
     {
         // The key and initial vector WebApiClient encrypts with.
         const string aesKey_g = "PLACEHOLDER_AES_KEY_0123456789AB";
@@ -21,16 +31,13 @@ namespace GameServer
         // Seconds a session lasts.
         const long sessionSeconds_g = 3600;
 
-        class Account
-        {
-            public string userId;
-            public string passCode;
-        }
-
         readonly int assetVersion_;
         readonly int tableVersion_;
-        readonly Dictionary<string, Account> accounts_ = new Dictionary<string, Account>();
+        // Each account by its login id, each player by its user id, each session's user id by the session id.
+        readonly Dictionary<string, Player> accounts_ = new Dictionary<string, Player>();
+        readonly Dictionary<string, Player> players_ = new Dictionary<string, Player>();
         readonly Dictionary<string, string> sessions_ = new Dictionary<string, string>();
+        readonly Dictionary<string, System.Reflection.MethodInfo> calls_ = new Dictionary<string, System.Reflection.MethodInfo>();
         readonly System.Random random_ = new System.Random();
         int nextUserId_ = 1000001;
 
@@ -38,6 +45,18 @@ namespace GameServer
         {
             assetVersion_ = assetVersion;
             tableVersion_ = tableVersion;
+            foreach (System.Reflection.MethodInfo m in typeof(Api).GetMethods(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+            {
+                foreach (CallAttribute call in m.GetCustomAttributes(typeof(CallAttribute), false)) calls_.Add(call.Name, m);
+            }
+        }
+
+        // The players this server keeps, by user id.
+        public IEnumerable<Player> Players { get { return players_.Values; } }
+        public Player FindPlayer(string userId)
+        {
+            Player p;
+            return userId != null && players_.TryGetValue(userId, out p) ? p : null;
         }
 
         // Answers one call: the reply body, and the HTTP status in status.
@@ -112,21 +131,36 @@ namespace GameServer
                     return new Dictionary<string, object> { { "list", new Dictionary<string, object>() }, { "sr", 2 } };
                 }
             }
+            System.Reflection.MethodInfo method;
+            if (calls_.TryGetValue(api, out method))
+            {
+                string userId;
+                if (!session(param, out userId)) return invalidSession();
+                try
+                {
+                    Dictionary<string, object> reply = (Dictionary<string, object>)method.Invoke(this, new object[] { players_[userId], param });
+                    if (reply == null) status = 404;
+                    return reply;
+                }
+                catch (System.Reflection.TargetInvocationException e)
+                {
+                    System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                }
+            }
             status = 404;
             return null;
         }
 
         Dictionary<string, object> createAccount()
         {
-            Account account = new Account();
-            account.userId = (nextUserId_++).ToString();
-            account.passCode = Guid.NewGuid().ToString("N");
+            Player account = newPlayer(Guid.NewGuid().ToString("N"));
             string loginId;
             do
             {
                 loginId = random_.Next(100000000, 999999999).ToString();
             } while (accounts_.ContainsKey(loginId));
             accounts_[loginId] = account;
+            account.loginId = loginId;
             Dictionary<string, object> reply = newSession(account.userId);
             reply["user_id"] = account.userId;
             reply["login_id"] = loginId;
@@ -145,12 +179,11 @@ namespace GameServer
                 status = 400;
                 return null;
             }
-            Account account;
+            Player account;
             if (!accounts_.TryGetValue(loginId, out account))
             {
-                account = new Account();
-                account.userId = (nextUserId_++).ToString();
-                account.passCode = passCode;
+                account = newPlayer(passCode);
+                account.loginId = loginId;
                 accounts_[loginId] = account;
             }
             else if (account.passCode != passCode)
@@ -163,6 +196,14 @@ namespace GameServer
             reply["lock_status"] = 0;
             reply["lock_expire_at"] = 0;
             return reply;
+        }
+
+        // A new player with the state a new player starts with.
+        Player newPlayer(string passCode)
+        {
+            Player player = new Player((nextUserId_++).ToString(), passCode);
+            players_[player.userId] = player;
+            return player;
         }
 
         Dictionary<string, object> newSession(string userId)

@@ -36,6 +36,9 @@ namespace GameServer
         Thread thread_;
 
         public int Port { get; private set; }
+        // The players this server keeps, by user id (for a test that looks at the server's side).
+        public Player FindPlayer(string userId) { return api_.FindPlayer(userId); }
+        public IEnumerable<Player> Players { get { return api_.Players; } }
         // "host:port" of this server, as the host list gives it to the client (the client puts the scheme in front).
         public string HostAndPort { get { return IPAddress.Loopback + ":" + Port; } }
         // The address of the host list, for the setting the client reads it from.
