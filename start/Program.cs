@@ -59,6 +59,27 @@ public static class Program
 		{
 			server.AddBundle(Path.GetFileNameWithoutExtension(fontBundle(lang)), primaryTiming_g, lang);
 		}
+		// The bundles of the main scene's assets (SceneResources: the global ones, and the language and voice ones
+		// of each language), which the install scene installs.
+		const int normalTiming = (int)AssetInstaller.LoadTiming.Normal;
+		foreach (string name in new[] { SceneResources.firstLoadFileName_g, SceneResources.jingleAssetFileName_g, SceneResources.globalAssetFileName_g,
+			SceneResources.musicAssetFileName_g, SceneResources.music01AssetFileName_g, SceneResources.se00AssetFileName_g, SceneResources.se01AssetFileName_g,
+			SceneResources.se02AssetFileName_g, SceneResources.seadd01AssetFileName_g, SceneResources.leagueAssetFileName_g, SceneResources.languageAssetsFileName_g })
+		{
+			server.AddBundle(Path.GetFileNameWithoutExtension(name), normalTiming, null);
+		}
+		foreach (string lang in Configs.supportLanguages_g)
+		{
+			foreach (string name in new[] { SceneResources.campaignAssetName_g, SceneResources.shopItemImageAssetsFileName_g, SceneResources.firstguideAssetName_g, SceneResources.uraidAnnounceAssetName_g })
+			{
+				server.AddBundle(name + titleCase(lang), normalTiming, lang);
+			}
+		}
+		foreach (string lang in Configs.supportVoiceLanguages_g)
+		{
+			server.AddBundle(SceneResources.voiceAssetName_g + titleCase(lang), normalTiming, null);
+			server.AddBundle(SceneResources.firstLoadLangAssetName_g + titleCase(lang), normalTiming, null);
+		}
 		server.Start();
 		Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
 		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl);
@@ -66,28 +87,19 @@ public static class Program
 		// Each scene name the code loads, with the MonoBehaviours its root object holds.
 		EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
 		EngineLoop.RegisterScene("install", () => root("Install", typeof(Install)));
-		EngineLoop.RegisterScene("game", () => root("Game", typeof(Game), typeof(PoliticCameraProperty)));
+		// The main scene: its assets' loader (SceneResources, whose children wait for the scene's bundles) holding
+		// the game's root, and the main camera.
+		EngineLoop.RegisterScene("game", () =>
+		{
+			GameObject scene = prefab("SceneResources", typeof(SceneResources));
+			prefab("Game", typeof(Game), typeof(PoliticCameraProperty)).transform.parent = scene.transform;
+			prefab("Main Camera", typeof(Camera)).tag = "MainCamera";
+		});
 		// GameRestarter's full restart goes back to the title, which Login boots.
 		EngineLoop.RegisterScene("restart", () => root("Login", typeof(Login)));
 
-		// Prefabs the boot instantiates: blank objects with the components the code reads from them.
-		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
-		EngineLoop.RegisterAsset("jp/object/prefab/fadePlate", () => prefab("fadePlate", typeof(Sprite)));
-		foreach (string lang in Configs.supportLanguages_g)
-		{
-			EngineLoop.RegisterAsset(lang + "/ErrorDialog/mainteMessageWindow", () => wired("mainteMessageWindow", typeof(MainteMessageWindow)));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingYesNoWindow", () => wired("loadingYesNoWindow", typeof(LoadingYesNoWindow)));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingFirstLanguageSettingWindow", () => wired("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow)));
-			// The loading screen's default layout, and the town's root prefab that the login hands to the game scene.
-			EngineLoop.RegisterAsset(lang + "/object/texture/loginMaterial", () => new Texture2D(2, 2));
-			EngineLoop.RegisterAsset(lang + "/object/material/loginBgMaterial", () => new Material((Shader)null));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelTitle", () => new GameObject("loadingPanelTitle"));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingPanelParts", () => wired("loadingPanelParts", typeof(LoadingPanelParts)));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/loadingProgressBar", () => wired("loadingProgressBar", typeof(LoadingProgressBar)));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/floatingShip", () => wired("floatingShip", typeof(FloatingShip)));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/politic", () => wired("politic", typeof(Politic)));
-			EngineLoop.RegisterAsset(lang + "/object/prefab/bldgEventButton", () => new GameObject("bldgEventButton"));
-		}
+		// Prefabs and resources the jobs load: blank placeholders (start/Placeholders.cs).
+		Placeholders.Register();
 
 		// The parameter tables the server stand-in publishes, packed into each language's table bundle as the table
 		// server packs them.
@@ -182,28 +194,47 @@ public static class Program
 	// The file name of a language's bundle, as the client names it ("fontAssets" + "Jp" + ".unity3d").
 	static string fontBundle(string lang)
 	{
-		return PrimarySceneResources.fontAssetName_g + System.Globalization.CultureInfo.InvariantCulture.TextInfo.ToTitleCase(lang) + ".unity3d";
+		return PrimarySceneResources.fontAssetName_g + titleCase(lang) + ".unity3d";
 	}
 
-	// A blank prefab with the component and, for each of its serialized object or component fields left empty, a
-	// child object (holding a blank component of that field's type), as the prefab's editor links them.
+	static string titleCase(string lang)
+	{
+		return System.Globalization.CultureInfo.InvariantCulture.TextInfo.ToTitleCase(lang);
+	}
+
+	// A blank prefab with the component and, for each of its serialized object or component fields left empty, an
+	// object (holding a blank component of that field's type, itself wired so), as the prefab's editor links them.
+	// Each sits in a holder of its own below the root ("button_Root/button_"), as parts of a layout do: code that
+	// hides a part's parent hides that part alone.
 	public static GameObject wired(string name, Type component)
 	{
 		GameObject go = prefab(name, component);
-		Component c = go.GetComponent(component);
-		for (Type t = component; t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+		wire(go.GetComponent(component));
+		return go;
+	}
+
+	// Levels of script fields linked below a prefab's root script.
+	const int wireDepth_g = 3;
+
+	public static void wire(Component c, int depth = 0)
+	{
+		GameObject go = c.gameObject;
+		for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 		{
 			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
 			{
 				bool isObject = f.FieldType == typeof(GameObject);
 				if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || !(isObject || typeof(Component).IsAssignableFrom(f.FieldType)) || f.FieldType.IsAbstract) continue;
 				if ((f.GetValue(c) as UnityEngine.Object) != null) continue;
+				GameObject holder = new GameObject(f.Name + "Root");
+				holder.transform.parent = go.transform;
 				GameObject child = new GameObject(f.Name);
-				child.transform.parent = go.transform;
-				f.SetValue(c, isObject ? child : f.FieldType == typeof(Transform) ? child.transform : (object)child.AddComponent(f.FieldType));
+				child.transform.parent = holder.transform;
+				object value = isObject ? child : f.FieldType == typeof(Transform) ? child.transform : (object)child.AddComponent(f.FieldType);
+				f.SetValue(c, value);
+				if (value is MonoBehaviour && depth + 1 < wireDepth_g) wire((Component)value, depth + 1);
 			}
 		}
-		return go;
 	}
 
 	// A scene's root object with its components; the engine runs their Awake/OnEnable after the scene is built.
@@ -213,7 +244,7 @@ public static class Program
 	}
 
 	// A blank prefab with the components the code reads from it.
-	static GameObject prefab(string name, params Type[] components)
+	public static GameObject prefab(string name, params Type[] components)
 	{
 		GameObject go = new GameObject(name);
 		foreach (Type component in components)

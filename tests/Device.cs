@@ -60,6 +60,7 @@ public sealed class Device : IDisposable
     public void Dispose()
     {
         ServiceLocatorClassCollection.release();
+        EngineLoop.Reset();
         EngineLoop.Paced = false;
         server_.Dispose();
         Directory.Delete(Folder, true);

@@ -37,6 +37,8 @@ public class PoliticBattleReplayLogTests
         Assert.Equal(4242u, recoder.RandomSeed);
         Assert.Equal(6, recoder.EndFrame);
 
+        // The replay starts on a fresh map (the recording's units and their map are gone).
+        EngineLoop.Reset();
         var replay = new PoliticBattleMonsterOperator(recoder);
         Assert.Equal(4242L, replay.monsterRandSeed);
         var logs = replay.ReplayLog;

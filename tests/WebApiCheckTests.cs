@@ -49,7 +49,7 @@ public class WebApiCheckTests
         Root.check(reply, checker);
         EngineLoop.RunFrames(1);
         GameRestarterWindow[] windows = Object.FindObjectsOfType<GameRestarterWindow>();
-        return windows.Length == 0 ? null : windows[0].transform.Find("bodyText_").GetComponent<SpriteText>().Text;
+        return windows.Length == 0 ? null : windows[0].transform.Find("bodyText_Root/bodyText_").GetComponent<SpriteText>().Text;
     }
 
     static Hashtable usedIds(long first, long second)

@@ -40,10 +40,11 @@ public class DamageParameter
 		None = 0,
 	}
 
-	/// <summary>The two elements of a unit; both None when it has none.</summary>
-	public class ElementTypes
+	/// <summary>The two elements of a unit, a value as its users declare it (a field of it is usable unset); both None when it has none.</summary>
+	public struct ElementTypes
 	{
-		private readonly ElementType[] types_ = { ElementType.None, ElementType.None };
+		private ElementType first_;
+		private ElementType second_;
 
 		/// <summary>The value of a slot without an element.</summary>
 		public const ElementType None = ElementType.None;
@@ -62,16 +63,16 @@ public class DamageParameter
 		/// <summary>A copy of the two slots as an array.</summary>
 		public static implicit operator ElementType[](ElementTypes types)
 		{
-			return types == null ? null : (ElementType[])types.types_.Clone();
+			return new ElementType[] { types.first_, types.second_ };
 		}
 
 		public ElementType this[int index]
 		{
-			get { return types_[index]; }
-			set { types_[index] = value; }
+			get { return index == 0 ? first_ : index == 1 ? second_ : throw new IndexOutOfRangeException(); }
+			set { if (index == 0) first_ = value; else if (index == 1) second_ = value; else throw new IndexOutOfRangeException(); }
 		}
 
-		public int Length { get { return types_.Length; } }
+		public int Length { get { return 2; } }
 
 		/// <summary>"fire", "Water" and so on; an unknown name gives None.</summary>
 		public static ElementType elemStringToEnum(string name)

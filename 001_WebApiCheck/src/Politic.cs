@@ -1,10 +1,66 @@
+using System.Collections;
 using UnityEngine;
 
 // The root object of the town map (the map's parent): suspending the map switches it off, resuming switches it on.
+// When the main scene instantiates it, it sets up the map and the HUD and loads the player's own town in edit mode,
+// feeding the loading screen the setup's progress and closing it when the town shows.
 public class Politic : MonoBehaviour
 {
 	public void SetActive(bool active)
 	{
 		gameObject.SetActive(active);
+	}
+
+	IEnumerator Start()
+	{
+		PoliticMap map = GetComponentInChildren<PoliticMap>();
+		LoadingRoot loading = ServiceLocator<LoadingRoot>.InstanceOrNull;
+		if (loading != null)
+		{
+			loading.start();
+			loading.changeState(LoadingRoot.State.Start);
+		}
+
+		// The monster pool has to exist before map.setup, because the map takes it as a parameter.
+		var monsters = new FlexibleGameObjectPool<PoliticMonster, CommonMonster>();
+		monsters.setup(PoliticMap.monsterDefaultPoolCount_g, PoliticMap.monsterMaxPoolCount_g, null, null);
+		bool isFinished = false;
+		map.setup(PoliticMap.MapMode.Edit, monsters, (progress) =>
+			{
+				if (loading != null)
+				{
+					loading.setProgressRatio((float)progress / PoliticMap.setupProgressCount_g);
+				}
+			},
+			() => { isFinished = true; });
+		while (!isFinished)
+		{
+			yield return null;
+		}
+		HudMain.Instance.BldgEventMenu.clearButtons();
+		HudMain.Instance.clearLayout();
+
+		ServiceLocator<summonMonsterCache>.Instance.init();
+		InsertEventManager insertEvent = ServiceLocator<InsertEventManager>.Instance;
+		insertEvent.setup();
+		insertEvent.convertApiResultCache();
+
+		bool isLoaded = false;
+		UserDataHolder.loadOwn(() => { isLoaded = true; });
+		while (!isLoaded)
+		{
+			yield return null;
+		}
+
+		PoliticMapLoader loader = ServiceLocator<PoliticMapLoader>.Instance;
+		loader.setup();
+		loader.loadFromPlayer(UserDataHolder.Own.UserId, QuestSelectSceneChanger.toHome, () =>
+			{
+				if (loading != null)
+				{
+					loading.hidePanel(true);
+				}
+			},
+			PoliticMap.MapMode.Edit);
 	}
 }

@@ -186,10 +186,10 @@ namespace GameServer
                     type = "text/plain";
                     return Encoding.UTF8.GetBytes(JsonText.Write(list));
                 }
-                if (name.EndsWith(".unity3d"))
                 {
-                    // A listed asset bundle: blank, holding only its name; a table bundle: empty.
-                    string hashed = name.Substring(0, name.Length - ".unity3d".Length);
+                    // A listed asset bundle (the client asks for some without their extension): blank, holding only
+                    // its name; a table bundle: empty.
+                    string hashed = name.EndsWith(".unity3d") ? name.Substring(0, name.Length - ".unity3d".Length) : name;
                     if (parts[1] == "tables") return new byte[0];
                     foreach (string[] bundle in bundles_)
                     {

@@ -27,40 +27,39 @@ namespace UnityEngine
     }
 
     // A bundle file here holds only its bundle's name (UTF-8); its assets are the placeholders the start
-    // registered for that name (EngineLoop.RegisterBundleAsset), each built once per bundle.
+    // registered for that name (EngineLoop.RegisterBundleAsset), each built once per bundle. Assets of one name and
+    // other types (a texture and a material) stand side by side, as in a bundle; a new one of a type replaces the old.
     public class AssetBundle : Object
     {
-        static readonly Dictionary<string, Dictionary<string, Func<Object>>> builders_g = new Dictionary<string, Dictionary<string, Func<Object>>>();
-        readonly Dictionary<string, Object> built_ = new Dictionary<string, Object>();
+        static readonly Dictionary<string, Dictionary<string, Dictionary<Type, Func<Object>>>> builders_g = new Dictionary<string, Dictionary<string, Dictionary<Type, Func<Object>>>>();
+        readonly Dictionary<Func<Object>, Object> built_ = new Dictionary<Func<Object>, Object>();
         readonly string bundle_;
 
         internal AssetBundle(string bundleName) { bundle_ = bundleName; name = bundleName; }
 
-        internal static void Register(string bundleName, string assetName, Func<Object> build)
+        internal static void Register(string bundleName, string assetName, Type type, Func<Object> build)
         {
-            Dictionary<string, Func<Object>> assets;
-            if (!builders_g.TryGetValue(bundleName, out assets)) builders_g[bundleName] = assets = new Dictionary<string, Func<Object>>(StringComparer.OrdinalIgnoreCase);
-            assets[assetName] = build;
+            Dictionary<string, Dictionary<Type, Func<Object>>> assets;
+            if (!builders_g.TryGetValue(bundleName, out assets)) builders_g[bundleName] = assets = new Dictionary<string, Dictionary<Type, Func<Object>>>(StringComparer.OrdinalIgnoreCase);
+            Dictionary<Type, Func<Object>> byType;
+            if (!assets.TryGetValue(assetName, out byType)) assets[assetName] = byType = new Dictionary<Type, Func<Object>>();
+            byType[type] = build;
         }
         internal static void Reset() { builders_g.Clear(); }
 
-        Dictionary<string, Func<Object>> assets
+        Dictionary<string, Dictionary<Type, Func<Object>>> assets
         {
             get
             {
-                Dictionary<string, Func<Object>> a;
-                return builders_g.TryGetValue(bundle_, out a) ? a : new Dictionary<string, Func<Object>>();
+                Dictionary<string, Dictionary<Type, Func<Object>>> a;
+                return builders_g.TryGetValue(bundle_, out a) ? a : new Dictionary<string, Dictionary<Type, Func<Object>>>();
             }
         }
 
-        public bool Contains(string name) { return name != null && assets.ContainsKey(name); }
-        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
-        public Object LoadAsset(string name, Type type)
+        Object built(Func<Object> build)
         {
-            Func<Object> build;
-            if (name == null || !assets.TryGetValue(name, out build)) return null;
             Object asset;
-            if (!built_.TryGetValue(name, out asset) || !asset)
+            if (!built_.TryGetValue(build, out asset) || !asset)
             {
                 Runtime.deferLifecycle_++;
                 try { asset = build(); }
@@ -68,14 +67,29 @@ namespace UnityEngine
                 GameObject go = asset as GameObject;
                 if (go == null && asset is Component) go = ((Component)asset).gameObject;
                 if (go != null) Runtime.MakeAsset(go);
-                built_[name] = asset;
+                built_[build] = asset;
             }
-            return type == null || type.IsInstanceOfType(asset) ? asset : null;
+            return asset;
+        }
+
+        public bool Contains(string name) { return name != null && assets.ContainsKey(name); }
+        public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
+        public Object LoadAsset(string name, Type type)
+        {
+            Dictionary<Type, Func<Object>> byType;
+            if (name == null || !assets.TryGetValue(name, out byType)) return null;
+            foreach (Func<Object> build in new List<Func<Object>>(byType.Values))
+            {
+                Object asset = built(build);
+                if (type == null || type.IsInstanceOfType(asset)) return asset;
+            }
+            return null;
         }
         public Object[] LoadAllAssets()
         {
             List<Object> all = new List<Object>();
-            foreach (string name in new List<string>(assets.Keys)) all.Add(LoadAsset(name));
+            foreach (Dictionary<Type, Func<Object>> byType in new List<Dictionary<Type, Func<Object>>>(assets.Values))
+                foreach (Func<Object> build in new List<Func<Object>>(byType.Values)) all.Add(built(build));
             return all.ToArray();
         }
         public AssetBundleRequest LoadAssetAsync(string name) { return new AssetBundleRequest(LoadAsset(name)); }

@@ -62,6 +62,8 @@ namespace UnityEngine
                     stack_.Clear();
                     break;
                 }
+                // A coroutine stopped from inside itself has had its stack emptied.
+                if (done_) return false;
                 if (!moved) { stack_.Pop(); continue; }
                 object y = top.Current;
                 IEnumerator inner = y as IEnumerator;

@@ -24,7 +24,9 @@ namespace UnityEngine
 
         // What builds the asset assetName (matched ignoring case) of the bundle bundleName (the bundle file's name
         // without extension); built once per loaded bundle, a GameObject so built is a prefab.
-        public static void RegisterBundleAsset(string bundleName, string assetName, Func<Object> build) { AssetBundle.Register(bundleName, assetName, build); }
+        public static void RegisterBundleAsset(string bundleName, string assetName, Func<Object> build) { RegisterBundleAsset<Object>(bundleName, assetName, build); }
+        // The same for an asset of type T, beside those of the same name and other types (a texture and a material).
+        public static void RegisterBundleAsset<T>(string bundleName, string assetName, Func<T> build) where T : Object { AssetBundle.Register(bundleName, assetName, typeof(T), () => build()); }
 
         // A text asset of that bundle, holding text (UTF-8).
         public static void RegisterBundleText(string bundleName, string assetName, string text)
@@ -33,7 +35,7 @@ namespace UnityEngine
         }
 
         // A text asset of that bundle holding these bytes as they are (a binary file, such as a packed table).
-        public static void RegisterBundleText(string bundleName, string assetName, byte[] bytes) { AssetBundle.Register(bundleName, assetName, () => new TextAsset(bytes)); }
+        public static void RegisterBundleText(string bundleName, string assetName, byte[] bytes) { AssetBundle.Register(bundleName, assetName, typeof(TextAsset), () => new TextAsset(bytes)); }
 
         // Loads a scene at once (objects not kept with DontDestroyOnLoad are destroyed first).
         public static void LoadScene(string sceneName) { Runtime.LoadSceneNow(sceneName); }

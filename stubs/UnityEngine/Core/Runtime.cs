@@ -34,9 +34,30 @@ namespace UnityEngine
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
             finally { constructingFor_ = null; }
             c.gameObject_ = go;
+            Serialized(c);
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb != null) behaviours_.Add(mb);
             return c;
+        }
+
+        // As the engine deserializes a script: each serialized field (public, or [SerializeField]) of a [Serializable]
+        // class left null holds a new instance of its class.
+        static void Serialized(Component c)
+        {
+            if (!(c is MonoBehaviour)) return;
+            for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            {
+                foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    Type ft = f.FieldType;
+                    if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+                    bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
+                    bool own = ft.IsClass && !ft.IsAbstract && ft.Assembly != typeof(object).Assembly && ft.IsSerializable;
+                    if (!(list || own) || typeof(Object).IsAssignableFrom(ft)) continue;
+                    if (f.GetValue(c) != null || ft.GetConstructor(Type.EmptyTypes) == null) continue;
+                    f.SetValue(c, Activator.CreateInstance(ft));
+                }
+            }
         }
 
         // Takes a built object tree out of the scene: it becomes an asset that is only copied.

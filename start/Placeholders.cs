@@ -1,0 +1,95 @@
+using System;
+using UnityEngine;
+
+// The start's blank placeholders (the engine's part: scenes and prefabs are not written): each prefab or resource a
+// job loads, with the components the code reads from it and their serialized object fields linked (Program.wired).
+// One line a prefab, grouped by job.
+static class Placeholders
+{
+	// A prefab of each language's "object/prefab/" folder, where SceneResources.load finds it.
+	static void prefab(string name, Func<GameObject> build)
+	{
+		foreach (string lang in Configs.supportLanguages_g) EngineLoop.RegisterAsset(lang + "/object/prefab/" + name, () => build());
+	}
+
+	// A wired prefab whose root holds these scripts.
+	static void prefab(string name, params Type[] components)
+	{
+		prefab(name, () => wired(name, components));
+	}
+
+	// Any other resource of each language's folder ("object/texture/x", "ErrorDialog/x").
+	static void resource(string path, Func<UnityEngine.Object> build)
+	{
+		foreach (string lang in Configs.supportLanguages_g) EngineLoop.RegisterAsset(lang + "/" + path, build);
+	}
+
+	// An asset of a bundle (the bundle's file name without extension), beside those of its name and other types.
+	static void bundle<T>(string bundleName, string name, Func<T> build) where T : UnityEngine.Object
+	{
+		EngineLoop.RegisterBundleAsset<T>(bundleName, name, build);
+	}
+
+	static GameObject wired(string name, params Type[] components)
+	{
+		GameObject go = Program.wired(name, components[0]);
+		for (int i = 1; i < components.Length; i++) Program.wire(go.AddComponent(components[i]));
+		return go;
+	}
+
+	// The object with an Animation holding blank clips of these names (the states the code plays and sets).
+	static GameObject animated(GameObject go, params string[] clips)
+	{
+		Animation animation = go.GetComponent<Animation>() ?? go.AddComponent<Animation>();
+		foreach (string clip in clips) animation.AddClip(new AnimationClip(), clip);
+		return go;
+	}
+
+	// A child holding these scripts, wired.
+	static GameObject child(GameObject parent, string name, params Type[] components)
+	{
+		GameObject go = wired(name, components);
+		go.transform.parent = parent.transform;
+		return go;
+	}
+
+	public static void Register()
+	{
+		// The boot.
+		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
+		EngineLoop.RegisterAsset("jp/object/prefab/fadePlate", () => Program.prefab("fadePlate", typeof(Sprite)));
+		resource("ErrorDialog/mainteMessageWindow", () => Program.wired("mainteMessageWindow", typeof(MainteMessageWindow)));
+		prefab("loadingYesNoWindow", typeof(LoadingYesNoWindow));
+		prefab("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow));
+		// The loading screen's default layout.
+		resource("object/texture/loginMaterial", () => new Texture2D(2, 2));
+		resource("object/material/loginBgMaterial", () => new Material((Shader)null));
+		prefab("loadingPanelTitle", () => new GameObject("loadingPanelTitle"));
+		prefab("loadingPanelParts", typeof(LoadingPanelParts));
+		prefab("loadingProgressBar", typeof(LoadingProgressBar));
+		prefab("floatingShip", typeof(FloatingShip));
+		// The install scene's download book (LoadingRoot.createBook): its page materials and textures, the book, its
+		// button and page marks.
+		for (int page = 1; page <= 10; page++) bundle("primaryAssets", "resource_dl_texB_" + page.ToString("D2"), () => new Texture2D(2, 2));
+		bundle("primaryAssets", "resource_dl_texB_01", () => new Material((Shader)null));
+		bundle("primaryAssets", "resource_dl_texB_02", () => new Material((Shader)null));
+		bundle("primaryAssets", "resource_dl", () => animated(Program.prefab("resource_dl"), "resource_dl_1_anim", "resource_dl_2_anim", "resource_dl_3_anim"));
+		prefab("loadingBookButton", typeof(UIButton));
+		prefab("loadingPageMark", typeof(PackedSprite));
+		// The full-screen input mask behind a window.
+		prefab("mask", typeof(UIButton));
+		// The sprite of each utility object (utilityObject).
+		prefab("utilitySprite", typeof(PackedSprite));
+		// The restart dialog (GameRestarter).
+		prefab("gameRestarterWindow", typeof(GameRestarterWindow));
+
+		// The town: its root (Politic, and the map below it), the HUD and what the map's setup pools.
+		prefab("politic", () =>
+		{
+			GameObject root = Program.prefab("politic", typeof(Politic));
+			child(root, "map", typeof(PoliticMap));
+			return root;
+		});
+		prefab("bldgEventButton", typeof(HudBldgEventButton));
+	}
+}
