@@ -45,6 +45,13 @@ static class Placeholders
 		return go;
 	}
 
+	// The object that a wired script's field links (a part of its prefab).
+	static GameObject part(Component script, string field)
+	{
+		object value = script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+		return value is Component ? ((Component)value).gameObject : (GameObject)value;
+	}
+
 	// A child holding these scripts, wired.
 	static GameObject child(GameObject parent, string name, params Type[] components)
 	{
@@ -55,6 +62,14 @@ static class Placeholders
 
 	public static void Register()
 	{
+		// Scripts that stand beside a part's script on its object.
+		Program.Companions[typeof(HudSideGrandMenu)] = new[] { typeof(GesturePanel) };
+		// Array parts the code fills one a button or entry.
+		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
+		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
+		// One bar a preset colour of the time gauge.
+		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
 		EngineLoop.RegisterAsset("jp/object/prefab/fadePlate", () => Program.prefab("fadePlate", typeof(Sprite)));
@@ -91,5 +106,39 @@ static class Placeholders
 			return root;
 		});
 		prefab("bldgEventButton", typeof(HudBldgEventButton));
+		prefab("hud", typeof(HudMain));
+		prefab("PoliticBuilding", typeof(PoliticBuilding));
+		prefab("buildingAttackRange", typeof(PoliticBuildingAttackRange));
+		prefab("HPGauge", typeof(PoliticHudHPGauge));
+		prefab("collectBalloon", typeof(PoliticBalloon));
+		prefab("buildingFeatureBalloon", typeof(PoliticFeatureBalloon));
+		prefab("lockPositionMark", typeof(PackedSprite));
+		prefab("levelBalloon", typeof(PoliticLevelBalloon));
+		prefab("damageValue", typeof(PoliticBattleDamageValue));
+		prefab("BuildingCursor", typeof(PoliticBuildingCursor));
+		prefab("buildingNamePlate", typeof(PoliticBuildingNamePlate));
+		prefab("guildPlate", typeof(PoliticBuildingGuildPlate));
+		prefab("mapCenterMarker", () => new GameObject("mapCenterMarker"));
+		prefab("SetupBuildingButton", typeof(PoliticHudBldgSetupButton));
+		prefab("maxBalloon", () => new GameObject("maxBalloon"));
+		prefab("insertEventLayer", typeof(InsertEventLayer));
+		prefab("eventPage", typeof(InsertEventEpisodePage));
+		prefab("monsterIcon", typeof(monsterIcon));
+		prefab("TimeGauge_Root2", typeof(PoliticHudTimeGauge2));
+		prefab("MagicUpgradeTimer", typeof(PoliticBuildingMagicTimer));
+		prefab("headerTextItem", typeof(HeaderTextListItem), typeof(UIListItemContainer));
+		prefab("politicBattleButtonIcon", typeof(PackedSprite));
+		prefab("politicHudFuncBtn", typeof(PoliticHudFuncBtn));
+		prefab("politicHudLobiRun", () => new GameObject("politicHudLobiRun"));
+		prefab("PoliticHudLobiRunning", () => new GameObject("PoliticHudLobiRunning"));
+		prefab("politicLayoutInventoryItem", typeof(PoliticHudLayoutModeInventoryItem));
+		prefab("chatCanvas", () =>
+		{
+			GameObject canvas = Program.prefab("chatCanvas", typeof(ChatCanvas));
+			ChatView view = child(canvas, "chatView", typeof(ChatView), typeof(GesturePanel)).GetComponent<ChatView>();
+			part(view, "viewRoot_").AddComponent<BTButton>();
+			return canvas;
+		});
+		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
 	}
 }

@@ -203,9 +203,9 @@ public static class Program
 	}
 
 	// A blank prefab with the component and, for each of its serialized object or component fields left empty, an
-	// object (holding a blank component of that field's type, itself wired so), as the prefab's editor links them.
-	// Each sits in a holder of its own below the root ("button_Root/button_"), as parts of a layout do: code that
-	// hides a part's parent hides that part alone.
+	// object (holding a blank component of that field's type, itself wired so), as the prefab's editor links them; an
+	// array or list of parts gets a few (partsInList_g). Each sits in a holder of its own below the root
+	// ("button_Root/button_"), as parts of a layout do: code that hides a part's parent hides that part alone.
 	public static GameObject wired(string name, Type component)
 	{
 		GameObject go = prefab(name, component);
@@ -213,28 +213,72 @@ public static class Program
 		return go;
 	}
 
+	// Scripts that stand on the same object as a part of a type (its own GetComponent finds them), by the part's type.
+	public static readonly Dictionary<Type, Type[]> Companions = new Dictionary<Type, Type[]>();
+
+	// How many parts an array or list field holds where the code needs more than partsInList_g, by "Type.field_".
+	public static readonly Dictionary<string, int> PartCounts = new Dictionary<string, int>();
+
 	// Levels of script fields linked below a prefab's root script.
-	const int wireDepth_g = 3;
+	const int wireDepth_g = 5;
+	// Parts made for an array or list field.
+	const int partsInList_g = 3;
 
 	public static void wire(Component c, int depth = 0)
 	{
-		GameObject go = c.gameObject;
 		for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
 		{
 			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
 			{
-				bool isObject = f.FieldType == typeof(GameObject);
-				if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || !(isObject || typeof(Component).IsAssignableFrom(f.FieldType)) || f.FieldType.IsAbstract) continue;
-				if ((f.GetValue(c) as UnityEngine.Object) != null) continue;
-				GameObject holder = new GameObject(f.Name + "Root");
-				holder.transform.parent = go.transform;
-				GameObject child = new GameObject(f.Name);
-				child.transform.parent = holder.transform;
-				object value = isObject ? child : f.FieldType == typeof(Transform) ? child.transform : (object)child.AddComponent(f.FieldType);
-				f.SetValue(c, value);
-				if (value is MonoBehaviour && depth + 1 < wireDepth_g) wire((Component)value, depth + 1);
+				if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false))) continue;
+				Type ft = f.FieldType;
+				bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
+				Type part = ft.IsArray ? ft.GetElementType() : list ? ft.GetGenericArguments()[0] : ft;
+				object value = f.GetValue(c);
+				int count;
+				bool counted = PartCounts.TryGetValue(t.Name + "." + f.Name, out count);
+				if (!(part == typeof(GameObject) || typeof(Component).IsAssignableFrom(part)))
+				{
+					// An array of values (colours, numbers) holds the count of blank values the code reads.
+					if (ft.IsArray && counted && ((Array)value).Length == 0) f.SetValue(c, Array.CreateInstance(part, count));
+					continue;
+				}
+				if (part.IsAbstract || part == typeof(MonoBehaviour) || part == typeof(Behaviour)) continue;
+				if (ft.IsArray || list)
+				{
+					System.Collections.IList parts = (System.Collections.IList)value;
+					if (parts != null && parts.Count > 0) continue;
+					if (!counted) count = partsInList_g;
+					parts = ft.IsArray ? (System.Collections.IList)Array.CreateInstance(part, count) : (System.Collections.IList)Activator.CreateInstance(ft);
+					for (int i = 0; i < count; i++)
+					{
+						object one = newPart(c, f.Name + i, part, depth);
+						if (ft.IsArray) parts[i] = one; else parts.Add(one);
+					}
+					f.SetValue(c, parts);
+				}
+				else if ((value as UnityEngine.Object) == null)
+				{
+					f.SetValue(c, newPart(c, f.Name, part, depth));
+				}
 			}
 		}
+	}
+
+	// One part of c's: its own object in a holder below c's object, with a blank component of the part's type, wired.
+	static object newPart(Component c, string name, Type part, int depth)
+	{
+		GameObject holder = new GameObject(name + "Root");
+		holder.transform.parent = c.transform;
+		GameObject child = new GameObject(name);
+		child.transform.parent = holder.transform;
+		object value = part == typeof(GameObject) ? child : part == typeof(Transform) ? child.transform : (object)child.AddComponent(part);
+		// A GUI control takes its taps through a collider, as the editor gives it one.
+		if (value is AutoSpriteControlBase) child.AddComponent<BoxCollider>();
+		Type[] companions;
+		if (Companions.TryGetValue(part, out companions)) foreach (Type companion in companions) wire(child.AddComponent(companion), depth + 1);
+		if (value is MonoBehaviour && depth + 1 < wireDepth_g) wire((Component)value, depth + 1);
+		return value;
 	}
 
 	// A scene's root object with its components; the engine runs their Awake/OnEnable after the scene is built.
@@ -249,7 +293,7 @@ public static class Program
 		GameObject go = new GameObject(name);
 		foreach (Type component in components)
 		{
-			go.AddComponent(component);
+			if (go.AddComponent(component) is AutoSpriteControlBase) go.AddComponent<BoxCollider>();
 		}
 		return go;
 	}

@@ -34,10 +34,10 @@ public class HashAccessor
 		get { return (null == hash_) ? (ICollection)new string[0] : hash_.Keys; }
 	}
 
-	// The nested object under key; an empty accessor when there is none.
+	// The nested object under key; null when there is none (callers test ha["key"] != null).
 	public HashAccessor this[string key]
 	{
-		get { return new HashAccessor(getHash(key)); }
+		get { return getHashAccessor(key); }
 	}
 
 	public bool hasKey(string key)

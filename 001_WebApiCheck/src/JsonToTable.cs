@@ -136,15 +136,14 @@ public class JsonToTable
 			{
 				data = item2.Value as Dictionary<string, object>;
 				// This break leaves only the inner loop, so with several top-level tables the IDs
-				// come from the last table's first column. An empty top leaves data null, and the
-				// loop below throws.
+				// come from the last table's first row. A table without rows has no IDs.
 				break;
 			}
 		}
 		string temp = "[";
 		string comma = string.Empty;
 
-		foreach ( var item in data )
+		foreach ( var item in data ?? new Dictionary<string, object>() )
 		{
 			temp += comma + "\"" + item.Key + "\"";
 			comma = ",";

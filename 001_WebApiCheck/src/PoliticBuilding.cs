@@ -89,7 +89,10 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	public List<RewardItem> Rewards { get; private set; }
 	public PoliticDecoration Decoration { get; private set; }
 	public PoliticBuildingRecover Recover { get; private set; }
-	public PoliticBuildingJoint Joint { get; private set; }
+	// A wall joins its neighbours through the wall part's joint (its motions follow the joint shape); any other
+	// building through its own, which joins neighbours of its kind and shows the joint shape the same way.
+	public PoliticBuildingJoint Joint { get { PoliticBuildingWall wall = Wall; return wall != null ? wall.Joint : joint_; } }
+	private PoliticBuildingJoint joint_;
 	public PoliticAttackAbility AttackAbility { get; private set; }
 	public LannoriaModelWrapper Model { get; private set; }
 	public LannoriaModelGroup SubModel { get; private set; }
@@ -317,7 +320,12 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		init();
 		Decoration = new PoliticDecoration();
 		Recover = new PoliticBuildingRecover();
-		Joint = new PoliticBuildingJoint();
+		joint_ = new PoliticBuildingJoint();
+		joint_.AnimIdTable = PoliticBuildingMotion.motionGroups_wall_g;
+		// The model the building shows, and the extra models of a grade with more parts (made at each grade).
+		Model = gameObject.AddComponent<LannoriaModelWrapper>();
+		Model.createModel();
+		SubModel = new LannoriaModelGroup();
 		AttackAbility = new PoliticAttackAbility();
 		Rewards = new List<RewardItem>();
 		ElementTypes = new DamageParameter.ElementType[] { DamageParameter.ElementType.None, DamageParameter.ElementType.None };
@@ -361,7 +369,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		point.Radius = Mathf.Max(size.x, size.y) * 0.5f;
 		point.Range = PoliticRange.Ground;
 		Recover.setup(this);
-		Joint.setup(this);
+		joint_.setup(this);
 		// The overlays' root, set up before the parts that use it (a trap's setup shows or hides it; putBuilding reads its balloon).
 		PoliticBuildingOptionRoot root = OptionRoot;
 		(root != null ? root : gameObject.AddComponent<PoliticBuildingOptionRoot>()).setup(this);
@@ -519,6 +527,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	// Reads the current grade's HP and reach from the grade table, then tells the parts.
 	private void raiseLoadGrade()
 	{
+		SubModel.createModelWrappers(this, transform);
 		if (!IsCurGradeZero)
 		{
 			Building_gradeTableAccessor table = Building_gradeTableAccessor.Instance;

@@ -1,7 +1,8 @@
 // Stand-in for the game server: the parameter tables it publishes in the table bundle, in their plainest working form
 // (the columns the client reads, the few rows the jobs need; the values are choices). Each is a JSON file of
-// tables/ ({"name": {"row key": {"column": value ...}}}), built into this assembly; the server reads its own
-// game data (a new player's town, prices ...) from the same tables.
+// tables/ named as the client's accessor names it ({"root key": {"row key": {"column": value ...}}}; the first row
+// holds every column the table has), built into this assembly; the server reads its own game data (a new player's
+// town, prices ...) from the same tables. A table the jobs need no row of is published empty.
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
@@ -45,7 +46,10 @@ namespace GameServer
                 Dictionary<string, object> rows;
                 if (rows_g.TryGetValue(table, out rows)) return rows;
                 string text;
-                rows = Texts.TryGetValue(table, out text) ? ((Dictionary<string, object>)JsonText.Read(text))[table] as Dictionary<string, object> : null;
+                if (Texts.TryGetValue(table, out text))
+                {
+                    foreach (object only in ((Dictionary<string, object>)JsonText.Read(text)).Values) rows = only as Dictionary<string, object>;
+                }
                 return rows_g[table] = rows ?? new Dictionary<string, object>();
             }
         }

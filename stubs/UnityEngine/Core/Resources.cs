@@ -42,9 +42,13 @@ namespace UnityEngine
             if (string.IsNullOrEmpty(path)) return null;
             Object registered = Registered(path);
             if (registered != null) return systemTypeInstance.IsInstanceOfType(registered) ? registered : null;
-            if (!systemTypeInstance.IsAssignableFrom(typeof(TextAsset))) return null;
-            string file = Find(path);
-            if (file == null) return null;
+            string file = systemTypeInstance.IsAssignableFrom(typeof(TextAsset)) ? Find(path) : null;
+            if (file == null)
+            {
+                // For whoever writes placeholders: UNITY_LOG_MISSING_ASSETS=1 names each path that finds nothing.
+                if (Environment.GetEnvironmentVariable("UNITY_LOG_MISSING_ASSETS") == "1") Console.WriteLine("[missing asset] " + path + " (" + systemTypeInstance.Name + ")");
+                return null;
+            }
             Object asset;
             if (!loaded_.TryGetValue(file, out asset) || !asset)
             {

@@ -41,7 +41,7 @@ namespace UnityEngine
         }
 
         // As the engine deserializes a script: each serialized field (public, or [SerializeField]) of a [Serializable]
-        // class left null holds a new instance of its class.
+        // class or a list left null holds a new instance of its class, and an array left null an empty array.
         static void Serialized(Component c)
         {
             if (!(c is MonoBehaviour)) return;
@@ -51,6 +51,12 @@ namespace UnityEngine
                 {
                     Type ft = f.FieldType;
                     if (!(f.IsPublic || f.IsDefined(typeof(SerializeField), false)) || f.IsInitOnly || f.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+                    if (ft.IsArray && ft.GetArrayRank() == 1)
+                    {
+                        // A serialized array is empty, never null.
+                        if (f.GetValue(c) == null) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                        continue;
+                    }
                     bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
                     bool own = ft.IsClass && !ft.IsAbstract && ft.Assembly != typeof(object).Assembly && ft.IsSerializable;
                     if (!(list || own) || typeof(Object).IsAssignableFrom(ft)) continue;
