@@ -478,7 +478,8 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 	}
 
-	// Reads a building of the user's map from the server's hash: grade, place and build-up time.
+	// Reads a building of the user's map from the server's hash: grade, place and build-up time. The server keeps
+	// the place as the client sends it, in town-grid cells (TownGridPos).
 	public void loadByHash(int editMapId, string userBuildingId, HashAccessor ha, DateTime now)
 	{
 		EditMapId = editMapId;
@@ -487,7 +488,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		CurGrade = ha.getInt("grade");
 		UpgradeType = BuildingUpgradeType.Normal;
 		prepareParts();
-		Vector2 pos = new Vector2(ha.getInt("x"), ha.getInt("y"));
+		Vector2 pos = ServiceLocator<PoliticMap>.Instance.Field.MainGrid.getTownGridToGridPos(new Vector2(ha.getInt("x"), ha.getInt("y")));
 		setGridPos(editMapId, pos);
 		IsOnGrid = pos != ConflictPosition_g && pos != InventoryPosition_g;
 		// The grade is the one built; while buildup_at is ahead, the next grade is being built.

@@ -217,7 +217,10 @@ namespace GameServer
         {
             userId = null;
             string id = param.ContainsKey("session_id") ? param["session_id"] as string : null;
-            return id != null && sessions_.TryGetValue(id, out userId);
+            if (id != null) return sessions_.TryGetValue(id, out userId);
+            // The chat calls after chat/create_session name the caller by the chat session alone (Api.Chat.cs).
+            id = param.ContainsKey("chat_session_id") ? param["chat_session_id"] as string : null;
+            return id != null && chatSessions_.TryGetValue(id, out userId);
         }
 
         static Dictionary<string, object> invalidSession()

@@ -56,5 +56,13 @@ namespace GameServer
             object row;
             return key != null && Rows(table).TryGetValue(key, out row) ? row as Dictionary<string, object> : null;
         }
+
+        // A number of a row (a define's "value" ...), or 0 when the row or column is not published.
+        public static double Number(string table, string key, string column)
+        {
+            Dictionary<string, object> row = Row(table, key);
+            object v;
+            return row != null && row.TryGetValue(column, out v) && v is double ? (double)v : 0;
+        }
     }
 }

@@ -1,0 +1,79 @@
+// Stand-in for the game server: the chat group's calls. The chat is the guild's: a player in no guild is told so
+// (and still reads the revisions and the messages shown once, as ChatMain does); the calls after chat/create_session
+// name the caller by the chat session alone (chat_session_id).
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // ChatMain's result for a player in no guild.
+        const int chatNotJoinGuild_g = -11;
+
+        // Each chat session's user id by the chat session id.
+        readonly Dictionary<string, string> chatSessions_ = new Dictionary<string, string>();
+
+        [Call("chat/create_session")]
+        Dictionary<string, object> chatCreateSession(Player player, Dictionary<string, object> param)
+        {
+            return newChatSession(player);
+        }
+
+        // A new chat session in place of the caller's.
+        [Call("chat/rotate_session")]
+        Dictionary<string, object> chatRotateSession(Player player, Dictionary<string, object> param)
+        {
+            chatSessions_.Remove((string)param["chat_session_id"]);
+            return newChatSession(player);
+        }
+
+        // Every part of the guild chat; this server keeps no guild chat entries yet (the guild group's part), so
+        // each part is empty at revision 0.
+        [Call("chat/get_all")]
+        Dictionary<string, object> chatGetAll(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> reply = chatRevisions(player);
+            foreach (string part in new[] { "entries", "replays", "yells", "battle_calls" }) reply[part] = new Dictionary<string, object>();
+            return reply;
+        }
+
+        // The revisions of the guild chat's parts and how many messages wait to be shown once.
+        [Call("chat/get_revisions")]
+        Dictionary<string, object> chatGetRevisions(Player player, Dictionary<string, object> param)
+        {
+            return chatRevisions(player);
+        }
+
+        // The messages shown once; they are then delivered.
+        [Call("chat/get_instant_message")]
+        Dictionary<string, object> chatGetInstantMessage(Player player, Dictionary<string, object> param)
+        {
+            List<object> ims = new List<object>(player.instantMessages);
+            player.instantMessages.Clear();
+            return new Dictionary<string, object> { { "ims", ims }, { "im_count", player.instantMessages.Count } };
+        }
+
+        Dictionary<string, object> newChatSession(Player player)
+        {
+            string id = Guid.NewGuid().ToString("N");
+            chatSessions_[id] = player.userId;
+            return new Dictionary<string, object> { { "chat_session_id", id } };
+        }
+
+        static Dictionary<string, object> chatRevisions(Player player)
+        {
+            Dictionary<string, object> reply = new Dictionary<string, object>
+            {
+                { "revisions", new Dictionary<string, object> { { "entry", 0 }, { "yell", 0 }, { "replay", 0 }, { "battle_call", 0 } } },
+                { "last_entry_index", 0 },
+                { "last_battle_call_index", 0 },
+                { "im_count", player.instantMessages.Count },
+                // No emergency alert is posted.
+                { "has_ea", false },
+            };
+            if (!player.HasGuild) reply["result"] = chatNotJoinGuild_g;
+            return reply;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+// Stand-in for the game server: the login stamp and campaign calls, answered from the player's stamps
+// (Player.LoginStamp.cs) and the campaign table.
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // A new stamp may be taken from this hour (UTC; a choice) of the day after the last one.
+        const int stampHour_g = 5;
+        // LoginStampMain: the reply of loginstamp/campaign when no login campaign is held.
+        const int noLoginCampaign_g = -1;
+
+        // The player's stamps: how many, when the next may be taken, and the sheet's rewards.
+        [Call("loginstamp/get")]
+        Dictionary<string, object> loginStampGet(Player player, Dictionary<string, object> param)
+        {
+            return loginStamp(player);
+        }
+
+        // Takes today's stamp, when it may be taken.
+        [Call("loginstamp/stamp")]
+        Dictionary<string, object> loginStampStamp(Player player, Dictionary<string, object> param)
+        {
+            long time = now();
+            if (player.nextStampTime <= time)
+            {
+                player.stampCount++;
+                DateTime day = DateTimeOffset.FromUnixTimeSeconds(time).UtcDateTime.AddHours(-stampHour_g).Date;
+                player.nextStampTime = new DateTimeOffset(day.AddDays(1).AddHours(stampHour_g), TimeSpan.Zero).ToUnixTimeSeconds();
+            }
+            return loginStamp(player);
+        }
+
+        // The login campaign's stamps: this server holds no login campaign.
+        [Call("loginstamp/campaign")]
+        Dictionary<string, object> loginStampCampaign(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "result", noLoginCampaign_g } };
+        }
+
+        static Dictionary<string, object> loginStamp(Player player)
+        {
+            return new Dictionary<string, object>
+            {
+                { "next_stamp_time", player.nextStampTime },
+                { "stamp_count", player.stampCount },
+                { "login_sheet", player.loginSheet },
+                { "type", 0 },
+            };
+        }
+
+        // The campaigns of the campaign table, by id, with their order and period (CampaignDataHolder.load).
+        [Call("campaign/get_list")]
+        Dictionary<string, object> campaignGetList(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> list = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> row in Tables.Rows("campaign"))
+            {
+                list[row.Key] = new Dictionary<string, object>
+                {
+                    { "sortId", Tables.Number("campaign", row.Key, "sortId") },
+                    { "startAt", Tables.Number("campaign", row.Key, "startAt") },
+                    { "endAt", Tables.Number("campaign", row.Key, "endAt") },
+                };
+            }
+            return new Dictionary<string, object> { { "list", list } };
+        }
+    }
+}

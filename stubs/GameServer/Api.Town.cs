@@ -1,0 +1,63 @@
+// Stand-in for the game server: the town (home map) group's calls, answered from the player's town
+// (Player.Town.cs). Places are town-grid cells, as the client sends and checks them.
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // The whole town (PoliticMap.loadFromPlayerMap), with the resources and profile the client reads beside it.
+        [Call("home/map/get_all")]
+        Dictionary<string, object> homeMapGetAll(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object>
+            {
+                { "profile", player.Profile() },
+                { "resources", player.Resources() },
+                { "buildings", player.Buildings() },
+                { "makers", player.makers },
+                { "labors", player.labors },
+                { "obstacles", player.obstacles },
+                { "defense_monster", player.defenseMonsters },
+            };
+        }
+
+        // Obstacles grow on the town-grid cells the client picked (EditStateInit's ObstacleAdder): each an obstacle
+        // building of the building table at grade 1. The reply holds the new ones and the time they grew at.
+        [Call("home/map/update_obstacles")]
+        Dictionary<string, object> homeMapUpdateObstacles(Player player, Dictionary<string, object> param)
+        {
+            string obstacleId = null;
+            List<string> ids = new List<string>(Tables.Rows("building").Keys);
+            ids.Sort(StringComparer.Ordinal);
+            foreach (string id in ids)
+            {
+                int category = (int)Tables.Number("building", id, "categoryId");
+                if (category == Player.CategoryObstacle || category == Player.CategoryObstacleNoLawn)
+                {
+                    obstacleId = id;
+                    break;
+                }
+            }
+            Dictionary<string, object> added = new Dictionary<string, object>();
+            System.Collections.IList cells = param.ContainsKey("obstacles") ? param["obstacles"] as System.Collections.IList : null;
+            if (obstacleId != null && cells != null)
+            {
+                foreach (object cell in cells)
+                {
+                    System.Collections.IDictionary pos = cell as System.Collections.IDictionary;
+                    if (pos == null) continue;
+                    string userBuildingId = player.addBuilding(obstacleId, 1, Convert.ToInt32(pos["x"]), Convert.ToInt32(pos["y"]));
+                    added[userBuildingId] = Player.BuildingFields(player.buildings[userBuildingId]);
+                }
+            }
+            player.buildObstacleAt = now();
+            return new Dictionary<string, object>
+            {
+                { "buildings", added },
+                { "profile", new Dictionary<string, object> { { "buildObstacleAt", player.buildObstacleAt } } },
+            };
+        }
+    }
+}
