@@ -67,6 +67,8 @@ static class Placeholders
 		// Array parts the code fills one a button or entry.
 		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
 		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
+		// A week of login stamps.
+		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
 
@@ -121,6 +123,19 @@ static class Placeholders
 		prefab("mapCenterMarker", () => new GameObject("mapCenterMarker"));
 		prefab("SetupBuildingButton", typeof(PoliticHudBldgSetupButton));
 		prefab("maxBalloon", () => new GameObject("maxBalloon"));
+		// What the town's first entry of a day opens (EditStateInit): the login stamp.
+		prefab("loginStamp", typeof(LoginStampMain));
+		prefab("loginStampWindow", typeof(LoginStampWindow));
+		prefab("loginStampItem", typeof(LoginStampItem));
+		prefab("loginCampaignStampWindow", typeof(LoginCampaignStampWindow));
+		// The town's stage bundle (PoliticStageBackground): ground, shadow, lawn texture and its mask.
+		bundle("map1_001", "map1_001_1", () => new GameObject("map1_001_1"));
+		bundle("map1_001", "map1_001_2", () => new GameObject("map1_001_2"));
+		bundle("map1_001", "map1_001_3_0001", () => new Texture2D(2, 2) { name = "map1_001_3_0001" });
+		bundle("map1_001", "map1_001_3_0001_mask", () => new Texture2D(2, 2) { name = "map1_001_3_0001_mask" });
+		// The cloud fade of a map load (PoliticMapLoader): an animation without a clip ends at once.
+		prefab("Fade_in_low", () => Program.prefab("Fade_in_low", typeof(Animation)));
+		prefab("Fade_ont_low", () => Program.prefab("Fade_ont_low", typeof(Animation)));
 		prefab("insertEventLayer", typeof(InsertEventLayer));
 		prefab("eventPage", typeof(InsertEventEpisodePage));
 		prefab("monsterIcon", typeof(monsterIcon));

@@ -75,6 +75,8 @@ public static class Program
 				server.AddBundle(name + titleCase(lang), normalTiming, lang);
 			}
 		}
+		// The town's stage (PoliticMap's default stage).
+		server.AddBundle("map1_001", normalTiming, null);
 		foreach (string lang in Configs.supportVoiceLanguages_g)
 		{
 			server.AddBundle(SceneResources.voiceAssetName_g + titleCase(lang), normalTiming, null);

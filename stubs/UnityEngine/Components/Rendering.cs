@@ -17,7 +17,7 @@ namespace UnityEngine
             set { if (shared_.Length == 0) shared_ = new Material[1]; shared_[0] = value; instanced_ = false; }
         }
         public Material[] sharedMaterials { get { return (Material[])shared_.Clone(); } set { shared_ = value != null ? (Material[])value.Clone() : new Material[0]; instanced_ = false; } }
-        // The first access gives this renderer its own copies of the shared materials.
+        // The first access gives this renderer its own copies of the shared materials (a new default one when it has none).
         public Material material
         {
             get { instance(); return sharedMaterial; }
@@ -31,6 +31,7 @@ namespace UnityEngine
         void instance()
         {
             if (instanced_) return;
+            if (shared_.Length == 0) shared_ = new Material[] { new Material((Shader)null) };
             for (int i = 0; i < shared_.Length; i++)
                 if (shared_[i] != null) { Material copy = new Material(shared_[i]); copy.name = shared_[i].name + " (Instance)"; shared_[i] = copy; }
             instanced_ = true;
