@@ -21,6 +21,39 @@ public sealed class Device : IDisposable
         server_ = Program.Serve();
     }
 
+    // The server stand-in of this run (the players it keeps).
+    public GameServer.Server Server { get { return server_; } }
+
+    // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
+    // language window (its first choice, confirmed), then the download confirmation; true once the map holds the
+    // own town's buildings.
+    public static bool BootToTown()
+    {
+        EngineLoop.LoadScene("login");
+        if (!EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60 * 30)) return false;
+        tap(open<loadingFirstLanguageSettingWindow>(), "button_");
+        if (!EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60)) return false;
+        tap(open<LoadingYesNoWindow>(), "yesButton_");
+        if (!EngineLoop.RunUntil(() => open<MainteMessageWindow>() != null, 60 * 30)) return false;
+        tap(open<MainteMessageWindow>(), "button_");
+        return EngineLoop.RunUntil(() =>
+        {
+            PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
+            return map != null && map.BuildingManager != null && map.BuildingManager.Buildings.Count > 0;
+        }, 60 * 60);
+    }
+
+    public static T open<T>() where T : UnityEngine.Object
+    {
+        T[] found = UnityEngine.Object.FindObjectsOfType<T>();
+        return found.Length > 0 ? found[0] : null;
+    }
+
+    public static void tap(MonoBehaviour window, string button)
+    {
+        Assert.True(window.transform.Find(button + "Root/" + button).GetComponent<UIButton>().Tap());
+    }
+
     // The host list, read first as Login reads it.
     public static void LoadHostList()
     {
