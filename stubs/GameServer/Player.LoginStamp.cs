@@ -5,10 +5,27 @@ namespace GameServer
 {
     public partial class Player
     {
+        // A new player's stamp sheet (a choice: no table names it): a week of the client's resource items, gold
+        // (item03_0000101) and mana (item03_0000201) by turns, 500 each.
+        static readonly string[] sheetItems_g = { "item03_0000101", "item03_0000201" };
+        const int sheetDays_g = 7;
+        const int sheetAmount_g = 500;
+
         // How many days the player has stamped, and when the next stamp may be taken (unix seconds; 0: now).
         public int stampCount;
         public long nextStampTime;
-        // The rewards of the player's stamp sheet, by day ("day1" ...), as the client reads them (login_sheet).
-        public readonly Dictionary<string, object> loginSheet = new Dictionary<string, object>();
+        // The rewards of the player's stamp sheet by day ("day1" ...), as the client reads them (login_sheet:
+        // item_id, amount).
+        public readonly Dictionary<string, object> loginSheet = newLoginSheet();
+
+        static Dictionary<string, object> newLoginSheet()
+        {
+            Dictionary<string, object> sheet = new Dictionary<string, object>();
+            for (int day = 1; day <= sheetDays_g; day++)
+            {
+                sheet["day" + day] = new Dictionary<string, object> { { "item_id", sheetItems_g[(day - 1) % sheetItems_g.Length] }, { "amount", sheetAmount_g } };
+            }
+            return sheet;
+        }
     }
 }
