@@ -52,6 +52,12 @@ static class Placeholders
 		return value is Component ? ((Component)value).gameObject : (GameObject)value;
 	}
 
+	// Blank children of these names (parts the code finds by name).
+	static void named(GameObject parent, params string[] names)
+	{
+		foreach (string name in names) new GameObject(name).transform.parent = parent.transform;
+	}
+
 	// A child holding these scripts, wired.
 	static GameObject child(GameObject parent, string name, params Type[] components)
 	{
@@ -64,6 +70,7 @@ static class Placeholders
 	{
 		// Scripts that stand beside a part's script on its object.
 		Program.Companions[typeof(HudSideGrandMenu)] = new[] { typeof(GesturePanel) };
+		Program.Companions[typeof(PoliticMapCamera)] = new[] { typeof(Camera) };
 		// Array parts the code fills one a button or entry.
 		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
 		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
@@ -125,8 +132,15 @@ static class Placeholders
 		prefab("maxBalloon", () => new GameObject("maxBalloon"));
 		// What the town's first entry of a day opens (EditStateInit): the login stamp.
 		prefab("loginStamp", typeof(LoginStampMain));
-		prefab("loginStampWindow", typeof(LoginStampWindow));
+		prefab("loginStampWindow", () =>
+		{
+			GameObject window = wired("loginStampWindow", typeof(LoginStampWindow));
+			named(part(window.GetComponent<LoginStampWindow>(), "prize_"), "bgTransparent");
+			return window;
+		});
 		prefab("loginStampItem", typeof(LoginStampItem));
+		prefab("itemIcon", typeof(itemObject), typeof(SimpleSprite));
+		prefab("loginOneTimeWindow", typeof(LoginOneTimeWindow));
 		prefab("loginCampaignStampWindow", typeof(LoginCampaignStampWindow));
 		// The town's stage bundle (PoliticStageBackground): ground, shadow, lawn texture and its mask.
 		bundle("map1_001", "map1_001_1", () => new GameObject("map1_001_1"));

@@ -7,11 +7,10 @@ using UnityEngine;
 // The start: does the engine's part of a run. It starts the game server's stand-in on a free loopback port, points the
 // client's boot setting (BOOT_SETTINGS_URL, read by ConfigurationLoader) at it, registers each scene the code loads with
 // the MonoBehaviours its root holds, gives the resources the boot loads blank placeholders, loads the first scene and
-// runs frames until the program reaches its main scene ("game") or stops. Usage: start [max frames]
+// runs frames until the program's own town waits for the player, or it stops. Usage: start [max frames]
 public static class Program
 {
 	const string firstScene_g = "login";
-	const string mainScene_g = "game";
 	// The app version in the placeholder "appVer" resource, which the server also asks for.
 	const string appVersion_g = "";
 	// AssetInstaller.LoadTiming.Primary: bundles the login installs before its loading screen.
@@ -138,7 +137,7 @@ public static class Program
 				{
 					frames++;
 					frame_g = frames;
-					if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == mainScene_g) return true;
+					if (InTown) return true;
 					// An exception with nothing logged for stallFrames_g frames after it: the boot has stopped.
 					stalled = log.LastException != null && log.Lines - log.LinesAtException == 0 && frames - log.FrameAtException > stallFrames_g;
 					// Nothing logged for stallFrames_g frames while controls wait for a tap: the program waits for the player.
@@ -155,14 +154,14 @@ public static class Program
 			string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
 			if (reached)
 			{
-				Console.WriteLine("start: the program reached its main scene \"" + mainScene_g + "\" after " + frames + " frames");
+				Console.WriteLine("start: the own town waits for the player after " + frames + " frames");
 				return 0;
 			}
 			string why = EngineLoop.QuitRequested ? "the program quit"
 				: waiting.Count > 0 ? "it waits for the player's input (a headless run has none): nothing was logged for " + stallFrames_g + " frames while these controls wait for a tap: " + string.Join(", ", waiting)
 				: stalled ? "nothing was logged for " + stallFrames_g + " frames after an exception"
 				: log.LastException != null && frames < maxFrames ? "an exception stopped the engine's part"
-				: maxFrames + " frames ran without reaching \"" + mainScene_g + "\"";
+				: maxFrames + " frames ran without reaching the own town";
 			string[] last = log.Last;
 			SortedSet<string> behaviours = new SortedSet<string>();
 			foreach (MonoBehaviour mb in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>()) behaviours.Add(mb.GetType().Name);
@@ -177,6 +176,16 @@ public static class Program
 				Console.WriteLine(log.LastException);
 			}
 			return 1;
+		}
+	}
+
+	// The own town waits for the player: the edit mode's normal state, the HUD in the town's layout.
+	public static bool InTown
+	{
+		get
+		{
+			PoliticMapEdit[] edit = UnityEngine.Object.FindObjectsOfType<PoliticMapEdit>();
+			return edit.Length > 0 && edit[0].IsStateNormal && HudMain.Instance != null && HudMain.Instance.LayoutSwitcher.CurLayoutName == HudMain.LayoutIds.politic_g;
 		}
 	}
 

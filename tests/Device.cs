@@ -5,12 +5,14 @@ using UnityEngine;
 using Xunit;
 
 // A run of the program on a fresh device, set up as the start sets it up (Program.NewDevice, Program.Serve: the
-// server stand-in, the scenes and placeholders), with game time following the wall clock. Disposing it releases
-// the services and removes the device.
+// server stand-in, the scenes and placeholders), with game time following the wall clock. It keeps what the engine
+// logs as exceptions (Exceptions). Disposing it releases the services and removes the device.
 public sealed class Device : IDisposable
 {
     public readonly string Folder;
     readonly GameServer.Server server_;
+    readonly TextWriter error_ = Console.Error;
+    readonly StringWriter log_ = new StringWriter();
 
     public Device()
     {
@@ -19,14 +21,22 @@ public sealed class Device : IDisposable
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
         server_ = Program.Serve();
+        Console.SetError(log_);
+    }
+
+    // The exceptions the engine logged during this run (their first lines).
+    public string[] Exceptions
+    {
+        get { return Array.FindAll(log_.ToString().Split('\n'), line => line.StartsWith("Exception: ")); }
     }
 
     // The server stand-in of this run (the players it keeps).
     public GameServer.Server Server { get { return server_; } }
 
     // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
-    // language window (its first choice, confirmed), then the download confirmation; true once the map holds the
-    // own town's buildings.
+    // language window (its first choice, confirmed), then the download confirmation; then the town's first entry of
+    // the day: the login stamp (a tap on it) and the day's login information (its OK); true once the town waits for
+    // the player, its HUD in the town's layout.
     public static bool BootToTown()
     {
         EngineLoop.LoadScene("login");
@@ -36,12 +46,15 @@ public sealed class Device : IDisposable
         tap(open<LoadingYesNoWindow>(), "yesButton_");
         if (!EngineLoop.RunUntil(() => open<MainteMessageWindow>() != null, 60 * 30)) return false;
         tap(open<MainteMessageWindow>(), "button_");
-        return EngineLoop.RunUntil(() =>
-        {
-            PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
-            return map != null && map.BuildingManager != null && map.BuildingManager.Buildings.Count > 0;
-        }, 60 * 60);
+        if (!EngineLoop.RunUntil(() => open<LoginStampWindow>() != null, 60 * 60)) return false;
+        tap(open<LoginStampMain>(), "button_");
+        if (!EngineLoop.RunUntil(() => open<LoginOneTimeWindow>() != null, 60 * 10)) return false;
+        tap(open<LoginOneTimeWindow>(), "okBtn_");
+        return EngineLoop.RunUntil(() => InTown, 60 * 10);
     }
+
+    // The own town waits for the player (as the start sees it).
+    public static bool InTown { get { return Program.InTown; } }
 
     public static T open<T>() where T : UnityEngine.Object
     {
@@ -49,9 +62,11 @@ public sealed class Device : IDisposable
         return found.Length > 0 ? found[0] : null;
     }
 
+    // A player's tap on the window's button, once the button takes taps (within a second).
     public static void tap(MonoBehaviour window, string button)
     {
-        Assert.True(window.transform.Find(button + "Root/" + button).GetComponent<UIButton>().Tap());
+        UIButton control = window.transform.Find(button + "Root/" + button).GetComponent<UIButton>();
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
     }
 
     // The host list, read first as Login reads it.
@@ -92,6 +107,8 @@ public sealed class Device : IDisposable
 
     public void Dispose()
     {
+        Console.SetError(error_);
+        error_.Write(log_.ToString());
         ServiceLocatorClassCollection.release();
         EngineLoop.Reset();
         EngineLoop.Paced = false;
