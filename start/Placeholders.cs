@@ -169,5 +169,34 @@ static class Placeholders
 			return canvas;
 		});
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
+
+		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
+		prefab("battleHud", typeof(HudBattle));
+		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
+		prefab("textBalloon", () =>
+		{
+			GameObject balloon = animated(wired("textBalloon", typeof(TextBalloon)), "textBalloonClose");
+			part(balloon.GetComponent<TextBalloon>(), "text_").AddComponent<MeshRenderer>();
+			return balloon;
+		});
+		prefab("specialTextLine", typeof(InsertEventSpecialTextLine));
+		// The first tutorial's end: the first-time guide (EditStateInit.showFirstTutorialGuide).
+		prefab("commonWindow", () =>
+		{
+			GameObject window = wired("commonWindow", typeof(commonWindow));
+			GameObject back = part(window.GetComponent<commonWindow>(), "backButton_");
+			back.name = "commonWindow_BackButton";
+			back.transform.parent = part(window.GetComponent<commonWindow>(), "scaleRoot_").transform;
+			return window;
+		});
+		prefab("commonWindow_ContentFirstTime", () =>
+		{
+			GameObject content = wired("commonWindow_ContentFirstTime", typeof(commonWindow_ContentFirstTime));
+			part(content.GetComponent<commonWindow_ContentFirstTime>(), "pot_").AddComponent<PackedSprite>();
+			return content;
+		});
+		prefab("first_GuideObject", typeof(GuideObject), typeof(SimpleSprite), typeof(UIListItemContainer));
+		resource("object/material/first_GuideImage", () => new Material((Shader)null));
+		foreach (string page in new[] { "01", "02", "03", "04" }) resource("object/texture/first_Guide/guide_" + page, () => new Texture2D(2, 2));
 	}
 }

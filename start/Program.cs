@@ -179,13 +179,14 @@ public static class Program
 		}
 	}
 
-	// The own town waits for the player: the edit mode's normal state, the HUD in the town's layout.
+	// The own town waits for the player: the edit mode's normal state, the HUD in the town's layout, no window over it.
 	public static bool InTown
 	{
 		get
 		{
 			PoliticMapEdit[] edit = UnityEngine.Object.FindObjectsOfType<PoliticMapEdit>();
-			return edit.Length > 0 && edit[0].IsStateNormal && HudMain.Instance != null && HudMain.Instance.LayoutSwitcher.CurLayoutName == HudMain.LayoutIds.politic_g;
+			return edit.Length > 0 && edit[0].IsStateNormal && HudMain.Instance != null && HudMain.Instance.LayoutSwitcher.CurLayoutName == HudMain.LayoutIds.politic_g
+				&& ServiceLocator<SceneManager>.Instance.SceneStackCount == 0;
 		}
 	}
 

@@ -34,9 +34,10 @@ public sealed class Device : IDisposable
     public GameServer.Server Server { get { return server_; } }
 
     // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
-    // language window (its first choice, confirmed), then the download confirmation; then the town's first entry of
-    // the day: the login stamp (a tap on it) and the day's login information (its OK); true once the town waits for
-    // the player, its HUD in the town's layout.
+    // language window (its first choice, confirmed), then the download confirmation; then the new player's first town
+    // entry: the first tutorial's message (a tap on the screen), the first-time guide that follows it (its pages, then
+    // its close button) and the day's login stamp (a tap on it); true once the town waits for the player, its HUD in
+    // the town's layout and the tutorial's end done.
     public static bool BootToTown()
     {
         EngineLoop.LoadScene("login");
@@ -46,11 +47,31 @@ public sealed class Device : IDisposable
         tap(open<LoadingYesNoWindow>(), "yesButton_");
         if (!EngineLoop.RunUntil(() => open<MainteMessageWindow>() != null, 60 * 30)) return false;
         tap(open<MainteMessageWindow>(), "button_");
-        if (!EngineLoop.RunUntil(() => open<LoginStampWindow>() != null, 60 * 60)) return false;
+        if (!EngineLoop.RunUntil(() => open<TextBalloon>() != null, 60 * 60)) return false;
+        tapScreen();
+        if (!EngineLoop.RunUntil(() => open<commonWindow_ContentFirstTime>() != null, 60 * 10)) return false;
+        commonWindow_ContentFirstTime guide = open<commonWindow_ContentFirstTime>();
+        while (guide.transform.Find("rightArrow_Root/rightArrow_").gameObject.activeSelf) tap(guide, "rightArrow_");
+        tap(guide.transform.parent.Find("commonWindow_BackButton").GetComponent<UIButton>());
+        if (!EngineLoop.RunUntil(() => open<LoginStampWindow>() != null, 60 * 10)) return false;
         tap(open<LoginStampMain>(), "button_");
-        if (!EngineLoop.RunUntil(() => open<LoginOneTimeWindow>() != null, 60 * 10)) return false;
-        tap(open<LoginOneTimeWindow>(), "okBtn_");
-        return EngineLoop.RunUntil(() => InTown, 60 * 10);
+        return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
+    }
+
+    // The insert event's tap on the screen (the full-screen button its messages wait on).
+    public static void tapScreen()
+    {
+        tap(Array.Find(UnityEngine.Object.FindObjectsOfType<UIButton>(), b => b.name == "foregroundScreenButton"));
+    }
+
+    // The HUD runs no routine (the tutorial's end runs on it).
+    static bool hudIdle
+    {
+        get
+        {
+            System.Reflection.FieldInfo routines = typeof(Coroutines).GetField("routines_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            return ((System.Collections.IList)routines.GetValue(HudMain.Instance.HudCoroutines)).Count == 0;
+        }
     }
 
     // The own town waits for the player (as the start sees it).
@@ -65,7 +86,13 @@ public sealed class Device : IDisposable
     // A player's tap on the window's button, once the button takes taps (within a second).
     public static void tap(MonoBehaviour window, string button)
     {
-        UIButton control = window.transform.Find(button + "Root/" + button).GetComponent<UIButton>();
+        tap(window.transform.Find(button + "Root/" + button).GetComponent<UIButton>());
+    }
+
+    // A player's tap on a button, once it takes taps (within a second).
+    public static void tap(UIButton control)
+    {
+        Assert.NotNull(control);
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
     }
 

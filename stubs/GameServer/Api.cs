@@ -123,13 +123,6 @@ namespace GameServer
                     sessions_.Remove((string)param["session_id"]);
                     return newSession(userId);
                 }
-            case "insert_event/get_unread_group_list":
-                {
-                    string userId;
-                    if (!session(param, out userId)) return invalidSession();
-                    // No insert event has been read: no group lists.
-                    return new Dictionary<string, object> { { "list", new Dictionary<string, object>() }, { "sr", 2 } };
-                }
             }
             System.Reflection.MethodInfo method;
             if (calls_.TryGetValue(api, out method))

@@ -16,6 +16,7 @@ namespace UnityEngine
         public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
         public void AddEvent(AnimationEvent evt) { if (evt != null) events_.Add(evt); }
+        internal AnimationEvent[] Events { get { return events_.ToArray(); } }
     }
 
     public class AnimationEvent
@@ -39,7 +40,8 @@ namespace UnityEngine
         public AnimationBlendMode blendMode { get; set; }
     }
 
-    // Keeps its clips and states; playing moves nothing, so nothing is ever left playing.
+    // Keeps its clips and states; playing moves nothing, so nothing is ever left playing: a clip played is at its end
+    // by the frame's animation step, which sends each of its events.
     public class Animation : Behaviour, IEnumerable
     {
         readonly List<AnimationState> states_ = new List<AnimationState>();
@@ -56,8 +58,13 @@ namespace UnityEngine
             states_.Add(new AnimationState(clip, newName));
         }
         public bool IsPlaying(string name) { return false; }
-        public bool Play() { return clip != null; }
-        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { return this[animation] != null; }
+        public bool Play() { return played(clip); }
+        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { AnimationState s = this[animation]; return s != null && played(s.clip); }
+        bool played(AnimationClip c)
+        {
+            if (c != null) Runtime.AnimationPlayed(gameObject, c);
+            return c != null;
+        }
         public void CrossFade(string animation, float fadeLength = 0.3f) { }
         public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f) { }
         public void Stop() { }

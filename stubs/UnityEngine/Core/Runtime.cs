@@ -17,6 +17,8 @@ namespace UnityEngine
         static readonly List<Coroutine> coroutines_ = new List<Coroutine>();
         static readonly List<Object> pendingDestroy_ = new List<Object>();
         static readonly Dictionary<string, Action> scenes_ = new Dictionary<string, Action>();
+        // The clips played since the last animation step, with their objects.
+        static readonly List<KeyValuePair<GameObject, AnimationClip>> playedClips_ = new List<KeyValuePair<GameObject, AnimationClip>>();
         static readonly Dictionary<Type, Dictionary<string, MethodInfo[]>> methods_ = new Dictionary<Type, Dictionary<string, MethodInfo[]>>();
         internal static string pendingScene_;
         internal static string activeScene_ = string.Empty;
@@ -202,6 +204,31 @@ namespace UnityEngine
             return any;
         }
 
+        // ---- Animation events: a played clip ends at the frame's animation step, which sends each event it then holds
+        // to the scripts of its object (an int parameter gets the event's intParameter, any other the event) ----
+        internal static void AnimationPlayed(GameObject go, AnimationClip clip) { playedClips_.Add(new KeyValuePair<GameObject, AnimationClip>(go, clip)); }
+
+        static void AnimationStep()
+        {
+            KeyValuePair<GameObject, AnimationClip>[] played = playedClips_.ToArray();
+            playedClips_.Clear();
+            foreach (KeyValuePair<GameObject, AnimationClip> p in played)
+            {
+                foreach (AnimationEvent e in p.Value.Events)
+                {
+                    if (p.Key.destroyed_ || !p.Key.activeInHierarchy) break;
+                    foreach (Component c in p.Key.components_.ToArray())
+                    {
+                        MonoBehaviour mb = c as MonoBehaviour;
+                        MethodInfo m = mb == null || mb.destroyed_ ? null : FindMethod(mb.GetType(), e.functionName, true);
+                        if (m == null) continue;
+                        ParameterInfo[] ps = m.GetParameters();
+                        Invoke(mb, m, ps.Length == 1 && ps[0].ParameterType == typeof(int) ? (object)e.intParameter : e);
+                    }
+                }
+            }
+        }
+
         // ---- Awake / OnEnable / OnDisable as objects and scripts become active or not ----
         internal static void OnComponentAdded(Component c) { RefreshComponent(c); }
 
@@ -377,6 +404,7 @@ namespace UnityEngine
             }
             EachLive("Update");
             RunCoroutines(false);
+            AnimationStep();
             EachLive("LateUpdate");
             RunCoroutines(true);
             ProcessDestroy();
@@ -403,7 +431,7 @@ namespace UnityEngine
                 go.destroyed_ = true;
                 foreach (Component c in go.components_) c.destroyed_ = true;
             }
-            gameObjects_.Clear(); behaviours_.Clear(); coroutines_.Clear(); pendingDestroy_.Clear(); scenes_.Clear();
+            gameObjects_.Clear(); behaviours_.Clear(); coroutines_.Clear(); pendingDestroy_.Clear(); scenes_.Clear(); playedClips_.Clear();
             pendingScene_ = null; activeScene_ = string.Empty; quitRequested_ = false; deferLifecycle_ = 0;
             Time.Reset();
             Resources.Reset();
