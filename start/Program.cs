@@ -95,8 +95,8 @@ public static class Program
 			prefab("Game", typeof(Game), typeof(PoliticCameraProperty)).transform.parent = scene.transform;
 			prefab("Main Camera", typeof(Camera)).tag = "MainCamera";
 		});
-		// GameRestarter's full restart goes back to the title, which Login boots.
-		EngineLoop.RegisterScene("restart", () => root("Login", typeof(Login)));
+		// GameRestarter's full restart: its root releases the paused services and goes back to the title.
+		EngineLoop.RegisterScene("restart", () => root("Restart", typeof(Restart)));
 
 		// Prefabs and resources the jobs load: blank placeholders (start/Placeholders.cs).
 		Placeholders.Register();

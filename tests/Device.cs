@@ -11,6 +11,8 @@ public sealed class Device : IDisposable
 {
     public readonly string Folder;
     readonly GameServer.Server server_;
+    // The server stand-in of this run (its players, or to take it down).
+    public GameServer.Server Server { get { return server_; } }
 
     public Device()
     {
@@ -19,6 +21,33 @@ public sealed class Device : IDisposable
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
         server_ = Program.Serve();
+    }
+
+    // The first launch from the start, as a player plays it: the language window's choice confirmed, the download
+    // confirmed, until the game scene is up.
+    public static void BootToGame()
+    {
+        EngineLoop.LoadScene("login");
+        Assert.True(EngineLoop.RunUntil(() => Open<loadingFirstLanguageSettingWindow>() != null, 60 * 30));
+        Tap(Open<loadingFirstLanguageSettingWindow>(), "button_");
+        Assert.True(EngineLoop.RunUntil(() => Open<LoadingYesNoWindow>() != null, 60));
+        Tap(Open<LoadingYesNoWindow>(), "yesButton_");
+        Assert.True(EngineLoop.RunUntil(() => Open<MainteMessageWindow>() != null, 60 * 30));
+        Tap(Open<MainteMessageWindow>(), "button_");
+        Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "game", 60 * 60));
+    }
+
+    // The first open window (or other object) of this type, or null.
+    public static T Open<T>() where T : UnityEngine.Object
+    {
+        T[] found = UnityEngine.Object.FindObjectsOfType<T>();
+        return found.Length > 0 ? found[0] : null;
+    }
+
+    // A tap on a window's button (its wired part "button_Root/button_").
+    public static void Tap(MonoBehaviour window, string button)
+    {
+        Assert.True(window.transform.Find(button + "Root/" + button).GetComponent<UIButton>().Tap());
     }
 
     // The host list, read first as Login reads it.

@@ -4,32 +4,66 @@ using Xunit;
 
 // A web API reply that carries an error result_code (GameRestarter's error filter on WebApiClient, with the
 // retransmission filter and RpcQueue): the invalid-session code 7 is not handed to the caller and restarts the game
-// to the title at once, with no error dialog. Driven as the boot's Install drives InsertEventManager.loadGroupList,
-// on a session made as Login makes it, whose session id the server no longer knows.
+// at once, with no error dialog: the "restart" scene releases the paused services and the title boots again, logs
+// in with the saved account and goes on to the game. Played from the start's first launch; the call is driven as
+// the boot's Install drives InsertEventManager.loadGroupList, with a session id the server does not know.
 [Collection("engine")]
 public class WebApiErrorReplyTests
 {
     [Fact]
-    public void InvalidSessionReplyRestartsWithoutTheErrorDialog()
+    public void InvalidSessionReplyRestartsThroughTheTitleAsTheSamePlayer()
     {
         using (new Device())
         {
-            // What the error dialog would need on screen, so that a dialog could open if the rule broke.
-            Device.PrepareRestartDialog();
-            Device.LogIn();
-            WebApiClient client = ServiceLocator<WebApiClient>.Instance;
-            List<string> failedCalls = new List<string>();
-            client.addErrorNotifer((api, error, connected) => failedCalls.Add(api + " " + error));
+            Device.BootToGame();
+            string userId = ServiceLocator<Configs>.Instance.UserId;
+            // Twice: after a restart the services run again and GameRestarter takes the next error.
+            for (int restarts = 0; restarts < 2; restarts++)
+            {
+                WebApiClient client = ServiceLocator<WebApiClient>.Instance;
+                List<string> failedCalls = new List<string>();
+                client.addErrorNotifer((api, error, connected) => failedCalls.Add(api + " " + error));
 
-            // The server has dropped the session: its reply carries result_code 7.
-            client.SessionId = "expired";
-            bool answered = false;
-            ServiceLocator<InsertEventManager>.Instance.loadGroupList(() => answered = true);
-            Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "restart", 60 * 30));
+                // The server has dropped the session: its reply carries result_code 7.
+                client.SessionId = "expired";
+                bool answered = false;
+                ServiceLocator<InsertEventManager>.Instance.loadGroupList(() => answered = true);
+                List<string> scenes = new List<string>();
+                Assert.True(EngineLoop.RunUntil(() =>
+                {
+                    string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+                    if (scenes.Count == 0 || scenes[scenes.Count - 1] != scene) scenes.Add(scene);
+                    return scenes.Contains("restart") && scene == "game";
+                }, 60 * 60));
 
-            Assert.False(answered);
-            Assert.StartsWith("insert_event/get_unread_group_list ", Assert.Single(failedCalls));
-            Assert.Empty(Object.FindObjectsOfType<GameRestarterWindow>());
+                Assert.Equal(new[] { "game", "restart", "login", "install", "game" }, scenes);
+                Assert.False(answered);
+                Assert.StartsWith("insert_event/get_unread_group_list ", Assert.Single(failedCalls));
+                Assert.Null(Device.Open<GameRestarterWindow>());
+                // The same player, and the services run again.
+                Assert.Equal(userId, ServiceLocator<Configs>.Instance.UserId);
+                Assert.Equal(1f, Time.timeScale);
+                Assert.True(ServiceLocator<RpcQueue>.Instance.enabled && ServiceLocator<WebApiClient>.Instance.enabled
+                    && ServiceLocator<SessionKeeper>.Instance.enabled && ServiceLocator<GameRestarter>.Instance.enabled);
+            }
+        }
+    }
+
+    // Any other failed call asks GameRestarter for its error dialog (here the server is gone, so the call cannot
+    // connect); the dialog's OK restarts to the title.
+    [Fact]
+    public void FailedCallShowsTheRestartDialogWhoseOkGoesBackToTheTitle()
+    {
+        using (Device device = new Device())
+        {
+            Device.BootToGame();
+            device.Server.Dispose();
+            ServiceLocator<InsertEventManager>.Instance.loadGroupList(() => { });
+            Assert.True(EngineLoop.RunUntil(() => Device.Open<GameRestarterWindow>() != null, 60 * 60));
+
+            Device.Tap(Device.Open<GameRestarterWindow>(), "okButton_");
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "restart", 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "login", 60 * 10));
         }
     }
 }
