@@ -40,9 +40,10 @@ public class WebApiErrorReplyTests
                 Assert.False(answered);
                 Assert.StartsWith("insert_event/get_unread_group_list ", Assert.Single(failedCalls));
                 Assert.Null(Device.Open<GameRestarterWindow>());
-                // The same player, and the services run again.
+                // The same player; the services run again and input is taken again.
                 Assert.Equal(userId, ServiceLocator<Configs>.Instance.UserId);
                 Assert.Equal(1f, Time.timeScale);
+                Assert.False(UIManager.instance.blockInput);
                 Assert.True(ServiceLocator<RpcQueue>.Instance.enabled && ServiceLocator<WebApiClient>.Instance.enabled
                     && ServiceLocator<SessionKeeper>.Instance.enabled && ServiceLocator<GameRestarter>.Instance.enabled);
             }
