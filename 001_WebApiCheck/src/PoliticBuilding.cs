@@ -89,7 +89,10 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	public List<RewardItem> Rewards { get; private set; }
 	public PoliticDecoration Decoration { get; private set; }
 	public PoliticBuildingRecover Recover { get; private set; }
-	public PoliticBuildingJoint Joint { get; private set; }
+	// A wall joins its neighbours through the wall part's joint (its motions follow the joint shape); any other
+	// building through its own, which joins neighbours of its kind and shows the joint shape the same way.
+	public PoliticBuildingJoint Joint { get { PoliticBuildingWall wall = Wall; return wall != null ? wall.Joint : joint_; } }
+	private PoliticBuildingJoint joint_;
 	public PoliticAttackAbility AttackAbility { get; private set; }
 	public LannoriaModelWrapper Model { get; private set; }
 	public LannoriaModelGroup SubModel { get; private set; }
@@ -317,7 +320,12 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		init();
 		Decoration = new PoliticDecoration();
 		Recover = new PoliticBuildingRecover();
-		Joint = new PoliticBuildingJoint();
+		joint_ = new PoliticBuildingJoint();
+		joint_.AnimIdTable = PoliticBuildingMotion.motionGroups_wall_g;
+		// The model the building shows, and the extra models of a grade with more parts (made at each grade).
+		Model = gameObject.AddComponent<LannoriaModelWrapper>();
+		Model.createModel();
+		SubModel = new LannoriaModelGroup();
 		AttackAbility = new PoliticAttackAbility();
 		Rewards = new List<RewardItem>();
 		ElementTypes = new DamageParameter.ElementType[] { DamageParameter.ElementType.None, DamageParameter.ElementType.None };
@@ -361,7 +369,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		point.Radius = Mathf.Max(size.x, size.y) * 0.5f;
 		point.Range = PoliticRange.Ground;
 		Recover.setup(this);
-		Joint.setup(this);
+		joint_.setup(this);
 		// The overlays' root, set up before the parts that use it (a trap's setup shows or hides it; putBuilding reads its balloon).
 		PoliticBuildingOptionRoot root = OptionRoot;
 		(root != null ? root : gameObject.AddComponent<PoliticBuildingOptionRoot>()).setup(this);
@@ -478,7 +486,8 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 	}
 
-	// Reads a building of the user's map from the server's hash: grade, place and build-up time.
+	// Reads a building of the user's map from the server's hash: grade, place and build-up time. The server keeps
+	// the place as the client sends it, in town-grid cells (TownGridPos).
 	public void loadByHash(int editMapId, string userBuildingId, HashAccessor ha, DateTime now)
 	{
 		EditMapId = editMapId;
@@ -487,7 +496,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		CurGrade = ha.getInt("grade");
 		UpgradeType = BuildingUpgradeType.Normal;
 		prepareParts();
-		Vector2 pos = new Vector2(ha.getInt("x"), ha.getInt("y"));
+		Vector2 pos = ServiceLocator<PoliticMap>.Instance.Field.MainGrid.getTownGridToGridPos(new Vector2(ha.getInt("x"), ha.getInt("y")));
 		setGridPos(editMapId, pos);
 		IsOnGrid = pos != ConflictPosition_g && pos != InventoryPosition_g;
 		// The grade is the one built; while buildup_at is ahead, the next grade is being built.
@@ -519,6 +528,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	// Reads the current grade's HP and reach from the grade table, then tells the parts.
 	private void raiseLoadGrade()
 	{
+		SubModel.createModelWrappers(this, transform);
 		if (!IsCurGradeZero)
 		{
 			Building_gradeTableAccessor table = Building_gradeTableAccessor.Instance;
