@@ -11,8 +11,6 @@ public sealed class Device : IDisposable
 {
     public readonly string Folder;
     readonly GameServer.Server server_;
-    // The server stand-in of this run (its players, or to take it down).
-    public GameServer.Server Server { get { return server_; } }
 
     public Device()
     {
@@ -23,29 +21,38 @@ public sealed class Device : IDisposable
         server_ = Program.Serve();
     }
 
-    // The first launch from the start, as a player plays it: the language window's choice confirmed, the download
-    // confirmed, until the game scene is up.
-    public static void BootToGame()
+    // The server stand-in of this run (the players it keeps).
+    public GameServer.Server Server { get { return server_; } }
+
+    // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
+    // language window (its first choice, confirmed), then the download confirmation; true once the map holds the
+    // own town's buildings.
+    public static bool BootToTown()
     {
         EngineLoop.LoadScene("login");
-        Assert.True(EngineLoop.RunUntil(() => Open<loadingFirstLanguageSettingWindow>() != null, 60 * 30));
-        Tap(Open<loadingFirstLanguageSettingWindow>(), "button_");
-        Assert.True(EngineLoop.RunUntil(() => Open<LoadingYesNoWindow>() != null, 60));
-        Tap(Open<LoadingYesNoWindow>(), "yesButton_");
-        Assert.True(EngineLoop.RunUntil(() => Open<MainteMessageWindow>() != null, 60 * 30));
-        Tap(Open<MainteMessageWindow>(), "button_");
-        Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "game", 60 * 60));
+        if (!EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60 * 30)) return false;
+        tap(open<loadingFirstLanguageSettingWindow>(), "button_");
+        if (!EngineLoop.RunUntil(() => open<LoadingYesNoWindow>() != null, 60)) return false;
+        tap(open<LoadingYesNoWindow>(), "yesButton_");
+        if (!EngineLoop.RunUntil(() => open<MainteMessageWindow>() != null, 60 * 30)) return false;
+        tap(open<MainteMessageWindow>(), "button_");
+        return EngineLoop.RunUntil(TownShown, 60 * 60);
     }
 
-    // The first open window (or other object) of this type, or null.
-    public static T Open<T>() where T : UnityEngine.Object
+    // Whether the map holds the own town's buildings.
+    public static bool TownShown()
+    {
+        PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
+        return map != null && map.BuildingManager != null && map.BuildingManager.Buildings.Count > 0;
+    }
+
+    public static T open<T>() where T : UnityEngine.Object
     {
         T[] found = UnityEngine.Object.FindObjectsOfType<T>();
         return found.Length > 0 ? found[0] : null;
     }
 
-    // A tap on a window's button (its wired part "button_Root/button_").
-    public static void Tap(MonoBehaviour window, string button)
+    public static void tap(MonoBehaviour window, string button)
     {
         Assert.True(window.transform.Find(button + "Root/" + button).GetComponent<UIButton>().Tap());
     }

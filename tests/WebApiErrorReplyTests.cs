@@ -5,17 +5,17 @@ using Xunit;
 // A web API reply that carries an error result_code (GameRestarter's error filter on WebApiClient, with the
 // retransmission filter and RpcQueue): the invalid-session code 7 is not handed to the caller and restarts the game
 // at once, with no error dialog: the "restart" scene releases the paused services and the title boots again, logs
-// in with the saved account and goes on to the game. Played from the start's first launch; the call is driven as
-// the boot's Install drives InsertEventManager.loadGroupList, with a session id the server does not know.
+// in with the saved account and goes on to the own town. Played from the start's first launch to the town; the call
+// is driven as the boot's Install drives InsertEventManager.loadGroupList, with a session id the server does not know.
 [Collection("engine")]
 public class WebApiErrorReplyTests
 {
     [Fact]
     public void InvalidSessionReplyRestartsThroughTheTitleAsTheSamePlayer()
     {
-        using (new Device())
+        using (Device device = new Device())
         {
-            Device.BootToGame();
+            Assert.True(Device.BootToTown());
             string userId = ServiceLocator<Configs>.Instance.UserId;
             // Twice: after a restart the services run again and GameRestarter takes the next error.
             for (int restarts = 0; restarts < 2; restarts++)
@@ -29,21 +29,31 @@ public class WebApiErrorReplyTests
                 bool answered = false;
                 ServiceLocator<InsertEventManager>.Instance.loadGroupList(() => answered = true);
                 List<string> scenes = new List<string>();
+                bool titleBlocked = true;
                 Assert.True(EngineLoop.RunUntil(() =>
                 {
                     string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
-                    if (scenes.Count == 0 || scenes[scenes.Count - 1] != scene) scenes.Add(scene);
-                    return scenes.Contains("restart") && scene == "game";
+                    if (scenes.Count == 0 || scenes[scenes.Count - 1] != scene)
+                    {
+                        scenes.Add(scene);
+                        if (scene == "login") titleBlocked = UIManager.instance.blockInput;
+                    }
+                    // The town shown again and, once loaded, taking taps.
+                    return scenes.Contains("restart") && scene == "game" && Device.TownShown() && !UIManager.instance.blockInput;
                 }, 60 * 60));
 
                 Assert.Equal(new[] { "game", "restart", "login", "install", "game" }, scenes);
                 Assert.False(answered);
-                Assert.StartsWith("insert_event/get_unread_group_list ", Assert.Single(failedCalls));
-                Assert.Null(Device.Open<GameRestarterWindow>());
-                // The same player; the services run again and input is taken again.
+                // The call (or a call of the town still loading) failed on the reply's code, and nothing else.
+                Assert.NotEmpty(failedCalls);
+                Assert.All(failedCalls, call => Assert.Contains(" message_pack_unpack_error ", call));
+                Assert.Null(Device.open<GameRestarterWindow>());
+                // The title takes taps (a download it asks for is confirmed by one).
+                Assert.False(titleBlocked);
+                // The town of the same player, no new account; the services run again.
                 Assert.Equal(userId, ServiceLocator<Configs>.Instance.UserId);
+                Assert.Single(device.Server.Players);
                 Assert.Equal(1f, Time.timeScale);
-                Assert.False(UIManager.instance.blockInput);
                 Assert.True(ServiceLocator<RpcQueue>.Instance.enabled && ServiceLocator<WebApiClient>.Instance.enabled
                     && ServiceLocator<SessionKeeper>.Instance.enabled && ServiceLocator<GameRestarter>.Instance.enabled);
             }
@@ -57,12 +67,12 @@ public class WebApiErrorReplyTests
     {
         using (Device device = new Device())
         {
-            Device.BootToGame();
+            Assert.True(Device.BootToTown());
             device.Server.Dispose();
             ServiceLocator<InsertEventManager>.Instance.loadGroupList(() => { });
-            Assert.True(EngineLoop.RunUntil(() => Device.Open<GameRestarterWindow>() != null, 60 * 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<GameRestarterWindow>() != null, 60 * 60));
 
-            Device.Tap(Device.Open<GameRestarterWindow>(), "okButton_");
+            Device.tap(Device.open<GameRestarterWindow>(), "okButton_");
             Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "restart", 60 * 10));
             Assert.True(EngineLoop.RunUntil(() => UnityEngine.SceneManagement.SceneManager.GetActiveScene().name == "login", 60 * 10));
         }
