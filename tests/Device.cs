@@ -6,7 +6,7 @@ using Xunit;
 
 // A run of the program on a fresh device, set up as the start sets it up (Program.NewDevice, Program.Serve: the
 // server stand-in, the scenes and placeholders), with game time following the wall clock. Disposing it releases
-// the services and the player's data and removes the device.
+// the services, the tables and the player's data and removes the device.
 public sealed class Device : IDisposable
 {
     public readonly string Folder;
@@ -96,7 +96,8 @@ public sealed class Device : IDisposable
     public void Dispose()
     {
         ServiceLocatorClassCollection.release();
-        // The run's player (kept across scenes) goes with the device.
+        // The run's tables and player (kept across scenes) go with the device.
+        SingletonClassCollection.release();
         Singleton<UserDataHolderRoot>.clear();
         EngineLoop.Reset();
         EngineLoop.Paced = false;
