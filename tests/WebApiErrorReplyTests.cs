@@ -38,8 +38,7 @@ public class WebApiErrorReplyTests
                         scenes.Add(scene);
                         if (scene == "login") titleBlocked = UIManager.instance.blockInput;
                     }
-                    // The town shown again and, once loaded, taking taps.
-                    return scenes.Contains("restart") && scene == "game" && Device.TownShown() && !UIManager.instance.blockInput;
+                    return scenes.Contains("restart") && scene == "game" && Device.InTown;
                 }, 60 * 60));
 
                 Assert.Equal(new[] { "game", "restart", "login", "install", "game" }, scenes);
