@@ -36,11 +36,16 @@ public class BossActivityController
 
 	/// <summary>
 	/// Makes the behavior of the class named className (a BossBehaviorBase taking the boss) and
-	/// sets it up.
+	/// sets it up. A class not in the build (a boss the README lists as left out) makes no behavior,
+	/// and says so.
 	/// </summary>
 	public void setup(string className)
 	{
 		Type type = Type.GetType(className);
+		if (type == null) {
+			UnityEngine.Debug.LogError("BossActivityController: no boss behavior " + className + " in the build");
+			return;
+		}
 		Behavior = (BossBehaviorBase)Activator.CreateInstance(type, boss_);
 		Behavior.setup();
 	}
