@@ -11,6 +11,8 @@ public sealed class Device : IDisposable
 {
     public readonly string Folder;
     readonly GameServer.Server server_;
+    // The game server's stand-in (and, through it, the realtime server's).
+    public GameServer.Server Server { get { return server_; } }
 
     public Device()
     {
@@ -48,6 +50,15 @@ public sealed class Device : IDisposable
         bool loaded = false;
         ServiceLocator<TableResources>.Instance.loadTable(GameServer.Server.TableVersion, 0, () => loaded = true);
         Assert.True(EngineLoop.RunUntil(() => loaded, 60 * 10));
+    }
+
+    // A web API call as the program queues it (RpcQueue), waited for; its reply.
+    public static Hashtable Call(Action<WebApiClient, WebApiClient.Responder> call)
+    {
+        Hashtable reply = null;
+        ServiceLocator<RpcQueue>.Instance.sequential(sender => call((WebApiClient)sender, result => reply = (Hashtable)result));
+        Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
+        return reply;
     }
 
     // What GameRestarter's dialog needs on screen: a main camera and the window's prefab.

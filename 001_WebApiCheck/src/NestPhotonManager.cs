@@ -57,6 +57,17 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 	private const byte ParamUserName = 4;
 	private const byte ParamActorList = 5;
 	private const byte ParamSeed = 6;
+	// The room's properties in the join reply: the members' names (beside ParamActorList), the boss's HP, its weak parts (the
+	// current first), the parts already broken, the boss's start and end and the entry time (server seconds, UTC), and the HP of
+	// each boss part by part id (-1: not known).
+	private const byte ParamUserNames = 7;
+	private const byte ParamBossHp = 8;
+	private const byte ParamWeakPoints = 9;
+	private const byte ParamBrokenParts = 10;
+	private const byte ParamBossStartAt = 11;
+	private const byte ParamBossEndAt = 12;
+	private const byte ParamEnterAt = 13;
+	private const byte ParamPartsHp = 14;
 
 	// Room events (NestPhotonEventPacket.event_id).
 	private const byte EvJoin = 1;
@@ -88,7 +99,7 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 	private const int DefaultRetryCount = 3;
 
 	private PhotonPeer peer_;
-	private bool isLoadBalancer_;
+	private bool isLBConnection_;	// the connection is to the load balancer
 	private string pendingRoomName_;
 	private bool isOwnerLeft_;
 	private bool isBattleStarted_;
@@ -202,7 +213,7 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 		return connectTo(configs.PhotonCoopHost, configs.PhotonCoopApp, true);
 	}
 
-	private bool connectTo(string host, string app, bool isLoadBalancer)
+	private bool connectTo(string host, string app, bool isLBConnection)
 	{
 		if (string.IsNullOrEmpty(host) || ConnectState == NestPhotonPeerListener.State.Connecting || ConnectState == NestPhotonPeerListener.State.Connected) {
 			return false;
@@ -210,7 +221,7 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 		if (peer_ == null) {
 			peer_ = new PhotonPeer(this, ConnectionProtocol.Udp);
 		}
-		isLoadBalancer_ = isLoadBalancer;
+		isLBConnection_ = isLBConnection;
 		ConnectState = NestPhotonPeerListener.State.Connecting;
 		connectStartTime_ = Time.realtimeSinceStartup;
 		if (!peer_.Connect(host, app)) {
@@ -220,9 +231,10 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 		return true;
 	}
 
+	// A load balancer is named (the login's host, or the host list's): a game is then reserved through it before the room is joined.
 	public bool isLoadBalancer()
 	{
-		return isLoadBalancer_;
+		return !string.IsNullOrEmpty(ServiceLocator<Configs>.Instance.PhotonHost);
 	}
 
 	// Leaves the room first unless isLeaveRoom is false, then closes the connection.
@@ -456,9 +468,13 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 
 	#region room state
 
+	// Part 0 is the boss itself; another part's HP is -1 when the room does not know it.
 	public long getRaidBossPartsHpL(byte partId)
 	{
-		return LocalRoomData.BossHpL;
+		if (partId == 0) {
+			return LocalRoomData.BossHpL;
+		}
+		return partId < LocalRoomData.PartsHpL.Length ? LocalRoomData.PartsHpL[partId] : -1;
 	}
 
 	// Buffs may be changed by the own side until the shared battle has begun; after that they come from the room.
@@ -538,10 +554,18 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 				break;
 			}
 			JoinState = NestPhotonPeerListener.JState.Joined;
-			if (isLoadBalancer_) {
+			if (isLBConnection_) {
 				LBJoinGameState = NestPhotonPeerListener.LBJoinGameState.Joined;
 			}
 			LocalRoomData.init(parameter<string>(response.Parameters, ParamRoomName));
+			LocalRoomData.addUsers(parameter<int[]>(response.Parameters, ParamActorList) ?? new int[0], parameter<string[]>(response.Parameters, ParamUserNames) ?? new string[0]);
+			LocalRoomData.BossHpL = parameter<long>(response.Parameters, ParamBossHp);
+			LocalRoomData.WeakPointIds = parameter<byte[]>(response.Parameters, ParamWeakPoints) ?? new byte[0];
+			LocalRoomData.initialPartsBrokenCount_ = parameter<int>(response.Parameters, ParamBrokenParts);
+			LocalRoomData.BossStartAtUtc = parameter<long>(response.Parameters, ParamBossStartAt);
+			LocalRoomData.BossEndAtUtc = parameter<long>(response.Parameters, ParamBossEndAt);
+			LocalRoomData.EnterUtc = parameter<long>(response.Parameters, ParamEnterAt);
+			LocalRoomData.PartsHpL = parameter<long[]>(response.Parameters, ParamPartsHp) ?? new long[0];
 			if (ResJoinRaidBossDel_ != null) {
 				ResJoinRaidBossDel_(LocalRoomData.BossHpL, LocalRoomData.UserDataDict, LocalRoomData.WeakPointIds, LocalRoomData.initialPartsBrokenCount_);
 			}
@@ -622,7 +646,12 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 			int lastBreakId = reader.ReadInt32();
 			int trueDamage = reader.ReadInt32();
 			byte[] weakIds = reader.ReadBytes(reader.ReadByte());
-			LocalRoomData.BossHpL = hpL;
+			if (partId == 0) {
+				LocalRoomData.BossHpL = hpL;
+			}
+			else if (partId < LocalRoomData.PartsHpL.Length) {
+				LocalRoomData.PartsHpL[partId] = hpL;
+			}
 			LocalRoomData.WeakPointIds = weakIds;
 			Action<int, byte, long, int, bool, byte[], int, int> handler = isSelf ? ResAddBossDamageDel_ : EvtBossHpChangeDel_;
 			if (handler != null) handler(packet.frame, partId, hpL, damage, isSlain, weakIds, lastBreakId, trueDamage);

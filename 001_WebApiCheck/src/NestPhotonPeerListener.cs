@@ -3,26 +3,28 @@ public class NestPhotonPeerListener
 {
 	public const float TimeOutGuildBattleStart = 10.0f;	// seconds a guild or PvP battle waits for its shared room
 
-	// Connection to the realtime server.
+	// Connection to the realtime server. Not connected (at first, after a disconnect, after a lost
+	// connection) is one state that the callers name None, Disconnected or Left.
 	public enum State
 	{
 		None,
 		Connecting,
 		Connected,
 		Disconnecting,
-		Disconnected,
-		Left,
+		Disconnected = None,
+		Left = None,
 	}
 
-	// Place in a room.
+	// Place in a room. Connected but in no room (after connecting, after leaving) is one state that
+	// the callers name None, Lobby or Left.
 	public enum JState
 	{
 		None,
-		Lobby,
 		Joinning,
 		Joined,
 		Leaving,
-		Left,
+		Lobby = None,
+		Left = None,
 	}
 
 	// Joining a game room through the load balancer.

@@ -8,12 +8,14 @@ public class RaidBossRoomData : RoomData
 	public long GlobalRaidBossUniversalDamageAmount { get; set; }
 	public int WeakLoopCount { get; set; }		// rounds the weak point has gone through its list
 	public int initialPartsBrokenCount_;		// parts already broken when the player entered
+	public long[] PartsHpL { get; set; }		// HP of each boss part by part id, -1 when not known
 
 	private long[] cumulativeBossParts_ = new long[0];	// damage dealt to each boss part in the room
 
 	public RaidBossRoomData()
 	{
 		WeakPointIds = new byte[0];
+		PartsHpL = new long[0];
 	}
 
 	public override void clear()
@@ -26,6 +28,7 @@ public class RaidBossRoomData : RoomData
 		GlobalRaidBossUniversalDamageAmount = 0;
 		WeakLoopCount = 0;
 		initialPartsBrokenCount_ = 0;
+		PartsHpL = new long[0];
 		cumulativeBossParts_ = new long[0];
 	}
 

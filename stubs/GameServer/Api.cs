@@ -40,6 +40,9 @@ namespace GameServer
         readonly Dictionary<string, System.Reflection.MethodInfo> calls_ = new Dictionary<string, System.Reflection.MethodInfo>();
         readonly System.Random random_ = new System.Random();
         int nextUserId_ = 1000001;
+        // The realtime server and its application, which the login names as the load balancer, for raids and for co-op.
+        public string RealtimeHostAndPort;
+        public const string RealtimeApp = "nest";
 
         public Api(int assetVersion, int tableVersion)
         {
@@ -165,7 +168,15 @@ namespace GameServer
             reply["user_id"] = account.userId;
             reply["login_id"] = loginId;
             reply["pass_code"] = account.passCode;
+            realtime(reply);
             return reply;
+        }
+
+        // The realtime server the session uses, as the load balancer for raids ("host", "app") and for co-op.
+        void realtime(Dictionary<string, object> reply)
+        {
+            reply["host"] = reply["coop_host"] = RealtimeHostAndPort ?? string.Empty;
+            reply["app"] = reply["coop_app"] = RealtimeApp;
         }
 
         // An account this server has not seen (it keeps none between runs) is taken in with the pass code it gives.
@@ -193,6 +204,7 @@ namespace GameServer
             }
             Dictionary<string, object> reply = newSession(account.userId);
             reply["user_id"] = account.userId;
+            realtime(reply);
             reply["lock_status"] = 0;
             reply["lock_expire_at"] = 0;
             return reply;

@@ -38,6 +38,20 @@ namespace GameServer
         public int Port { get; private set; }
         // The players this server keeps, by user id (for a test that looks at the server's side).
         public Player FindPlayer(string userId) { return api_.FindPlayer(userId); }
+        // A raid boss by its id, or null (for the realtime server's stand-in, which fights it).
+        public Raid FindRaid(int id) { return api_.FindRaid(id); }
+        // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
+        // with this server.
+        public PhotonServer.Server Realtime
+        {
+            get { return realtime_; }
+            set
+            {
+                realtime_ = value;
+                api_.RealtimeHostAndPort = value == null ? null : value.HostAndPort;
+            }
+        }
+        PhotonServer.Server realtime_;
         public IEnumerable<Player> Players { get { return api_.Players; } }
         // "host:port" of this server, as the host list gives it to the client (the client puts the scheme in front).
         public string HostAndPort { get { return IPAddress.Loopback + ":" + Port; } }
@@ -75,6 +89,7 @@ namespace GameServer
         {
             if (listener_.IsListening) listener_.Stop();
             listener_.Close();
+            if (realtime_ != null) realtime_.Dispose();
         }
 
         void serve()
@@ -213,8 +228,8 @@ namespace GameServer
                 { "assets", host + "/assets/" },
                 { "tables", host + "/tables/" },
                 { "url_base", "http://" + host + "/web/" },
-                { "photon", string.Empty },
-                { "phapp", string.Empty },
+                { "photon", api_.RealtimeHostAndPort ?? string.Empty },
+                { "phapp", Api.RealtimeApp },
                 { "server_health", "ok" },
                 { "server_appver", appVersion_ },
                 // This server publishes no terms of service or privacy policy.

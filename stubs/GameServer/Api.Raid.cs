@@ -1,0 +1,182 @@
+// Stand-in for the game server: the raid boss calls (raidboss/*). A player calls a raid boss of the raidboss_call table
+// (boss and difficulty) for its gold; the raid lives until it is slain or its time is up, is kept once, by its id, for
+// every player that takes part (Player.Raid.cs), and is fought in its room on the realtime server's stand-in, which
+// takes the damage off its HP under a lock on the raid. Calling members invites other accounts to it.
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // The client's raid result codes (BattleQuestRaidReadyHud.setupData).
+        const int resultRaidEscaped_g = 26004;
+        const int resultRaidEntryMax_g = 26020;
+        const int resultRaidCallFailed_g = 1;
+
+        readonly Dictionary<int, Raid> raids_ = new Dictionary<int, Raid>();
+        int nextRaidId_ = 1;
+
+        // A raid by its id, or null.
+        public Raid FindRaid(int id)
+        {
+            lock (raids_)
+            {
+                Raid raid;
+                return raids_.TryGetValue(id, out raid) ? raid : null;
+            }
+        }
+
+        // The raids the player takes part in, the bosses it may call (by boss and difficulty), and the first-win rewards.
+        [Call("raidboss/get_list")]
+        Dictionary<string, object> raidGetList(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> unlock = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> row in Tables.Rows("raidboss_call"))
+            {
+                Dictionary<string, object> r = (Dictionary<string, object>)row.Value;
+                string bossId = Convert.ToInt32(r["boss_id"]).ToString();
+                if (!unlock.ContainsKey(bossId)) unlock[bossId] = new Dictionary<string, object>();
+                ((Dictionary<string, object>)unlock[bossId])[Convert.ToInt32(r["difficulty"]).ToString()] = new Dictionary<string, object>
+                {
+                    { "boss_param_id", r["boss_param_id"] },
+                    { "call_level", r["call_level"] },
+                    { "start_level", r["start_level"] },
+                    { "end_level", r["end_level"] },
+                    { "use_gold", r["use_gold"] },
+                };
+            }
+            Dictionary<string, object> invite = new Dictionary<string, object>();
+            Dictionary<string, object> entry = new Dictionary<string, object>();
+            foreach (Raid raid in player.raids.Values)
+            {
+                Dictionary<string, object> list = raid.ownerId == player.userId || raid.members.Contains(player.userId) ? entry : invite;
+                list[list.Count.ToString()] = raidListItem(raid);
+            }
+            return new Dictionary<string, object>
+            {
+                { "basic", new Dictionary<string, object>
+                    {
+                        { "unlock", unlock },
+                        { "firstwin", new Dictionary<string, object>() },
+                        { "invite", new Dictionary<string, object> { { "boss_info", invite } } },
+                        { "entry", new Dictionary<string, object> { { "boss_info", entry } } },
+                    } },
+                { "union", new Dictionary<string, object> { { "boss_list", new Dictionary<string, object>() } } },
+            };
+        }
+
+        // A raid as the raid list shows it.
+        static Dictionary<string, object> raidListItem(Raid raid)
+        {
+            lock (raid)
+            {
+                return new Dictionary<string, object>
+                {
+                    { "boss_manage_id", raid.id },
+                    { "owner_id", int.Parse(raid.ownerId) },
+                    { "owner_name", raid.ownerName },
+                    { "boss_id", raid.bossId },
+                    { "boss_param_id", raid.paramId },
+                    { "level", raid.level },
+                    { "maxhp", raid.maxHp },
+                    { "real_hp", raid.hp },
+                    { "node_drop_flag", string.Empty },
+                    { "update_time", DateTimeOffset.FromUnixTimeSeconds(raid.startAt).UtcDateTime.ToString("yyyy-MM-dd HH:mm:ss") },
+                    { "end_at", raid.endAt },
+                };
+            }
+        }
+
+        // Calls a raid boss (boss_id) at a difficulty, for the difficulty's gold; the player may have one raid of its own
+        // running at a time.
+        [Call("raidboss/call_boss")]
+        Dictionary<string, object> raidCallBoss(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> row = Tables.Row("raidboss_call", Convert.ToInt32(param["boss_id"]) + "_" + Convert.ToInt32(param["difficulty"]));
+            bool running = false;
+            foreach (Raid own in player.raids.Values)
+            {
+                if (own.ownerId == player.userId && !own.IsOver(now())) running = true;
+            }
+            if (row == null || running)
+            {
+                return new Dictionary<string, object> { { "result", resultRaidCallFailed_g } };
+            }
+            Raid raid = new Raid
+            {
+                ownerId = player.userId,
+                ownerName = string.Empty,
+                bossId = Convert.ToInt32(row["boss_id"]),
+                paramId = (string)row["boss_param_id"],
+                name = (string)row["name"],
+                level = Convert.ToInt32(row["call_level"]),
+                useBp = Convert.ToInt32(row["use_bp"]),
+                maxHp = Convert.ToInt64(row["hp"]),
+                startAt = now(),
+            };
+            raid.hp = raid.maxHp;
+            raid.endAt = raid.startAt + Convert.ToInt64(row["escape_sec"]);
+            lock (raids_)
+            {
+                raid.id = nextRaidId_++;
+                raids_[raid.id] = raid;
+            }
+            player.raids[raid.id] = raid;
+            return new Dictionary<string, object> { { "raidboss_id", raid.id } };
+        }
+
+        // Enters a raid's lobby: the player takes part in it from then on, while it lives and has room.
+        [Call("raidboss/entry")]
+        Dictionary<string, object> raidEntry(Player player, Dictionary<string, object> param)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            if (raid == null) return null;
+            lock (raid)
+            {
+                if (raid.endAt <= now()) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+                if (!raid.members.Contains(player.userId) && Convert.ToInt32(Tables.Row("defines", "raidbossEntryMaxCount")["value"]) <= raid.members.Count)
+                {
+                    return new Dictionary<string, object> { { "result", resultRaidEntryMax_g } };
+                }
+                raid.members.Add(player.userId);
+                player.raids[raid.id] = raid;
+                return new Dictionary<string, object>
+                {
+                    { "boss_info", new Dictionary<string, object>
+                        {
+                            { "maxhp", raid.maxHp },
+                            { "hp", raid.hp },
+                            { "name", raid.name },
+                            { "level", raid.level },
+                            { "matching_user_count", raid.members.Count },
+                            { "active_status", 0 },
+                            { "escape_at", raid.endAt.ToString() },
+                            { "boss_id", raid.bossId },
+                            { "boss_table_id", raid.paramId },
+                            { "use_bp", raid.useBp },
+                            { "owner", new Dictionary<string, object> { { "user_id", int.Parse(raid.ownerId) } } },
+                        } },
+                };
+            }
+        }
+
+        [Call("raidboss/call_recomended_users")]
+        Dictionary<string, object> raidCallRecommendedUsers(Player player, Dictionary<string, object> param)
+        {
+            return raidInvite(player, param, other => true);
+        }
+
+        Dictionary<string, object> raidInvite(Player player, Dictionary<string, object> param, Func<Player, bool> invited)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            if (raid == null || !player.raids.ContainsKey(raid.id)) return null;
+            if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+            foreach (Player other in players_.Values)
+            {
+                if (other != player && invited(other)) other.raids[raid.id] = raid;
+            }
+            return new Dictionary<string, object>();
+        }
+    }
+}

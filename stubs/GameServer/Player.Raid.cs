@@ -1,0 +1,37 @@
+// Stand-in for the game server: the raid bosses a player takes part in (raidboss/* calls, Api.Raid.cs), and the raid boss
+// itself, which the realtime server's stand-in (stubs/PhotonServer) also fights in the raid's room. A raid's HP, members
+// and damage change only under a lock on the raid.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public class Raid
+    {
+        public int id;
+        public string ownerId;
+        public string ownerName;
+        public int bossId;			// the raid boss (raidboss_call's boss_id)
+        public string paramId;		// its boss table row
+        public string name;
+        public int level;
+        public int useBp;			// battle points a battle takes
+        public long maxHp;
+        public long hp;
+        public long startAt;		// server seconds (UTC)
+        public long endAt;			// the boss escapes then
+        public string slainBy;		// the user id whose damage slew it, or null
+        public readonly HashSet<string> members = new HashSet<string>();	// the user ids that entered its lobby
+
+        // Slain, or escaped by now (server seconds).
+        public bool IsOver(long now)
+        {
+            lock (this) return hp <= 0 || endAt <= now;
+        }
+    }
+
+    public partial class Player
+    {
+        // The raids this player called, entered or was invited to, by raid id.
+        public readonly Dictionary<int, Raid> raids = new Dictionary<int, Raid>();
+    }
+}

@@ -1,0 +1,303 @@
+// Stand-in for the realtime (Photon) server: on 127.0.0.1, at the port its caller gives, it takes the Photon client
+// stand-in's peers (stubs/Photon) and keeps rooms, as the game's realtime application does for NestPhotonManager: a peer
+// joins a room by name (made when first joined), leaves it, raises events that go to the room's other members, and
+// gets the room's properties in the join reply. A raid boss's room shares the raid with the game server's stand-in:
+// its HP, start and end come from the raid, and a raised damage event takes HP off the raid and comes back to the
+// whole room with the HP left. The first member is the boss's host; when the host goes, the next member is.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using ExitGames.Client.Photon;
+
+namespace PhotonServer
+{
+    public class Server : IDisposable
+    {
+        // NestPhotonManager's operations, parameters and room events.
+        const byte opJoin = 1, opLeave = 2, opRaiseEvent = 3, opReadyArchive = 4;
+        const byte paramRoomName = 1, paramPacket = 2, paramUserId = 3, paramUserName = 4, paramActorList = 5;
+        const byte paramUserNames = 7, paramBossHp = 8, paramWeakPoints = 9, paramBrokenParts = 10;
+        const byte paramBossStartAt = 11, paramBossEndAt = 12, paramEnterAt = 13, paramPartsHp = 14;
+        const byte evJoin = 1, evLeave = 2, evBossDamage = 6, evChangeHost = 8;
+        // A new room names no weak part (0 is the boss's body): each boss starts at its own first weak point.
+        static readonly byte[] noWeakPoint_g = { 0 };
+
+        readonly TcpListener listener_;
+        readonly GameServer.Server game_;
+        readonly Dictionary<string, Room> rooms_ = new Dictionary<string, Room>();
+        readonly List<Peer> peers_ = new List<Peer>();
+
+        class Peer
+        {
+            public TcpClient Client;
+            public Stream Stream;
+            public int UserId;
+            public string Name;
+            public Room Room;
+        }
+
+        class Room
+        {
+            public string Name;
+            public readonly List<Peer> Members = new List<Peer>();
+            public int HostId;
+            public GameServer.Raid Raid;	// the raid boss fought in the room, or null
+            public int BrokenParts;
+        }
+
+        public int Port { get; private set; }
+        // "host:port" of this server, as the host list and the login name it to the client.
+        public string HostAndPort { get { return IPAddress.Loopback + ":" + Port; } }
+
+        // game: the game server's stand-in, whose raids the raid rooms fight.
+        public Server(int port, GameServer.Server game)
+        {
+            Port = port;
+            game_ = game;
+            listener_ = new TcpListener(IPAddress.Loopback, port);
+        }
+
+        public void Start()
+        {
+            listener_.Start();
+            Thread thread = new Thread(accept);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public void Dispose()
+        {
+            listener_.Stop();
+            lock (rooms_)
+            {
+                foreach (Peer peer in peers_.ToArray()) peer.Client.Close();
+            }
+        }
+
+        // Ends every connection as a lost connection does (the peers' rooms stay).
+        public void DropConnections()
+        {
+            lock (rooms_)
+            {
+                foreach (Peer peer in peers_.ToArray()) peer.Client.Close();
+            }
+        }
+
+        void accept()
+        {
+            while (true)
+            {
+                TcpClient client;
+                try { client = listener_.AcceptTcpClient(); }
+                catch (SocketException) { return; }
+                catch (ObjectDisposedException) { return; }
+                Peer peer = new Peer { Client = client, Stream = client.GetStream() };
+                lock (rooms_) peers_.Add(peer);
+                Thread thread = new Thread(() => serve(peer));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+        }
+
+        void serve(Peer peer)
+        {
+            try
+            {
+                while (true)
+                {
+                    byte kind, code;
+                    short returnCode;
+                    Dictionary<byte, object> parameters;
+                    if (!Protocol.Read(peer.Stream, out kind, out code, out returnCode, out parameters)) break;
+                    if (kind != Protocol.Request) continue;
+                    lock (rooms_) operation(peer, code, parameters);
+                }
+            }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException)
+            {
+            }
+            lock (rooms_)
+            {
+                leave(peer);
+                peers_.Remove(peer);
+            }
+            peer.Client.Close();
+        }
+
+        void operation(Peer peer, byte code, Dictionary<byte, object> parameters)
+        {
+            switch (code)
+            {
+            case opJoin:
+            case opReadyArchive:
+                {
+                    leave(peer);
+                    peer.UserId = parameters.ContainsKey(paramUserId) ? (int)parameters[paramUserId] : 0;
+                    peer.Name = parameters.ContainsKey(paramUserName) ? (string)parameters[paramUserName] : string.Empty;
+                    string name = (string)parameters[paramRoomName];
+                    Room room;
+                    if (!rooms_.TryGetValue(name, out room))
+                    {
+                        room = new Room { Name = name, Raid = raidOf(name) };
+                        rooms_[name] = room;
+                    }
+                    room.Members.Add(peer);
+                    peer.Room = room;
+                    send(peer, Protocol.Response, code, 0, joinReply(room));
+                    foreach (Peer other in room.Members)
+                    {
+                        if (other != peer) send(other, Protocol.Event, evJoin, 0, memberEvent(room, evJoin, peer));
+                    }
+                    if (room.Members.Count == 1) changeHost(room, peer.UserId);
+                    break;
+                }
+            case opLeave:
+                leave(peer);
+                send(peer, Protocol.Response, code, 0, new Dictionary<byte, object>());
+                break;
+            case opRaiseEvent:
+                {
+                    Room room = peer.Room;
+                    byte[] packet = parameters.ContainsKey(paramPacket) ? parameters[paramPacket] as byte[] : null;
+                    if (room == null || packet == null || packet.Length < 6) break;
+                    if (packet[0] == evBossDamage && room.Raid != null)
+                    {
+                        damage(room, peer, packet);
+                        break;
+                    }
+                    foreach (Peer other in room.Members)
+                    {
+                        if (other != peer) send(other, Protocol.Event, packet[0], 0, new Dictionary<byte, object> { { paramPacket, packet }, { paramUserId, peer.UserId } });
+                    }
+                    break;
+                }
+            }
+        }
+
+        // The raid of a raid room ("raid:<raid id>:<local room>"), or null.
+        GameServer.Raid raidOf(string roomName)
+        {
+            string[] parts = roomName.Split(':');
+            int id;
+            return parts.Length == 3 && parts[0] == "raid" && int.TryParse(parts[1], out id) ? game_.FindRaid(id) : null;
+        }
+
+        Dictionary<byte, object> joinReply(Room room)
+        {
+            int[] ids = new int[room.Members.Count];
+            string[] names = new string[room.Members.Count];
+            for (int i = 0; i < ids.Length; i++)
+            {
+                ids[i] = room.Members[i].UserId;
+                names[i] = room.Members[i].Name;
+            }
+            Dictionary<byte, object> reply = new Dictionary<byte, object>
+            {
+                { paramRoomName, room.Name },
+                { paramActorList, ids },
+                { paramUserNames, names },
+                { paramEnterAt, DateTimeOffset.UtcNow.ToUnixTimeSeconds() },
+            };
+            if (room.Raid != null)
+            {
+                lock (room.Raid)
+                {
+                    reply[paramBossHp] = room.Raid.hp;
+                    reply[paramBossStartAt] = room.Raid.startAt;
+                    reply[paramBossEndAt] = room.Raid.endAt;
+                }
+                reply[paramWeakPoints] = noWeakPoint_g;
+                reply[paramBrokenParts] = room.BrokenParts;
+                reply[paramPartsHp] = new long[0];
+            }
+            return reply;
+        }
+
+        // A member's damage to the raid boss (part id, attack slot, damage): the HP it takes off (no more than is left), and
+        // the result to the whole room (part id, HP left, damage, slain, the member who slew it, damage taken off, the weak parts).
+        void damage(Room room, Peer peer, byte[] packet)
+        {
+            BinaryReader r = new BinaryReader(new MemoryStream(packet, 6, packet[5]));
+            byte partId = r.ReadByte();
+            r.ReadByte();
+            int damage = r.ReadInt32();
+            long hp;
+            long taken;
+            bool slain;
+            lock (room.Raid)
+            {
+                taken = Math.Min(Math.Max(0, damage), room.Raid.hp);
+                slain = room.Raid.hp > 0 && room.Raid.hp == taken;
+                room.Raid.hp -= taken;
+                if (slain) room.Raid.slainBy = peer.UserId.ToString();
+                hp = room.Raid.hp;
+            }
+            MemoryStream args = new MemoryStream();
+            BinaryWriter w = new BinaryWriter(args);
+            w.Write(partId);
+            w.Write(hp);
+            w.Write(damage);
+            w.Write(slain);
+            w.Write(slain ? peer.UserId : 0);
+            w.Write((int)taken);
+            w.Write((byte)noWeakPoint_g.Length);
+            w.Write(noWeakPoint_g);
+            byte[] result = eventPacket(evBossDamage, BitConverter.ToInt32(packet, 1), args.ToArray());
+            foreach (Peer member in room.Members)
+            {
+                send(member, Protocol.Event, evBossDamage, 0, new Dictionary<byte, object> { { paramPacket, result }, { paramUserId, peer.UserId } });
+            }
+        }
+
+        void leave(Peer peer)
+        {
+            Room room = peer.Room;
+            if (room == null) return;
+            peer.Room = null;
+            room.Members.Remove(peer);
+            foreach (Peer other in room.Members) send(other, Protocol.Event, evLeave, 0, memberEvent(room, evLeave, peer));
+            if (room.Members.Count == 0) rooms_.Remove(room.Name);
+            else if (room.HostId == peer.UserId) changeHost(room, room.Members[0].UserId);
+        }
+
+        void changeHost(Room room, int hostId)
+        {
+            room.HostId = hostId;
+            byte[] packet = eventPacket(evChangeHost, 0, BitConverter.GetBytes(hostId));
+            foreach (Peer member in room.Members) send(member, Protocol.Event, evChangeHost, 0, new Dictionary<byte, object> { { paramPacket, packet }, { paramUserId, hostId } });
+        }
+
+        static Dictionary<byte, object> memberEvent(Room room, byte eventId, Peer peer)
+        {
+            int[] ids = new int[room.Members.Count];
+            for (int i = 0; i < ids.Length; i++) ids[i] = room.Members[i].UserId;
+            return new Dictionary<byte, object>
+            {
+                { paramPacket, eventPacket(eventId, 0, new byte[0]) },
+                { paramUserId, peer.UserId },
+                { paramUserName, peer.Name },
+                { paramActorList, ids },
+            };
+        }
+
+        // A room event as NestPhotonEventPacket lays it out: event id, frame, length of the arguments, the arguments.
+        static byte[] eventPacket(byte eventId, int frame, byte[] args)
+        {
+            byte[] bytes = new byte[6 + args.Length];
+            bytes[0] = eventId;
+            Buffer.BlockCopy(BitConverter.GetBytes(frame), 0, bytes, 1, 4);
+            bytes[5] = (byte)args.Length;
+            Buffer.BlockCopy(args, 0, bytes, 6, args.Length);
+            return bytes;
+        }
+
+        static void send(Peer peer, byte kind, byte code, short returnCode, Dictionary<byte, object> parameters)
+        {
+            try { Protocol.Write(peer.Stream, kind, code, returnCode, parameters); }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
+        }
+    }
+}
