@@ -1,7 +1,9 @@
-// Stand-in for the game server: the raid boss calls (raidboss/*). A player calls a raid boss of the raidboss_call table
-// (boss and difficulty) for its gold; the raid lives until it is slain or its time is up, is kept once, by its id, for
-// every player that takes part (Player.Raid.cs), and is fought in its room on the realtime server's stand-in, which
-// takes the damage off its HP under a lock on the raid. Calling members invites other accounts to it.
+// Stand-in for the game server: the raid boss calls (raidboss/*, global_raidboss/*). A player calls a raid boss of the
+// raidboss_call table (boss and difficulty) for its gold; the raid lives until it is slain or its time is up, is kept
+// once, by its id, for every player that takes part (Player.Raid.cs), and is fought in its room on the realtime
+// server's stand-in, which takes the damage off its HP under a lock on the raid. Calling members invites other accounts
+// to it. The global raids are those of the global_raidboss table, open to every player from the server's start for
+// their time; each player fights one in a local room of its own.
 using System;
 using System.Collections.Generic;
 
@@ -16,6 +18,49 @@ namespace GameServer
 
         readonly Dictionary<int, Raid> raids_ = new Dictionary<int, Raid>();
         int nextRaidId_ = 1;
+        List<Raid> globalRaids_;
+
+        // A new raid, kept by its new id.
+        Raid keep(Raid raid)
+        {
+            lock (raids_)
+            {
+                raid.id = nextRaidId_++;
+                raids_[raid.id] = raid;
+            }
+            return raid;
+        }
+
+        // The global raids, opened at the first call that reads them.
+        List<Raid> globalRaids()
+        {
+            lock (raids_)
+            {
+                if (globalRaids_ != null) return globalRaids_;
+                globalRaids_ = new List<Raid>();
+            }
+            foreach (KeyValuePair<string, object> row in Tables.Rows("global_raidboss"))
+            {
+                Dictionary<string, object> r = (Dictionary<string, object>)row.Value;
+                Raid raid = new Raid
+                {
+                    isGlobal = true,
+                    ownerId = "0",
+                    ownerName = string.Empty,
+                    bossId = Convert.ToInt32(r["boss_id"]),
+                    paramId = (string)r["param_id"],
+                    name = string.Empty,
+                    level = Convert.ToInt32(r["diff"]),
+                    useBp = Convert.ToInt32(r["use_bp"]),
+                    maxHp = Convert.ToInt64(r["maxhp"]),
+                    startAt = now(),
+                };
+                raid.hp = raid.maxHp;
+                raid.endAt = raid.startAt + Convert.ToInt64(r["time_sec"]);
+                globalRaids_.Add(keep(raid));
+            }
+            return globalRaids_;
+        }
 
         // A raid by its id, or null.
         public Raid FindRaid(int id)
@@ -50,6 +95,7 @@ namespace GameServer
             Dictionary<string, object> entry = new Dictionary<string, object>();
             foreach (Raid raid in player.raids.Values)
             {
+                if (raid.isGlobal || player.raidResultsTaken.Contains(raid.id)) continue;
                 Dictionary<string, object> list = raid.ownerId == player.userId || raid.members.Contains(player.userId) ? entry : invite;
                 list[list.Count.ToString()] = raidListItem(raid);
             }
@@ -62,8 +108,37 @@ namespace GameServer
                         { "invite", new Dictionary<string, object> { { "boss_info", invite } } },
                         { "entry", new Dictionary<string, object> { { "boss_info", entry } } },
                     } },
-                { "union", new Dictionary<string, object> { { "boss_list", new Dictionary<string, object>() } } },
+                { "union", new Dictionary<string, object> { { "boss_list", globalRaidList(player) } } },
             };
+        }
+
+        // The global raids as the raid list shows them: the damage dealt so far, whether the player has joined, and whether
+        // its result waits for the player (ended, joined, its reward not taken).
+        Dictionary<string, object> globalRaidList(Player player)
+        {
+            Dictionary<string, object> list = new Dictionary<string, object>();
+            foreach (Raid raid in globalRaids())
+            {
+                lock (raid)
+                {
+                    bool joined = player.raids.ContainsKey(raid.id);
+                    list[list.Count.ToString()] = new Dictionary<string, object>
+                    {
+                        { "manage_id", raid.id },
+                        { "boss_id", raid.bossId },
+                        { "param_id", raid.paramId },
+                        { "diff", raid.level },
+                        { "maxhp", raid.maxHp },
+                        { "damage", raid.maxHp - raid.hp },
+                        { "use_bp", raid.useBp },
+                        { "end_at", raid.endAt },
+                        { "is_result", joined && raid.endAt <= now() && !player.raidResultsTaken.Contains(raid.id) },
+                        { "jcnt", raid.members.Count },
+                        { "is_join", joined },
+                    };
+                }
+            }
+            return list;
         }
 
         // A raid as the raid list shows it.
@@ -117,11 +192,7 @@ namespace GameServer
             };
             raid.hp = raid.maxHp;
             raid.endAt = raid.startAt + Convert.ToInt64(row["escape_sec"]);
-            lock (raids_)
-            {
-                raid.id = nextRaidId_++;
-                raids_[raid.id] = raid;
-            }
+            keep(raid);
             player.raids[raid.id] = raid;
             return new Dictionary<string, object> { { "raidboss_id", raid.id } };
         }
@@ -177,6 +248,18 @@ namespace GameServer
                 if (other != player && invited(other)) other.raids[raid.id] = raid;
             }
             return new Dictionary<string, object>();
+        }
+
+        // Enters a global raid while it lives, in the player's own local room.
+        [Call("global_raidboss/entry")]
+        Dictionary<string, object> globalRaidEntry(Player player, Dictionary<string, object> param)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            if (raid == null || !raid.isGlobal) return null;
+            if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+            lock (raid) raid.members.Add(player.userId);
+            player.raids[raid.id] = raid;
+            return new Dictionary<string, object> { { "boss_info", new Dictionary<string, object> { { "local_room_id", int.Parse(player.userId) } } } };
         }
     }
 }

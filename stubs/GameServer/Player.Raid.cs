@@ -8,6 +8,7 @@ namespace GameServer
     public class Raid
     {
         public int id;
+        public bool isGlobal;		// a global raid (global_raidboss), open to every player
         public string ownerId;
         public string ownerName;
         public int bossId;			// the raid boss (raidboss_call's boss_id)
@@ -33,5 +34,7 @@ namespace GameServer
     {
         // The raids this player called, entered or was invited to, by raid id.
         public readonly Dictionary<int, Raid> raids = new Dictionary<int, Raid>();
+        // The raids whose result (raidboss/finish after the raid's end, global_raidboss/get_close_reward) the player took.
+        public readonly HashSet<int> raidResultsTaken = new HashSet<int>();
     }
 }
