@@ -3,7 +3,9 @@
 // joins a room by name (made when first joined), leaves it, raises events that go to the room's other members, and
 // gets the room's properties in the join reply. A raid boss's room shares the raid with the game server's stand-in:
 // its HP, start and end come from the raid, and a raised damage event takes HP off the raid and comes back to the
-// whole room with the HP left. The first member is the boss's host; when the host goes, the next member is.
+// whole room with the HP left. The first member is the boss's host; when the host goes, the next member is. When every
+// member of a co-op room is ready for the battle, the room's battle is announced to all (with the round trip, 1 ms on
+// this machine) and its game frames start at 0.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +23,8 @@ namespace PhotonServer
         const byte paramRoomName = 1, paramPacket = 2, paramUserId = 3, paramUserName = 4, paramActorList = 5;
         const byte paramUserNames = 7, paramBossHp = 8, paramWeakPoints = 9, paramBrokenParts = 10;
         const byte paramBossStartAt = 11, paramBossEndAt = 12, paramEnterAt = 13, paramPartsHp = 14;
-        const byte evJoin = 1, evLeave = 2, evBossDamage = 6, evChangeHost = 8;
+        const byte evJoin = 1, evLeave = 2, evBossDamage = 6, evChangeHost = 8, evCoopSync = 9, evBattleReady = 11;
+        const int roundTripMs_g = 1;
         // A new room names no weak part (0 is the boss's body): each boss starts at its own first weak point.
         static readonly byte[] noWeakPoint_g = { 0 };
 
@@ -46,6 +49,7 @@ namespace PhotonServer
             public int HostId;
             public GameServer.Raid Raid;	// the raid boss fought in the room, or null
             public int BrokenParts;
+            public readonly HashSet<Peer> Ready = new HashSet<Peer>();	// members ready for the battle
         }
 
         public int Port { get; private set; }
@@ -77,7 +81,7 @@ namespace PhotonServer
             }
         }
 
-        // Ends every connection as a lost connection does (the peers' rooms stay).
+        // Ends every connection as a lost connection does.
         public void DropConnections()
         {
             lock (rooms_)
@@ -168,6 +172,12 @@ namespace PhotonServer
                         damage(room, peer, packet);
                         break;
                     }
+                    if (packet[0] == evBattleReady)
+                    {
+                        room.Ready.Add(peer);
+                        if (room.Ready.Count == room.Members.Count) announceBattle(room);
+                        break;
+                    }
                     foreach (Peer other in room.Members)
                     {
                         if (other != peer) send(other, Protocol.Event, packet[0], 0, new Dictionary<byte, object> { { paramPacket, packet }, { paramUserId, peer.UserId } });
@@ -252,15 +262,34 @@ namespace PhotonServer
             }
         }
 
+        // Every member is ready: the battle is announced, and its game frames start.
+        void announceBattle(Room room)
+        {
+            room.Ready.Clear();
+            byte[] ready = eventPacket(evBattleReady, 0, BitConverter.GetBytes(roundTripMs_g));
+            byte[] sync = eventPacket(evCoopSync, 0, new byte[0]);
+            foreach (Peer member in room.Members)
+            {
+                send(member, Protocol.Event, evBattleReady, 0, new Dictionary<byte, object> { { paramPacket, ready }, { paramUserId, room.HostId } });
+                send(member, Protocol.Event, evCoopSync, 0, new Dictionary<byte, object> { { paramPacket, sync }, { paramUserId, room.HostId } });
+            }
+        }
+
         void leave(Peer peer)
         {
             Room room = peer.Room;
             if (room == null) return;
             peer.Room = null;
             room.Members.Remove(peer);
+            room.Ready.Remove(peer);
             foreach (Peer other in room.Members) send(other, Protocol.Event, evLeave, 0, memberEvent(room, evLeave, peer));
-            if (room.Members.Count == 0) rooms_.Remove(room.Name);
-            else if (room.HostId == peer.UserId) changeHost(room, room.Members[0].UserId);
+            if (room.Members.Count == 0)
+            {
+                rooms_.Remove(room.Name);
+                return;
+            }
+            if (room.HostId == peer.UserId) changeHost(room, room.Members[0].UserId);
+            if (room.Ready.Count > 0 && room.Ready.Count == room.Members.Count) announceBattle(room);
         }
 
         void changeHost(Room room, int hostId)
