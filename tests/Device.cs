@@ -6,7 +6,7 @@ using Xunit;
 
 // A run of the program on a fresh device, set up as the start sets it up (Program.NewDevice, Program.Serve: the
 // server stand-in, the scenes and placeholders), with game time following the wall clock. Disposing it releases
-// the services and removes the device.
+// the services and the run's player and removes the device.
 public sealed class Device : IDisposable
 {
     public readonly string Folder;
@@ -17,6 +17,8 @@ public sealed class Device : IDisposable
     public Device()
     {
         ServiceLocatorClassCollection.release();
+        // A new run holds no player of an earlier one (the own player is made from the session's user id).
+        Singleton<UserDataHolderRoot>.clear();
         EngineLoop.Reset();
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
@@ -71,6 +73,7 @@ public sealed class Device : IDisposable
     public void Dispose()
     {
         ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
         EngineLoop.Reset();
         EngineLoop.Paced = false;
         server_.Dispose();
