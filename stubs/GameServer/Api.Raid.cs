@@ -232,6 +232,60 @@ namespace GameServer
             }
         }
 
+        // A battle against a raid the player entered, while the raid lives.
+        [Call("raidboss/start")]
+        Dictionary<string, object> raidStart(Player player, Dictionary<string, object> param)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            if (raid == null || raid.isGlobal || !raid.members.Contains(player.userId)) return null;
+            if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+            return new Dictionary<string, object>();
+        }
+
+        // The end of a battle (its damage kept as the player's), or, after the raid's end, the player's look at its result
+        // (which takes the raid off the player's list): the raid's HP left, how it stands (0 retreated while it lives, 1
+        // slain, 2 escaped) and its members ranked by their damage.
+        [Call("raidboss/finish")]
+        Dictionary<string, object> raidFinish(Player player, Dictionary<string, object> param)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            if (raid == null || raid.isGlobal || !player.raids.ContainsKey(raid.id)) return null;
+            int damage = param.ContainsKey("damage") ? Convert.ToInt32(param["damage"]) : 0;
+            List<KeyValuePair<string, long>> ranked;
+            long hp;
+            int status;
+            lock (raid)
+            {
+                long given;
+                raid.damages.TryGetValue(player.userId, out given);
+                raid.damages[player.userId] = given + Math.Max(0, damage);
+                hp = raid.hp;
+                status = raid.hp <= 0 ? 1 : raid.endAt <= now() ? 2 : 0;
+                ranked = new List<KeyValuePair<string, long>>(raid.damages);
+            }
+            if (status != 0) player.raidResultsTaken.Add(raid.id);
+            ranked.Sort((a, b) => b.Value.CompareTo(a.Value));
+            Dictionary<string, object> rankings = new Dictionary<string, object>();
+            for (int i = 0; i < ranked.Count; i++)
+            {
+                rankings[i.ToString()] = new Dictionary<string, object>
+                {
+                    { "viewer_id", int.Parse(ranked[i].Key) },
+                    { "ranking", i + 1 },
+                    { "total_damage", ranked[i].Value },
+                };
+            }
+            return new Dictionary<string, object>
+            {
+                { "hp", hp },
+                { "status", status },
+                { "rankings", rankings },
+                { "user_dragons", new Dictionary<string, object>() },
+                { "results", new Dictionary<string, object> { { "rewards", new Dictionary<string, object>() }, { "node_drop_rewards", new Dictionary<string, object>() } } },
+            };
+        }
+
+        // Invites the other accounts to a raid the player takes part in.
         [Call("raidboss/call_recomended_users")]
         Dictionary<string, object> raidCallRecommendedUsers(Player player, Dictionary<string, object> param)
         {

@@ -22,6 +22,7 @@ namespace GameServer
         public long endAt;			// the boss escapes then
         public string slainBy;		// the user id whose damage slew it, or null
         public readonly HashSet<string> members = new HashSet<string>();	// the user ids that entered its lobby
+        public readonly Dictionary<string, long> damages = new Dictionary<string, long>();	// the damage each member's battles gave, by user id
 
         // Slain, or escaped by now (server seconds).
         public bool IsOver(long now)
