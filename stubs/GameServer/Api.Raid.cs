@@ -57,6 +57,7 @@ namespace GameServer
                 };
                 raid.hp = raid.maxHp;
                 raid.endAt = raid.startAt + Convert.ToInt64(r["time_sec"]);
+                foreach (object damage in (List<object>)r["rank_damage"]) raid.rankDamages.Add(Convert.ToInt64(damage));
                 globalRaids_.Add(keep(raid));
             }
             return globalRaids_;
@@ -242,15 +243,14 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
-        // The end of a battle (its damage kept as the player's), or, after the raid's end, the player's look at its result
-        // (which takes the raid off the player's list): the raid's HP left, how it stands (0 retreated while it lives, 1
-        // slain, 2 escaped) and its members ranked by their damage.
+        // The end of a battle (its damage was kept as the player's in the raid's room), or, after the raid's end, the
+        // player's look at its result (which takes the raid off the player's list): the raid's HP left, how it stands (0
+        // retreated while it lives, 1 slain, 2 escaped) and its members ranked by their damage.
         [Call("raidboss/finish")]
         Dictionary<string, object> raidFinish(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || raid.isGlobal || !player.raids.ContainsKey(raid.id)) return null;
-            int damage = param.ContainsKey("damage") ? Convert.ToInt32(param["damage"]) : 0;
             List<KeyValuePair<string, long>> ranked;
             long hp;
             int status;
@@ -258,7 +258,7 @@ namespace GameServer
             {
                 long given;
                 raid.damages.TryGetValue(player.userId, out given);
-                raid.damages[player.userId] = given + Math.Max(0, damage);
+                raid.damages[player.userId] = given;
                 hp = raid.hp;
                 status = raid.hp <= 0 ? 1 : raid.endAt <= now() ? 2 : 0;
                 ranked = new List<KeyValuePair<string, long>>(raid.damages);
@@ -314,6 +314,87 @@ namespace GameServer
             lock (raid) raid.members.Add(player.userId);
             player.raids[raid.id] = raid;
             return new Dictionary<string, object> { { "boss_info", new Dictionary<string, object> { { "local_room_id", int.Parse(player.userId) } } } };
+        }
+
+        // A battle against a global raid the player entered, while it lives: its key (which its end gives back) and its start.
+        [Call("global_raidboss/battle_start")]
+        Dictionary<string, object> globalRaidStart(Player player, Dictionary<string, object> param)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            if (raid == null || !raid.isGlobal || !raid.members.Contains(player.userId)) return null;
+            if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+            string key = Guid.NewGuid().ToString("N");
+            lock (raid) player.globalRaidBattles[raid.id] = new KeyValuePair<string, long>(key, damageOf(raid, player));
+            return new Dictionary<string, object> { { "grhash", key }, { "boss_data", new Dictionary<string, object> { { "btl_start_at", now() } } } };
+        }
+
+        // The end of a started global raid battle: the damage the player gave in it (in the raid's room), the damages that
+        // reach each clear rank, and the highest rank the player's damage to the raid reaches (-1: none).
+        [Call("global_raidboss/battle_end")]
+        Dictionary<string, object> globalRaidEnd(Player player, Dictionary<string, object> param)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            KeyValuePair<string, long> battle;
+            if (raid == null || !raid.isGlobal || !player.globalRaidBattles.TryGetValue(raid.id, out battle)) return null;
+            string key = param.ContainsKey("grhash") ? param["grhash"] as string : param.ContainsKey("hash") ? param["hash"] as string : null;
+            if (key != battle.Key) return null;
+            player.globalRaidBattles.Remove(raid.id);
+            long total;
+            lock (raid) total = damageOf(raid, player);
+            Dictionary<string, object> rankList = new Dictionary<string, object>();
+            int clearRank = -1;
+            for (int i = 0; i < raid.rankDamages.Count; i++)
+            {
+                rankList[i.ToString()] = raid.rankDamages[i];
+                if (raid.rankDamages[i] <= total) clearRank = i;
+            }
+            return new Dictionary<string, object>
+            {
+                { "damage", total - battle.Value },
+                { "next_use_bp", raid.useBp },
+                { "rank_list", rankList },
+                { "clear_rank", clearRank },
+                { "user_dragons", new Dictionary<string, object>() },
+            };
+        }
+
+        // A global raid's result, once it has ended, for a player that joined it (once: the reward is taken with it): its
+        // members ranked by their damage, the highest, the whole and the player's damage, and how many joined.
+        [Call("global_raidboss/get_close_reward")]
+        Dictionary<string, object> globalRaidCloseReward(Player player, Dictionary<string, object> param)
+        {
+            Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
+            if (raid == null || !raid.isGlobal || !player.raids.ContainsKey(raid.id) || raid.endAt > now()) return null;
+            player.raidResultsTaken.Add(raid.id);
+            List<KeyValuePair<string, long>> ranked;
+            lock (raid) ranked = new List<KeyValuePair<string, long>>(raid.damages);
+            ranked.Sort((a, b) => b.Value.CompareTo(a.Value));
+            Dictionary<string, object> ranking = new Dictionary<string, object>();
+            long whole = 0;
+            for (int i = 0; i < ranked.Count; i++)
+            {
+                ranking[i.ToString()] = new Dictionary<string, object> { { "viewer_id", int.Parse(ranked[i].Key) }, { "rank", i + 1 } };
+                whole += ranked[i].Value;
+            }
+            long own;
+            lock (raid) own = damageOf(raid, player);
+            return new Dictionary<string, object>
+            {
+                { "ranking", ranking },
+                { "high_damage", ranked.Count > 0 ? ranked[0].Value : 0 },
+                { "total_damage", whole },
+                { "my_total_damage", own },
+                { "user_count", raid.members.Count },
+                { "clear_at", raid.endAt },
+            };
+        }
+
+        // The player's damage to a raid so far (called under the raid's lock).
+        static long damageOf(Raid raid, Player player)
+        {
+            long given;
+            raid.damages.TryGetValue(player.userId, out given);
+            return given;
         }
     }
 }

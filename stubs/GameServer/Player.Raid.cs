@@ -20,9 +20,9 @@ namespace GameServer
         public long hp;
         public long startAt;		// server seconds (UTC)
         public long endAt;			// the boss escapes then
-        public string slainBy;		// the user id whose damage slew it, or null
+        public readonly List<long> rankDamages = new List<long>();	// a global raid's damages that reach each clear rank
         public readonly HashSet<string> members = new HashSet<string>();	// the user ids that entered its lobby
-        public readonly Dictionary<string, long> damages = new Dictionary<string, long>();	// the damage each member's battles gave, by user id
+        public readonly Dictionary<string, long> damages = new Dictionary<string, long>();	// the damage each member gave in the raid's room, by user id
 
         // Slain, or escaped by now (server seconds).
         public bool IsOver(long now)
@@ -37,5 +37,8 @@ namespace GameServer
         public readonly Dictionary<int, Raid> raids = new Dictionary<int, Raid>();
         // The raids whose result (raidboss/finish after the raid's end, global_raidboss/get_close_reward) the player took.
         public readonly HashSet<int> raidResultsTaken = new HashSet<int>();
+        // The global raid battles the player has started and not ended, by raid id: the battle's key and the player's
+        // damage to the raid when it started.
+        public readonly Dictionary<int, KeyValuePair<string, long>> globalRaidBattles = new Dictionary<int, KeyValuePair<string, long>>();
     }
 }

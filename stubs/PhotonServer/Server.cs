@@ -2,8 +2,8 @@
 // stand-in's peers (stubs/Photon) and keeps rooms, as the game's realtime application does for NestPhotonManager: a peer
 // joins a room by name (made when first joined), leaves it, raises events that go to the room's other members, and
 // gets the room's properties in the join reply. A raid boss's room shares the raid with the game server's stand-in:
-// its HP, start and end come from the raid, and a raised damage event takes HP off the raid and comes back to the
-// whole room with the HP left. The first member is the boss's host; when the host goes, the next member is. When every
+// its HP, start and end come from the raid, and a raised damage event takes HP off the raid (kept as the member's
+// damage to it) and comes back to the whole room with the HP left. The first member is the boss's host; when the host goes, the next member is. When every
 // member of a co-op room is ready for the battle, the room's battle is announced to all (with the round trip, 1 ms on
 // this machine) and its game frames start at 0.
 using System;
@@ -242,7 +242,9 @@ namespace PhotonServer
                 taken = Math.Min(Math.Max(0, damage), room.Raid.hp);
                 slain = room.Raid.hp > 0 && room.Raid.hp == taken;
                 room.Raid.hp -= taken;
-                if (slain) room.Raid.slainBy = peer.UserId.ToString();
+                long given;
+                room.Raid.damages.TryGetValue(peer.UserId.ToString(), out given);
+                room.Raid.damages[peer.UserId.ToString()] = given + taken;
                 hp = room.Raid.hp;
             }
             MemoryStream args = new MemoryStream();
