@@ -175,14 +175,16 @@ namespace GameServer
             {
                 if (own.ownerId == player.userId && !own.IsOver(now())) running = true;
             }
-            if (row == null || running)
+            int gold = row == null ? 0 : Convert.ToInt32(row["use_gold"]);
+            if (row == null || running || player.gold < gold)
             {
-                return new Dictionary<string, object> { { "result", resultRaidCallFailed_g } };
+                return new Dictionary<string, object> { { "result", resultRaidCallFailed_g }, { "resources", player.Resources() } };
             }
+            player.gold -= gold;
             Raid raid = new Raid
             {
                 ownerId = player.userId,
-                ownerName = string.Empty,
+                ownerName = player.name,
                 bossId = Convert.ToInt32(row["boss_id"]),
                 paramId = (string)row["boss_param_id"],
                 name = (string)row["name"],
@@ -195,7 +197,7 @@ namespace GameServer
             raid.endAt = raid.startAt + Convert.ToInt64(row["escape_sec"]);
             keep(raid);
             player.raids[raid.id] = raid;
-            return new Dictionary<string, object> { { "raidboss_id", raid.id } };
+            return new Dictionary<string, object> { { "raidboss_id", raid.id }, { "resources", player.Resources() } };
         }
 
         // Enters a raid's lobby: the player takes part in it from then on, while it lives and has room.
@@ -207,7 +209,7 @@ namespace GameServer
             lock (raid)
             {
                 if (raid.endAt <= now()) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
-                if (!raid.members.Contains(player.userId) && Convert.ToInt32(Tables.Row("defines", "raidbossEntryMaxCount")["value"]) <= raid.members.Count)
+                if (!raid.members.Contains(player.userId) && (int)Tables.Number("defines", "raidbossEntryMaxCount", "value") <= raid.members.Count)
                 {
                     return new Dictionary<string, object> { { "result", resultRaidEntryMax_g } };
                 }
@@ -280,12 +282,19 @@ namespace GameServer
                 { "hp", hp },
                 { "status", status },
                 { "rankings", rankings },
+                { "profile", player.Profile() },
                 { "user_dragons", new Dictionary<string, object>() },
                 { "results", new Dictionary<string, object> { { "rewards", new Dictionary<string, object>() }, { "node_drop_rewards", new Dictionary<string, object>() } } },
             };
         }
 
-        // Invites the other accounts to a raid the player takes part in.
+        // Invites to a raid the player takes part in: the player's guild members, or the other accounts.
+        [Call("raidboss/call_guild_members")]
+        Dictionary<string, object> raidCallGuildMembers(Player player, Dictionary<string, object> param)
+        {
+            return raidInvite(player, param, other => player.HasGuild && other.guildId == player.guildId);
+        }
+
         [Call("raidboss/call_recomended_users")]
         Dictionary<string, object> raidCallRecommendedUsers(Player player, Dictionary<string, object> param)
         {
@@ -354,6 +363,7 @@ namespace GameServer
                 { "next_use_bp", raid.useBp },
                 { "rank_list", rankList },
                 { "clear_rank", clearRank },
+                { "profile", player.Profile() },
                 { "user_dragons", new Dictionary<string, object>() },
             };
         }
@@ -386,6 +396,7 @@ namespace GameServer
                 { "my_total_damage", own },
                 { "user_count", raid.members.Count },
                 { "clear_at", raid.endAt },
+                { "profile", player.Profile() },
             };
         }
 
