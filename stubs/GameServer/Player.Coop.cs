@@ -1,0 +1,30 @@
+// Stand-in for the game server: a player's part of the co-op quests (coop_quest/* calls, Api.Coop.cs), and the co-op
+// room itself, kept once by its id for its members.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public class CoopRoom
+    {
+        public long id;
+        public string entrantNo;	// the five-digit number others join it by
+        public string areaId;
+        public string stageId;
+        public string ownerId;
+        public readonly List<string> members = new List<string>();	// user ids, the owner first
+        public bool recruiting;		// found by others' search (coop_quest/get_recruit_room)
+    }
+
+    public partial class Player
+    {
+        // The co-op room the player is in; null: none.
+        public CoopRoom coopRoom;
+        // The co-op deck by its number ("1"): its monster slots ("slot": {index: user monster id}) and its anima.
+        public readonly Dictionary<string, Dictionary<string, object>> coopDecks = new Dictionary<string, Dictionary<string, object>>();
+        // The best stars and the clears of each co-op stage the player finished, by stage id.
+        public readonly Dictionary<string, int> coopStars = new Dictionary<string, int>();
+        public readonly Dictionary<string, int> coopClears = new Dictionary<string, int>();
+        // The co-op rooms others called the player to, by room id.
+        public readonly HashSet<long> coopCalls = new HashSet<long>();
+    }
+}
