@@ -18,7 +18,9 @@ namespace UnityEngine
         }
     }
 
-    // Keeps the text and look set on it; nothing is drawn.
+    // Keeps the text and look set on it; nothing is drawn. Its mesh is drawn by the renderer on its object, as the
+    // engine adds it (callers read the text's bounds from it).
+    [RequireComponent(typeof(MeshRenderer))]
     public class TextMesh : Component
     {
         public string text { get; set; } = string.Empty;
