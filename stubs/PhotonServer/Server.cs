@@ -2,8 +2,8 @@
 // stand-in's peers (stubs/Photon) and keeps rooms, as the game's realtime application does for NestPhotonManager: a peer
 // joins a room by name (made when first joined), leaves it, raises events that go to the room's other members, and
 // gets the room's properties in the join reply. A raid boss's room shares the raid with the game server's stand-in:
-// its HP, start and end come from the raid, and a raised damage event takes HP off the raid (kept as the member's
-// damage to it) and comes back to the whole room with the HP left. The first member is the boss's host; when the host goes, the next member is. When every
+// its HP, start and end come from the raid, and a raised damage event to the boss (part 0) takes HP off the raid (kept
+// as the member's damage to it) and comes back to the whole room with the HP left. The first member is the boss's host; when the host goes, the next member is. When every
 // member of a co-op room is ready for the battle, the room's battle is announced to all (with the round trip, 1 ms on
 // this machine) and its game frames start at 0.
 using System;
@@ -167,9 +167,11 @@ namespace PhotonServer
                     Room room = peer.Room;
                     byte[] packet = parameters.ContainsKey(paramPacket) ? parameters[paramPacket] as byte[] : null;
                     if (room == null || packet == null || packet.Length < 6) break;
+                    // Damage to the boss itself (part 0) is the raid's; damage to another part is not, and no part's HP is
+                    // known here (the join reply names none), so it stays with the member's own view.
                     if (packet[0] == evBossDamage && room.Raid != null)
                     {
-                        damage(room, peer, packet);
+                        if (packet[5] > 0 && packet[6] == 0) damage(room, peer, packet);
                         break;
                     }
                     if (packet[0] == evBattleReady)
