@@ -54,37 +54,6 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => loaded, 60 * 10));
     }
 
-    // The first launch to the own town, the player's taps as BootTests plays them: the language, yes, the download.
-    public static void BootToTown()
-    {
-        EngineLoop.LoadScene("login");
-        Assert.True(EngineLoop.RunUntil(() => Find<loadingFirstLanguageSettingWindow>() != null, 60 * 30));
-        tap(Find<loadingFirstLanguageSettingWindow>(), "button_");
-        Assert.True(EngineLoop.RunUntil(() => Find<LoadingYesNoWindow>() != null, 60));
-        tap(Find<LoadingYesNoWindow>(), "yesButton_");
-        Assert.True(EngineLoop.RunUntil(() => Find<MainteMessageWindow>() != null, 60 * 30));
-        tap(Find<MainteMessageWindow>(), "button_");
-        // The town is set up, in edit mode, and the loading screen has faded.
-        Assert.True(EngineLoop.RunUntil(() =>
-        {
-            PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
-            return map != null && map.IsSetupFinished && map.IsModeEdit && !ServiceLocator<Fader>.Instance.IsRunning;
-        }, 60 * 60));
-    }
-
-    // An object of the scene with this script, or null.
-    public static T Find<T>() where T : UnityEngine.Object
-    {
-        T[] found = UnityEngine.Object.FindObjectsOfType<T>();
-        return found.Length > 0 ? found[0] : null;
-    }
-
-    // Taps a placeholder window's button (each sits in its holder, "button_Root/button_").
-    public static void tap(MonoBehaviour window, string button)
-    {
-        Assert.True(window.transform.Find(button + "Root/" + button).GetComponent<UIButton>().Tap());
-    }
-
     // A web API call as the program queues it (RpcQueue), waited for; its reply.
     public static Hashtable Call(Action<WebApiClient, WebApiClient.Responder> call)
     {
