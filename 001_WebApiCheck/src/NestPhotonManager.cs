@@ -638,7 +638,7 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 			break;
 		}
 		case EvBossDamage: {
-			// part id, remaining hp, damage, slain flag, last broken part, damage actually given, weak part ids
+			// part id, remaining hp, damage, slain flag, the member who made the last break (user id), damage actually given, weak part ids
 			byte partId = reader.ReadByte();
 			long hpL = reader.ReadInt64();
 			int damage = reader.ReadInt32();
