@@ -6,19 +6,19 @@ using Xunit;
 
 // A run of the program on a fresh device, set up as the start sets it up (Program.NewDevice, Program.Serve: the
 // server stand-in, the scenes and placeholders), with game time following the wall clock. Disposing it releases
-// the services and the run's player and removes the device.
+// the services, the run's player and tables and removes the device.
 public sealed class Device : IDisposable
 {
     public readonly string Folder;
     readonly GameServer.Server server_;
-    // The game server's stand-in (and, through it, the realtime server's).
-    public GameServer.Server Server { get { return server_; } }
 
     public Device()
     {
         ServiceLocatorClassCollection.release();
-        // A new run holds no player of an earlier one (the own player is made from the session's user id).
+        // A new run holds no player and no tables of an earlier one (the own player is made from the session's user id;
+        // the tables, messages and caches Login registers are read from the run's table bundle).
         Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
         EngineLoop.Reset();
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
@@ -107,6 +107,7 @@ public sealed class Device : IDisposable
     {
         ServiceLocatorClassCollection.release();
         Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
         EngineLoop.Reset();
         EngineLoop.Paced = false;
         server_.Dispose();
