@@ -1,0 +1,44 @@
+// Stand-in for the game server: the raid bosses a player takes part in (raidboss/* calls, Api.Raid.cs), and the raid boss
+// itself, which the realtime server's stand-in (stubs/PhotonServer) also fights in the raid's room. A raid's HP, members
+// and damage change only under a lock on the raid.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public class Raid
+    {
+        public int id;
+        public bool isGlobal;		// a global raid (global_raidboss), open to every player
+        public string ownerId;
+        public string ownerName;
+        public int bossId;			// the raid boss (raidboss_call's boss_id)
+        public string paramId;		// its boss table row
+        public string name;
+        public int level;
+        public int useBp;			// battle points a battle takes
+        public long maxHp;
+        public long hp;
+        public long startAt;		// server seconds (UTC)
+        public long endAt;			// the boss escapes then
+        public readonly List<long> rankDamages = new List<long>();	// a global raid's damages that reach each clear rank
+        public readonly HashSet<string> members = new HashSet<string>();	// the user ids that entered its lobby
+        public readonly Dictionary<string, long> damages = new Dictionary<string, long>();	// the damage each member gave in the raid's room, by user id
+
+        // Slain, or escaped by now (server seconds).
+        public bool IsOver(long now)
+        {
+            lock (this) return hp <= 0 || endAt <= now;
+        }
+    }
+
+    public partial class Player
+    {
+        // The raids this player called, entered or was invited to, by raid id.
+        public readonly Dictionary<int, Raid> raids = new Dictionary<int, Raid>();
+        // The raids whose result (raidboss/finish after the raid's end, global_raidboss/get_close_reward) the player took.
+        public readonly HashSet<int> raidResultsTaken = new HashSet<int>();
+        // The global raid battles the player has started and not ended, by raid id: the battle's key and the player's
+        // damage to the raid when it started.
+        public readonly Dictionary<int, KeyValuePair<string, long>> globalRaidBattles = new Dictionary<int, KeyValuePair<string, long>>();
+    }
+}
