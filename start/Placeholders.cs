@@ -66,6 +66,13 @@ static class Placeholders
 		return go;
 	}
 
+	// A ranking row, its sub text on the button that shows its sub title.
+	static GameObject rankingItem(RankingListItem item)
+	{
+		part(item, "subText_").transform.parent = part(item, "subTitleBg_").transform;
+		return item.gameObject;
+	}
+
 	public static void Register()
 	{
 		// Scripts that stand beside a part's script on its object.
@@ -231,5 +238,22 @@ static class Placeholders
 		prefab("first_GuideObject", typeof(GuideObject), typeof(SimpleSprite), typeof(UIListItemContainer));
 		resource("object/material/first_GuideImage", () => new Material((Shader)null));
 		foreach (string page in new[] { "01", "02", "03", "04" }) resource("object/texture/first_Guide/guide_" + page, () => new Texture2D(2, 2));
+		// The ranking (HudPolitic.toRanking): its world and region tabs, its menu and the social panels it holds.
+		Program.PartCounts["RankingRoot.subRankings_"] = 2;
+		prefab("rankingRoot", () =>
+		{
+			GameObject root = wired("rankingRoot", typeof(RankingRoot));
+			rankingItem((RankingListItem)part(root.GetComponent<RankingRoot>(), "own_").GetComponent<RankingListItem>());
+			return root;
+		});
+		prefab("facebookGear", typeof(UIPanel), typeof(FacebookGear));
+		prefab("facebookList", typeof(UIPanel), typeof(FacebookFriendList));
+		prefab("subMenuPanel", typeof(SubMenu));
+		prefab("subMenuButton", typeof(SubMenuButton));
+		prefab("gvgRankingBanner", typeof(GvGRankingBanner));
+		prefab("rankingObject", () => rankingItem(wired("rankingObject", typeof(RankingListItem), typeof(UIListItemContainer)).GetComponent<RankingListItem>()));
+		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
+		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
+		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
 	}
 }

@@ -242,7 +242,13 @@ public static class Program
 
 	public static void wire(Component c, int depth = 0)
 	{
-		for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+		wire(c, c.GetType(), c, string.Empty, depth);
+	}
+
+	// The serialized fields of target (c itself, or a [Serializable] object c holds), their parts made below c's object.
+	static void wire(object target, Type type, Component c, string prefix, int depth)
+	{
+		for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
 		{
 			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
 			{
@@ -250,13 +256,24 @@ public static class Program
 				Type ft = f.FieldType;
 				bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
 				Type part = ft.IsArray ? ft.GetElementType() : list ? ft.GetGenericArguments()[0] : ft;
-				object value = f.GetValue(c);
+				object value = f.GetValue(target);
 				int count;
 				bool counted = PartCounts.TryGetValue(t.Name + "." + f.Name, out count);
 				if (!(part == typeof(GameObject) || typeof(Component).IsAssignableFrom(part)))
 				{
-					// An array of values (colours, numbers) holds the count of blank values the code reads.
-					if (ft.IsArray && counted && ((Array)value).Length == 0) f.SetValue(c, Array.CreateInstance(part, count));
+					// An array of values (colours, numbers) holds the count of blank values the code reads; an array of
+					// [Serializable] objects holds that many, each with its own parts.
+					if (ft.IsArray && counted && ((Array)value).Length == 0)
+					{
+						Array values = Array.CreateInstance(part, count);
+						bool objects = part.IsClass && part.IsSerializable && part != typeof(string);
+						for (int i = 0; objects && i < count; i++)
+						{
+							values.SetValue(Activator.CreateInstance(part, true), i);
+							wire(values.GetValue(i), part, c, prefix + f.Name + i + ".", depth);
+						}
+						f.SetValue(target, values);
+					}
 					continue;
 				}
 				if (part.IsAbstract || part == typeof(MonoBehaviour) || part == typeof(Behaviour)) continue;
@@ -268,14 +285,14 @@ public static class Program
 					parts = ft.IsArray ? (System.Collections.IList)Array.CreateInstance(part, count) : (System.Collections.IList)Activator.CreateInstance(ft);
 					for (int i = 0; i < count; i++)
 					{
-						object one = newPart(c, f.Name + i, part, depth);
+						object one = newPart(c, prefix + f.Name + i, part, depth);
 						if (ft.IsArray) parts[i] = one; else parts.Add(one);
 					}
-					f.SetValue(c, parts);
+					f.SetValue(target, parts);
 				}
 				else if ((value as UnityEngine.Object) == null)
 				{
-					f.SetValue(c, newPart(c, f.Name, part, depth));
+					f.SetValue(target, newPart(c, prefix + f.Name, part, depth));
 				}
 			}
 		}

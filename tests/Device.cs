@@ -139,6 +139,25 @@ public sealed class Device : IDisposable
         return reply;
     }
 
+    // Another player the server stand-in keeps: an account made by the server's own account/create through a second
+    // client session (a WebApiClient of its own), through which the test acts as that player; the server's player.
+    public WebApiClient OtherPlayer(out GameServer.Player player)
+    {
+        WebApiClient other = new GameObject("otherPlayer").AddComponent<WebApiClient>();
+        Hashtable made = Call(other, (client, done) => client.createAccount("", "", "", 0, "", Guid.NewGuid().ToString("N"), "", "", "", 0, done));
+        player = server_.FindPlayer(Convert.ToString(made["user_id"]));
+        return other;
+    }
+
+    // A web API call of that session, waited for; its reply.
+    public static Hashtable Call(WebApiClient session, Action<WebApiClient, WebApiClient.Responder> call)
+    {
+        Hashtable reply = null;
+        call(session, result => reply = (Hashtable)result);
+        Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
+        return reply;
+    }
+
     // What GameRestarter's dialog needs on screen: a main camera and the window's prefab.
     public static void PrepareRestartDialog()
     {

@@ -59,6 +59,7 @@ public class RankingStateMng
 		LocationType = RankingStateCache.RankingLocation.Global;
 		IsTopRanking = true;
 		CurPageIndex = 0;
+		loadMastersStageData();
 		load(onFirstLoad);
 	}
 
@@ -199,7 +200,8 @@ public class RankingStateMng
 					return;
 				}
 				HashAccessor ha = new HashAccessor((Hashtable)result);
-				bool isOpen = isInSpan(ha);
+				// The masters-stage ranking is a past period: it shows while the server names one.
+				bool isOpen = isMasters ? ha.hasKey("span") : isInSpan(ha);
 				entries_ = ha.getInt("entries");
 				if (isMasters && ha.hasKey("span")) {
 					lastMastersStageRankingStart_ = ClockTimer.getDateTimeByUnixTime(ha["span"].getLong("startDate")).ToLocalTime();
@@ -210,8 +212,8 @@ public class RankingStateMng
 					myData.setOwnPlayerRankData(myRank);
 					myRankIndex_ = myRank.getInt("index");
 				}
-				if (isOpen) {
-					List<RankingListData> rankers = readRankers(ha["rankers"], (data, row) => data.setPlayerRankData(row));
+				List<RankingListData> rankers = readRankers(ha["rankers"], (data, row) => data.setPlayerRankData(row));
+				if (isOpen && 0 < rankers.Count) {
 					root_.setScrollRankingData(rankers, rankers.Count, RankingCategory.Player, isTop, location);
 				}
 				root_.setPlayerRankingUI(isOpen, myData.Score != 0, 0 < myRankIndex_, isTop, myData, isMasters);
@@ -227,6 +229,27 @@ public class RankingStateMng
 			else {
 				client.getPlayerScoreRanking(startIndex, PageSize, responder);
 			}
+		});
+	}
+
+	// The last masters-stage ranking's period, which the banner above the player ranking tells of (none while the
+	// server names no period).
+	private void loadMastersStageData()
+	{
+		ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender) {
+			((WebApiClient)sender).getPlayerScoreRankingMastersStage(0, PageSize, delegate(object result) {
+				if (result == null) {
+					return;
+				}
+				HashAccessor ha = new HashAccessor((Hashtable)result);
+				if (!ha.hasKey("span")) {
+					return;
+				}
+				DateTime start = ClockTimer.getDateTimeByUnixTime(ha["span"].getLong("startDate")).ToLocalTime();
+				mastersStageData_.IsValid = true;
+				mastersStageData_.Year = start.Year;
+				mastersStageData_.Month = start.Month;
+			});
 		});
 	}
 
@@ -251,8 +274,8 @@ public class RankingStateMng
 					myData.setOwnGuildRankData(myRank);
 					myRankIndex_ = myRank.getInt("index");
 				}
-				if (isOpen) {
-					List<RankingListData> rankers = readRankers(ha["rankers"], (data, row) => data.setGuildRankData(row));
+				List<RankingListData> rankers = readRankers(ha["rankers"], (data, row) => data.setGuildRankData(row));
+				if (isOpen && 0 < rankers.Count) {
 					root_.setScrollRankingData(rankers, rankers.Count, RankingCategory.Guild, isTop, location);
 				}
 				root_.setGuildRankingUI(isOpen, status.GuildId != 0, 0 < myRankIndex_, myData, status.CountryId);
