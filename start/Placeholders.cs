@@ -66,6 +66,16 @@ static class Placeholders
 		return go;
 	}
 
+	// A button on the object that calls the script's method when tapped (as the editor links it).
+	static UIButton invoking(GameObject go, MonoBehaviour script, string method)
+	{
+		UIButton button = go.AddComponent<UIButton>();
+		go.AddComponent<BoxCollider>();
+		button.scriptWithMethodToInvoke = script;
+		button.methodToInvoke = method;
+		return button;
+	}
+
 	// A ranking row, its sub text on the button that shows its sub title.
 	static GameObject rankingItem(RankingListItem item)
 	{
@@ -255,5 +265,24 @@ static class Placeholders
 		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
 		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
 		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
+		// The missions (HudPolitic.toMission, the side menu's achievements): the daily missions, the achievements.
+		prefab("missionRoot", typeof(MissionRoot));
+		prefab("dailyMissionItem", typeof(DailyMissionUI), typeof(UIListItemContainer));
+		prefab("dropIcon", typeof(PackedSprite));
+		prefab("achievementItem", typeof(AchievementItem), typeof(UIListItemContainer));
+		prefab("leadMissionItem", typeof(LeadMissionItem), typeof(UIListItemContainer));
+		prefab("missionHintItem", typeof(MissionHintItem), typeof(UIListItemContainer));
+		prefab("rewardItemAmountObj", typeof(RewardItemAmountObj));
+		// The common window's reward notice (a daily mission's reward).
+		prefab("commonWindow_ContentEventClear", typeof(commonWindow_ContentEventClear));
+		// The common window's yes/no question: each answer's label on the button that sends it.
+		prefab("commonWindow_ContentYesNo", () =>
+		{
+			GameObject content = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
+			commonWindow_ContentYesNo yesNo = content.GetComponent<commonWindow_ContentYesNo>();
+			invoking(part(yesNo, "buttonText_").transform.parent.gameObject, yesNo, "returnNoHash");
+			invoking(part(yesNo, "buttonText2_").transform.parent.gameObject, yesNo, "returnYesHash");
+			return content;
+		});
 	}
 }

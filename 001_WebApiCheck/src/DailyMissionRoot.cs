@@ -40,7 +40,8 @@ public class DailyMissionRoot : MissionRootBase
 	private rootCondition lastCondition_;
 
 	/// <summary>
-	/// Stays -1 because no shown code assigns it.
+	/// What the town's info window tells of the day's missions (a Condition; -1: nothing), as the last list read
+	/// shows them (setNowCondition).
 	/// </summary>
 	public int nowCondition_ = -1;
 
@@ -225,6 +226,7 @@ public class DailyMissionRoot : MissionRootBase
 				}
 				return sort_2 - sort_;
 			});
+			setNowCondition();
 			for (int i = 0; i < missionCnt; i++)
 			{
 				// id_ becomes the row's index after sorting; changeCondition uses it to find the
@@ -238,6 +240,25 @@ public class DailyMissionRoot : MissionRootBase
 			calSize_();
 			yield return null;
 		}
+	}
+
+	/// <summary>
+	/// Tells the town's info window, which reads the service's instance (ServiceLocator), of the day's missions: one
+	/// to take or a reward to take (NoticeHudInfoWindow, with its button to the missions), or the day's done
+	/// (ClearHudInfoWindow); nothing while one is under way.
+	/// </summary>
+	private void setNowCondition()
+	{
+		nowCondition_ = -1;
+		if (lastCondition_ == rootCondition.None || lastCondition_ == rootCondition.Success)
+		{
+			nowCondition_ = (int)Condition.NoticeHudInfoWindow;
+		}
+		else if (lastCondition_ == rootCondition.Finished)
+		{
+			nowCondition_ = (int)Condition.ClearHudInfoWindow;
+		}
+		ServiceLocator<DailyMissionRoot>.Instance.nowCondition_ = nowCondition_;
 	}
 
 	/// <summary>
@@ -373,6 +394,8 @@ public class DailyMissionRoot : MissionRootBase
 						int int2 = hashAccessor2.getInt("result");
 						if (int2 == 0)
 						{
+							lastCondition_ = rootCondition.Ordered;
+							setNowCondition();
 							tmpDailyMission.sort_ = 10000;
 							dailyMissionList_[tmpDailyMission.id_].sort_ = 10000;
 							dailyMissionList_.Sort(delegate(GameDailyMission x, GameDailyMission y)
@@ -438,6 +461,8 @@ public class DailyMissionRoot : MissionRootBase
 						int int3 = hashAccessor3.getInt("result");
 						if (int3 == 0)
 						{
+							lastCondition_ = rootCondition.Finished;
+							setNowCondition();
 							long long2 = hashAccessor3.getLong("last_create_at");
 							if (hashAccessor3.hasKey("rest_clear_count"))
 							{
