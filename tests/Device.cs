@@ -63,6 +63,13 @@ public sealed class Device : IDisposable
         return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
     }
 
+    // A player's tap on a menu button of the HUD's side menu (HudSideGrandMenu: "friend", "profile" ...).
+    public static void menu(string name)
+    {
+        PoliticHudFuncBtn button = Array.Find(UnityEngine.Object.FindObjectsOfType<PoliticHudFuncBtn>(), b => b.name == "grandMenuBtn_" + name);
+        Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
+    }
+
     // The insert event's tap on the screen (the full-screen button its messages wait on).
     public static void tapScreen()
     {

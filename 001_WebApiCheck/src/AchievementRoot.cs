@@ -5,13 +5,12 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// Achievement list screen. Loads the player's achievements from the server, lets rewards be
-/// claimed, and mirrors progress to the platform's social service.
+/// The achievement view of the mission screen (MissionRoot's achievement tab). Loads the player's
+/// achievements from the server into the mission screen's list, lets rewards be claimed, and
+/// mirrors progress to the platform's social service.
 /// </summary>
-public class AchievementRoot : HudScenePrefab 
+public class AchievementRoot : MissionRootBase
 {
-	[SerializeField]
-	private UIScrollList scrollList_;
 	[SerializeField]
 	private BTButton bg_;
 	[SerializeField]
@@ -20,8 +19,6 @@ public class AchievementRoot : HudScenePrefab
 	private SpriteText actualAchievement_;
 	[SerializeField]
 	private SpriteText actualAchievementCount_;
-	[SerializeField]
-	private ScrollListSlider sliderObject_;
 
 	[SerializeField]
 	private UIButton	   socialBtn_;
@@ -35,7 +32,10 @@ public class AchievementRoot : HudScenePrefab
 	private Dictionary<string, AchievementItem> achievementItems_ = null;
 	private GameObject achievementItem_ = null;
 	private SoundPlayer soundPlayer_ = null;
-	private float scrollPosition_ = 0;
+	// The mission screen's list: add a row, size the list, clear it.
+	private Action<GameObject> addItem_;
+	private Action calSize_;
+	private Action<bool> clearList_;
 
 	private int achievementCount = 0;
 	private int achievementTotalCount = 0;
@@ -44,11 +44,14 @@ public class AchievementRoot : HudScenePrefab
 	private readonly string gameCenterIconName_ = "mission03_004";
 	
 	/// <summary>
-	/// The header layout and Android back-key action pushed here are popped in onClose, so the two
-	/// must stay paired.
+	/// Takes the mission screen's list (its header and back key are the screen's) and sets up the
+	/// texts and the social service's button, once.
 	/// </summary>
-	protected override IEnumerator onStart (Hashtable initHash)
+	public void init(Action<GameObject> addItem, Action calSize, Action<bool> clearList)
 	{
+		addItem_ = addItem;
+		calSize_ = calSize;
+		clearList_ = clearList;
 		soundPlayer_ = ServiceLocator<SoundPlayer>.Instance;
 		
 		// メッセージセット.
@@ -59,13 +62,6 @@ public class AchievementRoot : HudScenePrefab
 		
 		this.actualAchievement_.gameObject.SetActive(false);
 		this.actualAchievementCount_.gameObject.SetActive(false);
-		
-		// ヘッダー.
-		HudMain.Instance.pushLayout("header", null);
-		
-		const string headerMsgIdName = "HeaderMsg_070";
-		HudMain.Instance.Generic.setupHeader(MessageTableAccessor.Instance.getMessage(headerMsgIdName), to_back, to_back);
-		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction(to_back);
 
 		var socialService = SocialServiceUtilityInterface.Instance;
 		if(socialService.IsLogin && socialService.HasRecodedUserIdCache)
@@ -88,8 +84,6 @@ public class AchievementRoot : HudScenePrefab
 		// Created before the list coroutine starts, because createAchievementList and receiveItem
 		// both index into it by achievement id.
 		this.achievementItems_ = new Dictionary<string, AchievementItem>();
-		
-		StartCoroutine(createAchievementList());
 
 		var msgTa = MessageTableAccessor.Instance;
 		this.socialBtn_.Text = msgTa.getMessage("SystemMsg_Achievement");
@@ -135,16 +129,24 @@ public class AchievementRoot : HudScenePrefab
 			this.googlePlayAchievementIcon_.gameObject.SetActive(false);
 			this.socialBtn_.gameObject.SetActive(false);
 		}
-		yield break;
 	}
 
-	void to_back()
+	/// <summary>
+	/// Fills the mission screen's list, emptied when the tab was chosen, with the achievements.
+	/// </summary>
+	public void setup()
 	{
-		if (!IsFowardScene || this.isDeleting)
+		this.achievementItems_.Clear();
+		StartCoroutine(createAchievementList());
+	}
+
+	public override void clearList()
+	{
+		this.achievementItems_.Clear();
+		if (clearList_ != null)
 		{
-			return;
+			clearList_(true);
 		}
-		this.onDelete();
 	}
 	
 	/// <summary>
@@ -216,14 +218,12 @@ public class AchievementRoot : HudScenePrefab
 				var item = go.GetComponent<AchievementItem>();
 				item.setup(achieve, receiveItem);
 					
-				scrollList_.AddItem(go);
+				addItem_(go);
 				this.achievementItems_.Add(achieve.AchievementId, item);
 			}
 		}
 		
-		sliderObject_.calcSize();
-		// Restores the scroll position saved after the last reward claim.
-		scrollList_.ScrollPosition = this.scrollPosition_;
+		calSize_();
 		connectingPanel.onDisable();
 	}
 	
@@ -344,14 +344,12 @@ public class AchievementRoot : HudScenePrefab
 						var rewardItem = go.GetComponent<AchievementItem>();
 						rewardItem.setup(reward, receiveItem);
 							
-						scrollList_.AddItem(go);
+						addItem_(go);
 						this.achievementItems_.Add(reward.AchievementId, rewardItem);
 						
-						sliderObject_.calcSize();
+						calSize_();
 					}
 				}
-				// Saved so that a rebuild of the list returns to the same place.
-				this.scrollPosition_ = scrollList_.ScrollPosition;
 			});
 		});
 	}
@@ -382,13 +380,5 @@ public class AchievementRoot : HudScenePrefab
 		socialService.updateAchievement(achieve.SocialAchievementId, 100.0 * achieve.Velue / table.getTargetValue
 		                                (achieve.AchievementTableId));
 	}
-
-	protected override IEnumerator onClose()
-	{
-		HudMain.Instance.popLayout();
-		HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
-		return base.onClose();
-	}
-
 
 }

@@ -59,7 +59,7 @@ public class MissionRoot : HudScenePrefab
 
 	// アチーブメントビュー.
 	[SerializeField]
-	private OldMissionRoot achievementView_ = null;
+	private AchievementRoot achievementView_ = null;
 
 	// ミッションビュー.
 	[SerializeField]

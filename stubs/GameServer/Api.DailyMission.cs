@@ -46,14 +46,14 @@ namespace GameServer
             return new Dictionary<string, object> { { "last_create_at", player.dailyMissionsAt } };
         }
 
-        // The reward of the mission taken and done: its gold, kept within the player's capacity.
+        // The reward of the mission taken and done: its gold.
         [Call("daily_mission/get_reward")]
         Dictionary<string, object> dailyMissionGetReward(Player player, Dictionary<string, object> param)
         {
             Player.DailyMission m = dailyMissions(player).Find(x => x.accepted && x.rewardAt == 0);
             if (m == null || m.clear < m.target) return new Dictionary<string, object> { { "result", dailyMissionStale_g } };
             m.rewardAt = now();
-            player.gold = Math.Min(player.gold + m.gold, player.GoldCapacity);
+            player.Grant(goldItem_g, m.gold);
             return new Dictionary<string, object>
             {
                 { "last_create_at", player.dailyMissionsAt },

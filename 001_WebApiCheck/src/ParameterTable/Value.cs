@@ -60,6 +60,27 @@ namespace ParameterTable
 			return ParameterTableProxy.ParameterTable_double(this.value_);
 		}
 
+		// Its text, as the value itself gives it: a string as it is, a number in invariant digits ("3", "0.5"),
+		// a bool as "True" or "False"; nil is empty (callers read cells of any kind with ToString).
+		public override string ToString()
+		{
+			switch (type())
+			{
+			case ParameterTableProxy.NodeType.String:
+				return ParameterTableProxy.ParameterTable_string(this.value_);
+			case ParameterTableProxy.NodeType.Integer:
+				return toLong().ToString(System.Globalization.CultureInfo.InvariantCulture);
+			case ParameterTableProxy.NodeType.Float:
+				return toDouble().ToString(System.Globalization.CultureInfo.InvariantCulture);
+			case ParameterTableProxy.NodeType.Boolean:
+				return ParameterTableProxy.ParameterTable_bool(this.value_).ToString();
+			case ParameterTableProxy.NodeType.Nil:
+				return string.Empty;
+			default:
+				return base.ToString();
+			}
+		}
+
 		public static explicit operator int(Value v) { return (int)v.toLong(); }
 		public static explicit operator long(Value v) { return v.toLong(); }
 		public static explicit operator short(Value v) { return (short)v.toLong(); }
