@@ -1,5 +1,6 @@
 // Panel shown over the screen while the game waits for the server or loads: a loading or connecting sign (or only an
-// input-blocking mask) stays up until every request that showed it has hidden it again.
+// input-blocking mask) stays up until every request that showed it has hidden it again; over the map it is simply
+// shown and hidden (a flow may show it again while it is up, and hides it once).
 using UnityEngine;
 
 public class ConnectingPanel : MonoBehaviour
@@ -24,13 +25,13 @@ public class ConnectingPanel : MonoBehaviour
 	public GameObject Mask_;
 
 	private int count_;
-	private int politicCount_;
+	private bool politicShown_;
 	private Vector2 bgSize_;
 	private bool hasBgSize_;
 
 	public bool IsShown
 	{
-		get { return 0 < count_ || 0 < politicCount_; }
+		get { return 0 < count_ || politicShown_; }
 	}
 
 	/// <summary>Shows the panel; each call needs its own onDisable.</summary>
@@ -49,19 +50,16 @@ public class ConnectingPanel : MonoBehaviour
 		hideIfDone();
 	}
 
-	/// <summary>Shows the panel over the map; each call needs its own onDisablePolitic.</summary>
+	/// <summary>Shows the panel over the map until onDisablePolitic.</summary>
 	public void onEnablePolitic(PanelType type)
 	{
-		++politicCount_;
+		politicShown_ = true;
 		show(type);
 	}
 
 	public void onDisablePolitic()
 	{
-		if (0 < politicCount_)
-		{
-			--politicCount_;
-		}
+		politicShown_ = false;
 		hideIfDone();
 	}
 

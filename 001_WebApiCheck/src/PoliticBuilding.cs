@@ -55,7 +55,6 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	private readonly PoliticTimeLevel timeLevel_ = new PoliticTimeLevel();
 	private PoliticTargetManager targetManager_;
 	private bool isLocked_;
-	private bool isNewBuilding_;
 	private int attackViewerId_;
 	private int timeLineLoopCount_;
 
@@ -81,7 +80,13 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	public bool IsWaitingWebApi { get; set; }
 	public bool IsActive { get; set; }
 	public string AttachedLaborId { get; set; }
-	public BuildingUpgradeType UpgradeType { get; private set; }
+	// An obstacle's part keeps its own: a built obstacle's next works are its removal.
+	public BuildingUpgradeType UpgradeType
+	{
+		get { PoliticBuildingObstacle obstacle = Obstacle; return obstacle != null ? obstacle.UpgradeType : upgradeType_; }
+		private set { upgradeType_ = value; }
+	}
+	private BuildingUpgradeType upgradeType_;
 	public BuildingUpgradeEndInfo LastUpgradeEndInfo { get; private set; }
 	public DamageParameter.ElementType MiniRankingElementType { get; set; }
 	public DamageParameter.ElementType[] ElementTypes { get; set; }
@@ -283,16 +288,21 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 	}
 
+	// The player's storage of the money this maker makes is full.
 	public bool IsCapacityOver
 	{
 		get
 		{
-			PoliticBuildingTankInterface tank = TankInterface;
-			return tank != null && tank.Value >= tank.ValueMax;
+			PoliticBuildingMoneyMaker maker = MoneyMaker;
+			return maker != null && UserDataHolder.Own.Status.getWallet(maker.MoneyType).IsCapacityOver;
 		}
 	}
 
-	public bool CanCollectMoney { get { return MoneyMaker != null && MoneyMaker.CanCollect; } }
+	// A maker's money, or an ex-obstacle's reward, waits to be collected.
+	public bool CanCollectMoney
+	{
+		get { return (MoneyMaker != null && MoneyMaker.CanCollect) || (ExObstacle != null && ExObstacle.CanCollect); }
+	}
 	public bool CanCollect { get { return CanCollectMoney; } }
 	public bool CanFinishIncrease { get { return MonsterMaker != null && MonsterMaker.CanFinishIncrease; } }
 
@@ -501,7 +511,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		IsOnGrid = pos != ConflictPosition_g && pos != InventoryPosition_g;
 		// The grade is the one built; while buildup_at is ahead, the next grade is being built.
 		DateTime end = ClockTimer.getDateTimeByUnixTime(ha.getLong("buildup_at"));
-		double sec = getUpgradeInfo(CurGrade).TimeCostSeconds;
+		double sec = UpgradeInfo.TimeCostSeconds;
 		timeLevel_.loadFromServer(CurGrade, DateTimeRange.makeByEndAt(end, sec), now);
 		raiseLoadGrade();
 	}
@@ -678,7 +688,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	// ---- upgrade ----
 
 	public bool IsNowUpgrading { get { return timeLevel_.IsNowUpgrading; } }
-	public bool isNowNewBuilding { get { return isNewBuilding_ && IsNowUpgrading; } }
+	public bool isNowNewBuilding { get { return IsCurGradeZero && IsNowUpgrading; } }
 	public bool IsUpgradeTypeNormal { get { return UpgradeType == BuildingUpgradeType.Normal; } }
 	public bool IsUpgradeTypeRemove { get { return UpgradeType == BuildingUpgradeType.Remove; } }
 	public DateTime BuildupAt { get { return timeLevel_.BuildupTimeRange.EndAt; } }
@@ -686,19 +696,23 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	public int GemForFinish { get { return timeLevel_.GemForCutTime; } }
 	public bool CanCancelUpgrade { get { return IsNowUpgrading; } }
 
+	// The upgrade that reaches grade, as its grade's row holds it.
 	public BuildingUpgradeInfo getUpgradeInfo(int grade)
 	{
-		string gradeId = getBuildingGradeId(grade + 1);
+		string gradeId = getBuildingGradeId(grade);
 		BuildingUpgradeInfo info = new BuildingUpgradeInfo();
 		info.Cost = PoliticMoney.getByBuilding_gradeTable(gradeId);
 		info.TimeCostSeconds = Building_gradeTableAccessor.Instance.getTimeCost_seconds(gradeId);
 		return info;
 	}
 
-	public BuildingUpgradeInfo UpgradeInfo { get { return getUpgradeInfo(CurGrade); } }
+	// The grade row of the works the building would start (or runs): the next grade; an obstacle's removal, its own.
+	private string UpgradeGradeId { get { return getBuildingGradeId(IsUpgradeTypeRemove ? CurGrade : NextGrade); } }
+
+	public BuildingUpgradeInfo UpgradeInfo { get { return getUpgradeInfo(IsUpgradeTypeRemove ? CurGrade : NextGrade); } }
 
 	// The money paid back when an upgrade is cancelled: its cost.
-	public PoliticMoney PriceForCancelUpgrade { get { return getUpgradeInfo(CurGrade).Cost; } }
+	public PoliticMoney PriceForCancelUpgrade { get { return UpgradeInfo.Cost; } }
 
 	public bool getStartUpgradeError(out PoliticBuildingStartUpgradeError error)
 	{
@@ -712,57 +726,104 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		{
 			return PoliticBuildingStartUpgradeError.typeNowUpgrading_g;
 		}
-		if (!HasNextGrade)
-		{
-			return PoliticBuildingStartUpgradeError.typeBuildingGradeMax_g;
-		}
 		PoliticBuildingManager manager = ServiceLocator<PoliticMap>.Instance.BuildingManager;
-		if (!IsCategoryNest && NextGrade > manager.NestGrade)
+		if (!IsUpgradeTypeRemove)
 		{
-			return PoliticBuildingStartUpgradeError.typeNestGradeOver_g;
+			if (!HasNextGrade)
+			{
+				return PoliticBuildingStartUpgradeError.typeBuildingGradeMax_g;
+			}
+			// The nest's grade limits each building's grade (the unlock table).
+			if (!IsCategoryNest && NextGrade > manager.getBuildingGradeMax(BuildingId))
+			{
+				return PoliticBuildingStartUpgradeError.typeNestGradeOver_g;
+			}
 		}
-		PoliticMoney cost = getUpgradeInfo(CurGrade).Cost;
+		PoliticMoney cost = UpgradeInfo.Cost;
 		if (UserDataHolder.Own.Status.getWallet(cost.moneyType_).Value < cost.amount_)
 		{
 			return PoliticBuildingStartUpgradeError.typeNoMoney_g;
+		}
+		if (Building_gradeTableAccessor.Instance.getUseBuilder(UpgradeGradeId) && manager.FreeLaborHouse == null)
+		{
+			return PoliticBuildingStartUpgradeError.typeNoLabor_g;
 		}
 		return PoliticBuildingStartUpgradeError.typeNone_g;
 	}
 
 	public void startNewBuilding()
 	{
-		isNewBuilding_ = true;
 		startUpgrade(true, true);
 	}
 
 	public void startRemove()
 	{
 		UpgradeType = BuildingUpgradeType.Remove;
-		startUpgradeAfterApi(true);
+		beginUpgrade(true, true);
 	}
 
-	public void startUpgrade(bool showEffect, bool isNewBuilding)
+	// withLabor: a free labor house works on it when its grade row uses a builder.
+	public void startUpgrade(bool showEffect, bool withLabor)
 	{
-		isNewBuilding_ = isNewBuilding;
 		UpgradeType = BuildingUpgradeType.Normal;
-		startUpgradeAfterApi(showEffect);
+		beginUpgrade(showEffect, withLabor);
 	}
 
-	// Starts the build-up timer once the server has taken the upgrade.
-	public void startUpgradeAfterApi(bool showEffect)
+	// Starts the works before the request is sent: the build-up timer from now, the labor, the parts and the map
+	// told; the building waits for the server's reply (startUpgradeAfterApi) before its timer may end.
+	private void beginUpgrade(bool showEffect, bool withLabor)
 	{
-		int sec = getUpgradeInfo(CurGrade).TimeCostSeconds;
+		int sec = UpgradeInfo.TimeCostSeconds;
 		timeLevel_.startUpgrade(CurGrade + 1, DateTimeRange.makeByEndAt(PoliticTimeLevel.getFinishTimeDate(sec), sec));
+		PoliticBuilding laborHouse = withLabor && Building_gradeTableAccessor.Instance.getUseBuilder(UpgradeGradeId)
+			? ServiceLocator<PoliticMap>.Instance.BuildingManager.FreeLaborHouse : null;
+		if (laborHouse != null)
+		{
+			AttachedLaborId = laborHouse.UserBuildingId;
+			laborHouse.LaborHouse.attachBuilding(this);
+		}
+		IsWaitingWebApi = true;
 		if (showEffect)
 		{
 			Decoration.playParticle(PoliticDecoration.Purpose.Build, Position);
-			Decoration.playSound(PoliticDecoration.Purpose.Build);
 		}
 		if (Handlers.StartUpgradeHandler != null)
 		{
 			Handlers.StartUpgradeHandler();
 		}
 		updateTimeGauge();
+		dispatchUpgradeEvent(PoliticBuildingEvent.typeStartUpgrade_g, laborHouse);
+	}
+
+	// The server has taken the works: from now their timer may end them.
+	public void startUpgradeAfterApi(bool showEffect)
+	{
+		IsWaitingWebApi = false;
+		if (showEffect)
+		{
+			Decoration.playSound(PoliticDecoration.Purpose.Build);
+		}
+		updateTimeGauge();
+	}
+
+	// Tells the map's listeners (PoliticMapEdit) of the works, with the labor house that worked on them.
+	private void dispatchUpgradeEvent(string type, PoliticBuilding laborHouse)
+	{
+		PoliticBuildingEvent evt = new PoliticBuildingEvent(type, this);
+		evt.attachedLaborHouse_ = laborHouse;
+		ServiceLocator<PoliticMap>.Instance.BuildingManager.dispatchEvent(evt);
+	}
+
+	// The labor house goes back to free (its labors end their work, or walk off when cancelled).
+	private PoliticBuilding detachLabor(bool isEndUpgrade)
+	{
+		PoliticBuilding laborHouse = AttachedLaborHouse;
+		if (laborHouse != null && laborHouse.LaborHouse != null)
+		{
+			laborHouse.LaborHouse.detachBuilding(isEndUpgrade);
+		}
+		AttachedLaborId = null;
+		return laborHouse;
 	}
 
 	// Ends the upgrade when its time is reached.
@@ -774,19 +835,18 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	// Ends the upgrade now (time cut with gem).
 	public void finishUpgrade()
 	{
-		ForFinishUpgradeTownGridPos = TownGridPos;
 		timeLevel_.cutTime(UserDataHolder.Own, GemForFinish);
 	}
 
+	// Stops the works and tells the map, which asks the server and then calls endCancelUpgrade.
 	public void cancelUpgrade()
 	{
 		timeLevel_.cancelUpgrade();
-		endCancelUpgrade();
+		dispatchUpgradeEvent(PoliticBuildingEvent.typeCancelUpgrade_g, detachLabor(false));
 	}
 
 	public void endCancelUpgrade()
 	{
-		isNewBuilding_ = false;
 		UpgradeType = BuildingUpgradeType.Normal;
 		stopTimeGauge(1);
 		if (Handlers.CancelUpgradeHandler != null)
@@ -804,13 +864,16 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		{
 			CurGrade = ev.OldLevel + 1;
 		}
-		isNewBuilding_ = false;
+		// The place the finish request is checked at (the server keeps the last place put).
+		ForFinishUpgradeTownGridPos = TownGridPos;
+		PoliticBuilding laborHouse = detachLabor(true);
 		stopTimeGauge(1);
 		raiseLoadGrade();
 		if (Handlers.EndUpgradeHandler != null)
 		{
 			Handlers.EndUpgradeHandler();
 		}
+		dispatchUpgradeEvent(PoliticBuildingEvent.typeEndUpgrade_g, laborHouse);
 	}
 
 	public void onEndUpgradeEffect()
@@ -937,6 +1000,11 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		if (brain_ != null)
 		{
 			brain_.step();
+		}
+		// The own town's works end by their timer once the server has taken them.
+		if (!IsWaitingWebApi && ServiceLocator<PoliticMap>.Instance.IsModeEdit)
+		{
+			checkUpgrade();
 		}
 		if (Handlers.UpdateHandler != null)
 		{

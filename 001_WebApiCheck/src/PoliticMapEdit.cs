@@ -1351,6 +1351,11 @@ public class PoliticMapEdit : MonoBehaviour
 		if (aliveGridPos != groupFocus_.gridPos_)
 		{
 			ServiceLocator<SoundPlayer>.Instance.sePlaySolo("nt_map_002");
+			// A drag in the normal state moves placed buildings: the move is sent when they are put (putFocus).
+			if (fsm_.equals(StateNormal))
+			{
+				groupFocus_.IsNeedSend = true;
+			}
 		}
 
 		if (editStateBuild_.IsNowBuild == true)

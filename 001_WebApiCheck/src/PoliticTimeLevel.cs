@@ -82,8 +82,10 @@ public class PoliticTimeLevel
 		IsEndCutTime = false;
 	}
 
+	// The upgrade stops now: its range ends now, as the server keeps it.
 	public void cancelUpgrade()
 	{
+		BuildupTimeRange = DateTimeRange.makeByStartEndAt(BuildupTimeRange.StartAt, Now);
 		IsNowUpgrading = false;
 		IsEndUpgrade = false;
 	}
@@ -132,6 +134,8 @@ public class PoliticTimeLevel
 		}
 		IsEndCutTime = true;
 		UsedGemForCutTime = gem;
+		// It ends now, as the server keeps it.
+		BuildupTimeRange = DateTimeRange.makeByStartEndAt(BuildupTimeRange.StartAt, Now);
 		endUpgrade();
 	}
 
