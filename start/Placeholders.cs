@@ -169,5 +169,8 @@ static class Placeholders
 			return canvas;
 		});
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
+
+		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
+		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
 	}
 }

@@ -19,12 +19,14 @@ namespace GameServer
                 { "makers", player.makers },
                 { "labors", player.labors },
                 { "obstacles", player.obstacles },
+                { "traps", player.traps },
+                { "cannons", player.cannons },
                 { "defense_monster", player.defenseMonsters },
             };
         }
 
         // Obstacles grow on the town-grid cells the client picked (EditStateInit's ObstacleAdder): each an obstacle
-        // building of the building table at grade 1. The reply holds the new ones and the time they grew at.
+        // building of the building table at its highest grade. The reply holds the new ones and the time they grew at.
         [Call("home/map/update_obstacles")]
         Dictionary<string, object> homeMapUpdateObstacles(Player player, Dictionary<string, object> param)
         {
@@ -48,7 +50,7 @@ namespace GameServer
                 {
                     System.Collections.IDictionary pos = cell as System.Collections.IDictionary;
                     if (pos == null) continue;
-                    string userBuildingId = player.addBuilding(obstacleId, 1, Convert.ToInt32(pos["x"]), Convert.ToInt32(pos["y"]));
+                    string userBuildingId = player.addBuilding(obstacleId, (int)Tables.Number("building", obstacleId, "maxGrade"), Convert.ToInt32(pos["x"]), Convert.ToInt32(pos["y"]));
                     added[userBuildingId] = Player.BuildingFields(player.buildings[userBuildingId]);
                 }
             }

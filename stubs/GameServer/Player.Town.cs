@@ -2,6 +2,7 @@
 // the obstacles among them, the makers' and labor houses' timers, and the capacities the buildings give. Places are
 // town-grid cells (the 40x40 town, not the field around it), as the client sends and checks them
 // (PoliticBuilding.TownGridPos).
+using System;
 using System.Collections.Generic;
 
 namespace GameServer
@@ -32,14 +33,19 @@ namespace GameServer
         public const int CategoryObstacleNoLawn = 61;
 
         // A new player's town (a choice: no table names it): the main building, and the monster maker and friend
-        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), each at
-        // grade 1 on its town-grid cell.
+        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), and a labor
+        // house whose labor works on the player's first builds, each at grade 1 on its town-grid cell.
         static readonly object[][] startTown_g =
         {
             new object[] { "bld1_001", 18, 18 },
             new object[] { "bld1_016", 12, 18 },
             new object[] { "bld1_018", 25, 18 },
+            new object[] { "bld1_012", 18, 24 },
         };
+        // What an obstacle grown at its kind's highest grade yields when removed (a choice): 100 gold. One of grade 1
+        // (bought as decoration) yields nothing, as the client shows it (PoliticBuildingObstacle.HasReward).
+        const string obstacleRewardItem_g = "item03_0000101";
+        const int obstacleRewardAmount_g = 100;
 
         // The buildings by user building id ("bld1_001_u1").
         public readonly Dictionary<string, Building> buildings = new Dictionary<string, Building>();
@@ -71,9 +77,14 @@ namespace GameServer
             buildings[userBuildingId] = building;
             if (building.Category == CategoryObstacle || building.Category == CategoryObstacleNoLawn)
             {
-                // An obstacle yields nothing when removed.
-                obstacles[userBuildingId] = new Dictionary<string, object> { { "rewards", new Dictionary<string, object>() } };
+                Dictionary<string, object> rewards = new Dictionary<string, object>();
+                if (grade >= 2)
+                {
+                    rewards["1"] = new Dictionary<string, object> { { "itemId", obstacleRewardItem_g }, { "amount", obstacleRewardAmount_g } };
+                }
+                obstacles[userBuildingId] = new Dictionary<string, object> { { "rewards", rewards } };
             }
+            addParts(userBuildingId, building, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
             return userBuildingId;
         }
 

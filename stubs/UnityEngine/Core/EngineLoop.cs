@@ -34,8 +34,9 @@ namespace UnityEngine
             RegisterBundleText(bundleName, assetName, System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty));
         }
 
-        // A text asset of that bundle holding these bytes as they are (a binary file, such as a packed table).
-        public static void RegisterBundleText(string bundleName, string assetName, byte[] bytes) { AssetBundle.Register(bundleName, assetName, typeof(TextAsset), () => new TextAsset(bytes)); }
+        // A text asset of that bundle holding these bytes as they are (a binary file, such as a packed table), named as
+        // the bundle names it.
+        public static void RegisterBundleText(string bundleName, string assetName, byte[] bytes) { AssetBundle.Register(bundleName, assetName, typeof(TextAsset), () => new TextAsset(bytes) { name = assetName }); }
 
         // Loads a scene at once (objects not kept with DontDestroyOnLoad are destroyed first).
         public static void LoadScene(string sceneName) { Runtime.LoadSceneNow(sceneName); }
