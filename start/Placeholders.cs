@@ -58,6 +58,13 @@ static class Placeholders
 		foreach (string name in names) new GameObject(name).transform.parent = parent.transform;
 	}
 
+	// A button that calls the script's method when tapped (as its prefab sets it).
+	static void invoking(UIButton button, MonoBehaviour script, string method)
+	{
+		button.scriptWithMethodToInvoke = script;
+		button.methodToInvoke = method;
+	}
+
 	// A child holding these scripts, wired.
 	static GameObject child(GameObject parent, string name, params Type[] components)
 	{
@@ -78,6 +85,8 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+		// The four lines of a building's parameters (HP, making, storage, how many are held).
+		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -205,5 +214,23 @@ static class Placeholders
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
+		// The upgrade's confirmation, and the gem payment's (its yes button, which holds the yes text, answers "yes").
+		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
+		// The bar that tells what a finish or removal gave.
+		prefab("hudInfobar", typeof(PoliticHudInfobar));
+		prefab("buildingParamItem", () =>
+		{
+			GameObject item = wired("buildingParamItem", typeof(BuildingParamItem));
+			// Each title sits on a button the title is scaled to.
+			foreach (GameObject title in (GameObject[])typeof(BuildingParamItem).GetField("titleRoots_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(item.GetComponent<BuildingParamItem>())) title.AddComponent<UIButton>();
+			return item;
+		});
+		prefab("commonWindow_ContentUseGemOrItem", () =>
+		{
+			GameObject window = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
+			commonWindow_ContentUseGemOrItem content = window.GetComponent<commonWindow_ContentUseGemOrItem>();
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
 	}
 }

@@ -329,10 +329,12 @@ public class PoliticMapEdit : MonoBehaviour
 		}
 	}
 
-	// Frees the pools before the module is destroyed.
+	// Frees the pools before the module is destroyed, and lets go of the building events its setup listens to (the next
+	// mode's module listens anew).
 	public void clear()
 	{
 		clearPool();
+		map_.BuildingManager.removeAllEventHandler();
 	}
 
 	private void Awake()

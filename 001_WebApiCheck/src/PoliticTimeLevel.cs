@@ -32,10 +32,11 @@ public class PoliticTimeLevel
 		get { return ServiceLocator<ClockTimer>.Instance.Date; }
 	}
 
-	// The time an upgrade that takes sec seconds from now ends at.
+	// The time an upgrade that takes sec seconds from now ends at, in whole server seconds as the server counts it
+	// from the time the client acted at.
 	public static DateTime getFinishTimeDate(double sec)
 	{
-		return Now.AddSeconds(sec);
+		return ServiceLocator<ClockTimer>.Instance.ServerDate.AddSeconds(sec);
 	}
 
 	public void setup()
@@ -85,7 +86,7 @@ public class PoliticTimeLevel
 	// The upgrade stops now: its range ends now, as the server keeps it.
 	public void cancelUpgrade()
 	{
-		BuildupTimeRange = DateTimeRange.makeByStartEndAt(BuildupTimeRange.StartAt, Now);
+		BuildupTimeRange = DateTimeRange.makeByStartEndAt(BuildupTimeRange.StartAt, ServiceLocator<ClockTimer>.Instance.ServerDate);
 		IsNowUpgrading = false;
 		IsEndUpgrade = false;
 	}
@@ -135,7 +136,7 @@ public class PoliticTimeLevel
 		IsEndCutTime = true;
 		UsedGemForCutTime = gem;
 		// It ends now, as the server keeps it.
-		BuildupTimeRange = DateTimeRange.makeByStartEndAt(BuildupTimeRange.StartAt, Now);
+		BuildupTimeRange = DateTimeRange.makeByStartEndAt(BuildupTimeRange.StartAt, ServiceLocator<ClockTimer>.Instance.ServerDate);
 		endUpgrade();
 	}
 

@@ -83,7 +83,7 @@ namespace GameServer
                 }
                 string laborId = entry.Contains("labor_id") && entry["labor_id"] != null ? Convert.ToString(entry["labor_id"]) : null;
                 player.StartWorks(ubid, gradeId, laborId, at);
-                if (Player.TimeCost(gradeId) == 0) endWorks(player, ubid, at);
+                if (Player.TimeCost(gradeId) == 0) player.FinishWorks(ubid, at);
                 built.Add(ubid);
                 if (laborId != null) laborIds.Add(laborId);
             }
@@ -135,7 +135,7 @@ namespace GameServer
             if (Tables.Row("building_grade", gradeId) == null) return null;
             string laborId = text(param, "labor_id");
             if (!player.StartWorks(ubid, gradeId, laborId, at)) return null;
-            if (Player.TimeCost(gradeId) == 0) endWorks(player, ubid, at);
+            if (Player.TimeCost(gradeId) == 0) player.FinishWorks(ubid, at);
             return worksReply(player, new[] { ubid }, laborId != null ? new[] { laborId } : new string[0]);
         }
 
@@ -157,29 +157,16 @@ namespace GameServer
                 Player.Building b = player.buildings[ubid];
                 string gradeId = Player.GradeId(b.buildingId, b.grade + 1);
                 if (Tables.Row("building_grade", gradeId) == null || !player.StartWorks(ubid, gradeId, null, at)) return null;
-                if (Player.TimeCost(gradeId) == 0) endWorks(player, ubid, at);
+                if (Player.TimeCost(gradeId) == 0) player.FinishWorks(ubid, at);
             }
             return worksReply(player, upgraded, new string[0]);
         }
 
         static bool canStartWorks(Player player, string ubid, long at)
         {
-            return ubid != null && player.buildings.ContainsKey(ubid) && player.buildings[ubid].buildupAt <= at;
+            return ubid != null && player.buildings.ContainsKey(ubid) && !player.works.Contains(ubid);
         }
 
-        // The works end: the next grade is built (an obstacle's removal ends in removeObstacle instead), the labor goes
-        // free, a maker makes money from now.
-        static string endWorks(Player player, string ubid, long at)
-        {
-            Player.Building b = player.buildings[ubid];
-            b.grade++;
-            b.buildupAt = Math.Min(b.buildupAt, at);
-            if (player.makers.ContainsKey(ubid))
-            {
-                player.makers[ubid]["start_at"] = at;
-            }
-            return player.EndWorks(ubid);
-        }
 
         // Running works stopped: their cost paid back, a building not yet built removed.
         [Call("home/map/cancel_upgrade")]
@@ -187,7 +174,7 @@ namespace GameServer
         {
             long at = actionTime(param);
             string ubid = text(param, "ubid");
-            if (ubid == null || !player.buildings.ContainsKey(ubid) || player.buildings[ubid].buildupAt <= at) return null;
+            if (ubid == null || !player.works.Contains(ubid) || player.buildings[ubid].buildupAt <= at) return null;
             Player.Building b = player.buildings[ubid];
             KeyValuePair<string, int> cost = Player.Cost(Player.GradeId(b.buildingId, b.grade + 1));
             player.SetMoney(cost.Key, player.Money(cost.Key) + cost.Value);
@@ -212,11 +199,11 @@ namespace GameServer
             long at = actionTime(param);
             string ubid = text(param, "ubid");
             int useGem = number(param, "use_gem");
-            if (ubid == null || !player.buildings.ContainsKey(ubid) || player.obstacles.ContainsKey(ubid) && player.buildings[ubid].grade > 0) return null;
+            if (ubid == null || !player.works.Contains(ubid) || player.obstacles.ContainsKey(ubid) && player.buildings[ubid].grade > 0) return null;
             Player.Building b = player.buildings[ubid];
             if (useGem <= 0 && at < b.buildupAt) return null;
             if (!player.Pay("gem", useGem)) return null;
-            string laborId = endWorks(player, ubid, at);
+            string laborId = player.FinishWorks(ubid, at);
             return worksReply(player, new[] { ubid }, laborId != null ? new[] { laborId } : new string[0]);
         }
 
@@ -232,7 +219,7 @@ namespace GameServer
             if (ubid == null || !player.makers.ContainsKey(ubid)) return false;
             Player.Building b = player.buildings[ubid];
             Dictionary<string, object> maker = player.makers[ubid];
-            if (Convert.ToInt64(maker["boostend_at"]) > at || b.buildupAt > at) return false;
+            if (Convert.ToInt64(maker["boostend_at"]) > at || player.works.Contains(ubid)) return false;
             if (!player.Pay("gem", (int)Tables.Number("building_grade", b.GradeId, "boostCost"))) return false;
             maker["amount"] = player.MakerAmount(ubid, at);
             maker["start_at"] = at;
@@ -311,7 +298,7 @@ namespace GameServer
         {
             long at = actionTime(param);
             string ubid = text(param, "ubid");
-            if (ubid == null || !player.obstacles.ContainsKey(ubid) || player.buildings[ubid].buildupAt <= at) return null;
+            if (ubid == null || !player.obstacles.ContainsKey(ubid) || !player.works.Contains(ubid) || player.buildings[ubid].buildupAt <= at) return null;
             Player.Building b = player.buildings[ubid];
             KeyValuePair<string, int> cost = Player.Cost(b.GradeId);
             player.SetMoney(cost.Key, player.Money(cost.Key) + cost.Value);
@@ -326,16 +313,11 @@ namespace GameServer
             long at = actionTime(param);
             string ubid = text(param, "ubid");
             int useGem = number(param, "use_gem");
-            if (ubid == null || !player.obstacles.ContainsKey(ubid) || player.buildings[ubid].buildupAt == 0) return null;
+            if (ubid == null || !player.obstacles.ContainsKey(ubid) || !player.works.Contains(ubid)) return null;
             if (useGem <= 0 && at < player.buildings[ubid].buildupAt) return null;
             if (!player.Pay("gem", useGem)) return null;
-            foreach (object reward in ((IDictionary)player.obstacles[ubid]["rewards"]).Values)
-            {
-                IDictionary item = (IDictionary)reward;
-                player.Credit(Convert.ToString(item["itemId"]), Convert.ToInt32(item["amount"]));
-            }
             string laborId = player.LaborOf(ubid);
-            player.RemoveBuilding(ubid);
+            player.RemoveObstacle(ubid);
             Dictionary<string, object> reply = worksReply(player, new string[0], laborId != null ? new[] { laborId } : new string[0]);
             reply["removed_buildings"] = new Dictionary<string, object> { { "0", ubid } };
             return reply;

@@ -11,6 +11,7 @@ namespace GameServer
         [Call("home/map/get_all")]
         Dictionary<string, object> homeMapGetAll(Player player, Dictionary<string, object> param)
         {
+            player.FinishDueWorks(now());
             return new Dictionary<string, object>
             {
                 { "profile", player.Profile() },

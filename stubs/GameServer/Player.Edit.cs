@@ -20,6 +20,8 @@ namespace GameServer
         public readonly Dictionary<string, Dictionary<string, object>> traps = new Dictionary<string, Dictionary<string, object>>();
         public readonly Dictionary<string, Dictionary<string, object>> cannons = new Dictionary<string, Dictionary<string, object>>();
         public readonly Dictionary<string, int> directions = new Dictionary<string, int>();
+        // The buildings whose works (build, upgrade or removal) run, until they are finished or cancelled.
+        public readonly HashSet<string> works = new HashSet<string>();
 
         // The building id of a user building id ("bld1_010_u2" is "bld1_010").
         public static string BuildingIdOf(string userBuildingId)
@@ -149,6 +151,7 @@ namespace GameServer
                 makers[userBuildingId]["amount"] = MakerAmount(userBuildingId, now);
             }
             b.buildupAt = now + TimeCost(gradeId);
+            works.Add(userBuildingId);
             if (makers.ContainsKey(userBuildingId))
             {
                 makers[userBuildingId]["start_at"] = b.buildupAt;
@@ -162,12 +165,47 @@ namespace GameServer
             return true;
         }
 
-        // Ends a building's works at now: its labor goes free.
+        // Stops a building's works: its labor goes free.
         public string EndWorks(string userBuildingId)
         {
+            works.Remove(userBuildingId);
             string laborId = LaborOf(userBuildingId);
             if (laborId != null) SetLabor(laborId, null, 0);
             return laborId;
+        }
+
+        // A building's works end at now (at once when ended early): the next grade is built, the labor goes free, a
+        // maker makes money from now. Returns the labor that worked on it.
+        public string FinishWorks(string userBuildingId, long now)
+        {
+            Building b = buildings[userBuildingId];
+            b.grade++;
+            b.buildupAt = Math.Min(b.buildupAt, now);
+            if (makers.ContainsKey(userBuildingId)) makers[userBuildingId]["start_at"] = now;
+            return EndWorks(userBuildingId);
+        }
+
+        // Works whose time has come end (the client ends them by a finish request, or finds them ended on its next
+        // read): a building is built, an obstacle removed with what it yields credited.
+        public void FinishDueWorks(long now)
+        {
+            foreach (string ubid in new List<string>(works))
+            {
+                if (buildings[ubid].buildupAt > now) continue;
+                if (obstacles.ContainsKey(ubid) && buildings[ubid].grade > 0) RemoveObstacle(ubid);
+                else FinishWorks(ubid, buildings[ubid].buildupAt);
+            }
+        }
+
+        // An obstacle's removal ends: what it yields is credited and it is gone.
+        public void RemoveObstacle(string userBuildingId)
+        {
+            foreach (object reward in ((System.Collections.IDictionary)obstacles[userBuildingId]["rewards"]).Values)
+            {
+                System.Collections.IDictionary item = (System.Collections.IDictionary)reward;
+                Credit(Convert.ToString(item["itemId"]), Convert.ToInt32(item["amount"]));
+            }
+            RemoveBuilding(userBuildingId);
         }
 
         // Removes a building (sold, cancelled before it was built, or a removed obstacle) with all it kept.
