@@ -218,6 +218,8 @@ static class Placeholders
 		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
 		// The bar that tells what a finish or removal gave.
 		prefab("hudInfobar", typeof(PoliticHudInfobar));
+		// What a finish, removal or harvest gave, rising from the building.
+		prefab("reclaimReward", typeof(PoliticHudReclaimRewardObj));
 		prefab("buildingParamItem", () =>
 		{
 			GameObject item = wired("buildingParamItem", typeof(BuildingParamItem));

@@ -33,14 +33,16 @@ namespace GameServer
         public const int CategoryObstacleNoLawn = 61;
 
         // A new player's town (a choice: no table names it): the main building, and the monster maker and friend
-        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), and a labor
-        // house whose labor works on the player's first builds, each at grade 1 on its town-grid cell.
+        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), a labor house
+        // whose labor works on the player's first builds, and a gold tank the harvested gold goes into, each at grade 1
+        // on its town-grid cell.
         static readonly object[][] startTown_g =
         {
             new object[] { "bld1_001", 18, 18 },
             new object[] { "bld1_016", 12, 18 },
             new object[] { "bld1_018", 25, 18 },
             new object[] { "bld1_012", 18, 24 },
+            new object[] { "bld1_011", 12, 24 },
         };
         // What an obstacle grown at its kind's highest grade yields when removed (a choice): 100 gold. One of grade 1
         // (bought as decoration) yields nothing, as the client shows it (PoliticBuildingObstacle.HasReward).
