@@ -74,6 +74,23 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
     }
 
+    // A player's tap on a button of the focused building's menu (HudBldgEventMenu), by its id ("Upgrade"), once it
+    // takes taps.
+    public static void tapBuildingButton(string id)
+    {
+        HudBldgEventButton found = null;
+        Assert.True(EngineLoop.RunUntil(() => (found = Array.Find(UnityEngine.Object.FindObjectsOfType<HudBldgEventButton>(), b => b.name.EndsWith("_" + id))) != null, 60 * 5));
+        UIButton control = found.GetComponentInChildren<PoliticHudFuncBtn>().Button;
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
+    // A player's tap on the window's button that calls method (as its prefab sets it), once it takes taps.
+    public static void tapInvoking(MonoBehaviour window, string method)
+    {
+        UIButton control = Array.Find(window.GetComponentsInChildren<UIButton>(true), b => b.methodToInvoke == method);
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
     // The host list, read first as Login reads it.
     public static void LoadHostList()
     {
