@@ -248,7 +248,8 @@ namespace GameServer
         }
 
         // A maker's money taken into the player's storage: what the client took (harvest) and left (remain), within
-        // what it made by then.
+        // what the maker holds (the client counts what it made on its own clock, which each reply sets back to the
+        // server's whole second).
         [Call("home/map/harvest")]
         Dictionary<string, object> homeMapHarvest(Player player, Dictionary<string, object> param)
         {
@@ -257,8 +258,8 @@ namespace GameServer
             int remain = number(param, "remain");
             int harvest = number(param, "harvest");
             if (ubid == null || !player.makers.ContainsKey(ubid) || harvest < 0 || remain < 0) return null;
-            if (harvest + remain > player.MakerAmount(ubid, at)) return null;
             Player.Building b = player.buildings[ubid];
+            if (harvest + remain > (int)Tables.Number("building_grade", b.GradeId, "resourceCapacity")) return null;
             string money = b.Category == Player.CategoryGoldMaker ? "gold" : b.Category == Player.CategoryManaMaker ? "mana" : "gran";
             player.SetMoney(money, player.Money(money) + harvest);
             player.makers[ubid]["amount"] = remain;
