@@ -214,12 +214,22 @@ static class Placeholders
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
-		// The upgrade's confirmation, and the gem payment's (its yes button, which holds the yes text, answers "yes").
+		// The upgrade's confirmation, a question (its yes button, which holds the yes text, answers "yes"), and the gem
+		// payment's.
 		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
 		// The bar that tells what a finish or removal gave.
 		prefab("hudInfobar", typeof(PoliticHudInfobar));
 		// What a finish, removal or harvest gave, rising from the building.
 		prefab("reclaimReward", typeof(PoliticHudReclaimRewardObj));
+		prefab("commonWindow_ContentYesNo", () =>
+		{
+			GameObject window = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
+			commonWindow_ContentYesNo content = window.GetComponent<commonWindow_ContentYesNo>();
+			// Each answer's text sits on its button (no, then yes).
+			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
 		prefab("buildingParamItem", () =>
 		{
 			GameObject item = wired("buildingParamItem", typeof(BuildingParamItem));

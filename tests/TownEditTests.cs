@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // Editing the own town from the start (issue 19): a building bought in the shop is placed, moved, upgraded with a
-// labor and finished early with gems, and the next town load shows it finished; an obstacle the town grew is removed
+// labor and finished early with gems, and the next town load shows it finished; a cancelled upgrade pays back and frees
+// its labor; an obstacle the town grew is removed
 // by a labor and what it yields is credited; a full maker is harvested by its balloon; each reply passes its tamper
 // check (WebApiCheck), and one that does not match the client is refused with a restart. The shop screen hands the
 // bought building on as ShopRoot.endShop does (the HUD's shop end callback, PoliticMap.onShopEnd); a long press and a
@@ -102,6 +103,40 @@ public class TownEditTests
             Assert.Equal(2, shown.CurGrade);
             Assert.False(shown.IsNowUpgrading);
             Assert.Equal(new Vector2(kept.x, kept.y), shown.TownGridPos);
+
+            Assert.False(restarted);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void CancelledUpgradePaysItsCostBackAndFreesItsLabor()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Player player = bootToTown(device);
+            PoliticBuilding maker = buyAndBuild();
+            UserStatus status = UserDataHolder.Own.Status;
+            int gold = status.WalletGold.Value;
+            Map.Edit.focus(maker, true);
+            Device.tapBuildingButton("Upgrade");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+            Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
+            Assert.True(EngineLoop.RunUntil(() => maker.IsNowUpgrading && !maker.IsWaitingWebApi, 60 * 10));
+            PoliticBuilding laborHouse = maker.AttachedLaborHouse;
+            Assert.True(gold > status.WalletGold.Value);
+
+            Device.tapBuildingButton("Cancel");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Assert.True(EngineLoop.RunUntil(() => !player.works.Contains(maker.UserBuildingId) && status.WalletGold.Value == gold, 60 * 10));
+            Assert.False(maker.IsNowUpgrading);
+            Assert.Equal(1, maker.CurGrade);
+            Assert.Equal(gold, player.gold);
+            Assert.False(laborHouse.LaborHouse.HasTarget);
+            Assert.Null(player.labors[laborHouse.UserBuildingId]["target_id"]);
+            // The connecting panel shown for the request is down again.
+            Assert.False(ServiceLocator<ConnectingPanel>.Instance.IsShown);
 
             Assert.False(restarted);
             Assert.Empty(device.Exceptions);

@@ -838,10 +838,14 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		timeLevel_.cutTime(UserDataHolder.Own, GemForFinish);
 	}
 
-	// Stops the works and tells the map, which asks the server and then calls endCancelUpgrade.
+	// Stops the works (the parts told) and tells the map, which asks the server and then calls endCancelUpgrade.
 	public void cancelUpgrade()
 	{
 		timeLevel_.cancelUpgrade();
+		if (Handlers.CancelUpgradeHandler != null)
+		{
+			Handlers.CancelUpgradeHandler();
+		}
 		dispatchUpgradeEvent(PoliticBuildingEvent.typeCancelUpgrade_g, detachLabor(false));
 	}
 
@@ -849,10 +853,6 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	{
 		UpgradeType = BuildingUpgradeType.Normal;
 		stopTimeGauge(1);
-		if (Handlers.CancelUpgradeHandler != null)
-		{
-			Handlers.CancelUpgradeHandler();
-		}
 	}
 
 	private void onTimeLevelEnd(PoliticTimeLevel.EndUpgradeEvent ev)
