@@ -203,7 +203,6 @@ static class Placeholders
 			return hud;
 		});
 		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
-		prefab("itemIcon", typeof(SimpleSprite), typeof(itemObject));
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
