@@ -58,22 +58,19 @@ static class Placeholders
 		foreach (string name in names) new GameObject(name).transform.parent = parent.transform;
 	}
 
+	// A button that calls the script's method when tapped (as its prefab sets it).
+	static void invoking(UIButton button, MonoBehaviour script, string method)
+	{
+		button.scriptWithMethodToInvoke = script;
+		button.methodToInvoke = method;
+	}
+
 	// A child holding these scripts, wired.
 	static GameObject child(GameObject parent, string name, params Type[] components)
 	{
 		GameObject go = wired(name, components);
 		go.transform.parent = parent.transform;
 		return go;
-	}
-
-	// A button on the object that calls the script's method when tapped (as the editor links it).
-	static UIButton invoking(GameObject go, MonoBehaviour script, string method)
-	{
-		UIButton button = go.AddComponent<UIButton>();
-		go.AddComponent<BoxCollider>();
-		button.scriptWithMethodToInvoke = script;
-		button.methodToInvoke = method;
-		return button;
 	}
 
 	// A ranking row, its sub text on the button that shows its sub title.
@@ -95,6 +92,8 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+		// The four lines of a building's parameters (HP, making, storage, how many are held).
+		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -204,7 +203,6 @@ static class Placeholders
 			return hud;
 		});
 		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
-		prefab("itemIcon", typeof(SimpleSprite), typeof(itemObject));
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
@@ -275,14 +273,38 @@ static class Placeholders
 		prefab("rewardItemAmountObj", typeof(RewardItemAmountObj));
 		// The common window's reward notice (a daily mission's reward).
 		prefab("commonWindow_ContentEventClear", typeof(commonWindow_ContentEventClear));
-		// The common window's yes/no question: each answer's label on the button that sends it.
+
+		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
+		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
+		// The upgrade's confirmation, a question (its yes button, which holds the yes text, answers "yes"), and the gem
+		// payment's.
+		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
+		// The bar that tells what a finish or removal gave.
+		prefab("hudInfobar", typeof(PoliticHudInfobar));
+		// What a finish, removal or harvest gave, rising from the building.
+		prefab("reclaimReward", typeof(PoliticHudReclaimRewardObj));
 		prefab("commonWindow_ContentYesNo", () =>
 		{
-			GameObject content = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
-			commonWindow_ContentYesNo yesNo = content.GetComponent<commonWindow_ContentYesNo>();
-			invoking(part(yesNo, "buttonText_").transform.parent.gameObject, yesNo, "returnNoHash");
-			invoking(part(yesNo, "buttonText2_").transform.parent.gameObject, yesNo, "returnYesHash");
-			return content;
+			GameObject window = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
+			commonWindow_ContentYesNo content = window.GetComponent<commonWindow_ContentYesNo>();
+			// Each answer's text sits on its button (no, then yes).
+			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
+		prefab("buildingParamItem", () =>
+		{
+			GameObject item = wired("buildingParamItem", typeof(BuildingParamItem));
+			// Each title sits on a button the title is scaled to.
+			foreach (GameObject title in (GameObject[])typeof(BuildingParamItem).GetField("titleRoots_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(item.GetComponent<BuildingParamItem>())) title.AddComponent<UIButton>();
+			return item;
+		});
+		prefab("commonWindow_ContentUseGemOrItem", () =>
+		{
+			GameObject window = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
+			commonWindow_ContentUseGemOrItem content = window.GetComponent<commonWindow_ContentUseGemOrItem>();
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
 		});
 	}
 }
