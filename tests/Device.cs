@@ -70,6 +70,26 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
     }
 
+    // A later launch of the program on this device, as a new process would make it: the run's services, player and
+    // tables let go, the engine's part registered again (Program.Register), the device's saved data and the server
+    // kept; then from the title to the town (the saved account logs in), the day's login stamp and login information
+    // tapped when they show; true once the town waits for the player.
+    public bool Relaunch()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        Program.Register();
+        EngineLoop.LoadScene("login");
+        return EngineLoop.RunUntil(() =>
+        {
+            if (open<LoginStampWindow>() != null) tap(open<LoginStampMain>(), "button_");
+            if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
+            return InTown && hudIdle;
+        }, 60 * 60);
+    }
+
     // The insert event's tap on the screen (the full-screen button its messages wait on).
     public static void tapScreen()
     {
