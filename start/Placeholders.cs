@@ -273,6 +273,9 @@ static class Placeholders
 		prefab("rewardItemAmountObj", typeof(RewardItemAmountObj));
 		// The common window's reward notice (a daily mission's reward).
 		prefab("commonWindow_ContentEventClear", typeof(commonWindow_ContentEventClear));
+		// The campaign signboard (HudPolitic.toCampaignSignboard, from the signboard building) and its campaigns.
+		prefab("campaignSignboard", typeof(CampaignSignboard));
+		prefab("campaignSignboardItem", typeof(CampaignSignboardItem), typeof(UIListItemContainer));
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
