@@ -10,7 +10,7 @@ public class MiniRankingDataHolder
 	}
 
 	public ScoutFrom scrouFrom;
-	public int champLogUserId;		// user whose champion-league log is shown
+	public int champLogUserId = -1;	// user whose champion-league log is shown; -1: none (the vote screen's own tab)
 
 	private readonly List<int> rankerIds_ = new List<int>();
 	private readonly List<string> rankerNames_ = new List<string>();
