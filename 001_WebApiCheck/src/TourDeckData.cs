@@ -11,9 +11,25 @@ public class TourDeckData : DeckData
 	{
 	}
 
+	// A tour of tour/get_state ("daily" or "chara"): the monsters in its slots ("slot1".."slot6", or
+	// "monster_slot1".. in data of ver 0, as TouringInfo reads them), and the lock while its mission is under way.
 	public override void LoadData(HashAccessor ha)
 	{
-		setMonsterIds(ha);
+		if (ha == null)
+		{
+			return;
+		}
+		string slotKey = ha.hasKey("ver") && ha.getInt("ver") != 0 ? "slot" : "monster_slot";
+		for (int i = 0; i < AvailableSlotSize; ++i)
+		{
+			MonsterIds[i] = ha.getInt(slotKey + (i + 1));
+		}
+		IsChanged = false;
+		UpdatePrevMonsterIds();
+		if (0 < ha.getInt("mission_id"))
+		{
+			setLockTour(ha.getInt("mission_id"), ha.getLong("start_time"), ha.getLong("end_time"));
+		}
 	}
 
 	public override void Clear()

@@ -1,0 +1,86 @@
+// Stand-in for the game server: the tour calls, answered from the player's tours (Player.Tour.cs) and the tour tables
+// (tour_list_dispatch: the resource tours, tour_list_chara: the story tours). A tour lasts its row's tourTime
+// (seconds); a resource tour brings back 100 gold and 100 mana a level of its row (a choice), a story tour its row's
+// gold and mana. Its reward is taken once it has ended (finishing early with gems is not taken).
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        const int tourRewardPerLevel_g = 100;
+        // TourManager: a reply it shows as an error and closes the tour screen on.
+        const int tourRefused_g = -1;
+
+        // The missions of a tour's table, as ResourceTourListData and StoryTourListData read them.
+        [Call("tour/get_list")]
+        Dictionary<string, object> tourGetList(Player player, Dictionary<string, object> param)
+        {
+            int assort = Convert.ToInt32(param["assort"]);
+            Dictionary<string, object> list = new Dictionary<string, object>();
+            foreach (string id in Tables.Rows(tourTable(assort)).Keys)
+            {
+                int gold, mana;
+                tourReward(assort, id, out gold, out mana);
+                list[list.Count.ToString()] = new Dictionary<string, object> { { "mission_id", int.Parse(id) }, { "gold", gold }, { "mana", mana }, { "diff", 0 } };
+            }
+            return new Dictionary<string, object> { { "mission_list", list } };
+        }
+
+        // Sends the monsters on the mission, when no tour of that kind is under way.
+        [Call("tour/accept")]
+        Dictionary<string, object> tourAccept(Player player, Dictionary<string, object> param)
+        {
+            int assort = Convert.ToInt32(param["assort"]);
+            string missionId = Convert.ToString(param["mission_id"]);
+            Player.Tour tour = player.tours[assort];
+            Dictionary<string, object> row = Tables.Row(tourTable(assort), missionId);
+            if (row == null || tour.missionId != 0) return new Dictionary<string, object> { { "result", tourRefused_g } };
+            List<object> monsters = (List<object>)param["monster_ids"];
+            for (int i = 0; i < tour.monsters.Length; i++) tour.monsters[i] = i < monsters.Count ? Convert.ToInt32(monsters[i]) : 0;
+            tour.missionId = int.Parse(missionId);
+            tour.startTime = now();
+            tour.endTime = tour.startTime + (long)Tables.Number(tourTable(assort), missionId, "tourTime");
+            tourReward(assort, missionId, out tour.gold, out tour.mana);
+            return new Dictionary<string, object> { { "accept_data", tourRow(tour) } };
+        }
+
+        // The reward of a tour that has ended: its gold and mana; the monsters come back.
+        [Call("tour/receive_reward")]
+        Dictionary<string, object> tourReceiveReward(Player player, Dictionary<string, object> param)
+        {
+            Player.Tour tour = player.tours[Convert.ToInt32(param["assort"])];
+            if (tour.missionId == 0 || now() < tour.endTime) return new Dictionary<string, object> { { "result", tourRefused_g } };
+            player.gold = Math.Min(player.gold + tour.gold, player.GoldCapacity);
+            player.mana = Math.Min(player.mana + tour.mana, player.ManaCapacity);
+            Dictionary<string, object> reply = new Dictionary<string, object> { { "reward_gold", tour.gold }, { "reward_mana", tour.mana }, { "resources", player.Resources() } };
+            player.tours[Convert.ToInt32(param["assort"])] = new Player.Tour();
+            return reply;
+        }
+
+        // Calls the tour back: the monsters come back with nothing.
+        [Call("tour/cancel")]
+        Dictionary<string, object> tourCancel(Player player, Dictionary<string, object> param)
+        {
+            player.tours[Convert.ToInt32(param["assort"])] = new Player.Tour();
+            return new Dictionary<string, object>();
+        }
+
+        static string tourTable(int assort)
+        {
+            return assort == 0 ? "tour_list_dispatch" : "tour_list_chara";
+        }
+
+        static void tourReward(int assort, string missionId, out int gold, out int mana)
+        {
+            if (assort == 0)
+            {
+                gold = mana = tourRewardPerLevel_g * (int)Tables.Number(tourTable(assort), missionId, "lv");
+                return;
+            }
+            gold = (int)Tables.Number(tourTable(assort), missionId, "gold");
+            mana = (int)Tables.Number(tourTable(assort), missionId, "mana");
+        }
+    }
+}
