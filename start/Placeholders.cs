@@ -66,6 +66,15 @@ static class Placeholders
 		return go;
 	}
 
+	// The objects that a wired script's array field links (parts of its prefab).
+	static GameObject[] parts(Component script, string field)
+	{
+		Array value = (Array)script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+		GameObject[] objects = new GameObject[value.Length];
+		for (int i = 0; i < value.Length; i++) objects[i] = value.GetValue(i) is Component ? ((Component)value.GetValue(i)).gameObject : (GameObject)value.GetValue(i);
+		return objects;
+	}
+
 	public static void Register()
 	{
 		// Scripts that stand beside a part's script on its object.
@@ -201,6 +210,45 @@ static class Placeholders
 			// Each chat button sits in a function button (the lobby sets its icon layout).
 			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
 			return view;
+		});
+
+		// The guild: its screen (GuildView) and what its panels load.
+		prefab("guildView", () =>
+		{
+			GameObject view = wired("guildView", typeof(GuildView));
+			// The detail's titles sit on the buttons they are fitted to.
+			GuildDetail detail = part(view.GetComponent<GuildView>(), "detailView_").GetComponent<GuildDetail>();
+			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The leader's row: its background plates are tinted.
+			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
+			// The amenity panel's name and value texts, one pair a row of the guild_amenity table.
+			GuildAmenity amenity = part(view.GetComponent<GuildView>(), "amenityView_").GetComponent<GuildAmenity>();
+			GuildAmenity.AmenityText rental = new GuildAmenity.AmenityText { nameText_ = child(amenity.gameObject, "nameText", typeof(SpriteText)).GetComponent<SpriteText>(), valueText_ = child(amenity.gameObject, "valueText", typeof(SpriteText)).GetComponent<SpriteText>() };
+			typeof(GuildAmenity).GetField("amenityTexts_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(amenity, new[] { rental });
+			return view;
+		});
+		prefab("subMenuPanel", typeof(SubMenu));
+		prefab("subMenuButton", typeof(SubMenuButton));
+		prefab("commonWindow_ContentInput", typeof(commonWindow_ContentInput));
+		prefab("commonWindow_ContentInputConfirm", typeof(commonWindow_ContentInputConfirm));
+		prefab("commonWindow_ContentGuildAnnounce", typeof(commonWindow_ContentGuildAnnounce));
+		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
+		prefab("guildMemberObject", () =>
+		{
+			GameObject row = wired("guildMemberObject", typeof(GuildMemberObject), typeof(UIListItemContainer));
+			GuildMemberObject member = row.GetComponent<GuildMemberObject>();
+			// Its join buttons (accept, refuse) and the button its defence title is fitted to.
+			foreach (GameObject button in parts(member, "joinButton_")) button.AddComponent<UIButton>();
+			part(member, "defenseTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			return row;
+		});
+		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
+		prefab("guildStatusPanel", () =>
+		{
+			GameObject panel = wired("guildStatusPanel", typeof(GuildStatusPanel));
+			// Its experience title sits on the button it is fitted to.
+			part(panel.GetComponent<GuildStatusPanel>(), "expTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			return panel;
 		});
 	}
 }

@@ -74,6 +74,29 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
     }
 
+    // A wired part of a window (its field's object, "field_Root/field_"): a view, a panel, a control.
+    public static T part<T>(Component window, string field) where T : Component
+    {
+        return window.transform.Find(field + "Root/" + field).GetComponent<T>();
+    }
+
+    // A player's tap on a control, once it takes taps (within a second).
+    public static void tap(AutoSpriteControlBase control)
+    {
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
+    // The player types the text into the open input window (its keyboard) and confirms it.
+    public static void type(string text)
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentInput>() != null, 60 * 10));
+        commonWindow_ContentInput input = open<commonWindow_ContentInput>();
+        TouchScreenKeyboard.NextInput = text;
+        tap(part<UIButton>(input, "inputArea_"));
+        Assert.True(EngineLoop.RunUntil(() => part<TextMesh>(input, "inputText_").text == text, 60));
+        tap(input, "yesButton_");
+    }
+
     // The host list, read first as Login reads it.
     public static void LoadHostList()
     {
@@ -108,6 +131,25 @@ public sealed class Device : IDisposable
     {
         Hashtable reply = null;
         ServiceLocator<RpcQueue>.Instance.sequential(sender => call((WebApiClient)sender, result => reply = (Hashtable)result));
+        Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
+        return reply;
+    }
+
+    // Another player the server stand-in keeps: an account made by the server's own account/create through a second
+    // client session (a WebApiClient of its own), through which the test acts as that player; the server's player.
+    public WebApiClient OtherPlayer(out GameServer.Player player)
+    {
+        WebApiClient other = new GameObject("otherPlayer").AddComponent<WebApiClient>();
+        Hashtable made = Call(other, (client, done) => client.createAccount("", "", "", 0, "", Guid.NewGuid().ToString("N"), "", "", "", 0, done));
+        player = server_.FindPlayer(Convert.ToString(made["user_id"]));
+        return other;
+    }
+
+    // A web API call of that session, waited for; its reply.
+    public static Hashtable Call(WebApiClient session, Action<WebApiClient, WebApiClient.Responder> call)
+    {
+        Hashtable reply = null;
+        call(session, result => reply = (Hashtable)result);
         Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
         return reply;
     }

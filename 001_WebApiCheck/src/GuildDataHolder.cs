@@ -19,12 +19,12 @@ public class GuildDataHolder
 	private const int AuthorityMember = 8;
 	private const int AuthorityApplying = 9;
 
-	// How a guild takes new members (GuildInfo.ConsentId); 0 means not set.
+	// How a guild takes new members (GuildInfo.ConsentId, as GuildDetail and GuildCreateAndSetting read it).
 	public enum ConsentType
 	{
-		Admit = 1,		// joins at once
-		Apply = 2,		// joins once accepted
-		NotJoin = 3,	// takes nobody
+		Admit = 0,		// joins at once
+		Apply = 1,		// joins once accepted
+		NotJoin = 2,	// takes nobody
 	}
 
 	public static GuildDataHolder Own { get { return GuildDataHolderRoot.Instance.Own; } }

@@ -40,6 +40,8 @@ namespace GameServer
         public Player FindPlayer(string userId) { return api_.FindPlayer(userId); }
         // A raid boss by its id, or null (for the realtime server's stand-in, which fights it).
         public Raid FindRaid(int id) { return api_.FindRaid(id); }
+        // A guild the players made, by its id, or null (for a test that looks at the server's side).
+        public Guild FindGuild(int id) { return api_.FindGuild(id); }
         // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
         // with this server.
         public PhotonServer.Server Realtime

@@ -1,0 +1,75 @@
+using System.Collections;
+using UnityEngine;
+using Xunit;
+
+// The guild from the town: the grand menu's guild button opens the guild screen (GuildView), where a player in no
+// guild creates one (name typed, confirmed, created); another player the server stand-in keeps finds it by search and
+// joins it by its admission rule (at once: the creation's default); the leader sets the guild's announce from the
+// guild's detail, and the other member reads it.
+[Collection("engine")]
+public class GuildTests
+{
+	// The guild screen, opened from the town by the grand menu's guild button, once it has loaded.
+	static GuildView openGuild()
+	{
+		Device.tap(GameObject.Find("grandMenuBtn_guild").GetComponent<PoliticHudFuncBtn>().Button);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return Device.open<GuildView>();
+	}
+
+	[Fact]
+	public void PlayerCreatesAGuildAnotherFindsAndJoinsItAndReadsTheAnnounce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+			int gold = own.gold;
+
+			// Create: the create tab, the name typed, confirmed, created.
+			GuildView view = openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			GuildCreateAndSetting create = Device.part<GuildCreateAndSetting>(view, "createAndSettingView_");
+			Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
+			Device.type("Night Owls");
+			Device.tap(create, "confirmButton_");
+			// The name is taken: the create button comes forward (the screen shows a button by its depth).
+			UIButton createButton = Device.part<UIButton>(create, "createButtun_");
+			Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
+			Device.tap(createButton);
+			Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf, 60 * 10));
+			Assert.Equal("Night Owls", UserDataHolder.Own.Status.GuildName);
+			Assert.Equal(gold - 500, own.gold);
+
+			// Another player finds it by search and joins it at once.
+			GameServer.Player other;
+			WebApiClient session = device.OtherPlayer(out other);
+			Hashtable found = Device.Call(session, (client, done) => client.guildSearch("Owls", 0, 1, 30, string.Empty, true, 0, 0, -1, done));
+			HashAccessor guild = new HashAccessor(found)["guild_list"]["0"];
+			Assert.Equal("Night Owls", guild.getString("name"));
+			Hashtable joined = Device.Call(session, (client, done) => client.guildJoin(guild.getInt("guild_id"), done));
+			Assert.Equal(1, new HashAccessor(joined).getInt("action_take"));
+			Assert.Equal(own.guildId, other.guildId);
+
+			// The leader, back on the guild screen, sees the new member in the member list.
+			Device.tap(HudMain.Instance.Generic.HomeButton);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() == null && Device.InTown, 60 * 10));
+			view = openGuild();
+			Assert.NotNull(GuildDataHolder.Own.getMemberInfo(int.Parse(other.userId)));
+			UIScrollList members = Device.part<UIScrollList>(Device.part<GuildMemberList>(view, "memberListView_"), "scrollList_");
+			Assert.True(EngineLoop.RunUntil(() => members.Count == 2, 60 * 10));
+
+			// The leader sets the announce from the guild's detail; the member reads it.
+			Device.tap(Device.part<GuildDetail>(view, "detailView_"), "announceButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildAnnounce>() != null, 60 * 10));
+			Device.tap(Device.part<GuildAnnounce>(Device.open<commonWindow_ContentGuildAnnounce>(), "guildAnnounce_"), "editButton_");
+			Device.type("Raid at nine");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentInputConfirm>() != null, 60 * 10));
+			Device.tap(Device.open<commonWindow_ContentInputConfirm>(), "yesButton_");
+			Assert.True(EngineLoop.RunUntil(() => device.Server.FindGuild(own.guildId).announce == "Raid at nine", 60 * 10));
+			Hashtable announce = Device.Call(session, (client, done) => client.getGuildAnnounce(done));
+			Assert.Equal("Raid at nine", announce["announce"]);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+}
