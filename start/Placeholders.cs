@@ -243,6 +243,42 @@ static class Placeholders
 			return row;
 		});
 		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
+		// The guild battle and tournament: the loading scene the HUD's buttons push, the petition screen.
+		prefab("sceneLoader", typeof(SceneLoader));
+		Program.PartCounts["GuildBattlePetitionTop.labels_"] = 19;
+		// The petition screen's pages are the panels its tabs bring in (the tournament's tabs take its pages' panels).
+		Program.Companions[typeof(GuildBattlePetitionTop)] = new[] { typeof(UIPanel) };
+		Program.Companions[typeof(GuildBattlePetitionLog)] = new[] { typeof(UIPanel) };
+		prefab("guildBattlePetitionScene", () =>
+		{
+			GameObject scene = wired("guildBattlePetitionScene", typeof(GuildBattlePetition));
+			// Its four tabs are panel tabs.
+			UIRadioBtn[] tabs = new UIRadioBtn[4];
+			for (int i = 0; i < tabs.Length; i++) tabs[i] = child(scene, "tab" + i, typeof(UIPanelTab)).GetComponent<UIPanelTab>();
+			typeof(GuildBattlePetition).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scene.GetComponent<GuildBattlePetition>(), tabs);
+			return scene;
+		});
+		prefab("gvgPetitionTopBanner", typeof(UIButton));
+		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
+		prefab("gvgRankingBanner", typeof(GvGRankingBanner));
+		prefab("gvgStatus", typeof(PackedSprite));
+		prefab("gvgPreBanner", typeof(UIButton));
+		prefab("gvgFinalBanner", typeof(UIButton));
+		// A bracket block of 16 guilds: a name and emblem a guild, a button a match of each round, the lines between.
+		Program.PartCounts["GuildTournamentBlockTeam16.guildNames_"] = 16;
+		Program.PartCounts["GuildTournamentBlockTeam16.guildEmblems_"] = 16;
+		Program.PartCounts["GuildTournamentBlockTeam16.firstRoundBattleBtnPos_"] = 8;
+		Program.PartCounts["GuildTournamentBlockTeam16.secondRoundBattleBtnPos_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.thirdRoundBattleBtnPos_"] = 2;
+		Program.PartCounts["GuildTournamentBlockTeam16.semiFinalRoundBattleBtnPos_"] = 1;
+		Program.PartCounts["GuildTournamentBlockTeam16.firstRoundPos_"] = 8;
+		Program.PartCounts["GuildTournamentBlockTeam16.secondRoundPos_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.thirdVerticalBar_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.forthCrossBar_"] = 2;
+		prefab("guildTournamentBlockTeam16", typeof(GuildTournamentBlockTeam16));
+		prefab("guildTournamentTableBattleBtn", typeof(GuildTournamentTableButton));
+		prefab("guildTournamentTable1stRound", typeof(GuildTournamentTable1stRound));
+		prefab("guildTournamentTable2ndRound", typeof(GuildTournamentTable2ndRound));
 		prefab("guildStatusPanel", () =>
 		{
 			GameObject panel = wired("guildStatusPanel", typeof(GuildStatusPanel));

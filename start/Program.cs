@@ -93,12 +93,17 @@ public static class Program
 		EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
 		EngineLoop.RegisterScene("install", () => root("Install", typeof(Install)));
 		// The main scene: its assets' loader (SceneResources, whose children wait for the scene's bundles) holding
-		// the game's root, and the main camera.
+		// the game's root, the main camera and the guild battle's object.
 		EngineLoop.RegisterScene("game", () =>
 		{
 			GameObject scene = prefab("SceneResources", typeof(SceneResources));
 			prefab("Game", typeof(Game), typeof(PoliticCameraProperty)).transform.parent = scene.transform;
 			prefab("Main Camera", typeof(Camera)).tag = "MainCamera";
+			// The guild battle's scene object (GuildBattleMain.transform): the canvas of its UI area holds the guild
+			// battle's loading scene, beside the HUD.
+			GameObject area = prefab("UIArea");
+			area.transform.parent = prefab("GuildBattleMain").transform;
+			prefab("Canvas").transform.parent = area.transform;
 		});
 		// GameRestarter's full restart: its root releases the paused services and goes back to the title.
 		EngineLoop.RegisterScene("restart", () => root("Restart", typeof(Restart)));

@@ -5,7 +5,8 @@ using Xunit;
 // The guild from the town: the grand menu's guild button opens the guild screen (GuildView), where a player in no
 // guild creates one (name typed, confirmed, created); another player the server stand-in keeps finds it by search and
 // joins it by its admission rule (at once: the creation's default); the leader sets the guild's announce from the
-// guild's detail, and the other member reads it.
+// guild's detail, and the other member reads it. The guild battle and tournament from the town: the HUD's buttons load
+// the state the stand-in gives (the loading scene, "sceneLoader") and open the screen it chooses.
 [Collection("engine")]
 public class GuildTests
 {
@@ -69,6 +70,43 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => device.Server.FindGuild(own.guildId).announce == "Raid at nine", 60 * 10));
 			Hashtable announce = Device.Call(session, (client, done) => client.getGuildAnnounce(done));
 			Assert.Equal("Raid at nine", announce["announce"]);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A guild in the town's player's guild, and another player's guild: the guild battle's button opens the petition
+	// screen of a guild that has not entered; the tournament (held once two guilds are made) shows its button, which
+	// opens the tournament's petition screen with the bracket of the two guilds, the player's guild with a match.
+	[Fact]
+	public void GuildBattleAndTournamentButtonsOpenTheirScreensWithTheStandInsState()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			int own = new HashAccessor(Device.Call((client, done) => client.guildSetup("Night Owls", "policy_001", 0, 0, "flag100_001", string.Empty, 0, done))).getInt("guild_id");
+			GameServer.Player other;
+			WebApiClient session = device.OtherPlayer(out other);
+			Device.Call(session, (client, done) => client.guildSetup("Early Larks", "policy_001", 0, 0, "flag100_001", string.Empty, 0, done));
+
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Assert.Equal(GuildBattleMain.Kind.Normal, GuildBattleMain.Instance.kind_);
+			Assert.Equal((int)GuildBattleDataHolder.BattleState.EntryYet, GuildBattleMain.Instance.State);
+			Assert.Null(Device.open<SceneLoader>());
+
+			Device.tap(HudMain.Instance.Generic.HomeButton);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() == null && Device.InTown, 60 * 10));
+			PoliticHudGuildTournamentButton tournament = Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_");
+			Assert.True(EngineLoop.RunUntil(() => tournament.gameObject.activeInHierarchy, 60 * 15));
+			Device.tap(tournament, "button");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && Device.open<GuildTournamentBlockTeam16>() != null, 60 * 10));
+			Assert.Equal(GuildBattleMain.Kind.Tournament, GuildBattleMain.Instance.kind_);
+			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
+			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
+			Assert.Equal(own, held.LatestTableData.MyGuildId);
+			GuildTournamentBlockTeam16 upper = Device.open<GuildTournamentBlockTeam16>();
+			Assert.True(EngineLoop.RunUntil(() => Device.part<TextMesh>(upper, "guildNames_0").text == "Night Owls", 60));
+			Assert.Equal("Early Larks", Device.part<TextMesh>(upper, "guildNames_1").text);
 			Assert.Empty(device.Exceptions);
 		}
 	}

@@ -10,8 +10,8 @@ public class GuildBattleDataHolder
 	{
 		None = 0,
 		NotGuildMember = 1,
-		EntryYet = 2,
-		EntryNow = 3,
+		EntryNow = 2,		// entered, being matched (GuildBattlePetitionTop.checkEndMatching reads 2 so)
+		EntryYet = 3,
 		AutoMatching = 4,
 		NotHoldTournament = 5,
 		NotMatchTournament = 6,

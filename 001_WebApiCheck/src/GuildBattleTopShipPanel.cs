@@ -9,7 +9,7 @@ public class GuildBattleTopShipPanel : MonoBehaviour
 	[SerializeField] private GameObject ownGuildBg_;
 	[SerializeField] private GameObject enemyGuildBg_;
 
-	// Member index the next ship set up takes; it starts again at 0 once every ship of the guild has one.
+	// Member index the next ship set up takes; a screen's panels start again at 0 (the panels of the screen before are gone).
 	private static int nextShipIndex_;
 
 	private int shipNum_ = -1;
@@ -29,10 +29,6 @@ public class GuildBattleTopShipPanel : MonoBehaviour
 	public void setup(int shipNum, Action<int, bool, GameObject> tapCallback, bool isOwnGuild, Action miniWindowCloseCallback)
 	{
 		ShipNum = shipNum;
-		if (nextShipIndex_ >= GuildBattleTopMain.shipCnt)
-		{
-			nextShipIndex_ = 0;
-		}
 		for (int i = 0; i < ships_.Length; ++i)
 		{
 			bool used = i < ShipNum;
@@ -67,6 +63,11 @@ public class GuildBattleTopShipPanel : MonoBehaviour
 		{
 			ships_[i].update(isOwnGuild);
 		}
+	}
+
+	private void OnDestroy()
+	{
+		nextShipIndex_ = 0;
 	}
 
 	private void setBg(bool isOwnGuild)

@@ -171,9 +171,10 @@ public class GuildTournamentDataHolder
 			return new HashAccessor(guilds_.TryGetValue(guildId, out hash) ? hash : null);
 		}
 
+		// A match of a round; one not made yet (a later round's) reads as empty.
 		private HashAccessor match(Round round, Match match)
 		{
-			return ha_["matches"][((int)round).ToString()][((int)match).ToString()];
+			return ha_["matches"][((int)round).ToString()][((int)match).ToString()] ?? new HashAccessor(null);
 		}
 	}
 

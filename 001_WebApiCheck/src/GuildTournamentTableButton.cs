@@ -1,5 +1,5 @@
-// Button on a match of the guild tournament bracket: shows the match's log, or that it is being fought, and opens the
-// battle top window when tapped; rounds not reached have no button.
+// Button on a match of the guild tournament bracket: shows the match's log, or that it is being fought, and when tapped
+// watches that match and opens the battle top window; rounds not reached have no button.
 using System;
 using UnityEngine;
 
@@ -29,6 +29,12 @@ public class GuildTournamentTableButton : MonoBehaviour
 		gameObject.SetActive(ButtonType.None != type);
 		if (null != logLook_) { logLook_.SetActive(ButtonType.Log == type); }
 		if (null != inTheBattleLook_) { inTheBattleLook_.SetActive(ButtonType.InTheBattle == type); }
-		HudUtil.setButtonDelegate(button_, "nt_sys_000", onTap);
+		HudUtil.setButtonDelegate(button_, "nt_sys_000", () =>
+		{
+			// The match watched: this round's match (numbered from 1) of the tournament shown.
+			GuildTournamentDataHolder.WatchingBattleInfo watch = GuildTournamentDataHolder.Instance.WatchingBattle;
+			watch.SetData(watch.TournamentId, Round, MatchIndex + 1, GuildTournamentDataHolder.WatchingBattleInfo.BattleMode.Watching);
+			onTap();
+		});
 	}
 }

@@ -1523,6 +1523,7 @@ public class HudPolitic : SceneHudBase {
 		temp.transform.localPosition = new Vector3(0,0,0);
 
 		Hashtable initData = new Hashtable();
+		initData.Add(SceneLoader.kindKey_g, GuildBattleMain.Kind.Tournament);
 		sceneManager.pushScenePrefab_NoAddUI(
        	temp, initData,
 			(prefabObj) => {

@@ -588,7 +588,7 @@ public partial class WebApiClient : MonoBehaviour
 								HudMain.Instance.Generic.goHome();
 							}, null, PoliticMap.MapMode.Edit, false);
 							// 拠点デッキ更新
-							if(param.api_.CompareTo("guild_battle/set_deck_monsters") == 0) {
+							if(param.api_.CompareTo("guild_battle/set_decks") == 0) {
 								ServiceLocator<summonMonsterCache>.Instance.guildDeckReload();
 							}
 							else if(param.api_.CompareTo("guild_battle/set_support_monsters") == 0) {

@@ -7,23 +7,6 @@ namespace GameServer
 {
     partial class Api
     {
-        // GuildBattleDataHolder.BattleState, which the client reads from the reply's "result".
-        const int guildBattleNone_g = 0;
-        const int guildBattleNotGuildMember_g = 1;
-
-        // The state of the player's guild battle: none held (no tournament open), or not in a guild.
-        [Call("guild_battle/get_state")]
-        Dictionary<string, object> guildBattleGetState(Player player, Dictionary<string, object> param)
-        {
-            Dictionary<string, object> reply = new Dictionary<string, object>
-            {
-                { "result", player.HasGuild ? guildBattleNone_g : guildBattleNotGuildMember_g },
-                { "isGt", 0 },
-            };
-            if (player.HasGuild) reply["guild_id"] = player.guildId;
-            return reply;
-        }
-
         // A call's refusal (a choice where the client only shows a message for the code).
         const int guildNotFound_g = -12; // the client reads it as the guild gone (GuildDetail.joinRoutine)
         const int guildInAGuild_g = -11; // the player is in (or has applied to) a guild already
@@ -121,6 +104,7 @@ namespace GameServer
                 countryId = number(param, "country_id"),
             };
             guilds_[guild.id] = guild;
+            if (guilds_.Count == tournamentMinGuilds_g && tournamentStartAt_ == 0) tournamentStartAt_ = now();
             guild.members.Add(player);
             player.SetGuild(guild, Player.GuildLeader, now());
             return new Dictionary<string, object> { { "guild_id", guild.id } };
@@ -226,9 +210,17 @@ namespace GameServer
                 guilds_.Remove(guild.id);
                 return new Dictionary<string, object> { { "action_take", guildTookDismiss_g } };
             }
-            guild.members.Remove(player);
-            player.SetGuild(null, 0, 0);
+            guildRemove(guild, player);
             return new Dictionary<string, object> { { "action_take", took } };
+        }
+
+        // The player out of the guild (and out of its battles' members).
+        static void guildRemove(Guild guild, Player player)
+        {
+            guild.members.Remove(player);
+            guild.battleMembers.Remove(player);
+            guild.tournamentMembers.Remove(player);
+            player.SetGuild(null, 0, 0);
         }
 
         // A member of the player's guild that the player (its leader or sub-leader) may act on; else null.
@@ -260,8 +252,7 @@ namespace GameServer
             Guild guild;
             Player target = guildTarget(player, param, out guild);
             if (target == null || target.guildAuthority == Player.GuildLeader || target.guildAuthority == Player.GuildApplicant) return guildResult(guildNotAllowed_g);
-            guild.members.Remove(target);
-            target.SetGuild(null, 0, 0);
+            guildRemove(guild, target);
             return guildResult(resultSuccess_g);
         }
 
@@ -284,8 +275,7 @@ namespace GameServer
             Guild guild;
             Player target = guildTarget(player, param, out guild);
             if (target == null || target.guildAuthority != Player.GuildApplicant) return guildResult(guildNotAllowed_g);
-            guild.members.Remove(target);
-            target.SetGuild(null, 0, 0);
+            guildRemove(guild, target);
             return guildResult(resultSuccess_g);
         }
 

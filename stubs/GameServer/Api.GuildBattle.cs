@@ -1,21 +1,373 @@
-// Stand-in for the game server: the guild battle and tournament calls shared by both groups (guild_battle/,
-// guild_tournament/): the monsters the guild's members lend each other (Player.GuildBattle.cs).
+// Stand-in for the game server: the guild battle and tournament calls (guild_battle/, guild_tournament/), answered
+// from the guilds the players made (Guild.cs) and each member's part (Player.GuildBattle.cs).
+// The guild battle: a guild's leader or sub-leader enters it with the members chosen; two guilds entered are matched
+// into a battle (a stand-by, then the battle, then its result, by the clock). The tournament: held once the players
+// have made two guilds (the client shows no bracket of fewer, GuildTournamentDataHolder.TableData); its bracket holds
+// the guilds by the order they were made, its first round pairs them in that order (a last guild left alone has no
+// match) and runs on the clock from the time the second guild was made. The durations are choices.
+using System;
+using System.Collections;
 using System.Collections.Generic;
 
 namespace GameServer
 {
     partial class Api
     {
+        // GuildBattleDataHolder.BattleState, which the client reads from a state's "result".
+        const int battleNotGuildMember_g = 1;
+        const int battleEntryNow_g = 2;
+        const int battleEntryYet_g = 3;
+        const int battleNotHoldTournament_g = 5;
+        // GuildTournamentDataHolder.PlayerState.
+        const int tournamentAttendance_g = 0;
+        const int tournamentFinalistExistMatch_g = 1;
+        const int tournamentFinalistNoMatch_g = 2;
+        // The state's "isGt": a tournament held with its bracket (its finalists), which shows the tournament's button.
+        const int tournamentFinalists_g = 2;
+        // Refusals the petition screen names (GuildBattlePetition.getErrorMessageId): not the guild's leader.
+        const int battleNotMaster_g = -11;
+        // Choices: a battle's stand-by and its battle; the tournament's one id, its bracket's size (two blocks of 16).
+        const long battleStandBySeconds_g = 60 * 60;
+        const long battleSeconds_g = 24 * 60 * 60;
+        const int tournamentId_g = 1;
+        const int tournamentMaxGuilds_g = 32;
+        const int tournamentMinGuilds_g = 2;
+        // GuildTournamentDataHolder.Round: the first round to the final.
+        const int tournamentRounds_g = 5;
         const int supportDeck_g = 1;
         const int supportDefence_g = 3;
+        const int guildDeckSlots_g = 6;
+
+        readonly List<GuildBattle> guildBattles_ = new List<GuildBattle>();
+        long tournamentStartAt_;
+
+        static bool isMaster(Player player)
+        {
+            return player.guildAuthority == Player.GuildLeader || player.guildAuthority == Player.GuildSubLeader;
+        }
+
+        static Dictionary<string, object> memberList(IEnumerable<Player> members, Func<Player, Dictionary<string, object>> entry)
+        {
+            Dictionary<string, object> list = new Dictionary<string, object>();
+            foreach (Player m in members) list[list.Count.ToString()] = entry(m);
+            return list;
+        }
+
+        // The guilds the players made, by the order they were made.
+        List<Guild> guildsInOrder()
+        {
+            List<Guild> guilds = new List<Guild>(guilds_.Values);
+            guilds.Sort((a, b) => a.id - b.id);
+            return guilds;
+        }
+
+        // ---- the guild battle
+
+        // The player's guild battle: not in a guild; entered and being matched; matched (the battle's own state); or
+        // not entered.
+        int battleState(Player player, Guild guild)
+        {
+            if (guild == null) return battleNotGuildMember_g;
+            if (guild.battle != null) return guild.battle.State(now());
+            return guild.battleEntered ? battleEntryNow_g : battleEntryYet_g;
+        }
+
+        [Call("guild_battle/get_state")]
+        Dictionary<string, object> guildBattleGetState(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            Dictionary<string, object> reply = new Dictionary<string, object>
+            {
+                { "result", battleState(player, guild) },
+                { "isGt", tournamentHeld() ? tournamentFinalists_g : 0 },
+                { "reward_version", 0 },
+                { "is_matching_stop", 0 },
+            };
+            if (guild == null) return reply;
+            reply["guild_id"] = guild.id;
+            reply["guild_info"] = guild.Info();
+            reply["user_info"] = new Dictionary<string, object> { { "authority", player.guildAuthority }, { "battle_entry", player.guildBattleJoin["guild_battle"] ? 1 : 0 } };
+            if (guild.battleEntered) reply["entry_info"] = new Dictionary<string, object> { { "member", memberList(guild.battleMembers, m => m.MemberEntry()) } };
+            return reply;
+        }
+
+        // The guild's members as the leader chooses who fights: each with whether it may and wishes to take part.
+        Dictionary<string, object> battleMembers(Player player, string group)
+        {
+            Guild guild = memberGuild(player);
+            if (guild == null) return guildResult(guildNotAllowed_g);
+            List<Player> members = guild.members.FindAll(m => m.guildAuthority != Player.GuildApplicant);
+            return new Dictionary<string, object> { { "members", memberList(members, m =>
+            {
+                Dictionary<string, object> entry = m.MemberEntry();
+                entry["available"] = true;
+                entry["entry"] = m.guildBattleJoin[group];
+                return entry;
+            }) } };
+        }
+
+        [Call("guild_battle/get_members")]
+        Dictionary<string, object> guildBattleGetMembers(Player player, Dictionary<string, object> param)
+        {
+            return battleMembers(player, "guild_battle");
+        }
+
+        [Call("guild_tournament/get_members")]
+        Dictionary<string, object> guildTournamentGetMembers(Player player, Dictionary<string, object> param)
+        {
+            return battleMembers(player, "guild_tournament");
+        }
+
+        // The member wishes to take part, or not.
+        Dictionary<string, object> battleJoin(Player player, string group, Dictionary<string, object> param)
+        {
+            if (memberGuild(player) == null) return guildResult(guildNotAllowed_g);
+            player.guildBattleJoin[group] = param.ContainsKey("entry") && Convert.ToBoolean(param["entry"]);
+            return guildResult(resultSuccess_g);
+        }
+
+        [Call("guild_battle/set_battle_entry")]
+        Dictionary<string, object> guildBattleSetBattleEntry(Player player, Dictionary<string, object> param)
+        {
+            return battleJoin(player, "guild_battle", param);
+        }
+
+        [Call("guild_tournament/set_battle_entry")]
+        Dictionary<string, object> guildTournamentSetBattleEntry(Player player, Dictionary<string, object> param)
+        {
+            return battleJoin(player, "guild_tournament", param);
+        }
+
+        // The members of the "member_list" (user ids) who are the guild's.
+        List<Player> entered(Guild guild, Dictionary<string, object> param)
+        {
+            List<Player> members = new List<Player>();
+            IEnumerable ids = param.ContainsKey("member_list") ? param["member_list"] as IEnumerable : null;
+            if (ids != null) foreach (object id in ids)
+            {
+                Player m = FindPlayer(Convert.ToString(id));
+                if (m != null && m.guildId == guild.id && m.guildAuthority != Player.GuildApplicant && !members.Contains(m)) members.Add(m);
+            }
+            return members;
+        }
+
+        // The leader or sub-leader enters the guild with the members chosen; it is matched with a guild entered before.
+        [Call("guild_battle/entry")]
+        Dictionary<string, object> guildBattleEntry(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            if (guild == null) return guildResult(guildNotAllowed_g);
+            if (!isMaster(player)) return guildResult(battleNotMaster_g);
+            if (guild.battle != null) return guildResult(guildNotAllowed_g);
+            guild.battleMembers.Clear();
+            guild.battleMembers.AddRange(entered(guild, param));
+            guild.battleEntered = true;
+            Guild enemy = guildsInOrder().Find(g => g != guild && g.battleEntered && g.battle == null);
+            if (enemy != null)
+            {
+                long at = now();
+                guild.battle = enemy.battle = new GuildBattle(guildBattles_.Count + 1, enemy, guild, at + battleStandBySeconds_g, at + battleSeconds_g);
+                guildBattles_.Add(guild.battle);
+            }
+            return guildResult(resultSuccess_g);
+        }
+
+        // The leader or sub-leader takes the entry back while the guild is not matched.
+        [Call("guild_battle/cancel")]
+        Dictionary<string, object> guildBattleCancel(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            if (guild == null) return guildResult(guildNotAllowed_g);
+            if (!isMaster(player)) return guildResult(battleNotMaster_g);
+            if (guild.battle != null || !guild.battleEntered) return guildResult(guildNotAllowed_g);
+            guild.battleEntered = false;
+            guild.battleMembers.Clear();
+            return guildResult(resultSuccess_g);
+        }
+
+        // The guild's battle (the one asked for, or its own).
+        [Call("guild_battle/get_guild_battle_detail_info")]
+        Dictionary<string, object> guildBattleGetDetailInfo(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            int id = param.ContainsKey("guild_battle_id") ? number(param, "guild_battle_id") : guild != null && guild.battle != null ? guild.battle.id : 0;
+            GuildBattle battle = guildBattles_.Find(b => b.id == id);
+            if (battle == null) return guildResult(guildNotAllowed_g);
+            return battle.Detail(guild);
+        }
+
+        // No battle has a log kept (the log list is left out: the client shows that there is none).
+        [Call("guild_battle/get_battle_log")]
+        Dictionary<string, object> guildBattleGetBattleLog(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object>();
+        }
+
+        [Call("guild_tournament/get_battle_log")]
+        Dictionary<string, object> guildTournamentGetBattleLog(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "tournament_id", tournamentId_g } };
+        }
+
+        // ---- the decks: kept as the player sends them
+
+        Dictionary<string, object> guildDecks(Player player, string group)
+        {
+            return new Dictionary<string, object> { { "decks", player.guildDecks[group] }, { "size", guildDeckSlots_g } };
+        }
+
+        Dictionary<string, object> guildSetDecks(Player player, string group, Dictionary<string, object> param)
+        {
+            IDictionary decks = param.ContainsKey("decks") ? param["decks"] as IDictionary : null;
+            if (decks == null) return guildResult(guildNotAllowed_g);
+            foreach (DictionaryEntry deck in decks) player.guildDecks[group][Convert.ToString(deck.Key)] = deck.Value;
+            return guildDecks(player, group);
+        }
+
+        [Call("guild_battle/get_decks")]
+        Dictionary<string, object> guildBattleGetDecks(Player player, Dictionary<string, object> param)
+        {
+            return guildDecks(player, "guild_battle");
+        }
+
+        [Call("guild_battle/set_decks")]
+        Dictionary<string, object> guildBattleSetDecks(Player player, Dictionary<string, object> param)
+        {
+            return guildSetDecks(player, "guild_battle", param);
+        }
+
+        [Call("guild_tournament/get_decks")]
+        Dictionary<string, object> guildTournamentGetDecks(Player player, Dictionary<string, object> param)
+        {
+            return guildDecks(player, "guild_tournament");
+        }
+
+        [Call("guild_tournament/set_deck_monsters")]
+        Dictionary<string, object> guildTournamentSetDeckMonsters(Player player, Dictionary<string, object> param)
+        {
+            return guildSetDecks(player, "guild_tournament", param);
+        }
+
+        // ---- the tournament
+
+        bool tournamentHeld()
+        {
+            return guilds_.Count >= tournamentMinGuilds_g;
+        }
+
+        // The bracket's guilds, by slot.
+        List<Guild> tournamentGuilds()
+        {
+            List<Guild> guilds = guildsInOrder();
+            return guilds.Count > tournamentMaxGuilds_g ? guilds.GetRange(0, tournamentMaxGuilds_g) : guilds;
+        }
+
+        // The first round's matches (numbered from 1): the guilds by pairs of slots.
+        List<GuildBattle> tournamentMatches()
+        {
+            List<Guild> guilds = tournamentGuilds();
+            List<GuildBattle> matches = new List<GuildBattle>();
+            for (int slot = 0; slot + 1 < guilds.Count; slot += 2)
+            {
+                matches.Add(new GuildBattle(matches.Count + 1, guilds[slot], guilds[slot + 1], tournamentStartAt_ + battleStandBySeconds_g, tournamentStartAt_ + battleSeconds_g));
+            }
+            return matches;
+        }
+
+        // The bracket (GuildTournamentDataHolder.TableData) as the player's guild sees it.
+        Dictionary<string, object> tournamentTable(Guild own, List<GuildBattle> matches)
+        {
+            Dictionary<string, object> guilds = new Dictionary<string, object>();
+            foreach (Guild g in tournamentGuilds()) guilds[guilds.Count.ToString()] = g.Info();
+            Dictionary<string, object> round = new Dictionary<string, object>();
+            foreach (GuildBattle m in matches)
+            {
+                round[m.id.ToString()] = new Dictionary<string, object> { { "upper_guild_id", m.upper.id }, { "lower_guild_id", m.lower.id }, { "win_guild_id", 0 } };
+            }
+            // Every round of the bracket, with the matches it has (none yet after the first).
+            Dictionary<string, object> rounds = new Dictionary<string, object> { { "1", round } };
+            for (int r = 2; r <= tournamentRounds_g; r++) rounds[r.ToString()] = new Dictionary<string, object>();
+            long endAt = tournamentStartAt_ + battleSeconds_g;
+            return new Dictionary<string, object>
+            {
+                { "tournament_id", tournamentId_g },
+                { "start_time", tournamentStartAt_ },
+                { "end_time", endAt },
+                { "battle_state", matches.Count > 0 ? matches[0].State(now()) : GuildBattle.StandBy },
+                { "latest_round", 1 },
+                { "my_guild_id", own != null ? own.id : 0 },
+                { "guilds", guilds },
+                { "matches", rounds },
+                { "rounds", new Dictionary<string, object> { { "1", new Dictionary<string, object> { { "standby_end_at", tournamentStartAt_ + battleStandBySeconds_g }, { "end_at", endAt } } } } },
+                { "ranks", new Dictionary<string, object>() },
+            };
+        }
+
+        // The tournament as the player sees it: not held; or its round's state, the player's guild's place in it (a
+        // match to fight, in the bracket without one, or looking on), the bracket, the members entered and, while the
+        // guild has a match, its battle.
+        [Call("guild_tournament/get_state")]
+        Dictionary<string, object> guildTournamentGetState(Player player, Dictionary<string, object> param)
+        {
+            if (!tournamentHeld()) return guildResult(battleNotHoldTournament_g);
+            Guild guild = memberGuild(player);
+            List<GuildBattle> matches = tournamentMatches();
+            GuildBattle match = guild == null ? null : matches.Find(m => m.upper == guild || m.lower == guild);
+            bool inBracket = guild != null && tournamentGuilds().Contains(guild);
+            Dictionary<string, object> reply = new Dictionary<string, object>
+            {
+                { "result", matches.Count > 0 ? matches[0].State(now()) : GuildBattle.StandBy },
+                { "own_state", match != null ? tournamentFinalistExistMatch_g : inBracket ? tournamentFinalistNoMatch_g : tournamentAttendance_g },
+                { "authority", player.guildAuthority },
+                { "is_join_battle", player.guildBattleJoin["guild_tournament"] },
+                { "participate_member_num", guild != null ? guild.tournamentMembers.Count : 0 },
+                { "table", tournamentTable(guild, matches) },
+            };
+            if (guild != null && guild.tournamentMembers.Count > 0) reply["entried_members"] = memberList(guild.tournamentMembers, m => m.MemberEntry());
+            if (match != null) reply["detail"] = match.Detail(guild);
+            return reply;
+        }
+
+        // No tournament was held before this one.
+        [Call("guild_tournament/get_last_state")]
+        Dictionary<string, object> guildTournamentGetLastState(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object>();
+        }
+
+        // A match of the round: the one watched (tournament, round, match), or the player's guild's own.
+        [Call("guild_tournament/get_detail_info")]
+        Dictionary<string, object> guildTournamentGetDetailInfo(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            List<GuildBattle> matches = tournamentMatches();
+            GuildBattle match = param.ContainsKey("battle_id")
+                ? (number(param, "battle_round") == 1 ? matches.Find(m => m.id == number(param, "battle_id")) : null)
+                : matches.Find(m => guild != null && (m.upper == guild || m.lower == guild));
+            if (!tournamentHeld() || match == null) return guildResult(guildNotAllowed_g);
+            return match.Detail(guild);
+        }
+
+        // The leader or sub-leader enters the members chosen for the guild's matches.
+        [Call("guild_tournament/entry")]
+        Dictionary<string, object> guildTournamentEntry(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            if (guild == null) return guildResult(guildNotAllowed_g);
+            if (!isMaster(player)) return guildResult(battleNotMaster_g);
+            guild.tournamentMembers.Clear();
+            guild.tournamentMembers.AddRange(entered(guild, param));
+            return guildResult(resultSuccess_g);
+        }
+
+        // ---- supports: the monsters the guild's members lend each other
 
         // The supports the members of the player's guild give: {viewer: {type: {supporter, monster, viewer}}}.
         Dictionary<string, object> guildSupports(Player player, string group)
         {
             Dictionary<string, object> supports = new Dictionary<string, object>();
             Guild guild = memberGuild(player);
-            if (guild == null) return new Dictionary<string, object> { { "supports", supports } };
-            foreach (Player supporter in guild.members)
+            if (guild != null) foreach (Player supporter in guild.members)
             {
                 foreach (Player.GuildSupport s in supporter.guildSupports[group])
                 {

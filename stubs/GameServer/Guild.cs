@@ -1,6 +1,7 @@
 // Stand-in for the game server: a guild one of its players made (guild/set_up), kept in memory with its settings, its
 // announce and its members in the order they came (the applicants among them, by their authority); a member's
-// authority is kept on the member's player (Player.Guild.cs).
+// authority is kept on the member's player (Player.Guild.cs). Its guild battle: whether it has entered, the members it
+// entered, and the battle it was matched into (GuildBattle, below); the members it entered for the tournament.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -25,6 +26,12 @@ namespace GameServer
         public long announceUpdated;
         // The members and applicants, as they came.
         public readonly List<Player> members = new List<Player>();
+        // The guild battle: entered (and being matched), with these members; the battle it was matched into.
+        public bool battleEntered;
+        public readonly List<Player> battleMembers = new List<Player>();
+        public GuildBattle battle;
+        // The tournament: the members entered for its battles; none: not entered.
+        public readonly List<Player> tournamentMembers = new List<Player>();
 
         public Guild(int id)
         {
@@ -62,6 +69,62 @@ namespace GameServer
                 { "gcode", Gcode },
                 { "country_id", countryId },
             };
+        }
+    }
+
+    // A guild battle between two guilds (a guild battle's match, or a match of the tournament's round): its stand-by
+    // (the defences are set) ends at standbyEndAt, its battle at endAt.
+    public class GuildBattle
+    {
+        // GuildBattleDataHolder.BattleState of a battle.
+        public const int StandBy = 100;
+        public const int Battle = 101;
+        public const int Result = 103;
+
+        public readonly int id;
+        public readonly Guild upper;
+        public readonly Guild lower;
+        public readonly long standbyEndAt;
+        public readonly long endAt;
+
+        public GuildBattle(int id, Guild upper, Guild lower, long standbyEndAt, long endAt)
+        {
+            this.id = id;
+            this.upper = upper;
+            this.lower = lower;
+            this.standbyEndAt = standbyEndAt;
+            this.endAt = endAt;
+        }
+
+        public int State(long now)
+        {
+            return now < standbyEndAt ? StandBy : now < endAt ? Battle : Result;
+        }
+
+        public Dictionary<string, object> Time()
+        {
+            return new Dictionary<string, object> { { "standby_end_at", standbyEndAt }, { "end_at", endAt } };
+        }
+
+        // The battle as a guild sees it (GuildBattleDataHolder.setInfo): both guilds with their members.
+        public Dictionary<string, object> Detail(Guild own)
+        {
+            return new Dictionary<string, object>
+            {
+                { "guild_battle_id", id },
+                { "time", Time() },
+                { "own_guild", side(own == lower ? lower : upper) },
+                { "enemy_guild", side(own == lower ? upper : lower) },
+            };
+        }
+
+        static Dictionary<string, object> side(Guild guild)
+        {
+            Dictionary<string, object> info = guild.Info();
+            Dictionary<string, object> members = new Dictionary<string, object>();
+            foreach (Player m in guild.members) if (m.guildAuthority != Player.GuildApplicant) members[members.Count.ToString()] = m.MemberEntry();
+            info["members"] = members;
+            return info;
         }
     }
 }
