@@ -58,6 +58,13 @@ static class Placeholders
 		foreach (string name in names) new GameObject(name).transform.parent = parent.transform;
 	}
 
+	// A button that calls the script's method when tapped (as its prefab sets it).
+	static void invoking(UIButton button, MonoBehaviour script, string method)
+	{
+		button.scriptWithMethodToInvoke = script;
+		button.methodToInvoke = method;
+	}
+
 	// A child holding these scripts, wired.
 	static GameObject child(GameObject parent, string name, params Type[] components)
 	{
@@ -75,6 +82,13 @@ static class Placeholders
 		return objects;
 	}
 
+	// A ranking row, its sub text on the button that shows its sub title.
+	static GameObject rankingItem(RankingListItem item)
+	{
+		part(item, "subText_").transform.parent = part(item, "subTitleBg_").transform;
+		return item.gameObject;
+	}
+
 	public static void Register()
 	{
 		// Scripts that stand beside a part's script on its object.
@@ -87,6 +101,8 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+		// The four lines of a building's parameters (HP, making, storage, how many are held).
+		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -196,10 +212,8 @@ static class Placeholders
 			return hud;
 		});
 		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
-		prefab("itemIcon", typeof(SimpleSprite), typeof(itemObject));
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
-		prefab("commonWindow", typeof(commonWindow));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
 		prefab("commonWindowButton", typeof(UIButton));
 		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
@@ -285,6 +299,86 @@ static class Placeholders
 			// Its experience title sits on the button it is fitted to.
 			part(panel.GetComponent<GuildStatusPanel>(), "expTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
 			return panel;
+		});
+
+		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
+		prefab("battleHud", typeof(HudBattle));
+		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
+		prefab("textBalloon", () =>
+		{
+			GameObject balloon = animated(wired("textBalloon", typeof(TextBalloon)), "textBalloonClose");
+			part(balloon.GetComponent<TextBalloon>(), "text_").AddComponent<MeshRenderer>();
+			return balloon;
+		});
+		prefab("specialTextLine", typeof(InsertEventSpecialTextLine));
+		// The first tutorial's end: the first-time guide (EditStateInit.showFirstTutorialGuide). The common window (raids
+		// use it too) holds its close button under its scaled root, where the guide's last page finds and shows it.
+		prefab("commonWindow", () =>
+		{
+			GameObject window = wired("commonWindow", typeof(commonWindow));
+			GameObject back = part(window.GetComponent<commonWindow>(), "backButton_");
+			back.name = "commonWindow_BackButton";
+			back.transform.parent = part(window.GetComponent<commonWindow>(), "scaleRoot_").transform;
+			return window;
+		});
+		prefab("commonWindow_ContentFirstTime", () =>
+		{
+			GameObject content = wired("commonWindow_ContentFirstTime", typeof(commonWindow_ContentFirstTime));
+			part(content.GetComponent<commonWindow_ContentFirstTime>(), "pot_").AddComponent<PackedSprite>();
+			return content;
+		});
+		prefab("first_GuideObject", typeof(GuideObject), typeof(SimpleSprite), typeof(UIListItemContainer));
+		resource("object/material/first_GuideImage", () => new Material((Shader)null));
+		foreach (string page in new[] { "01", "02", "03", "04" }) resource("object/texture/first_Guide/guide_" + page, () => new Texture2D(2, 2));
+		// The ranking (HudPolitic.toRanking): its world and region tabs, its menu and the social panels it holds.
+		Program.PartCounts["RankingRoot.subRankings_"] = 2;
+		prefab("rankingRoot", () =>
+		{
+			GameObject root = wired("rankingRoot", typeof(RankingRoot));
+			rankingItem((RankingListItem)part(root.GetComponent<RankingRoot>(), "own_").GetComponent<RankingListItem>());
+			return root;
+		});
+		prefab("facebookGear", typeof(UIPanel), typeof(FacebookGear));
+		prefab("facebookList", typeof(UIPanel), typeof(FacebookFriendList));
+		prefab("subMenuPanel", typeof(SubMenu));
+		prefab("subMenuButton", typeof(SubMenuButton));
+		prefab("gvgRankingBanner", typeof(GvGRankingBanner));
+		prefab("rankingObject", () => rankingItem(wired("rankingObject", typeof(RankingListItem), typeof(UIListItemContainer)).GetComponent<RankingListItem>()));
+		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
+		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
+		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
+
+		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
+		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
+		// The upgrade's confirmation, a question (its yes button, which holds the yes text, answers "yes"), and the gem
+		// payment's.
+		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
+		// The bar that tells what a finish or removal gave.
+		prefab("hudInfobar", typeof(PoliticHudInfobar));
+		// What a finish, removal or harvest gave, rising from the building.
+		prefab("reclaimReward", typeof(PoliticHudReclaimRewardObj));
+		prefab("commonWindow_ContentYesNo", () =>
+		{
+			GameObject window = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
+			commonWindow_ContentYesNo content = window.GetComponent<commonWindow_ContentYesNo>();
+			// Each answer's text sits on its button (no, then yes).
+			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
+		prefab("buildingParamItem", () =>
+		{
+			GameObject item = wired("buildingParamItem", typeof(BuildingParamItem));
+			// Each title sits on a button the title is scaled to.
+			foreach (GameObject title in (GameObject[])typeof(BuildingParamItem).GetField("titleRoots_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(item.GetComponent<BuildingParamItem>())) title.AddComponent<UIButton>();
+			return item;
+		});
+		prefab("commonWindow_ContentUseGemOrItem", () =>
+		{
+			GameObject window = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
+			commonWindow_ContentUseGemOrItem content = window.GetComponent<commonWindow_ContentUseGemOrItem>();
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
 		});
 	}
 }

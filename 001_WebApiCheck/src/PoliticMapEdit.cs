@@ -329,10 +329,12 @@ public class PoliticMapEdit : MonoBehaviour
 		}
 	}
 
-	// Frees the pools before the module is destroyed.
+	// Frees the pools before the module is destroyed, and lets go of the building events its setup listens to (the next
+	// mode's module listens anew).
 	public void clear()
 	{
 		clearPool();
+		map_.BuildingManager.removeAllEventHandler();
 	}
 
 	private void Awake()
@@ -1351,6 +1353,11 @@ public class PoliticMapEdit : MonoBehaviour
 		if (aliveGridPos != groupFocus_.gridPos_)
 		{
 			ServiceLocator<SoundPlayer>.Instance.sePlaySolo("nt_map_002");
+			// A drag in the normal state moves placed buildings: the move is sent when they are put (putFocus).
+			if (fsm_.equals(StateNormal))
+			{
+				groupFocus_.IsNeedSend = true;
+			}
 		}
 
 		if (editStateBuild_.IsNowBuild == true)
