@@ -36,18 +36,6 @@ namespace GameServer
             return 0;
         }
 
-        static string text(Dictionary<string, object> param, string key)
-        {
-            object v;
-            return param.TryGetValue(key, out v) && v != null ? Convert.ToString(v) : null;
-        }
-
-        static int number(Dictionary<string, object> param, string key)
-        {
-            object v;
-            return param.TryGetValue(key, out v) && v != null ? Convert.ToInt32(v) : 0;
-        }
-
         static Dictionary<string, object> guildResult(int result)
         {
             return new Dictionary<string, object> { { "result", result } };
