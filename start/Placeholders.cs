@@ -273,6 +273,22 @@ static class Placeholders
 			return scene;
 		});
 		prefab("gvgPetitionTopBanner", typeof(UIButton));
+		// The battle top: the guilds matched, a ship a member.
+		prefab("GuildBattleTop", () =>
+		{
+			GameObject top = wired("GuildBattleTop", typeof(GuildBattleTopMain));
+			GuildBattleTopMain main = top.GetComponent<GuildBattleTopMain>();
+			// Its reward and detail buttons sit in function buttons.
+			foreach (string button in new[] { "rewardBox_", "detailed_" }) part(main, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+			// Its setting and reward buttons are greyed with their icons.
+			foreach (string button in new[] { "homeSetting_", "deckSetting_", "rewardBox_" }) child(part(main, button), "funcIcon", typeof(PackedSprite));
+			return top;
+		});
+		prefab("guildBattleTopCloud", typeof(GuildBattleTopCloud));
+		// A page of five member ships (GuildBattleTopMain's shipNumInPanel), each with its three medals.
+		Program.PartCounts["GuildBattleTopShipPanel.ships_"] = 5;
+		prefab("guildBattleTopShipPanel", typeof(GuildBattleTopShipPanel));
+		prefab("guildBattleTargetShipText", typeof(PackedSprite));
 		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
 		prefab("gvgRankingBanner", typeof(GvGRankingBanner));
 		prefab("gvgStatus", typeof(PackedSprite));

@@ -279,6 +279,11 @@ public static class Program
 						}
 						f.SetValue(target, values);
 					}
+					// A [Serializable] object of the game's (the engine makes it) holds its own parts.
+					else if (!ft.IsArray && !list && value != null && part.IsClass && part.IsSerializable && part.Assembly != typeof(object).Assembly)
+					{
+						wire(value, part, c, prefix + f.Name + ".", depth);
+					}
 					continue;
 				}
 				if (part.IsAbstract || part == typeof(MonoBehaviour) || part == typeof(Behaviour)) continue;
