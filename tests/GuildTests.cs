@@ -18,6 +18,31 @@ public class GuildTests
 		return Device.open<GuildView>();
 	}
 
+	// The town's player creates a guild on the guild screen (the create tab, the name typed, confirmed, created); the
+	// screen then shows the player's guild.
+	static GuildView createGuild(string name)
+	{
+		GuildView view = openGuild();
+		Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+		GuildCreateAndSetting create = Device.part<GuildCreateAndSetting>(view, "createAndSettingView_");
+		Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
+		Device.type(name);
+		Device.tap(create, "confirmButton_");
+		// The name is taken: the create button comes forward (the screen shows a button by its depth).
+		UIButton createButton = Device.part<UIButton>(create, "createButtun_");
+		Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
+		Device.tap(createButton);
+		Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return view;
+	}
+
+	// Back to the town from a guild screen (its header's home button).
+	static void home()
+	{
+		Device.tap(HudMain.Instance.Generic.HomeButton);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<ScenePrefab>() == null && Device.InTown, 60 * 10));
+	}
+
 	[Fact]
 	public void PlayerCreatesAGuildAnotherFindsAndJoinsItAndReadsTheAnnounce()
 	{
@@ -26,19 +51,7 @@ public class GuildTests
 			Assert.True(Device.BootToTown());
 			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
 			int gold = own.gold;
-
-			// Create: the create tab, the name typed, confirmed, created.
-			GuildView view = openGuild();
-			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
-			GuildCreateAndSetting create = Device.part<GuildCreateAndSetting>(view, "createAndSettingView_");
-			Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
-			Device.type("Night Owls");
-			Device.tap(create, "confirmButton_");
-			// The name is taken: the create button comes forward (the screen shows a button by its depth).
-			UIButton createButton = Device.part<UIButton>(create, "createButtun_");
-			Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
-			Device.tap(createButton);
-			Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf, 60 * 10));
+			createGuild("Night Owls");
 			Assert.Equal("Night Owls", UserDataHolder.Own.Status.GuildName);
 			Assert.Equal(gold - 500, own.gold);
 
@@ -53,9 +66,8 @@ public class GuildTests
 			Assert.Equal(own.guildId, other.guildId);
 
 			// The leader, back on the guild screen, sees the new member in the member list.
-			Device.tap(HudMain.Instance.Generic.HomeButton);
-			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() == null && Device.InTown, 60 * 10));
-			view = openGuild();
+			home();
+			GuildView view = openGuild();
 			Assert.NotNull(GuildDataHolder.Own.getMemberInfo(int.Parse(other.userId)));
 			UIScrollList members = Device.part<UIScrollList>(Device.part<GuildMemberList>(view, "memberListView_"), "scrollList_");
 			Assert.True(EngineLoop.RunUntil(() => members.Count == 2, 60 * 10));
@@ -74,16 +86,17 @@ public class GuildTests
 		}
 	}
 
-	// A guild in the town's player's guild, and another player's guild: the guild battle's button opens the petition
-	// screen of a guild that has not entered; the tournament (held once two guilds are made) shows its button, which
-	// opens the tournament's petition screen with the bracket of the two guilds, the player's guild with a match.
+	// The town's player's guild and another player's: the guild battle's button opens the petition screen of a guild that
+	// has not entered; the tournament (held once two guilds are made) shows its button, which opens the tournament's
+	// petition screen with the bracket of the two guilds, the player's guild with a match.
 	[Fact]
 	public void GuildBattleAndTournamentButtonsOpenTheirScreensWithTheStandInsState()
 	{
 		using (Device device = new Device())
 		{
 			Assert.True(Device.BootToTown());
-			int own = new HashAccessor(Device.Call((client, done) => client.guildSetup("Night Owls", "policy_001", 0, 0, "flag100_001", string.Empty, 0, done))).getInt("guild_id");
+			createGuild("Night Owls");
+			home();
 			GameServer.Player other;
 			WebApiClient session = device.OtherPlayer(out other);
 			Device.Call(session, (client, done) => client.guildSetup("Early Larks", "policy_001", 0, 0, "flag100_001", string.Empty, 0, done));
@@ -94,8 +107,7 @@ public class GuildTests
 			Assert.Equal((int)GuildBattleDataHolder.BattleState.EntryYet, GuildBattleMain.Instance.State);
 			Assert.Null(Device.open<SceneLoader>());
 
-			Device.tap(HudMain.Instance.Generic.HomeButton);
-			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() == null && Device.InTown, 60 * 10));
+			home();
 			PoliticHudGuildTournamentButton tournament = Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_");
 			Assert.True(EngineLoop.RunUntil(() => tournament.gameObject.activeInHierarchy, 60 * 15));
 			Device.tap(tournament, "button");
@@ -103,10 +115,35 @@ public class GuildTests
 			Assert.Equal(GuildBattleMain.Kind.Tournament, GuildBattleMain.Instance.kind_);
 			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
 			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
-			Assert.Equal(own, held.LatestTableData.MyGuildId);
+			Assert.Equal(UserDataHolder.Own.Status.GuildId, held.LatestTableData.MyGuildId);
 			GuildTournamentBlockTeam16 upper = Device.open<GuildTournamentBlockTeam16>();
 			Assert.True(EngineLoop.RunUntil(() => Device.part<TextMesh>(upper, "guildNames_0").text == "Night Owls", 60));
 			Assert.Equal("Early Larks", Device.part<TextMesh>(upper, "guildNames_1").text);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
+	// the battle the stand-in keeps, in its stand-by, against the other guild.
+	[Fact]
+	public void MatchedGuildsBattleButtonOpensTheBattleTop()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			createGuild("Night Owls");
+			home();
+			GameServer.Player other;
+			WebApiClient session = device.OtherPlayer(out other);
+			Device.Call(session, (client, done) => client.guildSetup("Early Larks", "policy_001", 0, 0, "flag100_001", string.Empty, 0, done));
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			Device.Call(session, (client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(other.userId) }, done));
+
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Assert.Equal((int)GuildBattleDataHolder.BattleState.StandBy, GuildBattleMain.Instance.State);
+			Assert.True(EngineLoop.RunUntil(() => GuildBattleDataHolder.Instance.EnemyGuild.Info.Name == "Early Larks", 60 * 10));
+			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
 			Assert.Empty(device.Exceptions);
 		}
 	}
