@@ -226,7 +226,9 @@ static class Placeholders
 			return view;
 		});
 
-		// The guild: its screen (GuildView) and what its panels load.
+		// The guild: its screen (GuildView) and what its panels load. The amenity panel has a name and value text a row
+		// of the guild_amenity table.
+		Program.PartCounts["GuildAmenity.amenityTexts_"] = 1;
 		prefab("guildView", () =>
 		{
 			GameObject view = wired("guildView", typeof(GuildView));
@@ -235,10 +237,6 @@ static class Placeholders
 			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
 			// The leader's row: its background plates are tinted.
 			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
-			// The amenity panel's name and value texts, one pair a row of the guild_amenity table.
-			GuildAmenity amenity = part(view.GetComponent<GuildView>(), "amenityView_").GetComponent<GuildAmenity>();
-			GuildAmenity.AmenityText rental = new GuildAmenity.AmenityText { nameText_ = child(amenity.gameObject, "nameText", typeof(SpriteText)).GetComponent<SpriteText>(), valueText_ = child(amenity.gameObject, "valueText", typeof(SpriteText)).GetComponent<SpriteText>() };
-			typeof(GuildAmenity).GetField("amenityTexts_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(amenity, new[] { rental });
 			return view;
 		});
 		prefab("subMenuPanel", typeof(SubMenu));
