@@ -169,5 +169,21 @@ static class Placeholders
 			return canvas;
 		});
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
+
+		// The shop (HudPolitic.toShop): its top menu and category tiles, the category screen (ShopRoot).
+		prefab("shopTopMenu", typeof(ShopTopMenu));
+		prefab("shopTopMenuOnSale", () => new GameObject("shopTopMenuOnSale"));
+		prefab("multiMenuPage", typeof(MultiMenuPage), typeof(UIListItemContainer));
+		prefab("shopMenuItem", () =>
+		{
+			ShopTopMenuItem item = wired("shopMenuItem", typeof(ShopTopMenuItem)).GetComponent<ShopTopMenuItem>();
+			child(part(item, "monsterCountText_"), "monsterCountButton", typeof(BTButton));
+			child(item.Button.gameObject, "button", typeof(BTButton));
+			return item.gameObject;
+		});
+		prefab("shopRoot", typeof(ShopRoot));
+		prefab("shopItemBoard", typeof(ShopItemObjRoot));
+		prefab("shopFillingResources", typeof(ShopItemObjFillingResources));
+		prefab("shopFillingResources_ex", typeof(ShopItemObjFillingExResources));
 	}
 }

@@ -1,5 +1,6 @@
 // One value of a parameter table, read by explicit conversion: numbers convert between number types, other
-// kinds only to their own type (InvalidCastException otherwise); nil reads as a null string or Map.
+// kinds only to their own type (InvalidCastException otherwise); nil reads as a null string or Map. Its text
+// (ToString, which the callers take item and building ids by) is the string, number or flag it holds.
 using System;
 
 namespace ParameterTable
@@ -97,6 +98,22 @@ namespace ParameterTable
 				throw v.badCast("array");
 			}
 			return new Array(v.handle_, v.value_);
+		}
+
+		public override string ToString()
+		{
+			switch (type())
+			{
+			case ParameterTableProxy.NodeType.String:
+				return ParameterTableProxy.ParameterTable_string(this.value_);
+			case ParameterTableProxy.NodeType.Integer:
+				return toLong().ToString();
+			case ParameterTableProxy.NodeType.Float:
+				return toDouble().ToString();
+			case ParameterTableProxy.NodeType.Boolean:
+				return ParameterTableProxy.ParameterTable_bool(this.value_).ToString();
+			}
+			return base.ToString();
 		}
 
 		public static explicit operator Map(Value v)
