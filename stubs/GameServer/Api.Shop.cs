@@ -13,11 +13,21 @@ namespace GameServer
         [Call("shop/get_package")]
         Dictionary<string, object> shopGetPackage(Player player, Dictionary<string, object> param)
         {
+            // Each package with how often the player bought it (Player.Purchase.cs).
+            Dictionary<string, object> packages = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> package in packages_)
+            {
+                Dictionary<string, object> fields = new Dictionary<string, object>((Dictionary<string, object>)package.Value);
+                int bought;
+                player.packagesBought.TryGetValue(package.Key, out bought);
+                fields["cnt"] = bought;
+                packages[package.Key] = fields;
+            }
             Dictionary<string, object> limited = new Dictionary<string, object>();
             foreach (KeyValuePair<string, Dictionary<string, object>> offer in player.limitedOffers) limited[offer.Key] = offer.Value;
             return new Dictionary<string, object>
             {
-                { "packages", packages_ },
+                { "packages", packages },
                 { "limited", limited },
                 { "lto_end_at", player.limitedOffersEndAt },
             };

@@ -80,6 +80,8 @@ namespace GameServer
                 { "pvp_class", pvpClass },
                 { "shield_end_at", shieldEndAt },
                 { "maxMonsterCount", monsterCapacity },
+                { "max_friend_count", FriendCapacity },
+                { "friends_ext", friendsExtended },
                 { "buildObstacleAt", buildObstacleAt },
                 { "current_map", currentMap },
                 { "guild_id", guildId },

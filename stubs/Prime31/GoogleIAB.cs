@@ -1,4 +1,7 @@
-// Stand-in for the Prime31 Google Play billing plug-in: no store is reachable, so billing is unsupported and queries and purchases fail (unpaid); only a test's own call delivers a purchase.
+// Stand-in for the Prime31 Google Play billing plug-in: a store that holds every product it is asked about and takes no
+// payment: billing is supported, a product query answers the products asked for (their details are choices: the product
+// id as title, no price) and no owned purchase, and every purchase fails unpaid; only a test's own call delivers a
+// purchase. The game server's stand-in asks it whether it delivered a receipt it is given to verify.
 using System;
 using System.Collections.Generic;
 
@@ -24,9 +27,20 @@ namespace Prime31
         }
     }
 
-    // Product details come only from a store, so none are ever made here.
+    // A product's details as the store gives them.
     public class GoogleSkuInfo
     {
+        // A product of this store: its id as its title; it takes no payment, so its price is nothing (the generic
+        // currency sign and no amount, in the code of no currency).
+        internal GoogleSkuInfo(string productId)
+        {
+            this.productId = productId;
+            title = productId;
+            price = "\u00a40";
+            priceCurrencyCode = "XXX";
+            priceAmountMicros = 0;
+        }
+
         public string productId { get; private set; }
         public string title { get; private set; }
         public string price { get; private set; }
@@ -56,12 +70,26 @@ namespace Prime31
             hash["signature"] = signature;
             hash["originalJson"] = purchaseData;
             GooglePurchase purchase = new GooglePurchase(hash);
-            if (purchase.productId != null) owned[purchase.productId] = purchase;
+            if (purchase.productId != null) lock (owned) owned[purchase.productId] = purchase;
             if (purchaseCompleteAwaitingVerificationEvent != null) purchaseCompleteAwaitingVerificationEvent(purchaseData, signature);
         }
 
-        internal static void raiseBillingNotSupported(string error) { if (billingNotSupportedEvent != null) billingNotSupportedEvent(error); }
-        internal static void raiseQueryInventoryFailed(string error) { if (queryInventoryFailedEvent != null) queryInventoryFailedEvent(error); }
+        // Whether the store delivered this purchase (its JSON and signature, as the purchase event gave them) and still
+        // holds it unconsumed: the game server's verification asks this.
+        internal static bool isDelivered(string purchaseData, string signature)
+        {
+            lock (owned)
+            {
+                foreach (GooglePurchase purchase in owned.Values)
+                {
+                    if (purchase.originalJson == purchaseData && purchase.signature == signature) return true;
+                }
+                return false;
+            }
+        }
+
+        internal static void raiseBillingSupported() { if (billingSupportedEvent != null) billingSupportedEvent(); }
+        internal static void raiseQueryInventorySucceeded(List<GooglePurchase> purchases, List<GoogleSkuInfo> skus) { if (queryInventorySucceededEvent != null) queryInventorySucceededEvent(purchases, skus); }
         internal static void raisePurchaseFailed(string error, int response) { if (purchaseFailedEvent != null) purchaseFailedEvent(error, response); }
         internal static void raiseConsumeSucceeded(GooglePurchase purchase) { if (consumePurchaseSucceededEvent != null) consumePurchaseSucceededEvent(purchase); }
         internal static void raiseConsumeFailed(string error) { if (consumePurchaseFailedEvent != null) consumePurchaseFailedEvent(error); }
@@ -69,31 +97,38 @@ namespace Prime31
 
     public static class GoogleIAB
     {
-        // Google Play's response code for "billing unavailable".
-        const int BillingUnavailable = 3;
-        const string NoStore = "billing service unavailable: no store on this device";
+        // Google Play's response code for "error" (the payment was not made).
+        const int Error = 6;
+        const string Unpaid = "purchase not paid: this store takes no payment";
 
         public static void init(string publicKey)
         {
-            GoogleIABManager.raiseBillingNotSupported(NoStore);
+            GoogleIABManager.raiseBillingSupported();
         }
 
         public static void queryInventory(string[] skus)
         {
-            GoogleIABManager.raiseQueryInventoryFailed(NoStore);
+            List<GoogleSkuInfo> products = new List<GoogleSkuInfo>();
+            foreach (string sku in skus) products.Add(new GoogleSkuInfo(sku));
+            GoogleIABManager.raiseQueryInventorySucceeded(new List<GooglePurchase>(), products);
         }
 
         public static void purchaseProduct(string sku)
         {
-            GoogleIABManager.raisePurchaseFailed(NoStore, BillingUnavailable);
+            GoogleIABManager.raisePurchaseFailed(Unpaid, Error);
         }
 
         public static void consumeProduct(string sku)
         {
-            GooglePurchase purchase;
-            if (sku != null && GoogleIABManager.owned.TryGetValue(sku, out purchase))
+            GooglePurchase purchase = null;
+            bool held;
+            lock (GoogleIABManager.owned)
             {
-                GoogleIABManager.owned.Remove(sku);
+                held = sku != null && GoogleIABManager.owned.TryGetValue(sku, out purchase);
+                if (held) GoogleIABManager.owned.Remove(sku);
+            }
+            if (held)
+            {
                 GoogleIABManager.raiseConsumeSucceeded(purchase);
             }
             else
