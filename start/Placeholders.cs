@@ -58,6 +58,15 @@ static class Placeholders
 		foreach (string name in names) new GameObject(name).transform.parent = parent.transform;
 	}
 
+	// A button on the object that calls the script's method when tapped (as the prefab's editor links them).
+	static void invokes(GameObject go, MonoBehaviour script, string method)
+	{
+		UIButton button = go.AddComponent<UIButton>();
+		go.AddComponent<BoxCollider>();
+		button.scriptWithMethodToInvoke = script;
+		button.methodToInvoke = method;
+	}
+
 	// A child holding these scripts, wired.
 	static GameObject child(GameObject parent, string name, params Type[] components)
 	{
@@ -218,5 +227,22 @@ static class Placeholders
 		prefab("shopItemBoard", typeof(ShopItemObjRoot));
 		prefab("shopFillingResources", typeof(ShopItemObjFillingResources));
 		prefab("shopFillingResources_ex", typeof(ShopItemObjFillingExResources));
+		prefab("shopFillingShield", typeof(ShopItemObjFillingShield));
+		prefab("shopFillingPackage", typeof(ShopItemObjFillingPackage));
+		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
+		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
+		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
+		// The shop's windows: the gem price's confirmation (its yes and no buttons answer through the prefab's methods),
+		// the call to buy gems, the mini shop and its gem buttons.
+		prefab("commonWindow_ContentUseGemOrItem", () =>
+		{
+			commonWindow_ContentUseGemOrItem content = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem)).GetComponent<commonWindow_ContentUseGemOrItem>();
+			invokes(part(content, "buttonText2_"), content, "returnYesHash");
+			invokes(part(content, "buttonTextTmp_"), content, "returnNoHash");
+			return content.gameObject;
+		});
+		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
+		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
+		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
 	}
 }

@@ -1,55 +1,58 @@
 using System.Collections.Generic;
-using PoliticMapEditModules;
 using Prime31;
 using UnityEngine;
 using Xunit;
 
-// The in-app purchase of gem packs: GoogleIABEventListener as the shop's BuyResourceFlow.buyGemProcess drives it, on a
-// session made as Login makes it (host list, SessionKeeper.login) with the server stand-in. An unpaid purchase fails and
-// grants nothing; a delivered one goes to the server for verification and stays unconsumed until the server confirms it.
+// The in-app purchase of gem packs from the town: the program's start set up billing (the product query at Login), the
+// HUD's gem button opens the mini shop, and a gem pack's button buys as BuyResourceFlow.buyGemProcess buys: the server
+// stand-in allows the purchase, the store stand-in is asked and answers unpaid, and nothing is granted or consumed. A
+// purchase the store delivers (the test's own call) goes to the server stand-in for verification, which grants its gems,
+// and the store's purchase is consumed.
 [Collection("engine")]
 public class PurchaseTests
 {
     [Fact]
-    public void UnpaidPurchaseFailsAndDeliveredOneWaitsForTheServersVerification()
+    public void UnpaidPurchaseGrantsNothingAndADeliveredOneIsVerifiedAndConsumed()
     {
+        List<string> failures = new List<string>();
         List<string> consumed = new List<string>();
+        System.Action<string, int> onFailed = (error, response) => failures.Add(error);
         System.Action<GooglePurchase> onConsumed = p => consumed.Add(p.productId);
+        GoogleIABManager.purchaseFailedEvent += onFailed;
         GoogleIABManager.consumePurchaseSucceededEvent += onConsumed;
         try
         {
-            using (new Device())
+            using (Device device = new Device())
             {
-                // What a failed call's restart dialog needs on screen.
-                Device.PrepareRestartDialog();
-                Device.LogIn();
+                Assert.True(Device.BootToTown());
+                GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
                 GoogleIABEventListener store = ServiceLocator<GoogleIABEventListener>.Instance;
-                store.init();
+                Assert.True(store.isProductsReceived());
                 List<string> failedCalls = new List<string>();
                 ServiceLocator<WebApiClient>.Instance.addErrorNotifer((api, error, connected) => failedCalls.Add(api + " " + error));
 
-                // Bought as buyGemProcess buys: the store answers unpaid, so only the failure callback runs.
-                bool verified = false, cancelled = false;
-                string failure = null;
-                store.purchaseProduct("crystal00500", 1, BuyResourceFlow.createPurchaseKey(), 120f,
-                    (t, h) => verified = true, e => cancelled = true, e => failure = e);
-                Assert.True(EngineLoop.RunUntil(() => failure != null && !store.isPurchasing, 60));
-                Assert.False(verified || cancelled);
+                Device.tap(HudMain.Instance.Politic, "miniShopButton_");
+                Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_MiniShopButton>() != null, 60 * 10));
+                commonWindow_MiniShopButton pack = Device.open<commonWindow_MiniShopButton>();
+                Device.tap(pack, "button_");
+                Assert.True(EngineLoop.RunUntil(() => failures.Count > 0 && !store.isPurchasing && pack.Button.controlState == UIButton.CONTROL_STATE.NORMAL, 60 * 10));
+                Assert.Equal(0, player.gem);
+                Assert.Equal(0, UserDataHolder.Own.Status.WalletGem.Value);
                 Assert.Empty(consumed);
                 Assert.Empty(failedCalls);
 
-                // A purchase the store delivers (the test's own call) is sent to the server for verification; the
-                // stand-in does not confirm it: the call fails with the restart dialog, the purchase stays queued and
-                // the store keeps it unconsumed.
-                GoogleIABManager.purchaseCompleteAwaitingVerification("{\"productId\":\"crystal01200\",\"orderId\":\"GPA.1\"}", "signed");
-                Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<GameRestarterWindow>().Length > 0, 60 * 30));
-                Assert.StartsWith("purchase/add_pgem_by_android ", Assert.Single(failedCalls));
-                Assert.True(store.isPurchasing);
-                Assert.Empty(consumed);
+                GoogleIABManager.purchaseCompleteAwaitingVerification("{\"productId\":\"crystal00500\",\"orderId\":\"GPA.1\"}", "signed");
+                Assert.True(EngineLoop.RunUntil(() => consumed.Count > 0 && !store.isPurchasing, 60 * 10));
+                Assert.Equal(new[] { "crystal00500" }, consumed);
+                PurchaseitemTableAccessor items = Singleton<PurchaseitemTableAccessor>.Instance;
+                Assert.Equal((int)(items.getPgem("crystal_00500") + items.getFgem("crystal_00500")), player.gem);
+                Assert.Empty(failedCalls);
+                Assert.Empty(device.Exceptions);
             }
         }
         finally
         {
+            GoogleIABManager.purchaseFailedEvent -= onFailed;
             GoogleIABManager.consumePurchaseSucceededEvent -= onConsumed;
         }
     }

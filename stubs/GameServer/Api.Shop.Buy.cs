@@ -31,7 +31,7 @@ namespace GameServer
         [Call("shop/get_shop_resources_ex")]
         Dictionary<string, object> shopGetShopResourcesEx(Player player, Dictionary<string, object> param)
         {
-            Dictionary<string, object> resources = player.Resources();
+            Dictionary<string, object> resources = player.Wallets();
             resources["pgem"] = player.PaidGems;
             Dictionary<string, object> offers = new Dictionary<string, object>();
             foreach (KeyValuePair<string, Dictionary<string, object>> offer in resourceOffers_) offers[offer.Key] = offer.Value;
@@ -67,13 +67,13 @@ namespace GameServer
             }
             if (player.gem < gems || player.GoldCapacity < gold || player.ManaCapacity < mana || player.GranCapacity < gran)
             {
-                return new Dictionary<string, object> { { "result", shopFailed_g }, { "resources", player.Resources() } };
+                return new Dictionary<string, object> { { "result", shopFailed_g }, { "resources", player.Wallets() } };
             }
             player.spendGems(gems);
             player.gold = gold;
             player.mana = mana;
             player.gran = gran;
-            return new Dictionary<string, object> { { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "resources", player.Wallets() } };
         }
 
         // A one-time resource offer (shop_id) bought with paid gems, once; the reply holds the resources.
@@ -108,7 +108,7 @@ namespace GameServer
             player.mana = mana;
             player.gran = gran;
             player.resourceOfferBought = true;
-            return new Dictionary<string, object> { { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "resources", player.Wallets() } };
         }
 
         // A package on sale (package_id) bought for its price (buyResource, buyPrice), at most max_cnt times (0: no
@@ -141,7 +141,7 @@ namespace GameServer
             if (resource == null) return new Dictionary<string, object> { { "result", shopPackageShortOfResources_g } };
             player.packagesBought[id] = bought + 1;
             foreach (object item in ((IDictionary)package["inbox"]).Values) player.inboxDeliveries.Add((IDictionary)item);
-            return new Dictionary<string, object> { { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "resources", player.Wallets() } };
         }
 
         // The gems an amount of a resource costs, as the client reckons it (GemconvertTableCache.toGem): the

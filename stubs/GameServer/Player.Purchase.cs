@@ -1,6 +1,6 @@
 // Stand-in for the game server: what the player bought (the shop's and the store purchases' part of the player's
 // state): the gems bought through the store, the store orders granted, the packages and the one-time resource offer
-// bought, the friend slots added.
+// bought, the shields' cooldowns, the friend slots added.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -18,11 +18,31 @@ namespace GameServer
         // The items of the packages bought, delivered to the player's inbox (each {item_id, amount}, as the package
         // lists them).
         public readonly List<System.Collections.IDictionary> inboxDeliveries = new List<System.Collections.IDictionary>();
+        // Unix seconds until which each shield (by shield id) may not be bought again.
+        public readonly Dictionary<string, long> shieldCooldowns = new Dictionary<string, long>();
         // Friend slots added beyond what the friend building gives.
         public int friendsExtended;
 
         // The paid gems, never more than the gems held (other calls spend gems without naming which).
         public int PaidGems { get { return System.Math.Min(pgem, gem); } }
+
+        // The resources by the client's money type names, as the purchases' replies give them (the client takes each key
+        // for a wallet).
+        public Dictionary<string, object> Wallets()
+        {
+            return new Dictionary<string, object> { { "gold", gold }, { "mana", mana }, { "gem", gem }, { "gran", gran } };
+        }
+
+        // The shields bought, as the client reads them: {n: {shield_id, cooldown_at}}.
+        public Dictionary<string, object> Shields()
+        {
+            Dictionary<string, object> reply = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, long> shield in shieldCooldowns)
+            {
+                reply[reply.Count.ToString()] = new Dictionary<string, object> { { "shield_id", shield.Key }, { "cooldown_at", shield.Value } };
+            }
+            return reply;
+        }
 
         // Spends gems, the free ones first.
         public void spendGems(int amount)

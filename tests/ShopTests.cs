@@ -1,0 +1,45 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The shop from the town: the HUD's shop button opens the shop's top menu with its six categories; the resources
+// category lists the shop's resource packs, and a pack bought with gems the player holds (given through the server
+// stand-in's state, read as the town reads the player's data) is confirmed in the gem window, bought from the server
+// stand-in at the client's gem price and shows in the resources, the client's as the server's.
+[Collection("engine")]
+public class ShopTests
+{
+    [Fact]
+    public void ResourcePackBoughtWithGemsShowsInTheResources()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            player.gem = 100;
+            bool loaded = false;
+            UserDataHolder.loadOwn(() => loaded = true);
+            Assert.True(EngineLoop.RunUntil(() => loaded, 60 * 10));
+
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            ShopTopMenuItem resources = Object.FindObjectsOfType<ShopTopMenuItem>().Single(item => item.name == "shopMenuItem_Resources");
+            Assert.True(EngineLoop.RunUntil(() => resources.Button.Tap(), 60));
+
+            ShopItemObjRoot pack = null;
+            Assert.True(EngineLoop.RunUntil(() => (pack = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(item => item.name.EndsWith("_gold_1_10%"))) != null, 60 * 10));
+            int amount = player.GoldCapacity / 10;
+            int price = DataModel.MoneyType.Gold.toGem(amount);
+            int gold = player.gold;
+            Device.tap(pack, "bgButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_");
+
+            UserStatus status = UserDataHolder.Own.Status;
+            Assert.True(EngineLoop.RunUntil(() => player.gold == gold + amount && status.WalletGold.Value == player.gold, 60 * 10));
+            Assert.Equal(100 - price, player.gem);
+            Assert.Equal(player.gem, status.WalletGem.Value);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
