@@ -232,8 +232,8 @@ static class Placeholders
 		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
-		// The shop's windows: the gem price's confirmation (its yes and no buttons answer through the prefab's methods),
-		// the call to buy gems, the mini shop and its gem buttons.
+		// The shop's windows: the gem price's confirmation (its yes and no buttons answer through the prefab's methods)
+		// and its two-way form (the friend slots'), the call to buy gems, the mini shop and its gem buttons.
 		prefab("commonWindow_ContentUseGemOrItem", () =>
 		{
 			commonWindow_ContentUseGemOrItem content = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem)).GetComponent<commonWindow_ContentUseGemOrItem>();
@@ -241,6 +241,7 @@ static class Placeholders
 			invokes(part(content, "buttonTextTmp_"), content, "returnNoHash");
 			return content.gameObject;
 		});
+		prefab("commonWindow_ContentUseGem2Way", typeof(commonWindow_ContentUseGem2Way));
 		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
 		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
 		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
