@@ -306,6 +306,11 @@ namespace Prime31
 
         public string getPurchaseItemName(string key)
         {
+            string name;
+            if (null != purchaseItems_ && purchaseItems_.TryGetValue(key, out name))
+            {
+                return name;
+            }
             return string.Empty;
         }
 
