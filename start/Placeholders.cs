@@ -58,11 +58,9 @@ static class Placeholders
 		foreach (string name in names) new GameObject(name).transform.parent = parent.transform;
 	}
 
-	// A button on the object that calls the script's method when tapped (as the prefab's editor links them).
-	static void invokes(GameObject go, MonoBehaviour script, string method)
+	// A button that calls the script's method when tapped (as its prefab sets it).
+	static void invoking(UIButton button, MonoBehaviour script, string method)
 	{
-		UIButton button = go.AddComponent<UIButton>();
-		go.AddComponent<BoxCollider>();
 		button.scriptWithMethodToInvoke = script;
 		button.methodToInvoke = method;
 	}
@@ -232,14 +230,14 @@ static class Placeholders
 		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
-		// The shop's windows: the gem price's confirmation (its yes and no buttons answer through the prefab's methods)
-		// and its two-way form (the friend slots'), the call to buy gems, the mini shop and its gem buttons.
+		// The shop's windows: the gem price's confirmation (its yes button, which holds the yes text, answers "yes") and
+		// its two-way form (the friend slots'), the call to buy gems, the mini shop and its gem buttons.
 		prefab("commonWindow_ContentUseGemOrItem", () =>
 		{
-			commonWindow_ContentUseGemOrItem content = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem)).GetComponent<commonWindow_ContentUseGemOrItem>();
-			invokes(part(content, "buttonText2_"), content, "returnYesHash");
-			invokes(part(content, "buttonTextTmp_"), content, "returnNoHash");
-			return content.gameObject;
+			GameObject window = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
+			commonWindow_ContentUseGemOrItem content = window.GetComponent<commonWindow_ContentUseGemOrItem>();
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
 		});
 		prefab("commonWindow_ContentUseGem2Way", typeof(commonWindow_ContentUseGem2Way));
 		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));

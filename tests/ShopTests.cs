@@ -33,7 +33,7 @@ public class ShopTests
             int gold = player.gold;
             Device.tap(pack, "bgButton_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
-            Device.tap(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_");
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
 
             UserStatus status = UserDataHolder.Own.Status;
             Assert.True(EngineLoop.RunUntil(() => player.gold == gold + amount && status.WalletGold.Value == player.gold, 60 * 10));
