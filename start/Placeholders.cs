@@ -73,6 +73,13 @@ static class Placeholders
 		return go;
 	}
 
+	// A ranking row, its sub text on the button that shows its sub title.
+	static GameObject rankingItem(RankingListItem item)
+	{
+		part(item, "subText_").transform.parent = part(item, "subTitleBg_").transform;
+		return item.gameObject;
+	}
+
 	public static void Register()
 	{
 		// Scripts that stand beside a part's script on its object.
@@ -85,6 +92,8 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+		// The four lines of a building's parameters (HP, making, storage, how many are held).
+		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -197,7 +206,6 @@ static class Placeholders
 		prefab("itemIcon", typeof(SimpleSprite), typeof(itemObject));
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
-		prefab("commonWindow", typeof(commonWindow));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
 		prefab("commonWindowButton", typeof(UIButton));
 		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
@@ -208,6 +216,86 @@ static class Placeholders
 			// Each chat button sits in a function button (the lobby sets its icon layout).
 			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
 			return view;
+		});
+
+		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
+		prefab("battleHud", typeof(HudBattle));
+		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
+		prefab("textBalloon", () =>
+		{
+			GameObject balloon = animated(wired("textBalloon", typeof(TextBalloon)), "textBalloonClose");
+			part(balloon.GetComponent<TextBalloon>(), "text_").AddComponent<MeshRenderer>();
+			return balloon;
+		});
+		prefab("specialTextLine", typeof(InsertEventSpecialTextLine));
+		// The first tutorial's end: the first-time guide (EditStateInit.showFirstTutorialGuide). The common window (raids
+		// use it too) holds its close button under its scaled root, where the guide's last page finds and shows it.
+		prefab("commonWindow", () =>
+		{
+			GameObject window = wired("commonWindow", typeof(commonWindow));
+			GameObject back = part(window.GetComponent<commonWindow>(), "backButton_");
+			back.name = "commonWindow_BackButton";
+			back.transform.parent = part(window.GetComponent<commonWindow>(), "scaleRoot_").transform;
+			return window;
+		});
+		prefab("commonWindow_ContentFirstTime", () =>
+		{
+			GameObject content = wired("commonWindow_ContentFirstTime", typeof(commonWindow_ContentFirstTime));
+			part(content.GetComponent<commonWindow_ContentFirstTime>(), "pot_").AddComponent<PackedSprite>();
+			return content;
+		});
+		prefab("first_GuideObject", typeof(GuideObject), typeof(SimpleSprite), typeof(UIListItemContainer));
+		resource("object/material/first_GuideImage", () => new Material((Shader)null));
+		foreach (string page in new[] { "01", "02", "03", "04" }) resource("object/texture/first_Guide/guide_" + page, () => new Texture2D(2, 2));
+		// The ranking (HudPolitic.toRanking): its world and region tabs, its menu and the social panels it holds.
+		Program.PartCounts["RankingRoot.subRankings_"] = 2;
+		prefab("rankingRoot", () =>
+		{
+			GameObject root = wired("rankingRoot", typeof(RankingRoot));
+			rankingItem((RankingListItem)part(root.GetComponent<RankingRoot>(), "own_").GetComponent<RankingListItem>());
+			return root;
+		});
+		prefab("facebookGear", typeof(UIPanel), typeof(FacebookGear));
+		prefab("facebookList", typeof(UIPanel), typeof(FacebookFriendList));
+		prefab("subMenuPanel", typeof(SubMenu));
+		prefab("subMenuButton", typeof(SubMenuButton));
+		prefab("gvgRankingBanner", typeof(GvGRankingBanner));
+		prefab("rankingObject", () => rankingItem(wired("rankingObject", typeof(RankingListItem), typeof(UIListItemContainer)).GetComponent<RankingListItem>()));
+		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
+		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
+		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
+
+		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
+		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
+		// The upgrade's confirmation, a question (its yes button, which holds the yes text, answers "yes"), and the gem
+		// payment's.
+		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
+		// The bar that tells what a finish or removal gave.
+		prefab("hudInfobar", typeof(PoliticHudInfobar));
+		// What a finish, removal or harvest gave, rising from the building.
+		prefab("reclaimReward", typeof(PoliticHudReclaimRewardObj));
+		prefab("commonWindow_ContentYesNo", () =>
+		{
+			GameObject window = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
+			commonWindow_ContentYesNo content = window.GetComponent<commonWindow_ContentYesNo>();
+			// Each answer's text sits on its button (no, then yes).
+			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
+		prefab("buildingParamItem", () =>
+		{
+			GameObject item = wired("buildingParamItem", typeof(BuildingParamItem));
+			// Each title sits on a button the title is scaled to.
+			foreach (GameObject title in (GameObject[])typeof(BuildingParamItem).GetField("titleRoots_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(item.GetComponent<BuildingParamItem>())) title.AddComponent<UIButton>();
+			return item;
+		});
+		prefab("commonWindow_ContentUseGemOrItem", () =>
+		{
+			GameObject window = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
+			commonWindow_ContentUseGemOrItem content = window.GetComponent<commonWindow_ContentUseGemOrItem>();
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
 		});
 
 		// The shop (HudPolitic.toShop): its top menu and category tiles, the category screen (ShopRoot).
@@ -230,15 +318,8 @@ static class Placeholders
 		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
-		// The shop's windows: the gem price's confirmation (its yes button, which holds the yes text, answers "yes") and
-		// its two-way form (the friend slots'), the call to buy gems, the mini shop and its gem buttons.
-		prefab("commonWindow_ContentUseGemOrItem", () =>
-		{
-			GameObject window = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
-			commonWindow_ContentUseGemOrItem content = window.GetComponent<commonWindow_ContentUseGemOrItem>();
-			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
-			return window;
-		});
+		// The shop's windows (the gem price's confirmation is the town editing's, above): its two-way form (the friend
+		// slots'), the call to buy gems, the mini shop and its gem buttons.
 		prefab("commonWindow_ContentUseGem2Way", typeof(commonWindow_ContentUseGem2Way));
 		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
 		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
