@@ -118,13 +118,6 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
     }
 
-    // A player's tap on the window's button that calls method (as its prefab sets it), once it takes taps.
-    public static void tapInvoking(MonoBehaviour window, string method)
-    {
-        UIButton control = Array.Find(window.GetComponentsInChildren<UIButton>(true), b => b.methodToInvoke == method);
-        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
-    }
-
     // The host list, read first as Login reads it.
     public static void LoadHostList()
     {
