@@ -310,12 +310,23 @@ static class Placeholders
 			return item.gameObject;
 		});
 		prefab("shopRoot", typeof(ShopRoot));
-		prefab("shopItemBoard", typeof(ShopItemObjRoot));
+		// A row's filling sits on the row's background button, which sits on the row (the fillings find the button
+		// two levels up, and the row above it).
+		prefab("shopItemBoard", () =>
+		{
+			ShopItemObjRoot board = wired("shopItemBoard", typeof(ShopItemObjRoot)).GetComponent<ShopItemObjRoot>();
+			board.Button.transform.parent = board.transform;
+			part(board, "itemFillingRoot_").transform.parent = board.Button.transform;
+			return board.gameObject;
+		});
 		prefab("shopFillingResources", typeof(ShopItemObjFillingResources));
 		prefab("shopFillingResources_ex", typeof(ShopItemObjFillingExResources));
 		prefab("shopFillingShield", typeof(ShopItemObjFillingShield));
 		prefab("shopFillingPackage", typeof(ShopItemObjFillingPackage));
 		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
+		// The building pictures' atlas (buildingImageUvCache): its material and the gold maker's picture.
+		resource("object/material/buildingImage", () => new Material((Shader)null));
+		resource("object/texture/buildingImages/bld1_010_01", () => new Texture2D(2, 2));
 		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
 		// The shop's windows (the gem price's confirmation is the town editing's, above): its two-way form (the friend

@@ -26,13 +26,6 @@ namespace GameServer
         // The paid gems, never more than the gems held (other calls spend gems without naming which).
         public int PaidGems { get { return System.Math.Min(pgem, gem); } }
 
-        // The resources by the client's money type names, as the purchases' replies give them (the client takes each key
-        // for a wallet).
-        public Dictionary<string, object> Wallets()
-        {
-            return new Dictionary<string, object> { { "gold", gold }, { "mana", mana }, { "gem", gem }, { "gran", gran } };
-        }
-
         // The shields bought, as the client reads them: {n: {shield_id, cooldown_at}}.
         public Dictionary<string, object> Shields()
         {
