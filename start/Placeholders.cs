@@ -52,6 +52,15 @@ static class Placeholders
 		return value is Component ? ((Component)value).gameObject : (GameObject)value;
 	}
 
+	// The slider of a wired script's scroll list holds the list's ScrollListSlider (which sizes it), linked to the list.
+	static void listSlider(Component script, string listField)
+	{
+		UIScrollList list = part(script, listField).GetComponent<UIScrollList>();
+		ScrollListSlider slider = part(list, "slider").AddComponent<ScrollListSlider>();
+		typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, list);
+		Program.wire(slider);
+	}
+
 	// Blank children of these names (parts the code finds by name).
 	static void named(GameObject parent, params string[] names)
 	{
@@ -202,5 +211,18 @@ static class Placeholders
 			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
 			return view;
 		});
+
+		// Social: the inbox and mail, friends and profiles, chat.
+		prefab("inboxMailViewRoot", () =>
+		{
+			GameObject root = wired("inboxMailViewRoot", typeof(InboxMailViewRoot));
+			InboxMailViewRoot view = root.GetComponent<InboxMailViewRoot>();
+			foreach (string panel in new[] { "itemReceivePanel_", "itemReceiveRecordPanel_", "receivedMailPanel_", "sendMailPanel_" }) listSlider(part(view, panel).GetComponent<MonoBehaviour>(), "scrollList_");
+			return root;
+		});
+		prefab("inboxObject", typeof(InboxObject), typeof(UIListItemContainer));
+		prefab("inboxDetail", typeof(InboxDetail));
+		prefab("mailObject", typeof(MailObject), typeof(UIListItemContainer));
+		prefab("mailDetail", typeof(MailDetail));
 	}
 }

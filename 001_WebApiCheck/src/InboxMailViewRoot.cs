@@ -45,16 +45,23 @@ public class InboxMailViewRoot : HudScenePrefab
 		receivedMailPanel_.setEventCallback(onPanelEvent);
 		sendMailPanel_.setEventCallback(onPanelEvent);
 		itemReceiveRecordPanel_.onStart();
-		receivedMailPanel_.onStart();
-		sendMailPanel_.onStart();
-		updateMailNewMark();
 
-		itemReceiveTab_.AddValueChangedDelegate(delegate(IUIObject obj) { if (itemReceiveTab_.Value) itemReceivePanel_.updateList(); });
+		itemReceiveTab_.AddValueChangedDelegate(delegate(IUIObject obj) { if (itemReceiveTab_.Value) updateItemReceiveList(); });
 		itemReceiveRecordTab_.AddValueChangedDelegate(delegate(IUIObject obj) { if (itemReceiveRecordTab_.Value) itemReceiveRecordPanel_.updateList(); });
-		receivedMailTab_.AddValueChangedDelegate(delegate(IUIObject obj) { if (receivedMailTab_.Value) receivedMailPanel_.createList(); });
+		receivedMailTab_.AddValueChangedDelegate(delegate(IUIObject obj)
+		{
+			if (receivedMailTab_.Value)
+			{
+				receivedMailPanel_.clearList();
+				receivedMailPanel_.createList();
+			}
+		});
 		sendMailTab_.AddValueChangedDelegate(delegate(IUIObject obj) { if (sendMailTab_.Value) sendMailPanel_.updateList(); });
 
+		// The mail panels' own Start (their pool, their texts blanked) runs first.
 		yield return null;
+		receivedMailPanel_.onStart();
+		sendMailPanel_.onStart();
 
 		HudMain.Instance.pushLayout("header", null);
 		HudMain.Instance.Generic.setupHeader(msgTable.getMessage("HeaderMsg_012"), toBack, fromGm ? new System.Action(toHome) : null);
@@ -120,7 +127,7 @@ public class InboxMailViewRoot : HudScenePrefab
 			{
 				HudMain.Instance.popLayout(null);
 				isChangingView_ = false;
-				itemReceivePanel_.updateList();
+				updateItemReceiveList();
 			});
 		});
 	}
@@ -128,6 +135,13 @@ public class InboxMailViewRoot : HudScenePrefab
 	private IEnumerator addSpace()
 	{
 		yield return StartCoroutine(ShopTopMenu.waitBoxAddFlow(null));
+		updateItemReceiveList();
+	}
+
+	// The present list read again (the panel fetches only once its list is cleared).
+	private void updateItemReceiveList()
+	{
+		itemReceivePanel_.clearList();
 		itemReceivePanel_.updateList();
 	}
 

@@ -356,7 +356,7 @@ public class MailPanel : MonoBehaviour
     /// <summary>
     /// Events are dropped when no callback has been set.
     /// </summary>
-    private void informEvent(Hashtable hash)
+    protected void informEvent(Hashtable hash)
     {
         if (eventCallback_ != null)
         {

@@ -106,6 +106,10 @@ public class ReceivedMailPanel : MailPanel
         this.scrollList_.switchItemCallback = new Action<IUIListObject, int>(this.switchItemCallback);
         this.updateView(false);
         this.panel_.onDisable();
+        // The list's unread state is known now: the root's unread mark follows it.
+        Hashtable readEvent = new Hashtable();
+        readEvent["eventType"] = InboxMailViewRoot.EventType.ReadMail;
+        this.informEvent(readEvent);
         return;
     }
     private void switchItemCallback(IUIListObject obj, int id)
