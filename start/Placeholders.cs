@@ -222,7 +222,38 @@ static class Placeholders
 		});
 		prefab("inboxObject", typeof(InboxObject), typeof(UIListItemContainer));
 		prefab("inboxDetail", typeof(InboxDetail));
-		prefab("mailObject", typeof(MailObject), typeof(UIListItemContainer));
-		prefab("mailDetail", typeof(MailDetail));
+		prefab("mailObject", () =>
+		{
+			GameObject mail = wired("mailObject", typeof(MailObject), typeof(UIListItemContainer));
+			// The date's label sits on its button.
+			part(mail.GetComponent<MailObject>(), "dateLabel_").transform.parent.gameObject.AddComponent<UIButton>();
+			return mail;
+		});
+		prefab("mailDetail", () =>
+		{
+			GameObject detail = wired("mailDetail", typeof(MailDetail));
+			// The body's text is the item of its scroll list.
+			part(part(detail.GetComponent<MailDetail>(), "detailScroll_").GetComponent<DetailScrollList>(), "text_").AddComponent<UIListItem>();
+			return detail;
+		});
+		prefab("commonWindow_ContentInput", typeof(commonWindow_ContentInput));
+		Program.Companions[typeof(FriendScrollList)] = new[] { typeof(UIScrollList) };
+		prefab("friendListRoot", typeof(FriendListRoot));
+		prefab("friendPlayerListObject", typeof(PlayerListObject));
+		prefab("subMenuPanel", typeof(SubMenu));
+		prefab("subMenuButton", typeof(SubMenuButton));
+		prefab("commonWindow_ContentFriendRequest", () =>
+		{
+			GameObject window = wired("commonWindow_ContentFriendRequest", typeof(commonWindow_ContentFriendRequest));
+			// Its answers are the buttons "yes" and "no", which call the window's answer.
+			foreach (string answer in new[] { "yes", "no" })
+			{
+				BTButton button = child(window, answer, typeof(BTButton)).GetComponent<BTButton>();
+				button.scriptWithMethodToInvoke = window.GetComponent<commonWindow_ContentFriendRequest>();
+				button.methodToInvoke = answer == "yes" ? "returnYesHash" : "returnNoHash";
+			}
+			return window;
+		});
+		prefab("playerObject", typeof(PlayerListObject));
 	}
 }

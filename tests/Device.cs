@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -70,8 +71,58 @@ public sealed class Device : IDisposable
     // A player's tap on the window's button, once the button takes taps (within a second).
     public static void tap(MonoBehaviour window, string button)
     {
-        UIButton control = window.transform.Find(button + "Root/" + button).GetComponent<UIButton>();
+        AutoSpriteControlBase control = window.transform.Find(button + "Root/" + button).GetComponent<AutoSpriteControlBase>();
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
+    // A player's tap on the button of the one-button window shown (its common button), once it shows.
+    public static void confirm()
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentOneButton>() != null, 60 * 10));
+        AutoSpriteControlBase button = open<commonWindow_ContentOneButton>().transform.Find("commonWindowButton").GetComponent<AutoSpriteControlBase>();
+        Assert.True(EngineLoop.RunUntil(() => button.Tap(), 60));
+    }
+
+    // A player's tap on a menu button of the HUD's side menu (HudSideGrandMenu: "friend", "profile" ...).
+    public static void menu(string name)
+    {
+        PoliticHudFuncBtn button = Array.Find(UnityEngine.Object.FindObjectsOfType<PoliticHudFuncBtn>(), b => b.name == "grandMenuBtn_" + name);
+        Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
+    }
+
+    // Another player of this run's server stand-in: an account made as the client makes its own (account/create), which
+    // plays its part through the web API as its own client would (Call).
+    public sealed class Player
+    {
+        readonly string url_;
+        readonly string session_;
+        public readonly string UserId;
+
+        public Player(GameServer.Server server)
+        {
+            url_ = "http://" + server.HostAndPort + "/api/";
+            Hashtable created = post("account/create", new Dictionary<string, object>());
+            UserId = Convert.ToString(created["user_id"]);
+            session_ = (string)created["session_id"];
+        }
+
+        // A call of this player's (the parameters by name and value, in turns); its reply.
+        public Hashtable Call(string api, params object[] nameAndValue)
+        {
+            Dictionary<string, object> param = new Dictionary<string, object> { { "session_id", session_ } };
+            for (int i = 0; i < nameAndValue.Length; i += 2) param[(string)nameAndValue[i]] = nameAndValue[i + 1];
+            return post(api, param);
+        }
+
+        Hashtable post(string api, Dictionary<string, object> param)
+        {
+            using (System.Net.Http.HttpClient http = new System.Net.Http.HttpClient())
+            {
+                System.Net.Http.HttpResponseMessage reply = http.PostAsync(url_ + api, new System.Net.Http.ByteArrayContent(MessagePack.MessagePackSerializer.Serialize(param))).Result;
+                Assert.True(reply.IsSuccessStatusCode, api);
+                return MiniJSON.JsonDecode(MiniJSON.JsonEncode(new MsgPack.ObjectPacker().Unpack<object>(reply.Content.ReadAsByteArrayAsync().Result))) as Hashtable;
+            }
+        }
     }
 
     // The host list, read first as Login reads it.

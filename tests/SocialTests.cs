@@ -38,4 +38,69 @@ public class SocialTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // A mail from another player the server keeps shows in the inbox's received mails; selecting it reads it (the
+    // server keeps it read); the reply the player types goes to that player, whose mailbox then holds it.
+    [Fact]
+    public void MailSentToAnotherPlayerIsReadByThatPlayer()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            other.Call("mailbox/send", "to_id", int.Parse(player.userId), "name", string.Empty, "message", "hello");
+
+            Device.tap(HudMain.Instance.Politic, "inboxBtn_");
+            MailObject mail = row<MailObject>(r => r.gameObject.activeInHierarchy && r.Info != null && r.Info.UserId == other.UserId);
+            Device.tap(mail, "bgButton_");
+            Assert.True(EngineLoop.RunUntil(() => new System.Collections.Generic.List<GameServer.Player.Mail>(player.mailsReceived.Values).TrueForAll(m => m.read), 60 * 10));
+
+            TouchScreenKeyboard.Typed = "hi back";
+            Device.tap(mail.GetComponentInParent<ReceivedMailPanel>().GetComponentInChildren<MailDetail>(), "replyBtn_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentInput>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentInput>(), "inputArea_");
+            Device.tap(Device.open<commonWindow_ContentInput>(), "yesButton_");
+
+            // Sent: the player is told so.
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentOneButton>() != null, 60 * 10));
+            System.Collections.Hashtable received = (System.Collections.Hashtable)other.Call("mailbox/get_list")["received"];
+            Assert.Single(received);
+            HashAccessor reply = new HashAccessor((System.Collections.Hashtable)new System.Collections.ArrayList(received.Values)[0]);
+            Assert.Equal("hi back", reply.getString("message"));
+            Assert.Equal(player.userId, reply.getInt("from_id").ToString());
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A friend request another player sends shows in the friend list's received requests (HUD side menu's friend
+    // button); confirming it from the row's menu and accepting makes both friends, as that player's list then shows.
+    [Fact]
+    public void FriendRequestIsSentAndAccepted()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            Assert.Equal(0, new HashAccessor(other.Call("friend/send_request", "friend_id", int.Parse(player.userId), "text", "hello")).getInt("result"));
+
+            Device.menu("friend");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null, 60 * 10));
+            Device.tap(Device.open<FriendListRoot>(), "receivingButton_");
+            Device.tap(row<PlayerListObject>(r => r.Info != null && r.Info.UserId == other.UserId), "button_");
+            // The row's menu: profile, visit, mail, then the request's confirmation.
+            UIButton confirmation = Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(3);
+            Assert.True(EngineLoop.RunUntil(() => confirmation.Tap(), 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentFriendRequest>() != null, 60 * 10));
+            UIButton accept = Device.open<commonWindow_ContentFriendRequest>().transform.Find("yes").GetComponent<UIButton>();
+            Assert.True(EngineLoop.RunUntil(() => accept.Tap(), 60));
+            Device.confirm();
+
+            Assert.Equal(new[] { other.UserId }, player.friends.ToArray());
+            System.Collections.Hashtable friends = (System.Collections.Hashtable)other.Call("friend/get_friend_list")["friend_list"];
+            Assert.Equal(player.userId, new HashAccessor((System.Collections.Hashtable)friends["0"]).getInt("friend_id").ToString());
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
