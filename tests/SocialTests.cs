@@ -103,4 +103,29 @@ public class SocialTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The HUD's my-page button opens the own profile (mypageRoot, user/mypage) in its my-page mode; the introduction
+    // the player types there is saved on the server and shown.
+    [Fact]
+    public void OwnProfileOpensAndItsIntroductionIsSaved()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+
+            Device.tap(HudMain.Instance.Politic, "myPageButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ProfileUser>() != null, 60 * 10));
+            TouchScreenKeyboard.Typed = "I build towns";
+            Device.tap(Device.open<ProfileUser>(), "editIntroduction_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentInput>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentInput>(), "inputArea_");
+            Device.tap(Device.open<commonWindow_ContentInput>(), "yesButton_");
+
+            TextMesh shown = Device.open<ProfileUser>().transform.Find("userProfile_Root/userProfile_").GetComponent<TextMesh>();
+            Assert.True(EngineLoop.RunUntil(() => shown.text == "I build towns", 60 * 10));
+            Assert.Equal("I build towns", player.introduction);
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
