@@ -61,6 +61,79 @@ static class Placeholders
 		Program.wire(slider);
 	}
 
+	// The chat canvas (ChatCanvas): its open button, and in its view the guild's and the global chat (an upper view
+	// whose buttons call the canvas, a scroll view of statement items cloned from its item), each with its change button.
+	static GameObject chatCanvas()
+	{
+		GameObject root = Program.prefab("chatCanvas", typeof(ChatCanvas));
+		ChatCanvas canvas = root.GetComponent<ChatCanvas>();
+		GameObject open = new GameObject("openButton_");
+		open.transform.parent = root.transform;
+		open.AddComponent<UnityEngine.UI.Button>();
+		set(canvas, "openButton_", open.AddComponent<ChatOpenButton>());
+		GameObject view = new GameObject("view_");
+		view.transform.parent = root.transform;
+		set(canvas, "view_", view);
+		foreach (string chat in new[] { "guild_", "global_" })
+		{
+			ChatTypePack pack = new ChatTypePack();
+			pack.upper_ = child(view, chat + "upper", typeof(ChatUpperView)).GetComponent<ChatUpperView>();
+			foreach (string button in new[] { "sendMessageButton_", "sendRequestButton_", "switchTranslate_" })
+			{
+				string method = button == "sendMessageButton_" ? "sendMessage" : button == "sendRequestButton_" ? "sendRequest" : "switchTranslate";
+				part(pack.upper_, button).GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(canvas, method);
+			}
+			pack.scroll_ = chatScrollView(view, chat + "scroll");
+			pack.changeButton_ = new GameObject(chat + "change").AddComponent<UnityEngine.UI.Button>();
+			pack.changeButton_.transform.parent = view.transform;
+			set(canvas, chat, pack);
+		}
+		Program.wire(canvas);
+		return root;
+	}
+
+	// A scroll view of chat statements (600 high) and the item it clones (146 high): the item's option areas by
+	// statement type (replay, yell request, raid, co-op), its name's background.
+	static ChatScrollView chatScrollView(GameObject parent, string name)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		go.AddComponent<RectTransform>().sizeDelta = new Vector2(460f, 600f);
+		GameObject content = new GameObject("content");
+		content.transform.parent = go.transform;
+		go.AddComponent<UnityEngine.UI.ScrollRect>().content = content.AddComponent<RectTransform>();
+		ChatScrollView scroll = go.AddComponent<ChatScrollView>();
+		GameObject item = new GameObject("chatItem");
+		item.transform.parent = go.transform;
+		item.AddComponent<RectTransform>().sizeDelta = new Vector2(460f, 146f);
+		item.AddComponent<UnityEngine.UI.Button>();
+		ChatItemBase itemBase = item.AddComponent<ChatItemBase>();
+		itemBase.optionRoots_ = new RectTransform[Enum.GetValues(typeof(ChatStatement.ChatType)).Length];
+		foreach (ChatStatement.ChatType type in new[] { ChatStatement.ChatType.Replay, ChatStatement.ChatType.Request, ChatStatement.ChatType.RaidBoss, ChatStatement.ChatType.Coop })
+		{
+			GameObject option = new GameObject("option" + type);
+			option.transform.parent = item.transform;
+			itemBase.optionRoots_[(int)type] = option.AddComponent<RectTransform>();
+			itemBase.optionRoots_[(int)type].sizeDelta = new Vector2(460f, 80f);
+			Type obj = type == ChatStatement.ChatType.Replay ? typeof(ChatItem_ReplayObj) : type == ChatStatement.ChatType.Request ? typeof(ChatItem_RequestObj) : type == ChatStatement.ChatType.RaidBoss ? typeof(ChatItem_RaidObj) : typeof(ChatItem_CoopObj);
+			Program.wire(option.AddComponent(obj));
+		}
+		GameObject nameBg = new GameObject("nameBg");
+		nameBg.transform.parent = item.transform;
+		nameBg.AddComponent<UnityEngine.UI.Image>();
+		itemBase.nameBg_ = nameBg.AddComponent<ChatItem_NameBg>();
+		Program.wire(itemBase);
+		set(scroll, "chatItemBase_", itemBase);
+		Program.wire(scroll);
+		return scroll;
+	}
+
+	// A script's field, as the prefab links it.
+	static void set(Component script, string field, object value)
+	{
+		script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(script, value);
+	}
+
 	// Blank children of these names (parts the code finds by name).
 	static void named(GameObject parent, params string[] names)
 	{
@@ -170,13 +243,7 @@ static class Placeholders
 		prefab("politicHudLobiRun", () => new GameObject("politicHudLobiRun"));
 		prefab("PoliticHudLobiRunning", () => new GameObject("PoliticHudLobiRunning"));
 		prefab("politicLayoutInventoryItem", typeof(PoliticHudLayoutModeInventoryItem));
-		prefab("chatCanvas", () =>
-		{
-			GameObject canvas = Program.prefab("chatCanvas", typeof(ChatCanvas));
-			ChatView view = child(canvas, "chatView", typeof(ChatView), typeof(GesturePanel)).GetComponent<ChatView>();
-			part(view, "viewRoot_").AddComponent<BTButton>();
-			return canvas;
-		});
+		prefab("chatCanvas", chatCanvas);
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
 
 		// Raids: the raid lobby and its parts.

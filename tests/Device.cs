@@ -83,6 +83,13 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => button.Tap(), 60));
     }
 
+    // A player's click on a canvas button (shown and interactable).
+    public static void click(UnityEngine.UI.Button button)
+    {
+        Assert.True(EngineLoop.RunUntil(() => button.gameObject.activeInHierarchy && button.IsInteractable(), 60));
+        button.onClick.Invoke();
+    }
+
     // A player's tap on a menu button of the HUD's side menu (HudSideGrandMenu: "friend", "profile" ...).
     public static void menu(string name)
     {

@@ -128,4 +128,30 @@ public class SocialTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The HUD's chat canvas: its open button brings in the chat, the change button shows the global chat, and what the
+    // player writes there and sends (chat/send_global) shows in the global chat's list, and to another player.
+    [Fact]
+    public void GlobalChatMessageIsSentAndShown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
+
+            chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+            Device.click(chat.Find("view_/guild_change").GetComponent<UnityEngine.UI.Button>());
+            Transform upper = chat.Find("view_/global_upper");
+            upper.Find("inputField_Root/inputField_").GetComponent<UnityEngine.UI.InputField>().text = "hello world";
+            Device.click(upper.Find("sendMessageButton_Root/sendMessageButton_").GetComponent<UnityEngine.UI.Button>());
+
+            row<ChatItemBase>(item => item.gameObject.activeInHierarchy && item.transform.Find("msg_Root/msg_").GetComponent<UnityEngine.UI.Text>().text == "hello world");
+            System.Collections.Hashtable entries = (System.Collections.Hashtable)new Device.Player(device.Server).Call("chat/get_global")["entries"];
+            HashAccessor said = new HashAccessor((System.Collections.Hashtable)new System.Collections.ArrayList(entries.Values)[0]);
+            Assert.Equal("hello world", said.getString("body"));
+            Assert.Equal(player.userId, said.getInt("viewer_id").ToString());
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }

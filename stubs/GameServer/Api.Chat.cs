@@ -28,13 +28,13 @@ namespace GameServer
             return newChatSession(player);
         }
 
-        // Every part of the guild chat; this server keeps no guild chat entries yet (the guild group's part), so
-        // each part is empty at revision 0.
+        // Every part of the guild chat: its statements (Api.Chat.Social.cs); yells, replays and battle calls none.
         [Call("chat/get_all")]
         Dictionary<string, object> chatGetAll(Player player, Dictionary<string, object> param)
         {
             Dictionary<string, object> reply = chatRevisions(player);
-            foreach (string part in new[] { "entries", "replays", "yells", "battle_calls" }) reply[part] = new Dictionary<string, object>();
+            foreach (string part in new[] { "replays", "yells", "battle_calls" }) reply[part] = new Dictionary<string, object>();
+            reply["entries"] = player.HasGuild ? chatEntries(guildChat(player.guildId), 0) : new Dictionary<string, object>();
             return reply;
         }
 
@@ -61,12 +61,14 @@ namespace GameServer
             return new Dictionary<string, object> { { "chat_session_id", id } };
         }
 
-        static Dictionary<string, object> chatRevisions(Player player)
+        // The revisions of the guild chat's parts (the statements' follows its newest statement).
+        Dictionary<string, object> chatRevisions(Player player)
         {
+            int last = guildChatLast(player);
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
-                { "revisions", new Dictionary<string, object> { { "entry", 0 }, { "yell", 0 }, { "replay", 0 }, { "battle_call", 0 } } },
-                { "last_entry_index", 0 },
+                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", 0 }, { "replay", 0 }, { "battle_call", 0 } } },
+                { "last_entry_index", last },
                 { "last_battle_call_index", 0 },
                 { "im_count", player.instantMessages.Count },
                 // No emergency alert is posted.

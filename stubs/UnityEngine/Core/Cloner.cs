@@ -101,12 +101,14 @@ namespace UnityEngine
         }
 
         // Engine components keep their own data: references into the tree are remapped, and arrays, lists
-        // and dictionaries are copied (their items are not).
+        // and dictionaries are copied (their items are not); an event is copied with its persistent calls.
         static object Remap(object v, Dictionary<object, object> map)
         {
             object m;
             if (v == null) return null;
             if (v is Object) return map.TryGetValue(v, out m) ? m : v;
+            // An event keeps its persistent calls, on the copies' own targets.
+            if (v is Events.UnityEvent) return ((Events.UnityEvent)v).CopyPersistent(target => (Object)Remap(target, map));
             Type t = v.GetType();
             Array a = v as Array;
             if (a != null)

@@ -1,0 +1,157 @@
+// Stand-in for the game server: the chat calls of the social job. The global chat (on the host list's chat_api host,
+// which is this server) is every player's: chat/get_global lists its newest statements, chat/send_global adds one,
+// chat/translate gives a statement's text as it is (this server translates nothing: the plain answer). The guild chat
+// is each guild's own (by guild id): chat/send adds a statement, chat/get_entries lists those after an index.
+// Yells, replays, battle calls and friends' calls are posted by nothing this server keeps: their lists are empty.
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // A statement of a chat: its sender and text, when it was said.
+        class ChatEntry
+        {
+            public int id;
+            public string userId;
+            public string text;
+            public long time;
+        }
+
+        // The global chat, and each guild's chat by guild id, oldest first.
+        readonly List<ChatEntry> globalChat_ = new List<ChatEntry>();
+        readonly Dictionary<int, List<ChatEntry>> guildChats_ = new Dictionary<int, List<ChatEntry>>();
+
+        [Call("chat/get_global")]
+        Dictionary<string, object> chatGetGlobal(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> reply = chatNews(player);
+            reply["entries"] = chatEntries(globalChat_, 0);
+            return reply;
+        }
+
+        [Call("chat/send_global")]
+        Dictionary<string, object> chatSendGlobal(Player player, Dictionary<string, object> param)
+        {
+            globalChat_.Add(new ChatEntry { id = globalChat_.Count + 1, userId = player.userId, text = Convert.ToString(param["text"]), time = now() });
+            return chatNews(player);
+        }
+
+        // The statement id of the global chat, as it was said.
+        [Call("chat/translate")]
+        Dictionary<string, object> chatTranslate(Player player, Dictionary<string, object> param)
+        {
+            int id = Convert.ToInt32(param["id"]);
+            ChatEntry entry = globalChat_.Find(e => e.id == id);
+            return entry == null ? null : new Dictionary<string, object> { { "body", entry.text }, { "language", 1 } };
+        }
+
+        // A statement in the player's guild chat; the reply as chat/get_revisions.
+        [Call("chat/send")]
+        Dictionary<string, object> chatSend(Player player, Dictionary<string, object> param)
+        {
+            if (player.HasGuild)
+            {
+                List<ChatEntry> chat = guildChat(player.guildId);
+                chat.Add(new ChatEntry { id = chat.Count + 1, userId = player.userId, text = Convert.ToString(param["text"]), time = now() });
+            }
+            return chatRevisions(player);
+        }
+
+        // The guild chat's statements after from_index.
+        [Call("chat/get_entries")]
+        Dictionary<string, object> chatGetEntries(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply["entries"] = player.HasGuild ? chatEntries(guildChat(player.guildId), Convert.ToInt32(param["from_index"])) : new Dictionary<string, object>();
+            return reply;
+        }
+
+        [Call("chat/get_yells")]
+        Dictionary<string, object> chatGetYells(Player player, Dictionary<string, object> param)
+        {
+            return chatPart(player, "yells");
+        }
+
+        [Call("chat/get_replays")]
+        Dictionary<string, object> chatGetReplays(Player player, Dictionary<string, object> param)
+        {
+            return chatPart(player, "replays");
+        }
+
+        [Call("chat/get_battle_calls")]
+        Dictionary<string, object> chatGetBattleCalls(Player player, Dictionary<string, object> param)
+        {
+            return chatPart(player, "battle_calls");
+        }
+
+        [Call("chat/get_coop_friend_calls")]
+        Dictionary<string, object> chatGetCoopFriendCalls(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> reply = chatPart(player, "coop_calls");
+            reply["raid_calls"] = new Dictionary<string, object>();
+            return reply;
+        }
+
+        // No emergency alert is posted.
+        [Call("chat/get_emergency_alert")]
+        Dictionary<string, object> chatGetEmergencyAlert(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "has_ea", false } };
+        }
+
+        Dictionary<string, object> chatPart(Player player, string part)
+        {
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply[part] = new Dictionary<string, object>();
+            return reply;
+        }
+
+        List<ChatEntry> guildChat(int guildId)
+        {
+            List<ChatEntry> chat;
+            if (!guildChats_.TryGetValue(guildId, out chat)) guildChats_[guildId] = chat = new List<ChatEntry>();
+            return chat;
+        }
+
+        // The guild chat's newest statement (0: none), which its revisions and last index follow.
+        int guildChatLast(Player player)
+        {
+            List<ChatEntry> chat;
+            return player.HasGuild && guildChats_.TryGetValue(player.guildId, out chat) ? chat.Count : 0;
+        }
+
+        // What every chat reply tells besides its part: the messages waiting to be shown once, no emergency alert.
+        static Dictionary<string, object> chatNews(Player player)
+        {
+            return new Dictionary<string, object> { { "im_count", player.instantMessages.Count }, { "has_ea", false } };
+        }
+
+        // The newest statements after from (at most the chat settings' limitEntry), by id, with their sender's entry as
+        // ChatStatement reads it.
+        Dictionary<string, object> chatEntries(List<ChatEntry> chat, int from)
+        {
+            Dictionary<string, object> entries = new Dictionary<string, object>();
+            int limit = (int)Tables.Number("chat_settings", "limitEntry", "value");
+            for (int i = Math.Max(from, chat.Count - limit); i < chat.Count; i++)
+            {
+                ChatEntry e = chat[i];
+                Player sender = FindPlayer(e.userId);
+                entries[e.id.ToString()] = new Dictionary<string, object>
+                {
+                    { "type", "text" },
+                    { "time", e.time },
+                    { "body", e.text },
+                    { "viewer_id", int.Parse(e.userId) },
+                    { "name", sender.name },
+                    { "guild_id", sender.guildId },
+                    { "guild_name", sender.guildName },
+                    { "authority", sender.guildAuthority },
+                    { "battle_score", sender.battleScore },
+                };
+            }
+            return entries;
+        }
+    }
+}
