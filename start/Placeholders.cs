@@ -276,6 +276,8 @@ static class Placeholders
 			BattleChatMain chat = view.GetComponent<BattleChatMain>();
 			// Each chat button sits in a function button (the lobby sets its icon layout).
 			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+			// The phrase picker's item (social).
+			Program.wire(part(part(chat, "itemSelector_").GetComponent<BattleChatItemSelector>(), "itemPrefab_").AddComponent<BattleChatSelectorItem>());
 			return view;
 		});
 

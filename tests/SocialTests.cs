@@ -154,4 +154,28 @@ public class SocialTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The raid lobby's matching chat (opened as the raid screen opens the lobby) reads the player's phrase dictionary
+    // (other/get_battlechat_dictionary); its greet picker lists the dictionary's greetings, and the one picked shows in
+    // the chat's log.
+    [Fact]
+    public void BattleChatPhraseIsPickedFromTheLoadedDictionary()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int raidId = new HashAccessor(Device.Call((client, done) => client.raidCallBoss(1, 0, done))).getInt("raidboss_id");
+            QuestSelectSceneChanger.openRaidLobby(raidId, null);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleChatMain>() != null && player.battleChatWords != null, 60 * 20));
+            string greeting = player.battleChatWords["ChatItem_01_001"];
+            Assert.True(EngineLoop.RunUntil(() => Singleton<BattleChatWordsCache>.Instance.WordList.ContainsKey("ChatItem_01_001"), 60 * 10));
+
+            Device.tap(Device.open<BattleChatMain>(), "chatGreetButton_");
+            BattleChatSelectorItem phrase = row<BattleChatSelectorItem>(r => r.gameObject.activeInHierarchy && r.transform.Find("text_Root/text_").GetComponent<MultiLineSystemFont>().Text_ == greeting);
+            Device.tap(phrase, "button_");
+            row<BattleChatItem>(r => r.transform.Find("message_Root/message_").GetComponent<MultiLineSystemFont>().Text_ == greeting);
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }

@@ -138,6 +138,8 @@ public class BattleChatMain : MonoBehaviour {
 			return;
 		}
 		itemSelector_.close();
+		// The pickers list the player's phrases: the dictionary is read for this chat.
+		Singleton<BattleChatWordsCache>.Instance.loadWords(null);
 		HudUtil.setButtonDelegate(chatGreetButton_, "nt_sys_000", () => {
 			openSelector(itemTypeIdGreet_);
 		});
