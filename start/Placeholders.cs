@@ -325,13 +325,14 @@ static class Placeholders
 		});
 		prefab("playerObject", typeof(PlayerListObject));
 		prefab("mypageRoot", typeof(MypageRoot));
+		prefab("profileWindow", typeof(ProfileWindow));
 		prefab("profile", () =>
 		{
 			GameObject root = wired("profile", typeof(Profile));
 			Profile profile = root.GetComponent<Profile>();
 			// The labels that sit on their buttons, and the experience bar's text button.
 			Component user = part(profile, "userInfo_").GetComponent<ProfileUser>();
-			foreach (string label in new[] { "friendNum_", "userId_" }) part(user, label).transform.parent.gameObject.AddComponent<UIButton>();
+			foreach (string label in new[] { "friendNum_", "userId_", "userProfile_" }) part(user, label).transform.parent.gameObject.AddComponent<UIButton>();
 			part(user, "userExp_").AddComponent<BTButton>();
 			Component guild = part(profile, "guildPanel_").GetComponent<ProfileGuildPanel>();
 			foreach (string label in new[] { "guildMemberNum_", "guildType_", "guildTrophy_", "guildRanking_" }) part(guild, label).transform.parent.gameObject.AddComponent<UIButton>();

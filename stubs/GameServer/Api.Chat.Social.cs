@@ -1,8 +1,10 @@
 // Stand-in for the game server: the chat calls of the social job. The global chat (on the host list's chat_api host,
 // which is this server) is every player's: chat/get_global lists its newest statements, chat/send_global adds one,
 // chat/translate gives a statement's text as it is (this server translates nothing: the plain answer). The guild chat
-// is each guild's own (by guild id): chat/send adds a statement, chat/get_entries lists those after an index.
-// Yells, replays, battle calls and friends' calls are posted by nothing this server keeps: their lists are empty.
+// is each guild's own (by guild id): chat/send adds a statement, chat/get_entries lists those after an index;
+// chat/request_yell adds a yell request (a statement of type "yell" and its yell, which takes yellMaxBp_g yells, a
+// choice), chat/donate_yell gives one (this server keeps no battle points: it counts the yells). Replays, battle calls
+// and friends' calls are posted by nothing this server keeps: their lists are empty.
 using System;
 using System.Collections.Generic;
 
@@ -10,13 +12,17 @@ namespace GameServer
 {
     partial class Api
     {
-        // A statement of a chat: its sender and text, when it was said.
+        // The yells a request takes.
+        const int yellMaxBp_g = 5;
+
+        // A statement of a chat: its sender and text, when it was said; a yell request's yells (the givers).
         class ChatEntry
         {
             public int id;
             public string userId;
             public string text;
             public long time;
+            public List<string> yells;
         }
 
         // The global chat, and each guild's chat by guild id, oldest first.
@@ -47,7 +53,8 @@ namespace GameServer
             return entry == null ? null : new Dictionary<string, object> { { "body", entry.text }, { "language", 1 } };
         }
 
-        // A statement in the player's guild chat; the reply as chat/get_revisions.
+        // A statement in the player's guild chat; the reply as chat/get_revisions, its last index the one the client
+        // reads the statements after (from_index: ChatMain reads them again from there, the new one among them).
         [Call("chat/send")]
         Dictionary<string, object> chatSend(Player player, Dictionary<string, object> param)
         {
@@ -56,7 +63,9 @@ namespace GameServer
                 List<ChatEntry> chat = guildChat(player.guildId);
                 chat.Add(new ChatEntry { id = chat.Count + 1, userId = player.userId, text = Convert.ToString(param["text"]), time = now() });
             }
-            return chatRevisions(player);
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply["last_entry_index"] = Convert.ToInt32(param["from_index"]);
+            return reply;
         }
 
         // The guild chat's statements after from_index.
@@ -68,10 +77,70 @@ namespace GameServer
             return reply;
         }
 
+        // A yell request (text) in the player's guild chat; the reply as chat/send's.
+        [Call("chat/request_yell")]
+        Dictionary<string, object> chatRequestYell(Player player, Dictionary<string, object> param)
+        {
+            if (player.HasGuild)
+            {
+                List<ChatEntry> chat = guildChat(player.guildId);
+                chat.Add(new ChatEntry { id = chat.Count + 1, userId = player.userId, text = Convert.ToString(param["text"]), time = now(), yells = new List<string>() });
+                player.yellRequested++;
+            }
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply["last_entry_index"] = Convert.ToInt32(param["from_index"]);
+            return reply;
+        }
+
+        // A yell to the request entry_index of the player's guild chat: once a player, while the request takes more.
+        [Call("chat/donate_yell")]
+        Dictionary<string, object> chatDonateYell(Player player, Dictionary<string, object> param)
+        {
+            int index = Convert.ToInt32(param["entry_index"]);
+            ChatEntry request = player.HasGuild ? guildChat(player.guildId).Find(e => e.id == index && e.yells != null) : null;
+            if (request != null && request.userId != player.userId && !request.yells.Contains(player.userId) && request.yells.Count < yellMaxBp_g)
+            {
+                request.yells.Add(player.userId);
+                player.yellDonated++;
+            }
+            return chatRevisions(player);
+        }
+
+        // The yell requests of the player's guild chat, by entry id, with their yells.
         [Call("chat/get_yells")]
         Dictionary<string, object> chatGetYells(Player player, Dictionary<string, object> param)
         {
-            return chatPart(player, "yells");
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply["yells"] = chatYells(player);
+            return reply;
+        }
+
+        Dictionary<string, object> chatYells(Player player)
+        {
+            Dictionary<string, object> yells = new Dictionary<string, object>();
+            if (!player.HasGuild) return yells;
+            foreach (ChatEntry e in guildChat(player.guildId))
+            {
+                if (e.yells == null) continue;
+                Dictionary<string, object> given = new Dictionary<string, object>();
+                foreach (string giver in e.yells) given[given.Count.ToString()] = int.Parse(giver);
+                yells[e.id.ToString()] = new Dictionary<string, object>
+                {
+                    { "viewer_id", int.Parse(e.userId) },
+                    { "request_yell", new Dictionary<string, object> { { "viewer_id", int.Parse(e.userId) }, { "max_bp", yellMaxBp_g } } },
+                    { "send_yell", given },
+                };
+            }
+            return yells;
+        }
+
+        // The guild chat's yells, given and requests, which its yell revision follows.
+        int guildChatYells(Player player)
+        {
+            int yells = 0;
+            List<ChatEntry> chat;
+            if (player.HasGuild && guildChats_.TryGetValue(player.guildId, out chat)) foreach (ChatEntry e in chat) if (e.yells != null) yells += 1 + e.yells.Count;
+            return yells;
         }
 
         [Call("chat/get_replays")]
@@ -140,7 +209,7 @@ namespace GameServer
                 Player sender = FindPlayer(e.userId);
                 entries[e.id.ToString()] = new Dictionary<string, object>
                 {
-                    { "type", "text" },
+                    { "type", e.yells != null ? "yell" : "text" },
                     { "time", e.time },
                     { "body", e.text },
                     { "viewer_id", int.Parse(e.userId) },

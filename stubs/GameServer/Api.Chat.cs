@@ -28,13 +28,16 @@ namespace GameServer
             return newChatSession(player);
         }
 
-        // Every part of the guild chat: its statements (Api.Chat.Social.cs); yells, replays and battle calls none.
+        // Every part of the guild chat: its statements and yells (Api.Chat.Social.cs), the player's yells; replays and
+        // battle calls none.
         [Call("chat/get_all")]
         Dictionary<string, object> chatGetAll(Player player, Dictionary<string, object> param)
         {
             Dictionary<string, object> reply = chatRevisions(player);
-            foreach (string part in new[] { "replays", "yells", "battle_calls" }) reply[part] = new Dictionary<string, object>();
+            foreach (string part in new[] { "replays", "battle_calls" }) reply[part] = new Dictionary<string, object>();
             reply["entries"] = player.HasGuild ? chatEntries(guildChat(player.guildId), 0) : new Dictionary<string, object>();
+            reply["yells"] = chatYells(player);
+            reply["user_yells_info"] = new Dictionary<string, object> { { "yell_donated", player.yellDonated }, { "yell_requested", player.yellRequested } };
             return reply;
         }
 
@@ -67,7 +70,7 @@ namespace GameServer
             int last = guildChatLast(player);
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
-                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", 0 }, { "replay", 0 }, { "battle_call", 0 } } },
+                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", guildChatYells(player) }, { "replay", 0 }, { "battle_call", 0 } } },
                 { "last_entry_index", last },
                 { "last_battle_call_index", 0 },
                 { "im_count", player.instantMessages.Count },
