@@ -112,8 +112,8 @@ namespace GameServer
         }
 
         // A package on sale (package_id) bought for its price (buyResource, buyPrice), at most max_cnt times (0: no
-        // limit) within its period; its items (inbox) are delivered to the player's inbox. The reply holds the
-        // resources.
+        // limit) within its period; its items (inbox) are given to the player's present box, with the package's label as
+        // their message. The reply holds the resources.
         [Call("shop/buy_package")]
         Dictionary<string, object> shopBuyPackage(Player player, Dictionary<string, object> param)
         {
@@ -140,7 +140,11 @@ namespace GameServer
             }
             if (resource == null) return new Dictionary<string, object> { { "result", shopPackageShortOfResources_g } };
             player.packagesBought[id] = bought + 1;
-            foreach (object item in ((IDictionary)package["inbox"]).Values) player.inboxDeliveries.Add((IDictionary)item);
+            foreach (object entry in ((IDictionary)package["inbox"]).Values)
+            {
+                IDictionary item = (IDictionary)entry;
+                player.givePresent(Convert.ToString(item["item_id"]), Convert.ToInt32(item["amount"]), Convert.ToString(package["label"]));
+            }
             return new Dictionary<string, object> { { "resources", player.Wallets() } };
         }
 

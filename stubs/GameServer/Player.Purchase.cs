@@ -15,9 +15,6 @@ namespace GameServer
         public readonly Dictionary<string, int> packagesBought = new Dictionary<string, int>();
         // Whether the one-time resource offer was bought.
         public bool resourceOfferBought;
-        // The items of the packages bought, delivered to the player's inbox (each {item_id, amount}, as the package
-        // lists them).
-        public readonly List<System.Collections.IDictionary> inboxDeliveries = new List<System.Collections.IDictionary>();
         // Unix seconds until which each shield (by shield id) may not be bought again.
         public readonly Dictionary<string, long> shieldCooldowns = new Dictionary<string, long>();
         // Friend slots added beyond what the friend building gives.
