@@ -13,7 +13,7 @@ public class GuildTests
 	// The guild screen, opened from the town by the grand menu's guild button, once it has loaded.
 	static GuildView openGuild()
 	{
-		Device.tap(GameObject.Find("grandMenuBtn_guild").GetComponent<PoliticHudFuncBtn>().Button);
+		Device.menu("guild");
 		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 		return Device.open<GuildView>();
 	}
@@ -56,13 +56,13 @@ public class GuildTests
 			Assert.Equal(gold - 500, own.gold);
 
 			// Another player finds it by search and joins it at once.
-			GameServer.Player other;
-			WebApiClient session = device.OtherPlayer(out other);
-			Hashtable found = Device.Call(session, (client, done) => client.guildSearch("Owls", 0, 1, 30, string.Empty, true, 0, 0, -1, done));
+			Device.Player session = new Device.Player(device.Server);
+			Hashtable found = session.Call("guild/search", "name", "Owls", "trophy", 0, "min_member", 1, "max_member", 30, "policy", string.Empty, "join", true, "activity", 0, "level", 0, "country_id", -1);
 			HashAccessor guild = new HashAccessor(found)["guild_list"]["0"];
 			Assert.Equal("Night Owls", guild.getString("name"));
-			Hashtable joined = Device.Call(session, (client, done) => client.guildJoin(guild.getInt("guild_id"), done));
+			Hashtable joined = session.Call("guild/join_in_guild", "guild_id", guild.getInt("guild_id"));
 			Assert.Equal(1, new HashAccessor(joined).getInt("action_take"));
+			GameServer.Player other = device.Server.FindPlayer(session.UserId);
 			Assert.Equal(own.guildId, other.guildId);
 
 			// The leader, back on the guild screen, sees the new member in the member list.
@@ -80,8 +80,7 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentInputConfirm>() != null, 60 * 10));
 			Device.tap(Device.open<commonWindow_ContentInputConfirm>(), "yesButton_");
 			Assert.True(EngineLoop.RunUntil(() => device.Server.FindGuild(own.guildId).announce == "Raid at nine", 60 * 10));
-			Hashtable announce = Device.Call(session, (client, done) => client.getGuildAnnounce(done));
-			Assert.Equal("Raid at nine", announce["announce"]);
+			Assert.Equal("Raid at nine", session.Call("guild/get_announce")["announce"]);
 			Assert.Empty(device.Exceptions);
 		}
 	}
@@ -97,9 +96,8 @@ public class GuildTests
 			Assert.True(Device.BootToTown());
 			createGuild("Night Owls");
 			home();
-			GameServer.Player other;
-			WebApiClient session = device.OtherPlayer(out other);
-			Device.Call(session, (client, done) => client.guildSetup("Early Larks", "policy_001", 0, 0, "flag100_001", string.Empty, 0, done));
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
 
 			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
@@ -133,11 +131,10 @@ public class GuildTests
 			Assert.True(Device.BootToTown());
 			createGuild("Night Owls");
 			home();
-			GameServer.Player other;
-			WebApiClient session = device.OtherPlayer(out other);
-			Device.Call(session, (client, done) => client.guildSetup("Early Larks", "policy_001", 0, 0, "flag100_001", string.Empty, 0, done));
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
 			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
-			Device.Call(session, (client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(other.userId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
 
 			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
