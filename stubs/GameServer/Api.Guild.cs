@@ -327,6 +327,30 @@ namespace GameServer
             });
         }
 
+        // WebApiClient.GuildResult: an invitation without a message, to a member of the player's own guild; -10 (a
+        // choice, no message names it): the player may not invite (no guild, an applicant, a guild that takes nobody)
+        // or the invitee is not a player of this server.
+        const int inviteMessageBlank_g = -1;
+        const int inviteSameGuild_g = -6;
+        const int inviteNotAllowed_g = -10;
+
+        // A member invites a player: the invitee gets a mail naming the guild (MailItem's "invited_id").
+        [Call("guild/invite")]
+        Dictionary<string, object> guildInvite(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            Player to = FindPlayer(Convert.ToString(number(param, "target_id")));
+            string message = text(param, "message") ?? string.Empty;
+            if (guild == null || guild.admission == 2 || to == null) return guildResult(inviteNotAllowed_g);
+            if (to.guildId == guild.id) return guildResult(inviteSameGuild_g);
+            if (message.Trim().Length == 0) return guildResult(inviteMessageBlank_g);
+            long time = now();
+            int id = nextMailId_++;
+            to.mailsReceived[id] = new Player.Mail { id = id, otherId = player.userId, message = message, createdAt = time, invitedId = guild.id };
+            player.mailsSent[id] = new Player.Mail { id = id, otherId = to.userId, message = message, createdAt = time, read = true, invitedId = guild.id };
+            return guildResult(resultSuccess_g);
+        }
+
         // The announce of the player's guild, for its members.
         [Call("guild/get_announce")]
         Dictionary<string, object> guildGetAnnounce(Player player, Dictionary<string, object> param)

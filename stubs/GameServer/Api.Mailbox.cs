@@ -74,6 +74,7 @@ namespace GameServer
                 entry["message"] = mail.message;
                 entry["created_at"] = mail.createdAt;
                 entry["read"] = mail.read ? 1 : 0;
+                if (mail.invitedId > 0) entry["invited_id"] = mail.invitedId;
                 list[mail.id.ToString()] = entry;
             }
             return list;

@@ -14,6 +14,8 @@ namespace GameServer
             public string message = string.Empty;
             public long createdAt;
             public bool read;
+            // A guild's invitation: the guild's id (guild/invite); 0: a plain mail.
+            public int invitedId;
         }
 
         public readonly SortedDictionary<int, Mail> mailsReceived = new SortedDictionary<int, Mail>();
