@@ -73,6 +73,32 @@ static class Placeholders
 		return go;
 	}
 
+	// The tabs of a screen (a GameObject array field): each a tab control (a panel tab or radio button) taking taps.
+	static void tabs(Component script, string field, Type control)
+	{
+		foreach (GameObject tab in (GameObject[])script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script))
+		{
+			tab.AddComponent(control);
+			tab.AddComponent<BoxCollider>();
+		}
+	}
+
+	// A scroll list's slider, sizing the list (ScrollListSlider, as the list's prefab holds it).
+	static void slid(UIScrollList list)
+	{
+		ScrollListSlider slider = part(list, "slider").AddComponent<ScrollListSlider>();
+		typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, list);
+		Program.wire(slider);
+	}
+
+	// A part's link back to the script that holds it (as its prefab links it), instead of a part of its own.
+	static void owned(Component part, string field, Component owner)
+	{
+		System.Reflection.FieldInfo f = part.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		UnityEngine.Object.DestroyImmediate(((Component)f.GetValue(part)).transform.parent.gameObject);
+		f.SetValue(part, owner);
+	}
+
 	// A ranking row, its sub text on the button that shows its sub title.
 	static GameObject rankingItem(RankingListItem item)
 	{
@@ -296,5 +322,29 @@ static class Placeholders
 			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
 			return window;
 		});
+
+		// Settings (HudSideGrandMenu's "setting", the "other" menu's first button): the sound, push and payment tabs.
+		// The two faces of each screen button and of each energy button, ten phrases a chat category.
+		Program.Companions[typeof(PushOrGemSettingListItem)] = new[] { typeof(UIListItemContainer) };
+		Program.PartCounts["SoundSetting.btnArray_"] = 4;
+		Program.PartCounts["SoundSetting.EnergybtnArray_"] = 6;
+		foreach (string line in new[] { "entryBgButtons_", "displayStrings_", "problemFrames_" }) Program.PartCounts["MessageEditPanel." + line] = 10;
+		prefab("SoundPushGemPrefab", () =>
+		{
+			GameObject screen = wired("SoundPushGemPrefab", typeof(SoundGemScreen));
+			SoundGemScreen root = screen.GetComponent<SoundGemScreen>();
+			tabs(root, "tabs_", typeof(UIPanelTab));
+			PushOrGemSettingHud push = part(root, "pushGemSetting_").GetComponent<PushOrGemSettingHud>();
+			slid(part(push, "pushScrollList_").GetComponent<UIScrollList>());
+			slid(part(push, "gemScrollList_").GetComponent<UIScrollList>());
+			// The cache row's button holds its label.
+			PushOrGemSettingListItem cache = part(part(root, "soundSetting_").GetComponent<SoundSetting>(), "cacheSetting_").GetComponent<PushOrGemSettingListItem>();
+			child(cache.btnArray_[0].gameObject, "nestFont", typeof(SpriteText));
+			// The phrase boxes edit in their panel.
+			MessageEditPanel edit = part(root, "messageEdit_").GetComponent<MessageEditPanel>();
+			foreach (MessageEditBox box in edit.GetComponentsInChildren<MessageEditBox>(true)) if (box) owned(box, "editor_", edit);
+			return screen;
+		});
+		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
 	}
 }

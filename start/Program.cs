@@ -88,7 +88,14 @@ public static class Program
 		server.Start();
 		Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
 		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl + "; realtime server stand-in at " + realtime.HostAndPort);
+		Setup();
+		return server;
+	}
 
+	// The engine's part of a run on this machine (again after the engine was reset, as a new process starts): the scenes,
+	// the placeholders and the table bundle.
+	public static void Setup()
+	{
 		// Each scene name the code loads, with the MonoBehaviours its root object holds.
 		EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
 		EngineLoop.RegisterScene("install", () => root("Install", typeof(Install)));
@@ -120,7 +127,6 @@ public static class Program
 		// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
 		EngineLoop.RegisterBundleText("primaryAssets", "loadingMessageTable.json", "{\"loadingMessageTable\":{}}");
 		EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");
-		return server;
 	}
 
 	static int run(int maxFrames)

@@ -63,6 +63,13 @@ public sealed class Device : IDisposable
         return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
     }
 
+    // A player's tap on a menu button of the HUD's side menu (HudSideGrandMenu: "friend", "profile" ...).
+    public static void menu(string name)
+    {
+        PoliticHudFuncBtn button = Array.Find(UnityEngine.Object.FindObjectsOfType<PoliticHudFuncBtn>(), b => b.name == "grandMenuBtn_" + name);
+        Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
+    }
+
     // The insert event's tap on the screen (the full-screen button its messages wait on).
     public static void tapScreen()
     {
@@ -99,6 +106,29 @@ public sealed class Device : IDisposable
     {
         Assert.NotNull(control);
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
+    // A wired part of a window (its field's object, "field_Root/field_"): a view, a panel, a control.
+    public static T part<T>(Component window, string field) where T : Component
+    {
+        return window.transform.Find(field + "Root/" + field).GetComponent<T>();
+    }
+
+    // A player's tap on a control, once it takes taps (within a second).
+    public static void tap(AutoSpriteControlBase control)
+    {
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
+    // The player types the text into the open input window (its keyboard) and confirms it.
+    public static void type(string text)
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentInput>() != null, 60 * 10));
+        commonWindow_ContentInput input = open<commonWindow_ContentInput>();
+        TouchScreenKeyboard.NextInput = text;
+        tap(part<UIButton>(input, "inputArea_"));
+        Assert.True(EngineLoop.RunUntil(() => part<TextMesh>(input, "inputText_").text == text, 60));
+        tap(input, "yesButton_");
     }
 
     // A player's tap on a button of the focused building's menu (HudBldgEventMenu), by its id ("Upgrade"), once it
@@ -182,6 +212,35 @@ public sealed class Device : IDisposable
         EngineLoop.RegisterAsset(ServiceLocator<Configs>.Instance.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
     }
 
+    // The program started again on this device, as a new process (its saved settings and data kept, the services,
+    // player and tables of the last run gone), on the same server stand-in: from the title until the own town waits for
+    // the player again (the day's login stamp already taken).
+    public bool Reboot()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        Program.Setup();
+        EngineLoop.LoadScene("login");
+        return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 60);
+    }
+
+    // The program's first launch on another device (its own saved settings, keychain and data), on the same server
+    // stand-in, to the own town (BootToTown): a new player.
+    public bool BootOtherDevice()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        otherFolders_.Add(Program.NewDevice());
+        Program.Setup();
+        return BootToTown();
+    }
+
+    readonly System.Collections.Generic.List<string> otherFolders_ = new System.Collections.Generic.List<string>();
+
     public void Dispose()
     {
         Console.SetError(error_);
@@ -193,5 +252,6 @@ public sealed class Device : IDisposable
         EngineLoop.Paced = false;
         server_.Dispose();
         Directory.Delete(Folder, true);
+        foreach (string folder in otherFolders_) Directory.Delete(folder, true);
     }
 }

@@ -284,7 +284,6 @@ public class Configs : MonoBehaviour
 	{
 		NonDummyUser,
 		UseDummyUser,
-		NotBlessings,
 	}
 
 	public enum VisibleDamage

@@ -446,7 +446,7 @@ public class PoliticMapLoader : MonoBehaviour {
 		var backupPos = connectingPanel.transform.localPosition;
 		GameObject cmnWnd = null;
 
-		if(use_shield_user == Configs.PvpMatchType.NotBlessings)
+		if(use_shield_user == Configs.PvpMatchType.NonDummyUser)
 		{
 			commonWindow.pushCoopOneButtonWindow (
 				mta.getMessage ("WindowMsg_394_Title"),
@@ -509,7 +509,7 @@ public class PoliticMapLoader : MonoBehaviour {
 			// has answered. That reply is still used below.
 			if(cancel) break;
 			//プロテクト持ちを探す時のみリトライする
-			if (use_shield_user == Configs.PvpMatchType.NotBlessings) {
+			if (use_shield_user == Configs.PvpMatchType.NonDummyUser) {
 				// Result 12011 ends the search and leads to the not-found window that sends the
 				// player back to their own map.
 				if(resultCord == 12011) {

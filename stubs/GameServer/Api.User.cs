@@ -5,7 +5,7 @@ namespace GameServer
 {
     partial class Api
     {
-        // The player's resources, profile and items (UserDataHolder.loadOwn).
+        // The player's resources, profile, items and options (UserDataHolder.loadOwn).
         [Call("user/data")]
         Dictionary<string, object> userData(Player player, Dictionary<string, object> param)
         {
@@ -14,6 +14,8 @@ namespace GameServer
                 { "resources", player.Resources() },
                 { "profile", player.Profile() },
                 { "items", player.Items() },
+                { "notification_options", player.notificationOptions },
+                { "payment_options", player.paymentOptions },
             };
         }
 

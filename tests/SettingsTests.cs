@@ -1,0 +1,38 @@
+using UnityEngine;
+using Xunit;
+
+// The settings, the notices, the codes and the data transfer from the start's town (the side menu's "setting" and
+// "other" buttons, the town entry's announcement).
+[Collection("engine")]
+public class SettingsTests
+{
+    // The settings screen: the music volume's slider and a push notification's switch are changed and the screen is
+    // left; the options reach the server stand-in (other/set_options) and come back on the next boot of the device (the
+    // volume from the device's saved settings, the switch from user/data).
+    [Fact]
+    public void SoundAndPushSettingsReachTheServerAndComeBackOnTheNextBoot()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.menu("setting");
+            PushOrGemSettingListItem levelUp = null;
+            Assert.True(EngineLoop.RunUntil(() => (levelUp = System.Array.Find(Object.FindObjectsOfType<PushOrGemSettingListItem>(), item => item.id == "push_building_levelup")) != null, 60 * 10));
+            Device.part<UISlider>(Device.part<SoundSetting>(Device.open<SoundGemScreen>(), "soundSetting_"), "bgmSlider_").Value = 0.25f;
+            Assert.True(levelUp.bSwOn);
+            Device.tap(levelUp.Bsw[0]);
+            Device.tap(HudMain.Instance.Generic, "homeButton_");
+
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown && (int)player.notificationOptions["push_building_levelup"] == 0, 60 * 10));
+            Assert.Equal(0.25, System.Convert.ToDouble(player.localOptions["bgmVolume"]), 3);
+            Assert.Equal(1, (int)player.notificationOptions["push_shield_lost"]);
+
+            Assert.True(device.Reboot());
+            Assert.Equal(0.25f, ServiceLocator<SoundPlayer>.Instance.BGMVolume);
+            Assert.False(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBuilding_LevelUp_g));
+            Assert.True(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBattle_ShieldErase_g));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
