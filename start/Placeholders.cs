@@ -346,5 +346,7 @@ static class Placeholders
 			return screen;
 		});
 		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
+		// The announcements (HudPolitic's announcement button, the town entry): their web page.
+		prefab("announceRoot", typeof(Infomation));
 	}
 }

@@ -70,6 +70,14 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
     }
 
+    // A press of the device's back key (Android's; the HUD runs its back action), once input is not blocked.
+    public static void backKey()
+    {
+        Assert.True(EngineLoop.RunUntil(() => !UIManager.instance.blockInput, 60));
+        Input.PressKey(KeyCode.Escape);
+        EngineLoop.RunUntil(() => false, 2);
+    }
+
     // The insert event's tap on the screen (the full-screen button its messages wait on).
     public static void tapScreen()
     {
@@ -213,9 +221,9 @@ public sealed class Device : IDisposable
     }
 
     // The program started again on this device, as a new process (its saved settings and data kept, the services,
-    // player and tables of the last run gone), on the same server stand-in: from the title until the own town waits for
-    // the player again (the day's login stamp already taken).
-    public bool Reboot()
+    // player and tables of the last run gone), on the same server stand-in: its title is loaded (a later launch: no
+    // first-launch windows, the day's login stamp already taken).
+    public void StartAgain()
     {
         ServiceLocatorClassCollection.release();
         Singleton<UserDataHolderRoot>.clear();
@@ -223,7 +231,6 @@ public sealed class Device : IDisposable
         EngineLoop.Reset();
         Program.Setup();
         EngineLoop.LoadScene("login");
-        return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 60);
     }
 
     // The program's first launch on another device (its own saved settings, keychain and data), on the same server

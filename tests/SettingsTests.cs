@@ -28,10 +28,35 @@ public class SettingsTests
             Assert.Equal(0.25, System.Convert.ToDouble(player.localOptions["bgmVolume"]), 3);
             Assert.Equal(1, (int)player.notificationOptions["push_shield_lost"]);
 
-            Assert.True(device.Reboot());
+            device.StartAgain();
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 60));
             Assert.Equal(0.25f, ServiceLocator<SoundPlayer>.Instance.BGMVolume);
             Assert.False(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBuilding_LevelUp_g));
             Assert.True(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBattle_ShieldErase_g));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The announcement posted since the last entry opens by itself when the town is entered again the same day (after
+    // the day's first entry, whose login information takes its place), shows the announcements' page (the host list's
+    // info_page) and closes back to the town with the device's back key.
+    [Fact]
+    public void AnnouncementOpensAtTownEntryAndClosesBackToTheTown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            device.Server.Announce(1);
+            device.StartAgain();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<Infomation>() != null, 60 * 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() != null, 60 * 10));
+            Assert.Contains("/web/info?lang=", Device.open<WebViewObject>().Url);
+            Assert.False(Device.InTown);
+
+            Device.backKey();
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
+            Assert.Null(Device.open<Infomation>());
+            Assert.Null(Device.open<WebViewObject>());
             Assert.Empty(device.Exceptions);
         }
     }

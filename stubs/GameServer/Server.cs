@@ -38,6 +38,8 @@ namespace GameServer
         public int Port { get; private set; }
         // The players this server keeps, by user id (for a test that looks at the server's side).
         public Player FindPlayer(string userId) { return api_.FindPlayer(userId); }
+        // Posts an announcement to every player (as the server's operators do), from now on.
+        public void Announce(int id) { api_.announce(id); }
         // A raid boss by its id, or null (for the realtime server's stand-in, which fights it).
         public Raid FindRaid(int id) { return api_.FindRaid(id); }
         // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
@@ -228,6 +230,9 @@ namespace GameServer
                 { "assets", host + "/assets/" },
                 { "tables", host + "/tables/" },
                 { "url_base", "http://" + host + "/web/" },
+                // The announcements' page below url_base, and the official site (choices: this server serves no pages).
+                { "info_page", "info" },
+                { "official_url", "http://" + host + "/official" },
                 { "photon", api_.RealtimeHostAndPort ?? string.Empty },
                 { "phapp", Api.RealtimeApp },
                 { "server_health", "ok" },

@@ -1,4 +1,5 @@
-// Stand-in for the unity-webview plug-in (WebViewObject): no page is loaded or drawn, so the page never sends a message.
+// Stand-in for the unity-webview plug-in (WebViewObject): no page is loaded or drawn (the address asked for is kept), so
+// the page never sends a message.
 using System;
 using UnityEngine;
 
@@ -9,7 +10,10 @@ public class WebViewObject : MonoBehaviour
 
     public void Init(Action<string> cb = null) { }
 
-    public void LoadURL(string url) { }
+    // The page it was asked to show.
+    public string Url { get; private set; }
+
+    public void LoadURL(string url) { Url = url; }
 
     public void SetVisibility(bool v) { }
 

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: Input, Touch, TouchPhase and KeyCode. No input device: nothing is pressed or touched.
+// Stand-in for the Unity engine: Input, Touch, TouchPhase and KeyCode. No input device: nothing is pressed or touched,
+// but a caller may press a key (PressKey: the device's back key is Escape), down in the next frame.
 using System;
 
 namespace UnityEngine
@@ -49,8 +50,19 @@ namespace UnityEngine
         public static bool GetMouseButtonDown(int button) { return false; }
         public static bool GetMouseButtonUp(int button) { return false; }
 
-        public static bool GetKey(KeyCode key) { return false; }
-        public static bool GetKeyDown(KeyCode key) { return false; }
+        // The key a caller pressed, and the frame it is down in.
+        private static KeyCode pressedKey_;
+        private static int pressedFrame_ = -1;
+
+        // A press of the key, down in the next frame.
+        public static void PressKey(KeyCode key)
+        {
+            pressedKey_ = key;
+            pressedFrame_ = Time.frameCount + 1;
+        }
+
+        public static bool GetKey(KeyCode key) { return GetKeyDown(key); }
+        public static bool GetKeyDown(KeyCode key) { return key == pressedKey_ && Time.frameCount == pressedFrame_; }
         public static bool GetKeyUp(KeyCode key) { return false; }
     }
 }
