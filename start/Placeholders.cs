@@ -348,5 +348,27 @@ static class Placeholders
 		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
 		// The announcements (HudPolitic's announcement button, the town entry): their web page.
 		prefab("announceRoot", typeof(Infomation));
+		// The "other" menu (HudSideGrandMenu's "other"): its twelve buttons and their labels.
+		Program.PartCounts["EtceteraTopMenu.buttons_"] = 12;
+		Program.PartCounts["EtceteraTopMenu.buttonText_"] = 12;
+		prefab("EtcTopMenu", () =>
+		{
+			GameObject menu = wired("EtcTopMenu", typeof(EtceteraTopMenu));
+			slid(part(part(menu.GetComponent<EtceteraTopMenu>(), "viewRoot_").GetComponent<LinkListRoot>(), "scrollList_").GetComponent<UIScrollList>());
+			return menu;
+		});
+		prefab("webViewMenu", typeof(WebViewMenu));
+		// The event code input (the "other" menu's code button): its input and history tabs; the code box opens the
+		// keyboard.
+		prefab("codeInput", () =>
+		{
+			GameObject screen = wired("codeInput", typeof(EventAndFriendCodeInput));
+			EventAndFriendCodeInput root = screen.GetComponent<EventAndFriendCodeInput>();
+			tabs(root, "tabs_", typeof(UIRadioBtn));
+			EventCodeInputScreen input = part(root, "inputPanel_").GetComponent<EventCodeInputScreen>();
+			invoking(child(input.gameObject, "inputArea", typeof(UIButton)).GetComponent<UIButton>(), input, "startInput");
+			return screen;
+		});
+		prefab("EventCodeListObject", typeof(EventCodeListObject));
 	}
 }

@@ -337,7 +337,8 @@ public static class Program
 		return go;
 	}
 
-	// A folder of the text resources the boot reads: the app version and, per language, an empty device list.
+	// A folder of the text resources the boot and the jobs read: the app version and, per language, an empty device list
+	// and link list.
 	static string placeholderResources(string appVersion)
 	{
 		string folder = Path.Combine(Path.GetTempPath(), "game-start-resources");
@@ -348,6 +349,10 @@ public static class Program
 			string dialogs = Path.Combine(folder, lang, "ErrorDialog");
 			Directory.CreateDirectory(dialogs);
 			File.WriteAllText(Path.Combine(dialogs, "non_supported_devices.json"), "{}");
+			// The "other" menu's link list (no links).
+			string texts = Path.Combine(folder, lang, "object", "text");
+			Directory.CreateDirectory(texts);
+			File.WriteAllText(Path.Combine(texts, "linklist_settings.json.txt"), "{\"linklist_settings\":{}}");
 		}
 		return folder;
 	}
