@@ -52,6 +52,88 @@ static class Placeholders
 		return value is Component ? ((Component)value).gameObject : (GameObject)value;
 	}
 
+	// The slider of a wired script's scroll list holds the list's ScrollListSlider (which sizes it), linked to the list.
+	static void listSlider(Component script, string listField)
+	{
+		UIScrollList list = part(script, listField).GetComponent<UIScrollList>();
+		ScrollListSlider slider = part(list, "slider").AddComponent<ScrollListSlider>();
+		typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, list);
+		Program.wire(slider);
+	}
+
+	// The chat canvas (ChatCanvas): its open button, and in its view the guild's and the global chat (an upper view
+	// whose buttons call the canvas, a scroll view of statement items cloned from its item), each with its change button.
+	static GameObject chatCanvas()
+	{
+		GameObject root = Program.prefab("chatCanvas", typeof(ChatCanvas));
+		ChatCanvas canvas = root.GetComponent<ChatCanvas>();
+		GameObject open = new GameObject("openButton_");
+		open.transform.parent = root.transform;
+		open.AddComponent<UnityEngine.UI.Button>();
+		set(canvas, "openButton_", open.AddComponent<ChatOpenButton>());
+		GameObject view = new GameObject("view_");
+		view.transform.parent = root.transform;
+		set(canvas, "view_", view);
+		foreach (string chat in new[] { "guild_", "global_" })
+		{
+			ChatTypePack pack = new ChatTypePack();
+			pack.upper_ = child(view, chat + "upper", typeof(ChatUpperView)).GetComponent<ChatUpperView>();
+			foreach (string button in new[] { "sendMessageButton_", "sendRequestButton_", "switchTranslate_" })
+			{
+				string method = button == "sendMessageButton_" ? "sendMessage" : button == "sendRequestButton_" ? "sendRequest" : "switchTranslate";
+				part(pack.upper_, button).GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(canvas, method);
+			}
+			pack.scroll_ = chatScrollView(view, chat + "scroll");
+			pack.changeButton_ = new GameObject(chat + "change").AddComponent<UnityEngine.UI.Button>();
+			pack.changeButton_.transform.parent = view.transform;
+			set(canvas, chat, pack);
+		}
+		Program.wire(canvas);
+		return root;
+	}
+
+	// A scroll view of chat statements (600 high) and the item it clones (146 high): the item's option areas by
+	// statement type (replay, yell request, raid, co-op), its name's background.
+	static ChatScrollView chatScrollView(GameObject parent, string name)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		go.AddComponent<RectTransform>().sizeDelta = new Vector2(460f, 600f);
+		GameObject content = new GameObject("content");
+		content.transform.parent = go.transform;
+		go.AddComponent<UnityEngine.UI.ScrollRect>().content = content.AddComponent<RectTransform>();
+		ChatScrollView scroll = go.AddComponent<ChatScrollView>();
+		GameObject item = new GameObject("chatItem");
+		item.transform.parent = go.transform;
+		item.AddComponent<RectTransform>().sizeDelta = new Vector2(460f, 146f);
+		item.AddComponent<UnityEngine.UI.Button>();
+		ChatItemBase itemBase = item.AddComponent<ChatItemBase>();
+		itemBase.optionRoots_ = new RectTransform[Enum.GetValues(typeof(ChatStatement.ChatType)).Length];
+		foreach (ChatStatement.ChatType type in new[] { ChatStatement.ChatType.Replay, ChatStatement.ChatType.Request, ChatStatement.ChatType.RaidBoss, ChatStatement.ChatType.Coop })
+		{
+			GameObject option = new GameObject("option" + type);
+			option.transform.parent = item.transform;
+			itemBase.optionRoots_[(int)type] = option.AddComponent<RectTransform>();
+			itemBase.optionRoots_[(int)type].sizeDelta = new Vector2(460f, 80f);
+			Type obj = type == ChatStatement.ChatType.Replay ? typeof(ChatItem_ReplayObj) : type == ChatStatement.ChatType.Request ? typeof(ChatItem_RequestObj) : type == ChatStatement.ChatType.RaidBoss ? typeof(ChatItem_RaidObj) : typeof(ChatItem_CoopObj);
+			Program.wire(option.AddComponent(obj));
+		}
+		GameObject nameBg = new GameObject("nameBg");
+		nameBg.transform.parent = item.transform;
+		nameBg.AddComponent<UnityEngine.UI.Image>();
+		itemBase.nameBg_ = nameBg.AddComponent<ChatItem_NameBg>();
+		Program.wire(itemBase);
+		set(scroll, "chatItemBase_", itemBase);
+		Program.wire(scroll);
+		return scroll;
+	}
+
+	// A script's field, as the prefab links it.
+	static void set(Component script, string field, object value)
+	{
+		script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(script, value);
+	}
+
 	// Blank children of these names (parts the code finds by name).
 	static void named(GameObject parent, params string[] names)
 	{
@@ -73,6 +155,15 @@ static class Placeholders
 		return go;
 	}
 
+	// The objects that a wired script's array field links (parts of its prefab).
+	static GameObject[] parts(Component script, string field)
+	{
+		Array value = (Array)script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+		GameObject[] objects = new GameObject[value.Length];
+		for (int i = 0; i < value.Length; i++) objects[i] = value.GetValue(i) is Component ? ((Component)value.GetValue(i)).gameObject : (GameObject)value.GetValue(i);
+		return objects;
+	}
+
 	// The tabs of a screen (a GameObject array field): each a tab control (a panel tab or radio button) taking taps.
 	static void tabs(Component script, string field, Type control)
 	{
@@ -81,14 +172,6 @@ static class Placeholders
 			tab.AddComponent(control);
 			tab.AddComponent<BoxCollider>();
 		}
-	}
-
-	// A scroll list's slider, sizing the list (ScrollListSlider, as the list's prefab holds it).
-	static void slid(UIScrollList list)
-	{
-		ScrollListSlider slider = part(list, "slider").AddComponent<ScrollListSlider>();
-		typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, list);
-		Program.wire(slider);
 	}
 
 	// A part's link back to the script that holds it (as its prefab links it), instead of a part of its own.
@@ -203,13 +286,7 @@ static class Placeholders
 		prefab("politicHudLobiRun", () => new GameObject("politicHudLobiRun"));
 		prefab("PoliticHudLobiRunning", () => new GameObject("PoliticHudLobiRunning"));
 		prefab("politicLayoutInventoryItem", typeof(PoliticHudLayoutModeInventoryItem));
-		prefab("chatCanvas", () =>
-		{
-			GameObject canvas = Program.prefab("chatCanvas", typeof(ChatCanvas));
-			ChatView view = child(canvas, "chatView", typeof(ChatView), typeof(GesturePanel)).GetComponent<ChatView>();
-			part(view, "viewRoot_").AddComponent<BTButton>();
-			return canvas;
-		});
+		prefab("chatCanvas", chatCanvas);
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
 
 		// Raids: the raid lobby and its parts.
@@ -240,7 +317,93 @@ static class Placeholders
 			BattleChatMain chat = view.GetComponent<BattleChatMain>();
 			// Each chat button sits in a function button (the lobby sets its icon layout).
 			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+			// The phrase picker's item (social).
+			Program.wire(part(part(chat, "itemSelector_").GetComponent<BattleChatItemSelector>(), "itemPrefab_").AddComponent<BattleChatSelectorItem>());
 			return view;
+		});
+
+		// The guild: its screen (GuildView) and what its panels load. The amenity panel has a name and value text a row
+		// of the guild_amenity table.
+		Program.PartCounts["GuildAmenity.amenityTexts_"] = 1;
+		prefab("guildView", () =>
+		{
+			GameObject view = wired("guildView", typeof(GuildView));
+			// The detail's titles sit on the buttons they are fitted to.
+			GuildDetail detail = part(view.GetComponent<GuildView>(), "detailView_").GetComponent<GuildDetail>();
+			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The leader's row: its background plates are tinted.
+			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
+			return view;
+		});
+		prefab("commonWindow_ContentInputConfirm", typeof(commonWindow_ContentInputConfirm));
+		prefab("commonWindow_ContentGuildAnnounce", typeof(commonWindow_ContentGuildAnnounce));
+		prefab("guildMemberObject", () =>
+		{
+			GameObject row = wired("guildMemberObject", typeof(GuildMemberObject), typeof(UIListItemContainer));
+			GuildMemberObject member = row.GetComponent<GuildMemberObject>();
+			// Its join buttons (accept, refuse) and the button its defence title is fitted to.
+			foreach (GameObject button in parts(member, "joinButton_")) button.AddComponent<UIButton>();
+			part(member, "defenseTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			return row;
+		});
+		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
+		// The guild battle and tournament: the loading scene the HUD's buttons push, the petition screen.
+		prefab("sceneLoader", typeof(SceneLoader));
+		Program.PartCounts["GuildBattlePetitionTop.labels_"] = 19;
+		// The petition screen's pages are the panels its tabs bring in (the tournament's tabs take its pages' panels).
+		Program.Companions[typeof(GuildBattlePetitionTop)] = new[] { typeof(UIPanel) };
+		Program.Companions[typeof(GuildBattlePetitionLog)] = new[] { typeof(UIPanel) };
+		prefab("guildBattlePetitionScene", () =>
+		{
+			GameObject scene = wired("guildBattlePetitionScene", typeof(GuildBattlePetition));
+			// Its four tabs are panel tabs.
+			UIRadioBtn[] tabs = new UIRadioBtn[4];
+			for (int i = 0; i < tabs.Length; i++) tabs[i] = child(scene, "tab" + i, typeof(UIPanelTab)).GetComponent<UIPanelTab>();
+			typeof(GuildBattlePetition).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scene.GetComponent<GuildBattlePetition>(), tabs);
+			return scene;
+		});
+		prefab("gvgPetitionTopBanner", typeof(UIButton));
+		// The battle top: the guilds matched, a ship a member.
+		prefab("GuildBattleTop", () =>
+		{
+			GameObject top = wired("GuildBattleTop", typeof(GuildBattleTopMain));
+			GuildBattleTopMain main = top.GetComponent<GuildBattleTopMain>();
+			// Its reward and detail buttons sit in function buttons.
+			foreach (string button in new[] { "rewardBox_", "detailed_" }) part(main, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+			// Its setting and reward buttons are greyed with their icons.
+			foreach (string button in new[] { "homeSetting_", "deckSetting_", "rewardBox_" }) child(part(main, button), "funcIcon", typeof(PackedSprite));
+			return top;
+		});
+		prefab("guildBattleTopCloud", typeof(GuildBattleTopCloud));
+		// A page of five member ships (GuildBattleTopMain's shipNumInPanel), each with its three medals.
+		Program.PartCounts["GuildBattleTopShipPanel.ships_"] = 5;
+		prefab("guildBattleTopShipPanel", typeof(GuildBattleTopShipPanel));
+		prefab("guildBattleTargetShipText", typeof(PackedSprite));
+		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
+		prefab("gvgStatus", typeof(PackedSprite));
+		prefab("gvgPreBanner", typeof(UIButton));
+		prefab("gvgFinalBanner", typeof(UIButton));
+		// A bracket block of 16 guilds: a name and emblem a guild, a button a match of each round, the lines between.
+		Program.PartCounts["GuildTournamentBlockTeam16.guildNames_"] = 16;
+		Program.PartCounts["GuildTournamentBlockTeam16.guildEmblems_"] = 16;
+		Program.PartCounts["GuildTournamentBlockTeam16.firstRoundBattleBtnPos_"] = 8;
+		Program.PartCounts["GuildTournamentBlockTeam16.secondRoundBattleBtnPos_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.thirdRoundBattleBtnPos_"] = 2;
+		Program.PartCounts["GuildTournamentBlockTeam16.semiFinalRoundBattleBtnPos_"] = 1;
+		Program.PartCounts["GuildTournamentBlockTeam16.firstRoundPos_"] = 8;
+		Program.PartCounts["GuildTournamentBlockTeam16.secondRoundPos_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.thirdVerticalBar_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.forthCrossBar_"] = 2;
+		prefab("guildTournamentBlockTeam16", typeof(GuildTournamentBlockTeam16));
+		prefab("guildTournamentTableBattleBtn", typeof(GuildTournamentTableButton));
+		prefab("guildTournamentTable1stRound", typeof(GuildTournamentTable1stRound));
+		prefab("guildTournamentTable2ndRound", typeof(GuildTournamentTable2ndRound));
+		prefab("guildStatusPanel", () =>
+		{
+			GameObject panel = wired("guildStatusPanel", typeof(GuildStatusPanel));
+			// Its experience title sits on the button it is fitted to.
+			part(panel.GetComponent<GuildStatusPanel>(), "expTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			return panel;
 		});
 
 		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
@@ -323,6 +486,102 @@ static class Placeholders
 			return window;
 		});
 
+		// Social: the inbox and mail, friends and profiles, chat.
+		prefab("inboxMailViewRoot", () =>
+		{
+			GameObject root = wired("inboxMailViewRoot", typeof(InboxMailViewRoot));
+			InboxMailViewRoot view = root.GetComponent<InboxMailViewRoot>();
+			foreach (string panel in new[] { "itemReceivePanel_", "itemReceiveRecordPanel_", "receivedMailPanel_", "sendMailPanel_" }) listSlider(part(view, panel).GetComponent<MonoBehaviour>(), "scrollList_");
+			return root;
+		});
+		prefab("inboxObject", typeof(InboxObject), typeof(UIListItemContainer));
+		prefab("inboxDetail", typeof(InboxDetail));
+		prefab("mailObject", () =>
+		{
+			GameObject mail = wired("mailObject", typeof(MailObject), typeof(UIListItemContainer));
+			// The date's label sits on its button.
+			part(mail.GetComponent<MailObject>(), "dateLabel_").transform.parent.gameObject.AddComponent<UIButton>();
+			return mail;
+		});
+		prefab("mailDetail", () =>
+		{
+			GameObject detail = wired("mailDetail", typeof(MailDetail));
+			// The body's text is the item of its scroll list.
+			part(part(detail.GetComponent<MailDetail>(), "detailScroll_").GetComponent<DetailScrollList>(), "text_").AddComponent<UIListItem>();
+			return detail;
+		});
+		prefab("commonWindow_ContentInput", typeof(commonWindow_ContentInput));
+		Program.Companions[typeof(FriendScrollList)] = new[] { typeof(UIScrollList) };
+		prefab("friendListRoot", typeof(FriendListRoot));
+		prefab("friendPlayerListObject", typeof(PlayerListObject));
+		prefab("commonWindow_ContentFriendRequest", () =>
+		{
+			GameObject window = wired("commonWindow_ContentFriendRequest", typeof(commonWindow_ContentFriendRequest));
+			// Its answers are the buttons "yes" and "no", which call the window's answer.
+			foreach (string answer in new[] { "yes", "no" })
+			{
+				BTButton button = child(window, answer, typeof(BTButton)).GetComponent<BTButton>();
+				button.scriptWithMethodToInvoke = window.GetComponent<commonWindow_ContentFriendRequest>();
+				button.methodToInvoke = answer == "yes" ? "returnYesHash" : "returnNoHash";
+			}
+			return window;
+		});
+		prefab("playerObject", typeof(PlayerListObject));
+		prefab("mypageRoot", typeof(MypageRoot));
+		prefab("profileWindow", typeof(ProfileWindow));
+		prefab("profile", () =>
+		{
+			GameObject root = wired("profile", typeof(Profile));
+			Profile profile = root.GetComponent<Profile>();
+			// The labels that sit on their buttons, and the experience bar's text button.
+			Component user = part(profile, "userInfo_").GetComponent<ProfileUser>();
+			foreach (string label in new[] { "friendNum_", "userId_", "userProfile_" }) part(user, label).transform.parent.gameObject.AddComponent<UIButton>();
+			part(user, "userExp_").AddComponent<BTButton>();
+			Component guild = part(profile, "guildPanel_").GetComponent<ProfileGuildPanel>();
+			foreach (string label in new[] { "guildMemberNum_", "guildType_", "guildTrophy_", "guildRanking_" }) part(guild, label).transform.parent.gameObject.AddComponent<UIButton>();
+			return root;
+		});
+		prefab("profilePointPanel", typeof(ProfilePointPanel));
+		prefab("profilePvPPointPanel", typeof(ProfilePointPanel));
+
+		// The shop (HudPolitic.toShop): its top menu and category tiles, the category screen (ShopRoot).
+		prefab("shopTopMenu", typeof(ShopTopMenu));
+		prefab("shopTopMenuOnSale", () => new GameObject("shopTopMenuOnSale"));
+		prefab("multiMenuPage", typeof(MultiMenuPage), typeof(UIListItemContainer));
+		prefab("shopMenuItem", () =>
+		{
+			ShopTopMenuItem item = wired("shopMenuItem", typeof(ShopTopMenuItem)).GetComponent<ShopTopMenuItem>();
+			child(part(item, "monsterCountText_"), "monsterCountButton", typeof(BTButton));
+			child(item.Button.gameObject, "button", typeof(BTButton));
+			return item.gameObject;
+		});
+		prefab("shopRoot", typeof(ShopRoot));
+		// A row's filling sits on the row's background button, which sits on the row (the fillings find the button
+		// two levels up, and the row above it).
+		prefab("shopItemBoard", () =>
+		{
+			ShopItemObjRoot board = wired("shopItemBoard", typeof(ShopItemObjRoot)).GetComponent<ShopItemObjRoot>();
+			board.Button.transform.parent = board.transform;
+			part(board, "itemFillingRoot_").transform.parent = board.Button.transform;
+			return board.gameObject;
+		});
+		prefab("shopFillingResources", typeof(ShopItemObjFillingResources));
+		prefab("shopFillingResources_ex", typeof(ShopItemObjFillingExResources));
+		prefab("shopFillingShield", typeof(ShopItemObjFillingShield));
+		prefab("shopFillingPackage", typeof(ShopItemObjFillingPackage));
+		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
+		// The building pictures' atlas (buildingImageUvCache): its material and the gold maker's picture.
+		resource("object/material/buildingImage", () => new Material((Shader)null));
+		resource("object/texture/buildingImages/bld1_010_01", () => new Texture2D(2, 2));
+		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
+		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
+		// The shop's windows (the gem price's confirmation is the town editing's, above): its two-way form (the friend
+		// slots'), the call to buy gems, the mini shop and its gem buttons.
+		prefab("commonWindow_ContentUseGem2Way", typeof(commonWindow_ContentUseGem2Way));
+		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
+		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
+		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
+
 		// Settings (HudSideGrandMenu's "setting", the "other" menu's first button): the sound, push and payment tabs.
 		// The two faces of each screen button and of each energy button, ten phrases a chat category.
 		Program.Companions[typeof(PushOrGemSettingListItem)] = new[] { typeof(UIListItemContainer) };
@@ -335,8 +594,8 @@ static class Placeholders
 			SoundGemScreen root = screen.GetComponent<SoundGemScreen>();
 			tabs(root, "tabs_", typeof(UIPanelTab));
 			PushOrGemSettingHud push = part(root, "pushGemSetting_").GetComponent<PushOrGemSettingHud>();
-			slid(part(push, "pushScrollList_").GetComponent<UIScrollList>());
-			slid(part(push, "gemScrollList_").GetComponent<UIScrollList>());
+			listSlider(push, "pushScrollList_");
+			listSlider(push, "gemScrollList_");
 			// The cache row's button holds its label.
 			PushOrGemSettingListItem cache = part(part(root, "soundSetting_").GetComponent<SoundSetting>(), "cacheSetting_").GetComponent<PushOrGemSettingListItem>();
 			child(cache.btnArray_[0].gameObject, "nestFont", typeof(SpriteText));
@@ -354,7 +613,7 @@ static class Placeholders
 		prefab("EtcTopMenu", () =>
 		{
 			GameObject menu = wired("EtcTopMenu", typeof(EtceteraTopMenu));
-			slid(part(part(menu.GetComponent<EtceteraTopMenu>(), "viewRoot_").GetComponent<LinkListRoot>(), "scrollList_").GetComponent<UIScrollList>());
+			listSlider(part(menu.GetComponent<EtceteraTopMenu>(), "viewRoot_").GetComponent<LinkListRoot>(), "scrollList_");
 			return menu;
 		});
 		prefab("webViewMenu", typeof(WebViewMenu));

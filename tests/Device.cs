@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -63,13 +64,6 @@ public sealed class Device : IDisposable
         return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
     }
 
-    // A player's tap on a menu button of the HUD's side menu (HudSideGrandMenu: "friend", "profile" ...).
-    public static void menu(string name)
-    {
-        PoliticHudFuncBtn button = Array.Find(UnityEngine.Object.FindObjectsOfType<PoliticHudFuncBtn>(), b => b.name == "grandMenuBtn_" + name);
-        Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
-    }
-
     // A press of the device's back key (Android's; the HUD runs its back action), once input is not blocked.
     public static void backKey()
     {
@@ -106,37 +100,14 @@ public sealed class Device : IDisposable
     // A player's tap on the window's button, once the button takes taps (within a second).
     public static void tap(MonoBehaviour window, string button)
     {
-        tap(window.transform.Find(button + "Root/" + button).GetComponent<UIButton>());
+        tap(window.transform.Find(button + "Root/" + button).GetComponent<AutoSpriteControlBase>());
     }
 
-    // A player's tap on a button, once it takes taps (within a second).
-    public static void tap(UIButton control)
+    // A player's tap on a control (a button, a tab), once it takes taps (within a second).
+    public static void tap(AutoSpriteControlBase control)
     {
         Assert.NotNull(control);
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
-    }
-
-    // A wired part of a window (its field's object, "field_Root/field_"): a view, a panel, a control.
-    public static T part<T>(Component window, string field) where T : Component
-    {
-        return window.transform.Find(field + "Root/" + field).GetComponent<T>();
-    }
-
-    // A player's tap on a control, once it takes taps (within a second).
-    public static void tap(AutoSpriteControlBase control)
-    {
-        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
-    }
-
-    // The player types the text into the open input window (its keyboard) and confirms it.
-    public static void type(string text)
-    {
-        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentInput>() != null, 60 * 10));
-        commonWindow_ContentInput input = open<commonWindow_ContentInput>();
-        TouchScreenKeyboard.NextInput = text;
-        tap(part<UIButton>(input, "inputArea_"));
-        Assert.True(EngineLoop.RunUntil(() => part<TextMesh>(input, "inputText_").text == text, 60));
-        tap(input, "yesButton_");
     }
 
     // A player's tap on a button of the focused building's menu (HudBldgEventMenu), by its id ("Upgrade"), once it
@@ -154,6 +125,80 @@ public sealed class Device : IDisposable
     {
         UIButton control = Array.Find(window.GetComponentsInChildren<UIButton>(true), b => b.methodToInvoke == method);
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
+    // A wired part of a window (its field's object, "field_Root/field_"): a view, a panel, a control.
+    public static T part<T>(Component window, string field) where T : Component
+    {
+        return window.transform.Find(field + "Root/" + field).GetComponent<T>();
+    }
+
+    // The player types the text into the open input window (its keyboard) and confirms it.
+    public static void type(string text)
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentInput>() != null, 60 * 10));
+        commonWindow_ContentInput input = open<commonWindow_ContentInput>();
+        TouchScreenKeyboard.Typed = text;
+        tap(part<UIButton>(input, "inputArea_"));
+        Assert.True(EngineLoop.RunUntil(() => part<TextMesh>(input, "inputText_").text == text, 60));
+        tap(input, "yesButton_");
+    }
+
+    // A player's tap on the button of the one-button window shown (its common button), once it shows.
+    public static void confirm()
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentOneButton>() != null, 60 * 10));
+        AutoSpriteControlBase button = open<commonWindow_ContentOneButton>().transform.Find("commonWindowButton").GetComponent<AutoSpriteControlBase>();
+        Assert.True(EngineLoop.RunUntil(() => button.Tap(), 60));
+    }
+
+    // A player's click on a canvas button (shown and interactable).
+    public static void click(UnityEngine.UI.Button button)
+    {
+        Assert.True(EngineLoop.RunUntil(() => button.gameObject.activeInHierarchy && button.IsInteractable(), 60));
+        button.onClick.Invoke();
+    }
+
+    // A player's tap on a menu button of the HUD's side menu (HudSideGrandMenu: "friend", "profile" ...).
+    public static void menu(string name)
+    {
+        PoliticHudFuncBtn button = Array.Find(UnityEngine.Object.FindObjectsOfType<PoliticHudFuncBtn>(), b => b.name == "grandMenuBtn_" + name);
+        Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
+    }
+
+    // Another player of this run's server stand-in: an account made as the client makes its own (account/create), which
+    // plays its part through the web API as its own client would (Call).
+    public sealed class Player
+    {
+        readonly string url_;
+        readonly string session_;
+        public readonly string UserId;
+
+        public Player(GameServer.Server server)
+        {
+            url_ = "http://" + server.HostAndPort + "/api/";
+            Hashtable created = post("account/create", new Dictionary<string, object>());
+            UserId = Convert.ToString(created["user_id"]);
+            session_ = (string)created["session_id"];
+        }
+
+        // A call of this player's (the parameters by name and value, in turns); its reply.
+        public Hashtable Call(string api, params object[] nameAndValue)
+        {
+            Dictionary<string, object> param = new Dictionary<string, object> { { "session_id", session_ } };
+            for (int i = 0; i < nameAndValue.Length; i += 2) param[(string)nameAndValue[i]] = nameAndValue[i + 1];
+            return post(api, param);
+        }
+
+        Hashtable post(string api, Dictionary<string, object> param)
+        {
+            using (System.Net.Http.HttpClient http = new System.Net.Http.HttpClient())
+            {
+                System.Net.Http.HttpResponseMessage reply = http.PostAsync(url_ + api, new System.Net.Http.ByteArrayContent(MessagePack.MessagePackSerializer.Serialize(param))).Result;
+                Assert.True(reply.IsSuccessStatusCode, api);
+                return MiniJSON.JsonDecode(MiniJSON.JsonEncode(new MsgPack.ObjectPacker().Unpack<object>(reply.Content.ReadAsByteArrayAsync().Result))) as Hashtable;
+            }
+        }
     }
 
     // The host list, read first as Login reads it.

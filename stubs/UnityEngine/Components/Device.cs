@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine: the on-screen keyboard (there is no keyboard here: an opened one is at once cancelled,
-// unless a test has typed the player's input for it: NextInput, which the next opened keyboard takes as done).
+// Stand-in for the Unity engine: the on-screen keyboard. There is no keyboard here: an opened one is at once cancelled,
+// unless the player's typing is played (Typed, as a test plays a tap): the next keyboard opened is then done with it.
 using System;
 
 namespace UnityEngine
@@ -8,16 +8,15 @@ namespace UnityEngine
 
     public class TouchScreenKeyboard
     {
-        // The text the player types into the next keyboard opened; null: none.
-        public static string NextInput;
+        // What the player types on the next keyboard opened; null: nothing (that keyboard is cancelled).
+        public static string Typed;
 
         readonly bool done_;
-
         TouchScreenKeyboard(string text, bool done) { this.text = text; done_ = done; }
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline)
         {
-            string typed = NextInput;
-            NextInput = null;
+            string typed = Typed;
+            Typed = null;
             return typed != null ? new TouchScreenKeyboard(typed, true) : new TouchScreenKeyboard(text, false);
         }
         public string text { get; set; }
