@@ -164,6 +164,24 @@ static class Placeholders
 		return objects;
 	}
 
+	// The tabs of a screen (a GameObject array field): each a tab control (a panel tab or radio button) taking taps.
+	static void tabs(Component script, string field, Type control)
+	{
+		foreach (GameObject tab in (GameObject[])script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script))
+		{
+			tab.AddComponent(control);
+			tab.AddComponent<BoxCollider>();
+		}
+	}
+
+	// A part's link back to the script that holds it (as its prefab links it), instead of a part of its own.
+	static void owned(Component part, string field, Component owner)
+	{
+		System.Reflection.FieldInfo f = part.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		UnityEngine.Object.DestroyImmediate(((Component)f.GetValue(part)).transform.parent.gameObject);
+		f.SetValue(part, owner);
+	}
+
 	// A ranking row, its sub text on the button that shows its sub title.
 	static GameObject rankingItem(RankingListItem item)
 	{
@@ -576,5 +594,53 @@ static class Placeholders
 		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
 		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
 		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
+
+		// Settings (HudSideGrandMenu's "setting", the "other" menu's first button): the sound, push and payment tabs.
+		// The two faces of each screen button and of each energy button, ten phrases a chat category.
+		Program.Companions[typeof(PushOrGemSettingListItem)] = new[] { typeof(UIListItemContainer) };
+		Program.PartCounts["SoundSetting.btnArray_"] = 4;
+		Program.PartCounts["SoundSetting.EnergybtnArray_"] = 6;
+		foreach (string line in new[] { "entryBgButtons_", "displayStrings_", "problemFrames_" }) Program.PartCounts["MessageEditPanel." + line] = 10;
+		prefab("SoundPushGemPrefab", () =>
+		{
+			GameObject screen = wired("SoundPushGemPrefab", typeof(SoundGemScreen));
+			SoundGemScreen root = screen.GetComponent<SoundGemScreen>();
+			tabs(root, "tabs_", typeof(UIPanelTab));
+			PushOrGemSettingHud push = part(root, "pushGemSetting_").GetComponent<PushOrGemSettingHud>();
+			listSlider(push, "pushScrollList_");
+			listSlider(push, "gemScrollList_");
+			// The cache row's button holds its label.
+			PushOrGemSettingListItem cache = part(part(root, "soundSetting_").GetComponent<SoundSetting>(), "cacheSetting_").GetComponent<PushOrGemSettingListItem>();
+			child(cache.btnArray_[0].gameObject, "nestFont", typeof(SpriteText));
+			// The phrase boxes edit in their panel.
+			MessageEditPanel edit = part(root, "messageEdit_").GetComponent<MessageEditPanel>();
+			foreach (MessageEditBox box in edit.GetComponentsInChildren<MessageEditBox>(true)) if (box) owned(box, "editor_", edit);
+			return screen;
+		});
+		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
+		// The announcements (HudPolitic's announcement button, the town entry): their web page.
+		prefab("announceRoot", typeof(Infomation));
+		// The "other" menu (HudSideGrandMenu's "other"): its twelve buttons and their labels.
+		Program.PartCounts["EtceteraTopMenu.buttons_"] = 12;
+		Program.PartCounts["EtceteraTopMenu.buttonText_"] = 12;
+		prefab("EtcTopMenu", () =>
+		{
+			GameObject menu = wired("EtcTopMenu", typeof(EtceteraTopMenu));
+			listSlider(part(menu.GetComponent<EtceteraTopMenu>(), "viewRoot_").GetComponent<LinkListRoot>(), "scrollList_");
+			return menu;
+		});
+		prefab("webViewMenu", typeof(WebViewMenu));
+		// The event code input (the "other" menu's code button): its input and history tabs; the code box opens the
+		// keyboard.
+		prefab("codeInput", () =>
+		{
+			GameObject screen = wired("codeInput", typeof(EventAndFriendCodeInput));
+			EventAndFriendCodeInput root = screen.GetComponent<EventAndFriendCodeInput>();
+			tabs(root, "tabs_", typeof(UIRadioBtn));
+			EventCodeInputScreen input = part(root, "inputPanel_").GetComponent<EventCodeInputScreen>();
+			invoking(child(input.gameObject, "inputArea", typeof(UIButton)).GetComponent<UIButton>(), input, "startInput");
+			return screen;
+		});
+		prefab("EventCodeListObject", typeof(EventCodeListObject));
 	}
 }
