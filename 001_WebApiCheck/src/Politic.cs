@@ -51,6 +51,17 @@ public class Politic : MonoBehaviour
 		{
 			yield return null;
 		}
+		// The player's monsters, decks and breeding slots (the HUD, the monster maker's timers and the monster screens
+		// read them from the cache), and the animas (the hero's HP gauge of the town's start, the decks' anima slots).
+		yield return StartCoroutine(ServiceLocator<summonMonsterCache>.Instance.setDeckMonsterData(null));
+		DragonDataContainer dragons = Singleton<DragonDataContainer>.Instance;
+		isLoaded = false;
+		dragons.loadListWebApi(() => { isLoaded = true; });
+		while (!isLoaded)
+		{
+			yield return null;
+		}
+		dragons.convertListFromCache();
 
 		PoliticMapLoader loader = ServiceLocator<PoliticMapLoader>.Instance;
 		loader.setup();

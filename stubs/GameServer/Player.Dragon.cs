@@ -1,0 +1,77 @@
+// Stand-in for the game server: the player's animas (the dragon group's part of the player's state): each anima of the
+// dragon table, locked until the player has it, with its level, its skills and the skills set in its skill sets.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public partial class Player
+    {
+        // One anima of the dragon table.
+        public class Dragon
+        {
+            public string id;
+            public bool locked = true;
+            public int level = 1;
+            public int exp;
+            // Its skills the player has (dragon_skill rows): their levels, and when a running level-up ends (0: none).
+            public readonly Dictionary<string, int> skillLevels = new Dictionary<string, int>();
+            public readonly Dictionary<string, long> skillUpgradeEnds = new Dictionary<string, long>();
+            // Its skill sets (1, 2 ...): the skill in each active ("a") and passive ("p") slot (1, 2 ...; empty: none).
+            public readonly Dictionary<int, Dictionary<string, Dictionary<int, string>>> skillSets = new Dictionary<int, Dictionary<string, Dictionary<int, string>>>();
+            // Its equipment: battle equipment ("1") and clothes worn ("2"), by slot.
+            public readonly Dictionary<string, Dictionary<string, object>> equipment = new Dictionary<string, Dictionary<string, object>>
+            {
+                { "1", new Dictionary<string, object>() }, { "2", new Dictionary<string, object>() },
+            };
+
+            // The skill in a slot of a skill set, or empty.
+            public string SkillIn(int skillSet, string kind, int slot)
+            {
+                Dictionary<string, Dictionary<int, string>> set;
+                Dictionary<int, string> slots;
+                string skill;
+                return skillSets.TryGetValue(skillSet, out set) && set.TryGetValue(kind, out slots) && slots.TryGetValue(slot, out skill) ? skill : string.Empty;
+            }
+
+            public void setSkill(int skillSet, string kind, int slot, string skill)
+            {
+                Dictionary<string, Dictionary<int, string>> set;
+                if (!skillSets.TryGetValue(skillSet, out set))
+                {
+                    skillSets[skillSet] = set = new Dictionary<string, Dictionary<int, string>>
+                    {
+                        { "a", new Dictionary<int, string>() }, { "p", new Dictionary<int, string>() },
+                    };
+                }
+                set[kind][slot] = skill;
+            }
+        }
+
+        // The anima a new player has (a choice: no table names it): the bare-faced one the client falls back to
+        // (DragonDataContainer.UnpaintFaceDrgonId_g), with the skills of its table rows that level 1 unlocks.
+        public const string StartDragonId = "drg1_100";
+
+        // The animas by id (every row of the dragon table), and the one the player uses.
+        public readonly Dictionary<string, Dragon> dragons = startDragons();
+        public string nowDragonId = StartDragonId;
+        // Unix seconds the anima's HP is back at (0: not beaten).
+        public long dragonRecoveryAt;
+
+        static Dictionary<string, Dragon> startDragons()
+        {
+            Dictionary<string, Dragon> list = new Dictionary<string, Dragon>();
+            foreach (string id in Tables.Rows("dragon").Keys) list[id] = new Dragon { id = id };
+            Dragon start;
+            if (list.TryGetValue(StartDragonId, out start))
+            {
+                start.locked = false;
+                foreach (KeyValuePair<string, object> skill in Tables.Rows("dragon_skill"))
+                {
+                    if ((string)((Dictionary<string, object>)skill.Value)["dragonId"] == StartDragonId
+                        && Tables.Number("dragon_skill", skill.Key, "unlockDragonLevel") <= start.level) start.skillLevels[skill.Key] = 1;
+                }
+            }
+            return list;
+        }
+    }
+}
