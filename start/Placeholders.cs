@@ -66,11 +66,43 @@ static class Placeholders
 		return go;
 	}
 
+	// The object with the collider its control takes taps through.
+	static GameObject collider(GameObject go)
+	{
+		if (go.GetComponent<BoxCollider>() == null) go.AddComponent<BoxCollider>();
+		return go;
+	}
+
+	// A control that calls a method of a script when tapped (the control's methodToInvoke, set in its prefab).
+	static void invokes(GameObject control, MonoBehaviour script, string method)
+	{
+		AutoSpriteControlBase c = control.GetComponent<AutoSpriteControlBase>();
+		c.scriptWithMethodToInvoke = script;
+		c.methodToInvoke = method;
+	}
+
+	// A screen's size (the HUD's design resolution), which scroll lists show their rows in.
+	static readonly Vector2 listArea_g = new Vector2(1136f, 640f);
+
+	// The monster list of the monster screens: its scroll list (with its slider) below the root.
+	static GameObject monsterList(string name)
+	{
+		GameObject root = Program.prefab(name);
+		GameObject list = child(root, "list", typeof(SummonMonsterScrollList));
+		UIScrollList scroll = list.GetComponent<UIScrollList>();
+		Program.wire(scroll);
+		// The list's viewable area: the width of a screen, the height of its rows.
+		scroll.viewableArea = new Vector2(listArea_g.x, listArea_g.y);
+		return root;
+	}
+
 	public static void Register()
 	{
 		// Scripts that stand beside a part's script on its object.
 		Program.Companions[typeof(HudSideGrandMenu)] = new[] { typeof(GesturePanel) };
 		Program.Companions[typeof(PoliticMapCamera)] = new[] { typeof(Camera) };
+		// A monster's or anima's picture is drawn on the sprite beside it.
+		Program.Companions[typeof(monsterObject)] = new[] { typeof(SimpleSprite) };
 		// Array parts the code fills one a button or entry.
 		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
 		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
@@ -78,6 +110,12 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+		// The monster list's filter: its four labels and the buttons of each row (an "all" button and one a choice).
+		Program.PartCounts["SummonMonsterFilterMenu.label_"] = 4;
+		Program.PartCounts["SummonMonsterFilterMenu.rareBtn_"] = 6;
+		Program.PartCounts["SummonMonsterFilterMenu.levelBtn_"] = 4;
+		Program.PartCounts["SummonMonsterFilterMenu.ailementBtn_"] = 5;
+		Program.PartCounts["SummonMonsterFilterMenu.potBtn_"] = 3;
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -169,5 +207,65 @@ static class Placeholders
 			return canvas;
 		});
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
+
+		// The monster screens (the monsters job): the monster menu and its pages and tiles.
+		prefab("charaTopMenu", typeof(CharaTopMenu));
+		prefab("multiMenuPage", () =>
+		{
+			GameObject page = wired("multiMenuPage", typeof(MultiMenuPage), typeof(UIListItemContainer));
+			child(page, "bg", typeof(BTButton));
+			return page;
+		});
+		prefab("charaMenuItem", () =>
+		{
+			GameObject item = wired("charaMenuItem", typeof(ShopTopMenuItem));
+			child(part(item.GetComponent<ShopTopMenuItem>(), "monsterCountText_"), "countBg", typeof(BTButton));
+			return item;
+		});
+		// The monster list and slots the monster screens share (SummonMonsterListPage).
+		prefab("IndexPageMarker", typeof(PackedSprite));
+		prefab("summonMonsterList", () => monsterList("summonMonsterList"));
+		prefab("summonMonsterListEx", () => monsterList("summonMonsterListEx"));
+		prefab("monsterListContainer", typeof(SummonMonsterScrollContainer));
+		prefab("summonMonsterScrollItem", () => collider(wired("summonMonsterScrollItem", typeof(SummonMonsterScrollItem), typeof(summonToDetailButton))));
+		prefab("summonMonsterEmptyBg", () => new GameObject("summonMonsterEmptyBg"));
+		prefab("summonMonsterItemMenu", () =>
+		{
+			GameObject menu = wired("summonMonsterItemMenu", typeof(SummonMonsterItemMenu));
+			SummonMonsterItemMenu script = menu.GetComponent<SummonMonsterItemMenu>();
+			named(part(script, "arrowPos_"), "upper", "center", "lower");
+			invokes(part(script, "button_"), script, "pressButton");
+			invokes(part(script, "outerCollider_"), script, "pressOutMenu");
+			return menu;
+		});
+		prefab("summonMonsterDragIcon", () => collider(wired("summonMonsterDragIcon", typeof(SummonMonsterDragItem), typeof(UIButton))));
+		prefab("summonMonsterSortMenu", () =>
+		{
+			GameObject menu = wired("summonMonsterSortMenu", typeof(SummonMonsterSortMenu));
+			GameObject row = part(menu.GetComponent<SummonMonsterSortMenu>(), "buttonContainer_");
+			child(row, "left", typeof(UIStateToggleBtn));
+			child(row, "right", typeof(UIStateToggleBtn));
+			return menu;
+		});
+		prefab("marker", typeof(PackedSprite));
+		prefab("summonMonsterDeckEdit", () =>
+		{
+			GameObject page = wired("summonMonsterDeckEdit", typeof(SummonMonsterDeckEdit));
+			// The deck's name on the config window: its label and the button that starts the input.
+			GameObject name = part(part(page.GetComponent<SummonMonsterDeckEdit>(), "customWindow_").GetComponent<SummonMonsterDeckConfigWindow>(), "nameMesh_");
+			child(name, "label", typeof(SpriteText));
+			collider(child(name, "input", typeof(UIButton)));
+			return page;
+		});
+		// A deck's slots: six monster slots, the mask over them and the place of the anima slot.
+		prefab("summonMonsterDeckEditSlots", () =>
+		{
+			GameObject slots = Program.prefab("summonMonsterDeckEditSlots", typeof(UIListItemContainer));
+			for (int i = 0; i < summonMonsterCache.deckSlotMax; i++) collider(child(slots, "slot" + i, typeof(SummonMonsterScrollItemSlot)));
+			collider(child(slots, "deckSlotMask", typeof(UIButton)));
+			named(slots, "animaSlotPos");
+			return slots;
+		});
+		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
 	}
 }

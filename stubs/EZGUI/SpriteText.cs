@@ -2,6 +2,8 @@
 // flag are kept; widths are measured from the character size; drawing does nothing.
 using UnityEngine;
 
+// A label is drawn by the renderer on its object (callers measure its bounds).
+[RequireComponent(typeof(MeshRenderer))]
 public class SpriteText : MonoBehaviour
 {
     public enum Anchor_Pos { Upper_Left, Upper_Center, Upper_Right, Middle_Left, Middle_Center, Middle_Right, Lower_Left, Lower_Center, Lower_Right,
