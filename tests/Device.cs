@@ -6,7 +6,8 @@ using Xunit;
 
 // A run of the program on a fresh device, set up as the start sets it up (Program.NewDevice, Program.Serve: the
 // server stand-in, the scenes and placeholders), with game time following the wall clock. It keeps what the engine
-// logs as exceptions (Exceptions). Disposing it releases the services and removes the device.
+// logs as exceptions (Exceptions). Disposing it releases the services, the run's player and tables and removes the
+// device.
 public sealed class Device : IDisposable
 {
     public readonly string Folder;
@@ -17,6 +18,10 @@ public sealed class Device : IDisposable
     public Device()
     {
         ServiceLocatorClassCollection.release();
+        // A new run holds no player and no tables of an earlier one (the own player is made from the session's user id;
+        // the tables, messages and caches Login registers are read from the run's table bundle).
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
         EngineLoop.Reset();
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
@@ -98,6 +103,15 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => loaded, 60 * 10));
     }
 
+    // A web API call as the program queues it (RpcQueue), waited for; its reply.
+    public static Hashtable Call(Action<WebApiClient, WebApiClient.Responder> call)
+    {
+        Hashtable reply = null;
+        ServiceLocator<RpcQueue>.Instance.sequential(sender => call((WebApiClient)sender, result => reply = (Hashtable)result));
+        Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
+        return reply;
+    }
+
     // What GameRestarter's dialog needs on screen: a main camera and the window's prefab.
     public static void PrepareRestartDialog()
     {
@@ -110,6 +124,8 @@ public sealed class Device : IDisposable
         Console.SetError(error_);
         error_.Write(log_.ToString());
         ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
         EngineLoop.Reset();
         EngineLoop.Paced = false;
         server_.Dispose();

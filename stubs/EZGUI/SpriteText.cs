@@ -1,8 +1,12 @@
 // Stand-in for the GUI plug-in: a text label. Text, colour, anchor, alignment, size and the hidden
-// flag are kept; widths are measured from the character size; drawing does nothing.
+// flag are kept; widths are measured from the character size; drawing does nothing. Its mesh is drawn by the renderer
+// on its object, which callers read (the header title's bounds).
 using UnityEngine;
 
+<<<<<<< HEAD
 // A label is drawn by the renderer on its object (callers measure its bounds).
+=======
+>>>>>>> main
 [RequireComponent(typeof(MeshRenderer))]
 public class SpriteText : MonoBehaviour
 {
