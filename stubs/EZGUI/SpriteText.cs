@@ -3,10 +3,6 @@
 // on its object, which callers read (the header title's bounds).
 using UnityEngine;
 
-<<<<<<< HEAD
-// A label is drawn by the renderer on its object (callers measure its bounds).
-=======
->>>>>>> main
 [RequireComponent(typeof(MeshRenderer))]
 public class SpriteText : MonoBehaviour
 {
