@@ -208,7 +208,39 @@ static class Placeholders
 		});
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
 
-<<<<<<< HEAD
+		// Raids: the raid lobby and its parts.
+		prefab("questSelectRaidLobbyWrapView", typeof(QuestSelectRaidLobbyWrapView));
+		prefab("BattleQuestRaidReadyHud", () =>
+		{
+			GameObject hud = wired("BattleQuestRaidReadyHud", typeof(BattleQuestRaidReadyHud));
+			// The member list's slider sizes it.
+			UIScrollList members = part(hud.GetComponent<BattleQuestRaidReadyHud>(), "memberList_").GetComponent<UIScrollList>();
+			ScrollListSlider slider = part(members, "slider").AddComponent<ScrollListSlider>();
+			typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, members);
+			Program.wire(slider);
+			// The start button starts the battle.
+			UIButton start = part(hud.GetComponent<BattleQuestRaidReadyHud>(), "startBtn_").GetComponent<UIButton>();
+			start.scriptWithMethodToInvoke = hud.GetComponent<BattleQuestRaidReadyHud>();
+			start.methodToInvoke = "startRaid";
+			return hud;
+		});
+		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
+		prefab("itemIcon", typeof(SimpleSprite), typeof(itemObject));
+		resource("object/material/questMap", () => new Material((Shader)null));
+		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
+		prefab("commonWindow", typeof(commonWindow));
+		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
+		prefab("commonWindowButton", typeof(UIButton));
+		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
+		prefab("matchingChatView", () =>
+		{
+			GameObject view = wired("matchingChatView", typeof(BattleChatMain));
+			BattleChatMain chat = view.GetComponent<BattleChatMain>();
+			// Each chat button sits in a function button (the lobby sets its icon layout).
+			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+			return view;
+		});
+
 		// The monster screens (the monsters job): the monster menu and its pages and tiles.
 		prefab("charaTopMenu", typeof(CharaTopMenu));
 		prefab("multiMenuPage", () =>
@@ -268,39 +300,5 @@ static class Placeholders
 			return slots;
 		});
 		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
-=======
-		// Raids: the raid lobby and its parts.
-		prefab("questSelectRaidLobbyWrapView", typeof(QuestSelectRaidLobbyWrapView));
-		prefab("BattleQuestRaidReadyHud", () =>
-		{
-			GameObject hud = wired("BattleQuestRaidReadyHud", typeof(BattleQuestRaidReadyHud));
-			// The member list's slider sizes it.
-			UIScrollList members = part(hud.GetComponent<BattleQuestRaidReadyHud>(), "memberList_").GetComponent<UIScrollList>();
-			ScrollListSlider slider = part(members, "slider").AddComponent<ScrollListSlider>();
-			typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, members);
-			Program.wire(slider);
-			// The start button starts the battle.
-			UIButton start = part(hud.GetComponent<BattleQuestRaidReadyHud>(), "startBtn_").GetComponent<UIButton>();
-			start.scriptWithMethodToInvoke = hud.GetComponent<BattleQuestRaidReadyHud>();
-			start.methodToInvoke = "startRaid";
-			return hud;
-		});
-		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
-		prefab("itemIcon", typeof(SimpleSprite), typeof(itemObject));
-		resource("object/material/questMap", () => new Material((Shader)null));
-		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
-		prefab("commonWindow", typeof(commonWindow));
-		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
-		prefab("commonWindowButton", typeof(UIButton));
-		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
-		prefab("matchingChatView", () =>
-		{
-			GameObject view = wired("matchingChatView", typeof(BattleChatMain));
-			BattleChatMain chat = view.GetComponent<BattleChatMain>();
-			// Each chat button sits in a function button (the lobby sets its icon layout).
-			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
-			return view;
-		});
->>>>>>> main
 	}
 }

@@ -79,8 +79,8 @@ public class SummonMonsterPowerupPredictionView : HudScenePrefab
 	}
 
 	/// <summary>
-	/// The base as the materials would make it: its experience plus their material points (up to its highest level's),
-	/// the level that experience reaches on its level rows, a unit more for each unit material (up to MaxUnit).
+	/// The base as the materials would make it: the level its experience plus their material points reaches on its level
+	/// rows (up to its highest), a unit more for each unit material (up to MaxUnit).
 	/// </summary>
 	public static summonMonsterStatus predict(summonMonsterStatus baseStatus, List<summonMonsterStatus> fablics)
 	{
@@ -89,7 +89,7 @@ public class SummonMonsterPowerupPredictionView : HudScenePrefab
 		int units = baseStatus.Unit;
 		foreach (summonMonsterStatus fablic in fablics)
 		{
-			exp += fablic.MaterialPoint;
+			exp += (int)fablic.MaterialPoint;
 			if (canIncrease(baseStatus, fablic) && units < baseStatus.MaxUnit)
 			{
 				units++;
@@ -102,7 +102,6 @@ public class SummonMonsterPowerupPredictionView : HudScenePrefab
 		}
 		summonMonsterStatus next = new summonMonsterStatus();
 		next.setupInitMonster(baseStatus.Id, baseStatus.MonsterId, baseStatus.Skills);
-		next.Exp = Mathf.Min(exp, baseStatus.MaxTotalExp);
 		next.setParameterByLevel(level);
 		next.Unit = units;
 		return next;
