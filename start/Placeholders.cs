@@ -24,6 +24,19 @@ static class Placeholders
 		foreach (string lang in Configs.supportLanguages_g) EngineLoop.RegisterAsset(lang + "/" + path, build);
 	}
 
+	// A blank text resource of each language's folder ("object/text/x": a model the map draws), as a file of the
+	// resources folder.
+	static void text(string path)
+	{
+		string folder = Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH");
+		foreach (string lang in Configs.supportLanguages_g)
+		{
+			string file = System.IO.Path.Combine(folder, lang, path + ".bytes");
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+			if (!System.IO.File.Exists(file)) System.IO.File.WriteAllBytes(file, new byte[0]);
+		}
+	}
+
 	// An asset of a bundle (the bundle's file name without extension), beside those of its name and other types.
 	static void bundle<T>(string bundleName, string name, Func<T> build) where T : UnityEngine.Object
 	{
@@ -80,6 +93,43 @@ static class Placeholders
 		c.scriptWithMethodToInvoke = script;
 		c.methodToInvoke = method;
 	}
+
+	// A monster screen's slot groups (SummonMonsterListPage.groups_, laid out in its prefab): each its slots, of the
+	// counts given, and the mask over them.
+	static GameObject slotGroups(GameObject page, params int[] slotCounts)
+	{
+		System.Reflection.FieldInfo groups = typeof(SummonMonsterListPage).GetField("groups_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		Type groupType = groups.FieldType.GetElementType();
+		Array array = Array.CreateInstance(groupType, slotCounts.Length);
+		for (int i = 0; i < slotCounts.Length; i++)
+		{
+			object group = Activator.CreateInstance(groupType, true);
+			GameObject root = new GameObject("group" + i);
+			root.transform.parent = page.transform;
+			SummonMonsterScrollItemSlot[] slots = new SummonMonsterScrollItemSlot[slotCounts[i]];
+			for (int j = 0; j < slots.Length; j++) slots[j] = collider(child(root, "slot" + j, typeof(SummonMonsterScrollItemSlot))).GetComponent<SummonMonsterScrollItemSlot>();
+			groupType.GetField("slots_").SetValue(group, slots);
+			groupType.GetField("dropMaskObj_").SetValue(group, collider(child(root, "mask", typeof(UIButton))));
+			array.SetValue(group, i);
+		}
+		groups.SetValue(page.GetComponent<SummonMonsterListPage>(), array);
+		return page;
+	}
+
+	// A status panel whose values each sit on the labelled button of their title (the value's parent).
+	static GameObject labelled(GameObject go, Type panel)
+	{
+		Component script = go.GetComponent(panel);
+		foreach (System.Reflection.FieldInfo f in panel.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+		{
+			SpriteText text = f.FieldType == typeof(SpriteText) ? f.GetValue(script) as SpriteText : null;
+			if (text != null && text.transform.parent.GetComponent<UIButton>() == null) text.transform.parent.gameObject.AddComponent<UIButton>();
+		}
+		return go;
+	}
+
+	// The village hero's motions (PoliticLabor_Hero.MotionName.INDEX), the clips of its model.
+	static readonly string[] heroMotions_g = Enum.GetNames(typeof(PoliticLabor_Hero.MotionName.INDEX));
 
 	// A screen's size (the HUD's design resolution), which scroll lists show their rows in.
 	static readonly Vector2 listArea_g = new Vector2(1136f, 640f);
@@ -300,5 +350,40 @@ static class Placeholders
 			return slots;
 		});
 		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
+		// The village hero of the magic maker (PoliticLabor_Hero): its map model.
+		prefab("drg1_000", () => animated(Program.prefab("drg1_000"), heroMotions_g));
+		prefab("presentBalloon", () => new GameObject("presentBalloon"));
+		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow.
+		foreach (string model in new[] { "PowPlatform", "EvoPlatform", "shd" }) text("object/text/" + model);
+		// The power-up: a base slot and five material slots, its confirmation and its result.
+		prefab("summonMonsterPowerup", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterPowerup", typeof(SummonMonsterPowerup)), 1, 5);
+			labelled(part(page.GetComponent<SummonMonsterPowerup>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
+			return page;
+		});
+		prefab("summonMonsterPowerupConfirmation", typeof(SummonMonsterPowerupPredictionView));
+		prefab("summonPowerupEffect", () =>
+		{
+			GameObject effect = wired("summonPowerupEffect", typeof(SummonPowerupEffect));
+			// A tap on the mask skips the effect.
+			invokes(collider(part(effect.GetComponent<SummonPowerupEffect>(), "skipMask_")), effect.GetComponent<SummonPowerupEffect>(), "skipEffect");
+			return effect;
+		});
+		prefab("summonPowerupEffGauge", () => { GameObject gauge = Program.prefab("summonPowerupEffGauge"); child(gauge, "bar", typeof(BTProgressBar)); return gauge; });
+		prefab("summonPowerupEffLevelUp", typeof(SummonMonsterEffFont));
+		prefab("summonPowerupEffUnit", typeof(SummonMonsterEffFont));
+		prefab("summonPowerupResult", typeof(SummonPowerupResult));
+		// A monster's detail window (the power-up's result, a list item's long press).
+		prefab("summonDetailWindow", () =>
+		{
+			GameObject window = wired("summonDetailWindow", typeof(summonMonsterDetailPrefab));
+			// The monster's picture is drawn on a sprite.
+			part(window.GetComponent<summonMonsterDetailPrefab>(), "imageObj_").AddComponent<SimpleSprite>();
+			return window;
+		});
+		prefab("summonDetail_PowerupStatus", () => labelled(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView)), typeof(SummonMonsterStatusView)));
+		prefab("summonDetail_Status", () => labelled(wired("summonDetail_Status", typeof(SummonMonsterStatusView)), typeof(SummonMonsterStatusView)));
+		prefab("summonMonsterRareSprite", typeof(PackedSprite));
 	}
 }

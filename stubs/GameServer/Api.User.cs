@@ -14,6 +14,7 @@ namespace GameServer
                 { "resources", player.Resources() },
                 { "profile", player.Profile() },
                 { "items", player.Items() },
+                { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },
             };
         }
 

@@ -56,6 +56,16 @@ namespace GameServer
         public string nowDragonId = StartDragonId;
         // Unix seconds the anima's HP is back at (0: not beaten).
         public long dragonRecoveryAt;
+        // Unix seconds the village hero of the magic maker next brings a present at (a choice: a day after the player
+        // started), and the items it brings (none yet).
+        public long heroPresentAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + heroPresentSeconds_g;
+        const long heroPresentSeconds_g = 24 * 60 * 60;
+
+        // The hero's present as user/data sends it ("rewards": {"noah": ...}).
+        public Dictionary<string, object> HeroPresent()
+        {
+            return new Dictionary<string, object> { { "next_time", heroPresentAt }, { "items", new Dictionary<string, object>() } };
+        }
 
         static Dictionary<string, Dragon> startDragons()
         {

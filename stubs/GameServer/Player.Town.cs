@@ -31,14 +31,16 @@ namespace GameServer
         public const int CategoryObstacle = 58;
         public const int CategoryObstacleNoLawn = 61;
 
-        // A new player's town (a choice: no table names it): the main building, and the monster maker and friend
-        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), each at
-        // grade 1 on its town-grid cell.
+        // A new player's town (a choice: no table names it): the main building, the monster maker and friend
+        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), and the magic
+        // maker where the player's anima lives (its building menu opens the anima screens), each at grade 1 on its
+        // town-grid cell.
         static readonly object[][] startTown_g =
         {
             new object[] { "bld1_001", 18, 18 },
             new object[] { "bld1_016", 12, 18 },
             new object[] { "bld1_018", 25, 18 },
+            new object[] { "bld1_015", 18, 12 },
         };
 
         // The buildings by user building id ("bld1_001_u1").
