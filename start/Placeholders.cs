@@ -116,6 +116,33 @@ static class Placeholders
 		return page;
 	}
 
+	// The parts of a serialized class field of a script (a group of parts its prefab links): each component or object
+	// field of that class gets its own object below the script's, as a part does.
+	static void nested(Component script, string field)
+	{
+		object group = script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+		foreach (System.Reflection.FieldInfo f in group.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+		{
+			if (!typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(GameObject)) continue;
+			GameObject holder = new GameObject(f.Name + "Root");
+			holder.transform.parent = script.transform;
+			GameObject part = f.FieldType == typeof(GameObject) ? new GameObject(f.Name) : wired(f.Name, f.FieldType);
+			part.transform.parent = holder.transform;
+			f.SetValue(group, f.FieldType == typeof(GameObject) ? (object)part : part.GetComponent(f.FieldType));
+		}
+	}
+
+	// A monster's status view: the parts of its second page, each value on the labelled button of its title.
+	static GameObject statusView(GameObject go)
+	{
+		nested(go.GetComponent<SummonMonsterStatusView>(), "nextPage_");
+		foreach (SpriteText text in go.GetComponentsInChildren<SpriteText>())
+		{
+			if (text.transform.parent != go.transform && text.transform.parent.GetComponent<UIButton>() == null) text.transform.parent.gameObject.AddComponent<UIButton>();
+		}
+		return go;
+	}
+
 	// A status panel whose values each sit on the labelled button of their title (the value's parent).
 	static GameObject labelled(GameObject go, Type panel)
 	{
@@ -130,6 +157,18 @@ static class Placeholders
 
 	// The village hero's motions (PoliticLabor_Hero.MotionName.INDEX), the clips of its model.
 	static readonly string[] heroMotions_g = Enum.GetNames(typeof(PoliticLabor_Hero.MotionName.INDEX));
+
+	// An evolution's material slots (itemRoots_): each a button, the first the Mana cost, shown by a utility icon.
+	static void evolutionMaterials(MonoBehaviour screen)
+	{
+		Array roots = (Array)screen.GetType().GetField("itemRoots_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+		for (int i = 0; i < roots.Length; i++)
+		{
+			SummonMonsterEvolutionMaterial material = (SummonMonsterEvolutionMaterial)roots.GetValue(i);
+			collider(material.gameObject).AddComponent<UIButton>();
+			if (i == 0) part(material, "itemRoot_").AddComponent<utilityObject>();
+		}
+	}
 
 	// A screen's size (the HUD's design resolution), which scroll lists show their rows in.
 	static readonly Vector2 listArea_g = new Vector2(1136f, 640f);
@@ -374,6 +413,30 @@ static class Placeholders
 		prefab("summonPowerupEffLevelUp", typeof(SummonMonsterEffFont));
 		prefab("summonPowerupEffUnit", typeof(SummonMonsterEffFont));
 		prefab("summonPowerupResult", typeof(SummonPowerupResult));
+		// The evolution: a base slot, its confirmation (the base and evolved statuses), its effect and result.
+		prefab("summonMonsterEvolution", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterEvolution", typeof(SummonMonsterEvolution)), 1);
+			labelled(part(page.GetComponent<SummonMonsterEvolution>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
+			evolutionMaterials(page.GetComponent<SummonMonsterEvolution>());
+			return page;
+		});
+		prefab("summonMonsterEvolutionConfirmation", () =>
+		{
+			GameObject window = wired("summonMonsterEvolutionConfirmation", typeof(SummonMonsterEvolutionConfirmation));
+			evolutionMaterials(window.GetComponent<SummonMonsterEvolutionConfirmation>());
+			return window;
+		});
+		prefab("summonEvolutionStatus", () => statusView(wired("summonEvolutionStatus", typeof(SummonMonsterEvolutionStatusView), typeof(SummonMonsterStatusView))));
+		prefab("itemIconStatus", typeof(ItemIObjectStatus));
+		prefab("summonEvoEffect", () =>
+		{
+			GameObject effect = wired("summonEvoEffect", typeof(SummonEvolutionEffect));
+			invokes(collider(part(effect.GetComponent<SummonEvolutionEffect>(), "skipMask_")), effect.GetComponent<SummonEvolutionEffect>(), "skipEffect");
+			return effect;
+		});
+		prefab("summonEvolutionEffEvo", () => new GameObject("summonEvolutionEffEvo"));
+		prefab("summonEvoResult", typeof(SummonEvoResult));
 		// A monster's detail window (the power-up's result, a list item's long press).
 		prefab("summonDetailWindow", () =>
 		{
@@ -382,8 +445,8 @@ static class Placeholders
 			part(window.GetComponent<summonMonsterDetailPrefab>(), "imageObj_").AddComponent<SimpleSprite>();
 			return window;
 		});
-		prefab("summonDetail_PowerupStatus", () => labelled(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView)), typeof(SummonMonsterStatusView)));
-		prefab("summonDetail_Status", () => labelled(wired("summonDetail_Status", typeof(SummonMonsterStatusView)), typeof(SummonMonsterStatusView)));
+		prefab("summonDetail_PowerupStatus", () => statusView(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView))));
+		prefab("summonDetail_Status", () => statusView(wired("summonDetail_Status", typeof(SummonMonsterStatusView))));
 		prefab("summonMonsterRareSprite", typeof(PackedSprite));
 	}
 }
