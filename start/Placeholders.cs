@@ -437,6 +437,22 @@ static class Placeholders
 		});
 		prefab("summonEvolutionEffEvo", () => new GameObject("summonEvolutionEffEvo"));
 		prefab("summonEvoResult", typeof(SummonEvoResult));
+		// The sale: ten slots of monsters to sell, and the window that confirms the gold.
+		prefab("summonMonsterSell", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterSell", typeof(SummonMonsterSell)), 10);
+			labelled(part(page.GetComponent<SummonMonsterSell>(), "calcView_"), typeof(SummonMonsterSellCalcView));
+			return page;
+		});
+		prefab("commonWindow_ContentUseGemOrItem", () =>
+		{
+			GameObject content = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
+			commonWindow_ContentUseGemOrItem script = content.GetComponent<commonWindow_ContentUseGemOrItem>();
+			// The yes and no buttons carry the labels buttonText2_ and buttonTextTmp_.
+			invokes(collider(part(script, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>().gameObject), script, "returnYesHash");
+			invokes(collider(part(script, "buttonTextTmp_").transform.parent.gameObject.AddComponent<UIButton>().gameObject), script, "returnNoHash");
+			return content;
+		});
 		// A monster's detail window (the power-up's result, a list item's long press).
 		prefab("summonDetailWindow", () =>
 		{
