@@ -453,6 +453,25 @@ static class Placeholders
 			invokes(collider(part(script, "buttonTextTmp_").transform.parent.gameObject.AddComponent<UIButton>().gameObject), script, "returnNoHash");
 			return content;
 		});
+		// Breeding (the monster maker's increase): the screen and a breeding slot's page.
+		prefab("summonMonsterIncrease", () =>
+		{
+			GameObject page = wired("summonMonsterIncrease", typeof(SummonMonsterIncrease));
+			SummonMonsterIncrease script = page.GetComponent<SummonMonsterIncrease>();
+			invokes(part(script, "increaseButton_"), script, "increase");
+			invokes(part(script, "cancelButton_"), script, "cancel");
+			invokes(part(script, "cutTimeButton_"), script, "cutTime");
+			return page;
+		});
+		prefab("commonWindow_ContentIncreaseResult", typeof(commonWindow_ContentIncreaseResult));
+		prefab("summonMonsterIncreaseEditSlots", () =>
+		{
+			GameObject page = labelled(wired("summonMonsterIncreaseEditSlots", typeof(summonMonsterIncreaseEditSlots), typeof(UIListItemContainer)), typeof(summonMonsterIncreaseEditSlots));
+			labelled(part(page.GetComponent<summonMonsterIncreaseEditSlots>(), "statusView_"), typeof(SummonMonsterItemStatusView));
+			collider(child(page, "slot", typeof(SummonMonsterScrollItemSlot)));
+			collider(child(page, "deckSlotMask", typeof(UIButton)));
+			return page;
+		});
 		// A monster's detail window (the power-up's result, a list item's long press).
 		prefab("summonDetailWindow", () =>
 		{

@@ -160,7 +160,7 @@ namespace GameServer
                 if ((string)((Dictionary<string, object>)skill.Value)["dragonId"] == id && Tables.Number("dragon_skill", skill.Key, "unlockDragonLevel") <= d.level
                     && !d.skillLevels.ContainsKey(skill.Key)) d.skillLevels[skill.Key] = 1;
             }
-            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) } };
         }
 
         // The dragon_skill_levelup row of a skill's next level (its growth type and level), or null.
@@ -185,7 +185,7 @@ namespace GameServer
             Dictionary<string, object> row = skillLevelRow(skill, d.skillLevels[skill] + 1);
             if (row == null) return refused();
             d.skillUpgradeEnds[skill] = now() + Convert.ToInt64(row["timeCost_seconds"]);
-            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) } };
         }
 
         [Call("dragon/upgrade_skill_cancel")]
@@ -195,7 +195,7 @@ namespace GameServer
             string skill = param.ContainsKey("have_skills_id") ? Convert.ToString(param["have_skills_id"]) : null;
             if (!player.dragons.TryGetValue(Convert.ToString(param.ContainsKey("dragon_id") ? param["dragon_id"] : ""), out d) || skill == null || !d.skillUpgradeEnds.ContainsKey(skill)) return refused();
             d.skillUpgradeEnds.Remove(skill);
-            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) } };
         }
 
         // A skill's level-up ended, on time or cut short with gems (use_gem).
@@ -210,7 +210,7 @@ namespace GameServer
             player.gem -= gems;
             d.skillUpgradeEnds.Remove(skill);
             d.skillLevels[skill]++;
-            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) } };
         }
 
         // The anima's HP back at once, for the gems given.
@@ -221,7 +221,7 @@ namespace GameServer
             if (gems > player.gem) return refused();
             player.gem -= gems;
             player.dragonRecoveryAt = 0;
-            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", player.Resources() }, { "rt", 0L } };
+            return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) }, { "rt", 0L } };
         }
     }
 }

@@ -36,6 +36,12 @@ namespace GameServer
             return used;
         }
 
+        // The resources held, by the money type names the client reads each reply key as.
+        static Dictionary<string, object> wallets(Player player)
+        {
+            return new Dictionary<string, object> { { "gold", player.gold }, { "mana", player.mana }, { "gem", player.gem }, { "gran", player.gran } };
+        }
+
         static Dictionary<string, object> legendsOf(Player.Monster m)
         {
             Dictionary<string, object> legends = new Dictionary<string, object>();
@@ -245,7 +251,7 @@ namespace GameServer
             m.increaseCount++;
             slot.monsterId = -1;
             slot.startAt = slot.endAt = 0;
-            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "resources", wallets(player) } };
         }
 
         // A breeding given up: the slot is free again (its cost is not returned).
@@ -294,7 +300,7 @@ namespace GameServer
             player.collection.Add(next);
             return new Dictionary<string, object>
             {
-                { "result_monster", legend.Fields() }, { "legend", legendsOf(legend) }, { "resources", player.Resources() },
+                { "result_monster", legend.Fields() }, { "legend", legendsOf(legend) }, { "resources", wallets(player) },
                 { "items", new Dictionary<string, object>() }, { "used_ids", usedIds(materialIds) }, { "unset_rental", false },
             };
         }
@@ -312,7 +318,7 @@ namespace GameServer
             long start = now();
             m.legend["powerup_start_at"] = start;
             m.legend["powerup_end_at"] = start + (long)Tables.Number("legend_levelup", key, "powerupTime");
-            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "legend", legendsOf(m) }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "legend", legendsOf(m) }, { "resources", wallets(player) } };
         }
 
         // A legend level-up whose time has run: the level rises.
@@ -326,7 +332,7 @@ namespace GameServer
             m.level++;
             m.legend["powerup_start_at"] = 0L;
             m.legend["powerup_end_at"] = 0L;
-            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "legend", legendsOf(m) }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "legend", legendsOf(m) }, { "resources", wallets(player) } };
         }
 
         // A legend's stars recovered: full again.
@@ -336,7 +342,7 @@ namespace GameServer
             Player.Monster m;
             if (!player.monsters.TryGetValue(intParam(param, "base_id"), out m) || m.legend == null) return refused();
             recoverLegend(m);
-            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "legend", legendsOf(m) }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "result_monster", m.Fields() }, { "legend", legendsOf(m) }, { "resources", wallets(player) } };
         }
 
         [Call("monster/recovery_legend_end_all")]
@@ -349,7 +355,7 @@ namespace GameServer
                 recoverLegend(m);
                 legends[m.id.ToString()] = m.legend;
             }
-            return new Dictionary<string, object> { { "legends", legends }, { "resources", player.Resources() } };
+            return new Dictionary<string, object> { { "legends", legends }, { "resources", wallets(player) } };
         }
 
         static void recoverLegend(Player.Monster m)
