@@ -117,18 +117,21 @@ static class Placeholders
 	}
 
 	// The parts of a serialized class field of a script (a group of parts its prefab links): each component or object
-	// field of that class gets its own object below the script's, as a part does.
-	static void nested(Component script, string field)
+	// field of that class gets its own object below the script's, as a part does; a field of an abstract type holds the
+	// one of the given concrete types that fits it.
+	static void nested(Component script, string field, params Type[] concretes)
 	{
 		object group = script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
 		foreach (System.Reflection.FieldInfo f in group.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
 		{
-			if (!typeof(Component).IsAssignableFrom(f.FieldType) && f.FieldType != typeof(GameObject)) continue;
+			Type type = f.FieldType;
+			if (type.IsAbstract) type = Array.Find(concretes, t => f.FieldType.IsAssignableFrom(t));
+			if (type == null || (!typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject))) continue;
 			GameObject holder = new GameObject(f.Name + "Root");
 			holder.transform.parent = script.transform;
-			GameObject part = f.FieldType == typeof(GameObject) ? new GameObject(f.Name) : wired(f.Name, f.FieldType);
+			GameObject part = type == typeof(GameObject) ? new GameObject(f.Name) : wired(f.Name, type);
 			part.transform.parent = holder.transform;
-			f.SetValue(group, f.FieldType == typeof(GameObject) ? (object)part : part.GetComponent(f.FieldType));
+			f.SetValue(group, type == typeof(GameObject) ? (object)part : part.GetComponent(type));
 		}
 	}
 
@@ -192,6 +195,9 @@ static class Placeholders
 		Program.Companions[typeof(PoliticMapCamera)] = new[] { typeof(Camera) };
 		// A monster's or anima's picture is drawn on the sprite beside it.
 		Program.Companions[typeof(monsterObject)] = new[] { typeof(SimpleSprite) };
+		// The bare-faced anima's status pages are list items of the hero screen's status list.
+		Program.Companions[typeof(HeroSuppinEquipEffectText)] = new[] { typeof(UIListItemContainer) };
+		Program.Companions[typeof(HeroSuppinEffectText)] = new[] { typeof(UIListItemContainer) };
 		// Array parts the code fills one a button or entry.
 		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
 		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
@@ -472,6 +478,35 @@ static class Placeholders
 			collider(child(page, "deckSlotMask", typeof(UIButton)));
 			return page;
 		});
+		// The hero (anima) screen.
+		prefab("heroHudScene", () =>
+		{
+			GameObject hud = wired("heroHudScene", typeof(HeroHud));
+			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
+			nested(status, "paramObj_", typeof(BTProgressBar));
+			// Each status value sits below its title label.
+			foreach (SpriteText value in status.GetComponentsInChildren<SpriteText>())
+			{
+				if (value.transform.parent.name.EndsWith("SpriteTextRoot") && value.transform.parent.GetComponent<SpriteText>() == null) value.transform.parent.gameObject.AddComponent<SpriteText>();
+			}
+			return hud;
+		});
+		prefab("animaSkillSetView", typeof(AnimaSkillSetView));
+		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
+		prefab("HeroSkillBtn", typeof(HeroSkillBtn));
+		prefab("heroSelectItem", typeof(DragonAndAnimaSelectItem), typeof(UIListItemContainer));
+		prefab("newScrollMonsterObject", () => wired("newScrollMonsterObject", typeof(monsterObject), typeof(SimpleSprite)));
+		prefab("heroUnlockConditionObject", () => new GameObject("heroUnlockConditionObject"));
+		prefab("skillListItem", () =>
+		{
+			GameObject item = labelled(wired("skillListItem", typeof(HeroSkillItem), typeof(UIListItemContainer)), typeof(HeroSkillItem));
+			// The shortcut button shows its label.
+			UIButton shortcut = part(item.GetComponent<HeroSkillItem>(), "shortcutButton_").GetComponent<UIButton>();
+			shortcut.spriteText = child(shortcut.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			return item;
+		});
+		prefab("removeSkill", () => { GameObject item = Program.prefab("removeSkill", typeof(UIListItemContainer)); collider(child(item, "button", typeof(UIButton))); return item; });
+		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
 		// A monster's detail window (the power-up's result, a list item's long press).
 		prefab("summonDetailWindow", () =>
 		{

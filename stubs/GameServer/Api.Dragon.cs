@@ -73,6 +73,8 @@ namespace GameServer
                 { "rt", player.dragonRecoveryAt },
                 { "h", have },
                 { "equipment", new Dictionary<string, object> { { "1", d.equipment["1"] }, { "2", d.equipment["2"] } } },
+                // The boosts the other animas' states give (HeroStatusView's pages of the bare-faced anima): none.
+                { "effects", new Dictionary<string, object>() },
             };
             // The slots in use are the first skill set's (the one a deck takes by default).
             foreach (string kind in new[] { "a", "p" })
