@@ -65,10 +65,99 @@ static class Placeholders
 		return value is Component ? ((Component)value).gameObject : (GameObject)value;
 	}
 
+	// The slider of a wired script's scroll list holds the list's ScrollListSlider (which sizes it), linked to the list.
+	static void listSlider(Component script, string listField)
+	{
+		UIScrollList list = part(script, listField).GetComponent<UIScrollList>();
+		ScrollListSlider slider = part(list, "slider").AddComponent<ScrollListSlider>();
+		typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, list);
+		Program.wire(slider);
+	}
+
+	// The chat canvas (ChatCanvas): its open button, and in its view the guild's and the global chat (an upper view
+	// whose buttons call the canvas, a scroll view of statement items cloned from its item), each with its change button.
+	static GameObject chatCanvas()
+	{
+		GameObject root = Program.prefab("chatCanvas", typeof(ChatCanvas));
+		ChatCanvas canvas = root.GetComponent<ChatCanvas>();
+		GameObject open = new GameObject("openButton_");
+		open.transform.parent = root.transform;
+		open.AddComponent<UnityEngine.UI.Button>();
+		set(canvas, "openButton_", open.AddComponent<ChatOpenButton>());
+		GameObject view = new GameObject("view_");
+		view.transform.parent = root.transform;
+		set(canvas, "view_", view);
+		foreach (string chat in new[] { "guild_", "global_" })
+		{
+			ChatTypePack pack = new ChatTypePack();
+			pack.upper_ = child(view, chat + "upper", typeof(ChatUpperView)).GetComponent<ChatUpperView>();
+			foreach (string button in new[] { "sendMessageButton_", "sendRequestButton_", "switchTranslate_" })
+			{
+				string method = button == "sendMessageButton_" ? "sendMessage" : button == "sendRequestButton_" ? "sendRequest" : "switchTranslate";
+				part(pack.upper_, button).GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(canvas, method);
+			}
+			pack.scroll_ = chatScrollView(view, chat + "scroll");
+			pack.changeButton_ = new GameObject(chat + "change").AddComponent<UnityEngine.UI.Button>();
+			pack.changeButton_.transform.parent = view.transform;
+			set(canvas, chat, pack);
+		}
+		Program.wire(canvas);
+		return root;
+	}
+
+	// A scroll view of chat statements (600 high) and the item it clones (146 high): the item's option areas by
+	// statement type (replay, yell request, raid, co-op), its name's background.
+	static ChatScrollView chatScrollView(GameObject parent, string name)
+	{
+		GameObject go = new GameObject(name);
+		go.transform.parent = parent.transform;
+		go.AddComponent<RectTransform>().sizeDelta = new Vector2(460f, 600f);
+		GameObject content = new GameObject("content");
+		content.transform.parent = go.transform;
+		go.AddComponent<UnityEngine.UI.ScrollRect>().content = content.AddComponent<RectTransform>();
+		ChatScrollView scroll = go.AddComponent<ChatScrollView>();
+		GameObject item = new GameObject("chatItem");
+		item.transform.parent = go.transform;
+		item.AddComponent<RectTransform>().sizeDelta = new Vector2(460f, 146f);
+		item.AddComponent<UnityEngine.UI.Button>();
+		ChatItemBase itemBase = item.AddComponent<ChatItemBase>();
+		itemBase.optionRoots_ = new RectTransform[Enum.GetValues(typeof(ChatStatement.ChatType)).Length];
+		foreach (ChatStatement.ChatType type in new[] { ChatStatement.ChatType.Replay, ChatStatement.ChatType.Request, ChatStatement.ChatType.RaidBoss, ChatStatement.ChatType.Coop })
+		{
+			GameObject option = new GameObject("option" + type);
+			option.transform.parent = item.transform;
+			itemBase.optionRoots_[(int)type] = option.AddComponent<RectTransform>();
+			itemBase.optionRoots_[(int)type].sizeDelta = new Vector2(460f, 80f);
+			Type obj = type == ChatStatement.ChatType.Replay ? typeof(ChatItem_ReplayObj) : type == ChatStatement.ChatType.Request ? typeof(ChatItem_RequestObj) : type == ChatStatement.ChatType.RaidBoss ? typeof(ChatItem_RaidObj) : typeof(ChatItem_CoopObj);
+			Program.wire(option.AddComponent(obj));
+		}
+		GameObject nameBg = new GameObject("nameBg");
+		nameBg.transform.parent = item.transform;
+		nameBg.AddComponent<UnityEngine.UI.Image>();
+		itemBase.nameBg_ = nameBg.AddComponent<ChatItem_NameBg>();
+		Program.wire(itemBase);
+		set(scroll, "chatItemBase_", itemBase);
+		Program.wire(scroll);
+		return scroll;
+	}
+
+	// A script's field, as the prefab links it.
+	static void set(Component script, string field, object value)
+	{
+		script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(script, value);
+	}
+
 	// Blank children of these names (parts the code finds by name).
 	static void named(GameObject parent, params string[] names)
 	{
 		foreach (string name in names) new GameObject(name).transform.parent = parent.transform;
+	}
+
+	// A button that calls the script's method when tapped (as its prefab sets it).
+	static void invoking(UIButton button, MonoBehaviour script, string method)
+	{
+		button.scriptWithMethodToInvoke = script;
+		button.methodToInvoke = method;
 	}
 
 	// A child holding these scripts, wired.
@@ -79,6 +168,7 @@ static class Placeholders
 		return go;
 	}
 
+<<<<<<< HEAD
 	// The object with the collider its control takes taps through.
 	static GameObject collider(GameObject go)
 	{
@@ -186,6 +276,13 @@ static class Placeholders
 		// The list's viewable area: the width of a screen, the height of its rows.
 		scroll.viewableArea = new Vector2(listArea_g.x, listArea_g.y);
 		return root;
+=======
+	// A ranking row, its sub text on the button that shows its sub title.
+	static GameObject rankingItem(RankingListItem item)
+	{
+		part(item, "subText_").transform.parent = part(item, "subTitleBg_").transform;
+		return item.gameObject;
+>>>>>>> main
 	}
 
 	public static void Register()
@@ -205,12 +302,17 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+<<<<<<< HEAD
 		// The monster list's filter: its four labels and the buttons of each row (an "all" button and one a choice).
 		Program.PartCounts["SummonMonsterFilterMenu.label_"] = 4;
 		Program.PartCounts["SummonMonsterFilterMenu.rareBtn_"] = 6;
 		Program.PartCounts["SummonMonsterFilterMenu.levelBtn_"] = 4;
 		Program.PartCounts["SummonMonsterFilterMenu.ailementBtn_"] = 5;
 		Program.PartCounts["SummonMonsterFilterMenu.potBtn_"] = 3;
+=======
+		// The four lines of a building's parameters (HP, making, storage, how many are held).
+		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
+>>>>>>> main
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -294,13 +396,7 @@ static class Placeholders
 		prefab("politicHudLobiRun", () => new GameObject("politicHudLobiRun"));
 		prefab("PoliticHudLobiRunning", () => new GameObject("PoliticHudLobiRunning"));
 		prefab("politicLayoutInventoryItem", typeof(PoliticHudLayoutModeInventoryItem));
-		prefab("chatCanvas", () =>
-		{
-			GameObject canvas = Program.prefab("chatCanvas", typeof(ChatCanvas));
-			ChatView view = child(canvas, "chatView", typeof(ChatView), typeof(GesturePanel)).GetComponent<ChatView>();
-			part(view, "viewRoot_").AddComponent<BTButton>();
-			return canvas;
-		});
+		prefab("chatCanvas", chatCanvas);
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
 
 		// Raids: the raid lobby and its parts.
@@ -320,10 +416,8 @@ static class Placeholders
 			return hud;
 		});
 		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
-		prefab("itemIcon", typeof(SimpleSprite), typeof(itemObject));
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
-		prefab("commonWindow", typeof(commonWindow));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
 		prefab("commonWindowButton", typeof(UIButton));
 		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
@@ -333,9 +427,12 @@ static class Placeholders
 			BattleChatMain chat = view.GetComponent<BattleChatMain>();
 			// Each chat button sits in a function button (the lobby sets its icon layout).
 			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+			// The phrase picker's item (social).
+			Program.wire(part(part(chat, "itemSelector_").GetComponent<BattleChatItemSelector>(), "itemPrefab_").AddComponent<BattleChatSelectorItem>());
 			return view;
 		});
 
+<<<<<<< HEAD
 		// The monster screens (the monsters job): the monster menu and its pages and tiles.
 		prefab("charaTopMenu", typeof(CharaTopMenu));
 		prefab("multiMenuPage", () =>
@@ -518,5 +615,182 @@ static class Placeholders
 		prefab("summonDetail_PowerupStatus", () => statusView(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView))));
 		prefab("summonDetail_Status", () => statusView(wired("summonDetail_Status", typeof(SummonMonsterStatusView))));
 		prefab("summonMonsterRareSprite", typeof(PackedSprite));
+=======
+		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
+		prefab("battleHud", typeof(HudBattle));
+		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
+		prefab("textBalloon", () =>
+		{
+			GameObject balloon = animated(wired("textBalloon", typeof(TextBalloon)), "textBalloonClose");
+			part(balloon.GetComponent<TextBalloon>(), "text_").AddComponent<MeshRenderer>();
+			return balloon;
+		});
+		prefab("specialTextLine", typeof(InsertEventSpecialTextLine));
+		// The first tutorial's end: the first-time guide (EditStateInit.showFirstTutorialGuide). The common window (raids
+		// use it too) holds its close button under its scaled root, where the guide's last page finds and shows it.
+		prefab("commonWindow", () =>
+		{
+			GameObject window = wired("commonWindow", typeof(commonWindow));
+			GameObject back = part(window.GetComponent<commonWindow>(), "backButton_");
+			back.name = "commonWindow_BackButton";
+			back.transform.parent = part(window.GetComponent<commonWindow>(), "scaleRoot_").transform;
+			return window;
+		});
+		prefab("commonWindow_ContentFirstTime", () =>
+		{
+			GameObject content = wired("commonWindow_ContentFirstTime", typeof(commonWindow_ContentFirstTime));
+			part(content.GetComponent<commonWindow_ContentFirstTime>(), "pot_").AddComponent<PackedSprite>();
+			return content;
+		});
+		prefab("first_GuideObject", typeof(GuideObject), typeof(SimpleSprite), typeof(UIListItemContainer));
+		resource("object/material/first_GuideImage", () => new Material((Shader)null));
+		foreach (string page in new[] { "01", "02", "03", "04" }) resource("object/texture/first_Guide/guide_" + page, () => new Texture2D(2, 2));
+		// The ranking (HudPolitic.toRanking): its world and region tabs, its menu and the social panels it holds.
+		Program.PartCounts["RankingRoot.subRankings_"] = 2;
+		prefab("rankingRoot", () =>
+		{
+			GameObject root = wired("rankingRoot", typeof(RankingRoot));
+			rankingItem((RankingListItem)part(root.GetComponent<RankingRoot>(), "own_").GetComponent<RankingListItem>());
+			return root;
+		});
+		prefab("facebookGear", typeof(UIPanel), typeof(FacebookGear));
+		prefab("facebookList", typeof(UIPanel), typeof(FacebookFriendList));
+		prefab("subMenuPanel", typeof(SubMenu));
+		prefab("subMenuButton", typeof(SubMenuButton));
+		prefab("gvgRankingBanner", typeof(GvGRankingBanner));
+		prefab("rankingObject", () => rankingItem(wired("rankingObject", typeof(RankingListItem), typeof(UIListItemContainer)).GetComponent<RankingListItem>()));
+		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
+		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
+		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
+
+		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
+		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
+		// The upgrade's confirmation, a question (its yes button, which holds the yes text, answers "yes"), and the gem
+		// payment's.
+		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
+		// The bar that tells what a finish or removal gave.
+		prefab("hudInfobar", typeof(PoliticHudInfobar));
+		// What a finish, removal or harvest gave, rising from the building.
+		prefab("reclaimReward", typeof(PoliticHudReclaimRewardObj));
+		prefab("commonWindow_ContentYesNo", () =>
+		{
+			GameObject window = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
+			commonWindow_ContentYesNo content = window.GetComponent<commonWindow_ContentYesNo>();
+			// Each answer's text sits on its button (no, then yes).
+			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
+		prefab("buildingParamItem", () =>
+		{
+			GameObject item = wired("buildingParamItem", typeof(BuildingParamItem));
+			// Each title sits on a button the title is scaled to.
+			foreach (GameObject title in (GameObject[])typeof(BuildingParamItem).GetField("titleRoots_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(item.GetComponent<BuildingParamItem>())) title.AddComponent<UIButton>();
+			return item;
+		});
+		prefab("commonWindow_ContentUseGemOrItem", () =>
+		{
+			GameObject window = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
+			commonWindow_ContentUseGemOrItem content = window.GetComponent<commonWindow_ContentUseGemOrItem>();
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
+
+		// Social: the inbox and mail, friends and profiles, chat.
+		prefab("inboxMailViewRoot", () =>
+		{
+			GameObject root = wired("inboxMailViewRoot", typeof(InboxMailViewRoot));
+			InboxMailViewRoot view = root.GetComponent<InboxMailViewRoot>();
+			foreach (string panel in new[] { "itemReceivePanel_", "itemReceiveRecordPanel_", "receivedMailPanel_", "sendMailPanel_" }) listSlider(part(view, panel).GetComponent<MonoBehaviour>(), "scrollList_");
+			return root;
+		});
+		prefab("inboxObject", typeof(InboxObject), typeof(UIListItemContainer));
+		prefab("inboxDetail", typeof(InboxDetail));
+		prefab("mailObject", () =>
+		{
+			GameObject mail = wired("mailObject", typeof(MailObject), typeof(UIListItemContainer));
+			// The date's label sits on its button.
+			part(mail.GetComponent<MailObject>(), "dateLabel_").transform.parent.gameObject.AddComponent<UIButton>();
+			return mail;
+		});
+		prefab("mailDetail", () =>
+		{
+			GameObject detail = wired("mailDetail", typeof(MailDetail));
+			// The body's text is the item of its scroll list.
+			part(part(detail.GetComponent<MailDetail>(), "detailScroll_").GetComponent<DetailScrollList>(), "text_").AddComponent<UIListItem>();
+			return detail;
+		});
+		prefab("commonWindow_ContentInput", typeof(commonWindow_ContentInput));
+		Program.Companions[typeof(FriendScrollList)] = new[] { typeof(UIScrollList) };
+		prefab("friendListRoot", typeof(FriendListRoot));
+		prefab("friendPlayerListObject", typeof(PlayerListObject));
+		prefab("commonWindow_ContentFriendRequest", () =>
+		{
+			GameObject window = wired("commonWindow_ContentFriendRequest", typeof(commonWindow_ContentFriendRequest));
+			// Its answers are the buttons "yes" and "no", which call the window's answer.
+			foreach (string answer in new[] { "yes", "no" })
+			{
+				BTButton button = child(window, answer, typeof(BTButton)).GetComponent<BTButton>();
+				button.scriptWithMethodToInvoke = window.GetComponent<commonWindow_ContentFriendRequest>();
+				button.methodToInvoke = answer == "yes" ? "returnYesHash" : "returnNoHash";
+			}
+			return window;
+		});
+		prefab("playerObject", typeof(PlayerListObject));
+		prefab("mypageRoot", typeof(MypageRoot));
+		prefab("profileWindow", typeof(ProfileWindow));
+		prefab("profile", () =>
+		{
+			GameObject root = wired("profile", typeof(Profile));
+			Profile profile = root.GetComponent<Profile>();
+			// The labels that sit on their buttons, and the experience bar's text button.
+			Component user = part(profile, "userInfo_").GetComponent<ProfileUser>();
+			foreach (string label in new[] { "friendNum_", "userId_", "userProfile_" }) part(user, label).transform.parent.gameObject.AddComponent<UIButton>();
+			part(user, "userExp_").AddComponent<BTButton>();
+			Component guild = part(profile, "guildPanel_").GetComponent<ProfileGuildPanel>();
+			foreach (string label in new[] { "guildMemberNum_", "guildType_", "guildTrophy_", "guildRanking_" }) part(guild, label).transform.parent.gameObject.AddComponent<UIButton>();
+			return root;
+		});
+		prefab("profilePointPanel", typeof(ProfilePointPanel));
+		prefab("profilePvPPointPanel", typeof(ProfilePointPanel));
+
+		// The shop (HudPolitic.toShop): its top menu and category tiles, the category screen (ShopRoot).
+		prefab("shopTopMenu", typeof(ShopTopMenu));
+		prefab("shopTopMenuOnSale", () => new GameObject("shopTopMenuOnSale"));
+		prefab("multiMenuPage", typeof(MultiMenuPage), typeof(UIListItemContainer));
+		prefab("shopMenuItem", () =>
+		{
+			ShopTopMenuItem item = wired("shopMenuItem", typeof(ShopTopMenuItem)).GetComponent<ShopTopMenuItem>();
+			child(part(item, "monsterCountText_"), "monsterCountButton", typeof(BTButton));
+			child(item.Button.gameObject, "button", typeof(BTButton));
+			return item.gameObject;
+		});
+		prefab("shopRoot", typeof(ShopRoot));
+		// A row's filling sits on the row's background button, which sits on the row (the fillings find the button
+		// two levels up, and the row above it).
+		prefab("shopItemBoard", () =>
+		{
+			ShopItemObjRoot board = wired("shopItemBoard", typeof(ShopItemObjRoot)).GetComponent<ShopItemObjRoot>();
+			board.Button.transform.parent = board.transform;
+			part(board, "itemFillingRoot_").transform.parent = board.Button.transform;
+			return board.gameObject;
+		});
+		prefab("shopFillingResources", typeof(ShopItemObjFillingResources));
+		prefab("shopFillingResources_ex", typeof(ShopItemObjFillingExResources));
+		prefab("shopFillingShield", typeof(ShopItemObjFillingShield));
+		prefab("shopFillingPackage", typeof(ShopItemObjFillingPackage));
+		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
+		// The building pictures' atlas (buildingImageUvCache): its material and the gold maker's picture.
+		resource("object/material/buildingImage", () => new Material((Shader)null));
+		resource("object/texture/buildingImages/bld1_010_01", () => new Texture2D(2, 2));
+		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
+		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
+		// The shop's windows (the gem price's confirmation is the town editing's, above): its two-way form (the friend
+		// slots'), the call to buy gems, the mini shop and its gem buttons.
+		prefab("commonWindow_ContentUseGem2Way", typeof(commonWindow_ContentUseGem2Way));
+		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
+		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
+		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
+>>>>>>> main
 	}
 }

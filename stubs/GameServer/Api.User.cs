@@ -5,7 +5,7 @@ namespace GameServer
 {
     partial class Api
     {
-        // The player's resources, profile and items (UserDataHolder.loadOwn).
+        // The player's resources, profile, items and shields (UserDataHolder.loadOwn).
         [Call("user/data")]
         Dictionary<string, object> userData(Player player, Dictionary<string, object> param)
         {
@@ -14,7 +14,11 @@ namespace GameServer
                 { "resources", player.Resources() },
                 { "profile", player.Profile() },
                 { "items", player.Items() },
+<<<<<<< HEAD
                 { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },
+=======
+                { "shields", player.Shields() },
+>>>>>>> main
             };
         }
 

@@ -1,0 +1,181 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The social jobs from the start's town, as a player plays them: the inbox and mail, friends and profiles, chat.
+[Collection("engine")]
+public class SocialTests
+{
+    // The first row of a list that shows an entry.
+    static T row<T>(Func<T, bool> shows) where T : UnityEngine.Object
+    {
+        T found = null;
+        Assert.True(EngineLoop.RunUntil(() => (found = Array.Find(UnityEngine.Object.FindObjectsOfType<T>(), r => shows(r))) != null, 60 * 10));
+        return found;
+    }
+
+    // A present the server puts in the box shows in the inbox (HUD's inbox button); its receive button takes it into
+    // the resources, on the client and on the server, and into the receive record.
+    [Fact]
+    public void PresentReceivedFromTheInboxShowsInTheResources()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int gold = player.gold;
+            player.givePresent("item03_0000101", 500, "INBOX_MSG_001");
+
+            Device.tap(HudMain.Instance.Politic, "inboxBtn_");
+            InboxObject present = row<InboxObject>(r => r.InboxItem != null && r.InboxItem.Id != string.Empty);
+            Assert.Equal("item03_0000101", present.InboxItem.ItemId);
+            Device.tap(present, "receiveButton_");
+
+            Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGold.Value == gold + 500, 60 * 10));
+            Assert.Equal(gold + 500, player.gold);
+            Assert.Empty(player.inbox);
+            Assert.Single(player.inboxReceived);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A mail from another player the server keeps shows in the inbox's received mails; selecting it reads it (the
+    // server keeps it read); the reply the player types goes to that player, whose mailbox then holds it.
+    [Fact]
+    public void MailSentToAnotherPlayerIsReadByThatPlayer()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            other.Call("mailbox/send", "to_id", int.Parse(player.userId), "name", string.Empty, "message", "hello");
+
+            Device.tap(HudMain.Instance.Politic, "inboxBtn_");
+            MailObject mail = row<MailObject>(r => r.gameObject.activeInHierarchy && r.Info != null && r.Info.UserId == other.UserId);
+            Device.tap(mail, "bgButton_");
+            Assert.True(EngineLoop.RunUntil(() => new System.Collections.Generic.List<GameServer.Player.Mail>(player.mailsReceived.Values).TrueForAll(m => m.read), 60 * 10));
+
+            TouchScreenKeyboard.Typed = "hi back";
+            Device.tap(mail.GetComponentInParent<ReceivedMailPanel>().GetComponentInChildren<MailDetail>(), "replyBtn_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentInput>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentInput>(), "inputArea_");
+            Device.tap(Device.open<commonWindow_ContentInput>(), "yesButton_");
+
+            // Sent: the player is told so.
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentOneButton>() != null, 60 * 10));
+            System.Collections.Hashtable received = (System.Collections.Hashtable)other.Call("mailbox/get_list")["received"];
+            Assert.Single(received);
+            HashAccessor reply = new HashAccessor((System.Collections.Hashtable)new System.Collections.ArrayList(received.Values)[0]);
+            Assert.Equal("hi back", reply.getString("message"));
+            Assert.Equal(player.userId, reply.getInt("from_id").ToString());
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A friend request another player sends shows in the friend list's received requests (HUD side menu's friend
+    // button); confirming it from the row's menu and accepting makes both friends, as that player's list then shows.
+    [Fact]
+    public void FriendRequestIsSentAndAccepted()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            Assert.Equal(0, new HashAccessor(other.Call("friend/send_request", "friend_id", int.Parse(player.userId), "text", "hello")).getInt("result"));
+
+            Device.menu("friend");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null, 60 * 10));
+            Device.tap(Device.open<FriendListRoot>(), "receivingButton_");
+            Device.tap(row<PlayerListObject>(r => r.Info != null && r.Info.UserId == other.UserId), "button_");
+            // The row's menu: profile, visit, mail, then the request's confirmation.
+            UIButton confirmation = Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(3);
+            Assert.True(EngineLoop.RunUntil(() => confirmation.Tap(), 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentFriendRequest>() != null, 60 * 10));
+            UIButton accept = Device.open<commonWindow_ContentFriendRequest>().transform.Find("yes").GetComponent<UIButton>();
+            Assert.True(EngineLoop.RunUntil(() => accept.Tap(), 60));
+            Device.confirm();
+
+            Assert.Equal(new[] { other.UserId }, player.friends.ToArray());
+            System.Collections.Hashtable friends = (System.Collections.Hashtable)other.Call("friend/get_friend_list")["friend_list"];
+            Assert.Equal(player.userId, new HashAccessor((System.Collections.Hashtable)friends["0"]).getInt("friend_id").ToString());
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The HUD's my-page button opens the own profile (mypageRoot, user/mypage) in its my-page mode; the introduction
+    // the player types there is saved on the server and shown.
+    [Fact]
+    public void OwnProfileOpensAndItsIntroductionIsSaved()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+
+            Device.tap(HudMain.Instance.Politic, "myPageButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ProfileUser>() != null, 60 * 10));
+            TouchScreenKeyboard.Typed = "I build towns";
+            Device.tap(Device.open<ProfileUser>(), "editIntroduction_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentInput>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentInput>(), "inputArea_");
+            Device.tap(Device.open<commonWindow_ContentInput>(), "yesButton_");
+
+            TextMesh shown = Device.open<ProfileUser>().transform.Find("userProfile_Root/userProfile_").GetComponent<TextMesh>();
+            Assert.True(EngineLoop.RunUntil(() => shown.text == "I build towns", 60 * 10));
+            Assert.Equal("I build towns", player.introduction);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The HUD's chat canvas: its open button brings in the chat, the change button shows the global chat, and what the
+    // player writes there and sends (chat/send_global) shows in the global chat's list, and to another player.
+    [Fact]
+    public void GlobalChatMessageIsSentAndShown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
+
+            chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+            Device.click(chat.Find("view_/guild_change").GetComponent<UnityEngine.UI.Button>());
+            Transform upper = chat.Find("view_/global_upper");
+            upper.Find("inputField_Root/inputField_").GetComponent<UnityEngine.UI.InputField>().text = "hello world";
+            Device.click(upper.Find("sendMessageButton_Root/sendMessageButton_").GetComponent<UnityEngine.UI.Button>());
+
+            row<ChatItemBase>(item => item.gameObject.activeInHierarchy && item.transform.Find("msg_Root/msg_").GetComponent<UnityEngine.UI.Text>().text == "hello world");
+            System.Collections.Hashtable entries = (System.Collections.Hashtable)new Device.Player(device.Server).Call("chat/get_global")["entries"];
+            HashAccessor said = new HashAccessor((System.Collections.Hashtable)new System.Collections.ArrayList(entries.Values)[0]);
+            Assert.Equal("hello world", said.getString("body"));
+            Assert.Equal(player.userId, said.getInt("viewer_id").ToString());
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The raid lobby's matching chat (opened as the raid screen opens the lobby) reads the player's phrase dictionary
+    // (other/get_battlechat_dictionary); its greet picker lists the dictionary's greetings, and the one picked shows in
+    // the chat's log.
+    [Fact]
+    public void BattleChatPhraseIsPickedFromTheLoadedDictionary()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int raidId = new HashAccessor(Device.Call((client, done) => client.raidCallBoss(1, 0, done))).getInt("raidboss_id");
+            QuestSelectSceneChanger.openRaidLobby(raidId, null);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleChatMain>() != null && player.battleChatWords != null, 60 * 20));
+            string greeting = player.battleChatWords["ChatItem_01_001"];
+            Assert.True(EngineLoop.RunUntil(() => Singleton<BattleChatWordsCache>.Instance.WordList.ContainsKey("ChatItem_01_001"), 60 * 10));
+
+            Device.tap(Device.open<BattleChatMain>(), "chatGreetButton_");
+            BattleChatSelectorItem phrase = row<BattleChatSelectorItem>(r => r.gameObject.activeInHierarchy && r.transform.Find("text_Root/text_").GetComponent<MultiLineSystemFont>().Text_ == greeting);
+            Device.tap(phrase, "button_");
+            row<BattleChatItem>(r => r.transform.Find("message_Root/message_").GetComponent<MultiLineSystemFont>().Text_ == greeting);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
