@@ -168,7 +168,6 @@ static class Placeholders
 		return go;
 	}
 
-<<<<<<< HEAD
 	// The object with the collider its control takes taps through.
 	static GameObject collider(GameObject go)
 	{
@@ -276,13 +275,13 @@ static class Placeholders
 		// The list's viewable area: the width of a screen, the height of its rows.
 		scroll.viewableArea = new Vector2(listArea_g.x, listArea_g.y);
 		return root;
-=======
+	}
+
 	// A ranking row, its sub text on the button that shows its sub title.
 	static GameObject rankingItem(RankingListItem item)
 	{
 		part(item, "subText_").transform.parent = part(item, "subTitleBg_").transform;
 		return item.gameObject;
->>>>>>> main
 	}
 
 	public static void Register()
@@ -302,17 +301,14 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
-<<<<<<< HEAD
 		// The monster list's filter: its four labels and the buttons of each row (an "all" button and one a choice).
 		Program.PartCounts["SummonMonsterFilterMenu.label_"] = 4;
 		Program.PartCounts["SummonMonsterFilterMenu.rareBtn_"] = 6;
 		Program.PartCounts["SummonMonsterFilterMenu.levelBtn_"] = 4;
 		Program.PartCounts["SummonMonsterFilterMenu.ailementBtn_"] = 5;
 		Program.PartCounts["SummonMonsterFilterMenu.potBtn_"] = 3;
-=======
 		// The four lines of a building's parameters (HP, making, storage, how many are held).
 		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
->>>>>>> main
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -432,190 +428,6 @@ static class Placeholders
 			return view;
 		});
 
-<<<<<<< HEAD
-		// The monster screens (the monsters job): the monster menu and its pages and tiles.
-		prefab("charaTopMenu", typeof(CharaTopMenu));
-		prefab("multiMenuPage", () =>
-		{
-			GameObject page = wired("multiMenuPage", typeof(MultiMenuPage), typeof(UIListItemContainer));
-			child(page, "bg", typeof(BTButton));
-			return page;
-		});
-		prefab("charaMenuItem", () =>
-		{
-			GameObject item = wired("charaMenuItem", typeof(ShopTopMenuItem));
-			child(part(item.GetComponent<ShopTopMenuItem>(), "monsterCountText_"), "countBg", typeof(BTButton));
-			return item;
-		});
-		// The monster list and slots the monster screens share (SummonMonsterListPage).
-		prefab("IndexPageMarker", typeof(PackedSprite));
-		prefab("summonMonsterList", () => monsterList("summonMonsterList"));
-		prefab("summonMonsterListEx", () => monsterList("summonMonsterListEx"));
-		prefab("monsterListContainer", typeof(SummonMonsterScrollContainer));
-		prefab("summonMonsterScrollItem", () => collider(wired("summonMonsterScrollItem", typeof(SummonMonsterScrollItem), typeof(summonToDetailButton))));
-		prefab("summonMonsterEmptyBg", () => new GameObject("summonMonsterEmptyBg"));
-		prefab("summonMonsterItemMenu", () =>
-		{
-			GameObject menu = wired("summonMonsterItemMenu", typeof(SummonMonsterItemMenu));
-			SummonMonsterItemMenu script = menu.GetComponent<SummonMonsterItemMenu>();
-			named(part(script, "arrowPos_"), "upper", "center", "lower");
-			invokes(part(script, "button_"), script, "pressButton");
-			invokes(part(script, "outerCollider_"), script, "pressOutMenu");
-			return menu;
-		});
-		prefab("summonMonsterDragIcon", () => collider(wired("summonMonsterDragIcon", typeof(SummonMonsterDragItem), typeof(UIButton))));
-		prefab("summonMonsterSortMenu", () =>
-		{
-			GameObject menu = wired("summonMonsterSortMenu", typeof(SummonMonsterSortMenu));
-			GameObject row = part(menu.GetComponent<SummonMonsterSortMenu>(), "buttonContainer_");
-			child(row, "left", typeof(UIStateToggleBtn));
-			child(row, "right", typeof(UIStateToggleBtn));
-			return menu;
-		});
-		prefab("marker", typeof(PackedSprite));
-		prefab("summonMonsterDeckEdit", () =>
-		{
-			GameObject page = wired("summonMonsterDeckEdit", typeof(SummonMonsterDeckEdit));
-			// The deck's name on the config window: its label and the button that starts the input.
-			GameObject name = part(part(page.GetComponent<SummonMonsterDeckEdit>(), "customWindow_").GetComponent<SummonMonsterDeckConfigWindow>(), "nameMesh_");
-			child(name, "label", typeof(SpriteText));
-			collider(child(name, "input", typeof(UIButton)));
-			return page;
-		});
-		// A deck's slots: six monster slots, the mask over them and the place of the anima slot.
-		prefab("summonMonsterDeckEditSlots", () =>
-		{
-			GameObject slots = Program.prefab("summonMonsterDeckEditSlots", typeof(UIListItemContainer));
-			for (int i = 0; i < summonMonsterCache.deckSlotMax; i++) collider(child(slots, "slot" + i, typeof(SummonMonsterScrollItemSlot)));
-			collider(child(slots, "deckSlotMask", typeof(UIButton)));
-			named(slots, "animaSlotPos");
-			return slots;
-		});
-		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
-		// The village hero of the magic maker (PoliticLabor_Hero): its map model.
-		prefab("drg1_000", () => animated(Program.prefab("drg1_000"), heroMotions_g));
-		prefab("presentBalloon", () => new GameObject("presentBalloon"));
-		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow.
-		foreach (string model in new[] { "PowPlatform", "EvoPlatform", "shd" }) text("object/text/" + model);
-		// The power-up: a base slot and five material slots, its confirmation and its result.
-		prefab("summonMonsterPowerup", () =>
-		{
-			GameObject page = slotGroups(wired("summonMonsterPowerup", typeof(SummonMonsterPowerup)), 1, 5);
-			labelled(part(page.GetComponent<SummonMonsterPowerup>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
-			return page;
-		});
-		prefab("summonMonsterPowerupConfirmation", typeof(SummonMonsterPowerupPredictionView));
-		prefab("summonPowerupEffect", () =>
-		{
-			GameObject effect = wired("summonPowerupEffect", typeof(SummonPowerupEffect));
-			// A tap on the mask skips the effect.
-			invokes(collider(part(effect.GetComponent<SummonPowerupEffect>(), "skipMask_")), effect.GetComponent<SummonPowerupEffect>(), "skipEffect");
-			return effect;
-		});
-		prefab("summonPowerupEffGauge", () => { GameObject gauge = Program.prefab("summonPowerupEffGauge"); child(gauge, "bar", typeof(BTProgressBar)); return gauge; });
-		prefab("summonPowerupEffLevelUp", typeof(SummonMonsterEffFont));
-		prefab("summonPowerupEffUnit", typeof(SummonMonsterEffFont));
-		prefab("summonPowerupResult", typeof(SummonPowerupResult));
-		// The evolution: a base slot, its confirmation (the base and evolved statuses), its effect and result.
-		prefab("summonMonsterEvolution", () =>
-		{
-			GameObject page = slotGroups(wired("summonMonsterEvolution", typeof(SummonMonsterEvolution)), 1);
-			labelled(part(page.GetComponent<SummonMonsterEvolution>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
-			evolutionMaterials(page.GetComponent<SummonMonsterEvolution>());
-			return page;
-		});
-		prefab("summonMonsterEvolutionConfirmation", () =>
-		{
-			GameObject window = wired("summonMonsterEvolutionConfirmation", typeof(SummonMonsterEvolutionConfirmation));
-			evolutionMaterials(window.GetComponent<SummonMonsterEvolutionConfirmation>());
-			return window;
-		});
-		prefab("summonEvolutionStatus", () => statusView(wired("summonEvolutionStatus", typeof(SummonMonsterEvolutionStatusView), typeof(SummonMonsterStatusView))));
-		prefab("itemIconStatus", typeof(ItemIObjectStatus));
-		prefab("summonEvoEffect", () =>
-		{
-			GameObject effect = wired("summonEvoEffect", typeof(SummonEvolutionEffect));
-			invokes(collider(part(effect.GetComponent<SummonEvolutionEffect>(), "skipMask_")), effect.GetComponent<SummonEvolutionEffect>(), "skipEffect");
-			return effect;
-		});
-		prefab("summonEvolutionEffEvo", () => new GameObject("summonEvolutionEffEvo"));
-		prefab("summonEvoResult", typeof(SummonEvoResult));
-		// The sale: ten slots of monsters to sell, and the window that confirms the gold.
-		prefab("summonMonsterSell", () =>
-		{
-			GameObject page = slotGroups(wired("summonMonsterSell", typeof(SummonMonsterSell)), 10);
-			labelled(part(page.GetComponent<SummonMonsterSell>(), "calcView_"), typeof(SummonMonsterSellCalcView));
-			return page;
-		});
-		prefab("commonWindow_ContentUseGemOrItem", () =>
-		{
-			GameObject content = wired("commonWindow_ContentUseGemOrItem", typeof(commonWindow_ContentUseGemOrItem));
-			commonWindow_ContentUseGemOrItem script = content.GetComponent<commonWindow_ContentUseGemOrItem>();
-			// The yes and no buttons carry the labels buttonText2_ and buttonTextTmp_.
-			invokes(collider(part(script, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>().gameObject), script, "returnYesHash");
-			invokes(collider(part(script, "buttonTextTmp_").transform.parent.gameObject.AddComponent<UIButton>().gameObject), script, "returnNoHash");
-			return content;
-		});
-		// Breeding (the monster maker's increase): the screen and a breeding slot's page.
-		prefab("summonMonsterIncrease", () =>
-		{
-			GameObject page = wired("summonMonsterIncrease", typeof(SummonMonsterIncrease));
-			SummonMonsterIncrease script = page.GetComponent<SummonMonsterIncrease>();
-			invokes(part(script, "increaseButton_"), script, "increase");
-			invokes(part(script, "cancelButton_"), script, "cancel");
-			invokes(part(script, "cutTimeButton_"), script, "cutTime");
-			return page;
-		});
-		prefab("commonWindow_ContentIncreaseResult", typeof(commonWindow_ContentIncreaseResult));
-		prefab("summonMonsterIncreaseEditSlots", () =>
-		{
-			GameObject page = labelled(wired("summonMonsterIncreaseEditSlots", typeof(summonMonsterIncreaseEditSlots), typeof(UIListItemContainer)), typeof(summonMonsterIncreaseEditSlots));
-			labelled(part(page.GetComponent<summonMonsterIncreaseEditSlots>(), "statusView_"), typeof(SummonMonsterItemStatusView));
-			collider(child(page, "slot", typeof(SummonMonsterScrollItemSlot)));
-			collider(child(page, "deckSlotMask", typeof(UIButton)));
-			return page;
-		});
-		// The hero (anima) screen.
-		prefab("heroHudScene", () =>
-		{
-			GameObject hud = wired("heroHudScene", typeof(HeroHud));
-			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
-			nested(status, "paramObj_", typeof(BTProgressBar));
-			// Each status value sits below its title label.
-			foreach (SpriteText value in status.GetComponentsInChildren<SpriteText>())
-			{
-				if (value.transform.parent.name.EndsWith("SpriteTextRoot") && value.transform.parent.GetComponent<SpriteText>() == null) value.transform.parent.gameObject.AddComponent<SpriteText>();
-			}
-			return hud;
-		});
-		prefab("animaSkillSetView", typeof(AnimaSkillSetView));
-		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
-		prefab("HeroSkillBtn", typeof(HeroSkillBtn));
-		prefab("heroSelectItem", typeof(DragonAndAnimaSelectItem), typeof(UIListItemContainer));
-		prefab("newScrollMonsterObject", () => wired("newScrollMonsterObject", typeof(monsterObject), typeof(SimpleSprite)));
-		prefab("heroUnlockConditionObject", () => new GameObject("heroUnlockConditionObject"));
-		prefab("skillListItem", () =>
-		{
-			GameObject item = labelled(wired("skillListItem", typeof(HeroSkillItem), typeof(UIListItemContainer)), typeof(HeroSkillItem));
-			// The shortcut button shows its label.
-			UIButton shortcut = part(item.GetComponent<HeroSkillItem>(), "shortcutButton_").GetComponent<UIButton>();
-			shortcut.spriteText = child(shortcut.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
-			return item;
-		});
-		prefab("removeSkill", () => { GameObject item = Program.prefab("removeSkill", typeof(UIListItemContainer)); collider(child(item, "button", typeof(UIButton))); return item; });
-		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
-		// A monster's detail window (the power-up's result, a list item's long press).
-		prefab("summonDetailWindow", () =>
-		{
-			GameObject window = wired("summonDetailWindow", typeof(summonMonsterDetailPrefab));
-			// The monster's picture is drawn on a sprite.
-			part(window.GetComponent<summonMonsterDetailPrefab>(), "imageObj_").AddComponent<SimpleSprite>();
-			return window;
-		});
-		prefab("summonDetail_PowerupStatus", () => statusView(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView))));
-		prefab("summonDetail_Status", () => statusView(wired("summonDetail_Status", typeof(SummonMonsterStatusView))));
-		prefab("summonMonsterRareSprite", typeof(PackedSprite));
-=======
 		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
 		prefab("battleHud", typeof(HudBattle));
 		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
@@ -791,6 +603,174 @@ static class Placeholders
 		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
 		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
 		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
->>>>>>> main
+
+		// The monster screens (the monsters job): the monster menu and its pages and tiles.
+		prefab("charaTopMenu", typeof(CharaTopMenu));
+		prefab("charaMenuItem", () =>
+		{
+			ShopTopMenuItem item = wired("charaMenuItem", typeof(ShopTopMenuItem)).GetComponent<ShopTopMenuItem>();
+			child(part(item, "monsterCountText_"), "monsterCountButton", typeof(BTButton));
+			child(item.Button.gameObject, "button", typeof(BTButton));
+			return item.gameObject;
+		});
+		// The monster list and slots the monster screens share (SummonMonsterListPage).
+		prefab("IndexPageMarker", typeof(PackedSprite));
+		prefab("summonMonsterList", () => monsterList("summonMonsterList"));
+		prefab("summonMonsterListEx", () => monsterList("summonMonsterListEx"));
+		prefab("monsterListContainer", typeof(SummonMonsterScrollContainer));
+		prefab("summonMonsterScrollItem", () => collider(wired("summonMonsterScrollItem", typeof(SummonMonsterScrollItem), typeof(summonToDetailButton))));
+		prefab("summonMonsterEmptyBg", () => new GameObject("summonMonsterEmptyBg"));
+		prefab("summonMonsterItemMenu", () =>
+		{
+			GameObject menu = wired("summonMonsterItemMenu", typeof(SummonMonsterItemMenu));
+			SummonMonsterItemMenu script = menu.GetComponent<SummonMonsterItemMenu>();
+			named(part(script, "arrowPos_"), "upper", "center", "lower");
+			invokes(part(script, "button_"), script, "pressButton");
+			invokes(part(script, "outerCollider_"), script, "pressOutMenu");
+			return menu;
+		});
+		prefab("summonMonsterDragIcon", () => collider(wired("summonMonsterDragIcon", typeof(SummonMonsterDragItem), typeof(UIButton))));
+		prefab("summonMonsterSortMenu", () =>
+		{
+			GameObject menu = wired("summonMonsterSortMenu", typeof(SummonMonsterSortMenu));
+			GameObject row = part(menu.GetComponent<SummonMonsterSortMenu>(), "buttonContainer_");
+			child(row, "left", typeof(UIStateToggleBtn));
+			child(row, "right", typeof(UIStateToggleBtn));
+			return menu;
+		});
+		prefab("marker", typeof(PackedSprite));
+		prefab("summonMonsterDeckEdit", () =>
+		{
+			GameObject page = wired("summonMonsterDeckEdit", typeof(SummonMonsterDeckEdit));
+			// The deck's name on the config window: its label and the button that starts the input.
+			GameObject name = part(part(page.GetComponent<SummonMonsterDeckEdit>(), "customWindow_").GetComponent<SummonMonsterDeckConfigWindow>(), "nameMesh_");
+			child(name, "label", typeof(SpriteText));
+			collider(child(name, "input", typeof(UIButton)));
+			return page;
+		});
+		// A deck's slots: six monster slots, the mask over them and the place of the anima slot.
+		prefab("summonMonsterDeckEditSlots", () =>
+		{
+			GameObject slots = Program.prefab("summonMonsterDeckEditSlots", typeof(UIListItemContainer));
+			for (int i = 0; i < summonMonsterCache.deckSlotMax; i++) collider(child(slots, "slot" + i, typeof(SummonMonsterScrollItemSlot)));
+			collider(child(slots, "deckSlotMask", typeof(UIButton)));
+			named(slots, "animaSlotPos");
+			return slots;
+		});
+		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
+		// The village hero of the magic maker (PoliticLabor_Hero): its map model.
+		prefab("drg1_000", () => animated(Program.prefab("drg1_000"), heroMotions_g));
+		prefab("presentBalloon", () => new GameObject("presentBalloon"));
+		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow.
+		foreach (string model in new[] { "PowPlatform", "EvoPlatform", "shd" }) text("object/text/" + model);
+		// The power-up: a base slot and five material slots, its confirmation and its result.
+		prefab("summonMonsterPowerup", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterPowerup", typeof(SummonMonsterPowerup)), 1, 5);
+			labelled(part(page.GetComponent<SummonMonsterPowerup>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
+			return page;
+		});
+		prefab("summonMonsterPowerupConfirmation", typeof(SummonMonsterPowerupPredictionView));
+		prefab("summonPowerupEffect", () =>
+		{
+			GameObject effect = wired("summonPowerupEffect", typeof(SummonPowerupEffect));
+			// A tap on the mask skips the effect.
+			invokes(collider(part(effect.GetComponent<SummonPowerupEffect>(), "skipMask_")), effect.GetComponent<SummonPowerupEffect>(), "skipEffect");
+			return effect;
+		});
+		prefab("summonPowerupEffGauge", () => { GameObject gauge = Program.prefab("summonPowerupEffGauge"); child(gauge, "bar", typeof(BTProgressBar)); return gauge; });
+		prefab("summonPowerupEffLevelUp", typeof(SummonMonsterEffFont));
+		prefab("summonPowerupEffUnit", typeof(SummonMonsterEffFont));
+		prefab("summonPowerupResult", typeof(SummonPowerupResult));
+		// The evolution: a base slot, its confirmation (the base and evolved statuses), its effect and result.
+		prefab("summonMonsterEvolution", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterEvolution", typeof(SummonMonsterEvolution)), 1);
+			labelled(part(page.GetComponent<SummonMonsterEvolution>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
+			evolutionMaterials(page.GetComponent<SummonMonsterEvolution>());
+			return page;
+		});
+		prefab("summonMonsterEvolutionConfirmation", () =>
+		{
+			GameObject window = wired("summonMonsterEvolutionConfirmation", typeof(SummonMonsterEvolutionConfirmation));
+			evolutionMaterials(window.GetComponent<SummonMonsterEvolutionConfirmation>());
+			return window;
+		});
+		prefab("summonEvolutionStatus", () => statusView(wired("summonEvolutionStatus", typeof(SummonMonsterEvolutionStatusView), typeof(SummonMonsterStatusView))));
+		prefab("itemIconStatus", typeof(ItemIObjectStatus));
+		prefab("summonEvoEffect", () =>
+		{
+			GameObject effect = wired("summonEvoEffect", typeof(SummonEvolutionEffect));
+			invokes(collider(part(effect.GetComponent<SummonEvolutionEffect>(), "skipMask_")), effect.GetComponent<SummonEvolutionEffect>(), "skipEffect");
+			return effect;
+		});
+		prefab("summonEvolutionEffEvo", () => new GameObject("summonEvolutionEffEvo"));
+		prefab("summonEvoResult", typeof(SummonEvoResult));
+		// The sale: ten slots of monsters to sell (the window that confirms the gold is the town editing's).
+		prefab("summonMonsterSell", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterSell", typeof(SummonMonsterSell)), 10);
+			labelled(part(page.GetComponent<SummonMonsterSell>(), "calcView_"), typeof(SummonMonsterSellCalcView));
+			return page;
+		});
+		// Breeding (the monster maker's increase): the screen and a breeding slot's page.
+		prefab("summonMonsterIncrease", () =>
+		{
+			GameObject page = wired("summonMonsterIncrease", typeof(SummonMonsterIncrease));
+			SummonMonsterIncrease script = page.GetComponent<SummonMonsterIncrease>();
+			invokes(part(script, "increaseButton_"), script, "increase");
+			invokes(part(script, "cancelButton_"), script, "cancel");
+			invokes(part(script, "cutTimeButton_"), script, "cutTime");
+			return page;
+		});
+		prefab("commonWindow_ContentIncreaseResult", typeof(commonWindow_ContentIncreaseResult));
+		prefab("summonMonsterIncreaseEditSlots", () =>
+		{
+			GameObject page = labelled(wired("summonMonsterIncreaseEditSlots", typeof(summonMonsterIncreaseEditSlots), typeof(UIListItemContainer)), typeof(summonMonsterIncreaseEditSlots));
+			labelled(part(page.GetComponent<summonMonsterIncreaseEditSlots>(), "statusView_"), typeof(SummonMonsterItemStatusView));
+			collider(child(page, "slot", typeof(SummonMonsterScrollItemSlot)));
+			collider(child(page, "deckSlotMask", typeof(UIButton)));
+			return page;
+		});
+		// The hero (anima) screen.
+		prefab("heroHudScene", () =>
+		{
+			GameObject hud = wired("heroHudScene", typeof(HeroHud));
+			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
+			nested(status, "paramObj_", typeof(BTProgressBar));
+			// Each status value sits below its title label.
+			foreach (SpriteText value in status.GetComponentsInChildren<SpriteText>())
+			{
+				if (value.transform.parent.name.EndsWith("SpriteTextRoot") && value.transform.parent.GetComponent<SpriteText>() == null) value.transform.parent.gameObject.AddComponent<SpriteText>();
+			}
+			return hud;
+		});
+		prefab("animaSkillSetView", typeof(AnimaSkillSetView));
+		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
+		prefab("HeroSkillBtn", typeof(HeroSkillBtn));
+		prefab("heroSelectItem", typeof(DragonAndAnimaSelectItem), typeof(UIListItemContainer));
+		prefab("newScrollMonsterObject", () => wired("newScrollMonsterObject", typeof(monsterObject), typeof(SimpleSprite)));
+		prefab("heroUnlockConditionObject", () => new GameObject("heroUnlockConditionObject"));
+		prefab("skillListItem", () =>
+		{
+			GameObject item = labelled(wired("skillListItem", typeof(HeroSkillItem), typeof(UIListItemContainer)), typeof(HeroSkillItem));
+			// The shortcut button shows its label.
+			UIButton shortcut = part(item.GetComponent<HeroSkillItem>(), "shortcutButton_").GetComponent<UIButton>();
+			shortcut.spriteText = child(shortcut.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			return item;
+		});
+		prefab("removeSkill", () => { GameObject item = Program.prefab("removeSkill", typeof(UIListItemContainer)); collider(child(item, "button", typeof(UIButton))); return item; });
+		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
+		// A monster's detail window (the power-up's result, a list item's long press).
+		prefab("summonDetailWindow", () =>
+		{
+			GameObject window = wired("summonDetailWindow", typeof(summonMonsterDetailPrefab));
+			// The monster's picture is drawn on a sprite.
+			part(window.GetComponent<summonMonsterDetailPrefab>(), "imageObj_").AddComponent<SimpleSprite>();
+			return window;
+		});
+		prefab("summonDetail_PowerupStatus", () => statusView(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView))));
+		prefab("summonDetail_Status", () => statusView(wired("summonDetail_Status", typeof(SummonMonsterStatusView))));
+		prefab("summonMonsterRareSprite", typeof(PackedSprite));
 	}
 }

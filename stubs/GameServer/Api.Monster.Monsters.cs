@@ -36,12 +36,6 @@ namespace GameServer
             return used;
         }
 
-        // The resources held, by the money type names the client reads each reply key as.
-        static Dictionary<string, object> wallets(Player player)
-        {
-            return new Dictionary<string, object> { { "gold", player.gold }, { "mana", player.mana }, { "gem", player.gem }, { "gran", player.gran } };
-        }
-
         static Dictionary<string, object> legendsOf(Player.Monster m)
         {
             Dictionary<string, object> legends = new Dictionary<string, object>();

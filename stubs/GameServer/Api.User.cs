@@ -14,11 +14,8 @@ namespace GameServer
                 { "resources", player.Resources() },
                 { "profile", player.Profile() },
                 { "items", player.Items() },
-<<<<<<< HEAD
-                { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },
-=======
                 { "shields", player.Shields() },
->>>>>>> main
+                { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },
             };
         }
 

@@ -32,28 +32,19 @@ namespace GameServer
         public const int CategoryObstacle = 58;
         public const int CategoryObstacleNoLawn = 61;
 
-<<<<<<< HEAD
-        // A new player's town (a choice: no table names it): the main building, the monster maker and friend
-        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), and the magic
-        // maker where the player's anima lives (its building menu opens the anima screens), each at grade 1 on its
-        // town-grid cell.
-=======
         // A new player's town (a choice: no table names it): the main building, and the monster maker and friend
         // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), a labor house
-        // whose labor works on the player's first builds, and a gold tank the harvested gold goes into, each at grade 1
-        // on its town-grid cell.
->>>>>>> main
+        // whose labor works on the player's first builds, a gold tank the harvested gold goes into, and the magic maker
+        // where the player's anima lives (its building menu opens the anima screens), each at grade 1 on its town-grid
+        // cell.
         static readonly object[][] startTown_g =
         {
             new object[] { "bld1_001", 18, 18 },
             new object[] { "bld1_016", 12, 18 },
             new object[] { "bld1_018", 25, 18 },
-<<<<<<< HEAD
-            new object[] { "bld1_015", 18, 12 },
-=======
             new object[] { "bld1_012", 18, 24 },
             new object[] { "bld1_011", 12, 24 },
->>>>>>> main
+            new object[] { "bld1_015", 18, 12 },
         };
         // What an obstacle grown at its kind's highest grade yields when removed (a choice): 100 gold. One of grade 1
         // (bought as decoration) yields nothing, as the client shows it (PoliticBuildingObstacle.HasReward).
