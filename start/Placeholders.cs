@@ -265,6 +265,13 @@ static class Placeholders
 	// A screen's size (the HUD's design resolution), which scroll lists show their rows in.
 	static readonly Vector2 listArea_g = new Vector2(1136f, 640f);
 
+	// A screen whose scroll lists show their rows in a screen's area.
+	static GameObject viewable(GameObject go)
+	{
+		foreach (UIScrollList list in go.GetComponentsInChildren<UIScrollList>(true)) list.viewableArea = listArea_g;
+		return go;
+	}
+
 	// The monster list of the monster screens: its scroll list (with its slider) below the root.
 	static GameObject monsterList(string name)
 	{
@@ -736,6 +743,7 @@ static class Placeholders
 		prefab("heroHudScene", () =>
 		{
 			GameObject hud = wired("heroHudScene", typeof(HeroHud));
+			viewable(hud);
 			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
 			nested(status, "paramObj_", typeof(BTProgressBar));
 			// Each status value sits below its title label.
@@ -745,7 +753,7 @@ static class Placeholders
 			}
 			return hud;
 		});
-		prefab("animaSkillSetView", typeof(AnimaSkillSetView));
+		prefab("animaSkillSetView", () => viewable(wired("animaSkillSetView", typeof(AnimaSkillSetView))));
 		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
 		prefab("HeroSkillBtn", typeof(HeroSkillBtn));
 		prefab("heroSelectItem", typeof(DragonAndAnimaSelectItem), typeof(UIListItemContainer));

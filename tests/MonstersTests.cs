@@ -1,0 +1,232 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
+// edit, power-up, evolution and sale, the monster maker's breeding, and the hero screen's skill sets. Each change is
+// played with the player's taps on the new player's monsters and anima the server stand-in keeps, reaches the server
+// and shows on the client's next read of them (the monster cache's load, the animas' list).
+[Collection("engine")]
+public class MonstersTests
+{
+    [Fact]
+    public void DeckEditPutsAMonsterInTheDeck()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterDeckEdit edit = openFromMonsterMenu<SummonMonsterDeckEdit>("Deck");
+            // An empty slot of the first deck, then the monster to set there, then the slot menu's "Set".
+            object deck = ((Array)field(edit, "groups_")).GetValue(0);
+            Device.tap(slot(deck, 2));
+            Device.tap(listItem(edit, 3).GetComponent<UIButton>());
+            Device.tap((UIButton)field(field(deck, "SlotMenu"), "button_"));
+            // Leaving the deck edit saves the deck.
+            Device.tap(HudMain.Instance.Generic.BackButton);
+            Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].slots[2] == 3, 60 * 10));
+            reread();
+            Assert.Equal(3, ServiceLocator<summonMonsterCache>.Instance.DeckList[0].MonsterIds[2]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void PowerUpFeedsAMaterialToTheBase()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterPowerup page = openFromMonsterMenu<SummonMonsterPowerup>("PowerUp");
+            // The first tap picks the base, the next its material (the list's collect mode).
+            Device.tap(listItem(page, 2).GetComponent<UIButton>());
+            Device.tap(listItem(page, 3).GetComponent<UIButton>());
+            Device.tap((UIButton)field(page, "decideButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerupPredictionView>() != null, 60 * 5));
+            SummonMonsterPowerupPredictionView confirmation = Device.open<SummonMonsterPowerupPredictionView>();
+            Device.tap((UIButton)field(confirmation, "yesBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupEffect>() != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<SummonPowerupEffect>(), "skipMask_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupResult>() != null, 60 * 10));
+
+            GameServer.Player kept = player(device);
+            Assert.Equal(2, kept.monsters[2].level);
+            Assert.False(kept.monsters.ContainsKey(3));
+            summonMonsterCache cache = reread();
+            Assert.Equal(2, cache.getMonsterStatus(2).Level);
+            Assert.Null(cache.getMonsterStatus(3));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void EvolutionTurnsTheMonsterIntoItsNextForm()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterEvolution page = openFromMonsterMenu<SummonMonsterEvolution>("Evolution");
+            object target = ((Array)field(page, "groups_")).GetValue(0);
+            Device.tap(slot(target, 0));
+            Device.tap(listItem(page, 1).GetComponent<UIButton>());
+            Device.tap((UIButton)field(field(target, "SlotMenu"), "button_"));
+            Device.tap((UIButton)field(page, "decideBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterEvolutionConfirmation>() != null, 60 * 5));
+            Device.tap((UIButton)field(Device.open<SummonMonsterEvolutionConfirmation>(), "yesBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonEvolutionEffect>() != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<SummonEvolutionEffect>(), "skipMask_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonEvoResult>() != null, 60 * 10));
+
+            Assert.Equal("chr1_002", player(device).monsters[1].monsterId);
+            Assert.Equal("chr1_002", reread().getMonsterStatus(1).MonsterId);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void SaleGivesTheMonstersGold()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            int gold = player(device).gold;
+            SummonMonsterSell page = openFromMonsterMenu<SummonMonsterSell>("Sell");
+            Device.tap(listItem(page, 4).GetComponent<UIButton>());
+            Device.tap((UIButton)field(page, "sellButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.confirm();
+
+            GameServer.Player kept = player(device);
+            Assert.False(kept.monsters.ContainsKey(4));
+            Assert.Equal(gold + (int)GameServer.Tables.Number("monster", "chr1_004", "sellGold"), kept.gold);
+            Assert.Null(reread().getMonsterStatus(4));
+            Assert.Equal(kept.gold, UserDataHolder.Own.Status.WalletGold.Value);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void BreedingInTheMonsterMakerAddsAUnit()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            PoliticMap map = PoliticMap.Instance;
+            map.Edit.focus(map.BuildingManager.MonsterMaker, true);
+            Device.tapBuildingButton("Increase");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterIncrease>() != null && field(Device.open<SummonMonsterIncrease>(), "list_") != null, 60 * 10));
+            SummonMonsterIncrease page = Device.open<SummonMonsterIncrease>();
+            object breeding = ((Array)field(page, "groups_")).GetValue(0);
+            Device.tap(slot(breeding, 0));
+            Device.tap(listItem(page, 5).GetComponent<UIButton>());
+            Device.tap((UIButton)field(field(breeding, "SlotMenu"), "button_"));
+            Device.tap((UIButton)field(page, "increaseButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+
+            // The breeding runs its time (the monster table's seconds), then ends on the server.
+            GameServer.Player kept = player(device);
+            Assert.True(EngineLoop.RunUntil(() => kept.monsters[5].unit == 2, 60 * 10));
+            Assert.Equal(1, kept.monsters[5].increaseCount);
+            Assert.Equal(2, reread().getMonsterStatus(5).Unit);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void HeroSkillSetTakesASkill()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("anima");
+            // The hero screen is up once its skill slots take taps.
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
+            AnimaSkillSetView view = Device.open<AnimaSkillSetView>();
+            // A slot of the first skill set, then the skill the list offers for it.
+            HeroSkillBtn skillSlot = ((AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0]).getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            Device.tap((UIButton)field(skillSlot, "baseButton_"));
+            HeroSkillItem skill = null;
+            Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
+            Device.tap((UIButton)field(skill, "bgButton_"));
+
+            GameServer.Player.Dragon anima = player(device).dragons[GameServer.Player.StartDragonId];
+            int frame = skillSlot.SkillDataFrame.idFrame_;
+            Assert.True(EngineLoop.RunUntil(() => anima.SkillIn(1, "a", frame) == "dsk1_100_01", 60 * 5));
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.Equal("dsk1_100_01", animas.getData(GameServer.Player.StartDragonId).skillSetDatas[0].GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.ACITVE, frame - 1));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A sale of a monster that is in a deck is refused, and the monster kept.
+    [Fact]
+    public void ServerRefusesToSellAMonsterInADeck()
+    {
+        using (Device device = new Device())
+        {
+            Device.Player other = new Device.Player(device.Server);
+            Hashtable reply = other.Call("monster/sell", "monster_ids", new[] { 1 });
+            Assert.True(Convert.ToInt32(reply["result"]) < 0);
+            Assert.True(device.Server.FindPlayer(other.UserId).monsters.ContainsKey(1));
+        }
+    }
+
+    static GameServer.Player player(Device device)
+    {
+        return device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+    }
+
+    // The monster menu from the grand menu, and one of its screens from its tile, once the screen's list is up.
+    static T openFromMonsterMenu<T>(string tile) where T : SummonMonsterListPage
+    {
+        Device.menu("charactor");
+        Assert.True(EngineLoop.RunUntil(() => Array.Find(UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>(), i => i.name == "charaMenuItem_" + tile) != null, 60 * 10));
+        Device.tap(Array.Find(UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>(), i => i.name == "charaMenuItem_" + tile).Button);
+        Assert.True(EngineLoop.RunUntil(() => Device.open<T>() != null && field(Device.open<T>(), "list_") != null, 60 * 10));
+        return Device.open<T>();
+    }
+
+    // The client's next read of the player's monsters, decks and breeding slots (the cache's load, as the town's start
+    // and the monster menu run it).
+    static summonMonsterCache reread()
+    {
+        summonMonsterCache cache = ServiceLocator<summonMonsterCache>.Instance;
+        bool read = false;
+        cache.StartCoroutine(cache.setDeckMonsterData(() => read = true));
+        Assert.True(EngineLoop.RunUntil(() => read, 60 * 10));
+        return cache;
+    }
+
+    static SummonMonsterScrollItem listItem(SummonMonsterListPage page, int monster)
+    {
+        SummonMonsterScrollList list = (SummonMonsterScrollList)field(page, "list_");
+        return list.getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(monster));
+    }
+
+    // A slot of a slot group (its monster item's button).
+    static UIButton slot(object group, int index)
+    {
+        return ((SummonMonsterScrollItemSlot)((Array)field(group, "slots_")).GetValue(index)).MonsterItem.GetComponent<UIButton>();
+    }
+
+    // A field or property of a screen's (its parts as its prefab links them).
+    static object field(object o, string name)
+    {
+        for (Type t = o.GetType(); t != null; t = t.BaseType)
+        {
+            const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            FieldInfo f = t.GetField(name, any);
+            if (f != null) return f.GetValue(o);
+            PropertyInfo p = t.GetProperty(name, any);
+            if (p != null) return p.GetValue(o);
+        }
+        throw new ArgumentException(name);
+    }
+}
