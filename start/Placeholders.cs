@@ -265,6 +265,21 @@ static class Placeholders
 	// A screen's size (the HUD's design resolution), which scroll lists show their rows in.
 	static readonly Vector2 listArea_g = new Vector2(1136f, 640f);
 
+	// A dress-up status panel's six parameter lines (HeroEquipmentTextBuilder's titles): each its labelled title button
+	// and its value.
+	static void statusTexts(HeroDressUpStatusTexts panel)
+	{
+		System.Reflection.FieldInfo lines = typeof(HeroDressUpStatusTexts).GetField("paramaters_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		HeroDressUpStatusTexts.ParamaterTexts[] texts = new HeroDressUpStatusTexts.ParamaterTexts[6];
+		for (int i = 0; i < texts.Length; i++)
+		{
+			UIButton title = child(panel.gameObject, "title" + i, typeof(UIButton)).GetComponent<UIButton>();
+			title.spriteText = child(title.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			texts[i] = new HeroDressUpStatusTexts.ParamaterTexts { titleBase_ = title, value_ = child(title.gameObject, "value", typeof(SpriteText)).GetComponent<SpriteText>() };
+		}
+		lines.SetValue(panel, texts);
+	}
+
 	// A screen whose scroll lists show their rows in a screen's area.
 	static GameObject viewable(GameObject go)
 	{
@@ -769,6 +784,27 @@ static class Placeholders
 		});
 		prefab("removeSkill", () => { GameObject item = Program.prefab("removeSkill", typeof(UIListItemContainer)); collider(child(item, "button", typeof(UIButton))); return item; });
 		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
+		// The dress-up (HeroDressUp): the screen, its list of pieces and the bare-faced anima's model, whose pieces the
+		// avatar builder puts on its skinned body.
+		prefab("heroDressUp", () =>
+		{
+			GameObject screen = viewable(wired("heroDressUp", typeof(HeroDressUp)));
+			foreach (string parts in new[] { "clothesButton_", "eyepatchButton_", "helmButton_", "weaponButton_" }) nested(screen.GetComponent<HeroDressUp>(), parts);
+			foreach (string panel in new[] { "heroStatus_", "itemStatus_" }) statusTexts(part(screen.GetComponent<HeroDressUp>(), panel).GetComponent<HeroDressUpStatusTexts>());
+			// The model view plays the model's clips whose names end with these (its idle).
+			HeroModelViewObject view = part(screen.GetComponent<HeroDressUp>(), "modelObject_").GetComponent<HeroModelViewObject>();
+			typeof(HeroModelViewObject).GetField("animEndWithNumbers_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(view, new[] { "idle" });
+			return screen;
+		});
+		prefab("heroDressUpItemContainer", typeof(HeroDressUpItemContainer), typeof(UIListItemContainer));
+		prefab("drg1_100", () =>
+		{
+			GameObject model = Program.prefab("drg1_100", typeof(AvatarBuilder));
+			GameObject body = Program.prefab("body", typeof(SkinnedMeshRenderer));
+			body.transform.parent = model.transform;
+			animated(body, "idle");
+			return model;
+		});
 		// A monster's detail window (the power-up's result, a list item's long press).
 		prefab("summonDetailWindow", () =>
 		{

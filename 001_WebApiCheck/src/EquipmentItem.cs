@@ -5,9 +5,11 @@ public class EquipmentItem {
 
 	public EquipmentItem() {}
 
-	// Closet piece from an equipment id; whether it is owned or only worn changes nothing here.
+	// Closet piece from an equipment id, owned or only worn (the closet lists both).
 	public EquipmentItem(string equipId, bool isHave, bool isCloset) {
 		createFromEquipId(equipId);
+		IsHave = isHave;
+		IsCloset = isCloset;
 	}
 
 	// Shop piece from an equipment id: its sale end and discount window come from the shop table.
@@ -59,6 +61,9 @@ public class EquipmentItem {
 	public string Name { get; private set; }
 	public int PartsId { get; private set; }
 	public bool IsNew { get; set; }
+	// The player owns the piece (a closet piece only worn is not owned), and the piece is the closet's (not the shop's).
+	public bool IsHave { get; private set; }
+	public bool IsCloset { get; private set; }
 
 	public long SaleEnd { get; set; }
 	public long DiscountStart { get; set; }

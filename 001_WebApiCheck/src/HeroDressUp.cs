@@ -401,6 +401,10 @@ public class HeroDressUp : HudScenePrefab
 		equip_.onClick = (obj) => equip();
 		buy_.onClick = (obj) => buy();
 		
+		// The status panels: the bare-faced anima's, and the selected piece's.
+		heroStatus_.init();
+		heroStatus_.setHero(baseAnimaId_g);
+		itemStatus_.init();
 		setHeroStatus();
 		toHeroHudButton_.SetInputDelegate((ref POINTER_INFO ptr) =>
 		{
@@ -414,17 +418,24 @@ public class HeroDressUp : HudScenePrefab
 		
 		onExitCallback = (Action<Action>)initHash["exitCallback"];
 		
+		// The bare-faced anima's model, which the pieces are put on, and the camera that shows it (the zoom slider scales
+		// its size).
+		modelObject_.setHeroModel(baseAnimaId_g);
+		modelCamera_.startModelCamera();
 		avatarBuilder_ = modelObject_.ModelObject.GetComponent<AvatarBuilder>();
 		// Indexes all four parts, so each must have a worn item by this point or the lookup
 		// throws.
-		avatarBuilder_.setAvatarEquipment(new string[]{equipDic_[PartsType.Helm].ItemId, equipDic_[PartsType.Eyepatch].ItemId, equipDic_[PartsType.Clothes].ItemId, equipDic_[PartsType.Weapon].ItemId}, false);
+		avatarBuilder_.setAvatarEquipment(new string[]{equipDic_[PartsType.Helm].EquipId, equipDic_[PartsType.Eyepatch].EquipId, equipDic_[PartsType.Clothes].EquipId, equipDic_[PartsType.Weapon].EquipId}, false);
 
 		// The sound player is assigned only here, after the model is set up; click handlers wired
 		// earlier would throw if fired before this line.
 		// SoundPlayer loads each sound effect from its bundle when it is first played.
 		soundPlayer_ = ServiceLocator<SoundPlayer>.Instance;
 		
+		// The header and back key, which every way out pops.
+		HudMain.Instance.pushLayout("header");
 		HudMain.Instance.Generic.setupHeader(null, toBack, toHome, () =>	HudMain.Instance.Generic.openHelpWindow("Html_Guide56"));
+		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction(toBack);
 	}
 	
 	/// <summary>

@@ -184,7 +184,7 @@ public class HudSideGrandMenu : MonoBehaviour
 			}),
 			new HudSideGrandMenu.ButtonInfo("anima", "SystemMsg_Btn_01_003", delegate
 			{
-				this.onOpenScene("heroHudScene", null, new SceneManager.PrefabEndCallback(this.defaultCallback));
+				this.onOpenScene("heroHudScene", null, new SceneManager.PrefabEndCallback(this.heroCallback));
 			}),
 			new HudSideGrandMenu.ButtonInfo("guild", "SystemMsg_Btn_01_004", delegate
 			{

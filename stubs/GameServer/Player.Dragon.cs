@@ -67,6 +67,34 @@ namespace GameServer
             return new Dictionary<string, object> { { "next_time", heroPresentAt }, { "items", new Dictionary<string, object>() } };
         }
 
+        // The pieces the bare-faced anima has to put on (equipment table ids), and those on sale to it (with 2 for a new
+        // arrival not yet looked at). A new player has the pieces it starts wearing (a choice: the first piece of each
+        // part of the equipment table) and finds the others on sale.
+        public readonly HashSet<string> clothes = new HashSet<string>(FirstPieces().Values);
+        public readonly Dictionary<string, int> clothesOnSale = startShop();
+
+        // The first piece of each part (partsId) of the equipment table, by part.
+        public static SortedDictionary<int, string> FirstPieces()
+        {
+            SortedDictionary<int, string> pieces = new SortedDictionary<int, string>();
+            List<string> ids = new List<string>(Tables.Rows("equipment").Keys);
+            ids.Sort((x, y) => Tables.Number("equipment", x, "sortId").CompareTo(Tables.Number("equipment", y, "sortId")));
+            foreach (string id in ids)
+            {
+                int part = (int)Tables.Number("equipment", id, "partsId");
+                if (!pieces.ContainsKey(part)) pieces[part] = id;
+            }
+            return pieces;
+        }
+
+        static Dictionary<string, int> startShop()
+        {
+            Dictionary<string, int> shop = new Dictionary<string, int>();
+            SortedDictionary<int, string> worn = FirstPieces();
+            foreach (string id in Tables.Rows("equipment_shop").Keys) if (!worn.ContainsValue(id)) shop[id] = 2;
+            return shop;
+        }
+
         static Dictionary<string, Dragon> startDragons()
         {
             Dictionary<string, Dragon> list = new Dictionary<string, Dragon>();
@@ -75,6 +103,12 @@ namespace GameServer
             if (list.TryGetValue(StartDragonId, out start))
             {
                 start.locked = false;
+                // It wears the first piece of each part, in battle ("1") and to be seen ("2").
+                foreach (KeyValuePair<int, string> piece in FirstPieces())
+                {
+                    start.equipment["1"][piece.Key.ToString()] = piece.Value;
+                    start.equipment["2"][piece.Key.ToString()] = piece.Value;
+                }
                 foreach (KeyValuePair<string, object> skill in Tables.Rows("dragon_skill"))
                 {
                     if ((string)((Dictionary<string, object>)skill.Value)["dragonId"] == StartDragonId
