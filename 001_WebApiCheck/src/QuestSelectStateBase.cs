@@ -7,6 +7,8 @@ public abstract class QuestSelectStateBase : FSMBase
 	protected QuestSelectSceneChanger sceneChanger_;
 	protected QuestSelectApiManager apiManager_;
 	protected ClockTimer clockTimer_;
+	// The state has been shown: init() queued its first inner state, which a later enter() replaces.
+	private bool shown_;
 
 	/// <summary>Takes the screen's holders and lets the state make its lists.</summary>
 	public void setup(QuestSelectObjectHolder objectHolder, QuestSelectDataHolder dataHolder, QuestSelectSceneChanger sceneChanger)
@@ -19,13 +21,18 @@ public abstract class QuestSelectStateBase : FSMBase
 		init();
 	}
 
-	/// <summary>State handler for the manager: enter and exit on its signals, the inner state machine each update.</summary>
+	/// <summary>State handler for the manager: enter (when shown again; the first time the state runs what init()
+	/// queued) and exit on its signals, the inner state machine each update.</summary>
 	public int update(int signal)
 	{
 		switch (signal)
 		{
 		case FSMBase.Event.ENTER:
-			enter();
+			if (shown_)
+			{
+				enter();
+			}
+			shown_ = true;
 			break;
 		case FSMBase.Event.UPDATE:
 			update();

@@ -29,13 +29,13 @@ public class QuestSelectStateCoop : QuestSelectStateBase
 		areaListController_.init(objectHolder_);
 		areaListController_.setup();
 
-		transition(new FSMBase.State(idleState));
+		transition(new FSMBase.State(stateInit));
 	}
 
 	protected override void enter()
 	{
 		areaListController_.setup();
-		transition(new FSMBase.State(stateInit));
+		transition(new FSMBase.State(stateSetupView));
 	}
 
 	protected override void exit()
