@@ -237,7 +237,14 @@ public static class Program
 
 	public static void wire(Component c, int depth = 0)
 	{
-		for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+		wire(c, c, c.GetType(), "", depth);
+	}
+
+	// The fields of o (c, or a [Serializable] object of c's, whose parts are c's and named by the object's field path
+	// "holder_.button_"), wired.
+	static void wire(Component c, object o, Type type, string path, int depth)
+	{
+		for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
 		{
 			foreach (System.Reflection.FieldInfo f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
 			{
@@ -245,13 +252,19 @@ public static class Program
 				Type ft = f.FieldType;
 				bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
 				Type part = ft.IsArray ? ft.GetElementType() : list ? ft.GetGenericArguments()[0] : ft;
-				object value = f.GetValue(c);
+				object value = f.GetValue(o);
 				int count;
 				bool counted = PartCounts.TryGetValue(t.Name + "." + f.Name, out count);
+				// A [Serializable] object the engine made: its own fields are wired as c's parts.
+				if (!ft.IsArray && !list && value != null && !(value is UnityEngine.Object) && ft.IsClass && ft.IsSerializable && ft.Assembly != typeof(object).Assembly && path.Split('.').Length < 10)
+				{
+					wire(c, value, ft, path + f.Name + ".", depth);
+					continue;
+				}
 				if (!(part == typeof(GameObject) || typeof(Component).IsAssignableFrom(part)))
 				{
 					// An array of values (colours, numbers) holds the count of blank values the code reads.
-					if (ft.IsArray && counted && ((Array)value).Length == 0) f.SetValue(c, Array.CreateInstance(part, count));
+					if (ft.IsArray && counted && ((Array)value).Length == 0) f.SetValue(o, Array.CreateInstance(part, count));
 					continue;
 				}
 				if (part.IsAbstract || part == typeof(MonoBehaviour) || part == typeof(Behaviour)) continue;
@@ -263,14 +276,14 @@ public static class Program
 					parts = ft.IsArray ? (System.Collections.IList)Array.CreateInstance(part, count) : (System.Collections.IList)Activator.CreateInstance(ft);
 					for (int i = 0; i < count; i++)
 					{
-						object one = newPart(c, f.Name + i, part, depth);
+						object one = newPart(c, path + f.Name + i, part, depth);
 						if (ft.IsArray) parts[i] = one; else parts.Add(one);
 					}
-					f.SetValue(c, parts);
+					f.SetValue(o, parts);
 				}
 				else if ((value as UnityEngine.Object) == null)
 				{
-					f.SetValue(c, newPart(c, f.Name, part, depth));
+					f.SetValue(o, newPart(c, path + f.Name, part, depth));
 				}
 			}
 		}

@@ -1,7 +1,9 @@
 // Stand-in for the GUI plug-in: a text label. Text, colour, anchor, alignment, size and the hidden
-// flag are kept; widths are measured from the character size; drawing does nothing.
+// flag are kept; widths are measured from the character size; drawing does nothing. Its mesh is drawn by the renderer
+// on its object, which callers read (the header title's bounds).
 using UnityEngine;
 
+[RequireComponent(typeof(MeshRenderer))]
 public class SpriteText : MonoBehaviour
 {
     public enum Anchor_Pos { Upper_Left, Upper_Center, Upper_Right, Middle_Left, Middle_Center, Middle_Right, Lower_Left, Lower_Center, Lower_Right,

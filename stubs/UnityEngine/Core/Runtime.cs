@@ -41,11 +41,17 @@ namespace UnityEngine
         }
 
         // As the engine deserializes a script: each serialized field (public, or [SerializeField]) of a [Serializable]
-        // class or a list left null holds a new instance of its class, and an array left null an empty array.
+        // class or a list left null holds a new instance of its class, and an array left null an empty array; the
+        // fields of a [Serializable] class are deserialized so in turn, to the engine's depth of ten.
         static void Serialized(Component c)
         {
             if (!(c is MonoBehaviour)) return;
-            for (Type t = c.GetType(); t != null && t != typeof(MonoBehaviour); t = t.BaseType)
+            Serialized(c, c.GetType(), typeof(MonoBehaviour), 0);
+        }
+
+        static void Serialized(object o, Type type, Type stop, int depth)
+        {
+            for (Type t = type; t != null && t != stop && t != typeof(object); t = t.BaseType)
             {
                 foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
@@ -54,14 +60,14 @@ namespace UnityEngine
                     if (ft.IsArray && ft.GetArrayRank() == 1)
                     {
                         // A serialized array is empty, never null.
-                        if (f.GetValue(c) == null) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
+                        if (f.GetValue(o) == null) f.SetValue(o, Array.CreateInstance(ft.GetElementType(), 0));
                         continue;
                     }
                     bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
                     bool own = ft.IsClass && !ft.IsAbstract && ft.Assembly != typeof(object).Assembly && ft.IsSerializable;
                     if (!(list || own) || typeof(Object).IsAssignableFrom(ft)) continue;
-                    if (f.GetValue(c) != null || ft.GetConstructor(Type.EmptyTypes) == null) continue;
-                    f.SetValue(c, Activator.CreateInstance(ft));
+                    if (f.GetValue(o) == null && ft.GetConstructor(Type.EmptyTypes) != null) f.SetValue(o, Activator.CreateInstance(ft));
+                    if (own && !list && depth < 10 && f.GetValue(o) != null) Serialized(f.GetValue(o), ft, null, depth + 1);
                 }
             }
         }
