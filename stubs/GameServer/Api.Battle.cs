@@ -1,0 +1,105 @@
+// Stand-in for the game server: the battle group's calls of the quest select screen (the battle kinds open to the
+// player) and of the story and event quests (battle/quest/*, battle/event/*), answered from the quest tables and the
+// player's quest record (Player.Battle.cs). The story areas are the rows of quest_1_list, the event areas those of
+// quest_2_list, and an area's stages the rows of quest_<area>_list.
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // The quest tables' numbers (PoliticQuestSettings.QuestType).
+        const int questStory_g = 1;
+        const int questEvent_g = 2;
+        const int questCoop_g = 4;
+
+        // Each kind of battle, open while its table holds something to play (PvP always); the raids of the player's
+        // own calling (type 1, LOCAL_RAID: the raid list's own part). No union raid is announced.
+        [Call("user/get_battle_unlock_info")]
+        Dictionary<string, object> userGetBattleUnlockInfo(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object>
+            {
+                { "unlock_info", new Dictionary<string, object>
+                    {
+                        { "pvp", new Dictionary<string, object>() },
+                        { "quest", openInfo(Tables.Rows("quest_" + questStory_g + "_list").Count > 0) },
+                        { "event_quest", openInfo(Tables.Rows("quest_" + questEvent_g + "_list").Count > 0) },
+                        { "raidboss", new Dictionary<string, object> { { "open", Tables.Rows("raidboss_call").Count > 0 ? 1 : 0 }, { "type", 1 }, { "is_new", 0 } } },
+                        { "coop_quest", openInfo(Tables.Rows("quest_" + questCoop_g + "_list").Count > 0) },
+                    } },
+                { "nview_union_raidboss", new Dictionary<string, object>() },
+            };
+        }
+
+        static Dictionary<string, object> openInfo(bool open)
+        {
+            return new Dictionary<string, object> { { "open", open ? 1 : 0 }, { "is_new", 0 } };
+        }
+
+        // The story areas, each with how far the player has got in it.
+        [Call("battle/quest/area_list")]
+        Dictionary<string, object> battleQuestAreaList(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "areas", questAreas(player, questStory_g) } };
+        }
+
+        // A story area's stages, each with the player's best stars and clears.
+        [Call("battle/quest/area_stage_list")]
+        Dictionary<string, object> battleQuestAreaStageList(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "stages", questStages(player, Convert.ToString(param["area_id"])) } };
+        }
+
+        [Call("battle/event/event_list")]
+        Dictionary<string, object> battleEventList(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "events", questAreas(player, questEvent_g) } };
+        }
+
+        [Call("battle/event/event_stage_list")]
+        Dictionary<string, object> battleEventStageList(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "stages", questStages(player, Convert.ToString(param["event_id"])) } };
+        }
+
+        // The areas of a quest table: cleared when every stage is; the status the client's QuestStatus numbers
+        // (0 none, 2 cleared).
+        Dictionary<string, object> questAreas(Player player, int questType)
+        {
+            Dictionary<string, object> areas = new Dictionary<string, object>();
+            foreach (string areaId in Tables.Rows("quest_" + questType + "_list").Keys)
+            {
+                bool cleared = true;
+                foreach (string stageId in Tables.Rows("quest_" + areaId + "_list").Keys) cleared &= player.questStars.ContainsKey(stageId);
+                areas[areaId] = new Dictionary<string, object> { { "stage_status", cleared ? 2 : 0 }, { "cleared", cleared }, { "is_new", false }, { "end_at", 0 } };
+            }
+            return areas;
+        }
+
+        // Every stage of an area is open to play, in the table's order (the client's current stage is the open one of
+        // the highest sort).
+        Dictionary<string, object> questStages(Player player, string areaId)
+        {
+            Dictionary<string, object> stages = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> row in Tables.Rows("quest_" + areaId + "_list"))
+            {
+                Dictionary<string, object> stage = (Dictionary<string, object>)row.Value;
+                int stars, clears;
+                player.questStars.TryGetValue(row.Key, out stars);
+                player.questClears.TryGetValue(row.Key, out clears);
+                stages[row.Key] = new Dictionary<string, object>
+                {
+                    { "gold", stage["gold"] },
+                    { "mana", stage["mana"] },
+                    { "max_star", stars },
+                    { "clear_count", clears },
+                    { "is_new", clears == 0 },
+                    { "sort", stages.Count + 1 },
+                };
+            }
+            return stages;
+        }
+    }
+}
