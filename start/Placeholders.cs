@@ -52,6 +52,12 @@ static class Placeholders
 		return value is Component ? ((Component)value).gameObject : (GameObject)value;
 	}
 
+	// The part a wired script's [Serializable] object links, by the field path ("holder_.panel_.bg_").
+	static GameObject part(GameObject root, string path)
+	{
+		return root.transform.Find(path + "Root/" + path).gameObject;
+	}
+
 	// Blank children of these names (parts the code finds by name).
 	static void named(GameObject parent, params string[] names)
 	{
@@ -169,5 +175,38 @@ static class Placeholders
 			return canvas;
 		});
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
+
+		// Quest select and map battles: the quest select screen and its list items.
+		prefab("questSelectView", () =>
+		{
+			GameObject view = wired("questSelectView", typeof(QuestSelectView));
+			// The cure panel's gauge titles sit on buttons.
+			QuestSelectCurePanel cure = view.GetComponentInChildren<QuestSelectCurePanel>();
+			foreach (string title in new[] { "bpTitleText_", "animaTitleText_" }) part(cure, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The mini ranking's background is a sprite of a frame a league type.
+			part(view, "objectHolder_.miniRankingPanel_.defaultBgPanel_").AddComponent<PackedSprite>();
+			return view;
+		});
+		prefab("questSelectAreaItem", typeof(QuestSelectAreaItem), typeof(UIListItemContainer));
+		prefab("questSelectStageItem", typeof(QuestSelectStageItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidSearchItem", typeof(QuestSelectRaidSearchItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidDifficultyItem", typeof(QuestSelectRaidDifficultyItem), typeof(UIListItemContainer));
+		prefab("questSelectCalledRaidItem", typeof(QuestSelectCalledRaidItem), typeof(UIListItemContainer));
+		prefab("battleRuleDetailFrame", typeof(BattleRuleBalloonFrame));
+		resource("object/material/questMap", () => new Material((Shader)null));
+		resource("object/texture/league_panels/battleq_11_001", () => new Texture2D(2, 2));
+		prefab("classEmblem", typeof(PvPClassEmblem));
+		prefab("questSelectStageItemExpand", typeof(QuestSelectStageItemExpand), typeof(UIListItemContainer));
+		prefab("questSelectRaidItemExpand", typeof(QuestSelectRaidItemExpand), typeof(UIListItemContainer));
+		prefab("dropIcon", typeof(PackedSprite));
+		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
+		// An area's stage map (QuestSelectSceneChanger.openStageMap): its map-style stage select and markers.
+		Program.Companions[typeof(BattleQuestBgSnapShotObject)] = new[] { typeof(SimpleSprite) };
+		resource("object/texture/area_maps/area01_001", () => new Texture2D(2, 2));
+		prefab("questSelectStageMapView", typeof(QuestSelectStageMapView));
+		prefab("battleQuestSelectHud", typeof(BattleQuestSelectHud));
+		prefab("battleQuestSelectLineRender", typeof(LineRenderer));
+		prefab("battleQuestSelectMarker", typeof(BattleQuestSelectMarker));
+		prefab("battleQuestRewardButton", typeof(QuestSelectRewardButton));
 	}
 }
