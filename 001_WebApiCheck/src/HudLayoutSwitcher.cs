@@ -20,9 +20,19 @@ public class HudLayoutSwitcher
 	/// <summary>Reads the HUD layout tables: one row a part, one "l_NAME" column a layout, holding the position number.</summary>
 	public static class LayoutTableUtil
 	{
+		/// <summary>Takes the table; its parts found under root that have no wrapper yet (a HUD made later, as the
+		/// battle HUD) get one, so they take part in the layouts.</summary>
 		public static void loadTo(HudLayoutSwitcher switcher, TableAccessorCore table, Transform root)
 		{
 			switcher.table_ = table;
+			foreach (string key in table.Keys)
+			{
+				Transform target = HudPositionAnimationCollection.InputTableUtil.findDeep(root, key);
+				if (null != target && null == switcher.collection_.get(key))
+				{
+					switcher.collection_.add(key, target);
+				}
+			}
 		}
 	}
 

@@ -164,7 +164,8 @@ public class HudMain : MonoBehaviour
 	
 	/// <summary>
 	/// The layout table is loaded again after the battle HUD exists, so its objects become part of
-	/// the layouts. The current layout is then reapplied to position them.
+	/// the layouts (before its init, which looks up their wrappers). The current layout is then
+	/// reapplied to position them.
 	/// </summary>
 	protected void createBattleHudInternal()
 	{
@@ -174,12 +175,11 @@ public class HudMain : MonoBehaviour
 		battle_.transform.parent = transform;
 		battle_.transform.localPosition = new Vector3( 0f, 0f, 150f );
 		battle_.setupAnchor();
-		battle_.onInit();
-		
 		
 		HudRoot hudRoot = ServiceLocator<HudRoot>.Instance;
 		
 		HudLayoutSwitcher.LayoutTableUtil.loadTo( LayoutSwitcher, Singleton<Hud_layout_mainTableAccessor>.Instance, hudRoot.transform );
+		battle_.onInit();
 		LayoutSwitcher.replaceLayout( LayoutSwitcher.CurLayoutName, null );
 	}
 	

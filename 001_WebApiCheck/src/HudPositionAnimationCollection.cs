@@ -109,7 +109,7 @@ public class HudPositionAnimationCollection
 			}
 		}
 
-		private static Transform findDeep(Transform parent, string name)
+		public static Transform findDeep(Transform parent, string name)
 		{
 			if (parent.name == name)
 			{

@@ -134,8 +134,19 @@ public class PoliticBattleMonsterOperator
 		pendingTaps_.Add(devicePos);
 	}
 
+	// The player's touch on the field (the map's input, not on the HUD and not a camera drag): a press puts down a unit,
+	// and a long press keeps putting them down; then every tap waiting is carried out.
 	public void updateInput()
 	{
+		PoliticMap input_map = ServiceLocator<PoliticMap>.InstanceOrNull;
+		if (input_map != null && input_map.Input != null)
+		{
+			PoliticInput input = input_map.Input;
+			if (input.IsInputValid && input.getButtonRepeat() && !input.IsSwipe && !input.IsMultiTouch)
+			{
+				manualOperation(Input.mousePosition);
+			}
+		}
 		if (pendingTaps_.Count == 0)
 		{
 			return;
@@ -166,7 +177,7 @@ public class PoliticBattleMonsterOperator
 			}
 			summonMonsterStatus status = command.MonsterStatus;
 			Vector2 gridPos = map.Field.PassingGrid.getWorldToGridPositionSafe(ray.origin + ray.direction * enter);
-			PoliticBattleReplayLog log = makeMonsterLog(status.MonsterId, status.Level, Side.Type.Offense, PoliticMonster.Belong.Own, ref gridPos, int.Parse(UserDataHolder.Own.UserId));
+			PoliticBattleReplayLog log = makeMonsterLog(status.MonsterId, status.Level, status.DamageParameter, status.Skills, Side.Type.Offense, PoliticMonster.Belong.Own, ref gridPos, int.Parse(UserDataHolder.Own.UserId));
 			log.slotId_ = command.SlotId;
 			post(log);
 			hud.informSummonMonster();
@@ -200,12 +211,14 @@ public class PoliticBattleMonsterOperator
 		PlayLog.Add(log);
 	}
 
-	private PoliticBattleReplayLog makeMonsterLog(string monsterId, int level, Side.Type side, PoliticMonster.Belong belong, ref Vector2 gridPos, int viewerId)
+	private PoliticBattleReplayLog makeMonsterLog(string monsterId, int level, DamageParameter damageParameter, summonMonsterStatus.Skill[] skills, Side.Type side, PoliticMonster.Belong belong, ref Vector2 gridPos, int viewerId)
 	{
 		PoliticBattleReplayLog log = issue(PoliticBattleReplayLog.CommandType.addMonster);
 		log.monsterId_ = monsterId;
 		log.id_ = Singleton<MonsterTableAccessor>.Instance.getId_num(monsterId);
 		log.level_ = level;
+		log.damageParameter_ = damageParameter;
+		log.skills_ = skills;
 		log.side_ = (int)side;
 		log.belong_ = (int)belong;
 		log.position_ = gridPos;
@@ -215,12 +228,12 @@ public class PoliticBattleMonsterOperator
 
 	public void addOffenseMonsterLog(string monsterId, int level, DamageParameter damageParameter, ref Vector2 gridPos, summonMonsterStatus.Skill[] skills)
 	{
-		post(makeMonsterLog(monsterId, level, Side.Type.Offense, PoliticMonster.Belong.Own, ref gridPos, int.Parse(UserDataHolder.Own.UserId)));
+		post(makeMonsterLog(monsterId, level, damageParameter, skills, Side.Type.Offense, PoliticMonster.Belong.Own, ref gridPos, int.Parse(UserDataHolder.Own.UserId)));
 	}
 
 	public void addDefenseMonsterLog(string monsterId, int level, DamageParameter damageParameter, PoliticMonster.Belong belong, ref Vector2 gridPos, summonMonsterStatus.Skill[] skills, int buildingMapShortId)
 	{
-		PoliticBattleReplayLog log = makeMonsterLog(monsterId, level, Side.Type.Defense, belong, ref gridPos, 0);
+		PoliticBattleReplayLog log = makeMonsterLog(monsterId, level, damageParameter, skills, Side.Type.Defense, belong, ref gridPos, 0);
 		log.targetBuildingId_ = buildingMapShortId;
 		post(log);
 	}
@@ -228,7 +241,7 @@ public class PoliticBattleMonsterOperator
 	// A monster made by another (a double): it stands on its parent's side.
 	public void addChildMonsterLog(PoliticMonster parent, string monsterId, int level, summonMonsterStatus.Skill[] skills, ref Vector2 gridPos)
 	{
-		PoliticBattleReplayLog log = makeMonsterLog(monsterId, level, parent.SideType, PoliticMonster.Belong.Own, ref gridPos, 0);
+		PoliticBattleReplayLog log = makeMonsterLog(monsterId, level, null, skills, parent.SideType, PoliticMonster.Belong.Own, ref gridPos, 0);
 		log.mapMonsterId_ = parent.mapMonsterId_;
 		post(log);
 	}
@@ -346,8 +359,8 @@ public class PoliticBattleMonsterOperator
 		{
 			Side.Type side = (Side.Type)log.side_;
 			Vector3 pos = map.Field.PassingGrid.getGridToWorldPosition(log.position_);
-			DamageParameter damageParameter = DamageParameter.createFromMonster(log.monsterId_);
-			map.MonsterManager.addMonster(log.monsterId_, log.viewerId_, ref pos, damageParameter, side, log.slotId_, log.level_, (PoliticMonster.Belong)log.belong_, map.MonsterManager.BlankSkill);
+			DamageParameter damageParameter = log.damageParameter_ != null ? log.damageParameter_ : DamageParameter.createFromMonster(log.monsterId_, log.level_);
+			map.MonsterManager.addMonster(log.monsterId_, log.viewerId_, ref pos, damageParameter, side, log.slotId_, log.level_, (PoliticMonster.Belong)log.belong_, log.skills_);
 			if (side == Side.Type.Offense)
 			{
 				HasOffenseStarted = true;

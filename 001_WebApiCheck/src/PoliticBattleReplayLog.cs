@@ -40,6 +40,10 @@ public class PoliticBattleReplayLog
 	public Vector2 position_;
 	public int value_;
 	public string monsterId_ = string.Empty;
+	// A put-down monster's skills (written with the log, so a replay's units have them too), and its damage parameter
+	// while the battle is live (a replay's units take theirs from the monster table at their level).
+	public summonMonsterStatus.Skill[] skills_;
+	public DamageParameter damageParameter_;
 
 	public void write(BinaryWriter w)
 	{
@@ -59,6 +63,12 @@ public class PoliticBattleReplayLog
 		w.Write(position_.y);
 		w.Write(value_);
 		w.Write(monsterId_ ?? string.Empty);
+		w.Write(skills_ == null ? 0 : skills_.Length);
+		for (int i = 0; skills_ != null && i < skills_.Length; i++)
+		{
+			w.Write(skills_[i].skillId__);
+			w.Write(skills_[i].level_);
+		}
 	}
 
 	public static PoliticBattleReplayLog read(BinaryReader r)
@@ -80,6 +90,16 @@ public class PoliticBattleReplayLog
 		log.position_.y = r.ReadSingle();
 		log.value_ = r.ReadInt32();
 		log.monsterId_ = r.ReadString();
+		int skillCount = r.ReadInt32();
+		if (skillCount > 0)
+		{
+			log.skills_ = new summonMonsterStatus.Skill[skillCount];
+			for (int i = 0; i < skillCount; i++)
+			{
+				log.skills_[i].skillId__ = r.ReadInt32();
+				log.skills_[i].level_ = r.ReadInt32();
+			}
+		}
 		return log;
 	}
 }

@@ -525,10 +525,12 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 	}
 
-	// Reads the current grade's HP and reach from the grade table, then tells the parts.
+	// Reads the current grade's HP and reach from the grade table, then tells the parts; the building's attack and
+	// defence (its damage parameter) come from the building table.
 	private void raiseLoadGrade()
 	{
 		SubModel.createModelWrappers(this, transform);
+		DamageParameter = Singleton<DamageParameterCache>.Instance.copy(BuildingId, new DamageParameter());
 		if (!IsCurGradeZero)
 		{
 			Building_gradeTableAccessor table = Building_gradeTableAccessor.Instance;

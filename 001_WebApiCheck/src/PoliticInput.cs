@@ -396,9 +396,9 @@ public class PoliticInput : MonoBehaviour {
 
 	public bool getButtonRepeat()
 	{
-		// While the press is long, the frame-count test adds a pulse every 0.2 s worth of frames.
+		// The press itself, then, while the press is long, a pulse every 0.2 s worth of frames.
 		var isLong = this.getLongButton() && Time.frameCount % (int)PoliticUtil.sec2UFrame(0.2f) == 0;
-		return this.getButton() || isLong;
+		return this.getButtonDown() || isLong;
 	}
 
 	public bool IsSwipe {

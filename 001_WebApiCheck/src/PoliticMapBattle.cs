@@ -689,6 +689,17 @@ public partial class PoliticMapBattle : MonoBehaviour
 		updateInput();
 	}
 
+	// Each fixed step (a battle's frames are counted in fixed steps, as its replay plays them): the current phase, then
+	// the map's common update (camera, monsters, buildings, effects, collisions), as the edit mode runs it.
+	private void FixedUpdate()
+	{
+		if (state_ != null)
+		{
+			state_();
+		}
+		PoliticMap.Instance.updateCommon(Time.fixedDeltaTime);
+	}
+
 	private void updateInput()
 	{
 		if (MonsterOperator != null)

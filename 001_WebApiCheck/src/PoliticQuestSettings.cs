@@ -208,7 +208,7 @@ public class PoliticQuestSettings
 
 	public bool IsLimitedDeck
 	{
-		get { return HasStage && !string.IsNullOrEmpty(StageListTable.isLimitedDeck(StageId)); }
+		get { return HasStage && !string.IsNullOrEmpty(StageListTable.isLimitedDeck(StageId)) && StageListTable.isLimitedDeck(StageId) != "none"; }
 	}
 
 	public bool IsLimitedAnima

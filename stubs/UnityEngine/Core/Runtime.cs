@@ -369,6 +369,7 @@ namespace UnityEngine
         {
             if (pendingScene_ != null) { string s = pendingScene_; pendingScene_ = null; LoadSceneNow(s); }
             Time.BeginFrame(dt);
+            Input.BeginFrame();
             behaviours_.RemoveAll(b => b.destroyed_);
             gameObjects_.RemoveAll(g => g.destroyed_);
 
@@ -412,6 +413,7 @@ namespace UnityEngine
             gameObjects_.Clear(); behaviours_.Clear(); coroutines_.Clear(); pendingDestroy_.Clear(); scenes_.Clear();
             pendingScene_ = null; activeScene_ = string.Empty; quitRequested_ = false; deferLifecycle_ = 0;
             Time.Reset();
+            Input.Reset();
             Resources.Reset();
         }
     }

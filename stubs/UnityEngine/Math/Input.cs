@@ -1,4 +1,6 @@
-// Stand-in for the Unity engine: Input, Touch, TouchPhase and KeyCode. No input device: nothing is pressed or touched.
+// Stand-in for the Unity engine: Input, Touch, TouchPhase and KeyCode. No input device: nothing is pressed or touched,
+// but a caller may play a tap (PlayTap): the left mouse button (as a touch reads on a device) goes down at a screen
+// position in the next frame and up in the frame after.
 using System;
 
 namespace UnityEngine
@@ -33,6 +35,11 @@ namespace UnityEngine
     public static class Input
     {
         private static readonly Touch[] noTouches_ = new Touch[0];
+        // The frames of the taps played: each tap is a press frame then a release frame.
+        private static readonly System.Collections.Generic.Queue<Vector3> taps_ = new System.Collections.Generic.Queue<Vector3>();
+        private static Vector3 position_;
+        private static bool down_;
+        private static bool up_;
 
         public static int touchCount { get { return 0; } }
 
@@ -43,11 +50,32 @@ namespace UnityEngine
             throw new ArgumentOutOfRangeException("index", "no touch " + index + ": there are no touches");
         }
 
-        public static Vector3 mousePosition { get { return Vector3.zero; } }
+        public static Vector3 mousePosition { get { return position_; } }
 
-        public static bool GetMouseButton(int button) { return false; }
-        public static bool GetMouseButtonDown(int button) { return false; }
-        public static bool GetMouseButtonUp(int button) { return false; }
+        public static bool GetMouseButton(int button) { return button == 0 && down_; }
+        public static bool GetMouseButtonDown(int button) { return button == 0 && down_; }
+        public static bool GetMouseButtonUp(int button) { return button == 0 && up_; }
+
+        // A tap at a screen position, played in the frames to come after the taps already played.
+        public static void PlayTap(Vector2 position)
+        {
+            taps_.Enqueue(position);
+        }
+
+        // Each frame: a pressed button is released; else the next tap played is pressed.
+        internal static void BeginFrame()
+        {
+            up_ = down_;
+            down_ = !up_ && taps_.Count > 0;
+            if (down_) position_ = taps_.Dequeue();
+        }
+
+        internal static void Reset()
+        {
+            taps_.Clear();
+            down_ = up_ = false;
+            position_ = Vector3.zero;
+        }
 
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
