@@ -118,6 +118,11 @@ static class Placeholders
 		{
 			GameObject root = Program.prefab("politic", typeof(Politic));
 			child(root, "map", typeof(PoliticMap));
+			// The map camera looks down at the ground at 45 degrees along the town's diagonal (as PoliticUtil.toGroundPos
+			// projects), without perspective (its zoom is the orthographic size).
+			PoliticMapCamera mapCamera = root.GetComponentInChildren<PoliticMapCamera>();
+			mapCamera.transform.localRotation = Quaternion.Euler(45f, 45f, 0f);
+			mapCamera.GetComponent<Camera>().orthographic = true;
 			return root;
 		});
 		prefab("bldgEventButton", typeof(HudBldgEventButton));
@@ -208,5 +213,45 @@ static class Placeholders
 		prefab("battleQuestSelectLineRender", typeof(LineRenderer));
 		prefab("battleQuestSelectMarker", typeof(BattleQuestSelectMarker));
 		prefab("battleQuestRewardButton", typeof(QuestSelectRewardButton));
+
+		// The map battle: its HUD.
+		prefab("battleHud", () =>
+		{
+			GameObject hud = wired("battleHud", typeof(HudBattle));
+			// The alert's blinking and hiding clips.
+			animated(hud.GetComponentInChildren<BattleHudAlertScreenEffect>().gameObject, "battleAlertScreenEffect_anim_active", "battleAlertScreenEffect_anim_hide");
+			return hud;
+		});
+		// The battle's reward machines and crystals (PoliticBuildingManager.createMachineInstance).
+		foreach (string machine in new[] { "chr2_004", "bossCrystal", "bldCrystal" }) prefab(machine, () => new GameObject(machine));
+		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
+		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
+		prefab("IndexPageMarker", typeof(PackedSprite));
+		prefab("battleHudDeckItem", typeof(BattleHudDeckItem));
+		prefab("damageBalloon", typeof(PoliticDamageBalloon));
+		Program.Companions[typeof(HudRentalList)] = new[] { typeof(UIScrollList) };
+		prefab("battelRentalWindow", () =>
+		{
+			GameObject window = wired("battelRentalWindow", typeof(HudRentalSelectView));
+			// The helper list's slider sizes it.
+			UIScrollList helpers = window.GetComponentInChildren<HudRentalList>().GetComponent<UIScrollList>();
+			ScrollListSlider slider = part(helpers, "slider").AddComponent<ScrollListSlider>();
+			typeof(ScrollListSlider).GetField("list_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(slider, helpers);
+			Program.wire(slider);
+			return window;
+		});
+		prefab("battleRentalPlayerItem", () =>
+		{
+			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
+			// Each helper's icon stands on a sprite.
+			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
+			return row;
+		});
+		// A deck's six slots.
+		Program.PartCounts["BattleHudDeckItem.emptyIcons_"] = 6;
+		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
+		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
+		resource("object/material/monsterImage", () => new Material((Shader)null));
+		Program.Companions[typeof(monsterObject)] = new[] { typeof(SimpleSprite) };
 	}
 }

@@ -64,6 +64,109 @@ namespace GameServer
             return new Dictionary<string, object> { { "stages", questStages(player, Convert.ToString(param["event_id"])) } };
         }
 
+        // A story stage's battle begins: the player's battle is that stage until it finishes or is cancelled.
+        [Call("battle/quest/start")]
+        Dictionary<string, object> battleQuestStart(Player player, Dictionary<string, object> param)
+        {
+            return startQuest(player, Convert.ToString(param["area_id"]), Convert.ToString(param["stage_id"]));
+        }
+
+        // The battle's end: the stars won (the best kept) and the resources gained (within capacity).
+        [Call("battle/quest/finish")]
+        Dictionary<string, object> battleQuestFinish(Player player, Dictionary<string, object> param)
+        {
+            return finishQuest(player, Convert.ToString(param["area_id"]), Convert.ToString(param["stage_id"]), param);
+        }
+
+        [Call("battle/quest/cancel")]
+        Dictionary<string, object> battleQuestCancel(Player player, Dictionary<string, object> param)
+        {
+            player.questBattle = null;
+            return new Dictionary<string, object>();
+        }
+
+        // The anima's HP and the units put down so far, while an event, raid or coop battle runs.
+        [Call("battle/quest/sync_battling_status")]
+        Dictionary<string, object> battleQuestSyncBattlingStatus(Player player, Dictionary<string, object> param)
+        {
+            player.battleDragonHp = Convert.ToInt32(param["now_dragon_hp"]);
+            return new Dictionary<string, object>();
+        }
+
+        [Call("battle/event/start")]
+        Dictionary<string, object> battleEventStart(Player player, Dictionary<string, object> param)
+        {
+            return startQuest(player, Convert.ToString(param["event_id"]), Convert.ToString(param["stage_id"]));
+        }
+
+        [Call("battle/event/finish")]
+        Dictionary<string, object> battleEventFinish(Player player, Dictionary<string, object> param)
+        {
+            return finishQuest(player, Convert.ToString(param["event_id"]), Convert.ToString(param["stage_id"]), param);
+        }
+
+        [Call("battle/event/cancel")]
+        Dictionary<string, object> battleEventCancel(Player player, Dictionary<string, object> param)
+        {
+            player.questBattle = null;
+            return new Dictionary<string, object>();
+        }
+
+        // The client's result code of a battle the server does not know (a finish of no started battle).
+        const int resultNoBattle_g = -1;
+
+        Dictionary<string, object> startQuest(Player player, string areaId, string stageId)
+        {
+            if (Tables.Row("quest_" + areaId + "_list", stageId) == null) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            player.questBattle = areaId + "/" + stageId;
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "resources", player.Resources() } };
+        }
+
+        Dictionary<string, object> finishQuest(Player player, string areaId, string stageId, Dictionary<string, object> param)
+        {
+            if (player.questBattle != areaId + "/" + stageId) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            player.questBattle = null;
+            int stars = Convert.ToInt32(param["stars"]);
+            int best;
+            player.questStars.TryGetValue(stageId, out best);
+            if (stars > 0)
+            {
+                player.questStars[stageId] = Math.Max(best, stars);
+                int clears;
+                player.questClears.TryGetValue(stageId, out clears);
+                player.questClears[stageId] = clears + 1;
+            }
+            System.Collections.IDictionary gained = param["resources"] as System.Collections.IDictionary;
+            if (gained != null)
+            {
+                player.gold = Math.Min(player.GoldCapacity, player.gold + Convert.ToInt32(gained["gold"]));
+                player.mana = Math.Min(player.ManaCapacity, player.mana + Convert.ToInt32(gained["mana"]));
+                player.gran = Math.Min(player.GranCapacity, player.gran + Convert.ToInt32(gained["gran"]));
+            }
+            return battleResult(player);
+        }
+
+        // A battle's result as the client reads it: the resources and their capacities, the profile, and nothing
+        // else gained (monsters, animas, crystals, a bonus).
+        Dictionary<string, object> battleResult(Player player)
+        {
+            Dictionary<string, object> resources = player.Resources();
+            Dictionary<string, object> max = new Dictionary<string, object>();
+            foreach (string money in new[] { "gold", "mana", "gem", "gran" }) max[money] = resources["max_" + money];
+            return new Dictionary<string, object>
+            {
+                { "result", 0 },
+                { "resources", new Dictionary<string, object> { { "gold", player.gold }, { "mana", player.mana }, { "gem", player.gem }, { "gran", player.gran } } },
+                { "max_resources", max },
+                { "profile", player.Profile() },
+                { "monsters", new Dictionary<string, object>() },
+                { "user_dragons", new Dictionary<string, object>() },
+                { "unlock_user_dragons", new Dictionary<string, object>() },
+                { "bonus", 0 },
+                { "collected_crystals", new Dictionary<string, object>() },
+            };
+        }
+
         // The areas of a quest table: cleared when every stage is; the status the client's QuestStatus numbers
         // (0 none, 2 cleared).
         Dictionary<string, object> questAreas(Player player, int questType)
