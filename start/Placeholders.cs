@@ -240,6 +240,11 @@ static class Placeholders
 			Program.wire(slider);
 			return window;
 		});
+		// The battle's result screens.
+		prefab("battleResult", typeof(BattleResultMain));
+		prefab("replayResult", typeof(ReplayResultMain));
+		prefab("result_coin", typeof(BattleMedalAnimation), typeof(Animator));
+		prefab("dropMonster", typeof(BattleResultDropCharacter));
 		prefab("battleRentalPlayerItem", () =>
 		{
 			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));

@@ -1183,6 +1183,12 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		{
 			Handlers.DeadHandler();
 		}
+		// A building broken in a battle counts for the battle's score.
+		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
+		if (IsDead && map != null && map.Battle != null)
+		{
+			map.Battle.onDestroyBuilding(this);
+		}
 		return hpL_;
 	}
 }

@@ -121,10 +121,11 @@ namespace PoliticBrains
 			get { return ServiceLocator<PoliticMap>.Instance.MonsterManager; }
 		}
 
-		// Drops a target that died and picks up a path the finder has found.
+		// Drops a target whose point left the map (a dead one stays aimed at: the monster's states see it dead and go
+		// idle, where the next purpose is decided) and picks up a path the finder has found.
 		public void step()
 		{
-			if (PurposeObject != null && (PurposeTargetPoint == null || PurposeTargetPoint.IsDead))
+			if (PurposeObject != null && PurposeTargetPoint == null)
 			{
 				clearPurpose();
 				CurrentPurpose = Purpose.Searching;
