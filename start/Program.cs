@@ -81,9 +81,13 @@ public static class Program
 			server.AddBundle(SceneResources.voiceAssetName_g + titleCase(lang), normalTiming, null);
 			server.AddBundle(SceneResources.firstLoadLangAssetName_g + titleCase(lang), normalTiming, null);
 		}
+		// The realtime server's stand-in beside it, which the host list and the login name to the client.
+		PhotonServer.Server realtime = new PhotonServer.Server(GameServer.Server.FreePort(), server);
+		realtime.Start();
+		server.Realtime = realtime;
 		server.Start();
 		Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
-		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl);
+		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl + "; realtime server stand-in at " + realtime.HostAndPort);
 
 		// Each scene name the code loads, with the MonoBehaviours its root object holds.
 		EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
@@ -96,8 +100,8 @@ public static class Program
 			prefab("Game", typeof(Game), typeof(PoliticCameraProperty)).transform.parent = scene.transform;
 			prefab("Main Camera", typeof(Camera)).tag = "MainCamera";
 		});
-		// GameRestarter's full restart goes back to the title, which Login boots.
-		EngineLoop.RegisterScene("restart", () => root("Login", typeof(Login)));
+		// GameRestarter's full restart: its root releases the paused services and goes back to the title.
+		EngineLoop.RegisterScene("restart", () => root("Restart", typeof(Restart)));
 
 		// Prefabs and resources the jobs load: blank placeholders (start/Placeholders.cs).
 		Placeholders.Register();
@@ -179,13 +183,14 @@ public static class Program
 		}
 	}
 
-	// The own town waits for the player: the edit mode's normal state, the HUD in the town's layout.
+	// The own town waits for the player: the edit mode's normal state, the HUD in the town's layout, no window over it.
 	public static bool InTown
 	{
 		get
 		{
 			PoliticMapEdit[] edit = UnityEngine.Object.FindObjectsOfType<PoliticMapEdit>();
-			return edit.Length > 0 && edit[0].IsStateNormal && HudMain.Instance != null && HudMain.Instance.LayoutSwitcher.CurLayoutName == HudMain.LayoutIds.politic_g;
+			return edit.Length > 0 && edit[0].IsStateNormal && HudMain.Instance != null && HudMain.Instance.LayoutSwitcher.CurLayoutName == HudMain.LayoutIds.politic_g
+				&& ServiceLocator<SceneManager>.Instance.SceneStackCount == 0;
 		}
 	}
 
@@ -237,12 +242,11 @@ public static class Program
 
 	public static void wire(Component c, int depth = 0)
 	{
-		wire(c, c, c.GetType(), "", depth);
+		wire(c, c.GetType(), c, string.Empty, depth);
 	}
 
-	// The fields of o (c, or a [Serializable] object of c's, whose parts are c's and named by the object's field path
-	// "holder_.button_"), wired.
-	static void wire(Component c, object o, Type type, string path, int depth)
+	// The serialized fields of target (c itself, or a [Serializable] object c holds), their parts made below c's object.
+	static void wire(object target, Type type, Component c, string prefix, int depth)
 	{
 		for (Type t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(object); t = t.BaseType)
 		{
@@ -252,19 +256,30 @@ public static class Program
 				Type ft = f.FieldType;
 				bool list = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
 				Type part = ft.IsArray ? ft.GetElementType() : list ? ft.GetGenericArguments()[0] : ft;
-				object value = f.GetValue(o);
+				object value = f.GetValue(target);
 				int count;
 				bool counted = PartCounts.TryGetValue(t.Name + "." + f.Name, out count);
-				// A [Serializable] object the engine made: its own fields are wired as c's parts.
-				if (!ft.IsArray && !list && value != null && !(value is UnityEngine.Object) && ft.IsClass && ft.IsSerializable && ft.Assembly != typeof(object).Assembly && path.Split('.').Length < 10)
+				// A [Serializable] object the engine made: its own fields are wired in turn, as c's parts named by its field path.
+				if (!ft.IsArray && !list && value != null && !(value is UnityEngine.Object) && ft.IsClass && ft.IsSerializable && ft.Assembly != typeof(object).Assembly && prefix.Split('.').Length < 10)
 				{
-					wire(c, value, ft, path + f.Name + ".", depth);
+					wire(value, ft, c, prefix + f.Name + ".", depth);
 					continue;
 				}
 				if (!(part == typeof(GameObject) || typeof(Component).IsAssignableFrom(part)))
 				{
-					// An array of values (colours, numbers) holds the count of blank values the code reads.
-					if (ft.IsArray && counted && ((Array)value).Length == 0) f.SetValue(o, Array.CreateInstance(part, count));
+					// An array of values (colours, numbers) holds the count of blank values the code reads; an array of
+					// [Serializable] objects holds that many, each with its own parts.
+					if (ft.IsArray && counted && ((Array)value).Length == 0)
+					{
+						Array values = Array.CreateInstance(part, count);
+						bool objects = part.IsClass && part.IsSerializable && part != typeof(string);
+						for (int i = 0; objects && i < count; i++)
+						{
+							values.SetValue(Activator.CreateInstance(part, true), i);
+							wire(values.GetValue(i), part, c, prefix + f.Name + i + ".", depth);
+						}
+						f.SetValue(target, values);
+					}
 					continue;
 				}
 				if (part.IsAbstract || part == typeof(MonoBehaviour) || part == typeof(Behaviour)) continue;
@@ -276,14 +291,14 @@ public static class Program
 					parts = ft.IsArray ? (System.Collections.IList)Array.CreateInstance(part, count) : (System.Collections.IList)Activator.CreateInstance(ft);
 					for (int i = 0; i < count; i++)
 					{
-						object one = newPart(c, path + f.Name + i, part, depth);
+						object one = newPart(c, prefix + f.Name + i, part, depth);
 						if (ft.IsArray) parts[i] = one; else parts.Add(one);
 					}
-					f.SetValue(o, parts);
+					f.SetValue(target, parts);
 				}
 				else if ((value as UnityEngine.Object) == null)
 				{
-					f.SetValue(o, newPart(c, path + f.Name, part, depth));
+					f.SetValue(target, newPart(c, prefix + f.Name, part, depth));
 				}
 			}
 		}
