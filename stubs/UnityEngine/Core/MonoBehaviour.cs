@@ -30,7 +30,7 @@ namespace UnityEngine
             try { routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 1 ? new object[] { value } : null); }
             catch (TargetInvocationException e) { Debug.LogException(e.InnerException); return null; }
             catch (ArgumentException e) { Debug.LogException(e); return null; }
-            // A method that gives no routine (returns null) runs as a coroutine that ends at once.
+            // A method that did its work and returned no routine starts nothing.
             if (routine == null) return null;
             return Runtime.StartCoroutine(this, routine, methodName);
         }
