@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 // The start's blank placeholders (the engine's part: scenes and prefabs are not written): each prefab or resource a
@@ -499,6 +500,16 @@ static class Placeholders
 			set(slider, "list_", helpers);
 			Program.wire(slider);
 			return window;
+		});
+		// The models of the units and animas put down (their monster rows' mapModel).
+		foreach (string model in new[] { "chr1_001", "chr1_002", "chr1_003", "chr1_004" }) prefab(model, () => new GameObject(model));
+		// The anima's model, with the clips of its animation table's motions.
+		prefab("drg1_100", () =>
+		{
+			GameObject model = animated(Program.prefab("drg1_100"), new List<string>(GameServer.Tables.Rows("dragon_animation_1_000_01").Keys).ToArray());
+			// The node its actions start from (the dragon row's action_node).
+			named(model, "action_node");
+			return model;
 		});
 		// The battle's result screens.
 		prefab("battleResult", typeof(BattleResultMain));
