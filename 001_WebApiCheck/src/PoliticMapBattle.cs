@@ -3204,11 +3204,16 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 	}
 
-	// The return button (and a lost connection): leaves the battle for the player's own map.
+	// The return button (and a lost connection): a running battle ends there and goes to its result (a retreat, which
+	// the finish reports); before or after one, the player goes back to the own map.
 	private void onPushReturnMyMap()
 	{
 		changeInBattleStateToNotIn();
-		if (!isReturnMap_)
+		if (isBattleRunning_)
+		{
+			startResult(false);
+		}
+		else if (!isReturnMap_)
 		{
 			StopAllCoroutines();
 			onReturnMyMap(null);

@@ -101,7 +101,13 @@ namespace GameServer
             if (param.ContainsKey("request_id")) reply["request_id"] = param["request_id"];
             if (encrypted)
             {
-                return PackWriter.Write(new Dictionary<string, object> { { "output", encrypt(JsonText.Write(reply)) } });
+                // Values holding bytes (a replay), which the JSON text cannot carry, go beside the output, where the
+                // client takes values sent outside the encryption.
+                Dictionary<string, object> outside = new Dictionary<string, object>();
+                foreach (KeyValuePair<string, object> e in reply) if (holdsBytes(e.Value)) outside[e.Key] = e.Value;
+                foreach (string key in outside.Keys) reply.Remove(key);
+                outside["output"] = encrypt(JsonText.Write(reply));
+                return PackWriter.Write(outside);
             }
             return PackWriter.Write(reply);
         }
@@ -237,6 +243,17 @@ namespace GameServer
         static long now()
         {
             return DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+        }
+
+        static bool holdsBytes(object value)
+        {
+            if (value is byte[]) return true;
+            IDictionary map = value as IDictionary;
+            if (map != null)
+            {
+                foreach (object v in map.Values) if (holdsBytes(v)) return true;
+            }
+            return false;
         }
 
         static Dictionary<string, object> strings(IDictionary map)

@@ -87,7 +87,7 @@ namespace GameServer
         }
     }
 
-    // MessagePack: nil, bool, integers, doubles, strings, arrays and maps, each in its shortest form.
+    // MessagePack: nil, bool, integers, doubles, strings, bytes, arrays and maps, each in its shortest form.
     static class PackWriter
     {
         public static byte[] Write(object data)
@@ -110,6 +110,15 @@ namespace GameServer
                 else if (b.Length < 0x10000) { o.WriteByte(0xda); be(o, (ulong)b.Length, 2); }
                 else { o.WriteByte(0xdb); be(o, (ulong)b.Length, 4); }
                 o.Write(b, 0, b.Length);
+                return;
+            }
+            byte[] bin = v as byte[];
+            if (bin != null)
+            {
+                if (bin.Length < 0x100) { o.WriteByte(0xc4); be(o, (ulong)bin.Length, 1); }
+                else if (bin.Length < 0x10000) { o.WriteByte(0xc5); be(o, (ulong)bin.Length, 2); }
+                else { o.WriteByte(0xc6); be(o, (ulong)bin.Length, 4); }
+                o.Write(bin, 0, bin.Length);
                 return;
             }
             if (v is float || v is double || v is decimal)

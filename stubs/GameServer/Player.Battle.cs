@@ -1,5 +1,5 @@
 // Stand-in for the game server: the player's battles (the battle group's part of the player's state): the record of
-// the story and event quests.
+// the story and event quests, the PvP battle running.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -13,5 +13,30 @@ namespace GameServer
         public string questBattle;
         // The anima's HP the running battle last reported.
         public int battleDragonHp;
+
+        // A PvP battle found (a target's town) until it is finished or cancelled: its key, its target, the town as
+        // the search gave it, and the defence log it takes revenge for (0: none).
+        public class PvpBattle
+        {
+            public string key;
+            public string targetId;
+            public bool started;
+            public Dictionary<string, object> defenseData;
+            public int revengeLogId;
+        }
+        public PvpBattle pvpBattle;
+        // Revenges taken.
+        public int revenges;
+
+        // The nest's grade (the building of the nest category; 1 when there is none).
+        public int NestGrade
+        {
+            get
+            {
+                foreach (Building b in buildings.Values) if (b.Category == CategoryNest) return b.grade;
+                return 1;
+            }
+        }
+        public const int CategoryNest = 21;
     }
 }

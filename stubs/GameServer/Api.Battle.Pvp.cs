@@ -1,0 +1,249 @@
+// Stand-in for the game server: the PvP battle calls (battle/pvp/*): a target (another player this server keeps) found
+// for the search's gold, or the attacker of a defence log taken revenge on; the battle started, finished (its replay,
+// result and resources kept as a battle log of both players) or cancelled; the battle logs and their replays.
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // The client's result code of a search that found no town (its not-found window).
+        const int resultNoTarget_g = 12011;
+        // How many revenges a player may take (the log screen's count); a choice.
+        const int revengeCount_g = 3;
+
+        readonly List<BattleLog> battleLogs_ = new List<BattleLog>();
+
+        // A town to attack: another player's (one not being attacked), for the search's gold (the player's nest grade's
+        // row of battle_pvp_cost).
+        [Call("battle/pvp/get_target")]
+        Dictionary<string, object> battlePvpGetTarget(Player player, Dictionary<string, object> param)
+        {
+            List<Player> targets = new List<Player>();
+            lock (players_)
+            {
+                foreach (Player other in players_.Values) if (other != player && !isUnderAttack(other)) targets.Add(other);
+            }
+            if (targets.Count == 0) return new Dictionary<string, object> { { "result", resultNoTarget_g } };
+            int cost = (int)Tables.Number("battle_pvp_cost", player.NestGrade.ToString(), "cost");
+            player.gold = Math.Max(0, player.gold - cost);
+            return pvpTarget(player, targets[random_.Next(targets.Count)], 0);
+        }
+
+        // The attacker of one of the player's defence logs, attacked back once.
+        [Call("battle/pvp/revenge")]
+        Dictionary<string, object> battlePvpRevenge(Player player, Dictionary<string, object> param)
+        {
+            BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
+            Player attacker = log != null && log.defenderId == player.userId && !log.revenged ? FindPlayer(log.attackerId) : null;
+            if (attacker == null || player.revenges >= revengeCount_g) return new Dictionary<string, object> { { "result", resultNoTarget_g } };
+            return pvpTarget(player, attacker, log.id);
+        }
+
+        [Call("battle/pvp/start")]
+        Dictionary<string, object> battlePvpStart(Player player, Dictionary<string, object> param)
+        {
+            Player.PvpBattle battle = player.pvpBattle;
+            if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            battle.started = true;
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
+        }
+
+        // The battle's end: the resources taken move from the defender to the attacker (as far as the defender holds
+        // them, within the attacker's capacity), and the battle is kept as a log of both, with its replay.
+        [Call("battle/pvp/finish")]
+        Dictionary<string, object> battlePvpFinish(Player player, Dictionary<string, object> param)
+        {
+            Player.PvpBattle battle = player.pvpBattle;
+            if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            player.pvpBattle = null;
+            Player target = FindPlayer(battle.targetId);
+            BattleLog log = new BattleLog
+            {
+                attackerId = player.userId,
+                defenderId = battle.targetId,
+                finishAt = now(),
+                stars = Convert.ToInt32(param["stars"]),
+                ratio = Convert.ToDouble(param["result_ratio"]),
+                replay = param["replay"] as byte[],
+                defenseData = battle.defenseData,
+                offenseData = new Dictionary<string, object>
+                {
+                    { "user_id", int.Parse(player.userId) },
+                    { "profile", profileOf(player) },
+                    { "deck_monsters", new Dictionary<string, object>() },
+                    { "assist_monster", new Dictionary<string, object>() },
+                },
+            };
+            System.Collections.IDictionary taken = param["resources"] as System.Collections.IDictionary;
+            if (taken != null && target != null)
+            {
+                log.gold = Math.Min(target.gold, Convert.ToInt32(taken["gold"]));
+                log.mana = Math.Min(target.mana, Convert.ToInt32(taken["mana"]));
+                log.gran = Math.Min(target.gran, Convert.ToInt32(taken["gran"]));
+                target.gold -= log.gold;
+                target.mana -= log.mana;
+                target.gran -= log.gran;
+                player.gold = Math.Min(player.GoldCapacity, player.gold + log.gold);
+                player.mana = Math.Min(player.ManaCapacity, player.mana + log.mana);
+                player.gran = Math.Min(player.GranCapacity, player.gran + log.gran);
+            }
+            BattleLog revenged = findLog(battle.revengeLogId);
+            if (revenged != null)
+            {
+                revenged.revenged = true;
+                player.revenges++;
+            }
+            lock (battleLogs_)
+            {
+                log.id = battleLogs_.Count + 1;
+                battleLogs_.Add(log);
+            }
+            return battleResult(player);
+        }
+
+        [Call("battle/pvp/cancel")]
+        Dictionary<string, object> battlePvpCancel(Player player, Dictionary<string, object> param)
+        {
+            player.pvpBattle = null;
+            return new Dictionary<string, object>();
+        }
+
+        // The player's battle logs: those it defended and those it attacked, the other side's profile in each; the
+        // revenges left. No demo battle is kept.
+        [Call("battle/pvp/get_battle_logs")]
+        Dictionary<string, object> battlePvpGetBattleLogs(Player player, Dictionary<string, object> param)
+        {
+            Dictionary<string, object> defense = new Dictionary<string, object>();
+            Dictionary<string, object> offense = new Dictionary<string, object>();
+            lock (battleLogs_)
+            {
+                foreach (BattleLog log in battleLogs_)
+                {
+                    if (log.defenderId == player.userId) defense[defense.Count.ToString()] = logEntry(log, log.attackerId, !log.revenged);
+                    if (log.attackerId == player.userId) offense[offense.Count.ToString()] = logEntry(log, log.defenderId, false);
+                }
+            }
+            return new Dictionary<string, object>
+            {
+                { "defense", defense },
+                { "offense", offense },
+                { "demo_defense", new Dictionary<string, object>() },
+                { "demo_offense", new Dictionary<string, object>() },
+                { "share_break_at", 0 },
+                { "count_of_revenge", revengeCount_g - player.revenges },
+            };
+        }
+
+        // A battle's replay as the replay map loads it: the replay the attacker sent with its finish, the defender's town
+        // as it was attacked, the attacker and the result.
+        [Call("battle/pvp/get_replay")]
+        Dictionary<string, object> battlePvpGetReplay(Player player, Dictionary<string, object> param)
+        {
+            BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
+            if (log == null || (log.attackerId != player.userId && log.defenderId != player.userId)) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            return replayOf(log);
+        }
+
+        Dictionary<string, object> replayOf(BattleLog log)
+        {
+            return new Dictionary<string, object>
+            {
+                { "user_id", int.Parse(log.defenderId) },
+                { "replay", log.replay ?? new byte[0] },
+                { "defense_data", log.defenseData },
+                { "offense_data", log.offenseData },
+                { "result", new Dictionary<string, object> { { "stars", log.stars }, { "result_ratio", log.ratio }, { "get_gold", log.gold }, { "get_mana", log.mana }, { "get_gran", log.gran } } },
+            };
+        }
+
+        // The search's answer: the target's town as the battle map loads it, the battle's key, the player's resources.
+        Dictionary<string, object> pvpTarget(Player player, Player target, int revengeLogId)
+        {
+            Dictionary<string, object> town = homeMapGetAll(target, null);
+            town["user_id"] = int.Parse(target.userId);
+            town["profile"] = profileOf(target);
+            town["get_score"] = 0;
+            town["lose_score"] = 0;
+            player.pvpBattle = new Player.PvpBattle { key = Guid.NewGuid().ToString("N"), targetId = target.userId, defenseData = town, revengeLogId = revengeLogId };
+            return new Dictionary<string, object>
+            {
+                { "result", 0 },
+                { "battle_key", player.pvpBattle.key },
+                { "user_id", int.Parse(target.userId) },
+                { "profile", profileOf(target) },
+                { "target_data", town },
+                { "resources", player.Resources() },
+                { "crownReward", new Dictionary<string, object>() },
+                { "bonus", 0 },
+            };
+        }
+
+        // A player's profile as the battle and its logs read it (with its user id).
+        static Dictionary<string, object> profileOf(Player player)
+        {
+            Dictionary<string, object> profile = player.Profile();
+            profile["user_id"] = int.Parse(player.userId);
+            return profile;
+        }
+
+        Dictionary<string, object> logEntry(BattleLog log, string otherId, bool canRevenge)
+        {
+            Player other = FindPlayer(otherId);
+            return new Dictionary<string, object>
+            {
+                { "id", log.id },
+                { "type", 0 },
+                { "result_point", log.stars },
+                { "result_ratio", log.ratio },
+                { "get_gold", log.gold },
+                { "get_mana", log.mana },
+                { "get_gran", log.gran },
+                { "changed_battle_score", 0 },
+                { "finish_at", log.finishAt },
+                { "is_shield", false },
+                { "is_login", false },
+                { "enable_revenge", canRevenge },
+                { "enable_replay", log.replay != null },
+                { "profile", other != null ? profileOf(other) : new Dictionary<string, object>() },
+                { "units", new Dictionary<string, object>() },
+            };
+        }
+
+        bool isUnderAttack(Player target)
+        {
+            lock (players_)
+            {
+                foreach (Player p in players_.Values) if (p.pvpBattle != null && p.pvpBattle.targetId == target.userId) return true;
+            }
+            return false;
+        }
+
+        BattleLog findLog(int id)
+        {
+            lock (battleLogs_)
+            {
+                return 0 < id && id <= battleLogs_.Count ? battleLogs_[id - 1] : null;
+            }
+        }
+    }
+
+    // One PvP battle: who attacked whom and when, what it won and took, its replay and what the replay map loads.
+    public class BattleLog
+    {
+        public int id;
+        public string attackerId;
+        public string defenderId;
+        public long finishAt;
+        public int stars;
+        public double ratio;
+        public int gold;
+        public int mana;
+        public int gran;
+        public bool revenged;
+        public byte[] replay;
+        public Dictionary<string, object> defenseData;
+        public Dictionary<string, object> offenseData;
+    }
+}
