@@ -511,6 +511,15 @@ static class Placeholders
 			named(model, "action_node");
 			return model;
 		});
+		// The battle logs (the side menu's log) and their entries, from which a replay plays and a revenge starts.
+		prefab("logHudScene", () =>
+		{
+			GameObject scene = wired("logHudScene", typeof(LogHudScene));
+			// Each tab is a panel tab of the log panels.
+			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
+			return scene;
+		});
+		prefab("logHudListItem", typeof(LogHudListItem), typeof(UIListItemContainer));
 		// The battle's result screens.
 		prefab("battleResult", typeof(BattleResultMain));
 		prefab("replayResult", typeof(ReplayResultMain));

@@ -74,6 +74,7 @@ namespace GameServer
                     { "profile", profileOf(player) },
                     { "deck_monsters", new Dictionary<string, object>() },
                     { "assist_monster", new Dictionary<string, object>() },
+                    { "dragon", new Dictionary<string, object>() },
                 },
             };
             System.Collections.IDictionary taken = param["resources"] as System.Collections.IDictionary;
@@ -207,7 +208,7 @@ namespace GameServer
                 { "enable_revenge", canRevenge },
                 { "enable_replay", log.replay != null },
                 { "profile", other != null ? profileOf(other) : new Dictionary<string, object>() },
-                { "units", new Dictionary<string, object>() },
+                { "units", new Dictionary<string, object> { { "deck_monsters", log.offenseData["deck_monsters"] }, { "assist_monster", log.offenseData["assist_monster"] } } },
             };
         }
 
