@@ -458,6 +458,8 @@ static class Placeholders
 			// The cure panel's gauge titles sit on buttons.
 			QuestSelectCurePanel cure = view.GetComponentInChildren<QuestSelectCurePanel>();
 			foreach (string title in new[] { "bpTitleText_", "animaTitleText_" }) part(cure, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The coop deck's unit titles sit on buttons.
+			for (int i = 0; i < 6; i++) part(view, "objectHolder_.coopDeckPanel_.monsterItems_" + i + ".unitTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
 			// The mini ranking's background is a sprite of a frame a league type.
 			part(view, "objectHolder_.miniRankingPanel_.defaultBgPanel_").AddComponent<PackedSprite>();
 			return view;
@@ -474,6 +476,10 @@ static class Placeholders
 		prefab("questSelectRaidItemExpand", typeof(QuestSelectRaidItemExpand), typeof(UIListItemContainer));
 		prefab("dropIcon", typeof(PackedSprite));
 		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
+		// The coop tab's deck panel: its six monster slots, its anima slot's marker.
+		Program.PartCounts["QuestSelectCoopDeckPanel.monsterItems_"] = 6;
+		prefab("marker", typeof(PackedSprite));
+		prefab("summonMonsterRareAnim", typeof(PackedSprite));
 		// An area's stage map (QuestSelectSceneChanger.openStageMap): its map-style stage select and markers.
 		Program.Companions[typeof(BattleQuestBgSnapShotObject)] = new[] { typeof(SimpleSprite) };
 		resource("object/texture/area_maps/area01_001", () => new Texture2D(2, 2));
