@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 // The start's blank placeholders (the engine's part: scenes and prefabs are not written): each prefab or resource a
@@ -145,6 +146,12 @@ static class Placeholders
 	static void set(Component script, string field, object value)
 	{
 		script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(script, value);
+	}
+
+	// The part a wired script's [Serializable] object links, by the field path ("holder_.panel_.bg_").
+	static GameObject part(GameObject root, string path)
+	{
+		return root.transform.Find(path + "Root/" + path).gameObject;
 	}
 
 	// Blank children of these names (parts the code finds by name).
@@ -392,6 +399,11 @@ static class Placeholders
 		{
 			GameObject root = Program.prefab("politic", typeof(Politic));
 			child(root, "map", typeof(PoliticMap));
+			// The map camera looks down at the ground at 45 degrees along the town's diagonal (as PoliticUtil.toGroundPos
+			// projects), without perspective (its zoom is the orthographic size).
+			PoliticMapCamera mapCamera = root.GetComponentInChildren<PoliticMapCamera>();
+			mapCamera.transform.localRotation = Quaternion.Euler(45f, 45f, 0f);
+			mapCamera.GetComponent<Camera>().orthographic = true;
 			return root;
 		});
 		prefab("bldgEventButton", typeof(HudBldgEventButton));
@@ -562,7 +574,13 @@ static class Placeholders
 		});
 
 		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
-		prefab("battleHud", typeof(HudBattle));
+		prefab("battleHud", () =>
+		{
+			GameObject hud = wired("battleHud", typeof(HudBattle));
+			// The alert's blinking and hiding clips.
+			animated(hud.GetComponentInChildren<BattleHudAlertScreenEffect>().gameObject, "battleAlertScreenEffect_anim_active", "battleAlertScreenEffect_anim_hide");
+			return hud;
+		});
 		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
 		prefab("textBalloon", () =>
 		{
@@ -968,9 +986,12 @@ static class Placeholders
 			return screen;
 		});
 		prefab("heroDressUpItemContainer", typeof(HeroDressUpItemContainer), typeof(UIListItemContainer));
+		// The anima's model, with the clips of its animation table's motions and the node its actions start from (the
+		// dragon row's action_node).
 		prefab("drg1_100", () =>
 		{
-			GameObject model = Program.prefab("drg1_100", typeof(AvatarBuilder));
+			GameObject model = animated(Program.prefab("drg1_100", typeof(AvatarBuilder)), new List<string>(GameServer.Tables.Rows("dragon_animation_1_000_01").Keys).ToArray());
+			named(model, "action_node");
 			GameObject body = Program.prefab("body", typeof(SkinnedMeshRenderer));
 			body.transform.parent = model.transform;
 			animated(body, "idle");
@@ -987,5 +1008,86 @@ static class Placeholders
 		prefab("summonDetail_PowerupStatus", () => statusView(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView))));
 		prefab("summonDetail_Status", () => statusView(wired("summonDetail_Status", typeof(SummonMonsterStatusView))));
 		prefab("summonMonsterRareSprite", typeof(PackedSprite));
+
+		// Quest select and map battles: the quest select screen and its list items.
+		prefab("questSelectView", () =>
+		{
+			GameObject view = wired("questSelectView", typeof(QuestSelectView));
+			// The cure panel's gauge titles sit on buttons.
+			QuestSelectCurePanel cure = view.GetComponentInChildren<QuestSelectCurePanel>();
+			foreach (string title in new[] { "bpTitleText_", "animaTitleText_" }) part(cure, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The coop deck's unit titles sit on buttons.
+			for (int i = 0; i < 6; i++) part(view, "objectHolder_.coopDeckPanel_.monsterItems_" + i + ".unitTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			// The mini ranking's background is a sprite of a frame a league type.
+			part(view, "objectHolder_.miniRankingPanel_.defaultBgPanel_").AddComponent<PackedSprite>();
+			return view;
+		});
+		prefab("questSelectAreaItem", typeof(QuestSelectAreaItem), typeof(UIListItemContainer));
+		prefab("questSelectStageItem", typeof(QuestSelectStageItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidSearchItem", typeof(QuestSelectRaidSearchItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidDifficultyItem", typeof(QuestSelectRaidDifficultyItem), typeof(UIListItemContainer));
+		prefab("questSelectCalledRaidItem", typeof(QuestSelectCalledRaidItem), typeof(UIListItemContainer));
+		prefab("battleRuleDetailFrame", typeof(BattleRuleBalloonFrame));
+		resource("object/texture/league_panels/battleq_11_001", () => new Texture2D(2, 2));
+		prefab("classEmblem", typeof(PvPClassEmblem));
+		prefab("questSelectStageItemExpand", typeof(QuestSelectStageItemExpand), typeof(UIListItemContainer));
+		prefab("questSelectRaidItemExpand", typeof(QuestSelectRaidItemExpand), typeof(UIListItemContainer));
+		// The coop tab's deck panel: its six monster slots, its anima slot's marker.
+		Program.PartCounts["QuestSelectCoopDeckPanel.monsterItems_"] = 6;
+		prefab("summonMonsterRareAnim", typeof(PackedSprite));
+		// An area's stage map (QuestSelectSceneChanger.openStageMap): its map-style stage select and markers.
+		Program.Companions[typeof(BattleQuestBgSnapShotObject)] = new[] { typeof(SimpleSprite) };
+		resource("object/texture/area_maps/area01_001", () => new Texture2D(2, 2));
+		prefab("questSelectStageMapView", typeof(QuestSelectStageMapView));
+		prefab("battleQuestSelectHud", typeof(BattleQuestSelectHud));
+		prefab("battleQuestSelectLineRender", typeof(LineRenderer));
+		prefab("battleQuestSelectMarker", typeof(BattleQuestSelectMarker));
+		prefab("battleQuestRewardButton", typeof(QuestSelectRewardButton));
+
+		// The map battle: its HUD.
+		// The battle's reward machines and crystals (PoliticBuildingManager.createMachineInstance).
+		foreach (string machine in new[] { "chr2_004", "bossCrystal", "bldCrystal" }) prefab(machine, () => new GameObject(machine));
+		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
+		prefab("battleHudDeckItem", typeof(BattleHudDeckItem));
+		prefab("damageBalloon", typeof(PoliticDamageBalloon));
+		Program.Companions[typeof(HudRentalList)] = new[] { typeof(UIScrollList) };
+		prefab("battelRentalWindow", () =>
+		{
+			GameObject window = wired("battelRentalWindow", typeof(HudRentalSelectView));
+			// The helper list's slider sizes it.
+			UIScrollList helpers = window.GetComponentInChildren<HudRentalList>().GetComponent<UIScrollList>();
+			ScrollListSlider slider = part(helpers, "slider").AddComponent<ScrollListSlider>();
+			set(slider, "list_", helpers);
+			Program.wire(slider);
+			return window;
+		});
+		// The models of the units and animas put down (their monster rows' mapModel).
+		foreach (string model in new[] { "chr1_001", "chr1_002", "chr1_003", "chr1_004" }) prefab(model, () => new GameObject(model));
+		// The battle logs (the side menu's log) and their entries, from which a replay plays and a revenge starts.
+		prefab("logHudScene", () =>
+		{
+			GameObject scene = wired("logHudScene", typeof(LogHudScene));
+			// Each tab is a panel tab of the log panels.
+			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
+			return scene;
+		});
+		prefab("logHudListItem", typeof(LogHudListItem), typeof(UIListItemContainer));
+		// The battle's result screens.
+		prefab("battleResult", typeof(BattleResultMain));
+		prefab("replayResult", typeof(ReplayResultMain));
+		prefab("result_coin", typeof(BattleMedalAnimation), typeof(Animator));
+		prefab("dropMonster", typeof(BattleResultDropCharacter));
+		prefab("battleRentalPlayerItem", () =>
+		{
+			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
+			// Each helper's icon stands on a sprite.
+			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
+			return row;
+		});
+		// A deck's six slots.
+		Program.PartCounts["BattleHudDeckItem.emptyIcons_"] = 6;
+		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
+		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
+		resource("object/material/monsterImage", () => new Material((Shader)null));
 	}
 }

@@ -270,6 +270,12 @@ public static class Program
 				object value = f.GetValue(target);
 				int count;
 				bool counted = PartCounts.TryGetValue(t.Name + "." + f.Name, out count);
+				// A [Serializable] object the engine made: its own fields are wired in turn, as c's parts named by its field path.
+				if (!ft.IsArray && !list && value != null && !(value is UnityEngine.Object) && ft.IsClass && ft.IsSerializable && ft.Assembly != typeof(object).Assembly && prefix.Split('.').Length < 10)
+				{
+					wire(value, ft, c, prefix + f.Name + ".", depth);
+					continue;
+				}
 				if (!(part == typeof(GameObject) || typeof(Component).IsAssignableFrom(part)))
 				{
 					// An array of values (colours, numbers) holds the count of blank values the code reads; an array of
