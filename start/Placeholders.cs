@@ -869,8 +869,14 @@ static class Placeholders
 			return slots;
 		});
 		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
-		// The village hero of the magic maker (PoliticLabor_Hero): its map model.
-		prefab("drg1_000", () => animated(Program.prefab("drg1_000"), heroMotions_g));
+		// The village hero of the magic maker (PoliticLabor_Hero): its map model, its motions' clips each a frame long (its
+		// walk's turn runs by the motion's frames).
+		prefab("drg1_000", () =>
+		{
+			GameObject hero = animated(Program.prefab("drg1_000"), heroMotions_g);
+			foreach (AnimationState motion in hero.GetComponent<Animation>()) motion.clip.length = Time.fixedDeltaTime;
+			return hero;
+		});
 		prefab("presentBalloon", () => new GameObject("presentBalloon"));
 		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow.
 		foreach (string model in new[] { "PowPlatform", "EvoPlatform", "shd" }) text("object/text/" + model);
