@@ -25,6 +25,19 @@ static class Placeholders
 		foreach (string lang in Configs.supportLanguages_g) EngineLoop.RegisterAsset(lang + "/" + path, build);
 	}
 
+	// A blank text resource of each language's folder ("object/text/x": a model the map draws), as a file of the
+	// resources folder.
+	static void text(string path)
+	{
+		string folder = Environment.GetEnvironmentVariable("UNITY_RESOURCES_PATH");
+		foreach (string lang in Configs.supportLanguages_g)
+		{
+			string file = System.IO.Path.Combine(folder, lang, path + ".bytes");
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+			if (!System.IO.File.Exists(file)) System.IO.File.WriteAllBytes(file, new byte[0]);
+		}
+	}
+
 	// An asset of a bundle (the bundle's file name without extension), beside those of its name and other types.
 	static void bundle<T>(string bundleName, string name, Func<T> build) where T : UnityEngine.Object
 	{
@@ -171,6 +184,155 @@ static class Placeholders
 		return objects;
 	}
 
+	// The tabs of a screen (a GameObject array field): each a tab control (a panel tab or radio button) taking taps.
+	static void tabs(Component script, string field, Type control)
+	{
+		foreach (GameObject tab in (GameObject[])script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script))
+		{
+			tab.AddComponent(control);
+			tab.AddComponent<BoxCollider>();
+		}
+	}
+
+	// A part's link back to the script that holds it (as its prefab links it), instead of a part of its own.
+	static void owned(Component part, string field, Component owner)
+	{
+		System.Reflection.FieldInfo f = part.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		UnityEngine.Object.DestroyImmediate(((Component)f.GetValue(part)).transform.parent.gameObject);
+		f.SetValue(part, owner);
+	}
+
+	// The object with the collider its control takes taps through.
+	static GameObject collider(GameObject go)
+	{
+		if (go.GetComponent<BoxCollider>() == null) go.AddComponent<BoxCollider>();
+		return go;
+	}
+
+	// A control that calls a method of a script when tapped (the control's methodToInvoke, set in its prefab).
+	static void invokes(GameObject control, MonoBehaviour script, string method)
+	{
+		AutoSpriteControlBase c = control.GetComponent<AutoSpriteControlBase>();
+		c.scriptWithMethodToInvoke = script;
+		c.methodToInvoke = method;
+	}
+
+	// A monster screen's slot groups (SummonMonsterListPage.groups_, laid out in its prefab): each its slots, of the
+	// counts given, and the mask over them.
+	static GameObject slotGroups(GameObject page, params int[] slotCounts)
+	{
+		System.Reflection.FieldInfo groups = typeof(SummonMonsterListPage).GetField("groups_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		Type groupType = groups.FieldType.GetElementType();
+		Array array = Array.CreateInstance(groupType, slotCounts.Length);
+		for (int i = 0; i < slotCounts.Length; i++)
+		{
+			object group = Activator.CreateInstance(groupType, true);
+			GameObject root = new GameObject("group" + i);
+			root.transform.parent = page.transform;
+			SummonMonsterScrollItemSlot[] slots = new SummonMonsterScrollItemSlot[slotCounts[i]];
+			for (int j = 0; j < slots.Length; j++) slots[j] = collider(child(root, "slot" + j, typeof(SummonMonsterScrollItemSlot))).GetComponent<SummonMonsterScrollItemSlot>();
+			groupType.GetField("slots_").SetValue(group, slots);
+			groupType.GetField("dropMaskObj_").SetValue(group, collider(child(root, "mask", typeof(UIButton))));
+			array.SetValue(group, i);
+		}
+		groups.SetValue(page.GetComponent<SummonMonsterListPage>(), array);
+		return page;
+	}
+
+	// The parts of a serialized class field of a script (a group of parts its prefab links): each component or object
+	// field of that class gets its own object below the script's, as a part does; a field of an abstract type holds the
+	// one of the given concrete types that fits it.
+	static void nested(Component script, string field, params Type[] concretes)
+	{
+		object group = script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+		foreach (System.Reflection.FieldInfo f in group.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+		{
+			Type type = f.FieldType;
+			if (type.IsAbstract) type = Array.Find(concretes, t => f.FieldType.IsAssignableFrom(t));
+			if (type == null || (!typeof(Component).IsAssignableFrom(type) && type != typeof(GameObject))) continue;
+			GameObject holder = new GameObject(f.Name + "Root");
+			holder.transform.parent = script.transform;
+			GameObject part = type == typeof(GameObject) ? new GameObject(f.Name) : wired(f.Name, type);
+			part.transform.parent = holder.transform;
+			f.SetValue(group, type == typeof(GameObject) ? (object)part : part.GetComponent(type));
+		}
+	}
+
+	// A monster's status view: the parts of its second page, each value on the labelled button of its title.
+	static GameObject statusView(GameObject go)
+	{
+		nested(go.GetComponent<SummonMonsterStatusView>(), "nextPage_");
+		foreach (SpriteText text in go.GetComponentsInChildren<SpriteText>())
+		{
+			if (text.transform.parent != go.transform && text.transform.parent.GetComponent<UIButton>() == null) text.transform.parent.gameObject.AddComponent<UIButton>();
+		}
+		return go;
+	}
+
+	// A status panel whose values each sit on the labelled button of their title (the value's parent).
+	static GameObject labelled(GameObject go, Type panel)
+	{
+		Component script = go.GetComponent(panel);
+		foreach (System.Reflection.FieldInfo f in panel.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+		{
+			SpriteText text = f.FieldType == typeof(SpriteText) ? f.GetValue(script) as SpriteText : null;
+			if (text != null && text.transform.parent.GetComponent<UIButton>() == null) text.transform.parent.gameObject.AddComponent<UIButton>();
+		}
+		return go;
+	}
+
+	// The village hero's motions (PoliticLabor_Hero.MotionName.INDEX), the clips of its model.
+	static readonly string[] heroMotions_g = Enum.GetNames(typeof(PoliticLabor_Hero.MotionName.INDEX));
+
+	// An evolution's material slots (itemRoots_): each a button, the first the Mana cost, shown by a utility icon.
+	static void evolutionMaterials(MonoBehaviour screen)
+	{
+		Array roots = (Array)screen.GetType().GetField("itemRoots_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(screen);
+		for (int i = 0; i < roots.Length; i++)
+		{
+			SummonMonsterEvolutionMaterial material = (SummonMonsterEvolutionMaterial)roots.GetValue(i);
+			collider(material.gameObject).AddComponent<UIButton>();
+			if (i == 0) part(material, "itemRoot_").AddComponent<utilityObject>();
+		}
+	}
+
+	// A screen's size (the HUD's design resolution), which scroll lists show their rows in.
+	static readonly Vector2 listArea_g = new Vector2(1136f, 640f);
+
+	// A dress-up status panel's six parameter lines (HeroEquipmentTextBuilder's titles): each its labelled title button
+	// and its value.
+	static void statusTexts(HeroDressUpStatusTexts panel)
+	{
+		System.Reflection.FieldInfo lines = typeof(HeroDressUpStatusTexts).GetField("paramaters_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		HeroDressUpStatusTexts.ParamaterTexts[] texts = new HeroDressUpStatusTexts.ParamaterTexts[6];
+		for (int i = 0; i < texts.Length; i++)
+		{
+			UIButton title = child(panel.gameObject, "title" + i, typeof(UIButton)).GetComponent<UIButton>();
+			title.spriteText = child(title.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			texts[i] = new HeroDressUpStatusTexts.ParamaterTexts { titleBase_ = title, value_ = child(title.gameObject, "value", typeof(SpriteText)).GetComponent<SpriteText>() };
+		}
+		lines.SetValue(panel, texts);
+	}
+
+	// A screen whose scroll lists show their rows in a screen's area.
+	static GameObject viewable(GameObject go)
+	{
+		foreach (UIScrollList list in go.GetComponentsInChildren<UIScrollList>(true)) list.viewableArea = listArea_g;
+		return go;
+	}
+
+	// The monster list of the monster screens: its scroll list (with its slider) below the root.
+	static GameObject monsterList(string name)
+	{
+		GameObject root = Program.prefab(name);
+		GameObject list = child(root, "list", typeof(SummonMonsterScrollList));
+		UIScrollList scroll = list.GetComponent<UIScrollList>();
+		Program.wire(scroll);
+		// The list's viewable area: the width of a screen, the height of its rows.
+		scroll.viewableArea = new Vector2(listArea_g.x, listArea_g.y);
+		return root;
+	}
+
 	// A ranking row, its sub text on the button that shows its sub title.
 	static GameObject rankingItem(RankingListItem item)
 	{
@@ -183,6 +345,11 @@ static class Placeholders
 		// Scripts that stand beside a part's script on its object.
 		Program.Companions[typeof(HudSideGrandMenu)] = new[] { typeof(GesturePanel) };
 		Program.Companions[typeof(PoliticMapCamera)] = new[] { typeof(Camera) };
+		// A monster's or anima's picture is drawn on the sprite beside it.
+		Program.Companions[typeof(monsterObject)] = new[] { typeof(SimpleSprite) };
+		// The bare-faced anima's status pages are list items of the hero screen's status list.
+		Program.Companions[typeof(HeroSuppinEquipEffectText)] = new[] { typeof(UIListItemContainer) };
+		Program.Companions[typeof(HeroSuppinEffectText)] = new[] { typeof(UIListItemContainer) };
 		// Array parts the code fills one a button or entry.
 		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
 		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
@@ -190,6 +357,12 @@ static class Placeholders
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
 		Program.PartCounts["PoliticHudTimeGauge2.progressBars_"] = 2;
+		// The monster list's filter: its four labels and the buttons of each row (an "all" button and one a choice).
+		Program.PartCounts["SummonMonsterFilterMenu.label_"] = 4;
+		Program.PartCounts["SummonMonsterFilterMenu.rareBtn_"] = 6;
+		Program.PartCounts["SummonMonsterFilterMenu.levelBtn_"] = 4;
+		Program.PartCounts["SummonMonsterFilterMenu.ailementBtn_"] = 5;
+		Program.PartCounts["SummonMonsterFilterMenu.potBtn_"] = 3;
 		// The four lines of a building's parameters (HP, making, storage, how many are held).
 		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
 
@@ -557,100 +730,6 @@ static class Placeholders
 		prefab("profilePointPanel", typeof(ProfilePointPanel));
 		prefab("profilePvPPointPanel", typeof(ProfilePointPanel));
 
-		// Quest select and map battles: the quest select screen and its list items.
-		prefab("questSelectView", () =>
-		{
-			GameObject view = wired("questSelectView", typeof(QuestSelectView));
-			// The cure panel's gauge titles sit on buttons.
-			QuestSelectCurePanel cure = view.GetComponentInChildren<QuestSelectCurePanel>();
-			foreach (string title in new[] { "bpTitleText_", "animaTitleText_" }) part(cure, title).transform.parent.gameObject.AddComponent<UIButton>();
-			// The coop deck's unit titles sit on buttons.
-			for (int i = 0; i < 6; i++) part(view, "objectHolder_.coopDeckPanel_.monsterItems_" + i + ".unitTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
-			// The mini ranking's background is a sprite of a frame a league type.
-			part(view, "objectHolder_.miniRankingPanel_.defaultBgPanel_").AddComponent<PackedSprite>();
-			return view;
-		});
-		prefab("questSelectAreaItem", typeof(QuestSelectAreaItem), typeof(UIListItemContainer));
-		prefab("questSelectStageItem", typeof(QuestSelectStageItem), typeof(UIListItemContainer));
-		prefab("questSelectRaidSearchItem", typeof(QuestSelectRaidSearchItem), typeof(UIListItemContainer));
-		prefab("questSelectRaidDifficultyItem", typeof(QuestSelectRaidDifficultyItem), typeof(UIListItemContainer));
-		prefab("questSelectCalledRaidItem", typeof(QuestSelectCalledRaidItem), typeof(UIListItemContainer));
-		prefab("battleRuleDetailFrame", typeof(BattleRuleBalloonFrame));
-		resource("object/texture/league_panels/battleq_11_001", () => new Texture2D(2, 2));
-		prefab("classEmblem", typeof(PvPClassEmblem));
-		prefab("questSelectStageItemExpand", typeof(QuestSelectStageItemExpand), typeof(UIListItemContainer));
-		prefab("questSelectRaidItemExpand", typeof(QuestSelectRaidItemExpand), typeof(UIListItemContainer));
-		prefab("dropIcon", typeof(PackedSprite));
-		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
-		// The coop tab's deck panel: its six monster slots, its anima slot's marker.
-		Program.PartCounts["QuestSelectCoopDeckPanel.monsterItems_"] = 6;
-		prefab("marker", typeof(PackedSprite));
-		prefab("summonMonsterRareAnim", typeof(PackedSprite));
-		// An area's stage map (QuestSelectSceneChanger.openStageMap): its map-style stage select and markers.
-		Program.Companions[typeof(BattleQuestBgSnapShotObject)] = new[] { typeof(SimpleSprite) };
-		resource("object/texture/area_maps/area01_001", () => new Texture2D(2, 2));
-		prefab("questSelectStageMapView", typeof(QuestSelectStageMapView));
-		prefab("battleQuestSelectHud", typeof(BattleQuestSelectHud));
-		prefab("battleQuestSelectLineRender", typeof(LineRenderer));
-		prefab("battleQuestSelectMarker", typeof(BattleQuestSelectMarker));
-		prefab("battleQuestRewardButton", typeof(QuestSelectRewardButton));
-
-		// The map battle: its HUD.
-		// The battle's reward machines and crystals (PoliticBuildingManager.createMachineInstance).
-		foreach (string machine in new[] { "chr2_004", "bossCrystal", "bldCrystal" }) prefab(machine, () => new GameObject(machine));
-		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
-		prefab("IndexPageMarker", typeof(PackedSprite));
-		prefab("battleHudDeckItem", typeof(BattleHudDeckItem));
-		prefab("damageBalloon", typeof(PoliticDamageBalloon));
-		Program.Companions[typeof(HudRentalList)] = new[] { typeof(UIScrollList) };
-		prefab("battelRentalWindow", () =>
-		{
-			GameObject window = wired("battelRentalWindow", typeof(HudRentalSelectView));
-			// The helper list's slider sizes it.
-			UIScrollList helpers = window.GetComponentInChildren<HudRentalList>().GetComponent<UIScrollList>();
-			ScrollListSlider slider = part(helpers, "slider").AddComponent<ScrollListSlider>();
-			set(slider, "list_", helpers);
-			Program.wire(slider);
-			return window;
-		});
-		// The models of the units and animas put down (their monster rows' mapModel).
-		foreach (string model in new[] { "chr1_001", "chr1_002", "chr1_003", "chr1_004" }) prefab(model, () => new GameObject(model));
-		// The anima's model, with the clips of its animation table's motions.
-		prefab("drg1_100", () =>
-		{
-			GameObject model = animated(Program.prefab("drg1_100"), new List<string>(GameServer.Tables.Rows("dragon_animation_1_000_01").Keys).ToArray());
-			// The node its actions start from (the dragon row's action_node).
-			named(model, "action_node");
-			return model;
-		});
-		// The battle logs (the side menu's log) and their entries, from which a replay plays and a revenge starts.
-		prefab("logHudScene", () =>
-		{
-			GameObject scene = wired("logHudScene", typeof(LogHudScene));
-			// Each tab is a panel tab of the log panels.
-			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
-			return scene;
-		});
-		prefab("logHudListItem", typeof(LogHudListItem), typeof(UIListItemContainer));
-		// The battle's result screens.
-		prefab("battleResult", typeof(BattleResultMain));
-		prefab("replayResult", typeof(ReplayResultMain));
-		prefab("result_coin", typeof(BattleMedalAnimation), typeof(Animator));
-		prefab("dropMonster", typeof(BattleResultDropCharacter));
-		prefab("battleRentalPlayerItem", () =>
-		{
-			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
-			// Each helper's icon stands on a sprite.
-			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
-			return row;
-		});
-		// A deck's six slots.
-		Program.PartCounts["BattleHudDeckItem.emptyIcons_"] = 6;
-		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
-		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
-		resource("object/material/monsterImage", () => new Material((Shader)null));
-		Program.Companions[typeof(monsterObject)] = new[] { typeof(SimpleSprite) };
-
 		// The shop (HudPolitic.toShop): its top menu and category tiles, the category screen (ShopRoot).
 		prefab("shopTopMenu", typeof(ShopTopMenu));
 		prefab("shopTopMenuOnSale", () => new GameObject("shopTopMenuOnSale"));
@@ -688,5 +767,327 @@ static class Placeholders
 		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
 		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
 		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
+
+		// Settings (HudSideGrandMenu's "setting", the "other" menu's first button): the sound, push and payment tabs.
+		// The two faces of each screen button and of each energy button, ten phrases a chat category.
+		Program.Companions[typeof(PushOrGemSettingListItem)] = new[] { typeof(UIListItemContainer) };
+		Program.PartCounts["SoundSetting.btnArray_"] = 4;
+		Program.PartCounts["SoundSetting.EnergybtnArray_"] = 6;
+		foreach (string line in new[] { "entryBgButtons_", "displayStrings_", "problemFrames_" }) Program.PartCounts["MessageEditPanel." + line] = 10;
+		prefab("SoundPushGemPrefab", () =>
+		{
+			GameObject screen = wired("SoundPushGemPrefab", typeof(SoundGemScreen));
+			SoundGemScreen root = screen.GetComponent<SoundGemScreen>();
+			tabs(root, "tabs_", typeof(UIPanelTab));
+			PushOrGemSettingHud push = part(root, "pushGemSetting_").GetComponent<PushOrGemSettingHud>();
+			listSlider(push, "pushScrollList_");
+			listSlider(push, "gemScrollList_");
+			// The cache row's button holds its label.
+			PushOrGemSettingListItem cache = part(part(root, "soundSetting_").GetComponent<SoundSetting>(), "cacheSetting_").GetComponent<PushOrGemSettingListItem>();
+			child(cache.btnArray_[0].gameObject, "nestFont", typeof(SpriteText));
+			// The phrase boxes edit in their panel.
+			MessageEditPanel edit = part(root, "messageEdit_").GetComponent<MessageEditPanel>();
+			foreach (MessageEditBox box in edit.GetComponentsInChildren<MessageEditBox>(true)) if (box) owned(box, "editor_", edit);
+			return screen;
+		});
+		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
+		// The announcements (HudPolitic's announcement button, the town entry): their web page.
+		prefab("announceRoot", typeof(Infomation));
+		// The "other" menu (HudSideGrandMenu's "other"): its twelve buttons and their labels.
+		Program.PartCounts["EtceteraTopMenu.buttons_"] = 12;
+		Program.PartCounts["EtceteraTopMenu.buttonText_"] = 12;
+		prefab("EtcTopMenu", () =>
+		{
+			GameObject menu = wired("EtcTopMenu", typeof(EtceteraTopMenu));
+			listSlider(part(menu.GetComponent<EtceteraTopMenu>(), "viewRoot_").GetComponent<LinkListRoot>(), "scrollList_");
+			return menu;
+		});
+		prefab("webViewMenu", typeof(WebViewMenu));
+		// The event code input (the "other" menu's code button): its input and history tabs; the code box opens the
+		// keyboard.
+		prefab("codeInput", () =>
+		{
+			GameObject screen = wired("codeInput", typeof(EventAndFriendCodeInput));
+			EventAndFriendCodeInput root = screen.GetComponent<EventAndFriendCodeInput>();
+			tabs(root, "tabs_", typeof(UIRadioBtn));
+			EventCodeInputScreen input = part(root, "inputPanel_").GetComponent<EventCodeInputScreen>();
+			invoking(child(input.gameObject, "inputArea", typeof(UIButton)).GetComponent<UIButton>(), input, "startInput");
+			return screen;
+		});
+		prefab("EventCodeListObject", typeof(EventCodeListObject));
+		// The monster screens (the monsters job): the monster menu and its pages and tiles.
+		prefab("charaTopMenu", typeof(CharaTopMenu));
+		prefab("charaMenuItem", () =>
+		{
+			ShopTopMenuItem item = wired("charaMenuItem", typeof(ShopTopMenuItem)).GetComponent<ShopTopMenuItem>();
+			child(part(item, "monsterCountText_"), "monsterCountButton", typeof(BTButton));
+			child(item.Button.gameObject, "button", typeof(BTButton));
+			return item.gameObject;
+		});
+		// The monster list and slots the monster screens share (SummonMonsterListPage).
+		prefab("IndexPageMarker", typeof(PackedSprite));
+		prefab("summonMonsterList", () => monsterList("summonMonsterList"));
+		prefab("summonMonsterListEx", () => monsterList("summonMonsterListEx"));
+		prefab("monsterListContainer", typeof(SummonMonsterScrollContainer));
+		prefab("summonMonsterScrollItem", () => collider(wired("summonMonsterScrollItem", typeof(SummonMonsterScrollItem), typeof(summonToDetailButton))));
+		prefab("summonMonsterEmptyBg", () => new GameObject("summonMonsterEmptyBg"));
+		prefab("summonMonsterItemMenu", () =>
+		{
+			GameObject menu = wired("summonMonsterItemMenu", typeof(SummonMonsterItemMenu));
+			SummonMonsterItemMenu script = menu.GetComponent<SummonMonsterItemMenu>();
+			named(part(script, "arrowPos_"), "upper", "center", "lower");
+			invokes(part(script, "button_"), script, "pressButton");
+			invokes(part(script, "outerCollider_"), script, "pressOutMenu");
+			return menu;
+		});
+		prefab("summonMonsterDragIcon", () => collider(wired("summonMonsterDragIcon", typeof(SummonMonsterDragItem), typeof(UIButton))));
+		prefab("summonMonsterSortMenu", () =>
+		{
+			GameObject menu = wired("summonMonsterSortMenu", typeof(SummonMonsterSortMenu));
+			GameObject row = part(menu.GetComponent<SummonMonsterSortMenu>(), "buttonContainer_");
+			child(row, "left", typeof(UIStateToggleBtn));
+			child(row, "right", typeof(UIStateToggleBtn));
+			return menu;
+		});
+		prefab("marker", typeof(PackedSprite));
+		prefab("summonMonsterDeckEdit", () =>
+		{
+			GameObject page = wired("summonMonsterDeckEdit", typeof(SummonMonsterDeckEdit));
+			// The deck's name on the config window: its label and the button that starts the input.
+			GameObject name = part(part(page.GetComponent<SummonMonsterDeckEdit>(), "customWindow_").GetComponent<SummonMonsterDeckConfigWindow>(), "nameMesh_");
+			child(name, "label", typeof(SpriteText));
+			collider(child(name, "input", typeof(UIButton)));
+			return page;
+		});
+		// A deck's slots: six monster slots, the mask over them and the place of the anima slot.
+		prefab("summonMonsterDeckEditSlots", () =>
+		{
+			GameObject slots = Program.prefab("summonMonsterDeckEditSlots", typeof(UIListItemContainer));
+			for (int i = 0; i < summonMonsterCache.deckSlotMax; i++) collider(child(slots, "slot" + i, typeof(SummonMonsterScrollItemSlot)));
+			collider(child(slots, "deckSlotMask", typeof(UIButton)));
+			named(slots, "animaSlotPos");
+			return slots;
+		});
+		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
+		// The village hero of the magic maker (PoliticLabor_Hero): its map model.
+		prefab("drg1_000", () => animated(Program.prefab("drg1_000"), heroMotions_g));
+		prefab("presentBalloon", () => new GameObject("presentBalloon"));
+		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow.
+		foreach (string model in new[] { "PowPlatform", "EvoPlatform", "shd" }) text("object/text/" + model);
+		// The power-up: a base slot and five material slots, its confirmation and its result.
+		prefab("summonMonsterPowerup", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterPowerup", typeof(SummonMonsterPowerup)), 1, 5);
+			labelled(part(page.GetComponent<SummonMonsterPowerup>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
+			return page;
+		});
+		prefab("summonMonsterPowerupConfirmation", typeof(SummonMonsterPowerupPredictionView));
+		prefab("summonPowerupEffect", () =>
+		{
+			GameObject effect = wired("summonPowerupEffect", typeof(SummonPowerupEffect));
+			// A tap on the mask skips the effect.
+			invokes(collider(part(effect.GetComponent<SummonPowerupEffect>(), "skipMask_")), effect.GetComponent<SummonPowerupEffect>(), "skipEffect");
+			return effect;
+		});
+		prefab("summonPowerupEffGauge", () => { GameObject gauge = Program.prefab("summonPowerupEffGauge"); child(gauge, "bar", typeof(BTProgressBar)); return gauge; });
+		prefab("summonPowerupEffLevelUp", typeof(SummonMonsterEffFont));
+		prefab("summonPowerupEffUnit", typeof(SummonMonsterEffFont));
+		prefab("summonPowerupResult", typeof(SummonPowerupResult));
+		// The evolution: a base slot, its confirmation (the base and evolved statuses), its effect and result.
+		prefab("summonMonsterEvolution", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterEvolution", typeof(SummonMonsterEvolution)), 1);
+			labelled(part(page.GetComponent<SummonMonsterEvolution>(), "targetStatusView_"), typeof(SummonMonsterItemStatusView));
+			evolutionMaterials(page.GetComponent<SummonMonsterEvolution>());
+			return page;
+		});
+		prefab("summonMonsterEvolutionConfirmation", () =>
+		{
+			GameObject window = wired("summonMonsterEvolutionConfirmation", typeof(SummonMonsterEvolutionConfirmation));
+			evolutionMaterials(window.GetComponent<SummonMonsterEvolutionConfirmation>());
+			return window;
+		});
+		prefab("summonEvolutionStatus", () => statusView(wired("summonEvolutionStatus", typeof(SummonMonsterEvolutionStatusView), typeof(SummonMonsterStatusView))));
+		prefab("itemIconStatus", typeof(ItemIObjectStatus));
+		prefab("summonEvoEffect", () =>
+		{
+			GameObject effect = wired("summonEvoEffect", typeof(SummonEvolutionEffect));
+			invokes(collider(part(effect.GetComponent<SummonEvolutionEffect>(), "skipMask_")), effect.GetComponent<SummonEvolutionEffect>(), "skipEffect");
+			return effect;
+		});
+		prefab("summonEvolutionEffEvo", () => new GameObject("summonEvolutionEffEvo"));
+		prefab("summonEvoResult", typeof(SummonEvoResult));
+		// The sale: ten slots of monsters to sell (the window that confirms the gold is the town editing's).
+		prefab("summonMonsterSell", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterSell", typeof(SummonMonsterSell)), 10);
+			labelled(part(page.GetComponent<SummonMonsterSell>(), "calcView_"), typeof(SummonMonsterSellCalcView));
+			return page;
+		});
+		// Breeding (the monster maker's increase): the screen and a breeding slot's page.
+		prefab("summonMonsterIncrease", () =>
+		{
+			GameObject page = wired("summonMonsterIncrease", typeof(SummonMonsterIncrease));
+			SummonMonsterIncrease script = page.GetComponent<SummonMonsterIncrease>();
+			invokes(part(script, "increaseButton_"), script, "increase");
+			invokes(part(script, "cancelButton_"), script, "cancel");
+			invokes(part(script, "cutTimeButton_"), script, "cutTime");
+			return page;
+		});
+		prefab("commonWindow_ContentIncreaseResult", typeof(commonWindow_ContentIncreaseResult));
+		prefab("summonMonsterIncreaseEditSlots", () =>
+		{
+			GameObject page = labelled(wired("summonMonsterIncreaseEditSlots", typeof(summonMonsterIncreaseEditSlots), typeof(UIListItemContainer)), typeof(summonMonsterIncreaseEditSlots));
+			labelled(part(page.GetComponent<summonMonsterIncreaseEditSlots>(), "statusView_"), typeof(SummonMonsterItemStatusView));
+			collider(child(page, "slot", typeof(SummonMonsterScrollItemSlot)));
+			collider(child(page, "deckSlotMask", typeof(UIButton)));
+			return page;
+		});
+		// The hero (anima) screen.
+		prefab("heroHudScene", () =>
+		{
+			GameObject hud = wired("heroHudScene", typeof(HeroHud));
+			viewable(hud);
+			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
+			nested(status, "paramObj_", typeof(BTProgressBar));
+			// Each status value sits below its title label.
+			foreach (SpriteText value in status.GetComponentsInChildren<SpriteText>())
+			{
+				if (value.transform.parent.name.EndsWith("SpriteTextRoot") && value.transform.parent.GetComponent<SpriteText>() == null) value.transform.parent.gameObject.AddComponent<SpriteText>();
+			}
+			return hud;
+		});
+		prefab("animaSkillSetView", () => viewable(wired("animaSkillSetView", typeof(AnimaSkillSetView))));
+		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
+		prefab("HeroSkillBtn", typeof(HeroSkillBtn));
+		prefab("heroSelectItem", typeof(DragonAndAnimaSelectItem), typeof(UIListItemContainer));
+		prefab("newScrollMonsterObject", () => wired("newScrollMonsterObject", typeof(monsterObject), typeof(SimpleSprite)));
+		prefab("heroUnlockConditionObject", () => new GameObject("heroUnlockConditionObject"));
+		prefab("skillListItem", () =>
+		{
+			GameObject item = labelled(wired("skillListItem", typeof(HeroSkillItem), typeof(UIListItemContainer)), typeof(HeroSkillItem));
+			// The shortcut button shows its label.
+			UIButton shortcut = part(item.GetComponent<HeroSkillItem>(), "shortcutButton_").GetComponent<UIButton>();
+			shortcut.spriteText = child(shortcut.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			return item;
+		});
+		prefab("removeSkill", () => { GameObject item = Program.prefab("removeSkill", typeof(UIListItemContainer)); collider(child(item, "button", typeof(UIButton))); return item; });
+		prefab("dragonSkillIcon", typeof(DragonSkillIcon));
+		// The dress-up (HeroDressUp): the screen, its list of pieces and the bare-faced anima's model, whose pieces the
+		// avatar builder puts on its skinned body.
+		prefab("heroDressUp", () =>
+		{
+			GameObject screen = viewable(wired("heroDressUp", typeof(HeroDressUp)));
+			foreach (string parts in new[] { "clothesButton_", "eyepatchButton_", "helmButton_", "weaponButton_" }) nested(screen.GetComponent<HeroDressUp>(), parts);
+			foreach (string panel in new[] { "heroStatus_", "itemStatus_" }) statusTexts(part(screen.GetComponent<HeroDressUp>(), panel).GetComponent<HeroDressUpStatusTexts>());
+			// The model view plays the model's clips whose names end with these (its idle).
+			HeroModelViewObject view = part(screen.GetComponent<HeroDressUp>(), "modelObject_").GetComponent<HeroModelViewObject>();
+			typeof(HeroModelViewObject).GetField("animEndWithNumbers_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(view, new[] { "idle" });
+			return screen;
+		});
+		prefab("heroDressUpItemContainer", typeof(HeroDressUpItemContainer), typeof(UIListItemContainer));
+		// The anima's model, with the clips of its animation table's motions and the node its actions start from (the
+		// dragon row's action_node).
+		prefab("drg1_100", () =>
+		{
+			GameObject model = animated(Program.prefab("drg1_100", typeof(AvatarBuilder)), new List<string>(GameServer.Tables.Rows("dragon_animation_1_000_01").Keys).ToArray());
+			named(model, "action_node");
+			GameObject body = Program.prefab("body", typeof(SkinnedMeshRenderer));
+			body.transform.parent = model.transform;
+			animated(body, "idle");
+			return model;
+		});
+		// A monster's detail window (the power-up's result, a list item's long press).
+		prefab("summonDetailWindow", () =>
+		{
+			GameObject window = wired("summonDetailWindow", typeof(summonMonsterDetailPrefab));
+			// The monster's picture is drawn on a sprite.
+			part(window.GetComponent<summonMonsterDetailPrefab>(), "imageObj_").AddComponent<SimpleSprite>();
+			return window;
+		});
+		prefab("summonDetail_PowerupStatus", () => statusView(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView))));
+		prefab("summonDetail_Status", () => statusView(wired("summonDetail_Status", typeof(SummonMonsterStatusView))));
+		prefab("summonMonsterRareSprite", typeof(PackedSprite));
+
+		// Quest select and map battles: the quest select screen and its list items.
+		prefab("questSelectView", () =>
+		{
+			GameObject view = wired("questSelectView", typeof(QuestSelectView));
+			// The cure panel's gauge titles sit on buttons.
+			QuestSelectCurePanel cure = view.GetComponentInChildren<QuestSelectCurePanel>();
+			foreach (string title in new[] { "bpTitleText_", "animaTitleText_" }) part(cure, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The coop deck's unit titles sit on buttons.
+			for (int i = 0; i < 6; i++) part(view, "objectHolder_.coopDeckPanel_.monsterItems_" + i + ".unitTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			// The mini ranking's background is a sprite of a frame a league type.
+			part(view, "objectHolder_.miniRankingPanel_.defaultBgPanel_").AddComponent<PackedSprite>();
+			return view;
+		});
+		prefab("questSelectAreaItem", typeof(QuestSelectAreaItem), typeof(UIListItemContainer));
+		prefab("questSelectStageItem", typeof(QuestSelectStageItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidSearchItem", typeof(QuestSelectRaidSearchItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidDifficultyItem", typeof(QuestSelectRaidDifficultyItem), typeof(UIListItemContainer));
+		prefab("questSelectCalledRaidItem", typeof(QuestSelectCalledRaidItem), typeof(UIListItemContainer));
+		prefab("battleRuleDetailFrame", typeof(BattleRuleBalloonFrame));
+		resource("object/texture/league_panels/battleq_11_001", () => new Texture2D(2, 2));
+		prefab("classEmblem", typeof(PvPClassEmblem));
+		prefab("questSelectStageItemExpand", typeof(QuestSelectStageItemExpand), typeof(UIListItemContainer));
+		prefab("questSelectRaidItemExpand", typeof(QuestSelectRaidItemExpand), typeof(UIListItemContainer));
+		// The coop tab's deck panel: its six monster slots, its anima slot's marker.
+		Program.PartCounts["QuestSelectCoopDeckPanel.monsterItems_"] = 6;
+		prefab("summonMonsterRareAnim", typeof(PackedSprite));
+		// An area's stage map (QuestSelectSceneChanger.openStageMap): its map-style stage select and markers.
+		Program.Companions[typeof(BattleQuestBgSnapShotObject)] = new[] { typeof(SimpleSprite) };
+		resource("object/texture/area_maps/area01_001", () => new Texture2D(2, 2));
+		prefab("questSelectStageMapView", typeof(QuestSelectStageMapView));
+		prefab("battleQuestSelectHud", typeof(BattleQuestSelectHud));
+		prefab("battleQuestSelectLineRender", typeof(LineRenderer));
+		prefab("battleQuestSelectMarker", typeof(BattleQuestSelectMarker));
+		prefab("battleQuestRewardButton", typeof(QuestSelectRewardButton));
+
+		// The map battle: its HUD.
+		// The battle's reward machines and crystals (PoliticBuildingManager.createMachineInstance).
+		foreach (string machine in new[] { "chr2_004", "bossCrystal", "bldCrystal" }) prefab(machine, () => new GameObject(machine));
+		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
+		prefab("battleHudDeckItem", typeof(BattleHudDeckItem));
+		prefab("damageBalloon", typeof(PoliticDamageBalloon));
+		Program.Companions[typeof(HudRentalList)] = new[] { typeof(UIScrollList) };
+		prefab("battelRentalWindow", () =>
+		{
+			GameObject window = wired("battelRentalWindow", typeof(HudRentalSelectView));
+			// The helper list's slider sizes it.
+			UIScrollList helpers = window.GetComponentInChildren<HudRentalList>().GetComponent<UIScrollList>();
+			ScrollListSlider slider = part(helpers, "slider").AddComponent<ScrollListSlider>();
+			set(slider, "list_", helpers);
+			Program.wire(slider);
+			return window;
+		});
+		// The models of the units and animas put down (their monster rows' mapModel).
+		foreach (string model in new[] { "chr1_001", "chr1_002", "chr1_003", "chr1_004" }) prefab(model, () => new GameObject(model));
+		// The battle logs (the side menu's log) and their entries, from which a replay plays and a revenge starts.
+		prefab("logHudScene", () =>
+		{
+			GameObject scene = wired("logHudScene", typeof(LogHudScene));
+			// Each tab is a panel tab of the log panels.
+			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
+			return scene;
+		});
+		prefab("logHudListItem", typeof(LogHudListItem), typeof(UIListItemContainer));
+		// The battle's result screens.
+		prefab("battleResult", typeof(BattleResultMain));
+		prefab("replayResult", typeof(ReplayResultMain));
+		prefab("result_coin", typeof(BattleMedalAnimation), typeof(Animator));
+		prefab("dropMonster", typeof(BattleResultDropCharacter));
+		prefab("battleRentalPlayerItem", () =>
+		{
+			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
+			// Each helper's icon stands on a sprite.
+			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
+			return row;
+		});
+		// A deck's six slots.
+		Program.PartCounts["BattleHudDeckItem.emptyIcons_"] = 6;
+		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
+		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
+		resource("object/material/monsterImage", () => new Material((Shader)null));
 	}
 }

@@ -5,7 +5,7 @@ namespace GameServer
 {
     partial class Api
     {
-        // The player's resources, profile, items and shields (UserDataHolder.loadOwn).
+        // The player's resources, profile, items, shields and options (UserDataHolder.loadOwn).
         [Call("user/data")]
         Dictionary<string, object> userData(Player player, Dictionary<string, object> param)
         {
@@ -15,6 +15,9 @@ namespace GameServer
                 { "profile", player.Profile() },
                 { "items", player.Items() },
                 { "shields", player.Shields() },
+                { "notification_options", player.notificationOptions },
+                { "payment_options", player.paymentOptions },
+                { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },
             };
         }
 
