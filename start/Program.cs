@@ -106,6 +106,9 @@ public static class Program
 			GameObject scene = prefab("SceneResources", typeof(SceneResources));
 			prefab("Game", typeof(Game), typeof(PoliticCameraProperty)).transform.parent = scene.transform;
 			prefab("Main Camera", typeof(Camera)).tag = "MainCamera";
+			// The panel shown while the game waits (ServiceLocator<ConnectingPanel> finds it), with its signs, background
+			// and mask (the PvP search's waiting window resizes its background).
+			wired("ConnectingPanel", typeof(ConnectingPanel));
 			// The guild battle's scene object (GuildBattleMain.transform): the canvas of its UI area holds the guild
 			// battle's loading scene, beside the HUD.
 			GameObject area = prefab("UIArea");

@@ -214,6 +214,23 @@ public sealed class Device : IDisposable
         }
     }
 
+    // A script's field as its prefab links it (a part, a holder), by name.
+    public static T field<T>(object owner, string name)
+    {
+        for (Type t = owner.GetType(); t != null; t = t.BaseType)
+        {
+            System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+            if (f != null) return (T)f.GetValue(owner);
+        }
+        throw new ArgumentException("no field " + name);
+    }
+
+    // A player's tap on the map at a place of the ground (played on the map camera's screen, as a touch is taken).
+    public static void tapMap(Vector3 ground)
+    {
+        Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(ground));
+    }
+
     // The host list, read first as Login reads it.
     public static void LoadHostList()
     {

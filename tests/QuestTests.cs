@@ -1,0 +1,134 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Quest select and map battles from the start (issue 20): the town HUD's battle button opens the quest select screen,
+// whose tabs list what the server stand-in gives; a story stage chosen on its area's stage map and a PvP attack on
+// another player's town run to their result screens with units the player put down by tapping the map; the attack's
+// replay, saved with its finish, plays back from the battle log.
+[Collection("engine")]
+public class QuestTests
+{
+    static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
+
+    // The battle button of the town's HUD; the quest select screen it opens.
+    static QuestSelectView openQuestSelect()
+    {
+        Device.tap(HudMain.Instance.Politic, "battleButton_");
+        QuestSelectView view = null;
+        Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+        return view;
+    }
+
+    static void tapTab(QuestSelectView view, string tab)
+    {
+        Device.tap(view, "objectHolder_.stateMenu_." + tab + ".button_");
+        EngineLoop.RunFrames(60 * 2);
+    }
+
+    static int shown<T>() where T : Component
+    {
+        return UnityEngine.Object.FindObjectsOfType<T>().Count(c => c.gameObject.activeInHierarchy);
+    }
+
+    // The battle's start as the player plays it: the HUD's start, no helper, the rental window's start; then the tap on
+    // the map beside the building, which puts down the chosen unit.
+    static void startAndPutDownBeside(PoliticBuilding building)
+    {
+        Device.tap(HudMain.Instance.Battle, "startButton_");
+        HudRentalWindowItem helpers = null;
+        Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null, 60 * 10));
+        Device.tap(Device.field<UIButton>(helpers.NoItem, "button_"));
+        Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+        Assert.True(EngineLoop.RunUntil(() => Map.Battle.isBattling(), 60 * 20));
+        Device.tapMap(building.transform.position + new Vector3(-150f, 0f, -150f));
+        Assert.True(EngineLoop.RunUntil(() => Map.MonsterManager.getMonstersOf(Side.Type.Offense).Count == 1, 60));
+    }
+
+    [Fact]
+    public void BattleButtonOpensQuestSelectWhoseTabsListWhatTheServerGives()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            QuestSelectView view = openQuestSelect();
+            tapTab(view, "storyButton_");
+            Assert.Equal(GameServer.Tables.Rows("quest_1_list").Count, shown<QuestSelectAreaItem>());
+            tapTab(view, "eventButton_");
+            Assert.Equal(GameServer.Tables.Rows("quest_2_list").Count, shown<QuestSelectAreaItem>());
+            tapTab(view, "raidButton_");
+            int bosses = GameServer.Tables.Rows("raidboss_call").Values.Select(r => ((System.Collections.Generic.Dictionary<string, object>)r)["boss_id"]).Distinct().Count();
+            Assert.Equal(bosses, shown<QuestSelectRaidSearchItem>());
+            tapTab(view, "coopButton_");
+            Assert.Equal(GameServer.Tables.Rows("quest_4_list").Count, shown<QuestSelectAreaItem>());
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void StoryStageFromItsAreasMapRunsToItsResultWithTheUnitsTapped()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            QuestSelectView view = openQuestSelect();
+            tapTab(view, "storyButton_");
+            Device.tap(Device.field<BTButton>(Device.open<QuestSelectAreaItem>(), "basePanel_"));
+            BattleQuestSelectHud stageMap = null;
+            Assert.True(EngineLoop.RunUntil(() => (stageMap = Device.open<BattleQuestSelectHud>()) != null && Device.open<QuestSelectStageMapView>() != null, 60 * 10));
+            Device.tap(Device.field<BattleQuestSelectWindow>(stageMap, "window_").EntryBtn);
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Map.IsSetupFinished && Map.BuildingManager.Buildings.Count > 0, 60 * 20));
+
+            PoliticBuilding building = Map.BuildingManager.Buildings[0];
+            startAndPutDownBeside(building);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
+            Assert.True(building.IsDead);
+            Assert.Equal(3, player.questStars["1_1_1"]);
+            Assert.Equal(1, player.questClears["1_1_1"]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void PvpAttackRunsToItsResultAndItsReplayPlaysBackFromTheLog()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            int targetGold = target.gold;
+            QuestSelectView view = openQuestSelect();
+            Device.tap(view, "objectHolder_.pvpPanel_.battleStartButton_");
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.OwnerUser.UserId == target.userId && Map.IsSetupFinished, 60 * 20));
+
+            // The weakest building that counts for the battle is broken, then the player retreats.
+            PoliticBuilding weakest = Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First();
+            string brokenId = weakest.UserBuildingId;
+            startAndPutDownBeside(weakest);
+            Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+            Device.tap(HudMain.Instance.Battle, "retreatBtn_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            BattleResultMain result = null;
+            Assert.True(EngineLoop.RunUntil(() => (result = Device.open<BattleResultMain>()) != null, 60 * 10));
+            Assert.True(target.gold <= targetGold);
+
+            // Home (once the result has counted up and asks for the next step), the side menu's log, the attack's replay:
+            // the same unit breaks the same building.
+            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+            Device.tap(Device.field<UIButton>(result, "homeButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+            Device.menu("log");
+            LogHudListItem entry = null;
+            Assert.True(EngineLoop.RunUntil(() => (entry = Device.open<LogHudListItem>()) != null, 60 * 10));
+            Device.tap(Device.field<LogHudListItemBase.Button>(entry, "replayButton_").button_);
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.ReplayBattle && Map.BuildingManager.getByUserBuildingId(brokenId) != null, 60 * 20));
+            PoliticBuilding replayed = Map.BuildingManager.getByUserBuildingId(brokenId);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ReplayResultMain>() != null, 60 * 60));
+            Assert.True(replayed.IsDead);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
