@@ -340,6 +340,22 @@ static class Placeholders
 		return item.gameObject;
 	}
 
+	// A boss's model: the clips of its animation table (boss_animation_01_001), each a frame long, the nodes named below
+	// "Scale/position", and a skinned mesh drawn by a material of the given name.
+	static GameObject bossModel(string name, string material, params string[] nodes)
+	{
+		GameObject model = animated(Program.prefab(name), new List<string>(GameServer.Tables.Rows("boss_animation_01_001").Keys).ToArray());
+		foreach (AnimationState motion in model.GetComponent<Animation>()) motion.clip.length = Time.fixedDeltaTime;
+		named(model, "Scale");
+		named(model.transform.Find("Scale").gameObject, "position");
+		GameObject position = model.transform.Find("Scale/position").gameObject;
+		named(position, nodes);
+		Material drawn = new Material((Shader)null);
+		drawn.name = name + "_" + material;
+		child(position, "mesh", typeof(SkinnedMeshRenderer)).GetComponent<SkinnedMeshRenderer>().sharedMaterials = new[] { drawn };
+		return model;
+	}
+
 	public static void Register()
 	{
 		// Scripts that stand beside a part's script on its object.
@@ -1095,5 +1111,29 @@ static class Placeholders
 		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
 		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
 		resource("object/material/monsterImage", () => new Material((Shader)null));
+
+		// Boss battles and raids (issue 21): a boss stage's marker on its area's stage map.
+		prefab("battleQuestSelectBossMarker", typeof(BattleQuestSelectMarker));
+		// Boss 001's models (its boss_color_01 rows' modelAsset): the core and the body it stands on, each with the clips of
+		// its animation table's motions (a frame long: a motion's end is counted in its frames) under a "Scale", the nodes
+		// its node table and behaviour name below "position", and a skinned mesh with the materials its nodes are drawn by.
+		prefab("bos1_001", () => bossModel("bos1_001", "core", "core", "root_pilot", "L_toe", "R_toe", BossBehavior_01_0001_core.swordHeadNode_g));
+		prefab("bos1_001_body", () => bossModel("bos1_001_body", "leg", "L_leg"));
+		// The cut scene's bands at a boss's first contact.
+		prefab("cinemaScope", () => new GameObject("cinemaScope"));
+		// The boss's name shown at its first contact.
+		prefab("bossNamePlate", typeof(BossNamePlate));
+		// The marker over a boss's weak point (BossBase.WeakEffect): its motions (in, stay, out) and its HP gauge.
+		prefab("Target_", () =>
+		{
+			GameObject marker = Program.prefab("Target_");
+			named(marker, "Scale");
+			GameObject motions = animated(Program.prefab("Animation"), "in", "stay", "out");
+			foreach (AnimationState motion in motions.GetComponent<Animation>()) motion.clip.length = Time.fixedDeltaTime;
+			motions.transform.parent = marker.transform.Find("Scale");
+			named(motions, "target");
+			child(motions.transform.Find("target").gameObject, "gauge", typeof(IntGaugeController));
+			return marker;
+		});
 	}
 }

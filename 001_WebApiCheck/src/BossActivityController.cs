@@ -46,7 +46,7 @@ public class BossActivityController
 			UnityEngine.Debug.LogError("BossActivityController: no boss behavior " + className + " in the build");
 			return;
 		}
-		Behavior = (BossBehaviorBase)Activator.CreateInstance(type, boss_);
+		Behavior = (BossBehaviorBase)Activator.CreateInstance(type, new object[] { boss_ });
 		Behavior.setup();
 	}
 
