@@ -48,6 +48,9 @@ public class BossActivityController
 		}
 		Behavior = (BossBehaviorBase)Activator.CreateInstance(type, new object[] { boss_ });
 		Behavior.setup();
+		// The idle loop follows the boss's host: a boss of its own battle (the host from its setup) loops its idle; one
+		// of a synced battle starts as a guest (createForceAction) until its host is granted.
+		Behavior.setHostBehavior();
 	}
 
 	public void setHostBehavior()
