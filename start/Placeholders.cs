@@ -340,6 +340,18 @@ static class Placeholders
 		return item.gameObject;
 	}
 
+	// A battle chat (BattleChatMain: the lobby's and the raid battle's).
+	static GameObject battleChatView(string name)
+	{
+		GameObject view = wired(name, typeof(BattleChatMain));
+		BattleChatMain chat = view.GetComponent<BattleChatMain>();
+		// Each chat button sits in a function button (the lobby sets its icon layout).
+		foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+		// The phrase picker's item (social).
+		Program.wire(part(part(chat, "itemSelector_").GetComponent<BattleChatItemSelector>(), "itemPrefab_").AddComponent<BattleChatSelectorItem>());
+		return view;
+	}
+
 	// A boss's model: the clips of its animation table (boss_animation_01_001), each a frame long, the nodes named below
 	// "Scale/position", and a skinned mesh drawn by a material of the given name.
 	static GameObject bossModel(string name, string material, params string[] nodes)
@@ -494,16 +506,7 @@ static class Placeholders
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
 		prefab("commonWindowButton", typeof(UIButton));
 		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
-		prefab("matchingChatView", () =>
-		{
-			GameObject view = wired("matchingChatView", typeof(BattleChatMain));
-			BattleChatMain chat = view.GetComponent<BattleChatMain>();
-			// Each chat button sits in a function button (the lobby sets its icon layout).
-			foreach (string button in new[] { "chatGreetButton_", "chatBattleButton_", "chatCheerButton_", "chatStampButton_", "chatSettingButton_" }) part(chat, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
-			// The phrase picker's item (social).
-			Program.wire(part(part(chat, "itemSelector_").GetComponent<BattleChatItemSelector>(), "itemPrefab_").AddComponent<BattleChatSelectorItem>());
-			return view;
-		});
+		prefab("matchingChatView", () => battleChatView("matchingChatView"));
 
 		// The guild: its screen (GuildView) and what its panels load. The amenity panel has a name and value text a row
 		// of the guild_amenity table.
@@ -1119,6 +1122,8 @@ static class Placeholders
 		// its node table and behaviour name below "position", and a skinned mesh with the materials its nodes are drawn by.
 		prefab("bos1_001", () => bossModel("bos1_001", "core", "core", "root_pilot", "L_toe", "R_toe", BossBehavior_01_0001_core.swordHeadNode_g));
 		prefab("bos1_001_body", () => bossModel("bos1_001_body", "leg", "L_leg"));
+		// The raid battle's chat.
+		prefab("battleChatView", () => battleChatView("battleChatView"));
 		// The cut scene's bands at a boss's first contact.
 		prefab("cinemaScope", () => new GameObject("cinemaScope"));
 		// The boss's name shown at its first contact.

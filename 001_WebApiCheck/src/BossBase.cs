@@ -2156,7 +2156,7 @@ public class BossBase : PoliticMonsterModel, IPoliticTarget
         DamageParameter.base_.elementTypes_[0] = (DamageParameter.ElementType)boss_table.getElemId1(bossName_);
         DamageParameter.base_.elementTypes_[1] = (DamageParameter.ElementType)boss_table.getElemId2(bossName_);
 
-        side_ = damageParameter_.event_.attackerSide_ = Side.Type.Offense;
+        side_ = damageParameter_.event_.attackerSide_ = Side.Type.Defense;
         damageParameter_.base_.range_ = 3;
 
         // The initial stun threshold is a quarter of the table HP. For example 8000 gives 2000,

@@ -30,6 +30,8 @@ public class PoliticQuestSettings
 	public string StageId { get; private set; }
 	public Hashtable StageInfomation { get; private set; }
 	public Quest_stage_listTableAccessor StageListTable { get; private set; }
+	// A raid's stage: its boss's row of the boss's raid stage list (its map, layout and music).
+	public Raidboss_stagelist_TableAccessor RaidStageListTable { get; private set; }
 
 	public bool IsNew { get; set; }
 	public bool IsGlobalRaid { get; set; }
@@ -72,6 +74,7 @@ public class PoliticQuestSettings
 		StageId = string.Empty;
 		StageInfomation = new Hashtable();
 		StageListTable = null;
+		RaidStageListTable = null;
 		IsNew = false;
 		IsGlobalRaid = false;
 		IsRaidbossOwn = false;
@@ -162,6 +165,7 @@ public class PoliticQuestSettings
 		AreaId = string.Empty;
 		StageListTable = null;
 		StageId = bossLevelMasterId;
+		RaidStageListTable = Singleton<BossTableAccessor>.Instance.getRaidStageListTable(bossLevelMasterId);
 	}
 
 	public void CoopMemberAdd(int userId, string userName, int userLv, string dragonId)
@@ -183,14 +187,19 @@ public class PoliticQuestSettings
 		IsCoopMapLoadFinished = true;
 	}
 
+	private bool HasRaidStage
+	{
+		get { return RaidStageListTable != null && RaidStageListTable.ContainsKey(StageId); }
+	}
+
 	private bool HasStage
 	{
 		get { return StageListTable != null && !string.IsNullOrEmpty(StageId) && StageListTable.ContainsKey(StageId); }
 	}
 
 	public string StageName { get { return HasStage ? StageListTable.getName(StageId) : string.Empty; } }
-	public string MapName { get { return HasStage ? StageListTable.getMapName(StageId) : string.Empty; } }
-	public string BgmName { get { return HasStage ? StageListTable.getBgmName(StageId) : string.Empty; } }
+	public string MapName { get { return HasStage ? StageListTable.getMapName(StageId) : HasRaidStage ? RaidStageListTable.getMapName(StageId) : string.Empty; } }
+	public string BgmName { get { return HasStage ? StageListTable.getBgmName(StageId) : HasRaidStage ? RaidStageListTable.getBgmName(StageId) : string.Empty; } }
 	public string BossName { get { return HasStage ? StageListTable.getBossName(StageId) : string.Empty; } }
 	public int BossBuildingSpace { get { return HasStage ? StageListTable.getBossBuildingSpace(StageId) : 0; } }
 	public bool IsBossStar { get { return HasStage && StageListTable.isBossStar(StageId); } }
@@ -221,10 +230,10 @@ public class PoliticQuestSettings
 		get { return IsGlobalRaid || !string.IsNullOrEmpty(BossName); }
 	}
 
-	// The stage's building layout table, named by the stage list.
+	// The stage's building layout table, named by the stage list (a raid's by its raid stage list).
 	public Quest_layout_TableAccessor LayoutTable
 	{
-		get { return HasStage ? new Quest_layout_TableAccessor(StageListTable.getLayout(StageId)) : null; }
+		get { return HasStage ? new Quest_layout_TableAccessor(StageListTable.getLayout(StageId)) : HasRaidStage ? new Quest_layout_TableAccessor(RaidStageListTable.getLayoutName(StageId)) : null; }
 	}
 
 	public bool IsArchive

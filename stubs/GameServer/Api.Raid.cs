@@ -235,13 +235,15 @@ namespace GameServer
             }
         }
 
-        // A battle against a raid the player entered, while the raid lives.
+        // A battle against a raid the player entered, while the raid lives, for the raid's battle points.
         [Call("raidboss/start")]
         Dictionary<string, object> raidStart(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || raid.isGlobal || !raid.members.Contains(player.userId)) return null;
             if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+            if (player.battlePoints < raid.useBp) return null;
+            player.battlePoints -= raid.useBp;
             return new Dictionary<string, object>();
         }
 

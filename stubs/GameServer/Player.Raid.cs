@@ -40,5 +40,8 @@ namespace GameServer
         // The global raid battles the player has started and not ended, by raid id: the battle's key and the player's
         // damage to the raid when it started.
         public readonly Dictionary<int, KeyValuePair<string, long>> globalRaidBattles = new Dictionary<int, KeyValuePair<string, long>>();
+        // Battle points (the profile's bp, up to max_bp), which a raid battle takes; a new player's are full.
+        public const int maxBattlePoints_g = 5;
+        public int battlePoints = maxBattlePoints_g;
     }
 }

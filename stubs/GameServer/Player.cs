@@ -88,6 +88,8 @@ namespace GameServer
                 { "guild_name", guildName },
                 { "guild_flag_id", guildFlagId },
                 { "guild_member_authority", guildAuthority },
+                { "bp", battlePoints },
+                { "max_bp", maxBattlePoints_g },
             };
         }
 
