@@ -1122,8 +1122,13 @@ static class Placeholders
 		// its node table and behaviour name below "position", and a skinned mesh with the materials its nodes are drawn by.
 		prefab("bos1_001", () => bossModel("bos1_001", "core", "core", "root_pilot", "L_toe", "R_toe", BossBehavior_01_0001_core.swordHeadNode_g));
 		prefab("bos1_001_body", () => bossModel("bos1_001_body", "leg", "L_leg"));
-		// The raid battle's chat.
-		prefab("battleChatView", () => battleChatView("battleChatView"));
+		// The raid battle's chat, which opens and closes as a gesture panel.
+		prefab("battleChatView", () =>
+		{
+			GameObject view = battleChatView("battleChatView");
+			Program.wire(view.AddComponent<GesturePanel>());
+			return view;
+		});
 		// The cut scene's bands at a boss's first contact.
 		prefab("cinemaScope", () => new GameObject("cinemaScope"));
 		// The boss's name shown at its first contact.

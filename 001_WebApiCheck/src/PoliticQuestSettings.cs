@@ -252,9 +252,11 @@ public class PoliticQuestSettings
 		get { return QType == QuestType.Coop || QType == QuestType.Raid || QType == QuestType.UnionRaid; }
 	}
 
+	// A coop battle is played in step with its room (the boss's host, its actions, the buildings); a raid's members
+	// each fight the boss on their own map and share only its HP (the raid's reconnect is the single battle's check).
 	public bool IsActiveSyncPhoton
 	{
-		get { return IsUsingPhotonQuest && CurArchiveBattleType != ArchiveBattleType.Viewer; }
+		get { return QType == QuestType.Coop && CurArchiveBattleType != ArchiveBattleType.Viewer; }
 	}
 
 	public bool IsSyncSkillToPhoton
