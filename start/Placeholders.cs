@@ -1129,6 +1129,23 @@ static class Placeholders
 			Program.wire(view.AddComponent<GesturePanel>());
 			return view;
 		});
+		// The raid battle's result screen and the rows of its ranking.
+		prefab("raidResult", () =>
+		{
+			GameObject result = wired("raidResult", typeof(raidResultMain));
+			// The ranking list's slider sizes it.
+			listSlider(result.GetComponent<raidResultMain>(), "slider_");
+			return result;
+		});
+		// A cushion of its drops.
+		prefab("raidResultBonus", typeof(raidResultBonus));
+		// A row of its ranking: its rank and damage stand on plates.
+		prefab("raidResultRank", () =>
+		{
+			GameObject row = wired("raidResultRank", typeof(raidResultRank));
+			foreach (string plate in new[] { "userRank_", "userDamage_" }) part(row.GetComponent<raidResultRank>(), plate).transform.parent.gameObject.AddComponent<BTButton>();
+			return row;
+		});
 		// The cut scene's bands at a boss's first contact.
 		prefab("cinemaScope", () => new GameObject("cinemaScope"));
 		// The boss's name shown at its first contact.

@@ -249,7 +249,8 @@ namespace GameServer
 
         // The end of a battle (its damage was kept as the player's in the raid's room), or, after the raid's end, the
         // player's look at its result (which takes the raid off the player's list): the raid's HP left, how it stands (0
-        // retreated while it lives, 1 slain, 2 escaped) and its members ranked by their damage.
+        // retreated while it lives, 1 slain, 2 escaped) and its members ranked by their damage (keyed by rank, from "1", as the
+        // result lists them).
         [Call("raidboss/finish")]
         Dictionary<string, object> raidFinish(Player player, Dictionary<string, object> param)
         {
@@ -272,7 +273,7 @@ namespace GameServer
             Dictionary<string, object> rankings = new Dictionary<string, object>();
             for (int i = 0; i < ranked.Count; i++)
             {
-                rankings[i.ToString()] = new Dictionary<string, object>
+                rankings[(i + 1).ToString()] = new Dictionary<string, object>
                 {
                     { "viewer_id", int.Parse(ranked[i].Key) },
                     { "ranking", i + 1 },
