@@ -1,0 +1,128 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using State = NestPhotonPeerListener.State;
+using JState = NestPhotonPeerListener.JState;
+
+// Boss battles and raids from the start (issue 21): a story stage with boss 001 runs the boss's actions to its result;
+// a raid the player calls is fought from its lobby on the raid's own map, with the raid's HP from its realtime room,
+// and ends with the raid's result; a connection lost in that battle is the battle's own reconnect into the room.
+[Collection("engine")]
+public class BossBattleTests
+{
+    static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
+
+    // The battle's start as the player plays it (no helper), then a unit put down by a tap on the map beside the stage's
+    // building.
+    static void startAndPutDown()
+    {
+        UIButton start = Device.part<UIButton>(HudMain.Instance.Battle, "startButton_");
+        Assert.True(EngineLoop.RunUntil(() => start.Tap(), 60 * 10));
+        HudRentalWindowItem helpers = null;
+        Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null, 60 * 10));
+        Device.tap(Device.field<UIButton>(helpers.NoItem, "button_"));
+        Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+        Assert.True(EngineLoop.RunUntil(() => Map.Battle.isBattling(), 60 * 20));
+        Device.tapMap(Map.BuildingManager.Buildings[0].transform.position + new Vector3(-150f, 0f, -150f));
+        Assert.True(EngineLoop.RunUntil(() => Map.MonsterManager.getMonstersOf(Side.Type.Offense).Count == 1, 60));
+    }
+
+    [Fact]
+    public void StoryStageWithBoss001RunsTheBossesActionsToItsResult()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.tap(HudMain.Instance.Politic, "battleButton_");
+            QuestSelectView view = null;
+            Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+            Device.tap(view, "objectHolder_.stateMenu_.storyButton_.button_");
+            EngineLoop.RunFrames(60 * 2);
+            Device.tap(Device.field<BTButton>(Device.open<QuestSelectAreaItem>(), "basePanel_"));
+            BattleQuestSelectHud stageMap = null;
+            BattleQuestSelectMarker boss = null;
+            Assert.True(EngineLoop.RunUntil(() => (stageMap = Device.open<BattleQuestSelectHud>()) != null
+                && (boss = UnityEngine.Object.FindObjectsOfType<BattleQuestSelectMarker>().FirstOrDefault(m => m.setupData.isBoss)) != null, 60 * 10));
+            Assert.Equal("1_1_2", boss.setupData.id);
+            Device.tap(Device.field<UIButton>(boss, "selectableMarkerBtn_"));
+            Device.tap(Device.field<BattleQuestSelectWindow>(stageMap, "window_").EntryBtn);
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Map.IsSetupFinished && Map.MonsterManager.getMainBoss() != null, 60 * 20));
+
+            // The boss and its body, each run by its behaviour, wait for the battle's start.
+            BossBase core = Map.MonsterManager.getMainBoss();
+            Assert.Equal("boss01_001", core.bossName_);
+            Assert.IsType<BossBehavior_01_0001_core>(core.BossBehavior);
+            Assert.IsType<BossBehavior_01_0001_body>(core.slave_[0].BossBehavior);
+            Assert.Equal("onInitialWait", core.ActivityController.Command);
+
+            startAndPutDown();
+            Assert.True(EngineLoop.RunUntil(() => core.ActivityController.Command == "onIdle", 60 * 5));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
+            Assert.Equal("onEnd", core.ActivityController.Command);
+            Assert.Equal(1, player.questClears["1_1_2"]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A raid the player calls, its lobby opened as the raid screen opens it, its battle started from the lobby once it
+    // stands in the raid's room: the raid's boss on the raid's map; the raid.
+    static GameServer.Raid startCalledRaid(Device device)
+    {
+        Assert.True(Device.BootToTown());
+        int raidId = new HashAccessor(Device.Call((client, done) => client.raidCallBoss(1, 0, done))).getInt("raidboss_id");
+        QuestSelectSceneChanger.openRaidLobby(raidId, null);
+        UIButton start = null;
+        Assert.True(EngineLoop.RunUntil(() =>
+        {
+            BattleQuestRaidReadyHud lobby = Device.open<BattleQuestRaidReadyHud>();
+            start = lobby == null ? null : lobby.transform.Find("startBtn_Root/startBtn_").GetComponent<UIButton>();
+            NestPhotonManager joined = ServiceLocator<NestPhotonManager>.InstanceOrNull;
+            return start != null && start.controlIsEnabled && joined != null && joined.JoinState == JState.Joined && joined.LocalRoomData.RoomName.StartsWith("raid:");
+        }, 60 * 20));
+        Device.tap(start);
+        Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Map.IsSetupFinished && Map.MonsterManager.getMainBoss() != null, 60 * 20));
+        return device.Server.FindRaid(raidId);
+    }
+
+    [Fact]
+    public void CalledRaidIsFoughtFromItsLobbyAndEndsWithTheRaidResult()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Raid raid = startCalledRaid(device);
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            BossBase boss = Map.MonsterManager.getMainBoss();
+            Assert.Equal(raid.paramId, boss.bossName_);
+            Assert.Equal(raid.hp, boss.HpL);
+
+            startAndPutDown();
+            Assert.Equal(GameServer.Player.maxBattlePoints_g - raid.useBp, player.battlePoints);
+            Assert.True(EngineLoop.RunUntil(() => boss.ActivityController.Command == "onIdle", 60 * 5));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<raidResultMain>() != null, 60 * 60));
+            Assert.True(raid.damages.ContainsKey(player.userId));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void ConnectionLostInARaidBattleIsTheBattlesOwnReconnectIntoTheRoom()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Raid raid = startCalledRaid(device);
+            NestPhotonManager photon = ServiceLocator<NestPhotonManager>.Instance;
+            startAndPutDown();
+
+            // The battle's defeat check finds the connection gone (None), connects again and rejoins the raid's room.
+            device.Server.Realtime.DropConnections();
+            Assert.True(EngineLoop.RunUntil(() => photon.ConnectState == State.None, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => photon.ConnectState == State.Connected && photon.JoinState == JState.Joined, 60 * 10));
+            Assert.Equal("raid:" + raid.id + ":-1", photon.LocalRoomData.RoomName);
+            Assert.Equal(raid.hp, photon.LocalRoomData.BossHpL);
+            Assert.True(Map.Battle.isBattling());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<raidResultMain>() != null, 60 * 60));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
