@@ -299,6 +299,15 @@ static class Placeholders
 		return root;
 	}
 
+	// The objects that a wired script's array field links (parts of its prefab).
+	static GameObject[] parts(Component script, string field)
+	{
+		Array value = (Array)script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+		GameObject[] objects = new GameObject[value.Length];
+		for (int i = 0; i < value.Length; i++) objects[i] = value.GetValue(i) is Component ? ((Component)value.GetValue(i)).gameObject : (GameObject)value.GetValue(i);
+		return objects;
+	}
+
 	// A ranking row, its sub text on the button that shows its sub title.
 	static GameObject rankingItem(RankingListItem item)
 	{
@@ -450,6 +459,90 @@ static class Placeholders
 			return view;
 		});
 
+		// The guild: its screen (GuildView) and what its panels load. The amenity panel has a name and value text a row
+		// of the guild_amenity table.
+		Program.PartCounts["GuildAmenity.amenityTexts_"] = 1;
+		prefab("guildView", () =>
+		{
+			GameObject view = wired("guildView", typeof(GuildView));
+			// The detail's titles sit on the buttons they are fitted to.
+			GuildDetail detail = part(view.GetComponent<GuildView>(), "detailView_").GetComponent<GuildDetail>();
+			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The leader's row: its background plates are tinted.
+			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
+			return view;
+		});
+		prefab("commonWindow_ContentInputConfirm", typeof(commonWindow_ContentInputConfirm));
+		prefab("commonWindow_ContentGuildAnnounce", typeof(commonWindow_ContentGuildAnnounce));
+		prefab("guildMemberObject", () =>
+		{
+			GameObject row = wired("guildMemberObject", typeof(GuildMemberObject), typeof(UIListItemContainer));
+			GuildMemberObject member = row.GetComponent<GuildMemberObject>();
+			// Its join buttons (accept, refuse) and the button its defence title is fitted to.
+			foreach (GameObject button in parts(member, "joinButton_")) button.AddComponent<UIButton>();
+			part(member, "defenseTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			return row;
+		});
+		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
+		// The guild battle and tournament: the loading scene the HUD's buttons push, the petition screen.
+		prefab("sceneLoader", typeof(SceneLoader));
+		Program.PartCounts["GuildBattlePetitionTop.labels_"] = 19;
+		// The petition screen's pages are the panels its tabs bring in (the tournament's tabs take its pages' panels).
+		Program.Companions[typeof(GuildBattlePetitionTop)] = new[] { typeof(UIPanel) };
+		Program.Companions[typeof(GuildBattlePetitionLog)] = new[] { typeof(UIPanel) };
+		prefab("guildBattlePetitionScene", () =>
+		{
+			GameObject scene = wired("guildBattlePetitionScene", typeof(GuildBattlePetition));
+			// Its four tabs are panel tabs.
+			UIRadioBtn[] tabs = new UIRadioBtn[4];
+			for (int i = 0; i < tabs.Length; i++) tabs[i] = child(scene, "tab" + i, typeof(UIPanelTab)).GetComponent<UIPanelTab>();
+			typeof(GuildBattlePetition).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scene.GetComponent<GuildBattlePetition>(), tabs);
+			return scene;
+		});
+		prefab("gvgPetitionTopBanner", typeof(UIButton));
+		// The battle top: the guilds matched, a ship a member.
+		prefab("GuildBattleTop", () =>
+		{
+			GameObject top = wired("GuildBattleTop", typeof(GuildBattleTopMain));
+			GuildBattleTopMain main = top.GetComponent<GuildBattleTopMain>();
+			// Its reward and detail buttons sit in function buttons.
+			foreach (string button in new[] { "rewardBox_", "detailed_" }) part(main, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
+			// Its setting and reward buttons are greyed with their icons.
+			foreach (string button in new[] { "homeSetting_", "deckSetting_", "rewardBox_" }) child(part(main, button), "funcIcon", typeof(PackedSprite));
+			return top;
+		});
+		prefab("guildBattleTopCloud", typeof(GuildBattleTopCloud));
+		// A page of five member ships (GuildBattleTopMain's shipNumInPanel), each with its three medals.
+		Program.PartCounts["GuildBattleTopShipPanel.ships_"] = 5;
+		prefab("guildBattleTopShipPanel", typeof(GuildBattleTopShipPanel));
+		prefab("guildBattleTargetShipText", typeof(PackedSprite));
+		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
+		prefab("gvgStatus", typeof(PackedSprite));
+		prefab("gvgPreBanner", typeof(UIButton));
+		prefab("gvgFinalBanner", typeof(UIButton));
+		// A bracket block of 16 guilds: a name and emblem a guild, a button a match of each round, the lines between.
+		Program.PartCounts["GuildTournamentBlockTeam16.guildNames_"] = 16;
+		Program.PartCounts["GuildTournamentBlockTeam16.guildEmblems_"] = 16;
+		Program.PartCounts["GuildTournamentBlockTeam16.firstRoundBattleBtnPos_"] = 8;
+		Program.PartCounts["GuildTournamentBlockTeam16.secondRoundBattleBtnPos_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.thirdRoundBattleBtnPos_"] = 2;
+		Program.PartCounts["GuildTournamentBlockTeam16.semiFinalRoundBattleBtnPos_"] = 1;
+		Program.PartCounts["GuildTournamentBlockTeam16.firstRoundPos_"] = 8;
+		Program.PartCounts["GuildTournamentBlockTeam16.secondRoundPos_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.thirdVerticalBar_"] = 4;
+		Program.PartCounts["GuildTournamentBlockTeam16.forthCrossBar_"] = 2;
+		prefab("guildTournamentBlockTeam16", typeof(GuildTournamentBlockTeam16));
+		prefab("guildTournamentTableBattleBtn", typeof(GuildTournamentTableButton));
+		prefab("guildTournamentTable1stRound", typeof(GuildTournamentTable1stRound));
+		prefab("guildTournamentTable2ndRound", typeof(GuildTournamentTable2ndRound));
+		prefab("guildStatusPanel", () =>
+		{
+			GameObject panel = wired("guildStatusPanel", typeof(GuildStatusPanel));
+			// Its experience title sits on the button it is fitted to.
+			part(panel.GetComponent<GuildStatusPanel>(), "expTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			return panel;
+		});
+
 		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
 		prefab("battleHud", typeof(HudBattle));
 		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
@@ -496,6 +589,19 @@ static class Placeholders
 		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
 		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
 		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
+		// The missions (HudPolitic.toMission, the side menu's achievements): the daily missions, the achievements.
+		prefab("missionRoot", typeof(MissionRoot));
+		prefab("dailyMissionItem", typeof(DailyMissionUI), typeof(UIListItemContainer));
+		prefab("dropIcon", typeof(PackedSprite));
+		prefab("achievementItem", typeof(AchievementItem), typeof(UIListItemContainer));
+		prefab("leadMissionItem", typeof(LeadMissionItem), typeof(UIListItemContainer));
+		prefab("missionHintItem", typeof(MissionHintItem), typeof(UIListItemContainer));
+		prefab("rewardItemAmountObj", typeof(RewardItemAmountObj));
+		// The common window's reward notice (a daily mission's reward).
+		prefab("commonWindow_ContentEventClear", typeof(commonWindow_ContentEventClear));
+		// The campaign signboard (HudPolitic.toCampaignSignboard, from the signboard building) and its campaigns.
+		prefab("campaignSignboard", typeof(CampaignSignboard));
+		prefab("campaignSignboardItem", typeof(CampaignSignboardItem), typeof(UIListItemContainer));
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);

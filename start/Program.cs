@@ -88,17 +88,29 @@ public static class Program
 		server.Start();
 		Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
 		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl + "; realtime server stand-in at " + realtime.HostAndPort);
+		Register();
+		return server;
+	}
 
+	// The engine's part of a launch: the scenes, the placeholders and the table bundle (a later launch on the same
+	// device, against the same server, registers them again).
+	public static void Register()
+	{
 		// Each scene name the code loads, with the MonoBehaviours its root object holds.
 		EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));
 		EngineLoop.RegisterScene("install", () => root("Install", typeof(Install)));
 		// The main scene: its assets' loader (SceneResources, whose children wait for the scene's bundles) holding
-		// the game's root, and the main camera.
+		// the game's root, the main camera and the guild battle's object.
 		EngineLoop.RegisterScene("game", () =>
 		{
 			GameObject scene = prefab("SceneResources", typeof(SceneResources));
 			prefab("Game", typeof(Game), typeof(PoliticCameraProperty)).transform.parent = scene.transform;
 			prefab("Main Camera", typeof(Camera)).tag = "MainCamera";
+			// The guild battle's scene object (GuildBattleMain.transform): the canvas of its UI area holds the guild
+			// battle's loading scene, beside the HUD.
+			GameObject area = prefab("UIArea");
+			area.transform.parent = prefab("GuildBattleMain").transform;
+			prefab("Canvas").transform.parent = area.transform;
 		});
 		// GameRestarter's full restart: its root releases the paused services and goes back to the title.
 		EngineLoop.RegisterScene("restart", () => root("Restart", typeof(Restart)));
@@ -120,7 +132,6 @@ public static class Program
 		// The assets the boot reads from those bundles: blank tables with the root key their reader needs.
 		EngineLoop.RegisterBundleText("primaryAssets", "loadingMessageTable.json", "{\"loadingMessageTable\":{}}");
 		EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");
-		return server;
 	}
 
 	static int run(int maxFrames)
@@ -273,6 +284,11 @@ public static class Program
 							wire(values.GetValue(i), part, c, prefix + f.Name + i + ".", depth);
 						}
 						f.SetValue(target, values);
+					}
+					// A [Serializable] object of the game's (the engine makes it) holds its own parts.
+					else if (!ft.IsArray && !list && value != null && part.IsClass && part.IsSerializable && part.Assembly != typeof(object).Assembly)
+					{
+						wire(value, part, c, prefix + f.Name + ".", depth);
 					}
 					continue;
 				}

@@ -64,6 +64,26 @@ public sealed class Device : IDisposable
         return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
     }
 
+    // A later launch of the program on this device, as a new process would make it: the run's services, player and
+    // tables let go, the engine's part registered again (Program.Register), the device's saved data and the server
+    // kept; then from the title to the town (the saved account logs in), the day's login stamp and login information
+    // tapped when they show; true once the town waits for the player.
+    public bool Relaunch()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        Program.Register();
+        EngineLoop.LoadScene("login");
+        return EngineLoop.RunUntil(() =>
+        {
+            if (open<LoginStampWindow>() != null) tap(open<LoginStampMain>(), "button_");
+            if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
+            return InTown && hudIdle;
+        }, 60 * 60);
+    }
+
     // The insert event's tap on the screen (the full-screen button its messages wait on).
     public static void tapScreen()
     {
@@ -117,6 +137,23 @@ public sealed class Device : IDisposable
     {
         UIButton control = Array.Find(window.GetComponentsInChildren<UIButton>(true), b => b.methodToInvoke == method);
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+    }
+
+    // A wired part of a window (its field's object, "field_Root/field_"): a view, a panel, a control.
+    public static T part<T>(Component window, string field) where T : Component
+    {
+        return window.transform.Find(field + "Root/" + field).GetComponent<T>();
+    }
+
+    // The player types the text into the open input window (its keyboard) and confirms it.
+    public static void type(string text)
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentInput>() != null, 60 * 10));
+        commonWindow_ContentInput input = open<commonWindow_ContentInput>();
+        TouchScreenKeyboard.Typed = text;
+        tap(part<UIButton>(input, "inputArea_"));
+        Assert.True(EngineLoop.RunUntil(() => part<TextMesh>(input, "inputText_").text == text, 60));
+        tap(input, "yesButton_");
     }
 
     // A player's tap on the button of the one-button window shown (its common button), once it shows.
@@ -210,25 +247,6 @@ public sealed class Device : IDisposable
     {
         Hashtable reply = null;
         ServiceLocator<RpcQueue>.Instance.sequential(sender => call((WebApiClient)sender, result => reply = (Hashtable)result));
-        Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
-        return reply;
-    }
-
-    // Another player the server stand-in keeps: an account made by the server's own account/create through a second
-    // client session (a WebApiClient of its own), through which the test acts as that player; the server's player.
-    public WebApiClient OtherPlayer(out GameServer.Player player)
-    {
-        WebApiClient other = new GameObject("otherPlayer").AddComponent<WebApiClient>();
-        Hashtable made = Call(other, (client, done) => client.createAccount("", "", "", 0, "", Guid.NewGuid().ToString("N"), "", "", "", 0, done));
-        player = server_.FindPlayer(Convert.ToString(made["user_id"]));
-        return other;
-    }
-
-    // A web API call of that session, waited for; its reply.
-    public static Hashtable Call(WebApiClient session, Action<WebApiClient, WebApiClient.Responder> call)
-    {
-        Hashtable reply = null;
-        call(session, result => reply = (Hashtable)result);
         Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
         return reply;
     }

@@ -13,9 +13,8 @@ public class RankingTests
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
-            GameServer.Player first, second;
-            device.OtherPlayer(out first);
-            device.OtherPlayer(out second);
+            GameServer.Player first = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            GameServer.Player second = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
             first.battleScore = 300;
             second.battleScore = 100;
 

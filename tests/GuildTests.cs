@@ -1,0 +1,147 @@
+using System.Collections;
+using UnityEngine;
+using Xunit;
+
+// The guild from the town: the grand menu's guild button opens the guild screen (GuildView), where a player in no
+// guild creates one (name typed, confirmed, created); another player the server stand-in keeps finds it by search and
+// joins it by its admission rule (at once: the creation's default); the leader sets the guild's announce from the
+// guild's detail, and the other member reads it. The guild battle and tournament from the town: the HUD's buttons load
+// the state the stand-in gives (the loading scene, "sceneLoader") and open the screen it chooses.
+[Collection("engine")]
+public class GuildTests
+{
+	// The guild screen, opened from the town by the grand menu's guild button, once it has loaded.
+	static GuildView openGuild()
+	{
+		Device.menu("guild");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return Device.open<GuildView>();
+	}
+
+	// The town's player creates a guild on the guild screen (the create tab, the name typed, confirmed, created); the
+	// screen then shows the player's guild.
+	static GuildView createGuild(string name)
+	{
+		GuildView view = openGuild();
+		Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+		GuildCreateAndSetting create = Device.part<GuildCreateAndSetting>(view, "createAndSettingView_");
+		Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
+		Device.type(name);
+		Device.tap(create, "confirmButton_");
+		// The name is taken: the create button comes forward (the screen shows a button by its depth).
+		UIButton createButton = Device.part<UIButton>(create, "createButtun_");
+		Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
+		Device.tap(createButton);
+		Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return view;
+	}
+
+	// Back to the town from a guild screen (its header's home button).
+	static void home()
+	{
+		Device.tap(HudMain.Instance.Generic.HomeButton);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<ScenePrefab>() == null && Device.InTown, 60 * 10));
+	}
+
+	[Fact]
+	public void PlayerCreatesAGuildAnotherFindsAndJoinsItAndReadsTheAnnounce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+			int gold = own.gold;
+			createGuild("Night Owls");
+			Assert.Equal("Night Owls", UserDataHolder.Own.Status.GuildName);
+			Assert.Equal(gold - 500, own.gold);
+
+			// Another player finds it by search and joins it at once.
+			Device.Player session = new Device.Player(device.Server);
+			Hashtable found = session.Call("guild/search", "name", "Owls", "trophy", 0, "min_member", 1, "max_member", 30, "policy", string.Empty, "join", true, "activity", 0, "level", 0, "country_id", -1);
+			HashAccessor guild = new HashAccessor(found)["guild_list"]["0"];
+			Assert.Equal("Night Owls", guild.getString("name"));
+			Hashtable joined = session.Call("guild/join_in_guild", "guild_id", guild.getInt("guild_id"));
+			Assert.Equal(1, new HashAccessor(joined).getInt("action_take"));
+			GameServer.Player other = device.Server.FindPlayer(session.UserId);
+			Assert.Equal(own.guildId, other.guildId);
+
+			// The leader, back on the guild screen, sees the new member in the member list.
+			home();
+			GuildView view = openGuild();
+			Assert.NotNull(GuildDataHolder.Own.getMemberInfo(int.Parse(other.userId)));
+			UIScrollList members = Device.part<UIScrollList>(Device.part<GuildMemberList>(view, "memberListView_"), "scrollList_");
+			Assert.True(EngineLoop.RunUntil(() => members.Count == 2, 60 * 10));
+
+			// The leader sets the announce from the guild's detail; the member reads it.
+			Device.tap(Device.part<GuildDetail>(view, "detailView_"), "announceButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildAnnounce>() != null, 60 * 10));
+			Device.tap(Device.part<GuildAnnounce>(Device.open<commonWindow_ContentGuildAnnounce>(), "guildAnnounce_"), "editButton_");
+			Device.type("Raid at nine");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentInputConfirm>() != null, 60 * 10));
+			Device.tap(Device.open<commonWindow_ContentInputConfirm>(), "yesButton_");
+			Assert.True(EngineLoop.RunUntil(() => device.Server.FindGuild(own.guildId).announce == "Raid at nine", 60 * 10));
+			Assert.Equal("Raid at nine", session.Call("guild/get_announce")["announce"]);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The town's player's guild and another player's: the guild battle's button opens the petition screen of a guild that
+	// has not entered; the tournament (held once two guilds are made) shows its button, which opens the tournament's
+	// petition screen with the bracket of the two guilds, the player's guild with a match.
+	[Fact]
+	public void GuildBattleAndTournamentButtonsOpenTheirScreensWithTheStandInsState()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			createGuild("Night Owls");
+			home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Assert.Equal(GuildBattleMain.Kind.Normal, GuildBattleMain.Instance.kind_);
+			Assert.Equal((int)GuildBattleDataHolder.BattleState.EntryYet, GuildBattleMain.Instance.State);
+			Assert.Null(Device.open<SceneLoader>());
+
+			home();
+			PoliticHudGuildTournamentButton tournament = Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_");
+			Assert.True(EngineLoop.RunUntil(() => tournament.gameObject.activeInHierarchy, 60 * 15));
+			Device.tap(tournament, "button");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && Device.open<GuildTournamentBlockTeam16>() != null, 60 * 10));
+			Assert.Equal(GuildBattleMain.Kind.Tournament, GuildBattleMain.Instance.kind_);
+			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
+			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
+			Assert.Equal(UserDataHolder.Own.Status.GuildId, held.LatestTableData.MyGuildId);
+			GuildTournamentBlockTeam16 upper = Device.open<GuildTournamentBlockTeam16>();
+			Assert.True(EngineLoop.RunUntil(() => Device.part<TextMesh>(upper, "guildNames_0").text == "Night Owls", 60));
+			Assert.Equal("Early Larks", Device.part<TextMesh>(upper, "guildNames_1").text);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
+	// the battle the stand-in keeps, in its stand-by, against the other guild.
+	[Fact]
+	public void MatchedGuildsBattleButtonOpensTheBattleTop()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			createGuild("Night Owls");
+			home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Assert.Equal((int)GuildBattleDataHolder.BattleState.StandBy, GuildBattleMain.Instance.State);
+			Assert.True(EngineLoop.RunUntil(() => GuildBattleDataHolder.Instance.EnemyGuild.Info.Name == "Early Larks", 60 * 10));
+			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+}
