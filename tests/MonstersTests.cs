@@ -145,8 +145,11 @@ public class MonstersTests
             // The hero screen is up once its skill slots take taps.
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
             AnimaSkillSetView view = Device.open<AnimaSkillSetView>();
-            // A slot of the first skill set, then the skill the list offers for it.
-            HeroSkillBtn skillSlot = ((AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0]).getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            // The open active slot of the first skill set (the slots stand in the order of the reply's frames), then the
+            // skill the list offers for it.
+            AnimaSkillSetSlots set = (AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0];
+            HeroSkillBtn skillSlot = null;
+            for (int i = 0; skillSlot == null; i++) if (!set.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i).SkillDataFrame.bLock_) skillSlot = set.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
             Device.tap((UIButton)field(skillSlot, "baseButton_"));
             HeroSkillItem skill = null;
             Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
