@@ -841,6 +841,9 @@ static class Placeholders
 			labelled(part(page.GetComponent<SummonMonsterSell>(), "calcView_"), typeof(SummonMonsterSellCalcView));
 			return page;
 		});
+		// The rental (the grand menu's "rental"): one slot for each kind of monster lent (the attack's first and second,
+		// the defence's), in the order of summonMonsterCache.RentalAssort.
+		prefab("summonRentalReinforcement", () => slotGroups(wired("summonRentalReinforcement", typeof(SummonMonsterRental)), 1, 1, 1));
 		// Breeding (the monster maker's increase): the screen and a breeding slot's page.
 		prefab("summonMonsterIncrease", () =>
 		{

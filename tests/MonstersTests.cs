@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
-// edit, power-up, evolution and sale, the monster maker's breeding, and the hero screen's skill sets. Each change is
+// edit, power-up, evolution and sale, the rental, the monster maker's breeding, and the hero screen's skill sets. Each change is
 // played with the player's taps on the new player's monsters and anima the server stand-in keeps, reaches the server
 // and shows on the client's next read of them (the monster cache's load, the animas' list).
 [Collection("engine")]
@@ -164,6 +164,29 @@ public class MonstersTests
             Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
             animas.convertListFromCache();
             Assert.Equal("dsk1_100_01", animas.getData(GameServer.Player.StartDragonId).skillSetDatas[0].GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.ACITVE, frame - 1));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void RentalLendsAMonster()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("rental");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterRental>() != null && field(Device.open<SummonMonsterRental>(), "list_") != null, 60 * 10));
+            SummonMonsterRental page = Device.open<SummonMonsterRental>();
+            // The attack's first slot, then the monster to lend there; leaving (the home button, the only scene's way
+            // out) saves the rentals.
+            object attack = ((Array)field(page, "groups_")).GetValue(0);
+            Device.tap(slot(attack, 0));
+            Device.tap(listItem(page, 3).GetComponent<UIButton>());
+            Device.tap((UIButton)field(field(attack, "SlotMenu"), "button_"));
+            Device.tap(HudMain.Instance.Generic.HomeButton);
+            int lent = 0;
+            Assert.True(EngineLoop.RunUntil(() => player(device).rentalMonsters.TryGetValue("1_0", out lent) && lent == 3, 60 * 10));
+            Assert.Equal(3, reread().GetRentalMonsterId(summonMonsterCache.RentalAssort.AttackPriority));
             Assert.Empty(device.Exceptions);
         }
     }
