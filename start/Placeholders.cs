@@ -786,6 +786,8 @@ static class Placeholders
 			return slots;
 		});
 		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
+		// The anima slot's window: the animas' list and the skill set view of the one chosen.
+		prefab("animaSelectInDeckWindow", () => viewable(wired("animaSelectInDeckWindow", typeof(AnimaSelectInDeckWindow))));
 		// The village hero of the magic maker (PoliticLabor_Hero): its map model.
 		prefab("drg1_000", () => animated(Program.prefab("drg1_000"), heroMotions_g));
 		prefab("presentBalloon", () => new GameObject("presentBalloon"));

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
-// edit, power-up, evolution and sale, the rental, the monster maker's breeding, and the hero screen's skill sets. Each change is
+// edit (its anima slot), power-up, evolution and sale, the rental, the monster maker's breeding, and the hero screen's skill sets. Each change is
 // played with the player's taps on the new player's monsters and anima the server stand-in keeps, reaches the server
 // and shows on the client's next read of them (the monster cache's load, the animas' list).
 [Collection("engine")]
@@ -28,6 +28,25 @@ public class MonstersTests
             Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].slots[2] == 3, 60 * 10));
             reread();
             Assert.Equal(3, ServiceLocator<summonMonsterCache>.Instance.DeckList[0].MonsterIds[2]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void DeckAnimaSlotSetsTheDecksAnima()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterDeckEdit edit = openFromMonsterMenu<SummonMonsterDeckEdit>("Deck");
+            // The first deck's anima slot (the current anima), then the window's decide: the deck keeps that anima.
+            AnimaSlotBtn animaSlot = (AnimaSlotBtn)field(((Array)field(edit, "groups_")).GetValue(0), "animaSlot_");
+            Device.tap(animaSlot.GetComponent<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSelectInDeckWindow>() != null, 60 * 5));
+            Device.tap((UIButton)field(Device.open<AnimaSelectInDeckWindow>(), "decideBtn_"));
+            Device.tap(HudMain.Instance.Generic.BackButton);
+            Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].dragonId == GameServer.Player.StartDragonId, 60 * 10));
+            Assert.Equal(GameServer.Player.StartDragonId, reread().DeckList[0].AnimaId);
             Assert.Empty(device.Exceptions);
         }
     }
