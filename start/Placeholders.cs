@@ -811,7 +811,14 @@ static class Placeholders
 		prefab("summonPowerupEffGauge", () => { GameObject gauge = Program.prefab("summonPowerupEffGauge"); child(gauge, "bar", typeof(BTProgressBar)); return gauge; });
 		prefab("summonPowerupEffLevelUp", typeof(SummonMonsterEffFont));
 		prefab("summonPowerupEffUnit", typeof(SummonMonsterEffFont));
-		prefab("summonPowerupResult", typeof(SummonPowerupResult));
+		prefab("summonPowerupResult", () =>
+		{
+			GameObject result = wired("summonPowerupResult", typeof(SummonPowerupResult));
+			// "Next power-up" goes on with the new base, "to the top" ends the power-up.
+			invokes(part(result.GetComponent<SummonPowerupResult>(), "backBtn_"), result.GetComponent<SummonPowerupResult>(), "toContinue");
+			invokes(part(result.GetComponent<SummonPowerupResult>(), "topBtn_"), result.GetComponent<SummonPowerupResult>(), "toFinish");
+			return result;
+		});
 		// The evolution: a base slot, its confirmation (the base and evolved statuses), its effect and result.
 		prefab("summonMonsterEvolution", () =>
 		{
@@ -843,6 +850,16 @@ static class Placeholders
 			labelled(part(page.GetComponent<SummonMonsterSell>(), "calcView_"), typeof(SummonMonsterSellCalcView));
 			return page;
 		});
+		// The window of a full monster box (HudSideGrandMenu.openCharaCapOverWnd): its count on the "countBG" plate and
+		// its red and blue buttons (sell, add space, power-up).
+		prefab("commonWindow_ContentUmptyButton", () =>
+		{
+			GameObject window = wired("commonWindow_ContentUmptyButton", typeof(commonWindow_ContentUmptyButton));
+			named(window, "countBG");
+			return window;
+		});
+		prefab("commonWindowRedButton", typeof(UIButton));
+		prefab("commonWindowBlueButton", typeof(UIButton));
 		// The rental (the grand menu's "rental"): one slot for each kind of monster lent (the attack's first and second,
 		// the defence's), in the order of summonMonsterCache.RentalAssort.
 		prefab("summonRentalReinforcement", () => slotGroups(wired("summonRentalReinforcement", typeof(SummonMonsterRental)), 1, 1, 1));

@@ -5,7 +5,7 @@ using UnityEngine;
 using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
-// edit (its anima slot), power-up, evolution and sale, the rental, the monster maker's breeding, and the hero screen's skill sets. Each change is
+// edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster maker's breeding, and the hero screen's skill sets. Each change is
 // played with the player's taps on the new player's monsters and anima the server stand-in keeps, reaches the server
 // and shows on the client's next read of them (the monster cache's load, the animas' list).
 [Collection("engine")]
@@ -75,6 +75,40 @@ public class MonstersTests
             summonMonsterCache cache = reread();
             Assert.Equal(2, cache.getMonsterStatus(2).Level);
             Assert.Null(cache.getMonsterStatus(3));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void FullBoxWindowsPowerUpMakesRoom()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            // A player whose monster box is full (as a later launch reads it) is stopped on the way to battle by the
+            // full box's window; its power-up feeds a monster to another and leads to the monster menu.
+            GameServer.Player kept = player(device);
+            kept.monsterCapacity = kept.monsters.Count;
+            Assert.True(device.Relaunch());
+            Device.menu("battle");
+            UIButton powerUp = null;
+            Assert.True(EngineLoop.RunUntil(() => (powerUp = Array.Find(UnityEngine.Object.FindObjectsOfType<UIButton>(), b => b.name == "commonWindowButton_powerUp")) != null, 60 * 10));
+            Device.tap(powerUp);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerup>() != null && field(Device.open<SummonMonsterPowerup>(), "list_") != null, 60 * 10));
+            SummonMonsterPowerup page = Device.open<SummonMonsterPowerup>();
+            Device.tap(listItem(page, 2).GetComponent<UIButton>());
+            Device.tap(listItem(page, 3).GetComponent<UIButton>());
+            Device.tap((UIButton)field(page, "decideButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerupPredictionView>() != null, 60 * 5));
+            Device.tap((UIButton)field(Device.open<SummonMonsterPowerupPredictionView>(), "yesBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupEffect>() != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<SummonPowerupEffect>(), "skipMask_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupResult>() != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<SummonPowerupResult>(), "topBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<CharaTopMenu>() != null, 60 * 10));
+
+            Assert.Equal(kept.monsterCapacity - 1, kept.monsters.Count);
+            Assert.True(reread().MonsterCount < UserDataHolder.Own.Status.MonsterCapacity);
             Assert.Empty(device.Exceptions);
         }
     }
