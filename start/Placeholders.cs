@@ -925,6 +925,15 @@ static class Placeholders
 			return screen;
 		});
 		prefab("heroDressUpItemContainer", typeof(HeroDressUpItemContainer), typeof(UIListItemContainer));
+		// A piece's window: the purchase's confirmation (yes: buy, no: back) and a long press's detail.
+		prefab("heroDressUpBuyConfirmWindow", () =>
+		{
+			GameObject window = wired("heroDressUpBuyConfirmWindow", typeof(HeroDressUpItemWindow));
+			invokes(part(window.GetComponent<HeroDressUpItemWindow>(), "buyButton_"), window.GetComponent<HeroDressUpItemWindow>(), "toBuy");
+			invokes(part(window.GetComponent<HeroDressUpItemWindow>(), "cancelButton_"), window.GetComponent<HeroDressUpItemWindow>(), "toBack");
+			return window;
+		});
+		prefab("heroDressUpDetailItemWindow", typeof(HeroDressUpItemWindow));
 		prefab("drg1_100", () =>
 		{
 			GameObject model = Program.prefab("drg1_100", typeof(AvatarBuilder));

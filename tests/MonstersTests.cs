@@ -5,9 +5,10 @@ using UnityEngine;
 using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
-// edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster maker's breeding, and the hero screen's skill sets. Each change is
-// played with the player's taps on the new player's monsters and anima the server stand-in keeps, reaches the server
-// and shows on the client's next read of them (the monster cache's load, the animas' list).
+// edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster
+// maker's breeding, the hero screen's skill sets and the dress-up. Each change is played with the player's taps on the
+// new player's monsters and anima the server stand-in keeps, reaches the server and shows on the client's next read of
+// them (the monster cache's load, the animas' list).
 [Collection("engine")]
 public class MonstersTests
 {
@@ -240,6 +241,41 @@ public class MonstersTests
             int lent = 0;
             Assert.True(EngineLoop.RunUntil(() => player(device).rentalMonsters.TryGetValue("1_0", out lent) && lent == 3, 60 * 10));
             Assert.Equal(3, reread().GetRentalMonsterId(summonMonsterCache.RentalAssort.AttackPriority));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void DressUpBuysAndWearsAPiece()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            PoliticMap map = PoliticMap.Instance;
+            map.Edit.focus(map.BuildingManager.MagicMaker, true);
+            Device.tapBuildingButton("HeroDressUp");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroDressUp>() != null && field(Device.open<HeroDressUp>(), "soundPlayer_") != null, 60 * 10));
+            HeroDressUp screen = Device.open<HeroDressUp>();
+            // The clothes on sale, the one piece there, its purchase, then wearing it at once; leaving saves what is worn.
+            Device.tap((UIButton)field(field(screen, "clothesButton_"), "button_"));
+            Device.tap((UIRadioBtn)field(screen, "shopButton_"));
+            Device.tap(((Component)((IDictionary)field(screen, "nowListItems_"))["301"]).GetComponent<UIButton>());
+            Device.tap((UIButton)field(screen, "buy_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroDressUpItemWindow>() != null, 60 * 5));
+            Device.tap((UIButton)field(Device.open<HeroDressUpItemWindow>(), "buyButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentYesNo>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.tap(HudMain.Instance.Generic.HomeButton);
+
+            GameServer.Player kept = player(device);
+            Assert.True(EngineLoop.RunUntil(() => Equals(kept.dragons[GameServer.Player.StartDragonId].equipment["2"]["3"], "301"), 60 * 10));
+            Assert.Contains("301", kept.clothes);
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.Equal("301", animas.getData(GameServer.Player.StartDragonId).avatarEquipHash_.getString("3"));
             Assert.Empty(device.Exceptions);
         }
     }

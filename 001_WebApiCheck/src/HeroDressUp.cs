@@ -432,6 +432,14 @@ public class HeroDressUp : HudScenePrefab
 		// SoundPlayer loads each sound effect from its bundle when it is first played.
 		soundPlayer_ = ServiceLocator<SoundPlayer>.Instance;
 		
+		// The list's rows, enough for a part's owned and buyable pieces together (a bought piece joins the closet), whose
+		// taps select a piece and long presses show it; the screen opens on the closet of the first part.
+		int itemMax = 0;
+		foreach(PartsType type in Enum.GetValues(typeof(PartsType)))	itemMax = Math.Max(itemMax, equipItems_[type].Count + shopItems_[type].Count);
+		list_.init(itemMax, tapItem, longPressItem);
+		listActionButton_ = equip_;
+		selectEquipType(helmButton_, PartsType.Helm);
+
 		// The header and back key, which every way out pops.
 		HudMain.Instance.pushLayout("header");
 		HudMain.Instance.Generic.setupHeader(null, toBack, toHome, () =>	HudMain.Instance.Generic.openHelpWindow("Html_Guide56"));
