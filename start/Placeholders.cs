@@ -860,6 +860,14 @@ static class Placeholders
 		});
 		prefab("commonWindowRedButton", typeof(UIButton));
 		prefab("commonWindowBlueButton", typeof(UIButton));
+		// The legend monster maker's pages (evolution, power-up) and their rows.
+		// The base materials of the monster and item picture atlases (monsterObjectUvCache, itemObjectUvCache), which a
+		// picture not in the atlas is drawn with.
+		resource("object/material/monsterImage", () => new Material((Shader)null));
+		resource("object/material/itemImage", () => new Material((Shader)null));
+		prefab("summonMonsterLegendPage", () => viewable(wired("summonMonsterLegendPage", typeof(SummonMonsterLegendPage))));
+		prefab("summonMonsterLegendItem_Evolution", typeof(SummonMonsterLegendItem_EvolItem), typeof(UIListItemContainer));
+		prefab("summonMonsterLegendItem_Powerup", typeof(SummonMonsterLegendItem_PowerupItem), typeof(UIListItemContainer));
 		// The rental (the grand menu's "rental"): one slot for each kind of monster lent (the attack's first and second,
 		// the defence's), in the order of summonMonsterCache.RentalAssort.
 		prefab("summonRentalReinforcement", () => slotGroups(wired("summonRentalReinforcement", typeof(SummonMonsterRental)), 1, 1, 1));
