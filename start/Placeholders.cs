@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 // The start's blank placeholders (the engine's part: scenes and prefabs are not written): each prefab or resource a
@@ -147,6 +148,12 @@ static class Placeholders
 		script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).SetValue(script, value);
 	}
 
+	// The part a wired script's [Serializable] object links, by the field path ("holder_.panel_.bg_").
+	static GameObject part(GameObject root, string path)
+	{
+		return root.transform.Find(path + "Root/" + path).gameObject;
+	}
+
 	// Blank children of these names (parts the code finds by name).
 	static void named(GameObject parent, params string[] names)
 	{
@@ -166,6 +173,33 @@ static class Placeholders
 		GameObject go = wired(name, components);
 		go.transform.parent = parent.transform;
 		return go;
+	}
+
+	// The objects that a wired script's array field links (parts of its prefab).
+	static GameObject[] parts(Component script, string field)
+	{
+		Array value = (Array)script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+		GameObject[] objects = new GameObject[value.Length];
+		for (int i = 0; i < value.Length; i++) objects[i] = value.GetValue(i) is Component ? ((Component)value.GetValue(i)).gameObject : (GameObject)value.GetValue(i);
+		return objects;
+	}
+
+	// The tabs of a screen (a GameObject array field): each a tab control (a panel tab or radio button) taking taps.
+	static void tabs(Component script, string field, Type control)
+	{
+		foreach (GameObject tab in (GameObject[])script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script))
+		{
+			tab.AddComponent(control);
+			tab.AddComponent<BoxCollider>();
+		}
+	}
+
+	// A part's link back to the script that holds it (as its prefab links it), instead of a part of its own.
+	static void owned(Component part, string field, Component owner)
+	{
+		System.Reflection.FieldInfo f = part.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+		UnityEngine.Object.DestroyImmediate(((Component)f.GetValue(part)).transform.parent.gameObject);
+		f.SetValue(part, owner);
 	}
 
 	// The object with the collider its control takes taps through.
@@ -299,15 +333,6 @@ static class Placeholders
 		return root;
 	}
 
-	// The objects that a wired script's array field links (parts of its prefab).
-	static GameObject[] parts(Component script, string field)
-	{
-		Array value = (Array)script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(script);
-		GameObject[] objects = new GameObject[value.Length];
-		for (int i = 0; i < value.Length; i++) objects[i] = value.GetValue(i) is Component ? ((Component)value.GetValue(i)).gameObject : (GameObject)value.GetValue(i);
-		return objects;
-	}
-
 	// A ranking row, its sub text on the button that shows its sub title.
 	static GameObject rankingItem(RankingListItem item)
 	{
@@ -374,6 +399,11 @@ static class Placeholders
 		{
 			GameObject root = Program.prefab("politic", typeof(Politic));
 			child(root, "map", typeof(PoliticMap));
+			// The map camera looks down at the ground at 45 degrees along the town's diagonal (as PoliticUtil.toGroundPos
+			// projects), without perspective (its zoom is the orthographic size).
+			PoliticMapCamera mapCamera = root.GetComponentInChildren<PoliticMapCamera>();
+			mapCamera.transform.localRotation = Quaternion.Euler(45f, 45f, 0f);
+			mapCamera.GetComponent<Camera>().orthographic = true;
 			return root;
 		});
 		prefab("bldgEventButton", typeof(HudBldgEventButton));
@@ -544,7 +574,13 @@ static class Placeholders
 		});
 
 		// The events job. The story insert events: the first tutorial's battle HUD (EditStateInit) and its system message balloon.
-		prefab("battleHud", typeof(HudBattle));
+		prefab("battleHud", () =>
+		{
+			GameObject hud = wired("battleHud", typeof(HudBattle));
+			// The alert's blinking and hiding clips.
+			animated(hud.GetComponentInChildren<BattleHudAlertScreenEffect>().gameObject, "battleAlertScreenEffect_anim_active", "battleAlertScreenEffect_anim_hide");
+			return hud;
+		});
 		prefab("battleHudParticles", () => new GameObject("battleHudParticles"));
 		prefab("textBalloon", () =>
 		{
@@ -732,6 +768,53 @@ static class Placeholders
 		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
 		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
 
+		// Settings (HudSideGrandMenu's "setting", the "other" menu's first button): the sound, push and payment tabs.
+		// The two faces of each screen button and of each energy button, ten phrases a chat category.
+		Program.Companions[typeof(PushOrGemSettingListItem)] = new[] { typeof(UIListItemContainer) };
+		Program.PartCounts["SoundSetting.btnArray_"] = 4;
+		Program.PartCounts["SoundSetting.EnergybtnArray_"] = 6;
+		foreach (string line in new[] { "entryBgButtons_", "displayStrings_", "problemFrames_" }) Program.PartCounts["MessageEditPanel." + line] = 10;
+		prefab("SoundPushGemPrefab", () =>
+		{
+			GameObject screen = wired("SoundPushGemPrefab", typeof(SoundGemScreen));
+			SoundGemScreen root = screen.GetComponent<SoundGemScreen>();
+			tabs(root, "tabs_", typeof(UIPanelTab));
+			PushOrGemSettingHud push = part(root, "pushGemSetting_").GetComponent<PushOrGemSettingHud>();
+			listSlider(push, "pushScrollList_");
+			listSlider(push, "gemScrollList_");
+			// The cache row's button holds its label.
+			PushOrGemSettingListItem cache = part(part(root, "soundSetting_").GetComponent<SoundSetting>(), "cacheSetting_").GetComponent<PushOrGemSettingListItem>();
+			child(cache.btnArray_[0].gameObject, "nestFont", typeof(SpriteText));
+			// The phrase boxes edit in their panel.
+			MessageEditPanel edit = part(root, "messageEdit_").GetComponent<MessageEditPanel>();
+			foreach (MessageEditBox box in edit.GetComponentsInChildren<MessageEditBox>(true)) if (box) owned(box, "editor_", edit);
+			return screen;
+		});
+		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
+		// The announcements (HudPolitic's announcement button, the town entry): their web page.
+		prefab("announceRoot", typeof(Infomation));
+		// The "other" menu (HudSideGrandMenu's "other"): its twelve buttons and their labels.
+		Program.PartCounts["EtceteraTopMenu.buttons_"] = 12;
+		Program.PartCounts["EtceteraTopMenu.buttonText_"] = 12;
+		prefab("EtcTopMenu", () =>
+		{
+			GameObject menu = wired("EtcTopMenu", typeof(EtceteraTopMenu));
+			listSlider(part(menu.GetComponent<EtceteraTopMenu>(), "viewRoot_").GetComponent<LinkListRoot>(), "scrollList_");
+			return menu;
+		});
+		prefab("webViewMenu", typeof(WebViewMenu));
+		// The event code input (the "other" menu's code button): its input and history tabs; the code box opens the
+		// keyboard.
+		prefab("codeInput", () =>
+		{
+			GameObject screen = wired("codeInput", typeof(EventAndFriendCodeInput));
+			EventAndFriendCodeInput root = screen.GetComponent<EventAndFriendCodeInput>();
+			tabs(root, "tabs_", typeof(UIRadioBtn));
+			EventCodeInputScreen input = part(root, "inputPanel_").GetComponent<EventCodeInputScreen>();
+			invoking(child(input.gameObject, "inputArea", typeof(UIButton)).GetComponent<UIButton>(), input, "startInput");
+			return screen;
+		});
+		prefab("EventCodeListObject", typeof(EventCodeListObject));
 		// The monster screens (the monsters job): the monster menu and its pages and tiles.
 		prefab("charaTopMenu", typeof(CharaTopMenu));
 		prefab("charaMenuItem", () =>
@@ -788,8 +871,14 @@ static class Placeholders
 		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
 		// The anima slot's window: the animas' list and the skill set view of the one chosen.
 		prefab("animaSelectInDeckWindow", () => viewable(wired("animaSelectInDeckWindow", typeof(AnimaSelectInDeckWindow))));
-		// The village hero of the magic maker (PoliticLabor_Hero): its map model.
-		prefab("drg1_000", () => animated(Program.prefab("drg1_000"), heroMotions_g));
+		// The village hero of the magic maker (PoliticLabor_Hero): its map model, its motions' clips each a frame long (its
+		// walk's turn runs by the motion's frames).
+		prefab("drg1_000", () =>
+		{
+			GameObject hero = animated(Program.prefab("drg1_000"), heroMotions_g);
+			foreach (AnimationState motion in hero.GetComponent<Animation>()) motion.clip.length = Time.fixedDeltaTime;
+			return hero;
+		});
 		prefab("presentBalloon", () => new GameObject("presentBalloon"));
 		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow.
 		foreach (string model in new[] { "PowPlatform", "EvoPlatform", "shd" }) text("object/text/" + model);
@@ -860,11 +949,11 @@ static class Placeholders
 		});
 		prefab("commonWindowRedButton", typeof(UIButton));
 		prefab("commonWindowBlueButton", typeof(UIButton));
-		// The legend monster maker's pages (evolution, power-up) and their rows.
 		// The base materials of the monster and item picture atlases (monsterObjectUvCache, itemObjectUvCache), which a
 		// picture not in the atlas is drawn with.
 		resource("object/material/monsterImage", () => new Material((Shader)null));
 		resource("object/material/itemImage", () => new Material((Shader)null));
+		// The legend monster maker's pages (evolution, power-up) and their rows.
 		prefab("summonMonsterLegendPage", () => viewable(wired("summonMonsterLegendPage", typeof(SummonMonsterLegendPage))));
 		prefab("summonMonsterLegendItem_Evolution", typeof(SummonMonsterLegendItem_EvolItem), typeof(UIListItemContainer));
 		prefab("summonMonsterLegendItem_Powerup", typeof(SummonMonsterLegendItem_PowerupItem), typeof(UIListItemContainer));
@@ -942,9 +1031,12 @@ static class Placeholders
 			return window;
 		});
 		prefab("heroDressUpDetailItemWindow", typeof(HeroDressUpItemWindow));
+		// The anima's model, with the clips of its animation table's motions and the node its actions start from (the
+		// dragon row's action_node).
 		prefab("drg1_100", () =>
 		{
-			GameObject model = Program.prefab("drg1_100", typeof(AvatarBuilder));
+			GameObject model = animated(Program.prefab("drg1_100", typeof(AvatarBuilder)), new List<string>(GameServer.Tables.Rows("dragon_animation_1_000_01").Keys).ToArray());
+			named(model, "action_node");
 			GameObject body = Program.prefab("body", typeof(SkinnedMeshRenderer));
 			body.transform.parent = model.transform;
 			animated(body, "idle");
@@ -961,5 +1053,86 @@ static class Placeholders
 		prefab("summonDetail_PowerupStatus", () => statusView(wired("summonDetail_PowerupStatus", typeof(SummonMonsterStatusView))));
 		prefab("summonDetail_Status", () => statusView(wired("summonDetail_Status", typeof(SummonMonsterStatusView))));
 		prefab("summonMonsterRareSprite", typeof(PackedSprite));
+
+		// Quest select and map battles: the quest select screen and its list items.
+		prefab("questSelectView", () =>
+		{
+			GameObject view = wired("questSelectView", typeof(QuestSelectView));
+			// The cure panel's gauge titles sit on buttons.
+			QuestSelectCurePanel cure = view.GetComponentInChildren<QuestSelectCurePanel>();
+			foreach (string title in new[] { "bpTitleText_", "animaTitleText_" }) part(cure, title).transform.parent.gameObject.AddComponent<UIButton>();
+			// The coop deck's unit titles sit on buttons.
+			for (int i = 0; i < 6; i++) part(view, "objectHolder_.coopDeckPanel_.monsterItems_" + i + ".unitTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
+			// The mini ranking's background is a sprite of a frame a league type.
+			part(view, "objectHolder_.miniRankingPanel_.defaultBgPanel_").AddComponent<PackedSprite>();
+			return view;
+		});
+		prefab("questSelectAreaItem", typeof(QuestSelectAreaItem), typeof(UIListItemContainer));
+		prefab("questSelectStageItem", typeof(QuestSelectStageItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidSearchItem", typeof(QuestSelectRaidSearchItem), typeof(UIListItemContainer));
+		prefab("questSelectRaidDifficultyItem", typeof(QuestSelectRaidDifficultyItem), typeof(UIListItemContainer));
+		prefab("questSelectCalledRaidItem", typeof(QuestSelectCalledRaidItem), typeof(UIListItemContainer));
+		prefab("battleRuleDetailFrame", typeof(BattleRuleBalloonFrame));
+		resource("object/texture/league_panels/battleq_11_001", () => new Texture2D(2, 2));
+		prefab("classEmblem", typeof(PvPClassEmblem));
+		prefab("questSelectStageItemExpand", typeof(QuestSelectStageItemExpand), typeof(UIListItemContainer));
+		prefab("questSelectRaidItemExpand", typeof(QuestSelectRaidItemExpand), typeof(UIListItemContainer));
+		// The coop tab's deck panel: its six monster slots, its anima slot's marker.
+		Program.PartCounts["QuestSelectCoopDeckPanel.monsterItems_"] = 6;
+		prefab("summonMonsterRareAnim", typeof(PackedSprite));
+		// An area's stage map (QuestSelectSceneChanger.openStageMap): its map-style stage select and markers.
+		Program.Companions[typeof(BattleQuestBgSnapShotObject)] = new[] { typeof(SimpleSprite) };
+		resource("object/texture/area_maps/area01_001", () => new Texture2D(2, 2));
+		prefab("questSelectStageMapView", typeof(QuestSelectStageMapView));
+		prefab("battleQuestSelectHud", typeof(BattleQuestSelectHud));
+		prefab("battleQuestSelectLineRender", typeof(LineRenderer));
+		prefab("battleQuestSelectMarker", typeof(BattleQuestSelectMarker));
+		prefab("battleQuestRewardButton", typeof(QuestSelectRewardButton));
+
+		// The map battle: its HUD.
+		// The battle's reward machines and crystals (PoliticBuildingManager.createMachineInstance).
+		foreach (string machine in new[] { "chr2_004", "bossCrystal", "bldCrystal" }) prefab(machine, () => new GameObject(machine));
+		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
+		prefab("battleHudDeckItem", typeof(BattleHudDeckItem));
+		prefab("damageBalloon", typeof(PoliticDamageBalloon));
+		Program.Companions[typeof(HudRentalList)] = new[] { typeof(UIScrollList) };
+		prefab("battelRentalWindow", () =>
+		{
+			GameObject window = wired("battelRentalWindow", typeof(HudRentalSelectView));
+			// The helper list's slider sizes it.
+			UIScrollList helpers = window.GetComponentInChildren<HudRentalList>().GetComponent<UIScrollList>();
+			ScrollListSlider slider = part(helpers, "slider").AddComponent<ScrollListSlider>();
+			set(slider, "list_", helpers);
+			Program.wire(slider);
+			return window;
+		});
+		// The models of the units and animas put down (their monster rows' mapModel).
+		foreach (string model in new[] { "chr1_001", "chr1_002", "chr1_003", "chr1_004" }) prefab(model, () => new GameObject(model));
+		// The battle logs (the side menu's log) and their entries, from which a replay plays and a revenge starts.
+		prefab("logHudScene", () =>
+		{
+			GameObject scene = wired("logHudScene", typeof(LogHudScene));
+			// Each tab is a panel tab of the log panels.
+			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
+			return scene;
+		});
+		prefab("logHudListItem", typeof(LogHudListItem), typeof(UIListItemContainer));
+		// The battle's result screens.
+		prefab("battleResult", typeof(BattleResultMain));
+		prefab("replayResult", typeof(ReplayResultMain));
+		prefab("result_coin", typeof(BattleMedalAnimation), typeof(Animator));
+		prefab("dropMonster", typeof(BattleResultDropCharacter));
+		prefab("battleRentalPlayerItem", () =>
+		{
+			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
+			// Each helper's icon stands on a sprite.
+			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
+			return row;
+		});
+		// A deck's six slots.
+		Program.PartCounts["BattleHudDeckItem.emptyIcons_"] = 6;
+		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
+		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
+		resource("object/material/monsterImage", () => new Material((Shader)null));
 	}
 }

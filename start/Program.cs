@@ -106,6 +106,9 @@ public static class Program
 			GameObject scene = prefab("SceneResources", typeof(SceneResources));
 			prefab("Game", typeof(Game), typeof(PoliticCameraProperty)).transform.parent = scene.transform;
 			prefab("Main Camera", typeof(Camera)).tag = "MainCamera";
+			// The panel shown while the game waits (ServiceLocator<ConnectingPanel> finds it), with its signs, background
+			// and mask (the PvP search's waiting window resizes its background).
+			wired("ConnectingPanel", typeof(ConnectingPanel));
 			// The guild battle's scene object (GuildBattleMain.transform): the canvas of its UI area holds the guild
 			// battle's loading scene, beside the HUD.
 			GameObject area = prefab("UIArea");
@@ -270,6 +273,12 @@ public static class Program
 				object value = f.GetValue(target);
 				int count;
 				bool counted = PartCounts.TryGetValue(t.Name + "." + f.Name, out count);
+				// A [Serializable] object the engine made: its own fields are wired in turn, as c's parts named by its field path.
+				if (!ft.IsArray && !list && value != null && !(value is UnityEngine.Object) && ft.IsClass && ft.IsSerializable && ft.Assembly != typeof(object).Assembly && prefix.Split('.').Length < 10)
+				{
+					wire(value, ft, c, prefix + f.Name + ".", depth);
+					continue;
+				}
 				if (!(part == typeof(GameObject) || typeof(Component).IsAssignableFrom(part)))
 				{
 					// An array of values (colours, numbers) holds the count of blank values the code reads; an array of
@@ -347,7 +356,8 @@ public static class Program
 		return go;
 	}
 
-	// A folder of the text resources the boot reads: the app version and, per language, an empty device list.
+	// A folder of the text resources the boot and the jobs read: the app version and, per language, an empty device list
+	// and link list.
 	static string placeholderResources(string appVersion)
 	{
 		string folder = Path.Combine(Path.GetTempPath(), "game-start-resources");
@@ -358,6 +368,10 @@ public static class Program
 			string dialogs = Path.Combine(folder, lang, "ErrorDialog");
 			Directory.CreateDirectory(dialogs);
 			File.WriteAllText(Path.Combine(dialogs, "non_supported_devices.json"), "{}");
+			// The "other" menu's link list (no links).
+			string texts = Path.Combine(folder, lang, "object", "text");
+			Directory.CreateDirectory(texts);
+			File.WriteAllText(Path.Combine(texts, "linklist_settings.json.txt"), "{\"linklist_settings\":{}}");
 		}
 		return folder;
 	}

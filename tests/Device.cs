@@ -64,24 +64,25 @@ public sealed class Device : IDisposable
         return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
     }
 
-    // A later launch of the program on this device, as a new process would make it: the run's services, player and
-    // tables let go, the engine's part registered again (Program.Register), the device's saved data and the server
-    // kept; then from the title to the town (the saved account logs in), the day's login stamp and login information
-    // tapped when they show; true once the town waits for the player.
+    // A later launch of the program on this device (StartAgain), from the title to the town (the saved account logs
+    // in), the day's login stamp and login information tapped when they show; true once the town waits for the player.
     public bool Relaunch()
     {
-        ServiceLocatorClassCollection.release();
-        Singleton<UserDataHolderRoot>.clear();
-        SingletonClassCollection.release();
-        EngineLoop.Reset();
-        Program.Register();
-        EngineLoop.LoadScene("login");
+        StartAgain();
         return EngineLoop.RunUntil(() =>
         {
             if (open<LoginStampWindow>() != null) tap(open<LoginStampMain>(), "button_");
             if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
             return InTown && hudIdle;
         }, 60 * 60);
+    }
+
+    // A press of the device's back key (Android's; the HUD runs its back action), once input is not blocked.
+    public static void backKey()
+    {
+        Assert.True(EngineLoop.RunUntil(() => !UIManager.instance.blockInput, 60));
+        Input.PressKey(KeyCode.Escape);
+        EngineLoop.RunUntil(() => false, 2);
     }
 
     // The insert event's tap on the screen (the full-screen button its messages wait on).
@@ -213,6 +214,23 @@ public sealed class Device : IDisposable
         }
     }
 
+    // A script's field as its prefab links it (a part, a holder), by name.
+    public static T field<T>(object owner, string name)
+    {
+        for (Type t = owner.GetType(); t != null; t = t.BaseType)
+        {
+            System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
+            if (f != null) return (T)f.GetValue(owner);
+        }
+        throw new ArgumentException("no field " + name);
+    }
+
+    // A player's tap on the map at a place of the ground (played on the map camera's screen, as a touch is taken).
+    public static void tapMap(Vector3 ground)
+    {
+        Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(ground));
+    }
+
     // The host list, read first as Login reads it.
     public static void LoadHostList()
     {
@@ -258,6 +276,34 @@ public sealed class Device : IDisposable
         EngineLoop.RegisterAsset(ServiceLocator<Configs>.Instance.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
     }
 
+    // The program started again on this device, as a new process (its saved settings and data kept, the services,
+    // player and tables of the last run gone), on the same server stand-in: its title is loaded (a later launch: no
+    // first-launch windows, the day's login stamp already taken).
+    public void StartAgain()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        Program.Register();
+        EngineLoop.LoadScene("login");
+    }
+
+    // The program's first launch on another device (its own saved settings, keychain and data), on the same server
+    // stand-in, to the own town (BootToTown): a new player.
+    public bool BootOtherDevice()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        otherFolders_.Add(Program.NewDevice());
+        Program.Register();
+        return BootToTown();
+    }
+
+    readonly System.Collections.Generic.List<string> otherFolders_ = new System.Collections.Generic.List<string>();
+
     public void Dispose()
     {
         Console.SetError(error_);
@@ -269,5 +315,6 @@ public sealed class Device : IDisposable
         EngineLoop.Paced = false;
         server_.Dispose();
         Directory.Delete(Folder, true);
+        foreach (string folder in otherFolders_) Directory.Delete(folder, true);
     }
 }
