@@ -993,6 +993,15 @@ static class Placeholders
 			}
 			return hud;
 		});
+		// The anima's level-up (HeroHud's level-up button): its answers' texts each on its button (cancel, level up).
+		prefab("HeroPurchaseLevelWindow", () =>
+		{
+			GameObject window = wired("HeroPurchaseLevelWindow", typeof(HeroPurchaseLevelWindow));
+			HeroPurchaseLevelWindow content = window.GetComponent<HeroPurchaseLevelWindow>();
+			invoking(content.buttonText_.transform.parent.gameObject.AddComponent<UIButton>(), content, "toBack");
+			invoking(content.buttonText2_.transform.parent.gameObject.AddComponent<UIButton>(), content, "toBuy");
+			return window;
+		});
 		prefab("animaSkillSetView", () => viewable(wired("animaSkillSetView", typeof(AnimaSkillSetView))));
 		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
 		prefab("HeroSkillBtn", typeof(HeroSkillBtn));

@@ -6,9 +6,9 @@ using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
 // edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster
-// maker's breeding, the legend monster maker's evolution page, the hero screen's skill sets and the dress-up. Each
-// change is played with the player's taps on the new player's monsters and anima the server stand-in keeps, reaches the
-// server and shows on the client's next read of them (the monster cache's load, the animas' list).
+// maker's breeding, the legend monster maker's evolution page, the hero screen's skill sets and level-up, and the
+// dress-up. Each change is played with the player's taps on the new player's monsters and anima the server stand-in
+// keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the animas' list).
 [Collection("engine")]
 public class MonstersTests
 {
@@ -264,6 +264,37 @@ public class MonstersTests
             Assert.Equal("chr1_005", field(items[0], "monsterId_"));
             summonMonsterStatus from = (summonMonsterStatus)field(items[0], "baseStatus_");
             Assert.Equal("chr1_003", kept.monsters[from.Id].monsterId);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void HeroLevelUpRaisesTheAnimaForGems()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            // A player with the gems a level costs (as a later launch reads the wallet).
+            GameServer.Player kept = player(device);
+            kept.gem = 100;
+            Assert.True(device.Relaunch());
+            Device.menu("anima");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<HeroHud>(), "heroLevelUpButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroPurchaseLevelWindow>() != null, 60 * 5));
+            Device.tap(Device.open<HeroPurchaseLevelWindow>().buttonText2_.transform.parent.GetComponent<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+
+            GameServer.Player.Dragon anima = kept.dragons[GameServer.Player.StartDragonId];
+            Assert.True(EngineLoop.RunUntil(() => anima.level == 2, 60 * 10));
+            Assert.Equal(0, kept.gem);
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.Equal(2, animas.getData(GameServer.Player.StartDragonId).level_);
             Assert.Empty(device.Exceptions);
         }
     }
