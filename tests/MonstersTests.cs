@@ -300,6 +300,35 @@ public class MonstersTests
     }
 
     [Fact]
+    public void HeroCureEndsTheAnimasRecoveryForGems()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            // A player whose anima was beaten and recovers for ten minutes yet, with gems (as a later launch reads them).
+            GameServer.Player kept = player(device);
+            kept.gem = 100;
+            kept.dragonRecoveryAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
+            Assert.True(device.Relaunch());
+            Device.menu("anima");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
+            Device.tap(((HeroCureTimer)field(Device.open<HeroHud>(), "cureTimer_")).CutTimeButton);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+
+            Assert.True(EngineLoop.RunUntil(() => kept.dragonRecoveryAt == 0, 60 * 10));
+            Assert.True(kept.gem < 100);
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.False(animas.isDefeated);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
     public void DressUpBuysAndWearsAPiece()
     {
         using (Device device = new Device())

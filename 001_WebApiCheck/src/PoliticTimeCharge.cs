@@ -80,7 +80,8 @@ public class PoliticTimeCharge
 		return true;
 	}
 
-	// Pays gem from the user's wallet and fills the charge at once.
+	// Pays gem from the user's wallet and cuts the charge's time to now; checkEndCharge, which each caller calls next
+	// (while it still holds the charge), ends it.
 	public void cutTime(UserDataHolder user, int gem)
 	{
 		if (!IsNowCharging)
@@ -93,7 +94,7 @@ public class PoliticTimeCharge
 		}
 		IsEndCutTime = true;
 		UsedGemForCutTime = gem;
-		endCharge();
+		ChargeTimeRange = DateTimeRange.makeByStartEndAt(ChargeTimeRange.StartAt, Now);
 	}
 
 	private void endCharge()
