@@ -20,7 +20,7 @@ public class MissionTests
             openMissions();
             Device.tap(Device.open<DailyMissionUI>(), "receiveButton_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
-            Device.tap(Device.open<commonWindow_ContentYesNo>().transform.Find("buttonText2_Root").GetComponent<UIButton>());
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
             Assert.True(EngineLoop.RunUntil(() => player.dailyMissions.Any(m => m.accepted), 60 * 10));
 
             GameServer.Player.DailyMission taken = player.dailyMissions.Single(m => m.accepted);
