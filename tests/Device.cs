@@ -64,24 +64,25 @@ public sealed class Device : IDisposable
         return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
     }
 
-    // A later launch of the program on this device, as a new process would make it: the run's services, player and
-    // tables let go, the engine's part registered again (Program.Register), the device's saved data and the server
-    // kept; then from the title to the town (the saved account logs in), the day's login stamp and login information
-    // tapped when they show; true once the town waits for the player.
+    // A later launch of the program on this device (StartAgain), from the title to the town (the saved account logs
+    // in), the day's login stamp and login information tapped when they show; true once the town waits for the player.
     public bool Relaunch()
     {
-        ServiceLocatorClassCollection.release();
-        Singleton<UserDataHolderRoot>.clear();
-        SingletonClassCollection.release();
-        EngineLoop.Reset();
-        Program.Register();
-        EngineLoop.LoadScene("login");
+        StartAgain();
         return EngineLoop.RunUntil(() =>
         {
             if (open<LoginStampWindow>() != null) tap(open<LoginStampMain>(), "button_");
             if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
             return InTown && hudIdle;
         }, 60 * 60);
+    }
+
+    // A press of the device's back key (Android's; the HUD runs its back action), once input is not blocked.
+    public static void backKey()
+    {
+        Assert.True(EngineLoop.RunUntil(() => !UIManager.instance.blockInput, 60));
+        Input.PressKey(KeyCode.Escape);
+        EngineLoop.RunUntil(() => false, 2);
     }
 
     // The insert event's tap on the screen (the full-screen button its messages wait on).
@@ -258,6 +259,34 @@ public sealed class Device : IDisposable
         EngineLoop.RegisterAsset(ServiceLocator<Configs>.Instance.Language + "/object/prefab/gameRestarterWindow", () => Program.wired("gameRestarterWindow", typeof(GameRestarterWindow)));
     }
 
+    // The program started again on this device, as a new process (its saved settings and data kept, the services,
+    // player and tables of the last run gone), on the same server stand-in: its title is loaded (a later launch: no
+    // first-launch windows, the day's login stamp already taken).
+    public void StartAgain()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        Program.Register();
+        EngineLoop.LoadScene("login");
+    }
+
+    // The program's first launch on another device (its own saved settings, keychain and data), on the same server
+    // stand-in, to the own town (BootToTown): a new player.
+    public bool BootOtherDevice()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        otherFolders_.Add(Program.NewDevice());
+        Program.Register();
+        return BootToTown();
+    }
+
+    readonly System.Collections.Generic.List<string> otherFolders_ = new System.Collections.Generic.List<string>();
+
     public void Dispose()
     {
         Console.SetError(error_);
@@ -269,5 +298,6 @@ public sealed class Device : IDisposable
         EngineLoop.Paced = false;
         server_.Dispose();
         Directory.Delete(Folder, true);
+        foreach (string folder in otherFolders_) Directory.Delete(folder, true);
     }
 }
