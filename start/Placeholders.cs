@@ -638,6 +638,42 @@ static class Placeholders
 		// The campaign signboard (HudPolitic.toCampaignSignboard, from the signboard building) and its campaigns.
 		prefab("campaignSignboard", typeof(CampaignSignboard));
 		prefab("campaignSignboardItem", typeof(CampaignSignboardItem), typeof(UIListItemContainer));
+		// The tours (HudBldgEventMenu.toTourHud, from the monster sender): the tour top and its manager.
+		prefab("tourTop", typeof(TourHud));
+		prefab("tourManager", typeof(TourManager));
+		prefab("resourceTourListWindow", () =>
+		{
+			GameObject window = wired("resourceTourListWindow", typeof(ResourceTourListWindow));
+			ResourceTourListWindow root = window.GetComponent<ResourceTourListWindow>();
+			set(part(root, "slider_").GetComponent<ScrollListSlider>(), "list_", part(root, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(window);
+		});
+		prefab("resourceTour", () =>
+		{
+			GameObject row = wired("resourceTour", typeof(ResourceTour), typeof(UIListItemContainer));
+			part(row.GetComponent<ResourceTour>(), "recommendLabel_").transform.parent.gameObject.AddComponent<UIButton>();
+			return row;
+		});
+		// The party's choice: its decide and remove-all buttons call the screen.
+		prefab("summonMonsterTour", () =>
+		{
+			GameObject page = wired("summonMonsterTour", typeof(SummonMonsterTour));
+			SummonMonsterTour script = page.GetComponent<SummonMonsterTour>();
+			invokes(part(script, "touristDecideBtn_"), script, "toTouristDecideBtn");
+			invokes(part(script, "removeAllBtn_"), script, "toRemoveAllBtn");
+			return page;
+		});
+		// The tour's confirmation and the tour under way: a party of six, the story tour's four rewards.
+		foreach (string icons in new[] { "TourConfirmWindow.icons_", "TourConfirmWindow.recommendIcons_", "TouringWindow.icons_", "TouringWindow.recommendIcons_" }) Program.PartCounts[icons] = 6;
+		foreach (string reward in new[] { "mask_", "storyTourRewardRankLabel_", "storyTourRewardItemIcon_", "storyTourRewardItemAmount_" }) Program.PartCounts["TourConfirmWindow." + reward] = 4;
+		prefab("tourConfirmWindow", () =>
+		{
+			GameObject window = wired("tourConfirmWindow", typeof(TourConfirmWindow));
+			// The party's and the reward's labels sit on their buttons.
+			foreach (string label in new[] { "touristsLabel_", "rewardLabel_" }) part(window.GetComponent<TourConfirmWindow>(), label).transform.parent.gameObject.AddComponent<UIButton>();
+			return window;
+		});
+		prefab("touringWindow", typeof(TouringWindow));
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
