@@ -674,6 +674,15 @@ static class Placeholders
 			return window;
 		});
 		prefab("touringWindow", typeof(TouringWindow));
+		// The mini ranking (the quest select's PvP tab): its screen and the rows of its lists.
+		prefab("miniRankingRoot", () =>
+		{
+			GameObject root = wired("miniRankingRoot", typeof(MiniRankingRoot));
+			MiniRankingRoot script = root.GetComponent<MiniRankingRoot>();
+			set(part(script, "scrollListSlider_").GetComponent<ScrollListSlider>(), "list_", part(script, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(root);
+		});
+		prefab("miniRankingObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);

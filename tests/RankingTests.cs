@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The ranking from the start: the HUD's ranking button opens the ranking screen, whose player ranking lists the
-// players the server stand-in keeps (the own one and the other accounts), by their battle scores.
+// players the server stand-in keeps (the own one and the other accounts), by their battle scores. The mini ranking
+// (the quest select's PvP tab) opens on the league the server holds.
 [Collection("engine")]
 public class RankingTests
 {
@@ -23,6 +24,30 @@ public class RankingTests
             Assert.Equal(new[] { "300", "100", "0" }, scores().ToArray());
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The mini ranking from the quest select's PvP tab: the server stand-in holds no league, so the mini ranking opens on
+    // a league not open, and its reward tab finds no past league.
+    [Fact]
+    public void MiniRankingFromThePvpTabShowsNoLeagueHeld()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.tap(HudMain.Instance.Politic, "battleButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
+            Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toMiniRankingButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && (LeagueBattleCommonData.HoldState)field(Device.open<MiniRankingRoot>(), "state_") == LeagueBattleCommonData.HoldState.NoOpen, 60 * 10));
+            MiniRankingRoot root = Device.open<MiniRankingRoot>();
+            Device.tap(root, "receiveTab_");
+            Assert.True(EngineLoop.RunUntil(() => (int)field(root, "receiveCount_") == 0, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    static object field(object o, string name)
+    {
+        return o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
     }
 
     // The scores of the ranking's rows, in the list's order.

@@ -10,6 +10,22 @@ namespace GameServer
 {
     partial class Api
     {
+        // The mini ranking (league) as its screen reads it (MiniRankingRoot): this server holds none, so the reply has no
+        // "match" (the screen shows none open), as mini_ranking/get_detail_light and get_rank tell the town and the
+        // quest select.
+        [Call("mini_ranking/get_detail")]
+        Dictionary<string, object> miniRankingGetDetail(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object>();
+        }
+
+        // The past leagues the player took part in (the mini ranking's reward tab): none were held here.
+        [Call("mini_ranking/get_log")]
+        Dictionary<string, object> miniRankingGetLog(Player player, Dictionary<string, object> param)
+        {
+            return new Dictionary<string, object> { { "log_list", new Dictionary<string, object>() } };
+        }
+
         [Call("ranking/player_score")]
         Dictionary<string, object> rankingPlayerScore(Player player, Dictionary<string, object> param)
         {
