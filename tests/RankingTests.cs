@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The ranking from the start: the HUD's ranking button opens the ranking screen, whose player ranking lists the
-// players the server stand-in keeps (the own one and the other accounts), by their battle scores. The mini ranking
+// players the server stand-in keeps (the own one and the other accounts), by their battle scores, and its guild battle
+// tab the qualifying ranking the server holds (none). The mini ranking
 // (the quest select's PvP tab) opens on the league the server holds.
 [Collection("engine")]
 public class RankingTests
@@ -22,6 +23,10 @@ public class RankingTests
             Device.tap(HudMain.Instance.Politic, "rankingButton_");
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 3, 60 * 10));
             Assert.Equal(new[] { "300", "100", "0" }, scores().ToArray());
+            // The guild battle tab: no qualifying ranking is held, so it lists none.
+            Device.tap(Device.open<RankingRoot>(), "guildBattleTab_");
+            Assert.True(EngineLoop.RunUntil(() => scores().Count == 0, 60 * 10));
+            EngineLoop.RunFrames(60);
             Assert.Empty(device.Exceptions);
         }
     }
