@@ -3,7 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The ranking from the start: the HUD's ranking button opens the ranking screen, whose player ranking lists the
-// players the server stand-in keeps (the own one and the other accounts), by their battle scores, and its guild battle
+// players the server stand-in keeps (the own one and the other accounts), by their battle scores, its banner the last
+// masters-stage ranking (the players who ended last month in the highest class), and its guild battle
 // tab the qualifying ranking the server holds (none). The mini ranking
 // (the quest select's PvP tab) opens on the league the server holds.
 [Collection("engine")]
@@ -19,10 +20,16 @@ public class RankingTests
             GameServer.Player second = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
             first.battleScore = 300;
             second.battleScore = 100;
+            // The first ended last month in the highest class (pvp_class 1): the masters stage's ranking.
+            first.lastMonthPvpClass = 1;
 
             Device.tap(HudMain.Instance.Politic, "rankingButton_");
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 3, 60 * 10));
             Assert.Equal(new[] { "300", "100", "0" }, scores().ToArray());
+            // The banner of the last masters-stage ranking opens it.
+            Device.tap(Device.open<MastersStageBannerInRanking>(), "button_");
+            Assert.True(EngineLoop.RunUntil(() => scores().Count == 1, 60 * 10));
+            Assert.Equal("300", scores()[0]);
             // The guild battle tab: no qualifying ranking is held, so it lists none.
             Device.tap(Device.open<RankingRoot>(), "guildBattleTab_");
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 0, 60 * 10));
