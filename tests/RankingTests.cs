@@ -49,17 +49,12 @@ public class RankingTests
             Device.tap(HudMain.Instance.Politic, "battleButton_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
             Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toMiniRankingButton_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && (LeagueBattleCommonData.HoldState)field(Device.open<MiniRankingRoot>(), "state_") == LeagueBattleCommonData.HoldState.NoOpen, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.field<LeagueBattleCommonData.HoldState>(Device.open<MiniRankingRoot>(), "state_") == LeagueBattleCommonData.HoldState.NoOpen, 60 * 10));
             MiniRankingRoot root = Device.open<MiniRankingRoot>();
             Device.tap(root, "receiveTab_");
-            Assert.True(EngineLoop.RunUntil(() => (int)field(root, "receiveCount_") == 0, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "receiveCount_") == 0, 60 * 10));
             Assert.Empty(device.Exceptions);
         }
-    }
-
-    static object field(object o, string name)
-    {
-        return o.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(o);
     }
 
     // The scores of the ranking's rows, in the list's order.
