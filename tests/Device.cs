@@ -110,17 +110,18 @@ public sealed class Device : IDisposable
         return found.Length > 0 ? found[0] : null;
     }
 
-    // A player's tap on the window's button, once the button takes taps (within a second).
+    // A player's tap on the window's button, once the button takes taps.
     public static void tap(MonoBehaviour window, string button)
     {
         tap(window.transform.Find(button + "Root/" + button).GetComponent<AutoSpriteControlBase>());
     }
 
-    // A player's tap on a control (a button, a tab), once it takes taps (within a second).
+    // A player's tap on a control (a button, a tab), once it takes taps (within ten seconds: a screen may wait on the
+    // server first).
     public static void tap(AutoSpriteControlBase control)
     {
         Assert.NotNull(control);
-        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60 * 10));
     }
 
     // A player's tap on a button of the focused building's menu (HudBldgEventMenu), by its id ("Upgrade"), once it
@@ -130,14 +131,14 @@ public sealed class Device : IDisposable
         HudBldgEventButton found = null;
         Assert.True(EngineLoop.RunUntil(() => (found = Array.Find(UnityEngine.Object.FindObjectsOfType<HudBldgEventButton>(), b => b.name.EndsWith("_" + id))) != null, 60 * 5));
         UIButton control = found.GetComponentInChildren<PoliticHudFuncBtn>().Button;
-        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60 * 10));
     }
 
     // A player's tap on the window's button that calls method (as its prefab sets it), once it takes taps.
     public static void tapInvoking(MonoBehaviour window, string method)
     {
         UIButton control = Array.Find(window.GetComponentsInChildren<UIButton>(true), b => b.methodToInvoke == method);
-        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60));
+        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60 * 10));
     }
 
     // A wired part of a window (its field's object, "field_Root/field_"): a view, a panel, a control.

@@ -145,8 +145,11 @@ public class MonstersTests
             // The hero screen is up once its skill slots take taps.
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
             AnimaSkillSetView view = Device.open<AnimaSkillSetView>();
-            // A slot of the first skill set, then the skill the list offers for it.
-            HeroSkillBtn skillSlot = ((AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0]).getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            // An open slot of the first skill set (the slots take the frames in the order of the reply's table, which
+            // is the table's hash order), then the skill the list offers for it.
+            AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0];
+            HeroSkillBtn skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
             Device.tap((UIButton)field(skillSlot, "baseButton_"));
             HeroSkillItem skill = null;
             Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
