@@ -1000,8 +1000,9 @@ static class Placeholders
 		resource("object/material/itemImage", () => new Material((Shader)null));
 		// The legend monster maker's pages (evolution, power-up) and their rows.
 		prefab("summonMonsterLegendPage", () => viewable(wired("summonMonsterLegendPage", typeof(SummonMonsterLegendPage))));
-		prefab("summonMonsterLegendItem_Evolution", typeof(SummonMonsterLegendItem_EvolItem), typeof(UIListItemContainer));
-		prefab("summonMonsterLegendItem_Powerup", typeof(SummonMonsterLegendItem_PowerupItem), typeof(UIListItemContainer));
+		// A row's level and unit each sit on the labelled button of their title.
+		prefab("summonMonsterLegendItem_Evolution", () => labelled(wired("summonMonsterLegendItem_Evolution", typeof(SummonMonsterLegendItem_EvolItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
+		prefab("summonMonsterLegendItem_Powerup", () => labelled(wired("summonMonsterLegendItem_Powerup", typeof(SummonMonsterLegendItem_PowerupItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
 		// The rental (the grand menu's "rental"): one slot for each kind of monster lent (the attack's first and second,
 		// the defence's), in the order of summonMonsterCache.RentalAssort.
 		prefab("summonRentalReinforcement", () => slotGroups(wired("summonRentalReinforcement", typeof(SummonMonsterRental)), 1, 1, 1));

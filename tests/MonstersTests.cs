@@ -6,9 +6,10 @@ using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
 // edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster
-// maker's breeding, the legend monster maker's evolution page, the hero screen's skill sets and level-up, and the
-// dress-up. Each change is played with the player's taps on the new player's monsters and anima the server stand-in
-// keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the animas' list).
+// maker's breeding, the legend monster maker's evolution and power-up pages, the hero screen's skill sets and level-up,
+// and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the server
+// stand-in keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the animas'
+// list).
 [Collection("engine")]
 public class MonstersTests
 {
@@ -251,19 +252,25 @@ public class MonstersTests
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
-            // A player who has built the legend monster maker (as a later launch reads the town).
             GameServer.Player kept = player(device);
-            kept.addBuilding("bld1_070", 1, 24, 12);
-            Assert.True(device.Relaunch());
-            PoliticMap map = PoliticMap.Instance;
-            map.Edit.focus(map.BuildingManager.LegendMonsterMaker, true);
-            Device.tapBuildingButton("LegendEvolution");
-            IList items = null;
-            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendPage>() != null && (items = (IList)field(Device.open<SummonMonsterLegendPage>(), "items_")) != null && items.Count == 1, 60 * 10));
+            IList items = openLegendPage(device, "LegendEvolution");
             // The legend's row offers the player's monster it evolves from.
             Assert.Equal("chr1_005", field(items[0], "monsterId_"));
             summonMonsterStatus from = (summonMonsterStatus)field(items[0], "baseStatus_");
             Assert.Equal("chr1_003", kept.monsters[from.Id].monsterId);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void LegendMakersPowerUpListsThePlayersLegend()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player.Monster legend = player(device).addMonster("chr1_005");
+            IList items = openLegendPage(device, "LegendPowerup");
+            Assert.Equal(legend.id, ((summonMonsterStatus)field(items[0], "haveMonsterStatus_")).Id);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -374,6 +381,20 @@ public class MonstersTests
             Assert.True(Convert.ToInt32(reply["result"]) < 0);
             Assert.True(device.Server.FindPlayer(other.UserId).monsters.ContainsKey(1));
         }
+    }
+
+    // A player who has built the legend monster maker (as a later launch reads the town): one of its pages from its
+    // menu, once it lists its one legend row.
+    static IList openLegendPage(Device device, string button)
+    {
+        player(device).addBuilding("bld1_070", 1, 24, 12);
+        Assert.True(device.Relaunch());
+        PoliticMap map = PoliticMap.Instance;
+        map.Edit.focus(map.BuildingManager.LegendMonsterMaker, true);
+        Device.tapBuildingButton(button);
+        IList items = null;
+        Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendPage>() != null && (items = (IList)field(Device.open<SummonMonsterLegendPage>(), "items_")) != null && items.Count == 1, 60 * 10));
+        return items;
     }
 
     static GameServer.Player player(Device device)
