@@ -6,10 +6,10 @@ using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
 // edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster
-// maker's breeding, the legend monster maker's evolution and power-up pages, the hero screen's skill sets and level-up,
-// and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the server
-// stand-in keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the animas'
-// list).
+// maker's breeding, the legend monster maker's evolution and power-up pages, the hero screen's skill sets, level-up and
+// cure, and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the
+// server stand-in keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the
+// animas' list).
 [Collection("engine")]
 public class MonstersTests
 {
