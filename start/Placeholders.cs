@@ -452,6 +452,19 @@ static class Placeholders
 		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
 		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
 		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));
+		// The missions (HudPolitic.toMission, the side menu's achievements): the daily missions, the achievements.
+		prefab("missionRoot", typeof(MissionRoot));
+		prefab("dailyMissionItem", typeof(DailyMissionUI), typeof(UIListItemContainer));
+		prefab("dropIcon", typeof(PackedSprite));
+		prefab("achievementItem", typeof(AchievementItem), typeof(UIListItemContainer));
+		prefab("leadMissionItem", typeof(LeadMissionItem), typeof(UIListItemContainer));
+		prefab("missionHintItem", typeof(MissionHintItem), typeof(UIListItemContainer));
+		prefab("rewardItemAmountObj", typeof(RewardItemAmountObj));
+		// The common window's reward notice (a daily mission's reward).
+		prefab("commonWindow_ContentEventClear", typeof(commonWindow_ContentEventClear));
+		// The campaign signboard (HudPolitic.toCampaignSignboard, from the signboard building) and its campaigns.
+		prefab("campaignSignboard", typeof(CampaignSignboard));
+		prefab("campaignSignboardItem", typeof(CampaignSignboardItem), typeof(UIListItemContainer));
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);

@@ -88,13 +88,13 @@ public static class Program
 		server.Start();
 		Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
 		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl + "; realtime server stand-in at " + realtime.HostAndPort);
-		Setup();
+		Register();
 		return server;
 	}
 
-	// The engine's part of a run on this machine (again after the engine was reset, as a new process starts): the scenes,
-	// the placeholders and the table bundle.
-	public static void Setup()
+	// The engine's part of a launch: the scenes, the placeholders and the table bundle (a later launch on the same
+	// device, against the same server, registers them again).
+	public static void Register()
 	{
 		// Each scene name the code loads, with the MonoBehaviours its root object holds.
 		EngineLoop.RegisterScene("login", () => root("Login", typeof(Login)));

@@ -72,6 +72,26 @@ public sealed class Device : IDisposable
         EngineLoop.RunUntil(() => false, 2);
     }
 
+    // A later launch of the program on this device, as a new process would make it: the run's services, player and
+    // tables let go, the engine's part registered again (Program.Register), the device's saved data and the server
+    // kept; then from the title to the town (the saved account logs in), the day's login stamp and login information
+    // tapped when they show; true once the town waits for the player.
+    public bool Relaunch()
+    {
+        ServiceLocatorClassCollection.release();
+        Singleton<UserDataHolderRoot>.clear();
+        SingletonClassCollection.release();
+        EngineLoop.Reset();
+        Program.Register();
+        EngineLoop.LoadScene("login");
+        return EngineLoop.RunUntil(() =>
+        {
+            if (open<LoginStampWindow>() != null) tap(open<LoginStampMain>(), "button_");
+            if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
+            return InTown && hudIdle;
+        }, 60 * 60);
+    }
+
     // The insert event's tap on the screen (the full-screen button its messages wait on).
     public static void tapScreen()
     {
@@ -239,25 +259,6 @@ public sealed class Device : IDisposable
         return reply;
     }
 
-    // Another player the server stand-in keeps: an account made by the server's own account/create through a second
-    // client session (a WebApiClient of its own), through which the test acts as that player; the server's player.
-    public WebApiClient OtherPlayer(out GameServer.Player player)
-    {
-        WebApiClient other = new GameObject("otherPlayer").AddComponent<WebApiClient>();
-        Hashtable made = Call(other, (client, done) => client.createAccount("", "", "", 0, "", Guid.NewGuid().ToString("N"), "", "", "", 0, done));
-        player = server_.FindPlayer(Convert.ToString(made["user_id"]));
-        return other;
-    }
-
-    // A web API call of that session, waited for; its reply.
-    public static Hashtable Call(WebApiClient session, Action<WebApiClient, WebApiClient.Responder> call)
-    {
-        Hashtable reply = null;
-        call(session, result => reply = (Hashtable)result);
-        Assert.True(EngineLoop.RunUntil(() => reply != null, 60 * 10));
-        return reply;
-    }
-
     // What GameRestarter's dialog needs on screen: a main camera and the window's prefab.
     public static void PrepareRestartDialog()
     {
@@ -274,7 +275,7 @@ public sealed class Device : IDisposable
         Singleton<UserDataHolderRoot>.clear();
         SingletonClassCollection.release();
         EngineLoop.Reset();
-        Program.Setup();
+        Program.Register();
         EngineLoop.LoadScene("login");
     }
 
@@ -287,7 +288,7 @@ public sealed class Device : IDisposable
         SingletonClassCollection.release();
         EngineLoop.Reset();
         otherFolders_.Add(Program.NewDevice());
-        Program.Setup();
+        Program.Register();
         return BootToTown();
     }
 

@@ -28,8 +28,7 @@ public class SettingsTests
             Assert.Equal(0.25, System.Convert.ToDouble(player.localOptions["bgmVolume"]), 3);
             Assert.Equal(1, (int)player.notificationOptions["push_shield_lost"]);
 
-            device.StartAgain();
-            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 60));
+            Assert.True(device.Relaunch());
             Assert.Equal(0.25f, ServiceLocator<SoundPlayer>.Instance.BGMVolume);
             Assert.False(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBuilding_LevelUp_g));
             Assert.True(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBattle_ShieldErase_g));
