@@ -59,4 +59,30 @@ public class SettingsTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The "other" menu's code button opens the event code input; a code typed in (the keyboard) and entered is
+    // registered on the server stand-in (its reward in the present box) and listed in the history.
+    [Fact]
+    public void EventCodeTypedInIsRegistered()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_3");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EventCodeInputScreen>() != null, 60 * 10));
+            EventCodeInputScreen input = Device.open<EventCodeInputScreen>();
+            TouchScreenKeyboard.Typed = "ABCD1234EFGH5678";
+            Device.tap(input.transform.Find("inputArea").GetComponent<UIButton>());
+            Device.tap(input, "entercodeBtn_");
+            Device.confirm();
+
+            Assert.Equal("event001", (string)Assert.Single(player.eventCodes)["event_id"]);
+            Assert.Single(player.inbox);
+            Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<EventCodeListObject>(), row => row.Info == "ABCD-1234-EFGH-5678"), 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
