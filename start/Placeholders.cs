@@ -642,5 +642,17 @@ static class Placeholders
 			return screen;
 		});
 		prefab("EventCodeListObject", typeof(EventCodeListObject));
+		// The data transfer (the "other" menu's transfer button): its set and enter tabs; the code box opens the keyboard
+		// through its entry, whose button enters the code.
+		prefab("dataTransfer", () =>
+		{
+			GameObject screen = wired("dataTransfer", typeof(DataTransfer));
+			DataTransfer root = screen.GetComponent<DataTransfer>();
+			tabs(root, "tabs_", typeof(UIRadioBtn));
+			dataCodeEntry entry = part(root, "dataCodeEntry_").GetComponent<dataCodeEntry>();
+			owned(part(entry, "inputButton_").GetComponent<DataEntryInput>(), "owner_", entry);
+			invoking(child(entry.gameObject, "enterButton", typeof(UIButton)).GetComponent<UIButton>(), entry, "DataTransferCodeCheck");
+			return screen;
+		});
 	}
 }

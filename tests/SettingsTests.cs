@@ -85,4 +85,43 @@ public class SettingsTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The "other" menu's data transfer: a transfer code is made and shown on its set tab; on a second device the code is
+    // typed in on the enter tab and confirmed: the game starts again and plays the first device's account.
+    [Fact]
+    public void TransferCodeIsShownAndASecondDeviceTakesOverTheAccount()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            string first = ServiceLocator<Configs>.Instance.UserId;
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_5");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<DataSetPanel>() != null, 60 * 10));
+            DataSetPanel set = Device.open<DataSetPanel>();
+            Device.tap(set, "issueButton_");
+            SpriteText shown = Device.part<SpriteText>(set, "codeText_");
+            Assert.True(EngineLoop.RunUntil(() => shown.Text != string.Empty, 60 * 10));
+            string code = shown.Text;
+            Assert.Equal(code, device.Server.FindPlayer(first).transferCode);
+
+            Assert.True(device.BootOtherDevice());
+            Assert.NotEqual(first, ServiceLocator<Configs>.Instance.UserId);
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_5");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<dataCodeEntry>() != null, 60 * 10));
+            dataCodeEntry entry = Device.open<dataCodeEntry>();
+            TouchScreenKeyboard.Typed = code;
+            Device.tap(Device.part<UIButton>(Device.part<DataEntryInput>(entry, "inputButton_"), "button_"));
+            Device.tap(entry.transform.Find("enterButton").GetComponent<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Device.confirm();
+
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown && ServiceLocator<Configs>.Instance.UserId == first, 60 * 60));
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }

@@ -195,6 +195,8 @@ namespace GameServer
                 status = 403;
                 return null;
             }
+            // A device that took over another's account with its transfer code plays that account (Api.User.Transfer.cs).
+            if (account.takenOver != null) account = account.takenOver;
             Dictionary<string, object> reply = newSession(account.userId);
             reply["user_id"] = account.userId;
             realtime(reply);
