@@ -124,4 +124,22 @@ public class SettingsTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // Leaving the own town (its map cleared, as the map loader clears it for another map) schedules the device's local
+    // notification of the shield's end, its push switch being on; none stays scheduled while the town is played.
+    [Fact]
+    public void LeavingTheTownSchedulesTheShieldsEndOnTheDevice()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId).shieldEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400;
+            Assert.True(device.Relaunch());
+            Assert.Empty(NotificationServices.scheduledLocalNotifications);
+
+            ServiceLocator<PoliticMap>.Instance.clear();
+            Assert.Equal(UserDataHolder.Own.Status.ShieldEndAt, Assert.Single(NotificationServices.scheduledLocalNotifications).fireDate);
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
