@@ -141,7 +141,7 @@ static class Placeholders
 	}
 
 	// A button that calls the script's method when tapped (as its prefab sets it).
-	static void invoking(UIButton button, MonoBehaviour script, string method)
+	static void invoking(AutoSpriteControlBase button, MonoBehaviour script, string method)
 	{
 		button.scriptWithMethodToInvoke = script;
 		button.methodToInvoke = method;
@@ -630,6 +630,41 @@ static class Placeholders
 			return menu;
 		});
 		prefab("webViewMenu", typeof(WebViewMenu));
+		// The help window (a header's help button): its web page.
+		prefab("commonWindow_ContentWebView", typeof(commonWindow_ContentWebView));
+		// The player report (another's profile's warning button): its seven reasons, each a radio button with its label, and
+		// the button that confirms the reason chosen.
+		Program.PartCounts["ProfileNoticeWindow.radioButtons_"] = 7;
+		prefab("profileNoticeWindow", () =>
+		{
+			GameObject window = wired("profileNoticeWindow", typeof(ProfileNoticeWindow));
+			ProfileNoticeWindow root = window.GetComponent<ProfileNoticeWindow>();
+			foreach (GameObject radio in parts(root, "radioButtons_"))
+			{
+				UIRadioBtn button = radio.GetComponent<UIRadioBtn>();
+				button.spriteText = child(radio, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+				invoking(button, root, "select");
+			}
+			invoking(part(root, "dicede_").GetComponent<UIButton>(), root, "toDeside");
+			return window;
+		});
+		// The inquiry (the "other" menu's last button): five entries to send, each a toggle whose label holds its value's
+		// text; its yes and back buttons.
+		Program.PartCounts["EtcInquiryWindow.toggles_"] = 5;
+		prefab("EtcInquiryWindow", () =>
+		{
+			GameObject window = wired("EtcInquiryWindow", typeof(EtcInquiryWindow));
+			EtcInquiryWindow root = window.GetComponent<EtcInquiryWindow>();
+			foreach (GameObject toggle in parts(root, "toggles_"))
+			{
+				UIStateToggleBtn button = toggle.GetComponent<UIStateToggleBtn>();
+				button.spriteText = child(toggle, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+				child(button.spriteText.gameObject, "value", typeof(SpriteText));
+			}
+			invoking(part(root, "yesBtn_").GetComponent<UIButton>(), root, "yes");
+			invoking(part(root, "backBtn_").GetComponent<UIButton>(), root, "onBackButton");
+			return window;
+		});
 		// The event code input (the "other" menu's code button): its input and history tabs; the code box opens the
 		// keyboard.
 		prefab("codeInput", () =>

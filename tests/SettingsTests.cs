@@ -142,4 +142,60 @@ public class SettingsTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The "other" menu's help (its header's help button) and its terms of service open their pages (html_place rows, on
+    // the host list's web view place) and close back to the menu.
+    [Fact]
+    public void HelpAndTermsOpenTheirPagesFromTheOtherMenu()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(HudMain.Instance.Generic, "helpButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() != null, 60 * 10));
+            Assert.Contains("/web/guide32?lang=", Device.open<WebViewObject>().Url);
+            Device.backKey();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() == null, 60 * 10));
+
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_4");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() != null, 60 * 10));
+            Assert.Contains("/web/tos?lang=", Device.open<WebViewObject>().Url);
+            Device.tap(HudMain.Instance.Generic, "backButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null && Device.open<WebViewObject>() == null, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // Another player's profile (a friend request's row menu) reports the player: a reason is chosen, confirmed, sent
+    // (report_problem/send) and thanked for.
+    [Fact]
+    public void PlayerIsReportedFromTheirProfile()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player other = new Device.Player(device.Server);
+            other.Call("friend/send_request", "friend_id", int.Parse(ServiceLocator<Configs>.Instance.UserId), "text", "hello");
+            Device.menu("friend");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null, 60 * 10));
+            Device.tap(Device.open<FriendListRoot>(), "receivingButton_");
+            PlayerListObject row = null;
+            Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<PlayerListObject>(), r => r.Info != null && r.Info.UserId == other.UserId)) != null, 60 * 10));
+            Device.tap(row, "button_");
+            Device.tap(Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(0));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ProfileUser>() != null, 60 * 10));
+            Device.tap(Device.open<ProfileUser>(), "warningButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ProfileNoticeWindow>() != null, 60 * 10));
+            ProfileNoticeWindow notice = Device.open<ProfileNoticeWindow>();
+            Device.tap(Device.part<UIRadioBtn>(notice, "radioButtons_1"));
+            Device.tap(notice, "dicede_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Device.confirm();
+            Assert.Null(Device.open<ProfileNoticeWindow>());
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }

@@ -1,5 +1,5 @@
-// The app's version, as the support screen reports it (Configs.AppVer).
+// The app's version, as the support screen reports it: the text of Configs.AppVer (which may be empty).
 public static class AppInfo
 {
-	public static System.Version Version { get { return new System.Version(ServiceLocator<Configs>.Instance.AppVer); } }
+	public static string Version { get { return ServiceLocator<Configs>.Instance.AppVer; } }
 }
