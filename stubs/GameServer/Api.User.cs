@@ -17,6 +17,7 @@ namespace GameServer
                 { "shields", player.Shields() },
                 { "notification_options", player.notificationOptions },
                 { "payment_options", player.paymentOptions },
+                { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },
             };
         }
 

@@ -1,0 +1,42 @@
+// Stand-in for the game server: the player's battles (the battle group's part of the player's state): the record of
+// the story and event quests, the PvP battle running.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public partial class Player
+    {
+        // The best stars won and the clears, by quest stage id.
+        public readonly Dictionary<string, int> questStars = new Dictionary<string, int>();
+        public readonly Dictionary<string, int> questClears = new Dictionary<string, int>();
+        // The story or event battle running ("area/stage"); null: none.
+        public string questBattle;
+        // The anima's HP the running battle last reported.
+        public int battleDragonHp;
+
+        // A PvP battle found (a target's town) until it is finished or cancelled: its key, its target, the town as
+        // the search gave it, and the defence log it takes revenge for (0: none).
+        public class PvpBattle
+        {
+            public string key;
+            public string targetId;
+            public bool started;
+            public Dictionary<string, object> defenseData;
+            public int revengeLogId;
+        }
+        public PvpBattle pvpBattle;
+        // Revenges taken.
+        public int revenges;
+
+        // The nest's grade (the building of the nest category; 1 when there is none).
+        public int NestGrade
+        {
+            get
+            {
+                foreach (Building b in buildings.Values) if (b.Category == CategoryNest) return b.grade;
+                return 1;
+            }
+        }
+        public const int CategoryNest = 21;
+    }
+}
