@@ -76,6 +76,8 @@ namespace UnityEngine
             taps_.Clear();
             down_ = up_ = false;
             position_ = Vector3.zero;
+            pressedKey_ = KeyCode.None;
+            pressedFrame_ = -1;
         }
 
         // The key a caller pressed, and the frame it is down in.
