@@ -848,6 +848,41 @@ static class Placeholders
 			return menu;
 		});
 		prefab("webViewMenu", typeof(WebViewMenu));
+		// The help window (a header's help button): its web page.
+		prefab("commonWindow_ContentWebView", typeof(commonWindow_ContentWebView));
+		// The player report (another's profile's warning button): its seven reasons, each a radio button with its label, and
+		// the button that confirms the reason chosen.
+		Program.PartCounts["ProfileNoticeWindow.radioButtons_"] = 7;
+		prefab("profileNoticeWindow", () =>
+		{
+			GameObject window = wired("profileNoticeWindow", typeof(ProfileNoticeWindow));
+			ProfileNoticeWindow root = window.GetComponent<ProfileNoticeWindow>();
+			foreach (GameObject radio in parts(root, "radioButtons_"))
+			{
+				UIRadioBtn button = radio.GetComponent<UIRadioBtn>();
+				button.spriteText = child(radio, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+				invokes(radio, root, "select");
+			}
+			invoking(part(root, "dicede_").GetComponent<UIButton>(), root, "toDeside");
+			return window;
+		});
+		// The inquiry (the "other" menu's last button): five entries to send, each a toggle whose label holds its value's
+		// text; its yes and back buttons.
+		Program.PartCounts["EtcInquiryWindow.toggles_"] = 5;
+		prefab("EtcInquiryWindow", () =>
+		{
+			GameObject window = wired("EtcInquiryWindow", typeof(EtcInquiryWindow));
+			EtcInquiryWindow root = window.GetComponent<EtcInquiryWindow>();
+			foreach (GameObject toggle in parts(root, "toggles_"))
+			{
+				UIStateToggleBtn button = toggle.GetComponent<UIStateToggleBtn>();
+				button.spriteText = child(toggle, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+				child(button.spriteText.gameObject, "value", typeof(SpriteText));
+			}
+			invoking(part(root, "yesBtn_").GetComponent<UIButton>(), root, "yes");
+			invoking(part(root, "backBtn_").GetComponent<UIButton>(), root, "onBackButton");
+			return window;
+		});
 		// The event code input (the "other" menu's code button): its input and history tabs; the code box opens the
 		// keyboard.
 		prefab("codeInput", () =>
@@ -860,6 +895,18 @@ static class Placeholders
 			return screen;
 		});
 		prefab("EventCodeListObject", typeof(EventCodeListObject));
+		// The data transfer (the "other" menu's transfer button): its set and enter tabs; the code box opens the keyboard
+		// through its entry, whose button enters the code.
+		prefab("dataTransfer", () =>
+		{
+			GameObject screen = wired("dataTransfer", typeof(DataTransfer));
+			DataTransfer root = screen.GetComponent<DataTransfer>();
+			tabs(root, "tabs_", typeof(UIRadioBtn));
+			dataCodeEntry entry = part(root, "dataCodeEntry_").GetComponent<dataCodeEntry>();
+			owned(part(entry, "inputButton_").GetComponent<DataEntryInput>(), "owner_", entry);
+			invoking(child(entry.gameObject, "enterButton", typeof(UIButton)).GetComponent<UIButton>(), entry, "DataTransferCodeCheck");
+			return screen;
+		});
 		// The monster screens (the monsters job): the monster menu and its pages and tiles.
 		prefab("charaTopMenu", typeof(CharaTopMenu));
 		prefab("charaMenuItem", () =>
