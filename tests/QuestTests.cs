@@ -46,6 +46,17 @@ public class QuestTests
         Assert.True(EngineLoop.RunUntil(() => Map.MonsterManager.getMonstersOf(Side.Type.Offense).Count == 1, 60));
     }
 
+    // The player's retreat from the running battle (the HUD's retreat, confirmed); the result screen it leads to.
+    static BattleResultMain retreat()
+    {
+        Device.tap(HudMain.Instance.Battle, "retreatBtn_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+        Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+        BattleResultMain result = null;
+        Assert.True(EngineLoop.RunUntil(() => (result = Device.open<BattleResultMain>()) != null, 60 * 10));
+        return result;
+    }
+
     [Fact]
     public void BattleButtonOpensQuestSelectWhoseTabsListWhatTheServerGives()
     {
@@ -108,11 +119,7 @@ public class QuestTests
             string brokenId = weakest.UserBuildingId;
             startAndPutDownBeside(weakest);
             Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
-            Device.tap(HudMain.Instance.Battle, "retreatBtn_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
-            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
-            BattleResultMain result = null;
-            Assert.True(EngineLoop.RunUntil(() => (result = Device.open<BattleResultMain>()) != null, 60 * 10));
+            BattleResultMain result = retreat();
             Assert.True(target.gold <= targetGold);
 
             // Home (once the result has counted up and asks for the next step), the side menu's log, the attack's replay:
@@ -128,6 +135,32 @@ public class QuestTests
             PoliticBuilding replayed = Map.BuildingManager.getByUserBuildingId(brokenId);
             Assert.True(EngineLoop.RunUntil(() => Device.open<ReplayResultMain>() != null, 60 * 60));
             Assert.True(replayed.IsDead);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A revenge from the log: another player attacked the own town (the only other town its search finds); the log's
+    // defence entry attacks that player's town back, to the result, and the server counts the revenge taken.
+    [Fact]
+    public void RevengeFromTheLogAttacksTheAttackerBack()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player attacker = new Device.Player(device.Server);
+            object key = attacker.Call("battle/pvp/get_target")["battle_key"];
+            attacker.Call("battle/pvp/start", "battle_key", key);
+            attacker.Call("battle/pvp/finish", "battle_key", key, "stars", 1, "result_ratio", 0.5, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 10 }, { "mana", 0 }, { "gran", 0 } }, "replay", null);
+
+            Device.menu("log");
+            LogHudListItem entry = null;
+            Assert.True(EngineLoop.RunUntil(() => (entry = Array.Find(UnityEngine.Object.FindObjectsOfType<LogHudListItem>(), i => i.Data.dataType_ == LogData.eDataType.DEFENCE)) != null, 60 * 10));
+            Device.tap(Device.field<LogHudListItemBase.Button>(entry, "revengeButton_").button_);
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.RevengeBattle && Map.OwnerUser.UserId == attacker.UserId && Map.IsSetupFinished, 60 * 20));
+            startAndPutDownBeside(Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First());
+            retreat();
+            Assert.Equal(1, own.revenges);
             Assert.Empty(device.Exceptions);
         }
     }
