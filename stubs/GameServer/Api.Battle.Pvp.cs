@@ -1,6 +1,7 @@
 // Stand-in for the game server: the PvP battle calls (battle/pvp/*): a target (another player this server keeps) found
 // for the search's gold, or the attacker of a defence log taken revenge on; the battle started, finished (its replay,
-// result and resources kept as a battle log of both players) or cancelled; the battle logs and their replays.
+// result and resources kept as a battle log of both players) or cancelled; the battle logs and their replays, a replay
+// shared to the guild chat.
 using System;
 using System.Collections.Generic;
 
@@ -145,6 +146,21 @@ namespace GameServer
             BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
             if (log == null || (log.attackerId != player.userId && log.defenderId != player.userId)) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             return replayOf(log);
+        }
+
+        // A battle log's replay shared to the player's guild chat with the player's comment (text): a replay statement
+        // showing the log's side (type), other player and result. Result 0: shared; one the client's share window
+        // knows (-13) when there is nothing to share (no guild, no replay, not the player's log).
+        [Call("battle/pvp/share_replay")]
+        Dictionary<string, object> battlePvpShareReplay(Player player, Dictionary<string, object> param)
+        {
+            BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
+            if (log == null || log.replay == null || !player.HasGuild || (log.attackerId != player.userId && log.defenderId != player.userId)) return new Dictionary<string, object> { { "result", -13 }, { "share_break_at", 0 } };
+            Dictionary<string, object> options = logEntry(log, log.attackerId == player.userId ? log.defenderId : log.attackerId, false);
+            options["side"] = Convert.ToString(param["type"]);
+            List<ChatEntry> chat = guildChat(player.guildId);
+            chat.Add(new ChatEntry { id = chat.Count + 1, userId = player.userId, text = Convert.ToString(param["text"]), time = now(), replayLogId = log.id, options = options });
+            return new Dictionary<string, object> { { "result", 0 }, { "share_break_at", 0 } };
         }
 
         Dictionary<string, object> replayOf(BattleLog log)

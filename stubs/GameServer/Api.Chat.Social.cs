@@ -3,8 +3,9 @@
 // chat/translate gives a statement's text as it is (this server translates nothing: the plain answer). The guild chat
 // is each guild's own (by guild id): chat/send adds a statement, chat/get_entries lists those after an index;
 // chat/request_yell adds a yell request (a statement of type "yell" and its yell, which takes yellMaxBp_g yells, a
-// choice), chat/donate_yell gives one (this server keeps no battle points: it counts the yells). Replays, battle calls
-// and friends' calls are posted by nothing this server keeps: their lists are empty.
+// choice), chat/donate_yell gives one (this server keeps no battle points: it counts the yells). A replay is a statement
+// a battle log's share (battle/pvp/share_replay) adds: chat/get_replays lists them, chat/get_replay plays one. Battle
+// calls and friends' calls are posted by nothing this server keeps: their lists are empty.
 using System;
 using System.Collections.Generic;
 
@@ -15,7 +16,8 @@ namespace GameServer
         // The yells a request takes.
         const int yellMaxBp_g = 5;
 
-        // A statement of a chat: its sender and text, when it was said; a yell request's yells (the givers).
+        // A statement of a chat: its sender and text, when it was said; a yell request's yells (the givers); a shared
+        // replay's battle log (0: none) and what its statement shows of the battle (options).
         class ChatEntry
         {
             public int id;
@@ -23,6 +25,8 @@ namespace GameServer
             public string text;
             public long time;
             public List<string> yells;
+            public int replayLogId;
+            public Dictionary<string, object> options;
         }
 
         // The global chat, and each guild's chat by guild id, oldest first.
@@ -143,10 +147,27 @@ namespace GameServer
             return yells;
         }
 
+        // The replay statements of the player's guild chat (their ids, which the chat lets play).
         [Call("chat/get_replays")]
         Dictionary<string, object> chatGetReplays(Player player, Dictionary<string, object> param)
         {
-            return chatPart(player, "replays");
+            Dictionary<string, object> reply = chatPart(player, "replays");
+            Dictionary<string, object> replays = (Dictionary<string, object>)reply["replays"];
+            List<ChatEntry> chat;
+            if (player.HasGuild && guildChats_.TryGetValue(player.guildId, out chat)) foreach (ChatEntry e in chat) if (e.replayLogId != 0) replays[replays.Count.ToString()] = e.id;
+            return reply;
+        }
+
+        // A replay statement's battle, as the replay map loads it (under "replay").
+        [Call("chat/get_replay")]
+        Dictionary<string, object> chatGetReplay(Player player, Dictionary<string, object> param)
+        {
+            int index = Convert.ToInt32(param["entry_index"]);
+            List<ChatEntry> chat;
+            ChatEntry e = player.HasGuild && guildChats_.TryGetValue(player.guildId, out chat) ? chat.Find(c => c.id == index) : null;
+            BattleLog log = e != null ? findLog(e.replayLogId) : null;
+            if (log == null) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            return new Dictionary<string, object> { { "replay", replayOf(log) } };
         }
 
         [Call("chat/get_battle_calls")]
@@ -207,9 +228,9 @@ namespace GameServer
             {
                 ChatEntry e = chat[i];
                 Player sender = FindPlayer(e.userId);
-                entries[e.id.ToString()] = new Dictionary<string, object>
+                Dictionary<string, object> entry = new Dictionary<string, object>
                 {
-                    { "type", e.yells != null ? "yell" : "text" },
+                    { "type", e.yells != null ? "yell" : e.replayLogId != 0 ? "replay" : "text" },
                     { "time", e.time },
                     { "body", e.text },
                     { "viewer_id", int.Parse(e.userId) },
@@ -219,6 +240,8 @@ namespace GameServer
                     { "authority", sender.guildAuthority },
                     { "battle_score", sender.battleScore },
                 };
+                if (e.options != null) entry["options"] = e.options;
+                entries[e.id.ToString()] = entry;
             }
             return entries;
         }
