@@ -132,6 +132,8 @@ static class Placeholders
 			Type obj = type == ChatStatement.ChatType.Replay ? typeof(ChatItem_ReplayObj) : type == ChatStatement.ChatType.Request ? typeof(ChatItem_RequestObj) : type == ChatStatement.ChatType.RaidBoss ? typeof(ChatItem_RaidObj) : typeof(ChatItem_CoopObj);
 			Program.wire(option.AddComponent(obj));
 		}
+		// The replay statement's button plays its replay (ChatItemBase.replay).
+		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
 		GameObject nameBg = new GameObject("nameBg");
 		nameBg.transform.parent = item.transform;
 		nameBg.AddComponent<UnityEngine.UI.Image>();
@@ -1077,7 +1079,8 @@ static class Placeholders
 			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
 			return scene;
 		});
-		prefab("logHudListItem", typeof(LogHudListItem), typeof(UIListItemContainer));
+		// An entry's list container is the one the log's list adds (LogScrollList.setup), which it takes out again.
+		prefab("logHudListItem", typeof(LogHudListItem));
 		// The battle's result screens.
 		prefab("battleResult", typeof(BattleResultMain));
 		prefab("replayResult", typeof(ReplayResultMain));

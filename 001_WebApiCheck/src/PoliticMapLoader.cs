@@ -532,13 +532,18 @@ public class PoliticMapLoader : MonoBehaviour {
 		}
 
 		// Closes the waiting window here if the search ended without a cancel, because the cancel
-		// path has already cleared cmnWnd.
+		// path has already cleared cmnWnd. A search may answer before the window has been made: it
+		// is closed once made, and the map load goes on once it has closed (its end callback locks
+		// input for the load).
+		while (use_shield_user == Configs.PvpMatchType.NonDummyUser && cmnWnd == null && !cancel) {
+			yield return null;
+		}
 		if(cmnWnd != null){
 			var wnd = cmnWnd.GetComponent<commonWindow>();
 			cmnWnd = null;
 			connectingPanel.transform.localPosition = backupPos;
 			connectingPanel.onDisablePolitic();
-			StartCoroutine(wnd.onDelete(true));
+			yield return StartCoroutine(wnd.onDelete(true));
 			wnd = null;
 		}
 
