@@ -179,6 +179,39 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
     }
 
+    // The guild screen, opened from the town by the grand menu's guild button, once it has loaded.
+    public static GuildView openGuild()
+    {
+        menu("guild");
+        Assert.True(EngineLoop.RunUntil(() => open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        return open<GuildView>();
+    }
+
+    // The town's player creates a guild on the guild screen (the create tab, the name typed, confirmed, created); the
+    // screen then shows the player's guild.
+    public static GuildView createGuild(string name)
+    {
+        GuildView view = openGuild();
+        tap(part<UIPanelTab>(view, "tab2Button_"));
+        GuildCreateAndSetting create = part<GuildCreateAndSetting>(view, "createAndSettingView_");
+        tap(part<UIButton>(part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
+        type(name);
+        tap(create, "confirmButton_");
+        // The name is taken: the create button comes forward (the screen shows a button by its depth).
+        UIButton createButton = part<UIButton>(create, "createButtun_");
+        Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
+        tap(createButton);
+        Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        return view;
+    }
+
+    // Back to the town from a screen of the side menu (its header's home button).
+    public static void home()
+    {
+        tap(HudMain.Instance.Generic.HomeButton);
+        Assert.True(EngineLoop.RunUntil(() => open<ScenePrefab>() == null && InTown, 60 * 10));
+    }
+
     // Another player of this run's server stand-in: an account made as the client makes its own (account/create), which
     // plays its part through the web API as its own client would (Call).
     public sealed class Player

@@ -10,39 +10,6 @@ using Xunit;
 [Collection("engine")]
 public class GuildTests
 {
-	// The guild screen, opened from the town by the grand menu's guild button, once it has loaded.
-	static GuildView openGuild()
-	{
-		Device.menu("guild");
-		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-		return Device.open<GuildView>();
-	}
-
-	// The town's player creates a guild on the guild screen (the create tab, the name typed, confirmed, created); the
-	// screen then shows the player's guild.
-	static GuildView createGuild(string name)
-	{
-		GuildView view = openGuild();
-		Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
-		GuildCreateAndSetting create = Device.part<GuildCreateAndSetting>(view, "createAndSettingView_");
-		Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
-		Device.type(name);
-		Device.tap(create, "confirmButton_");
-		// The name is taken: the create button comes forward (the screen shows a button by its depth).
-		UIButton createButton = Device.part<UIButton>(create, "createButtun_");
-		Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
-		Device.tap(createButton);
-		Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-		return view;
-	}
-
-	// Back to the town from a guild screen (its header's home button).
-	static void home()
-	{
-		Device.tap(HudMain.Instance.Generic.HomeButton);
-		Assert.True(EngineLoop.RunUntil(() => Device.open<ScenePrefab>() == null && Device.InTown, 60 * 10));
-	}
-
 	[Fact]
 	public void PlayerCreatesAGuildAnotherFindsAndJoinsItAndReadsTheAnnounce()
 	{
@@ -51,7 +18,7 @@ public class GuildTests
 			Assert.True(Device.BootToTown());
 			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
 			int gold = own.gold;
-			createGuild("Night Owls");
+			Device.createGuild("Night Owls");
 			Assert.Equal("Night Owls", UserDataHolder.Own.Status.GuildName);
 			Assert.Equal(gold - 500, own.gold);
 
@@ -66,8 +33,8 @@ public class GuildTests
 			Assert.Equal(own.guildId, other.guildId);
 
 			// The leader, back on the guild screen, sees the new member in the member list.
-			home();
-			GuildView view = openGuild();
+			Device.home();
+			GuildView view = Device.openGuild();
 			Assert.NotNull(GuildDataHolder.Own.getMemberInfo(int.Parse(other.userId)));
 			UIScrollList members = Device.part<UIScrollList>(Device.part<GuildMemberList>(view, "memberListView_"), "scrollList_");
 			Assert.True(EngineLoop.RunUntil(() => members.Count == 2, 60 * 10));
@@ -94,8 +61,8 @@ public class GuildTests
 		using (Device device = new Device())
 		{
 			Assert.True(Device.BootToTown());
-			createGuild("Night Owls");
-			home();
+			Device.createGuild("Night Owls");
+			Device.home();
 			Device.Player other = new Device.Player(device.Server);
 			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
 
@@ -105,7 +72,7 @@ public class GuildTests
 			Assert.Equal((int)GuildBattleDataHolder.BattleState.EntryYet, GuildBattleMain.Instance.State);
 			Assert.Null(Device.open<SceneLoader>());
 
-			home();
+			Device.home();
 			PoliticHudGuildTournamentButton tournament = Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_");
 			Assert.True(EngineLoop.RunUntil(() => tournament.gameObject.activeInHierarchy, 60 * 15));
 			Device.tap(tournament, "button");
@@ -129,8 +96,8 @@ public class GuildTests
 		using (Device device = new Device())
 		{
 			Assert.True(Device.BootToTown());
-			createGuild("Night Owls");
-			home();
+			Device.createGuild("Night Owls");
+			Device.home();
 			Device.Player other = new Device.Player(device.Server);
 			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
 			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));

@@ -6,7 +6,7 @@ using Xunit;
 // Quest select and map battles from the start (issue 20): the town HUD's battle button opens the quest select screen,
 // whose tabs list what the server stand-in gives; a story stage chosen on its area's stage map and a PvP attack on
 // another player's town run to their result screens with units the player put down by tapping the map; the attack's
-// replay, saved with its finish, plays back from the battle log.
+// replay, saved with its finish, plays back from the battle log and, shared, from the guild chat; a revenge from the log.
 [Collection("engine")]
 public class QuestTests
 {
@@ -102,6 +102,42 @@ public class QuestTests
         }
     }
 
+    // A PvP attack from the quest select's PvP panel on the target's town (the only other town the search finds): the
+    // weakest building that counts for the battle is broken by the unit put down beside it, then the player retreats
+    // and goes home from the result (once it has counted up and asks for the next step); the broken building's id.
+    static string attackAndGoHome(GameServer.Player target)
+    {
+        QuestSelectView view = openQuestSelect();
+        Device.tap(view, "objectHolder_.pvpPanel_.battleStartButton_");
+        Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.OwnerUser.UserId == target.userId && Map.IsSetupFinished, 60 * 20));
+        PoliticBuilding weakest = Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First();
+        startAndPutDownBeside(weakest);
+        Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+        BattleResultMain result = retreat();
+        Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+        Device.tap(Device.field<UIButton>(result, "homeButton_"));
+        Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+        return weakest.UserBuildingId;
+    }
+
+    // The replay map plays the attack back to its result: the same unit breaks the same building.
+    static void playsBack(string brokenId)
+    {
+        Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.ReplayBattle && Map.BuildingManager.getByUserBuildingId(brokenId) != null, 60 * 20));
+        PoliticBuilding replayed = Map.BuildingManager.getByUserBuildingId(brokenId);
+        Assert.True(EngineLoop.RunUntil(() => Device.open<ReplayResultMain>() != null, 60 * 60));
+        Assert.True(replayed.IsDead);
+    }
+
+    // The side menu's log: its first entry of the kind once it shows.
+    static LogHudListItem logEntry(LogData.eDataType kind)
+    {
+        Device.menu("log");
+        LogHudListItem entry = null;
+        Assert.True(EngineLoop.RunUntil(() => (entry = Array.Find(UnityEngine.Object.FindObjectsOfType<LogHudListItem>(), i => i.Data.dataType_ == kind)) != null, 60 * 10));
+        return entry;
+    }
+
     [Fact]
     public void PvpAttackRunsToItsResultAndItsReplayPlaysBackFromTheLog()
     {
@@ -110,31 +146,37 @@ public class QuestTests
             Assert.True(Device.BootToTown());
             GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
             int targetGold = target.gold;
-            QuestSelectView view = openQuestSelect();
-            Device.tap(view, "objectHolder_.pvpPanel_.battleStartButton_");
-            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.OwnerUser.UserId == target.userId && Map.IsSetupFinished, 60 * 20));
-
-            // The weakest building that counts for the battle is broken, then the player retreats.
-            PoliticBuilding weakest = Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First();
-            string brokenId = weakest.UserBuildingId;
-            startAndPutDownBeside(weakest);
-            Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
-            BattleResultMain result = retreat();
+            string brokenId = attackAndGoHome(target);
             Assert.True(target.gold <= targetGold);
+            Device.tap(Device.field<LogHudListItemBase.Button>(logEntry(LogData.eDataType.OFFENCE), "replayButton_").button_);
+            playsBack(brokenId);
+            Assert.Empty(device.Exceptions);
+        }
+    }
 
-            // Home (once the result has counted up and asks for the next step), the side menu's log, the attack's replay:
-            // the same unit breaks the same building.
-            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
-            Device.tap(Device.field<UIButton>(result, "homeButton_"));
-            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
-            Device.menu("log");
-            LogHudListItem entry = null;
-            Assert.True(EngineLoop.RunUntil(() => (entry = Device.open<LogHudListItem>()) != null, 60 * 10));
-            Device.tap(Device.field<LogHudListItemBase.Button>(entry, "replayButton_").button_);
-            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.ReplayBattle && Map.BuildingManager.getByUserBuildingId(brokenId) != null, 60 * 20));
-            PoliticBuilding replayed = Map.BuildingManager.getByUserBuildingId(brokenId);
-            Assert.True(EngineLoop.RunUntil(() => Device.open<ReplayResultMain>() != null, 60 * 60));
-            Assert.True(replayed.IsDead);
+    // The chat's replay: the player, after an attack, makes a guild on the guild screen and shares the attack's log
+    // entry with a comment to the guild chat (battle/pvp/share_replay); the chat's replay statement plays the attack back (chat/get_replay).
+    [Fact]
+    public void AttackSharedFromTheLogPlaysBackFromTheGuildChat()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            string brokenId = attackAndGoHome(device.Server.FindPlayer(new Device.Player(device.Server).UserId));
+            Device.createGuild("Night Owls");
+            Device.home();
+            Device.tap(Device.field<LogHudListItemBase.Button>(logEntry(LogData.eDataType.OFFENCE), "shareButton_").button_);
+            Device.type("look at this");
+            Device.confirm();
+            Device.home();
+
+            Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
+            chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+            // The guild chat's replay statement (a statement's item shows its kind's part).
+            ChatItem_ReplayObj shared = null;
+            Assert.True(EngineLoop.RunUntil(() => (shared = Array.Find(UnityEngine.Object.FindObjectsOfType<ChatItem_ReplayObj>(), r => r.gameObject.activeInHierarchy && Device.field<ChatItemBase>(r, "baseItem_") != null)) != null, 60 * 10));
+            Device.click(Device.field<UnityEngine.UI.Button>(shared, "replay_"));
+            playsBack(brokenId);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -153,10 +195,7 @@ public class QuestTests
             attacker.Call("battle/pvp/start", "battle_key", key);
             attacker.Call("battle/pvp/finish", "battle_key", key, "stars", 1, "result_ratio", 0.5, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 10 }, { "mana", 0 }, { "gran", 0 } }, "replay", null);
 
-            Device.menu("log");
-            LogHudListItem entry = null;
-            Assert.True(EngineLoop.RunUntil(() => (entry = Array.Find(UnityEngine.Object.FindObjectsOfType<LogHudListItem>(), i => i.Data.dataType_ == LogData.eDataType.DEFENCE)) != null, 60 * 10));
-            Device.tap(Device.field<LogHudListItemBase.Button>(entry, "revengeButton_").button_);
+            Device.tap(Device.field<LogHudListItemBase.Button>(logEntry(LogData.eDataType.DEFENCE), "revengeButton_").button_);
             Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.RevengeBattle && Map.OwnerUser.UserId == attacker.UserId && Map.IsSetupFinished, 60 * 20));
             startAndPutDownBeside(Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First());
             retreat();
