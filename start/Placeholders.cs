@@ -640,6 +640,51 @@ static class Placeholders
 		// The campaign signboard (HudPolitic.toCampaignSignboard, from the signboard building) and its campaigns.
 		prefab("campaignSignboard", typeof(CampaignSignboard));
 		prefab("campaignSignboardItem", typeof(CampaignSignboardItem), typeof(UIListItemContainer));
+		// The tours (HudBldgEventMenu.toTourHud, from the monster sender): the tour top and its manager.
+		prefab("tourTop", typeof(TourHud));
+		prefab("tourManager", typeof(TourManager));
+		prefab("resourceTourListWindow", () =>
+		{
+			GameObject window = wired("resourceTourListWindow", typeof(ResourceTourListWindow));
+			ResourceTourListWindow root = window.GetComponent<ResourceTourListWindow>();
+			set(part(root, "slider_").GetComponent<ScrollListSlider>(), "list_", part(root, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(window);
+		});
+		prefab("resourceTour", () =>
+		{
+			GameObject row = wired("resourceTour", typeof(ResourceTour), typeof(UIListItemContainer));
+			part(row.GetComponent<ResourceTour>(), "recommendLabel_").transform.parent.gameObject.AddComponent<UIButton>();
+			return row;
+		});
+		// The party's choice: its decide and remove-all buttons call the screen.
+		prefab("summonMonsterTour", () =>
+		{
+			GameObject page = wired("summonMonsterTour", typeof(SummonMonsterTour));
+			SummonMonsterTour script = page.GetComponent<SummonMonsterTour>();
+			invokes(part(script, "touristDecideBtn_"), script, "toTouristDecideBtn");
+			invokes(part(script, "removeAllBtn_"), script, "toRemoveAllBtn");
+			return page;
+		});
+		// The tour's confirmation and the tour under way: a party of six, the story tour's four rewards.
+		foreach (string icons in new[] { "TourConfirmWindow.icons_", "TourConfirmWindow.recommendIcons_", "TouringWindow.icons_", "TouringWindow.recommendIcons_" }) Program.PartCounts[icons] = 6;
+		foreach (string reward in new[] { "mask_", "storyTourRewardRankLabel_", "storyTourRewardItemIcon_", "storyTourRewardItemAmount_" }) Program.PartCounts["TourConfirmWindow." + reward] = 4;
+		prefab("tourConfirmWindow", () =>
+		{
+			GameObject window = wired("tourConfirmWindow", typeof(TourConfirmWindow));
+			// The party's and the reward's labels sit on their buttons.
+			foreach (string label in new[] { "touristsLabel_", "rewardLabel_" }) part(window.GetComponent<TourConfirmWindow>(), label).transform.parent.gameObject.AddComponent<UIButton>();
+			return window;
+		});
+		prefab("touringWindow", typeof(TouringWindow));
+		// The mini ranking (the quest select's PvP tab): its screen and the rows of its lists.
+		prefab("miniRankingRoot", () =>
+		{
+			GameObject root = wired("miniRankingRoot", typeof(MiniRankingRoot));
+			MiniRankingRoot script = root.GetComponent<MiniRankingRoot>();
+			set(part(script, "scrollListSlider_").GetComponent<ScrollListSlider>(), "list_", part(script, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(root);
+		});
+		prefab("miniRankingObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
 
 		// Editing the own town (PoliticMapEdit): the chips under a building being placed or moved (GroupFocus).
 		EngineLoop.RegisterBundleText(System.IO.Path.GetFileNameWithoutExtension(SceneResources.globalAssetFileName_g), "building_cursor", string.Empty);
@@ -805,6 +850,41 @@ static class Placeholders
 			return menu;
 		});
 		prefab("webViewMenu", typeof(WebViewMenu));
+		// The help window (a header's help button): its web page.
+		prefab("commonWindow_ContentWebView", typeof(commonWindow_ContentWebView));
+		// The player report (another's profile's warning button): its seven reasons, each a radio button with its label, and
+		// the button that confirms the reason chosen.
+		Program.PartCounts["ProfileNoticeWindow.radioButtons_"] = 7;
+		prefab("profileNoticeWindow", () =>
+		{
+			GameObject window = wired("profileNoticeWindow", typeof(ProfileNoticeWindow));
+			ProfileNoticeWindow root = window.GetComponent<ProfileNoticeWindow>();
+			foreach (GameObject radio in parts(root, "radioButtons_"))
+			{
+				UIRadioBtn button = radio.GetComponent<UIRadioBtn>();
+				button.spriteText = child(radio, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+				invokes(radio, root, "select");
+			}
+			invoking(part(root, "dicede_").GetComponent<UIButton>(), root, "toDeside");
+			return window;
+		});
+		// The inquiry (the "other" menu's last button): five entries to send, each a toggle whose label holds its value's
+		// text; its yes and back buttons.
+		Program.PartCounts["EtcInquiryWindow.toggles_"] = 5;
+		prefab("EtcInquiryWindow", () =>
+		{
+			GameObject window = wired("EtcInquiryWindow", typeof(EtcInquiryWindow));
+			EtcInquiryWindow root = window.GetComponent<EtcInquiryWindow>();
+			foreach (GameObject toggle in parts(root, "toggles_"))
+			{
+				UIStateToggleBtn button = toggle.GetComponent<UIStateToggleBtn>();
+				button.spriteText = child(toggle, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+				child(button.spriteText.gameObject, "value", typeof(SpriteText));
+			}
+			invoking(part(root, "yesBtn_").GetComponent<UIButton>(), root, "yes");
+			invoking(part(root, "backBtn_").GetComponent<UIButton>(), root, "onBackButton");
+			return window;
+		});
 		// The event code input (the "other" menu's code button): its input and history tabs; the code box opens the
 		// keyboard.
 		prefab("codeInput", () =>
@@ -817,6 +897,18 @@ static class Placeholders
 			return screen;
 		});
 		prefab("EventCodeListObject", typeof(EventCodeListObject));
+		// The data transfer (the "other" menu's transfer button): its set and enter tabs; the code box opens the keyboard
+		// through its entry, whose button enters the code.
+		prefab("dataTransfer", () =>
+		{
+			GameObject screen = wired("dataTransfer", typeof(DataTransfer));
+			DataTransfer root = screen.GetComponent<DataTransfer>();
+			tabs(root, "tabs_", typeof(UIRadioBtn));
+			dataCodeEntry entry = part(root, "dataCodeEntry_").GetComponent<dataCodeEntry>();
+			owned(part(entry, "inputButton_").GetComponent<DataEntryInput>(), "owner_", entry);
+			invoking(child(entry.gameObject, "enterButton", typeof(UIButton)).GetComponent<UIButton>(), entry, "DataTransferCodeCheck");
+			return screen;
+		});
 		// The monster screens (the monsters job): the monster menu and its pages and tiles.
 		prefab("charaTopMenu", typeof(CharaTopMenu));
 		prefab("charaMenuItem", () =>
@@ -871,6 +963,8 @@ static class Placeholders
 			return slots;
 		});
 		prefab("animaSlotBtn", () => collider(wired("animaSlotBtn", typeof(AnimaSlotBtn))));
+		// The anima slot's window: the animas' list and the skill set view of the one chosen.
+		prefab("animaSelectInDeckWindow", () => viewable(wired("animaSelectInDeckWindow", typeof(AnimaSelectInDeckWindow))));
 		// The village hero of the magic maker (PoliticLabor_Hero): its map model, its motions' clips each a frame long (its
 		// walk's turn runs by the motion's frames).
 		prefab("drg1_000", () =>
@@ -900,7 +994,14 @@ static class Placeholders
 		prefab("summonPowerupEffGauge", () => { GameObject gauge = Program.prefab("summonPowerupEffGauge"); child(gauge, "bar", typeof(BTProgressBar)); return gauge; });
 		prefab("summonPowerupEffLevelUp", typeof(SummonMonsterEffFont));
 		prefab("summonPowerupEffUnit", typeof(SummonMonsterEffFont));
-		prefab("summonPowerupResult", typeof(SummonPowerupResult));
+		prefab("summonPowerupResult", () =>
+		{
+			GameObject result = wired("summonPowerupResult", typeof(SummonPowerupResult));
+			// "Next power-up" goes on with the new base, "to the top" ends the power-up.
+			invokes(part(result.GetComponent<SummonPowerupResult>(), "backBtn_"), result.GetComponent<SummonPowerupResult>(), "toContinue");
+			invokes(part(result.GetComponent<SummonPowerupResult>(), "topBtn_"), result.GetComponent<SummonPowerupResult>(), "toFinish");
+			return result;
+		});
 		// The evolution: a base slot, its confirmation (the base and evolved statuses), its effect and result.
 		prefab("summonMonsterEvolution", () =>
 		{
@@ -932,6 +1033,28 @@ static class Placeholders
 			labelled(part(page.GetComponent<SummonMonsterSell>(), "calcView_"), typeof(SummonMonsterSellCalcView));
 			return page;
 		});
+		// The window of a full monster box (HudSideGrandMenu.openCharaCapOverWnd): its count on the "countBG" plate and
+		// its red and blue buttons (sell, add space, power-up).
+		prefab("commonWindow_ContentUmptyButton", () =>
+		{
+			GameObject window = wired("commonWindow_ContentUmptyButton", typeof(commonWindow_ContentUmptyButton));
+			named(window, "countBG");
+			return window;
+		});
+		prefab("commonWindowRedButton", typeof(UIButton));
+		prefab("commonWindowBlueButton", typeof(UIButton));
+		// The base materials of the monster and item picture atlases (monsterObjectUvCache, itemObjectUvCache), which a
+		// picture not in the atlas is drawn with.
+		resource("object/material/monsterImage", () => new Material((Shader)null));
+		resource("object/material/itemImage", () => new Material((Shader)null));
+		// The legend monster maker's pages (evolution, power-up) and their rows.
+		prefab("summonMonsterLegendPage", () => viewable(wired("summonMonsterLegendPage", typeof(SummonMonsterLegendPage))));
+		// A row's level and unit each sit on the labelled button of their title.
+		prefab("summonMonsterLegendItem_Evolution", () => labelled(wired("summonMonsterLegendItem_Evolution", typeof(SummonMonsterLegendItem_EvolItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
+		prefab("summonMonsterLegendItem_Powerup", () => labelled(wired("summonMonsterLegendItem_Powerup", typeof(SummonMonsterLegendItem_PowerupItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
+		// The rental (the grand menu's "rental"): one slot for each kind of monster lent (the attack's first and second,
+		// the defence's), in the order of summonMonsterCache.RentalAssort.
+		prefab("summonRentalReinforcement", () => slotGroups(wired("summonRentalReinforcement", typeof(SummonMonsterRental)), 1, 1, 1));
 		// Breeding (the monster maker's increase): the screen and a breeding slot's page.
 		prefab("summonMonsterIncrease", () =>
 		{
@@ -965,6 +1088,15 @@ static class Placeholders
 			}
 			return hud;
 		});
+		// The anima's level-up (HeroHud's level-up button): its answers' texts each on its button (cancel, level up).
+		prefab("HeroPurchaseLevelWindow", () =>
+		{
+			GameObject window = wired("HeroPurchaseLevelWindow", typeof(HeroPurchaseLevelWindow));
+			HeroPurchaseLevelWindow content = window.GetComponent<HeroPurchaseLevelWindow>();
+			invoking(content.buttonText_.transform.parent.gameObject.AddComponent<UIButton>(), content, "toBack");
+			invoking(content.buttonText2_.transform.parent.gameObject.AddComponent<UIButton>(), content, "toBuy");
+			return window;
+		});
 		prefab("animaSkillSetView", () => viewable(wired("animaSkillSetView", typeof(AnimaSkillSetView))));
 		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
 		prefab("HeroSkillBtn", typeof(HeroSkillBtn));
@@ -994,6 +1126,15 @@ static class Placeholders
 			return screen;
 		});
 		prefab("heroDressUpItemContainer", typeof(HeroDressUpItemContainer), typeof(UIListItemContainer));
+		// A piece's window: the purchase's confirmation (yes: buy, no: back) and a long press's detail.
+		prefab("heroDressUpBuyConfirmWindow", () =>
+		{
+			GameObject window = wired("heroDressUpBuyConfirmWindow", typeof(HeroDressUpItemWindow));
+			invokes(part(window.GetComponent<HeroDressUpItemWindow>(), "buyButton_"), window.GetComponent<HeroDressUpItemWindow>(), "toBuy");
+			invokes(part(window.GetComponent<HeroDressUpItemWindow>(), "cancelButton_"), window.GetComponent<HeroDressUpItemWindow>(), "toBack");
+			return window;
+		});
+		prefab("heroDressUpDetailItemWindow", typeof(HeroDressUpItemWindow));
 		// The anima's model, with the clips of its animation table's motions and the node its actions start from (the
 		// dragon row's action_node).
 		prefab("drg1_100", () =>

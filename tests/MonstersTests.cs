@@ -5,9 +5,11 @@ using UnityEngine;
 using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
-// edit, power-up, evolution and sale, the monster maker's breeding, and the hero screen's skill sets. Each change is
-// played with the player's taps on the new player's monsters and anima the server stand-in keeps, reaches the server
-// and shows on the client's next read of them (the monster cache's load, the animas' list).
+// edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster
+// maker's breeding, the legend monster maker's evolution and power-up pages, the hero screen's skill sets, level-up and
+// cure, and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the
+// server stand-in keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the
+// animas' list).
 [Collection("engine")]
 public class MonstersTests
 {
@@ -28,6 +30,25 @@ public class MonstersTests
             Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].slots[2] == 3, 60 * 10));
             reread();
             Assert.Equal(3, ServiceLocator<summonMonsterCache>.Instance.DeckList[0].MonsterIds[2]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void DeckAnimaSlotSetsTheDecksAnima()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterDeckEdit edit = openFromMonsterMenu<SummonMonsterDeckEdit>("Deck");
+            // The first deck's anima slot (the current anima), then the window's decide: the deck keeps that anima.
+            AnimaSlotBtn animaSlot = (AnimaSlotBtn)field(((Array)field(edit, "groups_")).GetValue(0), "animaSlot_");
+            Device.tap(animaSlot.GetComponent<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSelectInDeckWindow>() != null, 60 * 5));
+            Device.tap((UIButton)field(Device.open<AnimaSelectInDeckWindow>(), "decideBtn_"));
+            Device.tap(HudMain.Instance.Generic.BackButton);
+            Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].dragonId == GameServer.Player.StartDragonId, 60 * 10));
+            Assert.Equal(GameServer.Player.StartDragonId, reread().DeckList[0].AnimaId);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -56,6 +77,40 @@ public class MonstersTests
             summonMonsterCache cache = reread();
             Assert.Equal(2, cache.getMonsterStatus(2).Level);
             Assert.Null(cache.getMonsterStatus(3));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void FullBoxWindowsPowerUpMakesRoom()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            // A player whose monster box is full (as a later launch reads it) is stopped on the way to battle by the
+            // full box's window; its power-up feeds a monster to another and leads to the monster menu.
+            GameServer.Player kept = player(device);
+            kept.monsterCapacity = kept.monsters.Count;
+            Assert.True(device.Relaunch());
+            Device.menu("battle");
+            UIButton powerUp = null;
+            Assert.True(EngineLoop.RunUntil(() => (powerUp = Array.Find(UnityEngine.Object.FindObjectsOfType<UIButton>(), b => b.name == "commonWindowButton_powerUp")) != null, 60 * 10));
+            Device.tap(powerUp);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerup>() != null && field(Device.open<SummonMonsterPowerup>(), "list_") != null, 60 * 10));
+            SummonMonsterPowerup page = Device.open<SummonMonsterPowerup>();
+            Device.tap(listItem(page, 2).GetComponent<UIButton>());
+            Device.tap(listItem(page, 3).GetComponent<UIButton>());
+            Device.tap((UIButton)field(page, "decideButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerupPredictionView>() != null, 60 * 5));
+            Device.tap((UIButton)field(Device.open<SummonMonsterPowerupPredictionView>(), "yesBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupEffect>() != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<SummonPowerupEffect>(), "skipMask_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupResult>() != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<SummonPowerupResult>(), "topBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<CharaTopMenu>() != null, 60 * 10));
+
+            Assert.Equal(kept.monsterCapacity - 1, kept.monsters.Count);
+            Assert.True(reread().MonsterCount < UserDataHolder.Own.Status.MonsterCapacity);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -145,8 +200,11 @@ public class MonstersTests
             // The hero screen is up once its skill slots take taps.
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
             AnimaSkillSetView view = Device.open<AnimaSkillSetView>();
-            // A slot of the first skill set, then the skill the list offers for it.
-            HeroSkillBtn skillSlot = ((AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0]).getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            // An open slot of the first skill set (the slots take the frames in the order of the reply's table, which
+            // is the table's hash order), then the skill the list offers for it.
+            AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0];
+            HeroSkillBtn skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
             Device.tap((UIButton)field(skillSlot, "baseButton_"));
             HeroSkillItem skill = null;
             Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
@@ -165,6 +223,153 @@ public class MonstersTests
         }
     }
 
+    [Fact]
+    public void RentalLendsAMonster()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("rental");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterRental>() != null && field(Device.open<SummonMonsterRental>(), "list_") != null, 60 * 10));
+            SummonMonsterRental page = Device.open<SummonMonsterRental>();
+            // The attack's first slot, then the monster to lend there; leaving (the home button, the only scene's way
+            // out) saves the rentals.
+            object attack = ((Array)field(page, "groups_")).GetValue(0);
+            Device.tap(slot(attack, 0));
+            Device.tap(listItem(page, 3).GetComponent<UIButton>());
+            Device.tap((UIButton)field(field(attack, "SlotMenu"), "button_"));
+            Device.tap(HudMain.Instance.Generic.HomeButton);
+            int lent = 0;
+            Assert.True(EngineLoop.RunUntil(() => player(device).rentalMonsters.TryGetValue("1_0", out lent) && lent == 3, 60 * 10));
+            Assert.Equal(3, reread().GetRentalMonsterId(summonMonsterCache.RentalAssort.AttackPriority));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void LegendMakerOffersTheLegendOfAPlayersMonster()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player kept = player(device);
+            IList items = openLegendPage(device, "LegendEvolution");
+            // The legend's row offers the player's monster it evolves from.
+            Assert.Equal("chr1_005", field(items[0], "monsterId_"));
+            summonMonsterStatus from = (summonMonsterStatus)field(items[0], "baseStatus_");
+            Assert.Equal("chr1_003", kept.monsters[from.Id].monsterId);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void LegendMakersPowerUpListsThePlayersLegend()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player.Monster legend = player(device).addMonster("chr1_005");
+            IList items = openLegendPage(device, "LegendPowerup");
+            Assert.Equal(legend.id, ((summonMonsterStatus)field(items[0], "haveMonsterStatus_")).Id);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void HeroLevelUpRaisesTheAnimaForGems()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            // A player with the gems a level costs (as a later launch reads the wallet).
+            GameServer.Player kept = player(device);
+            kept.gem = 100;
+            Assert.True(device.Relaunch());
+            Device.menu("anima");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
+            Device.tap((UIButton)field(Device.open<HeroHud>(), "heroLevelUpButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroPurchaseLevelWindow>() != null, 60 * 5));
+            Device.tap(Device.open<HeroPurchaseLevelWindow>().buttonText2_.transform.parent.GetComponent<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+
+            GameServer.Player.Dragon anima = kept.dragons[GameServer.Player.StartDragonId];
+            Assert.True(EngineLoop.RunUntil(() => anima.level == 2, 60 * 10));
+            Assert.Equal(0, kept.gem);
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.Equal(2, animas.getData(GameServer.Player.StartDragonId).level_);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void HeroCureEndsTheAnimasRecoveryForGems()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            // A player whose anima was beaten and recovers for ten minutes yet, with gems (as a later launch reads them).
+            GameServer.Player kept = player(device);
+            kept.gem = 100;
+            kept.dragonRecoveryAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
+            Assert.True(device.Relaunch());
+            Device.menu("anima");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
+            Device.tap(((HeroCureTimer)field(Device.open<HeroHud>(), "cureTimer_")).CutTimeButton);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+
+            Assert.True(EngineLoop.RunUntil(() => kept.dragonRecoveryAt == 0, 60 * 10));
+            Assert.True(kept.gem < 100);
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.False(animas.isDefeated);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void DressUpBuysAndWearsAPiece()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            PoliticMap map = PoliticMap.Instance;
+            map.Edit.focus(map.BuildingManager.MagicMaker, true);
+            Device.tapBuildingButton("HeroDressUp");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroDressUp>() != null && field(Device.open<HeroDressUp>(), "soundPlayer_") != null, 60 * 10));
+            HeroDressUp screen = Device.open<HeroDressUp>();
+            // The clothes on sale, the one piece there, its purchase, then wearing it at once; leaving saves what is worn.
+            Device.tap((UIButton)field(field(screen, "clothesButton_"), "button_"));
+            Device.tap((UIRadioBtn)field(screen, "shopButton_"));
+            Device.tap(((Component)((IDictionary)field(screen, "nowListItems_"))["301"]).GetComponent<UIButton>());
+            Device.tap((UIButton)field(screen, "buy_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroDressUpItemWindow>() != null, 60 * 5));
+            Device.tap((UIButton)field(Device.open<HeroDressUpItemWindow>(), "buyButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 5));
+            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentYesNo>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.tap(HudMain.Instance.Generic.HomeButton);
+
+            GameServer.Player kept = player(device);
+            Assert.True(EngineLoop.RunUntil(() => Equals(kept.dragons[GameServer.Player.StartDragonId].equipment["2"]["3"], "301"), 60 * 10));
+            Assert.Contains("301", kept.clothes);
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.Equal("301", animas.getData(GameServer.Player.StartDragonId).avatarEquipHash_.getString("3"));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // A sale of a monster that is in a deck is refused, and the monster kept.
     [Fact]
     public void ServerRefusesToSellAMonsterInADeck()
@@ -176,6 +381,20 @@ public class MonstersTests
             Assert.True(Convert.ToInt32(reply["result"]) < 0);
             Assert.True(device.Server.FindPlayer(other.UserId).monsters.ContainsKey(1));
         }
+    }
+
+    // A player who has built the legend monster maker (as a later launch reads the town): one of its pages from its
+    // menu, once it lists its one legend row.
+    static IList openLegendPage(Device device, string button)
+    {
+        player(device).addBuilding("bld1_070", 1, 24, 12);
+        Assert.True(device.Relaunch());
+        PoliticMap map = PoliticMap.Instance;
+        map.Edit.focus(map.BuildingManager.LegendMonsterMaker, true);
+        Device.tapBuildingButton(button);
+        IList items = null;
+        Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendPage>() != null && (items = (IList)field(Device.open<SummonMonsterLegendPage>(), "items_")) != null && items.Count == 1, 60 * 10));
+        return items;
     }
 
     static GameServer.Player player(Device device)

@@ -28,8 +28,7 @@ public class SettingsTests
             Assert.Equal(0.25, System.Convert.ToDouble(player.localOptions["bgmVolume"]), 3);
             Assert.Equal(1, (int)player.notificationOptions["push_shield_lost"]);
 
-            device.StartAgain();
-            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 60));
+            Assert.True(device.Relaunch());
             Assert.Equal(0.25f, ServiceLocator<SoundPlayer>.Instance.BGMVolume);
             Assert.False(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBuilding_LevelUp_g));
             Assert.True(UserDataHolder.Own.Setting.isValidPushNotify(DataModel.PushNotifyCategory.idBattle_ShieldErase_g));
@@ -57,6 +56,145 @@ public class SettingsTests
             Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
             Assert.Null(Device.open<Infomation>());
             Assert.Null(Device.open<WebViewObject>());
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The "other" menu's code button opens the event code input; a code typed in (the keyboard) and entered is
+    // registered on the server stand-in (its reward in the present box) and listed in the history.
+    [Fact]
+    public void EventCodeTypedInIsRegistered()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_3");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EventCodeInputScreen>() != null, 60 * 10));
+            EventCodeInputScreen input = Device.open<EventCodeInputScreen>();
+            TouchScreenKeyboard.Typed = "ABCD1234EFGH5678";
+            Device.tap(input.transform.Find("inputArea").GetComponent<UIButton>());
+            Device.tap(input, "entercodeBtn_");
+            Device.confirm();
+
+            Assert.Equal("event001", (string)Assert.Single(player.eventCodes)["event_id"]);
+            Assert.Single(player.inbox);
+            Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<EventCodeListObject>(), row => row.Info == "ABCD-1234-EFGH-5678"), 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The "other" menu's data transfer: a transfer code is made and shown on its set tab; on a second device the code is
+    // typed in on the enter tab and confirmed: the game starts again and plays the first device's account.
+    [Fact]
+    public void TransferCodeIsShownAndASecondDeviceTakesOverTheAccount()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            string first = ServiceLocator<Configs>.Instance.UserId;
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_5");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<DataSetPanel>() != null, 60 * 10));
+            DataSetPanel set = Device.open<DataSetPanel>();
+            Device.tap(set, "issueButton_");
+            SpriteText shown = Device.part<SpriteText>(set, "codeText_");
+            Assert.True(EngineLoop.RunUntil(() => shown.Text != string.Empty, 60 * 10));
+            string code = shown.Text;
+            Assert.Equal(code, device.Server.FindPlayer(first).transferCode);
+
+            Assert.True(device.BootOtherDevice());
+            Assert.NotEqual(first, ServiceLocator<Configs>.Instance.UserId);
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_5");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<dataCodeEntry>() != null, 60 * 10));
+            dataCodeEntry entry = Device.open<dataCodeEntry>();
+            TouchScreenKeyboard.Typed = code;
+            Device.tap(Device.part<UIButton>(Device.part<DataEntryInput>(entry, "inputButton_"), "button_"));
+            Device.tap(entry.transform.Find("enterButton").GetComponent<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Device.confirm();
+
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown && ServiceLocator<Configs>.Instance.UserId == first, 60 * 60));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // Leaving the own town (its map cleared, as the map loader clears it for another map) schedules the device's local
+    // notification of the shield's end, its push switch being on; none stays scheduled while the town is played.
+    [Fact]
+    public void LeavingTheTownSchedulesTheShieldsEndOnTheDevice()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId).shieldEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 86400;
+            Assert.True(device.Relaunch());
+            Assert.Empty(NotificationServices.scheduledLocalNotifications);
+
+            ServiceLocator<PoliticMap>.Instance.clear();
+            Assert.Equal(UserDataHolder.Own.Status.ShieldEndAt, Assert.Single(NotificationServices.scheduledLocalNotifications).fireDate);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The "other" menu's help (its header's help button) and its terms of service open their pages (html_place rows, on
+    // the host list's web view place) and close back to the menu.
+    [Fact]
+    public void HelpAndTermsOpenTheirPagesFromTheOtherMenu()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(HudMain.Instance.Generic, "helpButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() != null, 60 * 10));
+            Assert.Contains("/web/guide32?lang=", Device.open<WebViewObject>().Url);
+            Device.backKey();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() == null, 60 * 10));
+
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_4");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() != null, 60 * 10));
+            Assert.Contains("/web/tos?lang=", Device.open<WebViewObject>().Url);
+            Device.tap(HudMain.Instance.Generic, "backButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null && Device.open<WebViewObject>() == null, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // Another player's profile (a friend request's row menu) reports the player: a reason is chosen, confirmed, sent
+    // (report_problem/send) and thanked for.
+    [Fact]
+    public void PlayerIsReportedFromTheirProfile()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player other = new Device.Player(device.Server);
+            other.Call("friend/send_request", "friend_id", int.Parse(ServiceLocator<Configs>.Instance.UserId), "text", "hello");
+            Device.menu("friend");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null, 60 * 10));
+            Device.tap(Device.open<FriendListRoot>(), "receivingButton_");
+            PlayerListObject row = null;
+            Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<PlayerListObject>(), r => r.Info != null && r.Info.UserId == other.UserId)) != null, 60 * 10));
+            Device.tap(row, "button_");
+            Device.tap(Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(0));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ProfileUser>() != null, 60 * 10));
+            Device.tap(Device.open<ProfileUser>(), "warningButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ProfileNoticeWindow>() != null, 60 * 10));
+            ProfileNoticeWindow notice = Device.open<ProfileNoticeWindow>();
+            Device.tap(Device.part<UIRadioBtn>(notice, "radioButtons_1"));
+            Device.tap(notice, "dicede_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Device.confirm();
+            Assert.Null(Device.open<ProfileNoticeWindow>());
             Assert.Empty(device.Exceptions);
         }
     }
