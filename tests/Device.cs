@@ -265,6 +265,31 @@ public sealed class Device : IDisposable
         Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(ground));
     }
 
+    // A map battle's start as the player plays it (its map set up, the battle HUD shown): the HUD's start, no helper,
+    // the rental window's start; then the tap on the map beside the building, which puts down the chosen unit.
+    public static void startAndPutDownBeside(PoliticBuilding building)
+    {
+        tap(HudMain.Instance.Battle, "startButton_");
+        HudRentalWindowItem helpers = null;
+        Assert.True(EngineLoop.RunUntil(() => (helpers = open<HudRentalWindowItem>()) != null, 60 * 10));
+        tap(field<UIButton>(helpers.NoItem, "button_"));
+        tap(field<UIButton>(open<HudRentalSelectView>(), "startButton_"));
+        Assert.True(EngineLoop.RunUntil(() => ServiceLocator<PoliticMap>.Instance.Battle.isBattling(), 60 * 20));
+        tapMap(building.transform.position + new Vector3(-150f, 0f, -150f));
+        Assert.True(EngineLoop.RunUntil(() => ServiceLocator<PoliticMap>.Instance.MonsterManager.getMonstersOf(Side.Type.Offense).Count == 1, 60));
+    }
+
+    // The player's retreat from the running battle (the HUD's retreat, confirmed); the result screen it leads to.
+    public static BattleResultMain retreat()
+    {
+        tap(HudMain.Instance.Battle, "retreatBtn_");
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentYesNo>() != null, 60));
+        tapInvoking(open<commonWindow_ContentYesNo>(), "returnYesHash");
+        BattleResultMain result = null;
+        Assert.True(EngineLoop.RunUntil(() => (result = open<BattleResultMain>()) != null, 60 * 10));
+        return result;
+    }
+
     // The host list, read first as Login reads it.
     public static void LoadHostList()
     {

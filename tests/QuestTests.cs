@@ -32,31 +32,6 @@ public class QuestTests
         return UnityEngine.Object.FindObjectsOfType<T>().Count(c => c.gameObject.activeInHierarchy);
     }
 
-    // The battle's start as the player plays it: the HUD's start, no helper, the rental window's start; then the tap on
-    // the map beside the building, which puts down the chosen unit.
-    static void startAndPutDownBeside(PoliticBuilding building)
-    {
-        Device.tap(HudMain.Instance.Battle, "startButton_");
-        HudRentalWindowItem helpers = null;
-        Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null, 60 * 10));
-        Device.tap(Device.field<UIButton>(helpers.NoItem, "button_"));
-        Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
-        Assert.True(EngineLoop.RunUntil(() => Map.Battle.isBattling(), 60 * 20));
-        Device.tapMap(building.transform.position + new Vector3(-150f, 0f, -150f));
-        Assert.True(EngineLoop.RunUntil(() => Map.MonsterManager.getMonstersOf(Side.Type.Offense).Count == 1, 60));
-    }
-
-    // The player's retreat from the running battle (the HUD's retreat, confirmed); the result screen it leads to.
-    static BattleResultMain retreat()
-    {
-        Device.tap(HudMain.Instance.Battle, "retreatBtn_");
-        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
-        Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
-        BattleResultMain result = null;
-        Assert.True(EngineLoop.RunUntil(() => (result = Device.open<BattleResultMain>()) != null, 60 * 10));
-        return result;
-    }
-
     [Fact]
     public void BattleButtonOpensQuestSelectWhoseTabsListWhatTheServerGives()
     {
@@ -93,7 +68,7 @@ public class QuestTests
             Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Map.IsSetupFinished && Map.BuildingManager.Buildings.Count > 0, 60 * 20));
 
             PoliticBuilding building = Map.BuildingManager.Buildings[0];
-            startAndPutDownBeside(building);
+            Device.startAndPutDownBeside(building);
             Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
             Assert.True(building.IsDead);
             Assert.Equal(3, player.questStars["1_1_1"]);
@@ -111,9 +86,9 @@ public class QuestTests
         Device.tap(view, "objectHolder_.pvpPanel_.battleStartButton_");
         Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.OwnerUser.UserId == target.userId && Map.IsSetupFinished, 60 * 20));
         PoliticBuilding weakest = Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First();
-        startAndPutDownBeside(weakest);
+        Device.startAndPutDownBeside(weakest);
         Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
-        BattleResultMain result = retreat();
+        BattleResultMain result = Device.retreat();
         Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
         Device.tap(Device.field<UIButton>(result, "homeButton_"));
         Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
@@ -197,8 +172,8 @@ public class QuestTests
 
             Device.tap(Device.field<LogHudListItemBase.Button>(logEntry(LogData.eDataType.DEFENCE), "revengeButton_").button_);
             Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.RevengeBattle && Map.OwnerUser.UserId == attacker.UserId && Map.IsSetupFinished, 60 * 20));
-            startAndPutDownBeside(Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First());
-            retreat();
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First());
+            Device.retreat();
             Assert.Equal(1, own.revenges);
             Assert.Empty(device.Exceptions);
         }
