@@ -180,6 +180,39 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => button.Button.Tap(), 60));
     }
 
+    // The guild screen, opened from the town by the grand menu's guild button, once it has loaded.
+    public static GuildView openGuild()
+    {
+        menu("guild");
+        Assert.True(EngineLoop.RunUntil(() => open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        return open<GuildView>();
+    }
+
+    // The town's player creates a guild on the guild screen (the create tab, the name typed, confirmed, created); the
+    // screen then shows the player's guild.
+    public static GuildView createGuild(string name)
+    {
+        GuildView view = openGuild();
+        tap(part<UIPanelTab>(view, "tab2Button_"));
+        GuildCreateAndSetting create = part<GuildCreateAndSetting>(view, "createAndSettingView_");
+        tap(part<UIButton>(part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
+        type(name);
+        tap(create, "confirmButton_");
+        // The name is taken: the create button comes forward (the screen shows a button by its depth).
+        UIButton createButton = part<UIButton>(create, "createButtun_");
+        Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
+        tap(createButton);
+        Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        return view;
+    }
+
+    // Back to the town from a screen of the side menu (its header's home button).
+    public static void home()
+    {
+        tap(HudMain.Instance.Generic.HomeButton);
+        Assert.True(EngineLoop.RunUntil(() => open<ScenePrefab>() == null && InTown, 60 * 10));
+    }
+
     // Another player of this run's server stand-in: an account made as the client makes its own (account/create), which
     // plays its part through the web API as its own client would (Call).
     public sealed class Player
@@ -230,6 +263,31 @@ public sealed class Device : IDisposable
     public static void tapMap(Vector3 ground)
     {
         Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(ground));
+    }
+
+    // A map battle's start as the player plays it (its map set up, the battle HUD shown): the HUD's start, no helper,
+    // the rental window's start; then the tap on the map beside the building, which puts down the chosen unit.
+    public static void startAndPutDownBeside(PoliticBuilding building)
+    {
+        tap(HudMain.Instance.Battle, "startButton_");
+        HudRentalWindowItem helpers = null;
+        Assert.True(EngineLoop.RunUntil(() => (helpers = open<HudRentalWindowItem>()) != null, 60 * 10));
+        tap(field<UIButton>(helpers.NoItem, "button_"));
+        tap(field<UIButton>(open<HudRentalSelectView>(), "startButton_"));
+        Assert.True(EngineLoop.RunUntil(() => ServiceLocator<PoliticMap>.Instance.Battle.isBattling(), 60 * 20));
+        tapMap(building.transform.position + new Vector3(-150f, 0f, -150f));
+        Assert.True(EngineLoop.RunUntil(() => ServiceLocator<PoliticMap>.Instance.MonsterManager.getMonstersOf(Side.Type.Offense).Count == 1, 60));
+    }
+
+    // The player's retreat from the running battle (the HUD's retreat, confirmed); the result screen it leads to.
+    public static BattleResultMain retreat()
+    {
+        tap(HudMain.Instance.Battle, "retreatBtn_");
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentYesNo>() != null, 60));
+        tapInvoking(open<commonWindow_ContentYesNo>(), "returnYesHash");
+        BattleResultMain result = null;
+        Assert.True(EngineLoop.RunUntil(() => (result = open<BattleResultMain>()) != null, 60 * 10));
+        return result;
     }
 
     // The host list, read first as Login reads it.
