@@ -12,21 +12,6 @@ public class BossBattleTests
 {
     static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
 
-    // The battle's start as the player plays it (no helper), then a unit put down by a tap on the map beside the stage's
-    // building.
-    static void startAndPutDown()
-    {
-        UIButton start = Device.part<UIButton>(HudMain.Instance.Battle, "startButton_");
-        Assert.True(EngineLoop.RunUntil(() => start.Tap(), 60 * 10));
-        HudRentalWindowItem helpers = null;
-        Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null, 60 * 10));
-        Device.tap(Device.field<UIButton>(helpers.NoItem, "button_"));
-        Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
-        Assert.True(EngineLoop.RunUntil(() => Map.Battle.isBattling(), 60 * 20));
-        Device.tapMap(Map.BuildingManager.Buildings[0].transform.position + new Vector3(-150f, 0f, -150f));
-        Assert.True(EngineLoop.RunUntil(() => Map.MonsterManager.getMonstersOf(Side.Type.Offense).Count == 1, 60));
-    }
-
     [Fact]
     public void StoryStageWithBoss001RunsTheBossesActionsToItsResult()
     {
@@ -56,7 +41,7 @@ public class BossBattleTests
             Assert.IsType<BossBehavior_01_0001_body>(core.slave_[0].BossBehavior);
             Assert.Equal("onInitialWait", core.ActivityController.Command);
 
-            startAndPutDown();
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
             Assert.True(EngineLoop.RunUntil(() => core.ActivityController.Command == "onIdle", 60 * 5));
             Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
             Assert.Equal("onEnd", core.ActivityController.Command);
@@ -96,7 +81,7 @@ public class BossBattleTests
             Assert.Equal(raid.paramId, boss.bossName_);
             Assert.Equal(raid.hp, boss.HpL);
 
-            startAndPutDown();
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
             Assert.Equal(GameServer.Player.maxBattlePoints_g - raid.useBp, player.battlePoints);
             Assert.True(EngineLoop.RunUntil(() => boss.ActivityController.Command == "onIdle", 60 * 5));
             Assert.True(EngineLoop.RunUntil(() => Device.open<raidResultMain>() != null, 60 * 60));
@@ -112,7 +97,7 @@ public class BossBattleTests
         {
             GameServer.Raid raid = startCalledRaid(device);
             NestPhotonManager photon = ServiceLocator<NestPhotonManager>.Instance;
-            startAndPutDown();
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
 
             // The battle's defeat check finds the connection gone (None), connects again and rejoins the raid's room.
             device.Server.Realtime.DropConnections();
