@@ -4,9 +4,10 @@ using Xunit;
 using State = NestPhotonPeerListener.State;
 using JState = NestPhotonPeerListener.JState;
 
-// Boss battles and raids from the start (issue 21): a story stage with boss 001 runs the boss's actions to its result;
-// a raid the player calls is fought from its lobby on the raid's own map, with the raid's HP from its realtime room,
-// and ends with the raid's result; a connection lost in that battle is the battle's own reconnect into the room.
+// Boss battles and raids from the start (issue 21): a story stage with boss 001 runs the boss's actions until a unit
+// put down brings it down, to the result; a raid the player calls is fought from its lobby on the raid's own map, the
+// unit's hits taken off the raid's HP by its realtime room until the boss falls, and ends with the raid's result; a
+// connection lost in that battle is the battle's own reconnect into the room.
 [Collection("engine")]
 public class BossBattleTests
 {
@@ -41,10 +42,13 @@ public class BossBattleTests
             Assert.IsType<BossBehavior_01_0001_body>(core.slave_[0].BossBehavior);
             Assert.Equal("onInitialWait", core.ActivityController.Command);
 
+            // The unit put down beside the stage's only building (an obstacle, which units pass by) shoots the boss until
+            // it falls, which ends the stage (its row's isBossStageComplete).
             Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
             Assert.True(EngineLoop.RunUntil(() => core.ActivityController.Command == "onIdle", 60 * 5));
             Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
-            Assert.Equal("onEnd", core.ActivityController.Command);
+            Assert.True(core.IsDead);
+            Assert.Equal(3, player.questStars["1_1_2"]);
             Assert.Equal(1, player.questClears["1_1_2"]);
             Assert.Empty(device.Exceptions);
         }
@@ -84,8 +88,12 @@ public class BossBattleTests
             Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
             Assert.Equal(GameServer.Player.maxBattlePoints_g - raid.useBp, player.battlePoints);
             Assert.True(EngineLoop.RunUntil(() => boss.ActivityController.Command == "onIdle", 60 * 5));
+            // The unit's hits go to the raid's room, which takes them off the raid: the boss falls there and here.
+            Assert.True(EngineLoop.RunUntil(() => raid.hp < raid.maxHp && boss.HpL == raid.hp, 60 * 10));
             Assert.True(EngineLoop.RunUntil(() => Device.open<raidResultMain>() != null, 60 * 60));
-            Assert.True(raid.damages.ContainsKey(player.userId));
+            Assert.Equal(0, raid.hp);
+            Assert.True(boss.IsDead);
+            Assert.Equal(raid.maxHp, raid.damages[player.userId]);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -106,7 +114,9 @@ public class BossBattleTests
             Assert.Equal("raid:" + raid.id + ":-1", photon.LocalRoomData.RoomName);
             Assert.Equal(raid.hp, photon.LocalRoomData.BossHpL);
             Assert.True(Map.Battle.isBattling());
+            // The fight goes on in the room until the boss falls.
             Assert.True(EngineLoop.RunUntil(() => Device.open<raidResultMain>() != null, 60 * 60));
+            Assert.Equal(0, raid.hp);
             Assert.Empty(device.Exceptions);
         }
     }
