@@ -21,6 +21,8 @@ public class GuildTests
 			Device.createGuild("Night Owls");
 			Assert.Equal("Night Owls", UserDataHolder.Own.Status.GuildName);
 			Assert.Equal(gold - 500, own.gold);
+			// The guild's member comes back to the own town (its start sets the guild building's defence monster).
+			Assert.True(device.Relaunch());
 
 			// Another player finds it by search and joins it at once.
 			Device.Player session = new Device.Player(device.Server);

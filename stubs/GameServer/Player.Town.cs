@@ -32,8 +32,9 @@ namespace GameServer
         public const int CategoryObstacle = 58;
         public const int CategoryObstacleNoLawn = 61;
 
-        // A new player's town (a choice: no table names it): the main building, and the monster maker and friend
-        // building whose defence monsters the town's start looks up (EditStateInit.setAssistantData), a labor house
+        // A new player's town (a choice: no table names it): the main building, and the monster maker, friend building
+        // and guild building whose defence monsters the town's start looks up (EditStateInit.setAssistantData: the
+        // guild's once the player is in a guild; its menu also opens the guild screen), a labor house
         // whose labor works on the player's first builds, a gold tank the harvested gold goes into, and the magic maker
         // where the player's anima lives (its building menu opens the anima screens), each at grade 1 on its town-grid
         // cell.
@@ -45,6 +46,7 @@ namespace GameServer
             new object[] { "bld1_012", 18, 24 },
             new object[] { "bld1_011", 12, 24 },
             new object[] { "bld1_015", 18, 12 },
+            new object[] { "bld1_019", 25, 24 },
         };
         // What an obstacle grown at its kind's highest grade yields when removed (a choice): 100 gold. One of grade 1
         // (bought as decoration) yields nothing, as the client shows it (PoliticBuildingObstacle.HasReward).
