@@ -154,6 +154,8 @@ namespace GameServer
                 context.Response.Close();
             }
             catch (HttpListenerException) { }
+            // The server was disposed (the run ended) while it answered.
+            catch (ObjectDisposedException) { }
         }
 
         // GET: the host list, the asset and table lists, and blank asset and table bundles.
