@@ -5,9 +5,9 @@ namespace GameServer
 {
     partial class Api
     {
-        // The other players this server keeps, as strangers (RentalUserInfo.Relationship.Ramdam) lending for nothing.
-        // The monster a player lends is the ex_deck group's state, which this server does not keep yet: the client
-        // lists no helper without one.
+        // The other players this server keeps, as strangers (RentalUserInfo.Relationship.Ramdam) lending for nothing,
+        // each with the first of its three picks lent (ex_deck/set_rental_monsters; a choice: which pick a borrower
+        // sees is the server's): the client lists no helper without one.
         [Call("ex_deck/get_assistant_list")]
         Dictionary<string, object> exDeckGetAssistantList(Player player, Dictionary<string, object> param)
         {
@@ -23,6 +23,13 @@ namespace GameServer
                     { "type", 5 },
                     { "cost", 0 },
                 };
+                foreach (string pick in new[] { "1_0", "1_1", "1_2" })
+                {
+                    int lent;
+                    if (!other.rentalMonsters.TryGetValue(pick, out lent) || !other.monsters.ContainsKey(lent)) continue;
+                    ((Dictionary<string, object>)all[(all.Count - 1).ToString()])["rental_monster"] = other.monsters[lent].Fields();
+                    break;
+                }
             }
             return new Dictionary<string, object> { { "all", all } };
         }
