@@ -1257,7 +1257,6 @@ static class Placeholders
 		Program.PartCounts["BattleHudDeckItem.emptyIcons_"] = 6;
 		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
 		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
-		resource("object/material/monsterImage", () => new Material((Shader)null));
 
 		// Boss battles and raids (issue 21): a boss stage's marker on its area's stage map.
 		prefab("battleQuestSelectBossMarker", typeof(BattleQuestSelectMarker));
