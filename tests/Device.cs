@@ -248,13 +248,21 @@ public sealed class Device : IDisposable
         }
     }
 
-    // A script's field as its prefab links it (a part, a holder), by name.
+    // A script's field or property as its prefab links it (a part, a holder), by name.
     public static T field<T>(object owner, string name)
     {
+        return (T)field(owner, name);
+    }
+
+    public static object field(object owner, string name)
+    {
+        const System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
         for (Type t = owner.GetType(); t != null; t = t.BaseType)
         {
-            System.Reflection.FieldInfo f = t.GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly);
-            if (f != null) return (T)f.GetValue(owner);
+            System.Reflection.FieldInfo f = t.GetField(name, any);
+            if (f != null) return f.GetValue(owner);
+            System.Reflection.PropertyInfo p = t.GetProperty(name, any);
+            if (p != null) return p.GetValue(owner);
         }
         throw new ArgumentException("no field " + name);
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -21,10 +20,10 @@ public class MonstersTests
             Assert.True(Device.BootToTown());
             SummonMonsterDeckEdit edit = openFromMonsterMenu<SummonMonsterDeckEdit>("Deck");
             // An empty slot of the first deck, then the monster to set there, then the slot menu's "Set".
-            object deck = ((Array)field(edit, "groups_")).GetValue(0);
+            object deck = ((Array)Device.field(edit, "groups_")).GetValue(0);
             Device.tap(slot(deck, 2));
             Device.tap(listItem(edit, 3).GetComponent<UIButton>());
-            Device.tap((UIButton)field(field(deck, "SlotMenu"), "button_"));
+            Device.tap((UIButton)Device.field(Device.field(deck, "SlotMenu"), "button_"));
             // Leaving the deck edit saves the deck.
             Device.tap(HudMain.Instance.Generic.BackButton);
             Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].slots[2] == 3, 60 * 10));
@@ -42,10 +41,10 @@ public class MonstersTests
             Assert.True(Device.BootToTown());
             SummonMonsterDeckEdit edit = openFromMonsterMenu<SummonMonsterDeckEdit>("Deck");
             // The first deck's anima slot (the current anima), then the window's decide: the deck keeps that anima.
-            AnimaSlotBtn animaSlot = (AnimaSlotBtn)field(((Array)field(edit, "groups_")).GetValue(0), "animaSlot_");
+            AnimaSlotBtn animaSlot = (AnimaSlotBtn)Device.field(((Array)Device.field(edit, "groups_")).GetValue(0), "animaSlot_");
             Device.tap(animaSlot.GetComponent<UIButton>());
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSelectInDeckWindow>() != null, 60 * 5));
-            Device.tap((UIButton)field(Device.open<AnimaSelectInDeckWindow>(), "decideBtn_"));
+            Device.tap((UIButton)Device.field(Device.open<AnimaSelectInDeckWindow>(), "decideBtn_"));
             Device.tap(HudMain.Instance.Generic.BackButton);
             Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].dragonId == GameServer.Player.StartDragonId, 60 * 10));
             Assert.Equal(GameServer.Player.StartDragonId, reread().DeckList[0].AnimaId);
@@ -63,12 +62,12 @@ public class MonstersTests
             // The first tap picks the base, the next its material (the list's collect mode).
             Device.tap(listItem(page, 2).GetComponent<UIButton>());
             Device.tap(listItem(page, 3).GetComponent<UIButton>());
-            Device.tap((UIButton)field(page, "decideButton_"));
+            Device.tap((UIButton)Device.field(page, "decideButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerupPredictionView>() != null, 60 * 5));
             SummonMonsterPowerupPredictionView confirmation = Device.open<SummonMonsterPowerupPredictionView>();
-            Device.tap((UIButton)field(confirmation, "yesBtn_"));
+            Device.tap((UIButton)Device.field(confirmation, "yesBtn_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupEffect>() != null, 60 * 10));
-            Device.tap((UIButton)field(Device.open<SummonPowerupEffect>(), "skipMask_"));
+            Device.tap((UIButton)Device.field(Device.open<SummonPowerupEffect>(), "skipMask_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupResult>() != null, 60 * 10));
 
             GameServer.Player kept = player(device);
@@ -96,17 +95,17 @@ public class MonstersTests
             UIButton powerUp = null;
             Assert.True(EngineLoop.RunUntil(() => (powerUp = Array.Find(UnityEngine.Object.FindObjectsOfType<UIButton>(), b => b.name == "commonWindowButton_powerUp")) != null, 60 * 10));
             Device.tap(powerUp);
-            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerup>() != null && field(Device.open<SummonMonsterPowerup>(), "list_") != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerup>() != null && Device.field(Device.open<SummonMonsterPowerup>(), "list_") != null, 60 * 10));
             SummonMonsterPowerup page = Device.open<SummonMonsterPowerup>();
             Device.tap(listItem(page, 2).GetComponent<UIButton>());
             Device.tap(listItem(page, 3).GetComponent<UIButton>());
-            Device.tap((UIButton)field(page, "decideButton_"));
+            Device.tap((UIButton)Device.field(page, "decideButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerupPredictionView>() != null, 60 * 5));
-            Device.tap((UIButton)field(Device.open<SummonMonsterPowerupPredictionView>(), "yesBtn_"));
+            Device.tap((UIButton)Device.field(Device.open<SummonMonsterPowerupPredictionView>(), "yesBtn_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupEffect>() != null, 60 * 10));
-            Device.tap((UIButton)field(Device.open<SummonPowerupEffect>(), "skipMask_"));
+            Device.tap((UIButton)Device.field(Device.open<SummonPowerupEffect>(), "skipMask_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonPowerupResult>() != null, 60 * 10));
-            Device.tap((UIButton)field(Device.open<SummonPowerupResult>(), "topBtn_"));
+            Device.tap((UIButton)Device.field(Device.open<SummonPowerupResult>(), "topBtn_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<CharaTopMenu>() != null, 60 * 10));
 
             Assert.Equal(kept.monsterCapacity - 1, kept.monsters.Count);
@@ -122,15 +121,15 @@ public class MonstersTests
         {
             Assert.True(Device.BootToTown());
             SummonMonsterEvolution page = openFromMonsterMenu<SummonMonsterEvolution>("Evolution");
-            object target = ((Array)field(page, "groups_")).GetValue(0);
+            object target = ((Array)Device.field(page, "groups_")).GetValue(0);
             Device.tap(slot(target, 0));
             Device.tap(listItem(page, 1).GetComponent<UIButton>());
-            Device.tap((UIButton)field(field(target, "SlotMenu"), "button_"));
-            Device.tap((UIButton)field(page, "decideBtn_"));
+            Device.tap((UIButton)Device.field(Device.field(target, "SlotMenu"), "button_"));
+            Device.tap((UIButton)Device.field(page, "decideBtn_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterEvolutionConfirmation>() != null, 60 * 5));
-            Device.tap((UIButton)field(Device.open<SummonMonsterEvolutionConfirmation>(), "yesBtn_"));
+            Device.tap((UIButton)Device.field(Device.open<SummonMonsterEvolutionConfirmation>(), "yesBtn_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonEvolutionEffect>() != null, 60 * 10));
-            Device.tap((UIButton)field(Device.open<SummonEvolutionEffect>(), "skipMask_"));
+            Device.tap((UIButton)Device.field(Device.open<SummonEvolutionEffect>(), "skipMask_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonEvoResult>() != null, 60 * 10));
 
             Assert.Equal("chr1_002", player(device).monsters[1].monsterId);
@@ -148,9 +147,9 @@ public class MonstersTests
             int gold = player(device).gold;
             SummonMonsterSell page = openFromMonsterMenu<SummonMonsterSell>("Sell");
             Device.tap(listItem(page, 4).GetComponent<UIButton>());
-            Device.tap((UIButton)field(page, "sellButton_"));
+            Device.tap((UIButton)Device.field(page, "sellButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
-            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
             Device.confirm();
 
             GameServer.Player kept = player(device);
@@ -171,15 +170,15 @@ public class MonstersTests
             PoliticMap map = PoliticMap.Instance;
             map.Edit.focus(map.BuildingManager.MonsterMaker, true);
             Device.tapBuildingButton("Increase");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterIncrease>() != null && field(Device.open<SummonMonsterIncrease>(), "list_") != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterIncrease>() != null && Device.field(Device.open<SummonMonsterIncrease>(), "list_") != null, 60 * 10));
             SummonMonsterIncrease page = Device.open<SummonMonsterIncrease>();
-            object breeding = ((Array)field(page, "groups_")).GetValue(0);
+            object breeding = ((Array)Device.field(page, "groups_")).GetValue(0);
             Device.tap(slot(breeding, 0));
             Device.tap(listItem(page, 5).GetComponent<UIButton>());
-            Device.tap((UIButton)field(field(breeding, "SlotMenu"), "button_"));
-            Device.tap((UIButton)field(page, "increaseButton_"));
+            Device.tap((UIButton)Device.field(Device.field(breeding, "SlotMenu"), "button_"));
+            Device.tap((UIButton)Device.field(page, "increaseButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
-            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
 
             // The breeding runs its time (the monster table's seconds), then ends on the server.
             GameServer.Player kept = player(device);
@@ -202,13 +201,13 @@ public class MonstersTests
             AnimaSkillSetView view = Device.open<AnimaSkillSetView>();
             // An open slot of the first skill set (the slots take the frames in the order of the reply's table, which
             // is the table's hash order), then the skill the list offers for it.
-            AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)field(view, "skillSetSlots_"))[0];
+            AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)Device.field(view, "skillSetSlots_"))[0];
             HeroSkillBtn skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
             for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
-            Device.tap((UIButton)field(skillSlot, "baseButton_"));
+            Device.tap((UIButton)Device.field(skillSlot, "baseButton_"));
             HeroSkillItem skill = null;
             Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
-            Device.tap((UIButton)field(skill, "bgButton_"));
+            Device.tap((UIButton)Device.field(skill, "bgButton_"));
 
             GameServer.Player.Dragon anima = player(device).dragons[GameServer.Player.StartDragonId];
             int frame = skillSlot.SkillDataFrame.idFrame_;
@@ -230,14 +229,14 @@ public class MonstersTests
         {
             Assert.True(Device.BootToTown());
             Device.menu("rental");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterRental>() != null && field(Device.open<SummonMonsterRental>(), "list_") != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterRental>() != null && Device.field(Device.open<SummonMonsterRental>(), "list_") != null, 60 * 10));
             SummonMonsterRental page = Device.open<SummonMonsterRental>();
             // The attack's first slot, then the monster to lend there; leaving (the home button, the only scene's way
             // out) saves the rentals.
-            object attack = ((Array)field(page, "groups_")).GetValue(0);
+            object attack = ((Array)Device.field(page, "groups_")).GetValue(0);
             Device.tap(slot(attack, 0));
             Device.tap(listItem(page, 3).GetComponent<UIButton>());
-            Device.tap((UIButton)field(field(attack, "SlotMenu"), "button_"));
+            Device.tap((UIButton)Device.field(Device.field(attack, "SlotMenu"), "button_"));
             Device.tap(HudMain.Instance.Generic.HomeButton);
             int lent = 0;
             Assert.True(EngineLoop.RunUntil(() => player(device).rentalMonsters.TryGetValue("1_0", out lent) && lent == 3, 60 * 10));
@@ -255,8 +254,8 @@ public class MonstersTests
             GameServer.Player kept = player(device);
             IList items = openLegendPage(device, "LegendEvolution");
             // The legend's row offers the player's monster it evolves from.
-            Assert.Equal("chr1_005", field(items[0], "monsterId_"));
-            summonMonsterStatus from = (summonMonsterStatus)field(items[0], "baseStatus_");
+            Assert.Equal("chr1_005", Device.field(items[0], "monsterId_"));
+            summonMonsterStatus from = (summonMonsterStatus)Device.field(items[0], "baseStatus_");
             Assert.Equal("chr1_003", kept.monsters[from.Id].monsterId);
             Assert.Empty(device.Exceptions);
         }
@@ -270,7 +269,7 @@ public class MonstersTests
             Assert.True(Device.BootToTown());
             GameServer.Player.Monster legend = player(device).addMonster("chr1_005");
             IList items = openLegendPage(device, "LegendPowerup");
-            Assert.Equal(legend.id, ((summonMonsterStatus)field(items[0], "haveMonsterStatus_")).Id);
+            Assert.Equal(legend.id, ((summonMonsterStatus)Device.field(items[0], "haveMonsterStatus_")).Id);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -287,11 +286,11 @@ public class MonstersTests
             Assert.True(device.Relaunch());
             Device.menu("anima");
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
-            Device.tap((UIButton)field(Device.open<HeroHud>(), "heroLevelUpButton_"));
+            Device.tap((UIButton)Device.field(Device.open<HeroHud>(), "heroLevelUpButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<HeroPurchaseLevelWindow>() != null, 60 * 5));
             Device.tap(Device.open<HeroPurchaseLevelWindow>().buttonText2_.transform.parent.GetComponent<UIButton>());
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
-            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
 
             GameServer.Player.Dragon anima = kept.dragons[GameServer.Player.StartDragonId];
             Assert.True(EngineLoop.RunUntil(() => anima.level == 2, 60 * 10));
@@ -319,9 +318,9 @@ public class MonstersTests
             Assert.True(device.Relaunch());
             Device.menu("anima");
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
-            Device.tap(((HeroCureTimer)field(Device.open<HeroHud>(), "cureTimer_")).CutTimeButton);
+            Device.tap(((HeroCureTimer)Device.field(Device.open<HeroHud>(), "cureTimer_")).CutTimeButton);
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
-            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
 
             Assert.True(EngineLoop.RunUntil(() => kept.dragonRecoveryAt == 0, 60 * 10));
             Assert.True(kept.gem < 100);
@@ -344,17 +343,17 @@ public class MonstersTests
             PoliticMap map = PoliticMap.Instance;
             map.Edit.focus(map.BuildingManager.MagicMaker, true);
             Device.tapBuildingButton("HeroDressUp");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroDressUp>() != null && field(Device.open<HeroDressUp>(), "soundPlayer_") != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroDressUp>() != null && Device.field(Device.open<HeroDressUp>(), "soundPlayer_") != null, 60 * 10));
             HeroDressUp screen = Device.open<HeroDressUp>();
             // The clothes on sale, the one piece there, its purchase, then wearing it at once; leaving saves what is worn.
-            Device.tap((UIButton)field(field(screen, "clothesButton_"), "button_"));
-            Device.tap((UIRadioBtn)field(screen, "shopButton_"));
-            Device.tap(((Component)((IDictionary)field(screen, "nowListItems_"))["301"]).GetComponent<UIButton>());
-            Device.tap((UIButton)field(screen, "buy_"));
+            Device.tap((UIButton)Device.field(Device.field(screen, "clothesButton_"), "button_"));
+            Device.tap((UIRadioBtn)Device.field(screen, "shopButton_"));
+            Device.tap(((Component)((IDictionary)Device.field(screen, "nowListItems_"))["301"]).GetComponent<UIButton>());
+            Device.tap((UIButton)Device.field(screen, "buy_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<HeroDressUpItemWindow>() != null, 60 * 5));
-            Device.tap((UIButton)field(Device.open<HeroDressUpItemWindow>(), "buyButton_"));
+            Device.tap((UIButton)Device.field(Device.open<HeroDressUpItemWindow>(), "buyButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 5));
-            Device.tap(((SpriteText)field(Device.open<commonWindow_ContentYesNo>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentYesNo>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
             Device.tap(HudMain.Instance.Generic.HomeButton);
 
             GameServer.Player kept = player(device);
@@ -393,7 +392,7 @@ public class MonstersTests
         map.Edit.focus(map.BuildingManager.LegendMonsterMaker, true);
         Device.tapBuildingButton(button);
         IList items = null;
-        Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendPage>() != null && (items = (IList)field(Device.open<SummonMonsterLegendPage>(), "items_")) != null && items.Count == 1, 60 * 10));
+        Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendPage>() != null && (items = (IList)Device.field(Device.open<SummonMonsterLegendPage>(), "items_")) != null && items.Count == 1, 60 * 10));
         return items;
     }
 
@@ -408,7 +407,7 @@ public class MonstersTests
         Device.menu("charactor");
         Assert.True(EngineLoop.RunUntil(() => Array.Find(UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>(), i => i.name == "charaMenuItem_" + tile) != null, 60 * 10));
         Device.tap(Array.Find(UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>(), i => i.name == "charaMenuItem_" + tile).Button);
-        Assert.True(EngineLoop.RunUntil(() => Device.open<T>() != null && field(Device.open<T>(), "list_") != null, 60 * 10));
+        Assert.True(EngineLoop.RunUntil(() => Device.open<T>() != null && Device.field(Device.open<T>(), "list_") != null, 60 * 10));
         return Device.open<T>();
     }
 
@@ -425,27 +424,14 @@ public class MonstersTests
 
     static SummonMonsterScrollItem listItem(SummonMonsterListPage page, int monster)
     {
-        SummonMonsterScrollList list = (SummonMonsterScrollList)field(page, "list_");
+        SummonMonsterScrollList list = (SummonMonsterScrollList)Device.field(page, "list_");
         return list.getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(monster));
     }
 
     // A slot of a slot group (its monster item's button).
     static UIButton slot(object group, int index)
     {
-        return ((SummonMonsterScrollItemSlot)((Array)field(group, "slots_")).GetValue(index)).MonsterItem.GetComponent<UIButton>();
+        return ((SummonMonsterScrollItemSlot)((Array)Device.field(group, "slots_")).GetValue(index)).MonsterItem.GetComponent<UIButton>();
     }
 
-    // A field or property of a screen's (its parts as its prefab links them).
-    static object field(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-            FieldInfo f = t.GetField(name, any);
-            if (f != null) return f.GetValue(o);
-            PropertyInfo p = t.GetProperty(name, any);
-            if (p != null) return p.GetValue(o);
-        }
-        throw new ArgumentException(name);
-    }
 }

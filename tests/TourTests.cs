@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -27,17 +26,17 @@ public class TourTests
             Device.tap(Device.open<TourHud>(), "resourceTourTop_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<ResourceTour>() != null, 60 * 10));
             Device.tap(Device.open<ResourceTour>(), "challengeBtn_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterTour>() != null && field(Device.open<SummonMonsterTour>(), "group_") != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterTour>() != null && Device.field(Device.open<SummonMonsterTour>(), "group_") != null, 60 * 10));
 
             // Two of the player's monsters (4 and 5, in no deck) in the party's first slots: a slot, the monster, the
             // slot menu's "Set".
             SummonMonsterTour party = Device.open<SummonMonsterTour>();
-            object slots = field(party, "group_");
+            object slots = Device.field(party, "group_");
             for (int i = 0; i < 2; i++)
             {
-                Device.tap(((SummonMonsterScrollItemSlot)((Array)field(slots, "slots_")).GetValue(i)).MonsterItem.GetComponent<UIButton>());
-                Device.tap(((SummonMonsterScrollList)field(party, "list_")).getScrollItem(4 + i).GetComponent<UIButton>());
-                Device.tap((UIButton)field(field(slots, "SlotMenu"), "button_"));
+                Device.tap(((SummonMonsterScrollItemSlot)((Array)Device.field(slots, "slots_")).GetValue(i)).MonsterItem.GetComponent<UIButton>());
+                Device.tap(((SummonMonsterScrollList)Device.field(party, "list_")).getScrollItem(4 + i).GetComponent<UIButton>());
+                Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
             }
             Device.tap(party, "touristDecideBtn_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<TourConfirmWindow>() != null, 60 * 10));
@@ -52,19 +51,5 @@ public class TourTests
             Assert.Equal(new[] { 4, 5, 0, 0, 0, 0 }, deck.MonsterIds.ToArray());
             Assert.Empty(device.Exceptions);
         }
-    }
-
-    // A field or property of a screen's (its parts as its prefab links them).
-    static object field(object o, string name)
-    {
-        for (Type t = o.GetType(); t != null; t = t.BaseType)
-        {
-            const BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
-            FieldInfo f = t.GetField(name, any);
-            if (f != null) return f.GetValue(o);
-            PropertyInfo p = t.GetProperty(name, any);
-            if (p != null) return p.GetValue(o);
-        }
-        throw new ArgumentException(name);
     }
 }
