@@ -154,8 +154,9 @@ namespace GameServer
                 context.Response.Close();
             }
             catch (HttpListenerException) { }
-            // The server was disposed (the run ended) while it answered.
+            // The server was disposed or closed (the run ended) while it answered.
             catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { }
         }
 
         // GET: the host list, the asset and table lists, and blank asset and table bundles.

@@ -98,6 +98,7 @@ namespace PhotonServer
                 try { client = listener_.AcceptTcpClient(); }
                 catch (SocketException) { return; }
                 catch (ObjectDisposedException) { return; }
+                catch (InvalidOperationException) { return; }
                 Peer peer = new Peer { Client = client, Stream = client.GetStream() };
                 lock (rooms_) peers_.Add(peer);
                 Thread thread = new Thread(() => serve(peer));
@@ -120,7 +121,7 @@ namespace PhotonServer
                     lock (rooms_) operation(peer, code, parameters);
                 }
             }
-            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException)
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is SocketException || e is InvalidOperationException)
             {
             }
             lock (rooms_)
@@ -330,7 +331,7 @@ namespace PhotonServer
         static void send(Peer peer, byte kind, byte code, short returnCode, Dictionary<byte, object> parameters)
         {
             try { Protocol.Write(peer.Stream, kind, code, returnCode, parameters); }
-            catch (Exception e) when (e is IOException || e is ObjectDisposedException) { }
+            catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is InvalidOperationException) { }
         }
     }
 }
