@@ -7,7 +7,7 @@ using UnityEngine;
 // The start: does the engine's part of a run. It starts the game server's stand-in on a free loopback port, points the
 // client's boot setting (BOOT_SETTINGS_URL, read by ConfigurationLoader) at it, registers each scene the code loads with
 // the MonoBehaviours its root holds, gives the resources the boot loads blank placeholders, loads the first scene and
-// runs frames until the program's own town waits for the player, or it stops. Usage: start [max frames]
+// runs frames; whenever the program waits for the player it reads a control to tap from its input. Usage: start [max frames]
 public static class Program
 {
 	const string firstScene_g = "login";
@@ -147,21 +147,32 @@ public static class Program
 			int frames = 0;
 			bool stalled = false;
 			List<string> waiting = new List<string>();
-			bool reached = false;
+			bool inputEnded = false;
 			try
 			{
 				EngineLoop.LoadScene(firstScene_g);
-				reached = EngineLoop.RunUntil(() =>
+				// The frame from which silence counts (the last log line, or the player's last tap).
+				int quietFrom = 0;
+				while (!inputEnded && frames < maxFrames)
 				{
-					frames++;
-					frame_g = frames;
-					if (InTown) return true;
-					// An exception with nothing logged for stallFrames_g frames after it: the boot has stopped.
-					stalled = log.LastException != null && log.Lines - log.LinesAtException == 0 && frames - log.FrameAtException > stallFrames_g;
-					// Nothing logged for stallFrames_g frames while controls wait for a tap: the program waits for the player.
-					if (!stalled && frames - log.FrameAtLine > stallFrames_g) waiting = tappable();
-					return stalled || waiting.Count > 0;
-				}, maxFrames) && !stalled && waiting.Count == 0;
+					waiting.Clear();
+					EngineLoop.RunUntil(() =>
+					{
+						frames++;
+						frame_g = frames;
+						// The client polls the server stand-in while it waits (chat, guild battle): the stand-in's lines are no sign
+						// of the program's own work.
+						int quiet = frames - Math.Max(log.FrameAtClientLine, quietFrom);
+						// An exception with nothing logged for stallFrames_g frames after it: the boot has stopped.
+						stalled = log.LastException != null && log.Lines - log.LinesAtException == 0 && frames - log.FrameAtException > stallFrames_g && quiet > stallFrames_g;
+						// Nothing logged for stallFrames_g frames while controls wait for a tap: the program waits for the player.
+						if (!stalled && quiet > stallFrames_g) waiting = tappable();
+						return stalled || waiting.Count > 0;
+					}, maxFrames - frames);
+					if (stalled || waiting.Count == 0) break;
+					inputEnded = !playerTap(waiting);
+					quietFrom = frames;
+				}
 			}
 			catch (Exception e)
 			{
@@ -170,16 +181,17 @@ public static class Program
 			}
 
 			string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
-			if (reached)
+			// The end of the player's input while the program waits for a tap: it waits, which is no failure.
+			if (inputEnded && !stalled && !EngineLoop.QuitRequested)
 			{
-				Console.WriteLine("start: the own town waits for the player after " + frames + " frames");
+				if (InTown) Console.WriteLine("start: the own town waits for the player after " + frames + " frames");
+				else Console.WriteLine("start: the end of the input; in scene \"" + scene + "\" after " + frames + " frames these controls wait for a tap: " + string.Join(", ", waiting));
 				return 0;
 			}
 			string why = EngineLoop.QuitRequested ? "the program quit"
-				: waiting.Count > 0 ? "it waits for the player's input (a headless run has none): nothing was logged for " + stallFrames_g + " frames while these controls wait for a tap: " + string.Join(", ", waiting)
 				: stalled ? "nothing was logged for " + stallFrames_g + " frames after an exception"
 				: log.LastException != null && frames < maxFrames ? "an exception stopped the engine's part"
-				: maxFrames + " frames ran without reaching the own town";
+				: maxFrames + " frames ran without the program waiting for the player";
 			string[] last = log.Last;
 			SortedSet<string> behaviours = new SortedSet<string>();
 			foreach (MonoBehaviour mb in UnityEngine.Object.FindObjectsOfType<MonoBehaviour>()) behaviours.Add(mb.GetType().Name);
@@ -197,6 +209,29 @@ public static class Program
 		}
 	}
 
+	// The player's tap, read from the input: a line naming one of the controls waiting (as tappable() names them) taps it;
+	// another name is said so and the list shown again. False at the end of the input.
+	static bool playerTap(List<string> waiting)
+	{
+		while (true)
+		{
+			Console.WriteLine("start: " + (InTown ? "the own town waits for the player" : "the program waits for the player") + "; the controls that take a tap: " + string.Join(", ", waiting));
+			Console.WriteLine("start: the control to tap?");
+			string line = Console.In.ReadLine();
+			if (line == null) return false;
+			line = line.Trim();
+			foreach (KeyValuePair<string, AutoSpriteControlBase> c in tappableControls())
+			{
+				if (c.Key == line && c.Value.Tap())
+				{
+					Console.WriteLine("start: tapped " + line);
+					return true;
+				}
+			}
+			Console.WriteLine("start: no control \"" + line + "\" takes a tap now.");
+		}
+	}
+
 	// The own town waits for the player: the edit mode's normal state, the HUD in the town's layout, no window over it.
 	public static bool InTown
 	{
@@ -208,17 +243,38 @@ public static class Program
 		}
 	}
 
-	// The controls a player could tap now (enabled, shown, active), each named with the behaviour whose object holds it.
-	static List<string> tappable()
+	// The controls a player could tap now (enabled, shown, active), each named with the behaviour whose object holds it
+	// ("Window.control"); where several share that name, with the holder's object name too ("Item[object].control"),
+	// and where they still do, with their place among them ("#2").
+	static List<KeyValuePair<string, AutoSpriteControlBase>> tappableControls()
 	{
-		List<string> names = new List<string>();
+		List<AutoSpriteControlBase> controls = new List<AutoSpriteControlBase>();
+		List<string> plain = new List<string>();
+		List<string> full = new List<string>();
 		foreach (AutoSpriteControlBase c in UnityEngine.Object.FindObjectsOfType<AutoSpriteControlBase>())
 		{
 			if (!c.controlIsEnabled || c.IsHidden() || !c.gameObject.activeInHierarchy) continue;
-			MonoBehaviour owner = c.transform.parent != null ? c.transform.parent.GetComponent<MonoBehaviour>() : null;
-			names.Add((owner != null ? owner.GetType().Name + "." : "") + c.name);
+			MonoBehaviour owner = null;
+			for (Transform t = c.transform.parent; t != null && owner == null; t = t.parent) owner = t.GetComponent<MonoBehaviour>();
+			controls.Add(c);
+			plain.Add((owner != null ? owner.GetType().Name + "." : "") + c.name);
+			full.Add((owner != null ? owner.GetType().Name + "[" + owner.name + "]." : "") + c.name);
 		}
-		return names;
+		List<string> names = new List<string>();
+		for (int i = 0; i < controls.Count; i++) names.Add(plain.FindAll(n => n == plain[i]).Count > 1 ? full[i] : plain[i]);
+		List<KeyValuePair<string, AutoSpriteControlBase>> named = new List<KeyValuePair<string, AutoSpriteControlBase>>();
+		for (int i = 0; i < controls.Count; i++)
+		{
+			string name = names[i];
+			if (names.FindAll(n => n == name).Count > 1) name += "#" + (names.GetRange(0, i).FindAll(n => n == name).Count + 1);
+			named.Add(new KeyValuePair<string, AutoSpriteControlBase>(name, controls[i]));
+		}
+		return named;
+	}
+
+	static List<string> tappable()
+	{
+		return tappableControls().ConvertAll(c => c.Key);
 	}
 
 	// The file name of a language's bundle, as the client names it ("fontAssets" + "Jp" + ".unity3d").
@@ -391,6 +447,8 @@ public static class Program
 		public int LinesAtException;
 		public int FrameAtException;
 		public int FrameAtLine;
+		// The frame of the last line that is not the game server stand-in's.
+		public int FrameAtClientLine;
 		public string[] Last { get { lock (this) { return last_.ToArray(); } } }
 
 		LogWatch(TextWriter inner, LogWatch shared) { inner_ = inner; shared_ = shared; }
@@ -446,6 +504,7 @@ public static class Program
 					w.Lines++;
 				}
 				w.FrameAtLine = frame_g;
+				if (!line.StartsWith("[server]")) w.FrameAtClientLine = frame_g;
 				w.last_.Enqueue(line);
 				while (w.last_.Count > keep_g) w.last_.Dequeue();
 			}
