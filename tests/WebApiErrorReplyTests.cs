@@ -4,9 +4,10 @@ using Xunit;
 
 // A web API reply that carries an error result_code (GameRestarter's error filter on WebApiClient, with the
 // retransmission filter and RpcQueue): the invalid-session code 7 is not handed to the caller and restarts the game
-// at once, with no error dialog: the "restart" scene releases the paused services and the title boots again, logs
-// in with the saved account and goes on to the own town. Played from the start's first launch to the town; the call
-// is driven as the boot's Install drives InsertEventManager.loadGroupList, with a session id the server does not know.
+// at once, with no error dialog: the "restart" scene releases the paused services and the title boots again, logs in
+// with the saved account and goes on to the own town (one town: the old one is not kept). Played from the start's
+// first launch to the town; the call is driven as the boot's Install drives InsertEventManager.loadGroupList, with a
+// session id the server does not know.
 [Collection("engine")]
 public class WebApiErrorReplyTests
 {
@@ -15,6 +16,8 @@ public class WebApiErrorReplyTests
     {
         using (Device device = new Device())
         {
+            // As in a new process, no scene's assets are cached yet (an earlier test's town cached them).
+            SceneResources.clearResidentAsset();
             Assert.True(Device.BootToTown());
             string userId = ServiceLocator<Configs>.Instance.UserId;
             // Twice: after a restart the services run again and GameRestarter takes the next error.
@@ -55,6 +58,14 @@ public class WebApiErrorReplyTests
                 Assert.Equal(1f, Time.timeScale);
                 Assert.True(ServiceLocator<RpcQueue>.Instance.enabled && ServiceLocator<WebApiClient>.Instance.enabled
                     && ServiceLocator<SessionKeeper>.Instance.enabled && ServiceLocator<GameRestarter>.Instance.enabled);
+                // One town, the new one, holding the player's buildings at their places; nothing failed on the way.
+                PoliticMap map = Assert.Single(Object.FindObjectsOfType<PoliticMap>());
+                Assert.Same(ServiceLocator<PoliticMap>.Instance, map);
+                foreach (KeyValuePair<string, GameServer.Player.Building> kept in device.Server.FindPlayer(userId).buildings)
+                {
+                    Assert.Equal(new Vector2(kept.Value.x, kept.Value.y), map.BuildingManager.getByUserBuildingId(kept.Key).TownGridPos);
+                }
+                Assert.Empty(device.Exceptions);
             }
         }
     }

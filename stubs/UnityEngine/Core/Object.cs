@@ -49,7 +49,9 @@ namespace UnityEngine
         {
             GameObject go = target as GameObject;
             if (go == null && target is Component) go = ((Component)target).gameObject;
-            if (go != null) go.transform.root.gameObject.dontDestroyOnLoad_ = true;
+            // Only a root object is kept across loads (with its children); a child is not kept on its own.
+            if (go != null && go.transform.parent != null) Debug.LogWarning("DontDestroyOnLoad only works for root GameObjects or components on root GameObjects.");
+            else if (go != null) go.dontDestroyOnLoad_ = true;
         }
 
         // ---- Finding loaded objects (the active ones in the scene) ----
