@@ -402,6 +402,15 @@ static class Placeholders
 		resource("ErrorDialog/mainteMessageWindow", () => Program.wired("mainteMessageWindow", typeof(MainteMessageWindow)));
 		prefab("loadingYesNoWindow", typeof(LoadingYesNoWindow));
 		prefab("loadingFirstLanguageSettingWindow", typeof(loadingFirstLanguageSettingWindow));
+		// Its language and voice buttons' list (LoadingRoot.createLanguageSelectWindow): the list's slider sizes the list.
+		prefab("languageSelectWindow", () =>
+		{
+			GameObject window = wired("languageSelectWindow", typeof(LanguageSelectWindow));
+			LanguageSelectWindow script = window.GetComponent<LanguageSelectWindow>();
+			set(part(script, "slider_").GetComponent<ScrollListSlider>(), "list_", part(script, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(window);
+		});
+		prefab("languageListItem", typeof(LanguageListItem), typeof(UIListItemContainer));
 		// The loading screen's default layout.
 		resource("object/texture/loginMaterial", () => new Texture2D(2, 2));
 		resource("object/material/loginBgMaterial", () => new Material((Shader)null));
