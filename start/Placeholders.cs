@@ -503,6 +503,18 @@ static class Placeholders
 			return hud;
 		});
 		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
+		// The window that invites members to a raid just called (its buttons call the guild's, recommended players and
+		// friends; its OK closes it into the lobby).
+		prefab("battleQuestRaidCallMemberWindow", () =>
+		{
+			GameObject window = wired("battleQuestRaidCallMemberWindow", typeof(BattleQuestRaidCallMemberWindow));
+			BattleQuestRaidCallMemberWindow script = window.GetComponent<BattleQuestRaidCallMemberWindow>();
+			invokes(part(script, "callGuildBtn_"), script, "callGuildMember");
+			invokes(part(script, "callRecommendBtn_"), script, "callRecommendMember");
+			invokes(part(script, "callFriendBtn_"), script, "callFriend");
+			invokes(part(script, "ok_"), script, "onCancelWindow");
+			return window;
+		});
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
@@ -1279,6 +1291,25 @@ static class Placeholders
 			// The ranking list's slider sizes it.
 			listSlider(result.GetComponent<raidResultMain>(), "slider_");
 			return result;
+		});
+		// The window a raid result that is not a win opens on its way out (a hint; yes, no, OK and back): the yes and no
+		// buttons' labels are their first children.
+		prefab("raidResultRestartWindow", () =>
+		{
+			GameObject window = wired("raidResultRestartWindow", typeof(raidResultRestartWindow));
+			raidResultRestartWindow script = window.GetComponent<raidResultRestartWindow>();
+			foreach (string yes in new[] { "yes_", "yesNext_" }) invokes(part(script, yes), script, "callYes");
+			invokes(part(script, "no_"), script, "callNo");
+			invokes(part(script, "ok_"), script, "callOk");
+			invokes(part(script, "back_"), script, "exitButton");
+			foreach (string button in new[] { "yes_", "no_" })
+			{
+				Transform label = part(script, button).GetComponent<UIButton>().spriteText.transform;
+				GameObject holder = label.parent.gameObject;
+				label.parent = holder.transform.parent;
+				UnityEngine.Object.DestroyImmediate(holder);
+			}
+			return window;
 		});
 		// A cushion of its drops.
 		prefab("raidResultBonus", typeof(raidResultBonus));

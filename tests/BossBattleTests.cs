@@ -6,8 +6,8 @@ using JState = NestPhotonPeerListener.JState;
 
 // Boss battles and raids from the start (issue 21): a story stage with boss 001 runs the boss's actions until a unit
 // put down brings it down, to the result; a raid the player calls is fought from its lobby on the raid's own map, the
-// unit's hits taken off the raid's HP by its realtime room until the boss falls, and ends with the raid's result; a
-// connection lost in that battle is the battle's own reconnect into the room.
+// unit's hits taken off the raid's HP by its realtime room until the boss falls, and ends with the raid's result, which
+// leaves for the town; a connection lost in that battle is the battle's own reconnect into the room.
 [Collection("engine")]
 public class BossBattleTests
 {
@@ -54,28 +54,19 @@ public class BossBattleTests
         }
     }
 
-    // A raid the player calls, its lobby opened as the raid screen opens it, its battle started from the lobby once it
+    // A raid the player calls from the town by taps (RaidTests.callRaid), its battle started from the lobby once it
     // stands in the raid's room: the raid's boss on the raid's map; the raid.
     static GameServer.Raid startCalledRaid(Device device)
     {
         Assert.True(Device.BootToTown());
-        int raidId = new HashAccessor(Device.Call((client, done) => client.raidCallBoss(1, 0, done))).getInt("raidboss_id");
-        QuestSelectSceneChanger.openRaidLobby(raidId, null);
-        UIButton start = null;
-        Assert.True(EngineLoop.RunUntil(() =>
-        {
-            BattleQuestRaidReadyHud lobby = Device.open<BattleQuestRaidReadyHud>();
-            start = lobby == null ? null : lobby.transform.Find("startBtn_Root/startBtn_").GetComponent<UIButton>();
-            NestPhotonManager joined = ServiceLocator<NestPhotonManager>.InstanceOrNull;
-            return start != null && start.controlIsEnabled && joined != null && joined.JoinState == JState.Joined && joined.LocalRoomData.RoomName.StartsWith("raid:");
-        }, 60 * 20));
-        Device.tap(start);
-        Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Map.IsSetupFinished && Map.MonsterManager.getMainBoss() != null, 60 * 20));
-        return device.Server.FindRaid(raidId);
+        GameServer.Raid raid = RaidTests.callRaid(device);
+        Device.tap(RaidTests.lobbyStart());
+        RaidTests.waitForBattle();
+        return raid;
     }
 
     [Fact]
-    public void CalledRaidIsFoughtFromItsLobbyAndEndsWithTheRaidResult()
+    public void CalledRaidIsFoughtFromItsLobbyAndItsWonResultLeavesToTheTown()
     {
         using (Device device = new Device())
         {
@@ -90,10 +81,14 @@ public class BossBattleTests
             Assert.True(EngineLoop.RunUntil(() => boss.ActivityController.Command == "onIdle", 60 * 5));
             // The unit's hits go to the raid's room, which takes them off the raid: the boss falls there and here.
             Assert.True(EngineLoop.RunUntil(() => raid.hp < raid.maxHp && boss.HpL == raid.hp, 60 * 10));
-            Assert.True(EngineLoop.RunUntil(() => Device.open<raidResultMain>() != null, 60 * 60));
+            raidResultMain result = null;
+            Assert.True(EngineLoop.RunUntil(() => (result = Device.open<raidResultMain>()) != null, 60 * 60));
             Assert.Equal(0, raid.hp);
             Assert.True(boss.IsDead);
             Assert.Equal(raid.maxHp, raid.damages[player.userId]);
+            // A won raid's result leaves straight for the town.
+            RaidTests.goHome(result);
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown && Device.open<raidResultMain>() == null, 60 * 20));
             Assert.Empty(device.Exceptions);
         }
     }

@@ -98,25 +98,17 @@ public class RealtimeTests
         }
     }
 
-    // From the town, a raid the player calls opens its lobby as the raid screen opens it (QuestSelectSceneChanger): the
-    // lobby goes through the load balancer to the raid's room, shows the player as its member and the raid's HP, and
-    // lets the battle start; a lost connection is the lobby's own reconnect, back into the room.
+    // From the town, a raid the player calls by taps (RaidTests.callRaid) opens its lobby: the lobby goes through the
+    // load balancer to the raid's room, shows the player as its member and the raid's HP, and lets the battle start; a
+    // lost connection is the lobby's own reconnect, back into the room.
     [Fact]
     public void CalledRaidsLobbyJoinsItsRoomAndReconnectsAfterALostConnection()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
-            int raidId = new HashAccessor(Device.Call((client, done) => client.raidCallBoss(1, 0, done))).getInt("raidboss_id");
-            QuestSelectSceneChanger.openRaidLobby(raidId, null);
-            UIButton start = null;
-            Assert.True(EngineLoop.RunUntil(() =>
-            {
-                BattleQuestRaidReadyHud lobby = Device.open<BattleQuestRaidReadyHud>();
-                start = lobby == null ? null : lobby.transform.Find("startBtn_Root/startBtn_").GetComponent<UIButton>();
-                NestPhotonManager joined = ServiceLocator<NestPhotonManager>.InstanceOrNull;
-                return start != null && start.controlIsEnabled && joined != null && joined.JoinState == JState.Joined && joined.LocalRoomData.RoomName.StartsWith("raid:");
-            }, 60 * 20));
+            int raidId = RaidTests.callRaid(device).id;
+            UIButton start = RaidTests.lobbyStart();
             NestPhotonManager photon = ServiceLocator<NestPhotonManager>.Instance;
             Assert.Equal("raid:" + raidId + ":-1", photon.LocalRoomData.RoomName);
             Assert.Equal(device.Server.FindRaid(raidId).hp, photon.LocalRoomData.BossHpL);

@@ -291,11 +291,17 @@ namespace GameServer
             };
         }
 
-        // Invites to a raid the player takes part in: the player's guild members, or the other accounts.
+        // Invites to a raid the player takes part in: the player's guild members, its friends, or the other accounts.
         [Call("raidboss/call_guild_members")]
         Dictionary<string, object> raidCallGuildMembers(Player player, Dictionary<string, object> param)
         {
             return raidInvite(player, param, other => player.HasGuild && other.guildId == player.guildId);
+        }
+
+        [Call("raidboss/call_friend")]
+        Dictionary<string, object> raidCallFriends(Player player, Dictionary<string, object> param)
+        {
+            return raidInvite(player, param, other => player.friends.Contains(other.userId));
         }
 
         [Call("raidboss/call_recomended_users")]

@@ -90,6 +90,7 @@ namespace GameServer
                 { "guild_member_authority", guildAuthority },
                 { "bp", battlePoints },
                 { "max_bp", maxBattlePoints_g },
+                { "frd_cnt", friends.Count },
             };
         }
 

@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using JState = NestPhotonPeerListener.JState;
+
+// Raids from the town's taps (issue 34): the quest select's raid tab calls a raid boss, whose invite window invites the
+// player's friends and recommended players and closes into the raid's lobby.
+[Collection("engine")]
+public class RaidTests
+{
+    static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
+
+    // From the town, a raid called as the player calls one: the battle button, the quest select's raid tab, its first
+    // raid boss, the boss's first difficulty, its call and the gold's confirmation; then the invite window (invite plays
+    // the taps in it) closed with its OK into the raid's lobby, once the lobby stands in the raid's room; the raid.
+    public static GameServer.Raid callRaid(Device device, Action<BattleQuestRaidCallMemberWindow> invite = null)
+    {
+        Device.tap(HudMain.Instance.Politic, "battleButton_");
+        QuestSelectView view = null;
+        Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+        Device.tap(view, "objectHolder_.stateMenu_.raidButton_.button_");
+        QuestSelectRaidSearchItem boss = null;
+        Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
+        Device.tap(Device.field<BTButton>(boss, "basePanel_"));
+        QuestSelectRaidDifficultyItem difficulty = null;
+        Assert.True(EngineLoop.RunUntil(() => (difficulty = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidDifficultyItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
+        Device.tap(Device.field<BTButton>(difficulty, "basePanel_"));
+        QuestSelectRaidItemExpand expand = null;
+        Assert.True(EngineLoop.RunUntil(() => (expand = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidItemExpand>().FirstOrDefault(i => Device.field(i, "difficultyData_") != null)) != null, 60 * 10));
+        Device.tap(Device.field<UIButton>(expand, "battleStartButton_"));
+        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+        Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+
+        BattleQuestRaidCallMemberWindow window = null;
+        Assert.True(EngineLoop.RunUntil(() => (window = Device.open<BattleQuestRaidCallMemberWindow>()) != null, 60 * 10));
+        if (invite != null) invite(window);
+        Device.tap(Device.field<UIButton>(window, "ok_"));
+        NestPhotonManager photon = null;
+        Assert.True(EngineLoop.RunUntil(() => lobbyStart() != null && lobbyStart().controlIsEnabled && (photon = ServiceLocator<NestPhotonManager>.InstanceOrNull) != null
+            && photon.JoinState == JState.Joined && photon.LocalRoomData.RoomName.StartsWith("raid:"), 60 * 20));
+        return device.Server.FindRaid(photon.CurrentRaidId);
+    }
+
+    // The lobby's start button, once the lobby shows.
+    public static UIButton lobbyStart()
+    {
+        BattleQuestRaidReadyHud lobby = Device.open<BattleQuestRaidReadyHud>();
+        return lobby == null ? null : lobby.transform.Find("startBtn_Root/startBtn_").GetComponent<UIButton>();
+    }
+
+    // The raid's battle, once its map is set up with its boss.
+    public static void waitForBattle()
+    {
+        Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Map.IsSetupFinished && Map.MonsterManager.getMainBoss() != null, 60 * 20));
+    }
+
+    // The player's taps on the result's page of drops (its OK, to the ranking) and its home button.
+    public static void goHome(raidResultMain result)
+    {
+        Device.tap(Device.field<UIButton>(result, "rewardPageOkButton_"));
+        Device.tap(Device.field<UIButton>(result, "homeButton_"));
+    }
+
+    // The player's tap on an invite button, and on the window that tells it is done.
+    static void invite(BattleQuestRaidCallMemberWindow window, string button)
+    {
+        Device.tap(Device.field<UIButton>(window, button));
+        Device.confirm();
+    }
+
+    [Fact]
+    public void RaidCalledFromTheQuestSelectInvitesAFriendAndARecommendedPlayerAndClosesIntoItsLobby()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            // A friend made earlier and a player who is no friend; a later launch reads the friend count.
+            GameServer.Player friend = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            GameServer.Player stranger = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            player.friends.Add(friend.userId);
+            friend.friends.Add(player.userId);
+            Assert.True(device.Relaunch());
+            int gold = player.gold;
+
+            GameServer.Raid raid = callRaid(device, window =>
+            {
+                invite(window, "callFriendBtn_");
+                Assert.Contains(player.raids.Keys.Max(), friend.raids.Keys);
+                Assert.Empty(stranger.raids);
+                invite(window, "callRecommendBtn_");
+                Assert.Contains(player.raids.Keys.Max(), stranger.raids.Keys);
+            });
+            Assert.Equal(player.userId, raid.ownerId);
+            Assert.Equal(new[] { player.userId }, raid.members.ToArray());
+            Assert.Equal(gold - Convert.ToInt32(GameServer.Tables.Row("raidboss_call", "1_0")["use_gold"]), player.gold);
+            Assert.Equal(player.gold, UserDataHolder.Own.Status.WalletGold.Value);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
