@@ -5,7 +5,9 @@ using Xunit;
 using JState = NestPhotonPeerListener.JState;
 
 // Raids from the town's taps (issue 34): the quest select's raid tab calls a raid boss, whose invite window invites the
-// player's friends and recommended players and closes into the raid's lobby.
+// player's friends and recommended players and closes into the raid's lobby; a raid short of battle points buys them
+// back with gems, takes one, and its retreated result leaves through the restart window to the town, where the points
+// come back with time.
 [Collection("engine")]
 public class RaidTests
 {
@@ -96,6 +98,54 @@ public class RaidTests
             Assert.Equal(new[] { player.userId }, raid.members.ToArray());
             Assert.Equal(gold - Convert.ToInt32(GameServer.Tables.Row("raidboss_call", "1_0")["use_gold"]), player.gold);
             Assert.Equal(player.gold, UserDataHolder.Own.Status.WalletGold.Value);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void RaidShortOfPointsBuysThemBackAndItsRetreatLeavesToTheTownWhereTheyComeBack()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            // Earlier raids took every point; gems to buy them back with (the store answers unpaid). A later launch reads
+            // them.
+            player.battlePoints = 0;
+            player.gem = 50;
+            Assert.True(device.Relaunch());
+            GameServer.Raid raid = callRaid(device);
+            Assert.Equal("0/5", Device.field<SpriteText>(Device.open<BattleQuestRaidReadyHud>(), "nowBp_").Text);
+
+            // The start, short of the raid's point, offers all points back for gems; bought, the battle's start takes one.
+            Device.tap(lobbyStart());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+            waitForBattle();
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
+            UserBattlePoint points = UserDataHolder.Own.Status.BattlePoint;
+            Assert.True(EngineLoop.RunUntil(() => points.Value == 5 - raid.useBp, 60 * 10));
+            Assert.Equal(points.Value, player.battlePoints);
+            Assert.Equal(0, player.gem);
+            Assert.Equal(0, UserDataHolder.Own.Status.WalletGem.Value);
+
+            // The retreat's result leaves for the town through the restart window (showing the points held), by its no.
+            Device.tap(HudMain.Instance.Battle, "retreatBtn_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            raidResultMain result = null;
+            Assert.True(EngineLoop.RunUntil(() => (result = Device.open<raidResultMain>()) != null, 60 * 10));
+            // The next point comes back ten seconds from now: the town counts it (or the server, when the town reads later).
+            long unit = (long)GameServer.Tables.Number("defines", "battlePointRecoverUnitTimeSeconds", "value");
+            player.battlePointsRecoveredAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - unit + 10;
+            goHome(result);
+            raidResultRestartWindow restart = null;
+            Assert.True(EngineLoop.RunUntil(() => (restart = Device.open<raidResultRestartWindow>()) != null, 60 * 10));
+            Assert.Equal(points.Value + "/5", Device.field<SpriteText>(restart, "userBpText_").Text);
+            Device.tap(Device.field<BTButton>(restart, "no_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown && Device.open<raidResultMain>() == null, 60 * 20));
+            Assert.True(EngineLoop.RunUntil(() => points.Value == 5, 60 * 20));
+            Assert.Equal(5, player.RecoveredBattlePoints());
             Assert.Empty(device.Exceptions);
         }
     }

@@ -419,6 +419,8 @@ public class HudPolitic : SceneHudBase {
 
 	private void updateBpText() {
 		UserBattlePoint userBp = UserDataHolder.Own.Status.BattlePoint;
+		// The points the text shows come back as their time passes.
+		userBp.update();
 		// LoadInfo marks fresh BP data. The fade is stopped and the display rebuilt from scratch,
 		// then the flag is cleared so this happens only once per load.
 		if ( userBp.LoadInfo ) {

@@ -242,9 +242,8 @@ namespace GameServer
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || raid.isGlobal || !raid.members.Contains(player.userId)) return null;
             if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
-            if (player.battlePoints < raid.useBp) return null;
-            player.battlePoints -= raid.useBp;
-            return new Dictionary<string, object>();
+            if (!player.SpendBattlePoints(raid.useBp)) return null;
+            return new Dictionary<string, object> { { "profile", player.Profile() } };
         }
 
         // The end of a battle (its damage was kept as the player's in the raid's room), or, after the raid's end, the

@@ -40,8 +40,36 @@ namespace GameServer
         // The global raid battles the player has started and not ended, by raid id: the battle's key and the player's
         // damage to the raid when it started.
         public readonly Dictionary<int, KeyValuePair<string, long>> globalRaidBattles = new Dictionary<int, KeyValuePair<string, long>>();
-        // Battle points (the profile's bp, up to max_bp), which a raid battle takes; a new player's are full.
+        // Battle points (the profile's bp, up to max_bp), which a raid battle takes; a new player's are full. Below the
+        // most they come back as the client counts them (UserBattlePoint): the defines' battlePointRecoverPt each
+        // battlePointRecoverUnitTimeSeconds from the last recovery (server seconds, the profile's last_recovery_bp).
         public const int maxBattlePoints_g = 5;
         public int battlePoints = maxBattlePoints_g;
+        public long battlePointsRecoveredAt;
+
+        // The battle points held now, those that came back since the last recovery added; at the most, the time to
+        // count from is now.
+        public int RecoveredBattlePoints()
+        {
+            long now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            long unit = (long)Tables.Number("defines", "battlePointRecoverUnitTimeSeconds", "value");
+            if (battlePoints >= maxBattlePoints_g || unit <= 0)
+            {
+                battlePointsRecoveredAt = now;
+                return battlePoints;
+            }
+            long times = (now - battlePointsRecoveredAt) / unit;
+            battlePoints = (int)System.Math.Min(maxBattlePoints_g, battlePoints + times * (long)Tables.Number("defines", "battlePointRecoverPt", "value"));
+            battlePointsRecoveredAt += times * unit;
+            return battlePoints;
+        }
+
+        // Takes battle points, when the player holds them.
+        public bool SpendBattlePoints(int points)
+        {
+            if (RecoveredBattlePoints() < points) return false;
+            battlePoints -= points;
+            return true;
+        }
     }
 }

@@ -88,8 +88,9 @@ namespace GameServer
                 { "guild_name", guildName },
                 { "guild_flag_id", guildFlagId },
                 { "guild_member_authority", guildAuthority },
-                { "bp", battlePoints },
+                { "bp", RecoveredBattlePoints() },
                 { "max_bp", maxBattlePoints_g },
+                { "last_recovery_bp", battlePointsRecoveredAt },
                 { "frd_cnt", friends.Count },
             };
         }
