@@ -242,9 +242,8 @@ namespace GameServer
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || raid.isGlobal || !raid.members.Contains(player.userId)) return null;
             if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
-            if (player.battlePoints < raid.useBp) return null;
-            player.battlePoints -= raid.useBp;
-            return new Dictionary<string, object>();
+            if (!player.SpendBattlePoints(raid.useBp)) return null;
+            return new Dictionary<string, object> { { "profile", player.Profile() } };
         }
 
         // The end of a battle (its damage was kept as the player's in the raid's room), or, after the raid's end, the
@@ -291,11 +290,17 @@ namespace GameServer
             };
         }
 
-        // Invites to a raid the player takes part in: the player's guild members, or the other accounts.
+        // Invites to a raid the player takes part in: the player's guild members, its friends, or the other accounts.
         [Call("raidboss/call_guild_members")]
         Dictionary<string, object> raidCallGuildMembers(Player player, Dictionary<string, object> param)
         {
             return raidInvite(player, param, other => player.HasGuild && other.guildId == player.guildId);
+        }
+
+        [Call("raidboss/call_friend")]
+        Dictionary<string, object> raidCallFriends(Player player, Dictionary<string, object> param)
+        {
+            return raidInvite(player, param, other => player.friends.Contains(other.userId));
         }
 
         [Call("raidboss/call_recomended_users")]
