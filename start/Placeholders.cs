@@ -1244,7 +1244,16 @@ static class Placeholders
 		// The battle's result screens.
 		prefab("battleResult", typeof(BattleResultMain));
 		prefab("replayResult", typeof(ReplayResultMain));
-		prefab("result_coin", typeof(BattleMedalAnimation), typeof(Animator));
+		// The won medal: its controller's clip sounds the coin, then ends the medal (BattleResultMain waits for that).
+		prefab("result_coin", () =>
+		{
+			GameObject coin = wired("result_coin", typeof(BattleMedalAnimation), typeof(Animator));
+			AnimationClip clip = new AnimationClip();
+			clip.AddEvent(new AnimationEvent { functionName = "medalSound" });
+			clip.AddEvent(new AnimationEvent { functionName = "medalFinish" });
+			coin.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { animationClips = new[] { clip } };
+			return coin;
+		});
 		prefab("dropMonster", typeof(BattleResultDropCharacter));
 		prefab("battleRentalPlayerItem", () =>
 		{

@@ -5,8 +5,9 @@ using Xunit;
 
 // Quest select and map battles from the start (issue 20): the town HUD's battle button opens the quest select screen,
 // whose tabs list what the server stand-in gives; a story stage chosen on its area's stage map and a PvP attack on
-// another player's town run to their result screens with units the player put down by tapping the map; the attack's
-// replay, saved with its finish, plays back from the battle log and, shared, from the guild chat; a revenge from the log.
+// another player's town run to their result screens with units the player put down by tapping the map, and home from
+// there (issue 33); the attack's replay, saved with its finish, plays back from the battle log and, shared, from the
+// guild chat; a revenge from the log.
 [Collection("engine")]
 public class QuestTests
 {
@@ -69,8 +70,10 @@ public class QuestTests
 
             PoliticBuilding building = Map.BuildingManager.Buildings[0];
             Device.startAndPutDownBeside(building);
-            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
+            BattleResultMain result = null;
+            Assert.True(EngineLoop.RunUntil(() => (result = Device.open<BattleResultMain>()) != null, 60 * 60));
             Assert.True(building.IsDead);
+            goHome(result);
             Assert.Equal(3, player.questStars["1_1_1"]);
             Assert.Equal(1, player.questClears["1_1_1"]);
             Assert.Empty(device.Exceptions);
@@ -79,7 +82,7 @@ public class QuestTests
 
     // A PvP attack from the quest select's PvP panel on the target's town (the only other town the search finds): the
     // weakest building that counts for the battle is broken by the unit put down beside it, then the player retreats
-    // and goes home from the result (once it has counted up and asks for the next step); the broken building's id.
+    // and goes home from the result; the broken building's id.
     static string attackAndGoHome(GameServer.Player target)
     {
         QuestSelectView view = openQuestSelect();
@@ -88,11 +91,16 @@ public class QuestTests
         PoliticBuilding weakest = Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First();
         Device.startAndPutDownBeside(weakest);
         Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
-        BattleResultMain result = Device.retreat();
+        goHome(Device.retreat());
+        return weakest.UserBuildingId;
+    }
+
+    // Home from the result screen, once it has counted up and asks for the next step.
+    static void goHome(BattleResultMain result)
+    {
         Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
         Device.tap(Device.field<UIButton>(result, "homeButton_"));
         Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
-        return weakest.UserBuildingId;
     }
 
     // The replay map plays the attack back to its result: the same unit breaks the same building.

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine: legacy Animation with its states and clips, animation events and the Animator (nothing moves).
+// Stand-in for the Unity engine: legacy Animation with its states and clips, animation events and the Animator with its
+// controller's clips (nothing moves).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -93,12 +94,27 @@ namespace UnityEngine
         public bool IsName(string name) { int h = Animator.StringToHash(name); return entered_ && (h == fullHash_ || h == shortHash_); }
     }
 
+    // An Animator's controller: its clips, the first being its default state's.
+    public class RuntimeAnimatorController : Object
+    {
+        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
+    }
+
     // Keeps the parameters set on it and the state last played; there is no state machine, so
-    // no transition is ever taken.
+    // no transition is ever taken. Coming active and enabled, it enters its controller's default
+    // state, whose clip is played (and so ends at the frame's animation step, sending its events).
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> params_ = new Dictionary<string, object>();
         readonly Dictionary<int, AnimatorStateInfo> stateByLayer_ = new Dictionary<int, AnimatorStateInfo>();
+        bool live_;
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        internal void Refresh()
+        {
+            bool live = isActiveAndEnabled;
+            if (live && !live_ && runtimeAnimatorController != null && runtimeAnimatorController.animationClips.Length > 0) Runtime.AnimationPlayed(gameObject, runtimeAnimatorController.animationClips[0]);
+            live_ = live;
+        }
         public float speed { get; set; } = 1f;
         public int layerCount { get { return 1; } }
         public string GetLayerName(int layerIndex) { return layerIndex == 0 ? "Base Layer" : null; }

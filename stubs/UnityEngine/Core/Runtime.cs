@@ -247,6 +247,8 @@ namespace UnityEngine
 
         internal static void RefreshComponent(Component c)
         {
+            Animator animator = c as Animator;
+            if (animator != null && !animator.destroyed_ && deferLifecycle_ == 0 && animator.gameObject_ != null && !animator.gameObject_.asset_) animator.Refresh();
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb == null || mb.destroyed_ || deferLifecycle_ > 0 || mb.gameObject_ == null || mb.gameObject_.asset_) return;
             bool active = mb.gameObject_.activeInHierarchy;
