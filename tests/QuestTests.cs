@@ -7,7 +7,7 @@ using Xunit;
 // whose tabs list what the server stand-in gives; a story stage chosen on its area's stage map and a PvP attack on
 // another player's town run to their result screens with units the player put down by tapping the map, and home from
 // there (issue 33); the attack's replay, saved with its finish, plays back from the battle log and, shared, from the
-// guild chat; a revenge from the log.
+// guild chat; a revenge from the log; an attack with another player's monster borrowed as a helper.
 [Collection("engine")]
 public class QuestTests
 {
@@ -101,6 +101,45 @@ public class QuestTests
         Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
         Device.tap(Device.field<UIButton>(result, "homeButton_"));
         Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+    }
+
+    // A battle with a helper: another player lends a monster (its rental pick) and its town is the one the attack
+    // finds; on the helper list the player chooses it, puts the helper's monster down from its card beside the weakest
+    // building, which it breaks; after the retreat the result offers a friend request to the helper (declined) and goes
+    // home; the attack's log lists the helper's monster.
+    [Fact]
+    public void AttackWithAHelpersMonsterBreaksABuildingAndItsLogListsTheHelper()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player helper = new Device.Player(device.Server);
+            helper.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_0", 1 } });
+            Device.tap(openQuestSelect(), "objectHolder_.pvpPanel_.battleStartButton_");
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.IsSetupFinished, 60 * 20));
+            PoliticBuilding weakest = Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First();
+
+            Device.tap(HudMain.Instance.Battle, "startButton_");
+            HudRentalWindowItem helpers = null;
+            Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null && helpers.Right.gameObject.activeSelf, 60 * 10));
+            Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
+            Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Map.Battle.isBattling(), 60 * 20));
+            Device.tap(Device.field<UIButton>(Device.field<BattleHudCommandList>(HudMain.Instance.Battle, "commandList_").RentMonster, "button_"));
+            Device.tapMap(weakest.transform.position + new Vector3(-150f, 0f, -150f));
+            Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+            PoliticMonster put = Map.MonsterManager.getMonstersOf(Side.Type.Offense).Single();
+            Assert.Equal((int)BattleHudCommandList.CommandSlotId.Rental, Device.field<int>(put, "slotId_"));
+
+            BattleResultMain result = Device.retreat();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentFriendRequest>() != null, 60 * 30));
+            UIButton decline = Device.open<commonWindow_ContentFriendRequest>().transform.Find("no").GetComponent<UIButton>();
+            Assert.True(EngineLoop.RunUntil(() => decline.Tap(), 60));
+            goHome(result);
+            LogData log = logEntry(LogData.eDataType.OFFENCE).Data;
+            Assert.Equal(int.Parse(helper.UserId), log.infoList_[log.assistIndex_].userId_);
+            Assert.Empty(device.Exceptions);
+        }
     }
 
     // The replay map plays the attack back to its result: the same unit breaks the same building.

@@ -48,6 +48,7 @@ namespace GameServer
             Player.PvpBattle battle = player.pvpBattle;
             if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             battle.started = true;
+            battle.assistMonster = takeHelper(player, param, "a_id");
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
         }
 
@@ -74,7 +75,7 @@ namespace GameServer
                     { "user_id", int.Parse(player.userId) },
                     { "profile", profileOf(player) },
                     { "deck_monsters", new Dictionary<string, object>() },
-                    { "assist_monster", new Dictionary<string, object>() },
+                    { "assist_monster", battle.assistMonster ?? new Dictionary<string, object>() },
                     { "dragon", new Dictionary<string, object>() },
                 },
             };

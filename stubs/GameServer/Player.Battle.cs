@@ -11,17 +11,22 @@ namespace GameServer
         public readonly Dictionary<string, int> questClears = new Dictionary<string, int>();
         // The story or event battle running ("area/stage"); null: none.
         public string questBattle;
+        // The helper chosen for the next battle (its user id; null: none) and its monster lent, as a battle log lists it.
+        public string helperId;
+        public Dictionary<string, object> helperMonster;
         // The anima's HP the running battle last reported.
         public int battleDragonHp;
 
         // A PvP battle found (a target's town) until it is finished or cancelled: its key, its target, the town as
-        // the search gave it, and the defence log it takes revenge for (0: none).
+        // the search gave it, the helper's monster, and the defence log it takes revenge for (0: none).
         public class PvpBattle
         {
             public string key;
             public string targetId;
             public bool started;
             public Dictionary<string, object> defenseData;
+            // The helper's monster the attack started with (empty: none).
+            public Dictionary<string, object> assistMonster;
             public int revengeLogId;
         }
         public PvpBattle pvpBattle;
