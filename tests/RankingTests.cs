@@ -4,8 +4,8 @@ using Xunit;
 
 // The ranking from the start: the HUD's ranking button opens the ranking screen, whose player ranking lists the
 // players the server stand-in keeps (the own one and the other accounts), by their battle scores, its banner the last
-// masters-stage ranking (the players who ended last month in the highest class), and its guild battle
-// tab the qualifying ranking the server holds (none). The mini ranking
+// masters-stage ranking (the players who ended last month in the highest class), its guild tab the guilds by their
+// members' scores, and its guild battle tab the qualifying ranking the server holds (none). The mini ranking
 // (the quest select's PvP tab) opens on the league the server holds.
 [Collection("engine")]
 public class RankingTests
@@ -34,6 +34,35 @@ public class RankingTests
             Device.tap(Device.open<RankingRoot>(), "guildBattleTab_");
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 0, 60 * 10));
             EngineLoop.RunFrames(60);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The guild tab ranks the guilds by their members' scores: an applicant (joined a guild that takes members once
+    // accepted) adds nothing. The player, in no guild, has no row there: the around-my-rank button, on for the player
+    // ranking, is off.
+    [Fact]
+    public void GuildRankingSumsItsMembersAndIsNotAroundAPlayerOutsideIt()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player leader = new Device.Player(device.Server);
+            leader.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 1, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+            device.Server.FindPlayer(leader.UserId).battleScore = 60;
+            Device.Player applicant = new Device.Player(device.Server);
+            applicant.Call("guild/join_in_guild", "guild_id", device.Server.FindPlayer(leader.UserId).guildId);
+            device.Server.FindPlayer(applicant.UserId).battleScore = 2500;
+
+            Device.tap(HudMain.Instance.Politic, "rankingButton_");
+            RankingRoot root = null;
+            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<RankingRoot>()) != null && scores().Count == 3, 60 * 10));
+            UIRadioBtn around = Device.field<UIRadioBtn>(root, "aroundRankingButton_");
+            Assert.True(around.controlIsEnabled);
+            Device.tap(root, "guildTab_");
+            Assert.True(EngineLoop.RunUntil(() => scores().Count == 1 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            Assert.Equal("60", scores()[0]);
+            Assert.False(around.controlIsEnabled);
             Assert.Empty(device.Exceptions);
         }
     }

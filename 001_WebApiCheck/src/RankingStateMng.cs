@@ -207,6 +207,8 @@ public class RankingStateMng
 					lastMastersStageRankingStart_ = ClockTimer.getDateTimeByUnixTime(ha["span"].getLong("startDate")).ToLocalTime();
 				}
 				RankingListData myData = new RankingListData();
+				// A ranking without the player (no "myRank") has no rows around the player's rank.
+				myRankIndex_ = 0;
 				if (ha.hasKey("myRank")) {
 					HashAccessor myRank = ha["myRank"];
 					myData.setOwnPlayerRankData(myRank);
@@ -269,6 +271,8 @@ public class RankingStateMng
 				entries_ = ha.getInt("entries");
 				UserStatus status = UserDataHolder.Own.Status;
 				RankingListData myData = new RankingListData();
+				// A ranking without the player (no "myRank") has no rows around the player's rank.
+				myRankIndex_ = 0;
 				if (ha.hasKey("myRank")) {
 					HashAccessor myRank = ha["myRank"];
 					myData.setOwnGuildRankData(myRank);

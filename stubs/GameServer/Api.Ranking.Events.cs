@@ -51,9 +51,11 @@ namespace GameServer
         [Call("ranking/guild_score")]
         Dictionary<string, object> rankingGuildScore(Player player, Dictionary<string, object> param)
         {
-            List<List<Player>> guilds = players_.Values.Where(p => p.HasGuild).GroupBy(p => p.guildId).Select(g => g.ToList())
+            // A guild's members (an applicant is none yet).
+            Func<Player, bool> member = p => p.HasGuild && p.guildAuthority != Player.GuildApplicant;
+            List<List<Player>> guilds = players_.Values.Where(member).GroupBy(p => p.guildId).Select(g => g.ToList())
                 .OrderByDescending(g => g.Sum(p => p.battleScore)).ThenBy(g => g[0].guildId).ToList();
-            string own = player.HasGuild ? player.guildId.ToString() : null;
+            string own = member(player) ? player.guildId.ToString() : null;
             return ranking(param, thisMonth(0), guilds, own, guildRow);
         }
 
