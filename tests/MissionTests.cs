@@ -1,16 +1,18 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The daily missions from the start: the HUD's mission button opens the missions on the day's list; a mission is
-// taken (its button, then yes), and once done (the server stand-in's count, as the player's battles would raise it)
-// its reward is taken from the list opened again; the server keeps both, and the town's info window learns the day
-// is done.
+// The daily missions and achievements from the start: the HUD's mission button opens the day's missions, and a story
+// mission to be done once is taken (its button, then yes); a story stage won from the quest select moves it and the
+// achievement of battles won (the server stand-in raises both from the stage's finish). The mission's reward, taken
+// from the list opened again, goes to the present box, received from the inbox into the wallet; the achievement's
+// reward, claimed on the side menu's achievement tab, shows in the wallet at once: no relaunch after the claims.
 [Collection("engine")]
 public class MissionTests
 {
     [Fact]
-    public void DailyMissionIsAcceptedAndItsRewardTaken()
+    public void BattleWonMovesTheTakenMissionAndTheAchievementWhoseRewardsReachTheWallet()
     {
         using (Device device = new Device())
         {
@@ -18,24 +20,39 @@ public class MissionTests
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
 
             openMissions();
-            Device.tap(Device.open<DailyMissionUI>(), "receiveButton_");
+            DailyMissionUI once = Array.Find(UnityEngine.Object.FindObjectsOfType<DailyMissionUI>(), ui => Device.field<GameDailyMission>(ui, "mission_").targetNum_ == 1);
+            Device.tap(once, "receiveButton_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
             Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
             Assert.True(EngineLoop.RunUntil(() => player.dailyMissions.Any(m => m.accepted), 60 * 10));
-
             GameServer.Player.DailyMission taken = player.dailyMissions.Single(m => m.accepted);
-            taken.clear = taken.target;
-            int gold = player.gold;
-            Device.tap(HudMain.Instance.Generic, "homeButton_");
-            Assert.True(EngineLoop.RunUntil(() => Device.InTown && Device.open<MissionRoot>() == null, 60 * 10));
+            Device.home();
+
+            winStoryStage();
+            // A won battle's result does not reach its buttons yet (issue 33): the town is reached by a relaunch.
+            Assert.True(device.Relaunch());
+            Assert.Equal(taken.target, taken.clear);
+            Assert.Equal(1, player.FindAchievement("ach01").value);
+
             openMissions();
+            UserStatus status = UserDataHolder.Own.Status;
+            int gold = status.WalletGold.Value;
             Device.tap(Device.open<DailyMissionUI>(), "receiveButton_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentEventClear>() != null, 60 * 10));
             Device.tap(Device.open<commonWindow_ContentEventClear>(), "button_");
-
             Assert.True(taken.rewardAt > 0);
-            Assert.Equal(gold + taken.gold, player.gold);
-            Assert.Equal((int)DailyMissionRoot.Condition.ClearHudInfoWindow, ServiceLocator<DailyMissionRoot>.Instance.nowCondition_);
+            Device.home();
+            LoginStampTests.receivePresent("item03_0000101", taken.gold);
+            Assert.Equal(gold + taken.gold, status.WalletGold.Value);
+            Assert.Equal(player.gold, status.WalletGold.Value);
+            Device.home();
+
+            Device.menu("achievement");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AchievementItem>() != null, 60 * 10));
+            Device.tap(Device.open<AchievementItem>(), "receiveButton_");
+            Assert.True(EngineLoop.RunUntil(() => player.FindAchievement("ach01").done, 60 * 10));
+            Assert.Equal(gold + taken.gold + 100, status.WalletGold.Value);
+            Assert.Equal(player.gold, status.WalletGold.Value);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -45,5 +62,24 @@ public class MissionTests
     {
         Device.tap(HudMain.Instance.Politic, "missionButton_");
         Assert.True(EngineLoop.RunUntil(() => Device.open<DailyMissionUI>() != null, 60 * 10));
+    }
+
+    // The battle button's quest select, its story tab's area and stage entry, the unit put down beside the stage's
+    // building, which it breaks: the stage is won, to its result.
+    static void winStoryStage()
+    {
+        PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+        Device.tap(HudMain.Instance.Politic, "battleButton_");
+        QuestSelectView view = null;
+        Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+        Device.tap(view, "objectHolder_.stateMenu_.storyButton_.button_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectAreaItem>() != null, 60 * 10));
+        Device.tap(Device.field<BTButton>(Device.open<QuestSelectAreaItem>(), "basePanel_"));
+        BattleQuestSelectHud stageMap = null;
+        Assert.True(EngineLoop.RunUntil(() => (stageMap = Device.open<BattleQuestSelectHud>()) != null && Device.open<QuestSelectStageMapView>() != null, 60 * 10));
+        Device.tap(Device.field<BattleQuestSelectWindow>(stageMap, "window_").EntryBtn);
+        Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.QuestBattle && map.IsSetupFinished && map.BuildingManager.Buildings.Count > 0, 60 * 20));
+        Device.startAndPutDownBeside(map.BuildingManager.Buildings[0]);
+        Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
     }
 }

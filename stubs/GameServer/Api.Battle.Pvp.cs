@@ -102,6 +102,7 @@ namespace GameServer
                 log.id = battleLogs_.Count + 1;
                 battleLogs_.Add(log);
             }
+            if (log.stars > 0) player.Played(Player.PlayPvp);
             return battleResult(player);
         }
 

@@ -135,6 +135,7 @@ namespace GameServer
                 int clears;
                 player.questClears.TryGetValue(stageId, out clears);
                 player.questClears[stageId] = clears + 1;
+                player.Played(Tables.Row("quest_" + questStory_g + "_list", areaId) != null ? questStory_g : questEvent_g);
             }
             System.Collections.IDictionary gained = param["resources"] as System.Collections.IDictionary;
             if (gained != null)

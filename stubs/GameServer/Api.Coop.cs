@@ -227,6 +227,7 @@ namespace GameServer
             player.coopStars[room.stageId] = Math.Max(best, stars);
             player.coopClears.TryGetValue(room.stageId, out clears);
             if (stars > 0) player.coopClears[room.stageId] = clears + 1;
+            if (stars > 0) player.Played(questCoop_g);
             leaveCoop(room, player);
             return new Dictionary<string, object> { { "profile", player.Profile() }, { "resources", player.Resources() } };
         }

@@ -1,7 +1,8 @@
 // Stand-in for the game server: the daily mission calls, answered from the player's daily missions
 // (Player.DailyMission.cs) and the daily_mission table. Each day (from the login stamp's hour, UTC) the player is
 // offered one mission a row of the table, to be done its "min" times for reward_rate x 100 gold (a choice); the
-// player takes one at a time, and after a reward taken the day's missions are done.
+// player takes one at a time, and after a reward taken the day's missions are done. The play a mission's type counts
+// raises it (Player.Played).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +15,8 @@ namespace GameServer
         const string goldItem_g = "item03_0000101";
         // DailyMissionRoot: a reply the client answers by asking for the list again.
         const int dailyMissionStale_g = -1;
+        // The present's message id (a choice; no text shipped).
+        const string dailyMissionPresent_g = "INBOX_MSG_DailyMission";
 
         [Call("daily_mission/get_list")]
         Dictionary<string, object> dailyMissionGetList(Player player, Dictionary<string, object> param)
@@ -46,14 +49,15 @@ namespace GameServer
             return new Dictionary<string, object> { { "last_create_at", player.dailyMissionsAt } };
         }
 
-        // The reward of the mission taken and done: its gold.
+        // The reward of the mission taken and done: its gold, a present to the box (DailyMissionRoot shows the reward and
+        // sets no wallet; the box's receive does).
         [Call("daily_mission/get_reward")]
         Dictionary<string, object> dailyMissionGetReward(Player player, Dictionary<string, object> param)
         {
             Player.DailyMission m = dailyMissions(player).Find(x => x.accepted && x.rewardAt == 0);
             if (m == null || m.clear < m.target) return new Dictionary<string, object> { { "result", dailyMissionStale_g } };
             m.rewardAt = now();
-            player.Grant(goldItem_g, m.gold);
+            player.givePresent(goldItem_g, m.gold, dailyMissionPresent_g);
             return new Dictionary<string, object>
             {
                 { "last_create_at", player.dailyMissionsAt },
@@ -76,6 +80,7 @@ namespace GameServer
                     player.dailyMissions.Add(new Player.DailyMission
                     {
                         missionId = row.Key,
+                        type = (int)Tables.Number("daily_mission", row.Key, "mission_type"),
                         orderId = player.dailyMissions.Count + 1,
                         target = int.Parse((string)cells["min"]),
                         gold = (int)(Tables.Number("daily_mission", row.Key, "reward_rate") * dailyMissionGoldRate_g),

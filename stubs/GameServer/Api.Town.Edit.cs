@@ -86,6 +86,7 @@ namespace GameServer
                 if (Player.TimeCost(gradeId) == 0) player.FinishWorks(ubid, at);
                 built.Add(ubid);
                 if (laborId != null) laborIds.Add(laborId);
+                player.Played(Player.PlayEdit);
             }
             return worksReply(player, built, laborIds);
         }
@@ -136,6 +137,7 @@ namespace GameServer
             string laborId = text(param, "labor_id");
             if (!player.StartWorks(ubid, gradeId, laborId, at)) return null;
             if (Player.TimeCost(gradeId) == 0) player.FinishWorks(ubid, at);
+            player.Played(Player.PlayEdit);
             return worksReply(player, new[] { ubid }, laborId != null ? new[] { laborId } : new string[0]);
         }
 
@@ -158,6 +160,7 @@ namespace GameServer
                 string gradeId = Player.GradeId(b.buildingId, b.grade + 1);
                 if (Tables.Row("building_grade", gradeId) == null || !player.StartWorks(ubid, gradeId, null, at)) return null;
                 if (Player.TimeCost(gradeId) == 0) player.FinishWorks(ubid, at);
+                player.Played(Player.PlayEdit);
             }
             return worksReply(player, upgraded, new string[0]);
         }

@@ -36,6 +36,17 @@ namespace GameServer
             }
         }
 
+        // One more of the play the achievements of this type (the achievement table's "type") count.
+        public void RaiseAchievements(string type)
+        {
+            HashSet<string> raised = new HashSet<string>();
+            foreach (object row in Tables.Rows("achievement").Values)
+            {
+                Dictionary<string, object> cells = (Dictionary<string, object>)row;
+                if ((string)cells["type"] == type && raised.Add((string)cells["id"])) FindAchievement((string)cells["id"]).value++;
+            }
+        }
+
         public Achievement FindAchievement(string id)
         {
             Achievement a;
