@@ -1,27 +1,57 @@
+using System;
+using UnityEngine;
 using Xunit;
 
 // The login stamp from the start: the first town entry of a day shows the stamp sheet and stamps it (the first
-// launch, Device.BootToTown); a later launch the same day stamps nothing; once the day has turned (the server
-// stand-in's next stamp time passed), the next launch's town entry stamps again.
+// launch, Device.BootToTown), which puts the stamped day's item in the present box; a later launch the same day stamps
+// nothing; once the day has turned (the server stand-in's next stamp time passed), the next launch's town entry stamps
+// the next day, whose item is received from the inbox into the wallet.
 [Collection("engine")]
 public class LoginStampTests
 {
     [Fact]
-    public void LoginStampShowsOnTheFirstTownEntryOfADay()
+    public void LoginStampShowsOnTheFirstTownEntryOfADayAndGivesItsDaysItem()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
             Assert.Equal(1, player.stampCount);
+            Assert.Equal("item03_0000101", Assert.Single(player.inbox).Value.itemId);
 
             Assert.True(device.Relaunch());
             Assert.Equal(1, player.stampCount);
 
-            player.nextStampTime = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
+            player.nextStampTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
             Assert.True(device.Relaunch());
             Assert.Equal(2, player.stampCount);
+            int mana = UserDataHolder.Own.Status.WalletMana.Value;
+            receivePresent("item03_0000201", 500);
+            Assert.Equal(mana + 500, UserDataHolder.Own.Status.WalletMana.Value);
+            Assert.Equal(player.mana, UserDataHolder.Own.Status.WalletMana.Value);
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The HUD's inbox, and the receive button of a present of the item and amount waiting there (the player scrolls the
+    // list through its rows to it); once the box holds it no more.
+    internal static void receivePresent(string itemId, int amount)
+    {
+        Device.tap(HudMain.Instance.Politic, "inboxBtn_");
+        InboxObject present = null;
+        Assert.True(EngineLoop.RunUntil(() =>
+        {
+            ItemReceivePanel panel = Device.open<ItemReceivePanel>();
+            UIScrollList list = panel == null ? null : Device.field<UIScrollList>(panel, "scrollList_");
+            for (int i = 0; list != null && i < list.Count && present == null; i++)
+            {
+                list.ScrollToItem(i);
+                present = Array.Find(UnityEngine.Object.FindObjectsOfType<InboxObject>(), r => r.InboxItem != null && r.InboxItem.ItemId == itemId && r.InboxItem.Amount == amount);
+            }
+            return present != null;
+        }, 60 * 10));
+        string id = present.InboxItem.Id;
+        Device.tap(present, "receiveButton_");
+        Assert.True(EngineLoop.RunUntil(() => !Array.Exists(UnityEngine.Object.FindObjectsOfType<InboxObject>(), r => r.InboxItem != null && r.InboxItem.Id == id) && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
     }
 }

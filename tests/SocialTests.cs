@@ -33,7 +33,8 @@ public class SocialTests
 
             Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGold.Value == gold + 500, 60 * 10));
             Assert.Equal(gold + 500, player.gold);
-            Assert.Empty(player.inbox);
+            // The other present (the day's login stamp gave one) waits still.
+            Assert.Single(player.inbox);
             Assert.Single(player.inboxReceived);
             Assert.Empty(device.Exceptions);
         }

@@ -11,6 +11,8 @@ namespace GameServer
         const int stampHour_g = 5;
         // LoginStampMain: the reply of loginstamp/campaign when no login campaign is held.
         const int noLoginCampaign_g = -1;
+        // A stamp's present's message id (a choice; no text shipped).
+        const string loginStampPresent_g = "INBOX_MSG_LoginStamp";
 
         // The player's stamps: how many, when the next may be taken, and the sheet's rewards.
         [Call("loginstamp/get")]
@@ -19,7 +21,8 @@ namespace GameServer
             return loginStamp(player);
         }
 
-        // Takes today's stamp, when it may be taken.
+        // Takes today's stamp, when it may be taken: its day's item (the sheet's day the stamp window shows, the week's
+        // (count - 1) mod 7) is a present to the box (the window sets no wallet).
         [Call("loginstamp/stamp")]
         Dictionary<string, object> loginStampStamp(Player player, Dictionary<string, object> param)
         {
@@ -27,6 +30,8 @@ namespace GameServer
             if (player.nextStampTime <= time)
             {
                 player.stampCount++;
+                Dictionary<string, object> item = (Dictionary<string, object>)player.loginSheet["day" + ((player.stampCount - 1) % 7 + 1)];
+                player.givePresent((string)item["item_id"], Convert.ToInt32(item["amount"]), loginStampPresent_g);
                 DateTime day = DateTimeOffset.FromUnixTimeSeconds(time).UtcDateTime.AddHours(-stampHour_g).Date;
                 player.nextStampTime = new DateTimeOffset(day.AddDays(1).AddHours(stampHour_g), TimeSpan.Zero).ToUnixTimeSeconds();
             }
