@@ -695,6 +695,21 @@ static class Placeholders
 			return window;
 		});
 		prefab("touringWindow", typeof(TouringWindow));
+		// The tour's result (the receive button of a tour that has ended): a party of six with their levels, six resource
+		// rewards, the story tour's four; its labels sit on their buttons; the rank plate it loads, its four ranks and
+		// the S rank's light.
+		foreach (string six in new[] { "monsterIcons_", "recommendIcons_", "resourceTourRewardIcons_", "resourceTourRewardAmount_", "levelUpIcon_", "levelText_", "expGaugeBg_", "expGauge_", "expBg_" }) Program.PartCounts["TourResultWindow." + six] = 6;
+		foreach (string reward in new[] { "mask_", "storyTourRewardRankLabel_", "storyTourRewardItemIcon_", "storyTourRewardItemAmount_" }) Program.PartCounts["TourResultWindow." + reward] = 4;
+		prefab("tourResultWindow", typeof(TourResultWindow));
+		prefab("tourRankResult", () =>
+		{
+			GameObject plate = wired("tourRankResult", typeof(UIButton));
+			GameObject ranks = new GameObject("rank");
+			ranks.transform.parent = plate.transform;
+			foreach (string rank in new[] { "rankC", "rankB", "rankA", "rankS" }) child(ranks, rank, typeof(UIButton));
+			child(plate, "lightForS", typeof(UIButton));
+			return plate;
+		});
 		// The mini ranking (the quest select's PvP tab): its screen and the rows of its lists.
 		prefab("miniRankingRoot", () =>
 		{

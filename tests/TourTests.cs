@@ -2,54 +2,92 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// The tours from the start: a monster sender of grade 2 (put in the player's kept town, as its builds are the town
-// editing's) shows its tour button, which opens the tour top; the resource tours' list, a party of two of the player's
-// monsters and the confirmation send them on the tour, which the server keeps and the tour deck is locked by; after a
-// restart the town's start reads the tour (tour/get_state) and the deck is still locked.
+// The tours from the start: the monster sender is bought in the shop's production category, placed and upgraded to
+// grade 2, where its tour button opens the tour top; the resource tours' list, a party of two of the player's monsters
+// and the confirmation send them on the tour, which the server keeps and the tour deck is locked by. The program is
+// relaunched once the tour has ended (the server stand-in's end time passed): the sender is still in the town and its
+// balloon tells the tour's end; a tap on it opens the tour top, whose receive button shows the tour's result, and the
+// reward's gold, a present, is received from the inbox into the wallet.
 [Collection("engine")]
 public class TourTests
 {
     [Fact]
-    public void TourIsAcceptedAndItsDeckStaysLockedAfterARestart()
+    public void SenderBoughtSendsATourWhoseResultShowsAfterARelaunch()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            player.addBuilding("bld1_017", 2, 25, 24);
-            Assert.True(device.Relaunch());
-
             PoliticMap map = ServiceLocator<PoliticMap>.Instance;
-            map.Edit.focus(map.BuildingManager.getGradeMaxByBuildingId("bld1_017"), true);
-            Device.tapBuildingButton("Tour");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<TourHud>() != null, 60 * 10));
-            Device.tap(Device.open<TourHud>(), "resourceTourTop_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<ResourceTour>() != null, 60 * 10));
-            Device.tap(Device.open<ResourceTour>(), "challengeBtn_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterTour>() != null && Device.field(Device.open<SummonMonsterTour>(), "group_") != null, 60 * 10));
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            ShopTopMenuItem produce = null;
+            Assert.True(EngineLoop.RunUntil(() => (produce = Array.Find(UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>(), item => item.name == "shopMenuItem_Produce")) != null, 60 * 10));
+            Device.tap(produce.Button);
+            ShopItemObjRoot sender = null;
+            Assert.True(EngineLoop.RunUntil(() => (sender = Array.Find(UnityEngine.Object.FindObjectsOfType<ShopItemObjRoot>(), item => item.name.EndsWith("_bld1_017"))) != null, 60 * 10));
+            // The player scrolls the list to the sender's row.
+            UIListItemContainer row = sender.GetComponent<UIListItemContainer>();
+            row.GetScrollList().ScrollToItem(row, 0f);
+            Device.tap(sender.Button);
+            Assert.True(EngineLoop.RunUntil(() => map.BuildingSetupButton.gameObject.activeSelf, 60 * 10));
+            Device.tap(map.BuildingSetupButton, "btnYes_");
+            PoliticBuilding built = null;
+            Assert.True(EngineLoop.RunUntil(() => map.Edit.IsStateNormal && (built = map.BuildingManager.getByUserBuildingId("bld1_017_u1")) != null && built.CurGrade == 1, 60 * 10));
+            // Its focus (the map's tap), its upgrade; it stays focused.
+            map.Edit.focus(built, true);
+            Device.tapBuildingButton("Upgrade");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+            Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
+            Assert.True(EngineLoop.RunUntil(() => built.CurGrade == 2 && !built.IsWaitingWebApi && player.buildings["bld1_017_u1"].grade == 2, 60 * 10));
 
-            // Two of the player's monsters (4 and 5, in no deck) in the party's first slots: a slot, the monster, the
-            // slot menu's "Set".
-            SummonMonsterTour party = Device.open<SummonMonsterTour>();
-            object slots = Device.field(party, "group_");
-            for (int i = 0; i < 2; i++)
-            {
-                Device.tap(((SummonMonsterScrollItemSlot)((Array)Device.field(slots, "slots_")).GetValue(i)).MonsterItem.GetComponent<UIButton>());
-                Device.tap(((SummonMonsterScrollList)Device.field(party, "list_")).getScrollItem(4 + i).GetComponent<UIButton>());
-                Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
-            }
-            Device.tap(party, "touristDecideBtn_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<TourConfirmWindow>() != null, 60 * 10));
-            Device.tap(Device.open<TourConfirmWindow>(), "decideBtn_");
-            Assert.True(EngineLoop.RunUntil(() => ServiceLocator<summonMonsterCache>.Instance.ResourceTourDeck.isLockedTour(), 60 * 10));
-            Assert.Equal(1, player.tours[0].missionId);
+            sendTour();
             Assert.Equal(new[] { 4, 5, 0, 0, 0, 0 }, player.tours[0].monsters);
 
+            player.tours[0].endTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
             Assert.True(device.Relaunch());
-            TourDeckData deck = ServiceLocator<summonMonsterCache>.Instance.ResourceTourDeck;
-            Assert.True(deck.isLockedTour());
-            Assert.Equal(new[] { 4, 5, 0, 0, 0, 0 }, deck.MonsterIds.ToArray());
+            map = ServiceLocator<PoliticMap>.Instance;
+            PoliticBuilding kept = map.BuildingManager.getByUserBuildingId("bld1_017_u1");
+            Assert.NotNull(kept);
+            Assert.True(EngineLoop.RunUntil(() => kept.OptionRoot.Balloon.Instance != null, 60 * 10));
+            kept.OptionRoot.Balloon.Instance.SendMessage("OnMouseUpAsButton", null);
+            TouringWindow touring = null;
+            Assert.True(EngineLoop.RunUntil(() => (touring = Device.open<TouringWindow>()) != null, 60 * 10));
+            Device.tap(touring, "recieveRewardBtn_");
+            TourResultWindow result = null;
+            Assert.True(EngineLoop.RunUntil(() => (result = Device.open<TourResultWindow>()) != null && Device.part<SpriteText>(result, "goldAmount_").Text == "100", 60 * 10));
+            Assert.Equal(0, player.tours[0].missionId);
+
+            Device.home();
+            int gold = UserDataHolder.Own.Status.WalletGold.Value;
+            LoginStampTests.receivePresent("item03_0000101", 100);
+            Assert.Equal(gold + 100, UserDataHolder.Own.Status.WalletGold.Value);
+            Assert.Equal(player.gold, UserDataHolder.Own.Status.WalletGold.Value);
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The focused sender's tour button, the resource tours' list and its tour's challenge; two of the player's
+    // monsters (4 and 5, in no deck) in the party's first slots (a slot, the monster, the slot menu's "Set"); the
+    // party decided and the tour confirmed: the tour deck is locked.
+    static void sendTour()
+    {
+        Device.tapBuildingButton("Tour");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<TourHud>() != null, 60 * 10));
+        Device.tap(Device.open<TourHud>(), "resourceTourTop_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<ResourceTour>() != null, 60 * 10));
+        Device.tap(Device.open<ResourceTour>(), "challengeBtn_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterTour>() != null && Device.field(Device.open<SummonMonsterTour>(), "group_") != null, 60 * 10));
+        SummonMonsterTour party = Device.open<SummonMonsterTour>();
+        object slots = Device.field(party, "group_");
+        for (int i = 0; i < 2; i++)
+        {
+            Device.tap(((SummonMonsterScrollItemSlot)((Array)Device.field(slots, "slots_")).GetValue(i)).MonsterItem.GetComponent<UIButton>());
+            Device.tap(((SummonMonsterScrollList)Device.field(party, "list_")).getScrollItem(4 + i).GetComponent<UIButton>());
+            Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
+        }
+        Device.tap(party, "touristDecideBtn_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<TourConfirmWindow>() != null, 60 * 10));
+        Device.tap(Device.open<TourConfirmWindow>(), "decideBtn_");
+        Assert.True(EngineLoop.RunUntil(() => ServiceLocator<summonMonsterCache>.Instance.ResourceTourDeck.isLockedTour(), 60 * 10));
     }
 }

@@ -62,13 +62,14 @@ public class PoliticTimeLevel
 	// With keepLevel the level stays when the time ends (a plain countdown).
 	private bool keepLevel_;
 
-	// level is the level now held; an upgrade is running while the range has not ended at now.
+	// level is the level now held; an upgrade is running while the range has not ended at now. A countdown runs until a
+	// check ends it: one already over at now ends at the first check, which tells of its end (a tour that ended away).
 	public void loadFromServer(int level, DateTimeRange range, DateTime now, bool keepLevel = false)
 	{
 		keepLevel_ = keepLevel;
 		Level = level;
 		BuildupTimeRange = range;
-		IsNowUpgrading = now < range.EndAt;
+		IsNowUpgrading = keepLevel || now < range.EndAt;
 		IsEndUpgrade = false;
 		IsEndCutTime = false;
 	}

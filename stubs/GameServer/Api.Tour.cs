@@ -1,9 +1,10 @@
 // Stand-in for the game server: the tour calls, answered from the player's tours (Player.Tour.cs) and the tour tables
 // (tour_list_dispatch: the resource tours, tour_list_chara: the story tours). A tour lasts its row's tourTime
 // (seconds); a resource tour brings back 100 gold and 100 mana a level of its row (a choice), a story tour its row's
-// gold and mana. Its reward is taken once it has ended (finishing early with gems is not taken).
+// gold and mana. Its reward is taken once it has ended (finishing early with gems is not taken), to the present box.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GameServer
 {
@@ -12,6 +13,9 @@ namespace GameServer
         const int tourRewardPerLevel_g = 100;
         // TourManager: a reply it shows as an error and closes the tour screen on.
         const int tourRefused_g = -1;
+        // The reward's presents' message id (a choice; no text shipped).
+        const string tourPresent_g = "INBOX_MSG_Tour";
+        const string manaItem_g = "item03_0000201";
 
         // The missions of a tour's table, as ResourceTourListData and StoryTourListData read them.
         [Call("tour/get_list")]
@@ -46,17 +50,45 @@ namespace GameServer
             return new Dictionary<string, object> { { "accept_data", tourRow(tour) } };
         }
 
-        // The reward of a tour that has ended: its gold and mana; the monsters come back.
+        // The reward of a tour that has ended: its gold and mana, presents to the box (TourManager takes only the gems of
+        // the reply), shown by the result window with the rank its party reached; the monsters come back.
         [Call("tour/receive_reward")]
         Dictionary<string, object> tourReceiveReward(Player player, Dictionary<string, object> param)
         {
-            Player.Tour tour = player.tours[Convert.ToInt32(param["assort"])];
+            int assort = Convert.ToInt32(param["assort"]);
+            Player.Tour tour = player.tours[assort];
             if (tour.missionId == 0 || now() < tour.endTime) return new Dictionary<string, object> { { "result", tourRefused_g } };
-            player.gold = Math.Min(player.gold + tour.gold, player.GoldCapacity);
-            player.mana = Math.Min(player.mana + tour.mana, player.ManaCapacity);
-            Dictionary<string, object> reply = new Dictionary<string, object> { { "reward_gold", tour.gold }, { "reward_mana", tour.mana }, { "resources", player.Resources() } };
-            player.tours[Convert.ToInt32(param["assort"])] = new Player.Tour();
+            player.givePresent(goldItem_g, tour.gold, tourPresent_g);
+            player.givePresent(manaItem_g, tour.mana, tourPresent_g);
+            Dictionary<string, object> resource = new Dictionary<string, object>
+            {
+                { "gold", new Dictionary<string, object> { { "amount", tour.gold } } }, { "mana", new Dictionary<string, object> { { "amount", tour.mana } } },
+            };
+            Dictionary<string, object> reply = new Dictionary<string, object>
+            {
+                { "rank", tourRank(player, assort, tour) }, { "reward", new Dictionary<string, object> { { "resource", resource } } }, { "resources", player.Resources() },
+            };
+            player.tours[assort] = new Player.Tour();
             return reply;
+        }
+
+        // The rank the party reached, as the confirmation rates it (TourConfirmWindow): each monster's tourPoint times its
+        // level, times the row's pointUp for a recommended one (bestChara); a rank (C 1 to S 4) a clearPoint reached.
+        static int tourRank(Player player, int assort, Player.Tour tour)
+        {
+            Dictionary<string, object> row = Tables.Row(tourTable(assort), tour.missionId.ToString());
+            List<object> best = (List<object>)row["bestChara"];
+            List<object> pointUp = (List<object>)row["pointUp"];
+            double points = 0;
+            foreach (int id in tour.monsters)
+            {
+                Player.Monster m;
+                if (!player.monsters.TryGetValue(id, out m)) continue;
+                double point = Tables.Number("monster", m.monsterId, "tourPoint") * m.level;
+                int k = best.FindIndex(b => Convert.ToInt32(b) == (int)Tables.Number("monster", m.monsterId, "id_num"));
+                points += k >= 0 ? point * Convert.ToInt32(pointUp[k]) : point;
+            }
+            return ((List<object>)row["clearPoint"]).Take(4).Count(p => Convert.ToDouble(p) <= points);
         }
 
         // Calls the tour back: the monsters come back with nothing.
