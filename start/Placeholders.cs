@@ -903,7 +903,8 @@ static class Placeholders
 			return window;
 		});
 		// The inquiry (the "other" menu's last button): five entries to send, each a toggle whose label holds its value's
-		// text; its yes and back buttons.
+		// text, checked until a tap unchecks it (its states "check" and "uncheck", as checkEntry reads them); its yes and
+		// back buttons.
 		Program.PartCounts["EtcInquiryWindow.toggles_"] = 5;
 		prefab("EtcInquiryWindow", () =>
 		{
@@ -912,6 +913,8 @@ static class Placeholders
 			foreach (GameObject toggle in parts(root, "toggles_"))
 			{
 				UIStateToggleBtn button = toggle.GetComponent<UIStateToggleBtn>();
+				button.states = new[] { "check", "uncheck" };
+				invokes(toggle, root, "onToggle");
 				button.spriteText = child(toggle, "label", typeof(SpriteText)).GetComponent<SpriteText>();
 				child(button.spriteText.gameObject, "value", typeof(SpriteText));
 			}

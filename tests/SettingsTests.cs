@@ -80,8 +80,33 @@ public class SettingsTests
             Device.confirm();
 
             Assert.Equal("event001", (string)Assert.Single(player.eventCodes)["event_id"]);
-            Assert.Single(player.inbox);
+            Assert.Single(player.inbox.Values, present => present.message == "EventCodeName_event001");
             Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<EventCodeListObject>(), row => row.Info == "ABCD-1234-EFGH-5678"), 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The "other" menu's inquiry: its entries are checked; the one the player unchecks (the OS) is left out of the
+    // inquiry page's address the yes button opens, the others are sent.
+    [Fact]
+    public void InquirySendsTheCheckedEntries()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_11");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtcInquiryWindow>() != null, 60 * 10));
+            EtcInquiryWindow inquiry = Device.open<EtcInquiryWindow>();
+            Device.tap(Device.part<UIStateToggleBtn>(inquiry, "toggles_3"));
+            Device.tap(inquiry, "yesBtn_");
+
+            string sent = Application.OpenedURL;
+            Assert.StartsWith(ServiceLocator<Configs>.Instance.InquiryURL() + "userid=" + ServiceLocator<Configs>.Instance.UserId + "&appver=", sent);
+            Assert.Contains("&country=", sent);
+            Assert.Contains("&device=", sent);
+            Assert.DoesNotContain("osver=", sent);
             Assert.Empty(device.Exceptions);
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: the application's folders (on this machine; UNITY_DATA_PATH and
-// UNITY_PERSISTENT_DATA_PATH may name them), frame rate setting and quitting.
+// UNITY_PERSISTENT_DATA_PATH may name them), frame rate setting, the browser's address and quitting.
 using System;
 using System.IO;
 
@@ -23,8 +23,9 @@ namespace UnityEngine
         public static bool isEditor { get { return false; } }
         public static int targetFrameRate { get; set; } = -1;
 
-        // No browser is opened.
-        public static void OpenURL(string url) { }
+        // No browser is opened: the last address handed to the device's browser is kept (OpenedURL).
+        public static void OpenURL(string url) { OpenedURL = url; }
+        public static string OpenedURL { get; private set; }
         // Ends the run: scripts get OnApplicationQuit and the frame loop stops.
         public static void Quit() { Runtime.Quit(); }
     }
