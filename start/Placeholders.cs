@@ -440,7 +440,14 @@ static class Placeholders
 		prefab("hud", typeof(HudMain));
 		prefab("PoliticBuilding", typeof(PoliticBuilding));
 		prefab("buildingAttackRange", typeof(PoliticBuildingAttackRange));
-		prefab("HPGauge", typeof(PoliticHudHPGauge));
+		// A unit's HP gauge: its background and bar are drawn, the bar a button tinted by side.
+		prefab("HPGauge", () =>
+		{
+			GameObject gauge = wired("HPGauge", typeof(PoliticHudHPGauge));
+			part(gauge.GetComponent<PoliticHudHPGauge>(), "back_").AddComponent<MeshRenderer>();
+			part(gauge.GetComponent<PoliticHudHPGauge>(), "Gauge_").AddComponent<BTButton>();
+			return gauge;
+		});
 		prefab("collectBalloon", typeof(PoliticBalloon));
 		prefab("buildingFeatureBalloon", typeof(PoliticFeatureBalloon));
 		prefab("lockPositionMark", typeof(PackedSprite));

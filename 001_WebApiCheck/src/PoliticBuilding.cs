@@ -496,14 +496,15 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 	}
 
-	// Reads a building of the user's map from the server's hash: grade, place and build-up time. The server keeps
-	// the place as the client sends it, in town-grid cells (TownGridPos).
+	// Reads a building of the user's map (the defence side) from the server's hash: grade, place and build-up time.
+	// The server keeps the place as the client sends it, in town-grid cells (TownGridPos).
 	public void loadByHash(int editMapId, string userBuildingId, HashAccessor ha, DateTime now)
 	{
 		EditMapId = editMapId;
 		UserBuildingId = userBuildingId;
 		BuildingId = grade2BuildingId(userBuildingId);
 		CurGrade = ha.getInt("grade");
+		side_ = Side.Type.Defense;
 		UpgradeType = BuildingUpgradeType.Normal;
 		prepareParts();
 		Vector2 pos = ServiceLocator<PoliticMap>.Instance.Field.MainGrid.getTownGridToGridPos(new Vector2(ha.getInt("x"), ha.getInt("y")));
