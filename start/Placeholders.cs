@@ -1312,5 +1312,8 @@ static class Placeholders
 			child(motions.transform.Find("target").gameObject, "gauge", typeof(IntGaugeController));
 			return marker;
 		});
+
+		// The town's charm, trap and cannon (issue 32): their pictures in the shop.
+		foreach (string grade in new[] { "bld1_013_01", "bld1_024_01", "bld1_043_01" }) resource("object/texture/buildingImages/" + grade, () => new Texture2D(2, 2));
 	}
 }

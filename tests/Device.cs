@@ -125,13 +125,10 @@ public sealed class Device : IDisposable
     }
 
     // A player's tap on a button of the focused building's menu (HudBldgEventMenu), by its id ("Upgrade"), once it
-    // takes taps.
+    // takes taps (a menu made anew replaces its buttons: the one shown then is tapped).
     public static void tapBuildingButton(string id)
     {
-        HudBldgEventButton found = null;
-        Assert.True(EngineLoop.RunUntil(() => (found = Array.Find(UnityEngine.Object.FindObjectsOfType<HudBldgEventButton>(), b => b.name.EndsWith("_" + id))) != null, 60 * 5));
-        UIButton control = found.GetComponentInChildren<PoliticHudFuncBtn>().Button;
-        Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60 * 10));
+        Assert.True(EngineLoop.RunUntil(() => Array.Exists(UnityEngine.Object.FindObjectsOfType<HudBldgEventButton>(), b => b.name.EndsWith("_" + id) && b.GetComponentInChildren<PoliticHudFuncBtn>().Button.Tap()), 60 * 10));
     }
 
     // A player's tap on the window's button that calls method (as its prefab sets it), once it takes taps.

@@ -52,7 +52,8 @@ namespace GameServer
         }
 
         // The battle's end: the resources taken move from the defender to the attacker (as far as the defender holds
-        // them, within the attacker's capacity), and the battle is kept as a log of both, with its replay.
+        // them, within the attacker's capacity), the defender's traps set off and cannon bullets shot are kept, and the
+        // battle is kept as a log of both, with its replay.
         [Call("battle/pvp/finish")]
         Dictionary<string, object> battlePvpFinish(Player player, Dictionary<string, object> param)
         {
@@ -91,6 +92,7 @@ namespace GameServer
                 player.mana = Math.Min(player.ManaCapacity, player.mana + log.mana);
                 player.gran = Math.Min(player.GranCapacity, player.gran + log.gran);
             }
+            if (target != null) target.TakeBattleUse(param.ContainsKey("used_traps") ? param["used_traps"] as System.Collections.IEnumerable : null, param.ContainsKey("used_cannons") ? param["used_cannons"] as System.Collections.IDictionary : null);
             BattleLog revenged = findLog(battle.revengeLogId);
             if (revenged != null)
             {

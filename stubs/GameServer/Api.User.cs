@@ -5,7 +5,8 @@ namespace GameServer
 {
     partial class Api
     {
-        // The player's resources, profile, items, shields and options (UserDataHolder.loadOwn).
+        // The player's resources, profile, items, shields, auto-charge services (none: none is sold here) and options
+        // (UserDataHolder.loadOwn).
         [Call("user/data")]
         Dictionary<string, object> userData(Player player, Dictionary<string, object> param)
         {
@@ -15,6 +16,7 @@ namespace GameServer
                 { "profile", player.Profile() },
                 { "items", player.Items() },
                 { "shields", player.Shields() },
+                { "autocharge", new Dictionary<string, object> { { "func", new Dictionary<string, object>() } } },
                 { "notification_options", player.notificationOptions },
                 { "payment_options", player.paymentOptions },
                 { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },

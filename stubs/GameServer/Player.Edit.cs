@@ -197,6 +197,21 @@ namespace GameServer
             }
         }
 
+        // A battle on the town ends: the traps it set off wait for repair, the cannons keep the bullets left, as the
+        // attacker's client counts them (its finish's used_traps and used_cannons).
+        public void TakeBattleUse(System.Collections.IEnumerable usedTraps, System.Collections.IDictionary usedCannons)
+        {
+            foreach (object id in usedTraps ?? new object[0])
+            {
+                if (traps.ContainsKey(Convert.ToString(id))) traps[Convert.ToString(id)]["is_used"] = true;
+            }
+            foreach (System.Collections.DictionaryEntry left in usedCannons ?? new Dictionary<string, object>())
+            {
+                string id = Convert.ToString(left.Key);
+                if (cannons.ContainsKey(id)) cannons[id]["amount"] = Math.Max(0, Math.Min(Convert.ToInt32(cannons[id]["amount"]), Convert.ToInt32(left.Value)));
+            }
+        }
+
         // An obstacle's removal ends: what it yields is credited and it is gone.
         public void RemoveObstacle(string userBuildingId)
         {
