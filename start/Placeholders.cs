@@ -449,7 +449,14 @@ static class Placeholders
 		prefab("hud", typeof(HudMain));
 		prefab("PoliticBuilding", typeof(PoliticBuilding));
 		prefab("buildingAttackRange", typeof(PoliticBuildingAttackRange));
-		prefab("HPGauge", typeof(PoliticHudHPGauge));
+		// A unit's HP gauge: its background and bar are drawn, the bar a button tinted by side.
+		prefab("HPGauge", () =>
+		{
+			GameObject gauge = wired("HPGauge", typeof(PoliticHudHPGauge));
+			part(gauge.GetComponent<PoliticHudHPGauge>(), "back_").AddComponent<MeshRenderer>();
+			part(gauge.GetComponent<PoliticHudHPGauge>(), "Gauge_").AddComponent<BTButton>();
+			return gauge;
+		});
 		prefab("collectBalloon", typeof(PoliticBalloon));
 		prefab("buildingFeatureBalloon", typeof(PoliticFeatureBalloon));
 		prefab("lockPositionMark", typeof(PackedSprite));
@@ -1372,5 +1379,8 @@ static class Placeholders
 			child(motions.transform.Find("target").gameObject, "gauge", typeof(IntGaugeController));
 			return marker;
 		});
+
+		// The town's charm, trap and cannon (issue 32): their pictures in the shop.
+		foreach (string grade in new[] { "bld1_013_01", "bld1_024_01", "bld1_043_01" }) resource("object/texture/buildingImages/" + grade, () => new Texture2D(2, 2));
 	}
 }
