@@ -219,8 +219,8 @@ static class Placeholders
 		c.methodToInvoke = method;
 	}
 
-	// A monster screen's slot groups (SummonMonsterListPage.groups_, laid out in its prefab): each its slots, of the
-	// counts given, and the mask over them.
+	// A monster screen's slot groups (SummonMonsterListPage.groups_, laid out in its prefab): each its id (its place),
+	// its slots, of the counts given, and the mask over them.
 	static GameObject slotGroups(GameObject page, params int[] slotCounts)
 	{
 		System.Reflection.FieldInfo groups = typeof(SummonMonsterListPage).GetField("groups_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -233,6 +233,7 @@ static class Placeholders
 			root.transform.parent = page.transform;
 			SummonMonsterScrollItemSlot[] slots = new SummonMonsterScrollItemSlot[slotCounts[i]];
 			for (int j = 0; j < slots.Length; j++) slots[j] = collider(child(root, "slot" + j, typeof(SummonMonsterScrollItemSlot))).GetComponent<SummonMonsterScrollItemSlot>();
+			groupType.GetField("id_").SetValue(group, i);
 			groupType.GetField("slots_").SetValue(group, slots);
 			groupType.GetField("dropMaskObj_").SetValue(group, collider(child(root, "mask", typeof(UIButton))));
 			array.SetValue(group, i);

@@ -53,6 +53,32 @@ public class MonstersTests
     }
 
     [Fact]
+    public void PowerUpConfirmationShowsTheStatsTheTableRowsGive()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterPowerup page = openFromMonsterMenu<SummonMonsterPowerup>("PowerUp");
+            // A level-1 monster as the base, another as its material: the base now (level 1) and as it would be (level 2).
+            Device.tap(listItem(page, 2).GetComponent<UIButton>());
+            Device.tap(listItem(page, 4).GetComponent<UIButton>());
+            Device.tap((UIButton)Device.field(page, "decideButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerupPredictionView>() != null, 60 * 5));
+            // Life, attack and defence: the monster row's times its growth type's level row (param_grow_total_10000).
+            foreach (string[] view in new[] { new[] { "baseStatus_", "A_001" }, new[] { "nextStatus_", "A_002" } })
+            {
+                summonMonsterStatusView shown = (summonMonsterStatusView)Device.field(Device.open<SummonMonsterPowerupPredictionView>(), view[0]);
+                double grow = GameServer.Tables.Number("monster_levelup", view[1], "param_grow_total_10000") / 10000;
+                foreach (string[] stat in new[] { new[] { "hp_", "hp" }, new[] { "atk_", "attack" }, new[] { "def_", "defense" } })
+                {
+                    Assert.Equal(((int)(GameServer.Tables.Number("monster", "chr1_003", stat[1]) * grow)).ToString(), ((SpriteText)Device.field(shown, stat[0])).Text);
+                }
+            }
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
     public void PowerUpFeedsAMaterialToTheBase()
     {
         using (Device device = new Device())
@@ -147,6 +173,9 @@ public class MonstersTests
             int gold = player(device).gold;
             SummonMonsterSell page = openFromMonsterMenu<SummonMonsterSell>("Sell");
             Device.tap(listItem(page, 4).GetComponent<UIButton>());
+            // The window shows the price: the monster's sellGold times its type's and level's selling coefficient (%).
+            string shown = ((SpriteText)Device.field(Device.field(page, "calcView_"), "price_")).Text;
+            Assert.Equal((GameServer.Tables.Number("monster", "chr1_004", "sellGold") * GameServer.Tables.Number("monster_selling", "t1:L1", "coefficient") / 100).ToString(), shown);
             Device.tap((UIButton)Device.field(page, "sellButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
             Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
@@ -154,7 +183,7 @@ public class MonstersTests
 
             GameServer.Player kept = player(device);
             Assert.False(kept.monsters.ContainsKey(4));
-            Assert.Equal(gold + (int)GameServer.Tables.Number("monster", "chr1_004", "sellGold"), kept.gold);
+            Assert.Equal(gold + int.Parse(shown), kept.gold);
             Assert.Null(reread().getMonsterStatus(4));
             Assert.Equal(kept.gold, UserDataHolder.Own.Status.WalletGold.Value);
             Assert.Empty(device.Exceptions);
@@ -172,9 +201,10 @@ public class MonstersTests
             Device.tapBuildingButton("Increase");
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterIncrease>() != null && Device.field(Device.open<SummonMonsterIncrease>(), "list_") != null, 60 * 10));
             SummonMonsterIncrease page = Device.open<SummonMonsterIncrease>();
+            // A monster of the first deck, which the page offers too.
             object breeding = ((Array)Device.field(page, "groups_")).GetValue(0);
             Device.tap(slot(breeding, 0));
-            Device.tap(listItem(page, 5).GetComponent<UIButton>());
+            Device.tap(listItem(page, 2).GetComponent<UIButton>());
             Device.tap((UIButton)Device.field(Device.field(breeding, "SlotMenu"), "button_"));
             Device.tap((UIButton)Device.field(page, "increaseButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
@@ -182,9 +212,9 @@ public class MonstersTests
 
             // The breeding runs its time (the monster table's seconds), then ends on the server.
             GameServer.Player kept = player(device);
-            Assert.True(EngineLoop.RunUntil(() => kept.monsters[5].unit == 2, 60 * 10));
-            Assert.Equal(1, kept.monsters[5].increaseCount);
-            Assert.Equal(2, reread().getMonsterStatus(5).Unit);
+            Assert.True(EngineLoop.RunUntil(() => kept.monsters[2].unit == 2, 60 * 10));
+            Assert.Equal(1, kept.monsters[2].increaseCount);
+            Assert.Equal(2, reread().getMonsterStatus(2).Unit);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -231,16 +261,25 @@ public class MonstersTests
             Device.menu("rental");
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterRental>() != null && Device.field(Device.open<SummonMonsterRental>(), "list_") != null, 60 * 10));
             SummonMonsterRental page = Device.open<SummonMonsterRental>();
-            // The attack's first slot, then the monster to lend there; leaving (the home button, the only scene's way
-            // out) saves the rentals.
-            object attack = ((Array)Device.field(page, "groups_")).GetValue(0);
-            Device.tap(slot(attack, 0));
-            Device.tap(listItem(page, 3).GetComponent<UIButton>());
-            Device.tap((UIButton)Device.field(Device.field(attack, "SlotMenu"), "button_"));
+            // Each group's slot (the attack's first and second, the defence's), then the monster to lend there; leaving
+            // (the home button, the only scene's way out) saves the rentals.
+            for (int group = 0; group < 3; group++)
+            {
+                object slots = ((Array)Device.field(page, "groups_")).GetValue(group);
+                Device.tap(slot(slots, 0));
+                Device.tap(listItem(page, 3 + group).GetComponent<UIButton>());
+                Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
+            }
             Device.tap(HudMain.Instance.Generic.HomeButton);
+            GameServer.Player kept = player(device);
             int lent = 0;
-            Assert.True(EngineLoop.RunUntil(() => player(device).rentalMonsters.TryGetValue("1_0", out lent) && lent == 3, 60 * 10));
-            Assert.Equal(3, reread().GetRentalMonsterId(summonMonsterCache.RentalAssort.AttackPriority));
+            Assert.True(EngineLoop.RunUntil(() => kept.rentalMonsters.TryGetValue("1_2", out lent) && lent == 5, 60 * 10));
+            summonMonsterCache cache = reread();
+            for (int group = 0; group < 3; group++)
+            {
+                Assert.Equal(3 + group, kept.rentalMonsters["1_" + group]);
+                Assert.Equal(3 + group, cache.GetRentalMonsterId((summonMonsterCache.RentalAssort)group));
+            }
             Assert.Empty(device.Exceptions);
         }
     }

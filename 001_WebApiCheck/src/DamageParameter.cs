@@ -327,10 +327,11 @@ public class DamageParameter
 
 	/// <summary>
 	/// Scales life, attack and defence by rate and keeps the rate (e.g. a summon at 1.5 of its
-	/// table values).
+	/// table values); a negative rate (a summon status's default -1: none given) leaves the table values.
 	/// </summary>
 	public void setParamByRate(double rate)
 	{
+		if (rate < 0) return;
 		base_.hitPointL_ = (long)(base_.hitPointL_ * rate);
 		attack_.attack_ = (int)(attack_.attack_ * rate);
 		defense_.defense_ = (int)(defense_.defense_ * rate);

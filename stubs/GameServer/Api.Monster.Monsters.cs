@@ -184,7 +184,9 @@ namespace GameServer
             };
         }
 
-        // The sale of monsters not in use, for their table's sellGold each (the gold kept within its capacity).
+        // The sale of monsters not in use, each for its price as the client sums it (summonMonsterCache.calcPrice): its
+        // table's sellGold times the monster_selling coefficient of its sellType and level ("t1:L5"), in percent (the
+        // gold kept within its capacity).
         [Call("monster/sell")]
         Dictionary<string, object> monsterSell(Player player, Dictionary<string, object> param)
         {
@@ -193,7 +195,9 @@ namespace GameServer
             foreach (int id in ids)
             {
                 if (!player.monsters.ContainsKey(id) || player.MonsterInUse(id)) return refused();
-                gold += (int)Tables.Number("monster", player.monsters[id].monsterId, "sellGold");
+                Player.Monster m = player.monsters[id];
+                int coefficient = (int)Tables.Number("monster_selling", "t" + (int)Tables.Number("monster", m.monsterId, "sellType") + ":L" + m.level, "coefficient");
+                gold += (int)Tables.Number("monster", m.monsterId, "sellGold") * coefficient / 100;
             }
             foreach (int id in ids) player.monsters.Remove(id);
             player.gold = Math.Min(player.gold + gold, Math.Max(player.gold, player.GoldCapacity));
@@ -205,7 +209,8 @@ namespace GameServer
         }
 
         // Breeding in a slot of the monster maker: the cost and time of the monster's breeding count (increase_cost_num,
-        // increase_timecost_seconds), paid in Mana when its table's cost is 1, in Gran otherwise.
+        // increase_timecost_seconds), paid in Mana when its table's cost is 1, in Gran otherwise. Any monster the page
+        // offers may be bred (one in a deck too), but not one already breeding in a slot.
         [Call("monster/increase_start")]
         Dictionary<string, object> monsterIncreaseStart(Player player, Dictionary<string, object> param)
         {
@@ -213,7 +218,7 @@ namespace GameServer
             Player.Monster m;
             Player.Increase slot;
             if (!player.monsters.TryGetValue(intParam(param, "monster_id"), out m) || slotNo < 1
-                || (player.increases.TryGetValue(slotNo, out slot) && slot.monsterId >= 0) || player.MonsterInUse(m.id)) return refused();
+                || (player.increases.TryGetValue(slotNo, out slot) && slot.monsterId >= 0) || player.MonsterBreeding(m.id)) return refused();
             Dictionary<string, object> row = Tables.Row("monster", m.monsterId);
             List<object> costs = row != null && row.ContainsKey("increase_cost_num") ? row["increase_cost_num"] as List<object> : null;
             List<object> times = row != null && row.ContainsKey("increase_timecost_seconds") ? row["increase_timecost_seconds"] as List<object> : null;

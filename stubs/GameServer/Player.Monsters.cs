@@ -146,8 +146,14 @@ namespace GameServer
         public bool MonsterInUse(int id)
         {
             foreach (Deck deck in decks.Values) if (System.Array.IndexOf(deck.slots, id) >= 0) return true;
+            return MonsterBreeding(id) || rentalMonsters.ContainsValue(id);
+        }
+
+        // The monster is breeding in a slot of the monster maker.
+        public bool MonsterBreeding(int id)
+        {
             foreach (Increase slot in increases.Values) if (slot.monsterId == id) return true;
-            return rentalMonsters.ContainsValue(id);
+            return false;
         }
     }
 }
