@@ -1099,6 +1099,8 @@ static class Placeholders
 		{
 			GameObject hud = wired("heroHudScene", typeof(HeroHud));
 			viewable(hud);
+			// The passive skills' list lists that kind.
+			set(part(hud.GetComponent<HeroHud>(), "passiveSkillWnd_").GetComponent<HeroSkillList>(), "skillType_", DragonDataContainer.Data.SettingSkillDataFrame.eType.PASSIVE);
 			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
 			nested(status, "paramObj_", typeof(BTProgressBar));
 			// Each status value sits below its title label.

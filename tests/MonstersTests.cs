@@ -220,7 +220,7 @@ public class MonstersTests
     }
 
     [Fact]
-    public void HeroSkillSetTakesASkill()
+    public void HeroSkillSetTakesAnActiveAndAPassiveSkill()
     {
         using (Device device = new Device())
         {
@@ -229,25 +229,32 @@ public class MonstersTests
             // The hero screen is up once its skill slots take taps.
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
             AnimaSkillSetView view = Device.open<AnimaSkillSetView>();
-            // An open slot of the first skill set (the slots take the frames in the order of the reply's table, which
-            // is the table's hash order), then the skill the list offers for it.
             AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)Device.field(view, "skillSetSlots_"))[0];
-            HeroSkillBtn skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
-            for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
-            Device.tap((UIButton)Device.field(skillSlot, "baseButton_"));
-            HeroSkillItem skill = null;
-            Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
-            Device.tap((UIButton)Device.field(skill, "bgButton_"));
-
             GameServer.Player.Dragon anima = player(device).dragons[GameServer.Player.StartDragonId];
-            int frame = skillSlot.SkillDataFrame.idFrame_;
-            Assert.True(EngineLoop.RunUntil(() => anima.SkillIn(1, "a", frame) == "dsk1_100_01", 60 * 5));
+            int[] frames = new int[2];
+            // For each kind, an open slot of the first skill set (the slots take the frames in the order of the reply's
+            // table, which is the table's hash order), then the skill of that kind its list offers.
+            foreach (AnimaSkillSetView.SkillKind kind in new[] { AnimaSkillSetView.SkillKind.Active, AnimaSkillSetView.SkillKind.Passive })
+            {
+                HeroSkillBtn skillSlot = slots.getSkillBtn(kind, 0);
+                for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(kind, i);
+                Device.tap((UIButton)Device.field(skillSlot, "baseButton_"));
+                string skillId = kind == AnimaSkillSetView.SkillKind.Active ? "dsk1_100_01" : "dsk1_100_02";
+                HeroSkillItem skill = null;
+                Assert.True(EngineLoop.RunUntil(() => (skill = Array.Find(UnityEngine.Object.FindObjectsOfType<HeroSkillItem>(), item => ((DragonDataContainer.Data.SkillData)Device.field(item, "skillData_")).idName_ == skillId)) != null, 60 * 5));
+                Device.tap((UIButton)Device.field(skill, "bgButton_"));
+                int frame = frames[(int)kind] = skillSlot.SkillDataFrame.idFrame_;
+                Assert.True(EngineLoop.RunUntil(() => anima.SkillIn(1, kind == AnimaSkillSetView.SkillKind.Active ? "a" : "p", frame) == skillId, 60 * 5));
+            }
+
             DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
             bool read = false;
             animas.loadListWebApi(() => read = true);
             Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
             animas.convertListFromCache();
-            Assert.Equal("dsk1_100_01", animas.getData(GameServer.Player.StartDragonId).skillSetDatas[0].GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.ACITVE, frame - 1));
+            DragonDataContainer.Data.SkillSetData set = animas.getData(GameServer.Player.StartDragonId).skillSetDatas[0];
+            Assert.Equal("dsk1_100_01", set.GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.ACITVE, frames[0] - 1));
+            Assert.Equal("dsk1_100_02", set.GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.PASSIVE, frames[1] - 1));
             Assert.Empty(device.Exceptions);
         }
     }
