@@ -1119,6 +1119,13 @@ static class Placeholders
 			invoking(content.buttonText2_.transform.parent.gameObject.AddComponent<UIButton>(), content, "toBuy");
 			return window;
 		});
+		// A skill's level-up window (a skill item's power-up button): its start button calls it.
+		prefab("heroSkillPowerupWnd", () =>
+		{
+			GameObject window = wired("heroSkillPowerupWnd", typeof(HeroSkillLevelUpWindow));
+			invokes(part(window.GetComponent<HeroSkillLevelUpWindow>(), "excute_"), window.GetComponent<HeroSkillLevelUpWindow>(), "excute");
+			return window;
+		});
 		prefab("animaSkillSetView", () => viewable(wired("animaSkillSetView", typeof(AnimaSkillSetView))));
 		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
 		prefab("HeroSkillBtn", typeof(HeroSkillBtn));

@@ -260,6 +260,42 @@ public class MonstersTests
     }
 
     [Fact]
+    public void HeroSkillLevelUpStartsAndFinishes()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("anima");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
+            // An open active slot opens the skill list; its skill's power-up button, then the level-up window's start.
+            AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)Device.field(Device.open<AnimaSkillSetView>(), "skillSetSlots_"))[0];
+            HeroSkillBtn skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
+            Device.tap((UIButton)Device.field(skillSlot, "baseButton_"));
+            HeroSkillItem skill = null;
+            Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
+            Device.tap((UIButton)Device.field(skill, "powerupButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroSkillLevelUpWindow>() != null, 60 * 5));
+            Device.tap((UIButton)Device.field(Device.open<HeroSkillLevelUpWindow>(), "excute_"));
+
+            // The level-up runs its time (its dragon_skill_levelup row's) on the server and on the hero screen's timer.
+            GameServer.Player.Dragon anima = player(device).dragons[GameServer.Player.StartDragonId];
+            Assert.True(EngineLoop.RunUntil(() => anima.skillUpgradeEnds.ContainsKey("dsk1_100_01"), 60 * 5));
+            HeroSkillTimer timer = (HeroSkillTimer)Device.field(Device.open<HeroHud>(), "powerupTimer_");
+            Assert.True(EngineLoop.RunUntil(() => timer.IsRunning, 60 * 5));
+            Assert.True(EngineLoop.RunUntil(() => !timer.IsRunning, 60 * 10));
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.Equal(2, animas.getData(GameServer.Player.StartDragonId).aHaveSkillDataDict_["dsk1_100_01"].lvNum_);
+            Assert.Equal(2, anima.skillLevels["dsk1_100_01"]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
     public void RentalLendsAMonster()
     {
         using (Device device = new Device())

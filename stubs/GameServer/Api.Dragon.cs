@@ -53,6 +53,7 @@ namespace GameServer
 
         static Dictionary<string, object> dragonFields(Player player, Player.Dragon d)
         {
+            d.endSkillUpgrades(now());
             Dictionary<string, object> have = new Dictionary<string, object>();
             foreach (KeyValuePair<string, int> skill in d.skillLevels)
             {
@@ -177,16 +178,17 @@ namespace GameServer
             return null;
         }
 
-        // A skill's level-up starts; it takes its row's timeCost_seconds.
+        // A skill's level-up starts at the client's action time; it takes its row's timeCost_seconds.
         [Call("dragon/upgrade_skill")]
         Dictionary<string, object> dragonUpgradeSkill(Player player, Dictionary<string, object> param)
         {
             Player.Dragon d;
             string skill = param.ContainsKey("have_skills_id") ? Convert.ToString(param["have_skills_id"]) : null;
             if (!player.dragons.TryGetValue(Convert.ToString(param.ContainsKey("dragon_id") ? param["dragon_id"] : ""), out d) || skill == null || !d.skillLevels.ContainsKey(skill)) return refused();
+            d.endSkillUpgrades(now());
             Dictionary<string, object> row = skillLevelRow(skill, d.skillLevels[skill] + 1);
             if (row == null) return refused();
-            d.skillUpgradeEnds[skill] = now() + Convert.ToInt64(row["timeCost_seconds"]);
+            d.skillUpgradeEnds[skill] = actionTime(param) + Convert.ToInt64(row["timeCost_seconds"]);
             return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) } };
         }
 

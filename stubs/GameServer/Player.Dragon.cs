@@ -33,6 +33,18 @@ namespace GameServer
                 return skillSets.TryGetValue(skillSet, out set) && set.TryGetValue(kind, out slots) && slots.TryGetValue(slot, out skill) ? skill : string.Empty;
             }
 
+            // The level-ups whose time has come (at unix seconds now) end: their skills gain the level (the client ends
+            // them on its own timer and sends nothing).
+            public void endSkillUpgrades(long now)
+            {
+                foreach (string skill in new List<string>(skillUpgradeEnds.Keys))
+                {
+                    if (skillUpgradeEnds[skill] > now) continue;
+                    skillUpgradeEnds.Remove(skill);
+                    skillLevels[skill]++;
+                }
+            }
+
             public void setSkill(int skillSet, string kind, int slot, string skill)
             {
                 Dictionary<string, Dictionary<int, string>> set;
