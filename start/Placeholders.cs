@@ -1067,11 +1067,32 @@ static class Placeholders
 		// picture not in the atlas is drawn with.
 		resource("object/material/monsterImage", () => new Material((Shader)null));
 		resource("object/material/itemImage", () => new Material((Shader)null));
+		// The legend monster maker's picture in the shop's production list.
+		resource("object/texture/buildingImages/bld1_070_01", () => new Texture2D(2, 2));
 		// The legend monster maker's pages (evolution, power-up) and their rows.
 		prefab("summonMonsterLegendPage", () => viewable(wired("summonMonsterLegendPage", typeof(SummonMonsterLegendPage))));
 		// A row's level and unit each sit on the labelled button of their title.
 		prefab("summonMonsterLegendItem_Evolution", () => labelled(wired("summonMonsterLegendItem_Evolution", typeof(SummonMonsterLegendItem_EvolItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
 		prefab("summonMonsterLegendItem_Powerup", () => labelled(wired("summonMonsterLegendItem_Powerup", typeof(SummonMonsterLegendItem_PowerupItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
+		// A legend evolution's confirmation (the base and legend statuses; its yes evolves, its no backs out), its effect
+		// (the effect's root with the monster's planes and the item slots) and result.
+		prefab("summonMonsterLegendEvolutionConfirmation", () =>
+		{
+			GameObject window = wired("summonMonsterLegendEvolutionConfirmation", typeof(SummonMonsterLegendEvolConfirmation));
+			SummonMonsterLegendEvolConfirmation script = window.GetComponent<SummonMonsterLegendEvolConfirmation>();
+			invokes(part(script, "yesBtn_"), script, "toEvolution");
+			invokes(part(script, "noBtn_"), script, "onBackButton");
+			return window;
+		});
+		prefab("summonEvolutionLegendStatus", () => statusView(wired("summonEvolutionLegendStatus", typeof(SummonMonsterEvolutionStatusView), typeof(SummonMonsterStatusView))));
+		prefab("summonLegendEvoEffect", typeof(SummonMonsterLegendEvolEffect));
+		prefab("Legend_Revolution", () =>
+		{
+			GameObject root = wired("Legend_Revolution", typeof(SummonMonsterLegendEvolEffectRoot));
+			// Each of the monster's planes is drawn by a material of its own renderer.
+			foreach (GameObject plane in parts(root.GetComponent<SummonMonsterLegendEvolEffectRoot>(), "chrPlanes_")) plane.AddComponent<MeshRenderer>().sharedMaterial = new Material((Shader)null);
+			return root;
+		});
 		// The rental (the grand menu's "rental"): one slot for each kind of monster lent (the attack's first and second,
 		// the defence's), in the order of summonMonsterCache.RentalAssort.
 		prefab("summonRentalReinforcement", () => slotGroups(wired("summonRentalReinforcement", typeof(SummonMonsterRental)), 1, 1, 1));

@@ -4,9 +4,9 @@ using UnityEngine;
 using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
-// edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster
-// maker's breeding, the legend monster maker's evolution and power-up pages, the hero screen's skill sets, level-up and
-// cure, and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the
+// edit (its anima slot), power-up (also from the full box's window; its confirmation shows the stats), evolution and
+// sale, the rental, the monster maker's breeding, the legend monster maker (bought in the shop) and its evolution and
+// power-up pages, the hero screen's skill sets, skill level-up, level-up and cure, and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the
 // server stand-in keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the
 // animas' list).
 [Collection("engine")]
@@ -328,17 +328,27 @@ public class MonstersTests
     }
 
     [Fact]
-    public void LegendMakerOffersTheLegendOfAPlayersMonster()
+    public void LegendMakerFromTheShopEvolvesALegend()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
+            // A player whose monster the legend evolves from is at its highest level and stock.
             GameServer.Player kept = player(device);
+            kept.monsters[3].level = 5;
+            kept.monsters[3].unit = 3;
             IList items = openLegendPage(device, "LegendEvolution");
-            // The legend's row offers the player's monster it evolves from.
+            // The legend's row offers that monster; its evolve button, the confirmation's yes, then the effect.
             Assert.Equal("chr1_005", Device.field(items[0], "monsterId_"));
-            summonMonsterStatus from = (summonMonsterStatus)Device.field(items[0], "baseStatus_");
-            Assert.Equal("chr1_003", kept.monsters[from.Id].monsterId);
+            Assert.Equal(3, ((summonMonsterStatus)Device.field(items[0], "baseStatus_")).Id);
+            Device.tap((UIButton)Device.field(items[0], "toEvolButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendEvolConfirmation>() != null, 60 * 5));
+            Device.tap((UIButton)Device.field(Device.open<SummonMonsterLegendEvolConfirmation>(), "yesBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendEvolEffect>() != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonEvoResult>() != null, 60 * 20));
+
+            Assert.Equal("chr1_005", kept.monsters[3].monsterId);
+            Assert.Equal("chr1_005", reread().getMonsterStatus(3).MonsterId);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -464,13 +474,26 @@ public class MonstersTests
         }
     }
 
-    // A player who has built the legend monster maker (as a later launch reads the town): one of its pages from its
-    // menu, once it lists its one legend row.
+    // The legend monster maker bought in the shop's production list and built where the town puts it (the player's
+    // state read anew first, as a later launch reads it); one of its pages from its menu, once it lists its one legend
+    // row.
     static IList openLegendPage(Device device, string button)
     {
-        player(device).addBuilding("bld1_070", 1, 24, 12);
         Assert.True(device.Relaunch());
+        Device.tap(HudMain.Instance.Politic, "shopButton_");
+        ShopTopMenuItem produce = null;
+        Assert.True(EngineLoop.RunUntil(() => (produce = Array.Find(UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>(), i => i.name == "shopMenuItem_Produce")) != null, 60 * 10));
+        Device.tap(produce.Button);
+        ShopItemObjRoot maker = null;
+        Assert.True(EngineLoop.RunUntil(() => (maker = Array.Find(UnityEngine.Object.FindObjectsOfType<ShopItemObjRoot>(), i => i.name.EndsWith("_bld1_070"))) != null, 60 * 10));
+        // The list swiped to its end, where the legend monster maker shows.
+        POINTER_INFO swipe = new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.DRAG, inputDelta = new Vector3(0f, 100000f, 0f) };
+        ((UIScrollList)Device.field(Device.open<ShopRoot>(), "list_")).OnInput(ref swipe);
+        Device.tap(maker.Button);
         PoliticMap map = PoliticMap.Instance;
+        Assert.True(EngineLoop.RunUntil(() => map.BuildingSetupButton.gameObject.activeSelf, 60 * 10));
+        Device.tap(map.BuildingSetupButton, "btnYes_");
+        Assert.True(EngineLoop.RunUntil(() => map.Edit.IsStateNormal && map.BuildingManager.LegendMonsterMaker != null, 60 * 10));
         map.Edit.focus(map.BuildingManager.LegendMonsterMaker, true);
         Device.tapBuildingButton(button);
         IList items = null;

@@ -155,22 +155,9 @@ namespace GameServer
             if (string.IsNullOrEmpty(next) || next == "none" || Tables.Row("monster", next) == null || m.level < (int)Tables.Number("monster", m.monsterId, "maxLevel")) return refused();
             bool tutorial = intParam(param, "tutorial") == 1;
             int cost = tutorial ? 0 : (int)Tables.Number("monster", m.monsterId, "evoCost");
-            List<object> materials = row.ContainsKey("evoMaterials") ? row["evoMaterials"] as List<object> : null;
             if (cost > player.mana) return refused();
-            Dictionary<string, object> items = new Dictionary<string, object>();
-            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
-            {
-                string itemId = Convert.ToString(materials[i]);
-                int held;
-                player.items.TryGetValue(itemId, out held);
-                if (held < Convert.ToInt32(materials[i + 1])) return refused();
-            }
-            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
-            {
-                string itemId = Convert.ToString(materials[i]);
-                player.items[itemId] -= Convert.ToInt32(materials[i + 1]);
-                items[itemId] = new Dictionary<string, object> { { "amount", player.items[itemId] } };
-            }
+            Dictionary<string, object> items = useEvoMaterials(player, row);
+            if (items == null) return refused();
             player.mana -= cost;
             m.monsterId = next;
             m.level = 1;
@@ -182,6 +169,28 @@ namespace GameServer
                 { "items", items },
                 { "resources", new Dictionary<string, object> { { "mana", player.mana } } },
             };
+        }
+
+        // The items of a monster row's evoMaterials (item id, count ...) used up, their amounts left as the client reads
+        // them; null, using none, when the player is short of one.
+        static Dictionary<string, object> useEvoMaterials(Player player, Dictionary<string, object> row)
+        {
+            List<object> materials = row.ContainsKey("evoMaterials") ? row["evoMaterials"] as List<object> : null;
+            Dictionary<string, object> items = new Dictionary<string, object>();
+            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
+            {
+                string itemId = Convert.ToString(materials[i]);
+                int held;
+                player.items.TryGetValue(itemId, out held);
+                if (held < Convert.ToInt32(materials[i + 1])) return null;
+            }
+            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
+            {
+                string itemId = Convert.ToString(materials[i]);
+                player.items[itemId] -= Convert.ToInt32(materials[i + 1]);
+                items[itemId] = new Dictionary<string, object> { { "amount", player.items[itemId] } };
+            }
+            return items;
         }
 
         // The sale of monsters not in use, each for its price as the client sums it (summonMonsterCache.calcPrice): its
@@ -283,16 +292,24 @@ namespace GameServer
             return new Dictionary<string, object> { { "collection", collection } };
         }
 
-        // Legend evolution: the base becomes the legend its table's evoMonster names, the materials are used up.
+        // Legend evolution: the base becomes the legend whose legend row names it as prevMonsterId (as the legend page
+        // finds it), for the base's evoCost in Gran and its evoMaterials items, as the page shows them; the material
+        // monsters are used up.
         [Call("monster/transform_legend")]
         Dictionary<string, object> monsterTransformLegend(Player player, Dictionary<string, object> param)
         {
             Player.Monster m;
-            if (!player.monsters.TryGetValue(intParam(param, "base_id"), out m)) return refused();
-            string next = Tables.Row("monster", m.monsterId) != null ? Tables.Row("monster", m.monsterId)["evoMonster"] as string : null;
-            if (string.IsNullOrEmpty(next) || (int)Tables.Number("monster", next, "rare") != Player.RareLegend) return refused();
+            if (!player.monsters.TryGetValue(intParam(param, "base_id"), out m) || Tables.Row("monster", m.monsterId) == null) return refused();
+            string next = null;
+            foreach (KeyValuePair<string, object> row in Tables.Rows("legend")) if (Equals(((Dictionary<string, object>)row.Value)["prevMonsterId"], m.monsterId)) next = row.Key;
+            if (next == null || (int)Tables.Number("monster", next, "rare") != Player.RareLegend) return refused();
+            int cost = (int)Tables.Number("monster", m.monsterId, "evoCost");
             List<int> materialIds = intsParam(param, "material_ids");
             foreach (int id in materialIds) if (id == m.id || !player.monsters.ContainsKey(id) || player.MonsterInUse(id)) return refused();
+            if (cost > player.gran) return refused();
+            Dictionary<string, object> items = useEvoMaterials(player, Tables.Row("monster", m.monsterId));
+            if (items == null) return refused();
+            player.gran -= cost;
             foreach (int id in materialIds) player.monsters.Remove(id);
             Player.Monster legend = Player.NewMonster(m.id, next);
             player.monsters[m.id] = legend;
@@ -300,7 +317,7 @@ namespace GameServer
             return new Dictionary<string, object>
             {
                 { "result_monster", legend.Fields() }, { "legend", legendsOf(legend) }, { "resources", wallets(player) },
-                { "items", new Dictionary<string, object>() }, { "used_ids", usedIds(materialIds) }, { "unset_rental", false },
+                { "items", items }, { "used_ids", usedIds(materialIds) }, { "unset_rental", false },
             };
         }
 
