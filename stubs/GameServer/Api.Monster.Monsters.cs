@@ -311,13 +311,21 @@ namespace GameServer
             if (items == null) return refused();
             player.gran -= cost;
             foreach (int id in materialIds) player.monsters.Remove(id);
+            // A lent base is no longer lent (the client asked the player first), as the reply tells.
+            bool unsetRental = false;
+            foreach (string slot in new List<string>(player.rentalMonsters.Keys))
+            {
+                if (player.rentalMonsters[slot] != m.id) continue;
+                player.rentalMonsters[slot] = 0;
+                unsetRental = true;
+            }
             Player.Monster legend = Player.NewMonster(m.id, next);
             player.monsters[m.id] = legend;
             player.collection.Add(next);
             return new Dictionary<string, object>
             {
                 { "result_monster", legend.Fields() }, { "legend", legendsOf(legend) }, { "resources", wallets(player) },
-                { "items", items }, { "used_ids", usedIds(materialIds) }, { "unset_rental", false },
+                { "items", items }, { "used_ids", usedIds(materialIds) }, { "unset_rental", unsetRental },
             };
         }
 
