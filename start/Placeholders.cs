@@ -219,8 +219,8 @@ static class Placeholders
 		c.methodToInvoke = method;
 	}
 
-	// A monster screen's slot groups (SummonMonsterListPage.groups_, laid out in its prefab): each its slots, of the
-	// counts given, and the mask over them.
+	// A monster screen's slot groups (SummonMonsterListPage.groups_, laid out in its prefab): each its id (its place),
+	// its slots, of the counts given, and the mask over them.
 	static GameObject slotGroups(GameObject page, params int[] slotCounts)
 	{
 		System.Reflection.FieldInfo groups = typeof(SummonMonsterListPage).GetField("groups_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
@@ -233,6 +233,7 @@ static class Placeholders
 			root.transform.parent = page.transform;
 			SummonMonsterScrollItemSlot[] slots = new SummonMonsterScrollItemSlot[slotCounts[i]];
 			for (int j = 0; j < slots.Length; j++) slots[j] = collider(child(root, "slot" + j, typeof(SummonMonsterScrollItemSlot))).GetComponent<SummonMonsterScrollItemSlot>();
+			groupType.GetField("id_").SetValue(group, i);
 			groupType.GetField("slots_").SetValue(group, slots);
 			groupType.GetField("dropMaskObj_").SetValue(group, collider(child(root, "mask", typeof(UIButton))));
 			array.SetValue(group, i);
@@ -1112,11 +1113,32 @@ static class Placeholders
 		// picture not in the atlas is drawn with.
 		resource("object/material/monsterImage", () => new Material((Shader)null));
 		resource("object/material/itemImage", () => new Material((Shader)null));
+		// The legend monster maker's picture in the shop's production list.
+		resource("object/texture/buildingImages/bld1_070_01", () => new Texture2D(2, 2));
 		// The legend monster maker's pages (evolution, power-up) and their rows.
 		prefab("summonMonsterLegendPage", () => viewable(wired("summonMonsterLegendPage", typeof(SummonMonsterLegendPage))));
 		// A row's level and unit each sit on the labelled button of their title.
 		prefab("summonMonsterLegendItem_Evolution", () => labelled(wired("summonMonsterLegendItem_Evolution", typeof(SummonMonsterLegendItem_EvolItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
 		prefab("summonMonsterLegendItem_Powerup", () => labelled(wired("summonMonsterLegendItem_Powerup", typeof(SummonMonsterLegendItem_PowerupItem), typeof(UIListItemContainer)), typeof(SummonMonsterLegendItem)));
+		// A legend evolution's confirmation (the base and legend statuses; its yes evolves, its no backs out), its effect
+		// (the effect's root with the monster's planes and the item slots) and result.
+		prefab("summonMonsterLegendEvolutionConfirmation", () =>
+		{
+			GameObject window = wired("summonMonsterLegendEvolutionConfirmation", typeof(SummonMonsterLegendEvolConfirmation));
+			SummonMonsterLegendEvolConfirmation script = window.GetComponent<SummonMonsterLegendEvolConfirmation>();
+			invokes(part(script, "yesBtn_"), script, "toEvolution");
+			invokes(part(script, "noBtn_"), script, "onBackButton");
+			return window;
+		});
+		prefab("summonEvolutionLegendStatus", () => statusView(wired("summonEvolutionLegendStatus", typeof(SummonMonsterEvolutionStatusView), typeof(SummonMonsterStatusView))));
+		prefab("summonLegendEvoEffect", typeof(SummonMonsterLegendEvolEffect));
+		prefab("Legend_Revolution", () =>
+		{
+			GameObject root = wired("Legend_Revolution", typeof(SummonMonsterLegendEvolEffectRoot));
+			// Each of the monster's planes is drawn by a material of its own renderer.
+			foreach (GameObject plane in parts(root.GetComponent<SummonMonsterLegendEvolEffectRoot>(), "chrPlanes_")) plane.AddComponent<MeshRenderer>().sharedMaterial = new Material((Shader)null);
+			return root;
+		});
 		// The rental (the grand menu's "rental"): one slot for each kind of monster lent (the attack's first and second,
 		// the defence's), in the order of summonMonsterCache.RentalAssort.
 		prefab("summonRentalReinforcement", () => slotGroups(wired("summonRentalReinforcement", typeof(SummonMonsterRental)), 1, 1, 1));
@@ -1144,6 +1166,8 @@ static class Placeholders
 		{
 			GameObject hud = wired("heroHudScene", typeof(HeroHud));
 			viewable(hud);
+			// The passive skills' list lists that kind.
+			set(part(hud.GetComponent<HeroHud>(), "passiveSkillWnd_").GetComponent<HeroSkillList>(), "skillType_", DragonDataContainer.Data.SettingSkillDataFrame.eType.PASSIVE);
 			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
 			nested(status, "paramObj_", typeof(BTProgressBar));
 			// Each status value sits below its title label.
@@ -1160,6 +1184,13 @@ static class Placeholders
 			HeroPurchaseLevelWindow content = window.GetComponent<HeroPurchaseLevelWindow>();
 			invoking(content.buttonText_.transform.parent.gameObject.AddComponent<UIButton>(), content, "toBack");
 			invoking(content.buttonText2_.transform.parent.gameObject.AddComponent<UIButton>(), content, "toBuy");
+			return window;
+		});
+		// A skill's level-up window (a skill item's power-up button): its start button calls it.
+		prefab("heroSkillPowerupWnd", () =>
+		{
+			GameObject window = wired("heroSkillPowerupWnd", typeof(HeroSkillLevelUpWindow));
+			invokes(part(window.GetComponent<HeroSkillLevelUpWindow>(), "excute_"), window.GetComponent<HeroSkillLevelUpWindow>(), "excute");
 			return window;
 		});
 		prefab("animaSkillSetView", () => viewable(wired("animaSkillSetView", typeof(AnimaSkillSetView))));

@@ -4,9 +4,9 @@ using UnityEngine;
 using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
-// edit (its anima slot), power-up (also from the full box's window), evolution and sale, the rental, the monster
-// maker's breeding, the legend monster maker's evolution and power-up pages, the hero screen's skill sets, level-up and
-// cure, and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the
+// edit (its anima slot), power-up (also from the full box's window; its confirmation shows the stats), evolution and
+// sale, the rental, the monster maker's breeding, the legend monster maker (bought in the shop) and its evolution and
+// power-up pages, the hero screen's skill sets, skill level-up, level-up and cure, and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the
 // server stand-in keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the
 // animas' list).
 [Collection("engine")]
@@ -48,6 +48,32 @@ public class MonstersTests
             Device.tap(HudMain.Instance.Generic.BackButton);
             Assert.True(EngineLoop.RunUntil(() => player(device).decks[1].dragonId == GameServer.Player.StartDragonId, 60 * 10));
             Assert.Equal(GameServer.Player.StartDragonId, reread().DeckList[0].AnimaId);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void PowerUpConfirmationShowsTheStatsTheTableRowsGive()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterPowerup page = openFromMonsterMenu<SummonMonsterPowerup>("PowerUp");
+            // A level-1 monster as the base, another as its material: the base now (level 1) and as it would be (level 2).
+            Device.tap(listItem(page, 2).GetComponent<UIButton>());
+            Device.tap(listItem(page, 4).GetComponent<UIButton>());
+            Device.tap((UIButton)Device.field(page, "decideButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterPowerupPredictionView>() != null, 60 * 5));
+            // Life, attack and defence: the monster row's times its growth type's level row (param_grow_total_10000).
+            foreach (string[] view in new[] { new[] { "baseStatus_", "A_001" }, new[] { "nextStatus_", "A_002" } })
+            {
+                summonMonsterStatusView shown = (summonMonsterStatusView)Device.field(Device.open<SummonMonsterPowerupPredictionView>(), view[0]);
+                double grow = GameServer.Tables.Number("monster_levelup", view[1], "param_grow_total_10000") / 10000;
+                foreach (string[] stat in new[] { new[] { "hp_", "hp" }, new[] { "atk_", "attack" }, new[] { "def_", "defense" } })
+                {
+                    Assert.Equal(((int)(GameServer.Tables.Number("monster", "chr1_003", stat[1]) * grow)).ToString(), ((SpriteText)Device.field(shown, stat[0])).Text);
+                }
+            }
             Assert.Empty(device.Exceptions);
         }
     }
@@ -147,6 +173,9 @@ public class MonstersTests
             int gold = player(device).gold;
             SummonMonsterSell page = openFromMonsterMenu<SummonMonsterSell>("Sell");
             Device.tap(listItem(page, 4).GetComponent<UIButton>());
+            // The window shows the price: the monster's sellGold times its type's and level's selling coefficient (%).
+            string shown = ((SpriteText)Device.field(Device.field(page, "calcView_"), "price_")).Text;
+            Assert.Equal((GameServer.Tables.Number("monster", "chr1_004", "sellGold") * GameServer.Tables.Number("monster_selling", "t1:L1", "coefficient") / 100).ToString(), shown);
             Device.tap((UIButton)Device.field(page, "sellButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
             Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
@@ -154,7 +183,7 @@ public class MonstersTests
 
             GameServer.Player kept = player(device);
             Assert.False(kept.monsters.ContainsKey(4));
-            Assert.Equal(gold + (int)GameServer.Tables.Number("monster", "chr1_004", "sellGold"), kept.gold);
+            Assert.Equal(gold + int.Parse(shown), kept.gold);
             Assert.Null(reread().getMonsterStatus(4));
             Assert.Equal(kept.gold, UserDataHolder.Own.Status.WalletGold.Value);
             Assert.Empty(device.Exceptions);
@@ -172,9 +201,10 @@ public class MonstersTests
             Device.tapBuildingButton("Increase");
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterIncrease>() != null && Device.field(Device.open<SummonMonsterIncrease>(), "list_") != null, 60 * 10));
             SummonMonsterIncrease page = Device.open<SummonMonsterIncrease>();
+            // A monster of the first deck, which the page offers too.
             object breeding = ((Array)Device.field(page, "groups_")).GetValue(0);
             Device.tap(slot(breeding, 0));
-            Device.tap(listItem(page, 5).GetComponent<UIButton>());
+            Device.tap(listItem(page, 2).GetComponent<UIButton>());
             Device.tap((UIButton)Device.field(Device.field(breeding, "SlotMenu"), "button_"));
             Device.tap((UIButton)Device.field(page, "increaseButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
@@ -182,15 +212,15 @@ public class MonstersTests
 
             // The breeding runs its time (the monster table's seconds), then ends on the server.
             GameServer.Player kept = player(device);
-            Assert.True(EngineLoop.RunUntil(() => kept.monsters[5].unit == 2, 60 * 10));
-            Assert.Equal(1, kept.monsters[5].increaseCount);
-            Assert.Equal(2, reread().getMonsterStatus(5).Unit);
+            Assert.True(EngineLoop.RunUntil(() => kept.monsters[2].unit == 2, 60 * 10));
+            Assert.Equal(1, kept.monsters[2].increaseCount);
+            Assert.Equal(2, reread().getMonsterStatus(2).Unit);
             Assert.Empty(device.Exceptions);
         }
     }
 
     [Fact]
-    public void HeroSkillSetTakesASkill()
+    public void HeroSkillSetTakesAnActiveAndAPassiveSkill()
     {
         using (Device device = new Device())
         {
@@ -199,25 +229,68 @@ public class MonstersTests
             // The hero screen is up once its skill slots take taps.
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
             AnimaSkillSetView view = Device.open<AnimaSkillSetView>();
-            // An open slot of the first skill set (the slots take the frames in the order of the reply's table, which
-            // is the table's hash order), then the skill the list offers for it.
             AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)Device.field(view, "skillSetSlots_"))[0];
-            HeroSkillBtn skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
-            for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
-            Device.tap((UIButton)Device.field(skillSlot, "baseButton_"));
-            HeroSkillItem skill = null;
-            Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
-            Device.tap((UIButton)Device.field(skill, "bgButton_"));
-
             GameServer.Player.Dragon anima = player(device).dragons[GameServer.Player.StartDragonId];
-            int frame = skillSlot.SkillDataFrame.idFrame_;
-            Assert.True(EngineLoop.RunUntil(() => anima.SkillIn(1, "a", frame) == "dsk1_100_01", 60 * 5));
+            int[] frames = new int[2];
+            // For each kind, an open slot of the first skill set (the slots take the frames in the order of the reply's
+            // table, which is the table's hash order), then the skill of that kind its list offers.
+            foreach (AnimaSkillSetView.SkillKind kind in new[] { AnimaSkillSetView.SkillKind.Active, AnimaSkillSetView.SkillKind.Passive })
+            {
+                HeroSkillBtn skillSlot = slots.getSkillBtn(kind, 0);
+                for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(kind, i);
+                Device.tap((UIButton)Device.field(skillSlot, "baseButton_"));
+                string skillId = kind == AnimaSkillSetView.SkillKind.Active ? "dsk1_100_01" : "dsk1_100_02";
+                HeroSkillItem skill = null;
+                Assert.True(EngineLoop.RunUntil(() => (skill = Array.Find(UnityEngine.Object.FindObjectsOfType<HeroSkillItem>(), item => ((DragonDataContainer.Data.SkillData)Device.field(item, "skillData_")).idName_ == skillId)) != null, 60 * 5));
+                Device.tap((UIButton)Device.field(skill, "bgButton_"));
+                int frame = frames[(int)kind] = skillSlot.SkillDataFrame.idFrame_;
+                Assert.True(EngineLoop.RunUntil(() => anima.SkillIn(1, kind == AnimaSkillSetView.SkillKind.Active ? "a" : "p", frame) == skillId, 60 * 5));
+            }
+
             DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
             bool read = false;
             animas.loadListWebApi(() => read = true);
             Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
             animas.convertListFromCache();
-            Assert.Equal("dsk1_100_01", animas.getData(GameServer.Player.StartDragonId).skillSetDatas[0].GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.ACITVE, frame - 1));
+            DragonDataContainer.Data.SkillSetData set = animas.getData(GameServer.Player.StartDragonId).skillSetDatas[0];
+            Assert.Equal("dsk1_100_01", set.GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.ACITVE, frames[0] - 1));
+            Assert.Equal("dsk1_100_02", set.GetSkillIdName(DragonDataContainer.Data.SettingSkillDataFrame.eType.PASSIVE, frames[1] - 1));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void HeroSkillLevelUpStartsAndFinishes()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("anima");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
+            // An open active slot opens the skill list; its skill's power-up button, then the level-up window's start.
+            AnimaSkillSetSlots slots = (AnimaSkillSetSlots)((IList)Device.field(Device.open<AnimaSkillSetView>(), "skillSetSlots_"))[0];
+            HeroSkillBtn skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, 0);
+            for (int i = 1; skillSlot.SkillDataFrame.bLock_; i++) skillSlot = slots.getSkillBtn(AnimaSkillSetView.SkillKind.Active, i);
+            Device.tap((UIButton)Device.field(skillSlot, "baseButton_"));
+            HeroSkillItem skill = null;
+            Assert.True(EngineLoop.RunUntil(() => (skill = Device.open<HeroSkillItem>()) != null, 60 * 5));
+            Device.tap((UIButton)Device.field(skill, "powerupButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<HeroSkillLevelUpWindow>() != null, 60 * 5));
+            Device.tap((UIButton)Device.field(Device.open<HeroSkillLevelUpWindow>(), "excute_"));
+
+            // The level-up runs its time (its dragon_skill_levelup row's) on the server and on the hero screen's timer.
+            GameServer.Player.Dragon anima = player(device).dragons[GameServer.Player.StartDragonId];
+            Assert.True(EngineLoop.RunUntil(() => anima.skillUpgradeEnds.ContainsKey("dsk1_100_01"), 60 * 5));
+            HeroSkillTimer timer = (HeroSkillTimer)Device.field(Device.open<HeroHud>(), "powerupTimer_");
+            Assert.True(EngineLoop.RunUntil(() => timer.IsRunning, 60 * 5));
+            Assert.True(EngineLoop.RunUntil(() => !timer.IsRunning, 60 * 10));
+            DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
+            bool read = false;
+            animas.loadListWebApi(() => read = true);
+            Assert.True(EngineLoop.RunUntil(() => read, 60 * 5));
+            animas.convertListFromCache();
+            Assert.Equal(2, animas.getData(GameServer.Player.StartDragonId).aHaveSkillDataDict_["dsk1_100_01"].lvNum_);
+            Assert.Equal(2, anima.skillLevels["dsk1_100_01"]);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -231,32 +304,51 @@ public class MonstersTests
             Device.menu("rental");
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterRental>() != null && Device.field(Device.open<SummonMonsterRental>(), "list_") != null, 60 * 10));
             SummonMonsterRental page = Device.open<SummonMonsterRental>();
-            // The attack's first slot, then the monster to lend there; leaving (the home button, the only scene's way
-            // out) saves the rentals.
-            object attack = ((Array)Device.field(page, "groups_")).GetValue(0);
-            Device.tap(slot(attack, 0));
-            Device.tap(listItem(page, 3).GetComponent<UIButton>());
-            Device.tap((UIButton)Device.field(Device.field(attack, "SlotMenu"), "button_"));
+            // Each group's slot (the attack's first and second, the defence's), then the monster to lend there; leaving
+            // (the home button, the only scene's way out) saves the rentals.
+            for (int group = 0; group < 3; group++)
+            {
+                object slots = ((Array)Device.field(page, "groups_")).GetValue(group);
+                Device.tap(slot(slots, 0));
+                Device.tap(listItem(page, 3 + group).GetComponent<UIButton>());
+                Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
+            }
             Device.tap(HudMain.Instance.Generic.HomeButton);
+            GameServer.Player kept = player(device);
             int lent = 0;
-            Assert.True(EngineLoop.RunUntil(() => player(device).rentalMonsters.TryGetValue("1_0", out lent) && lent == 3, 60 * 10));
-            Assert.Equal(3, reread().GetRentalMonsterId(summonMonsterCache.RentalAssort.AttackPriority));
+            Assert.True(EngineLoop.RunUntil(() => kept.rentalMonsters.TryGetValue("1_2", out lent) && lent == 5, 60 * 10));
+            summonMonsterCache cache = reread();
+            for (int group = 0; group < 3; group++)
+            {
+                Assert.Equal(3 + group, kept.rentalMonsters["1_" + group]);
+                Assert.Equal(3 + group, cache.GetRentalMonsterId((summonMonsterCache.RentalAssort)group));
+            }
             Assert.Empty(device.Exceptions);
         }
     }
 
     [Fact]
-    public void LegendMakerOffersTheLegendOfAPlayersMonster()
+    public void LegendMakerFromTheShopEvolvesALegend()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
+            // A player whose monster the legend evolves from is at its highest level and stock.
             GameServer.Player kept = player(device);
+            kept.monsters[3].level = 5;
+            kept.monsters[3].unit = 3;
             IList items = openLegendPage(device, "LegendEvolution");
-            // The legend's row offers the player's monster it evolves from.
+            // The legend's row offers that monster; its evolve button, the confirmation's yes, then the effect.
             Assert.Equal("chr1_005", Device.field(items[0], "monsterId_"));
-            summonMonsterStatus from = (summonMonsterStatus)Device.field(items[0], "baseStatus_");
-            Assert.Equal("chr1_003", kept.monsters[from.Id].monsterId);
+            Assert.Equal(3, ((summonMonsterStatus)Device.field(items[0], "baseStatus_")).Id);
+            Device.tap((UIButton)Device.field(items[0], "toEvolButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendEvolConfirmation>() != null, 60 * 5));
+            Device.tap((UIButton)Device.field(Device.open<SummonMonsterLegendEvolConfirmation>(), "yesBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterLegendEvolEffect>() != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonEvoResult>() != null, 60 * 20));
+
+            Assert.Equal("chr1_005", kept.monsters[3].monsterId);
+            Assert.Equal("chr1_005", reread().getMonsterStatus(3).MonsterId);
             Assert.Empty(device.Exceptions);
         }
     }
@@ -382,13 +474,26 @@ public class MonstersTests
         }
     }
 
-    // A player who has built the legend monster maker (as a later launch reads the town): one of its pages from its
-    // menu, once it lists its one legend row.
+    // The legend monster maker bought in the shop's production list and built where the town puts it (the player's
+    // state read anew first, as a later launch reads it); one of its pages from its menu, once it lists its one legend
+    // row.
     static IList openLegendPage(Device device, string button)
     {
-        player(device).addBuilding("bld1_070", 1, 24, 12);
         Assert.True(device.Relaunch());
+        Device.tap(HudMain.Instance.Politic, "shopButton_");
+        ShopTopMenuItem produce = null;
+        Assert.True(EngineLoop.RunUntil(() => (produce = Array.Find(UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>(), i => i.name == "shopMenuItem_Produce")) != null, 60 * 10));
+        Device.tap(produce.Button);
+        ShopItemObjRoot maker = null;
+        Assert.True(EngineLoop.RunUntil(() => (maker = Array.Find(UnityEngine.Object.FindObjectsOfType<ShopItemObjRoot>(), i => i.name.EndsWith("_bld1_070"))) != null, 60 * 10));
+        // The list swiped to its end, where the legend monster maker shows.
+        POINTER_INFO swipe = new POINTER_INFO { evt = POINTER_INFO.INPUT_EVENT.DRAG, inputDelta = new Vector3(0f, 100000f, 0f) };
+        ((UIScrollList)Device.field(Device.open<ShopRoot>(), "list_")).OnInput(ref swipe);
+        Device.tap(maker.Button);
         PoliticMap map = PoliticMap.Instance;
+        Assert.True(EngineLoop.RunUntil(() => map.BuildingSetupButton.gameObject.activeSelf, 60 * 10));
+        Device.tap(map.BuildingSetupButton, "btnYes_");
+        Assert.True(EngineLoop.RunUntil(() => map.Edit.IsStateNormal && map.BuildingManager.LegendMonsterMaker != null, 60 * 10));
         map.Edit.focus(map.BuildingManager.LegendMonsterMaker, true);
         Device.tapBuildingButton(button);
         IList items = null;

@@ -327,7 +327,7 @@ public class DamageParameter
 
 	/// <summary>
 	/// Scales life, attack and defence by rate and keeps the rate (e.g. a summon at 1.5 of its
-	/// table values); a negative rate (-1: none given) leaves them.
+	/// table values); a negative rate (a summon status's default -1: none given) leaves the table values.
 	/// </summary>
 	public void setParamByRate(double rate)
 	{

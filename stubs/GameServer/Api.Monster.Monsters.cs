@@ -155,22 +155,9 @@ namespace GameServer
             if (string.IsNullOrEmpty(next) || next == "none" || Tables.Row("monster", next) == null || m.level < (int)Tables.Number("monster", m.monsterId, "maxLevel")) return refused();
             bool tutorial = intParam(param, "tutorial") == 1;
             int cost = tutorial ? 0 : (int)Tables.Number("monster", m.monsterId, "evoCost");
-            List<object> materials = row.ContainsKey("evoMaterials") ? row["evoMaterials"] as List<object> : null;
             if (cost > player.mana) return refused();
-            Dictionary<string, object> items = new Dictionary<string, object>();
-            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
-            {
-                string itemId = Convert.ToString(materials[i]);
-                int held;
-                player.items.TryGetValue(itemId, out held);
-                if (held < Convert.ToInt32(materials[i + 1])) return refused();
-            }
-            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
-            {
-                string itemId = Convert.ToString(materials[i]);
-                player.items[itemId] -= Convert.ToInt32(materials[i + 1]);
-                items[itemId] = new Dictionary<string, object> { { "amount", player.items[itemId] } };
-            }
+            Dictionary<string, object> items = useEvoMaterials(player, row);
+            if (items == null) return refused();
             player.mana -= cost;
             m.monsterId = next;
             m.level = 1;
@@ -184,7 +171,31 @@ namespace GameServer
             };
         }
 
-        // The sale of monsters not in use, for their table's sellGold each (the gold kept within its capacity).
+        // The items of a monster row's evoMaterials (item id, count ...) used up, their amounts left as the client reads
+        // them; null, using none, when the player is short of one.
+        static Dictionary<string, object> useEvoMaterials(Player player, Dictionary<string, object> row)
+        {
+            List<object> materials = row.ContainsKey("evoMaterials") ? row["evoMaterials"] as List<object> : null;
+            Dictionary<string, object> items = new Dictionary<string, object>();
+            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
+            {
+                string itemId = Convert.ToString(materials[i]);
+                int held;
+                player.items.TryGetValue(itemId, out held);
+                if (held < Convert.ToInt32(materials[i + 1])) return null;
+            }
+            for (int i = 0; materials != null && i + 1 < materials.Count; i += 2)
+            {
+                string itemId = Convert.ToString(materials[i]);
+                player.items[itemId] -= Convert.ToInt32(materials[i + 1]);
+                items[itemId] = new Dictionary<string, object> { { "amount", player.items[itemId] } };
+            }
+            return items;
+        }
+
+        // The sale of monsters not in use, each for its price as the client sums it (summonMonsterCache.calcPrice): its
+        // table's sellGold times the monster_selling coefficient of its sellType and level ("t1:L5"), in percent (the
+        // gold kept within its capacity).
         [Call("monster/sell")]
         Dictionary<string, object> monsterSell(Player player, Dictionary<string, object> param)
         {
@@ -193,7 +204,9 @@ namespace GameServer
             foreach (int id in ids)
             {
                 if (!player.monsters.ContainsKey(id) || player.MonsterInUse(id)) return refused();
-                gold += (int)Tables.Number("monster", player.monsters[id].monsterId, "sellGold");
+                Player.Monster m = player.monsters[id];
+                int coefficient = (int)Tables.Number("monster_selling", "t" + (int)Tables.Number("monster", m.monsterId, "sellType") + ":L" + m.level, "coefficient");
+                gold += (int)Tables.Number("monster", m.monsterId, "sellGold") * coefficient / 100;
             }
             foreach (int id in ids) player.monsters.Remove(id);
             player.gold = Math.Min(player.gold + gold, Math.Max(player.gold, player.GoldCapacity));
@@ -205,7 +218,8 @@ namespace GameServer
         }
 
         // Breeding in a slot of the monster maker: the cost and time of the monster's breeding count (increase_cost_num,
-        // increase_timecost_seconds), paid in Mana when its table's cost is 1, in Gran otherwise.
+        // increase_timecost_seconds), paid in Mana when its table's cost is 1, in Gran otherwise. Any monster the page
+        // offers may be bred (one in a deck too), but not one already breeding in a slot.
         [Call("monster/increase_start")]
         Dictionary<string, object> monsterIncreaseStart(Player player, Dictionary<string, object> param)
         {
@@ -213,7 +227,7 @@ namespace GameServer
             Player.Monster m;
             Player.Increase slot;
             if (!player.monsters.TryGetValue(intParam(param, "monster_id"), out m) || slotNo < 1
-                || (player.increases.TryGetValue(slotNo, out slot) && slot.monsterId >= 0) || player.MonsterInUse(m.id)) return refused();
+                || (player.increases.TryGetValue(slotNo, out slot) && slot.monsterId >= 0) || player.MonsterBreeding(m.id)) return refused();
             Dictionary<string, object> row = Tables.Row("monster", m.monsterId);
             List<object> costs = row != null && row.ContainsKey("increase_cost_num") ? row["increase_cost_num"] as List<object> : null;
             List<object> times = row != null && row.ContainsKey("increase_timecost_seconds") ? row["increase_timecost_seconds"] as List<object> : null;
@@ -278,24 +292,40 @@ namespace GameServer
             return new Dictionary<string, object> { { "collection", collection } };
         }
 
-        // Legend evolution: the base becomes the legend its table's evoMonster names, the materials are used up.
+        // Legend evolution: the base becomes the legend whose legend row names it as prevMonsterId (as the legend page
+        // finds it), for the base's evoCost in Gran and its evoMaterials items, as the page shows them; the material
+        // monsters are used up.
         [Call("monster/transform_legend")]
         Dictionary<string, object> monsterTransformLegend(Player player, Dictionary<string, object> param)
         {
             Player.Monster m;
-            if (!player.monsters.TryGetValue(intParam(param, "base_id"), out m)) return refused();
-            string next = Tables.Row("monster", m.monsterId) != null ? Tables.Row("monster", m.monsterId)["evoMonster"] as string : null;
-            if (string.IsNullOrEmpty(next) || (int)Tables.Number("monster", next, "rare") != Player.RareLegend) return refused();
+            if (!player.monsters.TryGetValue(intParam(param, "base_id"), out m) || Tables.Row("monster", m.monsterId) == null) return refused();
+            string next = null;
+            foreach (KeyValuePair<string, object> row in Tables.Rows("legend")) if (Equals(((Dictionary<string, object>)row.Value)["prevMonsterId"], m.monsterId)) next = row.Key;
+            if (next == null || (int)Tables.Number("monster", next, "rare") != Player.RareLegend) return refused();
+            int cost = (int)Tables.Number("monster", m.monsterId, "evoCost");
             List<int> materialIds = intsParam(param, "material_ids");
             foreach (int id in materialIds) if (id == m.id || !player.monsters.ContainsKey(id) || player.MonsterInUse(id)) return refused();
+            if (cost > player.gran) return refused();
+            Dictionary<string, object> items = useEvoMaterials(player, Tables.Row("monster", m.monsterId));
+            if (items == null) return refused();
+            player.gran -= cost;
             foreach (int id in materialIds) player.monsters.Remove(id);
+            // A lent base is no longer lent (the client asked the player first), as the reply tells.
+            bool unsetRental = false;
+            foreach (string slot in new List<string>(player.rentalMonsters.Keys))
+            {
+                if (player.rentalMonsters[slot] != m.id) continue;
+                player.rentalMonsters[slot] = 0;
+                unsetRental = true;
+            }
             Player.Monster legend = Player.NewMonster(m.id, next);
             player.monsters[m.id] = legend;
             player.collection.Add(next);
             return new Dictionary<string, object>
             {
                 { "result_monster", legend.Fields() }, { "legend", legendsOf(legend) }, { "resources", wallets(player) },
-                { "items", new Dictionary<string, object>() }, { "used_ids", usedIds(materialIds) }, { "unset_rental", false },
+                { "items", items }, { "used_ids", usedIds(materialIds) }, { "unset_rental", unsetRental },
             };
         }
 
