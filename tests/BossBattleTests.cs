@@ -46,7 +46,14 @@ public class BossBattleTests
             // it falls, which ends the stage (its row's isBossStageComplete).
             Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
             Assert.True(EngineLoop.RunUntil(() => core.ActivityController.Command == "onIdle", 60 * 5));
-            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
+            // It falls and stays down: its death, then its end action once the battle is over, never its idle again.
+            bool idledDead = false;
+            Assert.True(EngineLoop.RunUntil(() =>
+            {
+                idledDead |= core.IsDead && core.ActivityController.Command == "onIdle";
+                return Device.open<BattleResultMain>() != null && core.ActivityController.Command == "onEnd";
+            }, 60 * 60));
+            Assert.False(idledDead);
             Assert.True(core.IsDead);
             Assert.Equal(3, player.questStars["1_1_2"]);
             Assert.Equal(1, player.questClears["1_1_2"]);

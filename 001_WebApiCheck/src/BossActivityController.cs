@@ -7,7 +7,8 @@ using System.Reflection;
 /// Runs a boss's actions. An action is a method of the boss behavior, named by its command (e.g.
 /// "onIdle", "onDead"), that takes no arguments and returns an IEnumerator; the controller steps
 /// it once per boss update (an IEnumerator it yields is run to its end first). When an action ends
-/// its callback runs; with the idle loop on, the idle action then starts again.
+/// its callback runs; with the idle loop on, the idle action then starts again, unless the boss is
+/// dead.
 /// </summary>
 public class BossActivityController
 {
@@ -161,6 +162,15 @@ public class BossActivityController
 			running_.Push(returnSequence_);
 			returnSequence_ = null;
 			returnCommand_ = null;
+		} else if (boss_.IsDead) {
+			// A dead boss does not go back to idle: once the battle is over, its end action (which the battle's end held
+			// back while it died) ends its fight; until then nothing runs.
+			BeforeSequence = null;
+			if (boss_.IsEndBattle) {
+				start("onEnd", () => { });
+			} else {
+				Command = string.Empty;
+			}
 		} else if (idleLoop_ && !string.IsNullOrEmpty(idleAction_)) {
 			BeforeSequence = null;
 			start(idleAction_, () => { });
