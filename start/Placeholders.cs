@@ -1305,5 +1305,25 @@ static class Placeholders
 			child(motions.transform.Find("target").gameObject, "gauge", typeof(IntGaugeController));
 			return marker;
 		});
+
+		// Co-op quests (issue 34): a co-op area's stage select (BattleCoopStageSelectHud) on its area's map picture, and
+		// its room select.
+		prefab("battleCoopStageSelect", typeof(BattleCoopStageSelectHud));
+		resource("object/texture/area_maps/area01_001_01", () => new Texture2D(2, 2));
+		prefab("battleCoopRoomSelect", typeof(BattleCoopRoomSelectHud));
+		// The co-op deck's edit: its one group of two slots, each with its status view (values on labelled buttons).
+		prefab("summonCoopDeckEdit", () =>
+		{
+			GameObject page = slotGroups(wired("summonCoopDeckEdit", typeof(SummonMonsterCoopDeck)), 2);
+			foreach (GameObject view in parts(page.GetComponent<SummonMonsterCoopDeck>(), "statusView_")) labelled(view, typeof(SummonMonsterItemStatusView));
+			return page;
+		});
+		// The room's lobby: each call button greys its icon with it.
+		prefab("battleCoopLobby", () =>
+		{
+			GameObject lobby = wired("battleCoopLobby", typeof(BattleCoopLobbyHud));
+			foreach (string call in new[] { "callBtn_", "callFriendBtn_", "freeCallBtn_" }) child(part(lobby.GetComponent<BattleCoopLobbyHud>(), call), "funcIcon", typeof(PackedSprite));
+			return lobby;
+		});
 	}
 }

@@ -16,6 +16,8 @@ public class BattleHudCountDown : MonoBehaviour
 	// Counts shown before the start sign, one a second.
 	private const int countFrom_g = 3;
 	private const int framesPerCount_g = 60;
+	// Frames of the whole countdown (the counts and the start sign), after which its driver ends it.
+	public const int Frames = (countFrom_g + 1) * framesPerCount_g;
 
 	[SerializeField] private SpriteText countText_;
 	[SerializeField] private GameObject startSign_;

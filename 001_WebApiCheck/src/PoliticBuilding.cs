@@ -1251,10 +1251,11 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		{
 			Handlers.DeadHandler();
 		}
-		// A building broken in a battle counts for the battle's score.
+		// A building broken in a battle counts for the battle's score; in a coop battle the room's host tells the room.
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
 		if (IsDead && map != null && map.Battle != null)
 		{
+			map.BuildingManager.sendForceDestroy(MapShortId);
 			map.Battle.onDestroyBuilding(this);
 		}
 		return hpL_;

@@ -147,6 +147,7 @@ public class PoliticBuildingManager : MonoBehaviour
 	{
 		PoliticBuilding building = pool_.alloc();
 		building.transform.parent = transform;
+		building.MapShortId = ++mapBuildingId_;
 		return building;
 	}
 	

@@ -693,11 +693,43 @@ public partial class PoliticMapBattle : MonoBehaviour
 	// the map's common update (camera, monsters, buildings, effects, collisions), as the edit mode runs it.
 	private void FixedUpdate()
 	{
+		updateCoopCountDown();
 		if (state_ != null)
 		{
 			state_();
 		}
 		PoliticMap.Instance.updateCommon(Time.fixedDeltaTime);
+	}
+
+	// A coop battle waits for its countdown (onStartBattle), which runs on the fixed steps in step with the room: it starts
+	// once the room has announced the battle to its members (the round trip and the first game frame), counts the
+	// steps since and ends after the count and its start sign, so that every member's battle starts alike.
+	private int coopCountDownFrame_;
+
+	private void updateCoopCountDown()
+	{
+		NestPhotonManager photonManager = ServiceLocator<NestPhotonManager>.InstanceOrNull;
+		if (InTheBattleState != InBattleState.Coop || BattleHud == null || photonManager == null)
+		{
+			return;
+		}
+		switch (BattleHud.getNowCountDownState())
+		{
+		case BattleHudCountDown.eState.Ready:
+			if (isStartOKCoopTimer(photonManager))
+			{
+				coopCountDownFrame_ = 0;
+				BattleHud.startCountDownWithFixedUpdate();
+			}
+			break;
+		case BattleHudCountDown.eState.Playing:
+			BattleHud.updateCountDown(++coopCountDownFrame_);
+			if (BattleHudCountDown.Frames <= coopCountDownFrame_)
+			{
+				BattleHud.endCountDownWithFixedUpdate();
+			}
+			break;
+		}
 	}
 
 	private void updateInput()

@@ -1,7 +1,8 @@
 // Stand-in for the game server: the co-op quest calls (coop_quest/*). The co-op areas and stages are the rows of the
 // quest tables (quest_4_list, and quest_<area>_list for an area's stages); a player makes a room for a stage, which
 // others join by its room id or its five-digit entrant number (or find while it recruits), and the members fight the
-// stage together in the room's realtime room. A player is in one room at a time; the owner's leaving ends the room.
+// stage together in the room's realtime room, each with its co-op deck. A player is in one room at a time; the owner's
+// leaving ends the room.
 using System;
 using System.Collections.Generic;
 
@@ -16,6 +17,8 @@ namespace GameServer
         // Members a room holds (the lobby's four member panels), and the pause before a search is tried again (seconds).
         const int coopRoomSize_g = 4;
         const int coopRetrySeconds_g = 2;
+        // The slots of the co-op deck the client keeps (CoopDeckData, two).
+        const int coopDeckSlots_g = 2;
 
         readonly Dictionary<long, CoopRoom> coopRooms_ = new Dictionary<long, CoopRoom>();
         long nextCoopRoomId_ = 1;
@@ -187,35 +190,70 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
-        // The co-op deck: the decks sent (by number) replace the player's, and all come back.
+        // The co-op deck as deck/get_deck_all lists it ("co"): the deck by its number and the slots it has.
+        Dictionary<string, object> coopDeckAll(Player player)
+        {
+            return new Dictionary<string, object>
+            {
+                { "decks", new Dictionary<string, object> { { "1", player.coopDeck.Fields("monsters") } } },
+                { "size", coopDeckSlots_g },
+            };
+        }
+
+        // The co-op deck's changes ({1: {"slot": {index: monster id}, "dragon_id", "skill_set_id"}}): a slot takes one of the
+        // player's monsters or none (-1, 0). The reply holds the deck as kept.
         [Call("coop_quest/set_decks")]
         Dictionary<string, object> coopSetDecks(Player player, Dictionary<string, object> param)
         {
-            System.Collections.IDictionary decks = param["decks"] as System.Collections.IDictionary;
-            if (decks == null) return null;
-            foreach (System.Collections.DictionaryEntry deck in decks)
+            System.Collections.IDictionary decks = param.ContainsKey("decks") ? param["decks"] as System.Collections.IDictionary : null;
+            System.Collections.IDictionary deck = null;
+            if (decks != null) foreach (System.Collections.DictionaryEntry e in decks) deck = Convert.ToInt32(e.Key) == 1 && decks.Count == 1 ? e.Value as System.Collections.IDictionary : null;
+            if (deck == null) return refused();
+            System.Collections.IDictionary slot = deck["slot"] as System.Collections.IDictionary;
+            if (slot != null)
             {
-                Dictionary<string, object> sent = strings(deck.Value as System.Collections.IDictionary);
-                if (sent == null) return null;
-                Dictionary<string, object> kept;
-                if (!player.coopDecks.TryGetValue(Convert.ToString(deck.Key), out kept)) player.coopDecks[Convert.ToString(deck.Key)] = kept = new Dictionary<string, object>();
-                foreach (KeyValuePair<string, object> e in sent) kept[e.Key] = e.Value;
+                foreach (System.Collections.DictionaryEntry s in slot)
+                {
+                    int index = Convert.ToInt32(s.Key), id = Convert.ToInt32(s.Value);
+                    if (index < 0 || index >= coopDeckSlots_g || (id > 0 && !player.monsters.ContainsKey(id))) return refused();
+                }
+                foreach (System.Collections.DictionaryEntry s in slot) player.coopDeck.slots[Convert.ToInt32(s.Key)] = Convert.ToInt32(s.Value);
             }
-            Dictionary<string, object> all = new Dictionary<string, object>();
-            foreach (KeyValuePair<string, Dictionary<string, object>> deck in player.coopDecks) all[deck.Key] = deck.Value;
-            return new Dictionary<string, object> { { "decks", all } };
+            if (deck.Contains("dragon_id")) player.coopDeck.dragonId = Convert.ToString(deck["dragon_id"]);
+            if (deck.Contains("skill_set_id")) player.coopDeck.skillSetId = Convert.ToInt32(deck["skill_set_id"]);
+            return new Dictionary<string, object> { { "decks", new Dictionary<string, object> { { "1", player.coopDeck.Fields("slot") } } } };
         }
 
-        // A battle of the room the player is in.
+        // A member's co-op deck monsters as the lobby and the battle read them, by slot.
+        static Dictionary<string, object> coopDeckMonsters(Player member)
+        {
+            Dictionary<string, object> monsters = new Dictionary<string, object>();
+            for (int i = 0; i < coopDeckSlots_g; i++)
+            {
+                Player.Monster m;
+                if (!member.monsters.TryGetValue(member.coopDeck.slots[i], out m)) continue;
+                monsters[i.ToString()] = new Dictionary<string, object>
+                {
+                    { "viewer_id", int.Parse(member.userId) }, { "user_monster_id", m.id }, { "monster_id", m.monsterId }, { "level", m.level }, { "unit", m.unit },
+                };
+            }
+            return monsters;
+        }
+
+        // A battle of the room the player is in: the members' co-op decks (by member, in the room's order) that the battle
+        // puts down.
         [Call("coop_quest/start")]
         Dictionary<string, object> coopStart(Player player, Dictionary<string, object> param)
         {
             CoopRoom room = player.coopRoom;
             if (room == null || room.id != Convert.ToInt64(param["room_id"])) return new Dictionary<string, object> { { "result", resultCoopNoRoom_g } };
-            return new Dictionary<string, object>();
+            Dictionary<string, object> decks = new Dictionary<string, object>();
+            foreach (string userId in room.members) decks[decks.Count.ToString()] = new Dictionary<string, object> { { "decks", coopDeckMonsters(FindPlayer(userId)) } };
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "members_decks", decks } };
         }
 
-        // The end of the room's battle: the stage's best stars and clears are the player's; the player leaves the room.
+        // The player's end of the room's battle: the stage's best stars and clears are the player's, the resources gained
+        // (within capacity) too; the player leaves the room, which ends once every member has finished.
         [Call("coop_quest/finish")]
         Dictionary<string, object> coopFinish(Player player, Dictionary<string, object> param)
         {
@@ -227,24 +265,32 @@ namespace GameServer
             player.coopStars[room.stageId] = Math.Max(best, stars);
             player.coopClears.TryGetValue(room.stageId, out clears);
             if (stars > 0) player.coopClears[room.stageId] = clears + 1;
-            leaveCoop(room, player);
-            return new Dictionary<string, object> { { "profile", player.Profile() }, { "resources", player.Resources() } };
+            System.Collections.IDictionary gained = param["resources"] as System.Collections.IDictionary;
+            if (gained != null)
+            {
+                player.gold = Math.Min(player.GoldCapacity, player.gold + Convert.ToInt32(gained["gold"]));
+                player.mana = Math.Min(player.ManaCapacity, player.mana + Convert.ToInt32(gained["mana"]));
+                player.gran = Math.Min(player.GranCapacity, player.gran + Convert.ToInt32(gained["gran"]));
+            }
+            room.members.Remove(player.userId);
+            player.coopRoom = null;
+            if (room.members.Count == 0) lock (coopRooms_) coopRooms_.Remove(room.id);
+            return battleResult(player);
         }
 
-        // A room as the lobby reads it: its stage, owner, entrant number and members (their profile and co-op deck's anima).
+        // A room as the lobby reads it: its stage, owner, entrant number and members (their profile, their co-op deck's anima
+        // (none set: the one they use) and monsters).
         Dictionary<string, object> roomInfo(CoopRoom room)
         {
             Dictionary<string, object> members = new Dictionary<string, object>();
             foreach (string userId in room.members)
             {
                 Player member = FindPlayer(userId);
-                Dictionary<string, object> deck;
-                member.coopDecks.TryGetValue("1", out deck);
                 members[members.Count.ToString()] = new Dictionary<string, object>
                 {
                     { "profile", new Dictionary<string, object> { { "user_id", int.Parse(member.userId) }, { "name", member.name }, { "level", member.level } } },
-                    { "dragon", new Dictionary<string, object> { { "dragon_id", deck != null && deck.ContainsKey("dragon_id") ? deck["dragon_id"] : string.Empty } } },
-                    { "decks", new Dictionary<string, object>() },
+                    { "dragon", new Dictionary<string, object> { { "dragon_id", member.coopDeck.dragonId != string.Empty ? member.coopDeck.dragonId : member.nowDragonId } } },
+                    { "decks", coopDeckMonsters(member) },
                 };
             }
             return new Dictionary<string, object>

@@ -9,8 +9,8 @@ namespace GameServer
     partial class Api
     {
         // The decks the player may edit: the normal ones ("nl": each deck by number and the slots the monster maker's
-        // grade opens, deck_building_grade's deck_slot). The guild, tournament, mini ranking and co-op decks are the
-        // other groups' part; a player in none of them has none.
+        // grade opens, deck_building_grade's deck_slot) and the co-op deck ("co", Api.Coop.cs). The guild, tournament and
+        // mini ranking decks are the other groups' part; a player in none of them has none.
         [Call("deck/get_deck_all")]
         Dictionary<string, object> deckGetDeckAll(Player player, Dictionary<string, object> param)
         {
@@ -19,6 +19,7 @@ namespace GameServer
             return new Dictionary<string, object>
             {
                 { "nl", new Dictionary<string, object> { { "decks", decks }, { "size", deckSlots(player) } } },
+                { "co", coopDeckAll(player) },
             };
         }
 

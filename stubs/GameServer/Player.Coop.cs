@@ -19,8 +19,9 @@ namespace GameServer
     {
         // The co-op room the player is in; null: none.
         public CoopRoom coopRoom;
-        // The co-op deck by its number ("1"): its monster slots ("slot": {index: user monster id}) and its anima.
-        public readonly Dictionary<string, Dictionary<string, object>> coopDecks = new Dictionary<string, Dictionary<string, object>>();
+        // The co-op deck (the one deck of the defines' CoopDeckMax): its first two slots (the client's co-op deck holds
+        // two) and its anima.
+        public readonly Deck coopDeck = new Deck();
         // The best stars and the clears of each co-op stage the player finished, by stage id.
         public readonly Dictionary<string, int> coopStars = new Dictionary<string, int>();
         public readonly Dictionary<string, int> coopClears = new Dictionary<string, int>();

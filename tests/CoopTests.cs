@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using ExitGames.Client.Photon;
+using UnityEngine;
+using Xunit;
+
+// Co-op quests from the town (issue 34): the quest select's co-op area opens its stage select, whose room opens the
+// lobby in the room's realtime room; a second member (another player's device) joins by the room's number and gets
+// ready, and the quest is played in step with the room (its announced start, the host's broken buildings) to its result.
+[Collection("engine")]
+public class CoopTests
+{
+    static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
+
+    // The realtime room's operations and parameters, and the events of the battle (NestPhotonManager's numbers).
+    const byte opJoin = 1, opRaiseEvent = 3, paramRoomName = 1, paramPacket = 2, paramUserId = 3, paramUserName = 4;
+    const byte evBroadcastData = 3, evDestroyBuilding = 7, evCoopSync = 9, evBattleReady = 11, evBattleBegin = 12;
+
+    // A second member on another device: its account, which calls the web API as its client does, and its realtime
+    // connection, which joins a room, sends events to it and keeps the room's events it gets (their packets).
+    sealed class Member : IPhotonPeerListener
+    {
+        public readonly Device.Player Player;
+        readonly PhotonPeer peer_;
+        bool connected_, joined_;
+        readonly List<byte[]> events_ = new List<byte[]>();
+
+        public Member(Device device)
+        {
+            Player = new Device.Player(device.Server);
+            peer_ = new PhotonPeer(this, ConnectionProtocol.Udp);
+            Assert.True(peer_.Connect(device.Server.Realtime.HostAndPort, string.Empty));
+            Assert.True(EngineLoop.RunUntil(() => { peer_.Service(); return connected_; }, 60 * 10));
+        }
+
+        public void Join(string room)
+        {
+            peer_.OpCustom(opJoin, new Dictionary<byte, object> { { paramRoomName, room }, { paramUserId, int.Parse(Player.UserId) }, { paramUserName, "guest" } }, true);
+            Assert.True(EngineLoop.RunUntil(() => { peer_.Service(); return joined_; }, 60 * 10));
+        }
+
+        public void Raise(byte eventId, byte[] args)
+        {
+            byte[] packet = NestPhotonEventPacket.serialize(new NestPhotonEventPacket { event_id = eventId, args = args });
+            peer_.OpCustom(opRaiseEvent, new Dictionary<byte, object> { { paramPacket, packet } }, true);
+        }
+
+        // The packet of the first event of the kind the member got, once it got one (null: none within the frames).
+        public NestPhotonEventPacket Got(byte eventId, int frames)
+        {
+            byte[] found = null;
+            EngineLoop.RunUntil(() => { peer_.Service(); return (found = events_.Find(e => e[0] == eventId)) != null; }, frames);
+            return found == null ? null : (NestPhotonEventPacket)NestPhotonEventPacket.deserialize(found);
+        }
+
+        public void DebugReturn(DebugLevel level, string message) { }
+        public void OnStatusChanged(StatusCode statusCode) { connected_ = statusCode == StatusCode.Connect; }
+        public void OnOperationResponse(OperationResponse response) { joined_ |= response.OperationCode == opJoin && response.ReturnCode == 0; }
+        public void OnEvent(EventData data) { events_.Add((byte[])data.Parameters[paramPacket]); }
+    }
+
+    // From the town: the battle button, the quest select's co-op tab and its area, the stage select's button and the
+    // room select's new room; the lobby, once it stands in the room's realtime room.
+    static BattleCoopLobbyHud openNewRoom()
+    {
+        Device.tap(HudMain.Instance.Politic, "battleButton_");
+        QuestSelectView view = null;
+        Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+        Device.tap(view, "objectHolder_.stateMenu_.coopButton_.button_");
+        EngineLoop.RunFrames(60 * 2);
+        Device.tap(Device.field<BTButton>(Device.open<QuestSelectAreaItem>(), "basePanel_"));
+        BattleCoopStageSelectHud stages = null;
+        Assert.True(EngineLoop.RunUntil(() => (stages = Device.open<BattleCoopStageSelectHud>()) != null, 60 * 10));
+        Device.tap(Device.field<BTButton>(stages, "btn_"));
+        BattleCoopRoomSelectHud rooms = null;
+        Assert.True(EngineLoop.RunUntil(() => (rooms = Device.open<BattleCoopRoomSelectHud>()) != null, 60 * 10));
+        Device.tap(Device.field<BTButton>(rooms, "selectCreateBtn_"));
+        BattleCoopLobbyHud lobby = null;
+        Assert.True(EngineLoop.RunUntil(() => (lobby = Device.open<BattleCoopLobbyHud>()) != null && Device.field<bool>(lobby, "isPhotonAlready"), 60 * 20));
+        return lobby;
+    }
+
+    // The lobby's deck button: the co-op deck's first slot takes the monster (its slot, the monster, the slot menu's
+    // set), and the back button saves the deck and returns to the lobby.
+    static void setDeck(BattleCoopLobbyHud lobby, int monster)
+    {
+        Device.tap(Device.field<UIButton>(lobby, "deckBtn_"));
+        SummonMonsterCoopDeck deck = null;
+        Assert.True(EngineLoop.RunUntil(() => (deck = Device.open<SummonMonsterCoopDeck>()) != null && Device.field(deck, "list_") != null, 60 * 10));
+        object slots = ((Array)Device.field(deck, "groups_")).GetValue(0);
+        Device.tap(((SummonMonsterScrollItemSlot)((Array)Device.field(slots, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+        SummonMonsterScrollList list = Device.field<SummonMonsterScrollList>(deck, "list_");
+        Device.tap(list.getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(monster)).GetComponent<UIButton>());
+        Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
+        Device.tap(HudMain.Instance.Generic.BackButton);
+        Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterCoopDeck>() == null, 60 * 10));
+    }
+
+    [Fact]
+    public void CoopQuestIsPlayedFromItsAreaWithASecondMemberToItsResult()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            BattleCoopLobbyHud lobby = openNewRoom();
+            setDeck(lobby, 1);
+            Assert.Equal(1, own.coopDeck.slots[0]);
+
+            // The second member joins by the number the lobby shows and enters the lobby's realtime room: the lobby lists
+            // it, and the start waits until it is ready.
+            Member guest = new Member(device);
+            SpriteText number = Device.field<SpriteText>(lobby, "roomID_");
+            Assert.True(EngineLoop.RunUntil(() => number.Text.Length == 5, 60 * 10));
+            guest.Player.Call("coop_quest/join_room", "entrant_no", number.Text);
+            guest.Join(ServiceLocator<NestPhotonManager>.Instance.LocalRoomData.RoomName);
+            SpriteText members = Device.field<SpriteText>(lobby, "menberListHederText_");
+            UIButton start = Device.field<UIButton>(lobby, "startBtn_");
+            Assert.True(EngineLoop.RunUntil(() => members.Text == "2/4", 60 * 10));
+            Assert.False(start.controlIsEnabled);
+            guest.Raise(evBroadcastData, System.Text.Encoding.UTF8.GetBytes("coopReady"));
+            Assert.True(EngineLoop.RunUntil(() => start.controlIsEnabled, 60 * 10));
+            Device.tap(start);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+
+            // The room's battle begins; the member's client starts it and is ready; once both are, the room announces the
+            // battle, whose countdown starts it on the player's map.
+            Assert.NotNull(guest.Got(evBattleBegin, 60 * 10));
+            guest.Player.Call("coop_quest/start", "room_id", own.coopRoom.id);
+            guest.Raise(evBattleReady, new byte[0]);
+            Assert.NotNull(guest.Got(evCoopSync, 60 * 20));
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Device.field<Delegate>(Map.Battle, "state_").Method.Name == "stateBattle", 60 * 20));
+
+            // The unit put down beside the stage's building breaks it; the player's map, the room's host, tells the room.
+            PoliticBuilding building = Map.BuildingManager.Buildings[0];
+            Device.tapMap(building.transform.position + new Vector3(-150f, 0f, -150f));
+            NestPhotonEventPacket broken = guest.Got(evDestroyBuilding, 60 * 30);
+            Assert.NotNull(broken);
+            Assert.Equal(building.MapShortId, BitConverter.ToInt16(broken.args, 0));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 30));
+            Assert.Equal(3, own.coopStars["4_1_1"]);
+            Assert.Equal(1, own.coopClears["4_1_1"]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
