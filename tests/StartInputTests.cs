@@ -30,6 +30,10 @@ public class StartInputTests
             Console.SetOut(output);
             Console.SetError(error);
             Console.SetIn(input);
+            // The run's services leave as Device's do (their listeners unsubscribed), before the engine forgets them.
+            ServiceLocatorClassCollection.release();
+            Singleton<UserDataHolderRoot>.clear();
+            SingletonClassCollection.release();
             EngineLoop.Reset();
             EngineLoop.Paced = false;
         }
