@@ -764,7 +764,13 @@ static class Placeholders
 		});
 		prefab("commonWindow_ContentInput", typeof(commonWindow_ContentInput));
 		Program.Companions[typeof(FriendScrollList)] = new[] { typeof(UIScrollList) };
-		prefab("friendListRoot", typeof(FriendListRoot));
+		prefab("friendListRoot", () =>
+		{
+			GameObject root = wired("friendListRoot", typeof(FriendListRoot));
+			// The ID box opens the keyboard.
+			invoking(child(root, "idInputArea", typeof(UIButton)).GetComponent<UIButton>(), root.GetComponent<FriendListRoot>(), "idInput");
+			return root;
+		});
 		prefab("friendPlayerListObject", typeof(PlayerListObject));
 		prefab("commonWindow_ContentFriendRequest", () =>
 		{
@@ -779,6 +785,14 @@ static class Placeholders
 			return window;
 		});
 		prefab("playerObject", typeof(PlayerListObject));
+		// A friend's removal: the player's card and its answers, the buttons "yes" and "no"; a notice of text alone.
+		prefab("commonWindow_ContentPlayerTwoBtn", () =>
+		{
+			GameObject window = wired("commonWindow_ContentPlayerTwoBtn", typeof(commonWindow_ContentPlayerTwoBtn));
+			foreach (string answer in new[] { "yes", "no" }) invoking(child(window, answer, typeof(BTButton)).GetComponent<BTButton>(), window.GetComponent<commonWindow_ContentPlayerTwoBtn>(), answer == "yes" ? "returnYesHash" : "returnNoHash");
+			return window;
+		});
+		prefab("commonWindow_ContentText", typeof(commonWindow_ContentBase));
 		prefab("mypageRoot", typeof(MypageRoot));
 		prefab("profileWindow", typeof(ProfileWindow));
 		prefab("profile", () =>

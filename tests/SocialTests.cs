@@ -104,6 +104,77 @@ public class SocialTests
         }
     }
 
+    // The friend list's ID box takes another player's ID typed on the keyboard; its find button opens the request,
+    // whose message the player types and sends. Once that player accepts, the list shows the friend, and its row's
+    // menu removes it (the player's card confirms it): neither is the other's friend any more.
+    [Fact]
+    public void FriendFoundByIdIsRequestedAndRemoved()
+    {
+        using (Device device = new Device())
+        {
+            Device.Player other = new Device.Player(device.Server);
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+
+            findById(other.UserId);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentFriendRequest>() != null, 60 * 10));
+            commonWindow_ContentFriendRequest request = Device.open<commonWindow_ContentFriendRequest>();
+            Device.tap(Device.part<UIButton>(request, "inputArea_"));
+            Device.type("let us be friends");
+            Device.tap(request.transform.Find("yes").GetComponent<UIButton>());
+            Device.confirm();
+            Assert.Equal("let us be friends", device.Server.FindPlayer(other.UserId).friendRequestsReceived[player.userId]);
+
+            other.Call("friend/accept_request", "friend_id", int.Parse(player.userId));
+            Device.home();
+            friendList();
+            Device.tap(row<PlayerListObject>(r => r.Info != null && r.Info.UserId == other.UserId), "button_");
+            // The friend's menu: profile, visit, mail, then the removal.
+            UIButton release = Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(3);
+            Assert.True(EngineLoop.RunUntil(() => release.Tap(), 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPlayerTwoBtn>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentPlayerTwoBtn>().transform.Find("yes").GetComponent<UIButton>());
+            Device.confirm();
+
+            Assert.Empty(player.friends);
+            Assert.Empty(device.Server.FindPlayer(other.UserId).friends);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // An ID no player has: the find button tells so in a window of text alone (commonWindow_ContentText), and nothing
+    // is requested.
+    [Fact]
+    public void UnknownIdIsToldAndNotRequested()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            findById("987654");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow>() != null && Device.open<commonWindow>().ContentsBase != null, 60 * 10));
+            Assert.Equal(typeof(commonWindow_ContentBase), Device.open<commonWindow>().ContentsBase.GetType());
+            Assert.Empty(device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId).friendRequestsSent);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The friend list from the HUD side menu, once it has loaded.
+    static FriendListRoot friendList()
+    {
+        Device.menu("friend");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        return Device.open<FriendListRoot>();
+    }
+
+    // The player types an ID in the friend list's ID box and taps its find button.
+    static void findById(string userId)
+    {
+        FriendListRoot list = friendList();
+        TouchScreenKeyboard.Typed = userId;
+        Device.tap(list.transform.Find("idInputArea").GetComponent<UIButton>());
+        Device.tap(Device.field<UIButton>(list, "findPlayerButton_"));
+    }
+
     // The HUD's my-page button opens the own profile (mypageRoot, user/mypage) in its my-page mode; the introduction
     // the player types there is saved on the server and shown.
     [Fact]
