@@ -521,7 +521,7 @@ static class Placeholders
 			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
 			// The leader's row: its background plates are tinted.
 			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
-			return view;
+			return viewable(view);
 		});
 		prefab("commonWindow_ContentInputConfirm", typeof(commonWindow_ContentInputConfirm));
 		prefab("commonWindow_ContentGuildAnnounce", typeof(commonWindow_ContentGuildAnnounce));
@@ -535,6 +535,8 @@ static class Placeholders
 			return row;
 		});
 		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
+		// A row of the recommended guilds and of a search's.
+		prefab("guildListObject", typeof(GuildListObject), typeof(UIListItemContainer));
 		// The guild battle and tournament: the loading scene the HUD's buttons push, the petition screen.
 		prefab("sceneLoader", typeof(SceneLoader));
 		Program.PartCounts["GuildBattlePetitionTop.labels_"] = 19;

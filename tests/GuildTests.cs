@@ -54,6 +54,87 @@ public class GuildTests
 		}
 	}
 
+	// A guild that takes members once accepted, found by the guild screen's search (a part of its name typed) and
+	// applied to from its detail; once its leader (another player) accepts, the guild screen shows both members, as the
+	// leader's list does; the new member's first post in the guild chat (of a guild joined in this launch) shows to it
+	// and to the leader; then the member leaves from the detail.
+	[Fact]
+	public void GuildFoundBySearchIsAppliedToJoinedChattedInAndLeft()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player leader = new Device.Player(device.Server);
+			int guildId = new HashAccessor(leader.Call("guild/set_up", "name", "Night Owls", "policy", "policy_001", "admission_procedure", 1, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			Assert.True(Device.BootToTown());
+			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+
+			GuildView view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab3Button_"));
+			GuildSearch search = Device.part<GuildSearch>(view, "searchView_");
+			Device.tap(Device.part<UIButton>(search, "editNameButton_"));
+			Device.type("Owls");
+			Device.tap(Device.part<UIButton>(search, "searchRunButton_"));
+			contract(guildView(guildRow(guildId)), () => Device.open<GuildView>() == view && GuildDataHolder.Own.IsApplySelf);
+			Assert.Equal(GameServer.Player.GuildApplicant, own.guildAuthority);
+
+			leader.Call("guild/accept", "target_user_id", int.Parse(own.userId));
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			UIScrollList members = Device.part<UIScrollList>(Device.part<GuildMemberList>(view, "memberListView_"), "scrollList_");
+			Assert.True(EngineLoop.RunUntil(() => members.Count == 2, 60 * 10));
+			Assert.Equal(2, ((Hashtable)leader.Call("guild/get_member_list", "guild_id", guildId)["member_list"]).Count);
+
+			Device.home();
+			Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
+			chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+			Transform upper = chat.Find("view_/guild_upper");
+			upper.Find("inputField_Root/inputField_").GetComponent<UnityEngine.UI.InputField>().text = "hello owls";
+			Device.click(upper.Find("sendMessageButton_Root/sendMessageButton_").GetComponent<UnityEngine.UI.Button>());
+			Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<ChatItemBase>(), item => item.gameObject.activeInHierarchy && item.transform.Find("msg_Root/msg_").GetComponent<UnityEngine.UI.Text>().text == "hello owls"), 60 * 10));
+			object chatSession = leader.Call("chat/create_session")["chat_session_id"];
+			Hashtable said = (Hashtable)leader.Call("chat/get_entries", "chat_session_id", chatSession, "from_index", 0)["entries"];
+			Assert.Equal("hello owls", new HashAccessor((Hashtable)new ArrayList(said.Values)[0]).getString("body"));
+
+			Device.home();
+			view = Device.openGuild();
+			contract(view, () => UserDataHolder.Own.Status.GuildId == 0);
+			Assert.Equal(0, own.guildId);
+			Assert.Equal(1, device.Server.FindGuild(guildId).MemberCount);
+			Assert.Equal(0, UserDataHolder.Own.Status.GuildId);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The row of a guild in the guild screen's list (the recommended guilds or a search's), once it shows.
+	static GuildListObject guildRow(int guildId)
+	{
+		GuildListObject row = null;
+		Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<GuildListObject>(), r => r.Info != null && r.Info.GuildId == guildId)) != null, 60 * 10));
+		return row;
+	}
+
+	// A tap on a guild's row opens that guild's view, once it has loaded.
+	static GuildView guildView(GuildListObject row)
+	{
+		GuildView own = Device.open<GuildView>();
+		Device.tap(Device.part<BTButton>(row, "bg_"));
+		GuildView other = null;
+		Assert.True(EngineLoop.RunUntil(() => (other = Device.open<GuildView>()) != own && other != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return other;
+	}
+
+	// The detail's contract button (join, apply, leave as the guild takes it), its question answered yes and its
+	// notice confirmed, until the guild screen shows what it did (done).
+	static void contract(GuildView view, System.Func<bool> done)
+	{
+		Device.tap(Device.part<PoliticHudFuncBtn>(Device.part<GuildDetail>(view, "detailView_"), "contractButton_").Button);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+		Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+		Device.confirm();
+		Assert.True(EngineLoop.RunUntil(() => done() && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+	}
+
 	// The town's player's guild and another player's: the guild battle's button opens the petition screen of a guild that
 	// has not entered; the tournament (held once two guilds are made) shows its button, which opens the tournament's
 	// petition screen with the bracket of the two guilds, the player's guild with a match.

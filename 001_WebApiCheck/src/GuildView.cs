@@ -194,8 +194,8 @@ public class GuildView : HudScenePrefab
     }
 
     /// <summary>
-    /// Input is locked before the load. It is not unlocked here, so the pushed view or the error
-    /// window that follows has to deal with the lock.
+    /// Input is locked before the load. The error window that follows unlocks it when it starts;
+    /// the pushed view's start unlocks it here.
     /// </summary>
     private static IEnumerator pushOtherGuildViewRoutine(
         int guildId,
@@ -215,6 +215,7 @@ public class GuildView : HudScenePrefab
             yield return null;
         }
 
+        if (!gdh.IsEmptyInfo) startCallback += delegate { UIManager.instance.UnlockInput(); };
         pushOtherGuildView(gdh, startCallback, endCallback, acceptInvitation);
     }
 

@@ -351,11 +351,11 @@ namespace GameServer
             return guildResult(resultSuccess_g);
         }
 
-        // The announce of the player's guild, for its members.
+        // The announce of the player's guild, for its members and applicants (the guild screen reads it for both).
         [Call("guild/get_announce")]
         Dictionary<string, object> guildGetAnnounce(Player player, Dictionary<string, object> param)
         {
-            Guild guild = memberGuild(player);
+            Guild guild = FindGuild(player.guildId);
             if (guild == null) return guildResult(guildNotAllowed_g);
             return new Dictionary<string, object> { { "announce", guild.announce }, { "announce_updated", guild.announceUpdated } };
         }
