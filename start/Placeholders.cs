@@ -553,6 +553,16 @@ static class Placeholders
 			return scene;
 		});
 		prefab("gvgPetitionTopBanner", typeof(UIButton));
+		// The entry by member select: a member's row a guild member (guildMemberObject), the selected and the guild's
+		// counts, the start button.
+		Program.PartCounts["commonWindow_ContentGuildBattleMemberSelect.joinMemberValues_"] = 2;
+		prefab("commonWindow_ContentGuildBattleMemberSelect", () =>
+		{
+			GameObject window = wired("commonWindow_ContentGuildBattleMemberSelect", typeof(commonWindow_ContentGuildBattleMemberSelect));
+			commonWindow_ContentGuildBattleMemberSelect content = window.GetComponent<commonWindow_ContentGuildBattleMemberSelect>();
+			set(part(content, "slider_").GetComponent<ScrollListSlider>(), "list_", part(content, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(window);
+		});
 		// The battle top: the guilds matched, a ship a member.
 		prefab("GuildBattleTop", () =>
 		{
@@ -569,6 +579,29 @@ static class Placeholders
 		Program.PartCounts["GuildBattleTopShipPanel.ships_"] = 5;
 		prefab("guildBattleTopShipPanel", typeof(GuildBattleTopShipPanel));
 		prefab("guildBattleTargetShipText", typeof(PackedSprite));
+		// The attack's confirmation: the two guild decks (a deck's icons are empty buttons, the mask over a deck used is a
+		// button with its text), its anima's status and its answers' labels.
+		prefab("animaLegendConfirmWindow", () =>
+		{
+			GameObject window = wired("animaLegendConfirmWindow", typeof(AnimaLegendConfirmWindow));
+			AnimaLegendConfirmWindow confirm = window.GetComponent<AnimaLegendConfirmWindow>();
+			foreach (UIButton answer in new[] { confirm.yesBtn_, part(confirm, "noBtn_").GetComponent<UIButton>() }) answer.spriteText = child(answer.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			foreach (GameObject mask in parts(confirm, "deckMask_")) mask.AddComponent<UIButton>();
+			return window;
+		});
+		prefab("emptyIconButton", typeof(UIButton));
+		// A monster in a guild deck is marked with its deck's colours (the decks' colours 1 and 2, the tournament's 3
+		// and 4; the number's colour for the first two and for the others).
+		Program.PartCounts["SummonMonsterScrollItem.deckNumberBgColor_"] = 5;
+		Program.PartCounts["SummonMonsterScrollItem.deckNumberColor_"] = 2;
+		// A ship's window (a member's or an enemy's: its visit, replay and attack); the level, unit and experience of
+		// each monster it lends sit on their labelled buttons.
+		prefab("guildBattleTopMiniWindow", () =>
+		{
+			GameObject window = wired("guildBattleTopMiniWindow", typeof(GuildBattleTopMiniWindow));
+			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" }) labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+			return window;
+		});
 		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
 		prefab("gvgStatus", typeof(PackedSprite));
 		prefab("gvgPreBanner", typeof(UIButton));

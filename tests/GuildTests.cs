@@ -5,8 +5,10 @@ using Xunit;
 // The guild from the town: the grand menu's guild button opens the guild screen (GuildView), where a player in no
 // guild creates one (name typed, confirmed, created); another player the server stand-in keeps finds it by search and
 // joins it by its admission rule (at once: the creation's default); the leader sets the guild's announce from the
-// guild's detail, and the other member reads it. The guild battle and tournament from the town: the HUD's buttons load
-// the state the stand-in gives (the loading scene, "sceneLoader") and open the screen it chooses.
+// guild's detail, and the other member reads it; a player applies to a guild found by search, joins it, posts in its
+// chat and leaves it. The guild battle and tournament from the town: the HUD's buttons load the state the stand-in
+// gives (the loading scene, "sceneLoader") and open the screen it chooses; a guild entered by member select fights its
+// battle, which another member watches.
 [Collection("engine")]
 public class GuildTests
 {
@@ -193,5 +195,97 @@ public class GuildTests
 			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
 			Assert.Empty(device.Exceptions);
 		}
+	}
+
+	// The guild battle from the town, as three players play it: another player's guild has entered; the town's player
+	// makes a guild of ten members and, from the battle's petition screen, enters them by member select, which matches
+	// the two guilds. Once the stand-by (guild_battle_time) is over, the player sets a guild deck of each of the two from
+	// the battle top, attacks the enemy's ship (its window, the attack's confirmation), breaks a building and retreats.
+	// A member who joins later, on another device, watches that attack from the enemy's ship: its replay breaks the
+	// same building.
+	[Fact]
+	public void GuildBattleEnteredByMemberSelectIsFoughtAndWatched()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			enemy.Call("guild_battle/entry", "member_list", new[] { int.Parse(enemy.UserId) });
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int guildId = UserDataHolder.Own.Status.GuildId;
+			for (int i = 0; i < 9; i++) new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", guildId);
+			GameServer.Guild guild = device.Server.FindGuild(guildId);
+
+			Device.home();
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetitionTop>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattlePetitionTop>(), "buttonMemberSelect_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildBattleMemberSelect>() != null, 60 * 10));
+			Device.tap(Device.field<UIButton>(Device.open<commonWindow_ContentGuildBattleMemberSelect>(), "buttonGuildBattleStart_"));
+			Assert.True(EngineLoop.RunUntil(() => guild.battle != null, 60 * 10));
+			Assert.Equal(10, guild.battleMembers.Count);
+			Assert.True(EngineLoop.RunUntil(() => guild.battle.State(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()) == GameServer.GuildBattle.Battle, 60 * 30));
+
+			Device.home();
+			GuildBattleTopMain top = battleTop();
+			Device.tap(Device.field<UIButton>(top, "deckSetting_"));
+			SummonMonsterDeckEdit edit = null;
+			Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			// Each deck's first slot, then a monster of the list (the second and third), then the slot menu's "Set".
+			for (int deck = 0; deck < 2; deck++)
+			{
+				object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
+				Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+				Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
+				Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+			}
+			Device.tap(HudMain.Instance.Generic.BackButton);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
+			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpBattle && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
+			Device.startAndPutDownBeside(weakest);
+			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+			BattleResultMain result = Device.retreat();
+			Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+			Device.tap(Device.field<UIButton>(result, "homeButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+			Assert.True(guild.battle.attacks[0].finished);
+
+			string broken = weakest.UserBuildingId;
+			Assert.True(device.BootOtherDevice());
+			GuildView view = Device.openGuild();
+			contract(guildView(guildRow(guildId)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == guildId);
+			Device.home();
+			battleTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
+			PoliticBuilding replayed = map.BuildingManager.getByUserBuildingId(broken);
+			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The battle top, from the town's guild battle button, once it has loaded.
+	static GuildBattleTopMain battleTop()
+	{
+		Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return Device.open<GuildBattleTopMain>();
+	}
+
+	// The window of the enemy guild's first ship (the battle top shows the enemy's ships while the battle is on).
+	static GuildBattleTopMiniWindow enemyShipWindow()
+	{
+		GuildBattleTopShip ship = null;
+		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => !Device.field<bool>(s, "isOwnGuild_") && Device.field<int>(s, "shipIndex") == 0 && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
+		Device.tap(Device.field<UIButton>(ship, "btn_"));
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() != null, 60 * 10));
+		return Device.open<GuildBattleTopMiniWindow>();
 	}
 }

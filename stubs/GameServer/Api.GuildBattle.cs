@@ -1,10 +1,11 @@
 // Stand-in for the game server: the guild battle and tournament calls (guild_battle/, guild_tournament/), answered
 // from the guilds the players made (Guild.cs) and each member's part (Player.GuildBattle.cs).
 // The guild battle: a guild's leader or sub-leader enters it with the members chosen; two guilds entered are matched
-// into a battle (a stand-by, then the battle, then its result, by the clock). The tournament: held once the players
-// have made two guilds (the client shows no bracket of fewer, GuildTournamentDataHolder.TableData); its bracket holds
-// the guilds by the order they were made, its first round pairs them in that order (a last guild left alone has no
-// match) and runs on the clock from the time the second guild was made. The durations are choices.
+// into a battle (a stand-by, then the battle, then its result, by the clock), where the members entered attack each
+// other. The tournament: held once the players have made two guilds (the client shows no bracket of fewer,
+// GuildTournamentDataHolder.TableData); its bracket holds the guilds by the order they were made, its first round pairs
+// them in that order (a last guild left alone has no match) and runs on the clock from the time the second guild was
+// made. The durations are choices (the guild_battle_time rows).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -26,9 +27,7 @@ namespace GameServer
         const int tournamentFinalists_g = 2;
         // Refusals the petition screen names (GuildBattlePetition.getErrorMessageId): not the guild's leader.
         const int battleNotMaster_g = -11;
-        // Choices: a battle's stand-by and its battle; the tournament's one id, its bracket's size (two blocks of 16).
-        const long battleStandBySeconds_g = 60 * 60;
-        const long battleSeconds_g = 24 * 60 * 60;
+        // Choices: the tournament's one id, its bracket's size (two blocks of 16).
         const int tournamentId_g = 1;
         const int tournamentMaxGuilds_g = 32;
         const int tournamentMinGuilds_g = 2;
@@ -40,6 +39,18 @@ namespace GameServer
 
         readonly List<GuildBattle> guildBattles_ = new List<GuildBattle>();
         long tournamentStartAt_;
+
+        // A battle's stand-by and its end, in seconds from its start: the guild_battle_time row of the guild battle
+        // ("guild_battle") or the tournament ("guild_tournament").
+        static long standBySeconds(string kind)
+        {
+            return (long)Tables.Number("guild_battle_time", kind, "standby_seconds");
+        }
+
+        static long battleSeconds(string kind)
+        {
+            return (long)Tables.Number("guild_battle_time", kind, "battle_seconds");
+        }
 
         static bool isMaster(Player player)
         {
@@ -138,14 +149,15 @@ namespace GameServer
             return battleJoin(player, "guild_tournament", param);
         }
 
-        // The members of the "member_list" (user ids) who are the guild's.
+        // The members of the "member_list" who are the guild's: the guild battle's names each by its "viewer_id" (with
+        // its monster), the tournament's by its user id.
         List<Player> entered(Guild guild, Dictionary<string, object> param)
         {
             List<Player> members = new List<Player>();
             IEnumerable ids = param.ContainsKey("member_list") ? param["member_list"] as IEnumerable : null;
             if (ids != null) foreach (object id in ids)
             {
-                Player m = FindPlayer(Convert.ToString(id));
+                Player m = FindPlayer(Convert.ToString(id is IDictionary ? ((IDictionary)id)["viewer_id"] : id));
                 if (m != null && m.guildId == guild.id && m.guildAuthority != Player.GuildApplicant && !members.Contains(m)) members.Add(m);
             }
             return members;
@@ -166,7 +178,7 @@ namespace GameServer
             if (enemy != null)
             {
                 long at = now();
-                guild.battle = enemy.battle = new GuildBattle(guildBattles_.Count + 1, enemy, guild, at + battleStandBySeconds_g, at + battleSeconds_g);
+                guild.battle = enemy.battle = new GuildBattle(guildBattles_.Count + 1, enemy, guild, at + standBySeconds("guild_battle"), at + battleSeconds("guild_battle"));
                 guildBattles_.Add(guild.battle);
             }
             return guildResult(resultSuccess_g);
@@ -207,6 +219,122 @@ namespace GameServer
         Dictionary<string, object> guildTournamentGetBattleLog(Player player, Dictionary<string, object> param)
         {
             return new Dictionary<string, object> { { "tournament_id", tournamentId_g } };
+        }
+
+        // ---- the members' attacks: a member entered attacks a member entered of the other guild while the battle is on,
+        // as a PvP battle (the target's town, the battle's key); its finish keeps the stars, ratio and replay, which the
+        // members of both guilds watch (get_battle_replay). No resources move.
+
+        // GuildBattleMain.GuildPvpLockStatusType: an attack refused.
+        const int attackNotInGuild_g = -10;
+        const int attackNotBattle_g = -21;
+        const int attackNotEntered_g = -28;
+        const int attackEnemyNotEntered_g = -29;
+        const int attackTargetAttacked_g = -30;
+        const int attackNoCount_g = -32;
+        // A member's attacks in a battle: one a guild deck (GuildDeckMax).
+        const int guildAttacks_g = 2;
+
+        [Call("guild_battle/user_battle_set_target_data")]
+        Dictionary<string, object> guildBattleSetTarget(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            if (guild == null) return guildResult(attackNotInGuild_g);
+            GuildBattle battle = guild.battle;
+            if (battle == null || battle.State(now()) != GuildBattle.Battle) return guildResult(attackNotBattle_g);
+            if (!guild.battleMembers.Contains(player)) return guildResult(attackNotEntered_g);
+            Player enemy = FindPlayer(number(param, "enemy_id").ToString());
+            if (enemy == null || !(battle.upper == guild ? battle.lower : battle.upper).battleMembers.Contains(enemy)) return guildResult(attackEnemyNotEntered_g);
+            if (battle.attacks.Exists(a => a.defender == enemy && !a.finished)) return guildResult(attackTargetAttacked_g);
+            if (battle.attacks.FindAll(a => a.attacker == player).Count >= guildAttacks_g) return guildResult(attackNoCount_g);
+            return pvpTarget(player, enemy, 0);
+        }
+
+        // The attack found (set_target_data) starts with the deck chosen.
+        [Call("guild_battle/user_battle_start")]
+        Dictionary<string, object> guildBattleUserBattleStart(Player player, Dictionary<string, object> param)
+        {
+            Player.PvpBattle found = player.pvpBattle;
+            Guild guild = memberGuild(player);
+            if (found == null || found.key != Convert.ToString(param["battle_key"]) || guild == null || guild.battle == null) return guildResult(resultNoBattle_g);
+            found.started = true;
+            guild.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData });
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
+        }
+
+        // The attack running (its key), or null.
+        GuildAttack runningAttack(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            if (player.pvpBattle == null || player.pvpBattle.key != Convert.ToString(param["battle_key"]) || guild == null || guild.battle == null) return null;
+            return guild.battle.attacks.Find(a => a.attacker == player && !a.finished);
+        }
+
+        [Call("guild_battle/user_battle_finish")]
+        Dictionary<string, object> guildBattleUserBattleFinish(Player player, Dictionary<string, object> param)
+        {
+            GuildAttack attack = runningAttack(player, param);
+            if (attack == null) return guildResult(resultNoBattle_g);
+            player.pvpBattle = null;
+            attack.finished = true;
+            attack.stars = number(param, "stars");
+            attack.ratio = (int)Math.Round(Convert.ToDouble(param["result_ratio"]));
+            attack.replay = param["replay"] as byte[];
+            attack.offenseData = new Dictionary<string, object>
+            {
+                { "user_id", int.Parse(player.userId) },
+                { "profile", profileOf(player) },
+                { "deck_monsters", new Dictionary<string, object>() },
+                { "assist_monster", new Dictionary<string, object>() },
+                { "dragon", new Dictionary<string, object>() },
+            };
+            // The guild battle's bonus (ResultDataHolder reads it as resources in a guild battle): none.
+            Dictionary<string, object> result = battleResult(player);
+            result["bonus"] = new Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } };
+            return result;
+        }
+
+        [Call("guild_battle/user_battle_cancel")]
+        Dictionary<string, object> guildBattleUserBattleCancel(Player player, Dictionary<string, object> param)
+        {
+            GuildAttack attack = runningAttack(player, param);
+            if (attack != null) memberGuild(player).battle.attacks.Remove(attack);
+            player.pvpBattle = null;
+            return new Dictionary<string, object>();
+        }
+
+        // The replay of an attack of the battle (its attacker, "attacker_id", and deck), for the members of its guilds:
+        // as a PvP battle's replay (the defender's town as it was attacked, the attacker, the result).
+        [Call("guild_battle/get_battle_replay")]
+        Dictionary<string, object> guildBattleGetBattleReplay(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            GuildBattle battle = guildBattles_.Find(b => b.id == number(param, "guild_battle_id") && (b.upper == guild || b.lower == guild));
+            GuildAttack attack = battle == null ? null : battle.attacks.Find(a => a.finished && a.attacker.userId == number(param, "attacker_id").ToString() && a.deckId == number(param, "deck"));
+            if (attack == null) return guildResult(resultNoBattle_g);
+            return new Dictionary<string, object>
+            {
+                { "user_id", int.Parse(attack.defender.userId) },
+                { "replay", attack.replay ?? new byte[0] },
+                { "defense_data", attack.defenseData },
+                { "offense_data", attack.offenseData },
+                { "result", new Dictionary<string, object> { { "stars", attack.stars }, { "result_ratio", attack.ratio }, { "get_gold", 0 }, { "get_mana", 0 }, { "get_gran", 0 } } },
+            };
+        }
+
+        // The helpers of a guild battle's attack: the other members of the player's guild, as the PvP's helpers lend
+        // (ex_deck/get_assistant_list).
+        [Call("guild_battle/get_user_battle_assistant_list")]
+        Dictionary<string, object> guildBattleGetAssistantList(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            Dictionary<string, object> members = new Dictionary<string, object>();
+            foreach (object helper in ((Dictionary<string, object>)exDeckGetAssistantList(player, param)["all"]).Values)
+            {
+                Player lender = FindPlayer(Convert.ToString(((Dictionary<string, object>)helper)["user_id"]));
+                if (guild != null && guild.members.Contains(lender) && lender.guildAuthority != Player.GuildApplicant) members[members.Count.ToString()] = helper;
+            }
+            return new Dictionary<string, object> { { "guild_members", members } };
         }
 
         // ---- the decks: kept as the player sends them
@@ -269,7 +397,7 @@ namespace GameServer
             List<GuildBattle> matches = new List<GuildBattle>();
             for (int slot = 0; slot + 1 < guilds.Count; slot += 2)
             {
-                matches.Add(new GuildBattle(matches.Count + 1, guilds[slot], guilds[slot + 1], tournamentStartAt_ + battleStandBySeconds_g, tournamentStartAt_ + battleSeconds_g));
+                matches.Add(new GuildBattle(matches.Count + 1, guilds[slot], guilds[slot + 1], tournamentStartAt_ + standBySeconds("guild_tournament"), tournamentStartAt_ + battleSeconds("guild_tournament")));
             }
             return matches;
         }
@@ -287,7 +415,7 @@ namespace GameServer
             // Every round of the bracket, with the matches it has (none yet after the first).
             Dictionary<string, object> rounds = new Dictionary<string, object> { { "1", round } };
             for (int r = 2; r <= tournamentRounds_g; r++) rounds[r.ToString()] = new Dictionary<string, object>();
-            long endAt = tournamentStartAt_ + battleSeconds_g;
+            long endAt = tournamentStartAt_ + battleSeconds("guild_tournament");
             return new Dictionary<string, object>
             {
                 { "tournament_id", tournamentId_g },
@@ -298,7 +426,7 @@ namespace GameServer
                 { "my_guild_id", own != null ? own.id : 0 },
                 { "guilds", guilds },
                 { "matches", rounds },
-                { "rounds", new Dictionary<string, object> { { "1", new Dictionary<string, object> { { "standby_end_at", tournamentStartAt_ + battleStandBySeconds_g }, { "end_at", endAt } } } } },
+                { "rounds", new Dictionary<string, object> { { "1", new Dictionary<string, object> { { "standby_end_at", tournamentStartAt_ + standBySeconds("guild_tournament") }, { "end_at", endAt } } } } },
                 { "ranks", new Dictionary<string, object>() },
             };
         }

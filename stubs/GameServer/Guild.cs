@@ -86,6 +86,8 @@ namespace GameServer
         public readonly Guild lower;
         public readonly long standbyEndAt;
         public readonly long endAt;
+        // The members' attacks, as they started.
+        public readonly List<GuildAttack> attacks = new List<GuildAttack>();
 
         public GuildBattle(int id, Guild upper, Guild lower, long standbyEndAt, long endAt)
         {
@@ -118,13 +120,62 @@ namespace GameServer
             };
         }
 
-        static Dictionary<string, object> side(Guild guild)
+        Dictionary<string, object> side(Guild guild)
         {
             Dictionary<string, object> info = guild.Info();
             Dictionary<string, object> members = new Dictionary<string, object>();
-            foreach (Player m in guild.members) if (m.guildAuthority != Player.GuildApplicant) members[members.Count.ToString()] = m.MemberEntry();
+            foreach (Player m in guild.members) if (m.guildAuthority != Player.GuildApplicant) members[members.Count.ToString()] = memberEntry(m);
             info["members"] = members;
             return info;
         }
+
+        // A member as the battle shows it (GuildMemberInfo): the best attack it took (its stars, ratio, attacker and deck,
+        // whether a replay is kept), the attacks it made and whether it is being attacked now.
+        Dictionary<string, object> memberEntry(Player m)
+        {
+            Dictionary<string, object> entry = m.MemberEntry();
+            GuildAttack best = null;
+            foreach (GuildAttack a in attacks)
+            {
+                if (a.defender == m && a.finished && (best == null || a.stars > best.stars || (a.stars == best.stars && a.ratio > best.ratio))) best = a;
+            }
+            if (best != null)
+            {
+                entry["max_stars"] = best.stars;
+                entry["max_ratio"] = best.ratio;
+                entry["max_attacker"] = int.Parse(best.attacker.userId);
+                entry["max_stars_attacker"] = best.attacker.name;
+                entry["max_deck"] = best.deckId;
+                entry["max_is_replay"] = best.replay != null;
+                entry["max_start_at"] = best.startAt;
+            }
+            List<GuildAttack> made = attacks.FindAll(a => a.attacker == m);
+            for (int i = 0; i < made.Count; i++)
+            {
+                entry["target_id_" + (i + 1)] = int.Parse(made[i].defender.userId);
+                entry["target_name_" + (i + 1)] = made[i].defender.name;
+                entry["target_stars_" + (i + 1)] = made[i].stars;
+                entry["target_ratio_" + (i + 1)] = made[i].ratio;
+            }
+            entry["attack_count"] = made.Count;
+            entry["battle_state"] = attacks.Exists(a => a.defender == m && !a.finished) ? 1 : 0;
+            return entry;
+        }
+    }
+
+    // A member's attack on a member of the other guild, from its start (the deck it fights with) to its finish (the
+    // stars and destruction ratio won, the replay the attacker sent, the defender's town as it was attacked).
+    public class GuildAttack
+    {
+        public Player attacker;
+        public Player defender;
+        public int deckId;
+        public long startAt;
+        public bool finished;
+        public int stars;
+        public int ratio;
+        public byte[] replay;
+        public Dictionary<string, object> defenseData;
+        public Dictionary<string, object> offenseData;
     }
 }
