@@ -506,7 +506,13 @@ static class Placeholders
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
-		prefab("commonWindowButton", typeof(UIButton));
+		// The common button shows its text on its label.
+		prefab("commonWindowButton", () =>
+		{
+			GameObject button = Program.prefab("commonWindowButton", typeof(UIButton));
+			button.GetComponent<UIButton>().spriteText = child(button, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			return button;
+		});
 		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
 		prefab("matchingChatView", () => battleChatView("matchingChatView"));
 
@@ -537,6 +543,8 @@ static class Placeholders
 		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
 		// A row of the recommended guilds and of a search's.
 		prefab("guildListObject", typeof(GuildListObject), typeof(UIListItemContainer));
+		// An applicant accepted, on the player's card.
+		prefab("commonWindow_ContentPlayerOneBtn", typeof(commonWindow_ContentPlayerOneBtn));
 		// The guild battle and tournament: the loading scene the HUD's buttons push, the petition screen.
 		prefab("sceneLoader", typeof(SceneLoader));
 		Program.PartCounts["GuildBattlePetitionTop.labels_"] = 19;

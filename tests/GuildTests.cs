@@ -108,6 +108,48 @@ public class GuildTests
 		}
 	}
 
+	// A leader accepts an applicant from the member list: the guild made on the create tab with its consent tapped once
+	// takes members once accepted; the applicant's row's menu accepts it, and the leader is told so on its card.
+	[Fact]
+	public void LeaderAcceptsAnApplicantFromTheMemberList()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			GuildView view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			GuildCreateAndSetting create = Device.part<GuildCreateAndSetting>(view, "createAndSettingView_");
+			Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
+			Device.type("Night Owls");
+			Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "consentBox_"), "defaultButton_"));
+			Device.tap(create, "confirmButton_");
+			UIButton createButton = Device.part<UIButton>(create, "createButtun_");
+			Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
+			Device.tap(createButton);
+			Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.Player applicant = new Device.Player(device.Server);
+			Assert.Equal(2, new HashAccessor(applicant.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId)).getInt("action_take"));
+
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			GuildMemberObject row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<GuildMemberObject>(), r => r.Info != null && r.Info.UserId.ToString() == applicant.UserId)) != null, 60 * 10));
+			Device.tap(Device.part<BTButton>(row, "bgButton_"));
+			// The applicant's menu: profile, visit, mail, then the acceptance.
+			UIButton accept = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildSubMenu>() != null && (accept = Device.open<GuildSubMenu>().GetComponentInChildren<SubMenu>().getButton(3)).Tap(), 60 * 10));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPlayerOneBtn>() != null, 60 * 10));
+			UIButton ok = Device.open<commonWindow_ContentPlayerOneBtn>().transform.Find("commonWindowButton").GetComponent<UIButton>();
+			Assert.True(EngineLoop.RunUntil(() => ok.Tap(), 60));
+			Assert.Equal(GameServer.Player.GuildMember, device.Server.FindPlayer(applicant.UserId).guildAuthority);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPlayerOneBtn>() == null, 60 * 10));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The row of a guild in the guild screen's list (the recommended guilds or a search's), once it shows.
 	static GuildListObject guildRow(int guildId)
 	{
