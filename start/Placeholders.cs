@@ -535,7 +535,13 @@ static class Placeholders
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
-		prefab("commonWindowButton", typeof(UIButton));
+		// The common button shows its text on its label.
+		prefab("commonWindowButton", () =>
+		{
+			GameObject button = Program.prefab("commonWindowButton", typeof(UIButton));
+			button.GetComponent<UIButton>().spriteText = child(button, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			return button;
+		});
 		prefab("battleChatItem", typeof(BattleChatItem), typeof(UIListItemContainer));
 		prefab("matchingChatView", () => battleChatView("matchingChatView"));
 
@@ -550,7 +556,7 @@ static class Placeholders
 			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
 			// The leader's row: its background plates are tinted.
 			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
-			return view;
+			return viewable(view);
 		});
 		prefab("commonWindow_ContentInputConfirm", typeof(commonWindow_ContentInputConfirm));
 		prefab("commonWindow_ContentGuildAnnounce", typeof(commonWindow_ContentGuildAnnounce));
@@ -564,6 +570,10 @@ static class Placeholders
 			return row;
 		});
 		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
+		// A row of the recommended guilds and of a search's.
+		prefab("guildListObject", typeof(GuildListObject), typeof(UIListItemContainer));
+		// An applicant accepted, on the player's card.
+		prefab("commonWindow_ContentPlayerOneBtn", typeof(commonWindow_ContentPlayerOneBtn));
 		// The guild battle and tournament: the loading scene the HUD's buttons push, the petition screen.
 		prefab("sceneLoader", typeof(SceneLoader));
 		Program.PartCounts["GuildBattlePetitionTop.labels_"] = 19;
@@ -580,6 +590,16 @@ static class Placeholders
 			return scene;
 		});
 		prefab("gvgPetitionTopBanner", typeof(UIButton));
+		// The entry by member select: a member's row a guild member (guildMemberObject), the selected and the guild's
+		// counts, the start button.
+		Program.PartCounts["commonWindow_ContentGuildBattleMemberSelect.joinMemberValues_"] = 2;
+		prefab("commonWindow_ContentGuildBattleMemberSelect", () =>
+		{
+			GameObject window = wired("commonWindow_ContentGuildBattleMemberSelect", typeof(commonWindow_ContentGuildBattleMemberSelect));
+			commonWindow_ContentGuildBattleMemberSelect content = window.GetComponent<commonWindow_ContentGuildBattleMemberSelect>();
+			set(part(content, "slider_").GetComponent<ScrollListSlider>(), "list_", part(content, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(window);
+		});
 		// The battle top: the guilds matched, a ship a member.
 		prefab("GuildBattleTop", () =>
 		{
@@ -596,6 +616,29 @@ static class Placeholders
 		Program.PartCounts["GuildBattleTopShipPanel.ships_"] = 5;
 		prefab("guildBattleTopShipPanel", typeof(GuildBattleTopShipPanel));
 		prefab("guildBattleTargetShipText", typeof(PackedSprite));
+		// The attack's confirmation: the two guild decks (a deck's icons are empty buttons, the mask over a deck used is a
+		// button with its text), its anima's status and its answers' labels.
+		prefab("animaLegendConfirmWindow", () =>
+		{
+			GameObject window = wired("animaLegendConfirmWindow", typeof(AnimaLegendConfirmWindow));
+			AnimaLegendConfirmWindow confirm = window.GetComponent<AnimaLegendConfirmWindow>();
+			foreach (UIButton answer in new[] { confirm.yesBtn_, part(confirm, "noBtn_").GetComponent<UIButton>() }) answer.spriteText = child(answer.gameObject, "label", typeof(SpriteText)).GetComponent<SpriteText>();
+			foreach (GameObject mask in parts(confirm, "deckMask_")) mask.AddComponent<UIButton>();
+			return window;
+		});
+		prefab("emptyIconButton", typeof(UIButton));
+		// A monster in a guild deck is marked with its deck's colours (the decks' colours 1 and 2, the tournament's 3
+		// and 4; the number's colour for the first two and for the others).
+		Program.PartCounts["SummonMonsterScrollItem.deckNumberBgColor_"] = 5;
+		Program.PartCounts["SummonMonsterScrollItem.deckNumberColor_"] = 2;
+		// A ship's window (a member's or an enemy's: its visit, replay and attack); the level, unit and experience of
+		// each monster it lends sit on their labelled buttons.
+		prefab("guildBattleTopMiniWindow", () =>
+		{
+			GameObject window = wired("guildBattleTopMiniWindow", typeof(GuildBattleTopMiniWindow));
+			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" }) labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+			return window;
+		});
 		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
 		prefab("gvgStatus", typeof(PackedSprite));
 		prefab("gvgPreBanner", typeof(UIButton));
@@ -808,7 +851,13 @@ static class Placeholders
 		});
 		prefab("commonWindow_ContentInput", typeof(commonWindow_ContentInput));
 		Program.Companions[typeof(FriendScrollList)] = new[] { typeof(UIScrollList) };
-		prefab("friendListRoot", typeof(FriendListRoot));
+		prefab("friendListRoot", () =>
+		{
+			GameObject root = wired("friendListRoot", typeof(FriendListRoot));
+			// The ID box opens the keyboard.
+			invoking(child(root, "idInputArea", typeof(UIButton)).GetComponent<UIButton>(), root.GetComponent<FriendListRoot>(), "idInput");
+			return root;
+		});
 		prefab("friendPlayerListObject", typeof(PlayerListObject));
 		prefab("commonWindow_ContentFriendRequest", () =>
 		{
@@ -823,6 +872,14 @@ static class Placeholders
 			return window;
 		});
 		prefab("playerObject", typeof(PlayerListObject));
+		// A friend's removal: the player's card and its answers, the buttons "yes" and "no"; a notice of text alone.
+		prefab("commonWindow_ContentPlayerTwoBtn", () =>
+		{
+			GameObject window = wired("commonWindow_ContentPlayerTwoBtn", typeof(commonWindow_ContentPlayerTwoBtn));
+			foreach (string answer in new[] { "yes", "no" }) invoking(child(window, answer, typeof(BTButton)).GetComponent<BTButton>(), window.GetComponent<commonWindow_ContentPlayerTwoBtn>(), answer == "yes" ? "returnYesHash" : "returnNoHash");
+			return window;
+		});
+		prefab("commonWindow_ContentText", typeof(commonWindow_ContentBase));
 		prefab("mypageRoot", typeof(MypageRoot));
 		prefab("profileWindow", typeof(ProfileWindow));
 		prefab("profile", () =>

@@ -5,8 +5,10 @@ using Xunit;
 // The guild from the town: the grand menu's guild button opens the guild screen (GuildView), where a player in no
 // guild creates one (name typed, confirmed, created); another player the server stand-in keeps finds it by search and
 // joins it by its admission rule (at once: the creation's default); the leader sets the guild's announce from the
-// guild's detail, and the other member reads it. The guild battle and tournament from the town: the HUD's buttons load
-// the state the stand-in gives (the loading scene, "sceneLoader") and open the screen it chooses.
+// guild's detail, and the other member reads it; a player applies to a guild found by search, joins it, posts in its
+// chat and leaves it. The guild battle and tournament from the town: the HUD's buttons load the state the stand-in
+// gives (the loading scene, "sceneLoader") and open the screen it chooses; a guild entered by member select fights its
+// battle, which another member watches.
 [Collection("engine")]
 public class GuildTests
 {
@@ -52,6 +54,129 @@ public class GuildTests
 			Assert.Equal("Raid at nine", session.Call("guild/get_announce")["announce"]);
 			Assert.Empty(device.Exceptions);
 		}
+	}
+
+	// A guild that takes members once accepted, found by the guild screen's search (a part of its name typed) and
+	// applied to from its detail; once its leader (another player) accepts, the guild screen shows both members, as the
+	// leader's list does; the new member's first post in the guild chat (of a guild joined in this launch) shows to it
+	// and to the leader; then the member leaves from the detail.
+	[Fact]
+	public void GuildFoundBySearchIsAppliedToJoinedChattedInAndLeft()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player leader = new Device.Player(device.Server);
+			int guildId = new HashAccessor(leader.Call("guild/set_up", "name", "Night Owls", "policy", "policy_001", "admission_procedure", 1, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			Assert.True(Device.BootToTown());
+			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+
+			GuildView view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab3Button_"));
+			GuildSearch search = Device.part<GuildSearch>(view, "searchView_");
+			Device.tap(Device.part<UIButton>(search, "editNameButton_"));
+			Device.type("Owls");
+			Device.tap(Device.part<UIButton>(search, "searchRunButton_"));
+			contract(guildView(guildRow(guildId)), () => Device.open<GuildView>() == view && GuildDataHolder.Own.IsApplySelf);
+			Assert.Equal(GameServer.Player.GuildApplicant, own.guildAuthority);
+
+			leader.Call("guild/accept", "target_user_id", int.Parse(own.userId));
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			UIScrollList members = Device.part<UIScrollList>(Device.part<GuildMemberList>(view, "memberListView_"), "scrollList_");
+			Assert.True(EngineLoop.RunUntil(() => members.Count == 2, 60 * 10));
+			Assert.Equal(2, ((Hashtable)leader.Call("guild/get_member_list", "guild_id", guildId)["member_list"]).Count);
+
+			Device.home();
+			Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
+			chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+			Transform upper = chat.Find("view_/guild_upper");
+			upper.Find("inputField_Root/inputField_").GetComponent<UnityEngine.UI.InputField>().text = "hello owls";
+			Device.click(upper.Find("sendMessageButton_Root/sendMessageButton_").GetComponent<UnityEngine.UI.Button>());
+			Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<ChatItemBase>(), item => item.gameObject.activeInHierarchy && item.transform.Find("msg_Root/msg_").GetComponent<UnityEngine.UI.Text>().text == "hello owls"), 60 * 10));
+			object chatSession = leader.Call("chat/create_session")["chat_session_id"];
+			Hashtable said = (Hashtable)leader.Call("chat/get_entries", "chat_session_id", chatSession, "from_index", 0)["entries"];
+			Assert.Equal("hello owls", new HashAccessor((Hashtable)new ArrayList(said.Values)[0]).getString("body"));
+
+			Device.home();
+			view = Device.openGuild();
+			contract(view, () => UserDataHolder.Own.Status.GuildId == 0);
+			Assert.Equal(0, own.guildId);
+			Assert.Equal(1, device.Server.FindGuild(guildId).MemberCount);
+			Assert.Equal(0, UserDataHolder.Own.Status.GuildId);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A leader accepts an applicant from the member list: the guild made on the create tab with its consent tapped once
+	// takes members once accepted; the applicant's row's menu accepts it, and the leader is told so on its card.
+	[Fact]
+	public void LeaderAcceptsAnApplicantFromTheMemberList()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			GuildView view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			GuildCreateAndSetting create = Device.part<GuildCreateAndSetting>(view, "createAndSettingView_");
+			Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "nameBox_"), "defaultButton_"));
+			Device.type("Night Owls");
+			Device.tap(Device.part<UIButton>(Device.part<GuildEditBox>(create, "consentBox_"), "defaultButton_"));
+			Device.tap(create, "confirmButton_");
+			UIButton createButton = Device.part<UIButton>(create, "createButtun_");
+			Assert.True(EngineLoop.RunUntil(() => createButton.transform.localPosition.z < 0, 60 * 10));
+			Device.tap(createButton);
+			Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.Player applicant = new Device.Player(device.Server);
+			Assert.Equal(2, new HashAccessor(applicant.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId)).getInt("action_take"));
+
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			GuildMemberObject row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<GuildMemberObject>(), r => r.Info != null && r.Info.UserId.ToString() == applicant.UserId)) != null, 60 * 10));
+			Device.tap(Device.part<BTButton>(row, "bgButton_"));
+			// The applicant's menu: profile, visit, mail, then the acceptance.
+			UIButton accept = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildSubMenu>() != null && (accept = Device.open<GuildSubMenu>().GetComponentInChildren<SubMenu>().getButton(3)).Tap(), 60 * 10));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPlayerOneBtn>() != null, 60 * 10));
+			UIButton ok = Device.open<commonWindow_ContentPlayerOneBtn>().transform.Find("commonWindowButton").GetComponent<UIButton>();
+			Assert.True(EngineLoop.RunUntil(() => ok.Tap(), 60));
+			Assert.Equal(GameServer.Player.GuildMember, device.Server.FindPlayer(applicant.UserId).guildAuthority);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPlayerOneBtn>() == null, 60 * 10));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The row of a guild in the guild screen's list (the recommended guilds or a search's), once it shows.
+	static GuildListObject guildRow(int guildId)
+	{
+		GuildListObject row = null;
+		Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<GuildListObject>(), r => r.Info != null && r.Info.GuildId == guildId)) != null, 60 * 10));
+		return row;
+	}
+
+	// A tap on a guild's row opens that guild's view, once it has loaded.
+	static GuildView guildView(GuildListObject row)
+	{
+		GuildView own = Device.open<GuildView>();
+		Device.tap(Device.part<BTButton>(row, "bg_"));
+		GuildView other = null;
+		Assert.True(EngineLoop.RunUntil(() => (other = Device.open<GuildView>()) != own && other != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return other;
+	}
+
+	// The detail's contract button (join, apply, leave as the guild takes it), its question answered yes and its
+	// notice confirmed, until the guild screen shows what it did (done).
+	static void contract(GuildView view, System.Func<bool> done)
+	{
+		Device.tap(Device.part<PoliticHudFuncBtn>(Device.part<GuildDetail>(view, "detailView_"), "contractButton_").Button);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+		Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+		Device.confirm();
+		Assert.True(EngineLoop.RunUntil(() => done() && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 	}
 
 	// The town's player's guild and another player's: the guild battle's button opens the petition screen of a guild that
@@ -112,5 +237,97 @@ public class GuildTests
 			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
 			Assert.Empty(device.Exceptions);
 		}
+	}
+
+	// The guild battle from the town, as three players play it: another player's guild has entered; the town's player
+	// makes a guild of ten members and, from the battle's petition screen, enters them by member select, which matches
+	// the two guilds. Once the stand-by (guild_battle_time) is over, the player sets a guild deck of each of the two from
+	// the battle top, attacks the enemy's ship (its window, the attack's confirmation), breaks a building and retreats.
+	// A member who joins later, on another device, watches that attack from the enemy's ship: its replay breaks the
+	// same building.
+	[Fact]
+	public void GuildBattleEnteredByMemberSelectIsFoughtAndWatched()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			enemy.Call("guild_battle/entry", "member_list", new[] { int.Parse(enemy.UserId) });
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int guildId = UserDataHolder.Own.Status.GuildId;
+			for (int i = 0; i < 9; i++) new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", guildId);
+			GameServer.Guild guild = device.Server.FindGuild(guildId);
+
+			Device.home();
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetitionTop>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattlePetitionTop>(), "buttonMemberSelect_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildBattleMemberSelect>() != null, 60 * 10));
+			Device.tap(Device.field<UIButton>(Device.open<commonWindow_ContentGuildBattleMemberSelect>(), "buttonGuildBattleStart_"));
+			Assert.True(EngineLoop.RunUntil(() => guild.battle != null, 60 * 10));
+			Assert.Equal(10, guild.battleMembers.Count);
+			Assert.True(EngineLoop.RunUntil(() => guild.battle.State(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()) == GameServer.GuildBattle.Battle, 60 * 30));
+
+			Device.home();
+			GuildBattleTopMain top = battleTop();
+			Device.tap(Device.field<UIButton>(top, "deckSetting_"));
+			SummonMonsterDeckEdit edit = null;
+			Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			// Each deck's first slot, then a monster of the list (the second and third), then the slot menu's "Set".
+			for (int deck = 0; deck < 2; deck++)
+			{
+				object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
+				Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+				Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
+				Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+			}
+			Device.tap(HudMain.Instance.Generic.BackButton);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
+			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpBattle && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
+			Device.startAndPutDownBeside(weakest);
+			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+			BattleResultMain result = Device.retreat();
+			Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+			Device.tap(Device.field<UIButton>(result, "homeButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+			Assert.True(guild.battle.attacks[0].finished);
+
+			string broken = weakest.UserBuildingId;
+			Assert.True(device.BootOtherDevice());
+			GuildView view = Device.openGuild();
+			contract(guildView(guildRow(guildId)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == guildId);
+			Device.home();
+			battleTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
+			PoliticBuilding replayed = map.BuildingManager.getByUserBuildingId(broken);
+			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The battle top, from the town's guild battle button, once it has loaded.
+	static GuildBattleTopMain battleTop()
+	{
+		Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return Device.open<GuildBattleTopMain>();
+	}
+
+	// The window of the enemy guild's first ship (the battle top shows the enemy's ships while the battle is on).
+	static GuildBattleTopMiniWindow enemyShipWindow()
+	{
+		GuildBattleTopShip ship = null;
+		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => !Device.field<bool>(s, "isOwnGuild_") && Device.field<int>(s, "shipIndex") == 0 && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
+		Device.tap(Device.field<UIButton>(ship, "btn_"));
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() != null, 60 * 10));
+		return Device.open<GuildBattleTopMiniWindow>();
 	}
 }
