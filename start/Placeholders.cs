@@ -475,6 +475,10 @@ static class Placeholders
 		{
 			GameObject window = wired("loginStampWindow", typeof(LoginStampWindow));
 			named(part(window.GetComponent<LoginStampWindow>(), "prize_"), "bgTransparent");
+			// The talking character's model: its animator and animation events under "Scale/Animation" (TalkingMecanimCharacter.setup).
+			GameObject scale = new GameObject("Scale");
+			scale.transform.parent = part(window.GetComponent<LoginStampWindow>(), "talkingChr_").transform;
+			child(scale, "Animation", typeof(Animator), typeof(TalkerAnimEventCaller));
 			return window;
 		});
 		prefab("loginStampItem", typeof(LoginStampItem));

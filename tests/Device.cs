@@ -65,13 +65,14 @@ public sealed class Device : IDisposable
     }
 
     // A later launch of the program on this device (StartAgain), from the title to the town (the saved account logs
-    // in), the day's login stamp and login information tapped when they show; true once the town waits for the player.
-    public bool Relaunch()
+    // in), the day's login stamp (once stampPlayed, when given) and login information tapped when they show; true once
+    // the town waits for the player.
+    public bool Relaunch(Func<bool> stampPlayed = null)
     {
         StartAgain();
         return EngineLoop.RunUntil(() =>
         {
-            if (open<LoginStampWindow>() != null) tap(open<LoginStampMain>(), "button_");
+            if (open<LoginStampWindow>() != null && (stampPlayed == null || stampPlayed())) tap(open<LoginStampMain>(), "button_");
             if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
             return InTown && hudIdle;
         }, 60 * 60);

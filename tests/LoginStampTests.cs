@@ -5,7 +5,7 @@ using Xunit;
 // The login stamp from the start: the first town entry of a day shows the stamp sheet and stamps it (the first
 // launch, Device.BootToTown), which puts the stamped day's item in the present box; a later launch the same day stamps
 // nothing; once the day has turned (the server stand-in's next stamp time passed), the next launch's town entry stamps
-// the next day, whose item is received from the inbox into the wallet.
+// the next day, whose sheet plays its character's talk, and whose item is received from the inbox into the wallet.
 [Collection("engine")]
 public class LoginStampTests
 {
@@ -22,8 +22,9 @@ public class LoginStampTests
             Assert.True(device.Relaunch());
             Assert.Equal(1, player.stampCount);
 
+            // The next day's sheet is let play until its character talks before the player taps it.
             player.nextStampTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
-            Assert.True(device.Relaunch());
+            Assert.True(device.Relaunch(() => Device.field<TalkingMecanimCharacter>(Device.open<LoginStampWindow>(), "talkingChr_").gameObject.activeSelf));
             Assert.Equal(2, player.stampCount);
             int mana = UserDataHolder.Own.Status.WalletMana.Value;
             receivePresent("item03_0000201", 500);
