@@ -5,9 +5,10 @@ using Xunit;
 
 // The daily missions and achievements from the start: the HUD's mission button opens the day's missions, and a story
 // mission to be done once is taken (its button, then yes); a story stage won from the quest select moves it and the
-// achievement of battles won (the server stand-in raises both from the stage's finish). The mission's reward, taken
-// from the list opened again, goes to the present box, received from the inbox into the wallet; the achievement's
-// reward, claimed on the side menu's achievement tab, shows in the wallet at once: no relaunch after the claims.
+// achievement of battles won (the server stand-in raises both from the stage's finish). Home from its result, the
+// mission's reward, taken from the list opened again, goes to the present box, received from the inbox into the
+// wallet; the achievement's reward, claimed on the side menu's achievement tab, shows in the wallet at once: no
+// relaunch anywhere.
 [Collection("engine")]
 public class MissionTests
 {
@@ -28,9 +29,7 @@ public class MissionTests
             GameServer.Player.DailyMission taken = player.dailyMissions.Single(m => m.accepted);
             Device.home();
 
-            winStoryStage();
-            // A won battle's result does not reach its buttons yet (issue 33): the town is reached by a relaunch.
-            Assert.True(device.Relaunch());
+            QuestTests.goHome(winStoryStage());
             Assert.Equal(taken.target, taken.clear);
             Assert.Equal(1, player.FindAchievement("ach01").value);
 
@@ -65,8 +64,8 @@ public class MissionTests
     }
 
     // The battle button's quest select, its story tab's area and stage entry, the unit put down beside the stage's
-    // building, which it breaks: the stage is won, to its result.
-    static void winStoryStage()
+    // building, which it breaks: the stage is won, to its result (returned).
+    static BattleResultMain winStoryStage()
     {
         PoliticMap map = ServiceLocator<PoliticMap>.Instance;
         Device.tap(HudMain.Instance.Politic, "battleButton_");
@@ -80,6 +79,8 @@ public class MissionTests
         Device.tap(Device.field<BattleQuestSelectWindow>(stageMap, "window_").EntryBtn);
         Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.QuestBattle && map.IsSetupFinished && map.BuildingManager.Buildings.Count > 0, 60 * 20));
         Device.startAndPutDownBeside(map.BuildingManager.Buildings[0]);
-        Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 60));
+        BattleResultMain result = null;
+        Assert.True(EngineLoop.RunUntil(() => (result = Device.open<BattleResultMain>()) != null, 60 * 60));
+        return result;
     }
 }

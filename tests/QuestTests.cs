@@ -96,7 +96,7 @@ public class QuestTests
     }
 
     // Home from the result screen, once it has counted up and asks for the next step.
-    static void goHome(BattleResultMain result)
+    internal static void goHome(BattleResultMain result)
     {
         Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
         Device.tap(Device.field<UIButton>(result, "homeButton_"));
