@@ -227,9 +227,9 @@ public class SocialTests
         }
     }
 
-    // The raid lobby's matching chat (opened as the raid screen opens the lobby) reads the player's phrase dictionary
-    // (other/get_battlechat_dictionary); its greet picker lists the dictionary's greetings, and the one picked shows in
-    // the chat's log.
+    // The raid lobby's matching chat (a raid called from the quest select, into its lobby) reads the player's phrase
+    // dictionary (other/get_battlechat_dictionary); its greet picker lists the dictionary's greetings, and the one
+    // picked shows in the chat's log.
     [Fact]
     public void BattleChatPhraseIsPickedFromTheLoadedDictionary()
     {
@@ -237,8 +237,7 @@ public class SocialTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            int raidId = new HashAccessor(Device.Call((client, done) => client.raidCallBoss(1, 0, done))).getInt("raidboss_id");
-            QuestSelectSceneChanger.openRaidLobby(raidId, null);
+            RaidTests.callRaid(device);
             Assert.True(EngineLoop.RunUntil(() => Device.open<BattleChatMain>() != null && player.battleChatWords != null, 60 * 20));
             string greeting = player.battleChatWords["ChatItem_01_001"];
             Assert.True(EngineLoop.RunUntil(() => Singleton<BattleChatWordsCache>.Instance.WordList.ContainsKey("ChatItem_01_001"), 60 * 10));
