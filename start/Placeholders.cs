@@ -1494,5 +1494,16 @@ static class Placeholders
 			foreach (string call in new[] { "callBtn_", "callFriendBtn_", "freeCallBtn_" }) child(part(lobby.GetComponent<BattleCoopLobbyHud>(), call), "funcIcon", typeof(PackedSprite));
 			return lobby;
 		});
+
+		// Other calls (round 2): the own profile's rename: the new name's confirmation and its one-button notice (each
+		// answer's text on its button, no then yes, as the question's).
+		prefab("commonWindow_ContentNameEditConfirm", () =>
+		{
+			GameObject window = wired("commonWindow_ContentNameEditConfirm", typeof(commonWindow_ContentNameEditConfirm));
+			commonWindow_ContentNameEditConfirm content = window.GetComponent<commonWindow_ContentNameEditConfirm>();
+			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for the game server: the profile calls of the user group: a player's profile as another player sees it
-// (user/get_profile) and as its own my page shows it (user/mypage), and the self-introduction (user/set_introduction).
+// (user/get_profile) and as its own my page shows it (user/mypage), the self-introduction (user/set_introduction) and
+// the player's rename (user/rename).
 // Rankings, achievements, decks and the hero are other groups' parts: a profile shows the player unranked, with no
 // achievement, no hero and its first deck empty (this server keeps no monsters in decks).
 using System;
@@ -31,11 +32,32 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
+        // The rename results the client tells apart (InsertEventRenameEdit): too few gems, the name the player has.
+        const int renameGemsShort_g = -6;
+        const int renameSameName_g = -7;
+
+        // The player's new name (name): the first rename is free, a later one costs the defines' costToRename gems.
+        [Call("user/rename")]
+        Dictionary<string, object> userRename(Player player, Dictionary<string, object> param)
+        {
+            string name = Convert.ToString(param["name"]);
+            int cost = player.renamedCount > 0 ? (int)Tables.Number("defines", "costToRename", "value") : 0;
+            int result = name == player.name ? renameSameName_g : player.gem < cost ? renameGemsShort_g : 0;
+            if (result == 0)
+            {
+                player.spendGems(cost);
+                player.name = name;
+                player.renamedCount++;
+            }
+            return new Dictionary<string, object> { { "result", result }, { "gem", player.gem } };
+        }
+
         // The parts of a profile the profile screens read (ProfileWindow, MypageRoot).
         static Dictionary<string, object> profilePage(Player player)
         {
             Dictionary<string, object> profile = player.Profile();
             profile["introduction"] = player.introduction;
+            profile["renamed_count"] = player.renamedCount;
             profile["friend_count"] = player.friends.Count;
             profile["next_level_exp"] = Tables.Number("user_levelup", (player.level + 1).ToString(), "total_exp");
             return new Dictionary<string, object>
