@@ -1505,5 +1505,27 @@ static class Placeholders
 			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
 			return window;
 		});
+		// A purchase's birthday, asked before the first purchase: its two views (the date's setting and its decision),
+		// each a root with the places of its text, attention and date; its date fields and buttons call the window.
+		prefab(setBirthdayWindow.objectName_, () =>
+		{
+			GameObject window = wired(setBirthdayWindow.objectName_, typeof(setBirthdayWindow));
+			setBirthdayWindow content = window.GetComponent<setBirthdayWindow>();
+			foreach (string view in new[] { "settingPoses_", "decidePoses_" })
+			{
+				GameObject root = new GameObject(view);
+				root.transform.parent = window.transform;
+				named(root, "text", "attention", "date");
+				setBirthdayWindow.PosRoot poses = new setBirthdayWindow.PosRoot { baseRoot_ = root.transform, textPos_ = root.transform.Find("text"), attentionPos_ = root.transform.Find("attention"), datePos_ = root.transform.Find("date") };
+				typeof(setBirthdayWindow).GetField(view, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(content, poses);
+			}
+			string[] inputs = { "inputYear", "inputMonth", "inputDay" };
+			for (int i = 0; i < inputs.Length; i++) invoking(parts(content, "inputArea_")[i].GetComponent<UIButton>(), content, inputs[i]);
+			invoking(part(content, "okBtn_").GetComponent<UIButton>(), content, "onOkBtn");
+			invoking(part(content, "yesBtn_").GetComponent<UIButton>(), content, "onYesBtn");
+			invoking(part(content, "noBtn_").GetComponent<UIButton>(), content, "onNoBtn");
+			invoking(part(content, "closeBtn_").GetComponent<UIButton>(), content, "onCloseBtn");
+			return window;
+		});
 	}
 }

@@ -5,7 +5,8 @@ using Xunit;
 
 // The in-app purchase of gem packs from the town: the program's start set up billing (the product query at Login), the
 // HUD's gem button opens the mini shop, and a gem pack's button buys as BuyResourceFlow.buyGemProcess buys: the server
-// stand-in allows the purchase, the store stand-in is asked and answers unpaid, and nothing is granted or consumed. A
+// stand-in first asks the player's birthday (setBirthdayWindow: the date typed, confirmed and kept), then allows the
+// purchase, the store stand-in is asked and answers unpaid, and nothing is granted or consumed. A
 // purchase the store delivers (the test's own call) goes to the server stand-in for verification, which grants its gems,
 // and the store's purchase is consumed.
 [Collection("engine")]
@@ -35,7 +36,19 @@ public class PurchaseTests
                 Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_MiniShopButton>() != null, 60 * 10));
                 commonWindow_MiniShopButton pack = Device.open<commonWindow_MiniShopButton>();
                 Device.tap(pack, "button_");
+                Assert.True(EngineLoop.RunUntil(() => Device.open<setBirthdayWindow>() != null, 60 * 10));
+                setBirthdayWindow birthday = Device.open<setBirthdayWindow>();
+                string[] date = { "2000", "2", "29" };
+                UIButton[] fields = Device.field<UIButton[]>(birthday, "inputArea_");
+                for (int i = 0; i < date.Length; i++)
+                {
+                    TouchScreenKeyboard.Typed = date[i];
+                    Device.tap(fields[i]);
+                }
+                Device.tap(birthday, "okBtn_");
+                Device.tap(birthday, "yesBtn_");
                 Assert.True(EngineLoop.RunUntil(() => failures.Count > 0 && !store.isPurchasing && pack.Button.controlState == UIButton.CONTROL_STATE.NORMAL, 60 * 10));
+                Assert.Equal("2000-02-29", player.birthday);
                 Assert.Equal(0, player.gem);
                 Assert.Equal(0, UserDataHolder.Own.Status.WalletGem.Value);
                 Assert.Empty(consumed);

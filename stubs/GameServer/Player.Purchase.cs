@@ -1,12 +1,14 @@
 // Stand-in for the game server: what the player bought (the shop's and the store purchases' part of the player's
-// state): the gems bought through the store, the store orders granted, the packages and the one-time resource offer
-// bought, the shields' cooldowns, the friend slots added.
+// state): the birthday the purchases ask for, the gems bought through the store, the store orders granted, the
+// packages and the one-time resource offer bought, the shields' cooldowns, the friend slots added.
 using System.Collections.Generic;
 
 namespace GameServer
 {
     public partial class Player
     {
+        // The birthday the player entered (yyyy-MM-dd, as the client sends it); null: none yet.
+        public string birthday;
         // Of the gems held, those bought through the store (paid gems); the others are free gems, spent first.
         public int pgem;
         // The store orders whose gems were granted (their order ids).
