@@ -560,6 +560,14 @@ static class Placeholders
 			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
 			// The leader's row: its background plates are tinted.
 			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
+			// The member list's masks: their edges at the top and bottom of a screen, between which the list shows its
+			// rows (GuildMemberList.setViewableArea).
+			foreach (string mask in new[] { "selfViewMask_", "otherViewMask_" })
+			{
+				GuildBgPanel panel = part(part(view.GetComponent<GuildView>(), "memberListView_").GetComponent<GuildMemberList>(), mask).GetComponent<GuildBgPanel>();
+				part(panel, "topMaskRoot_").transform.localPosition = new Vector3(0f, listArea_g.y * 0.5f, 0f);
+				part(panel, "bottomMaskRoot_").transform.localPosition = new Vector3(0f, -listArea_g.y * 0.5f, 0f);
+			}
 			return viewable(view);
 		});
 		prefab("commonWindow_ContentInputConfirm", typeof(commonWindow_ContentInputConfirm));
