@@ -410,11 +410,14 @@ public class MonstersTests
             Assert.True(device.Relaunch());
             Device.menu("anima");
             Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaSkillSetView>() != null && Device.open<AnimaSkillSetView>().onPushBtnSkillFrame_ != null, 60 * 10));
-            Device.tap(((HeroCureTimer)Device.field(Device.open<HeroHud>(), "cureTimer_")).CutTimeButton);
+            HeroCureTimer cure = (HeroCureTimer)Device.field(Device.open<HeroHud>(), "cureTimer_");
+            Device.tap(cure.CutTimeButton);
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
             Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
 
-            Assert.True(EngineLoop.RunUntil(() => kept.dragonRecoveryAt == 0, 60 * 10));
+            // The hero screen takes the server's reply: its cure timer ends.
+            Assert.True(EngineLoop.RunUntil(() => cure.TimeCharge == null, 60 * 10));
+            Assert.Equal(0, kept.dragonRecoveryAt);
             Assert.True(kept.gem < 100);
             DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
             bool read = false;
