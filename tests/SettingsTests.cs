@@ -24,7 +24,9 @@ public class SettingsTests
             Device.tap(levelUp.Bsw[0]);
             Device.tap(HudMain.Instance.Generic, "homeButton_");
 
-            Assert.True(EngineLoop.RunUntil(() => Device.InTown && (int)player.notificationOptions["push_building_levelup"] == 0, 60 * 10));
+            // The screen holds input until the server stand-in has answered the options it sent.
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown && !UIManager.instance.blockInput, 60 * 10));
+            Assert.Equal(0, (int)player.notificationOptions["push_building_levelup"]);
             Assert.Equal(0.25, System.Convert.ToDouble(player.localOptions["bgmVolume"]), 3);
             Assert.Equal(1, (int)player.notificationOptions["push_shield_lost"]);
 
