@@ -230,11 +230,14 @@ public class GuildTests
 			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
 			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
 
+			GameServer.GuildBattle battle = device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle;
+			long tapped = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-			Assert.Equal((int)GuildBattleDataHolder.BattleState.StandBy, GuildBattleMain.Instance.State);
+			// The battle's state when the button read it: its stand-by, unless the stand-by (seconds long) ended meanwhile.
+			Assert.Contains(GuildBattleMain.Instance.State, new[] { battle.State(tapped), battle.State(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()) });
 			Assert.True(EngineLoop.RunUntil(() => GuildBattleDataHolder.Instance.EnemyGuild.Info.Name == "Early Larks", 60 * 10));
-			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
+			Assert.Equal(battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
 			Assert.Empty(device.Exceptions);
 		}
 	}
