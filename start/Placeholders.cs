@@ -1527,5 +1527,30 @@ static class Placeholders
 			invoking(part(content, "closeBtn_").GetComponent<UIButton>(), content, "onCloseBtn");
 			return window;
 		});
+
+		// The items screen (round 2): its list of the items held (rows "itemViewItemObj") and the selected item's detail,
+		// its four exchange targets' buttons; the exchange (its buttons "exchangeBtn"; its close button) and its finish
+		// (its OK button).
+		Program.PartCounts["ItemViewDetail.exchangeItemIcons_"] = 4;
+		prefab("itemViewRoot", () =>
+		{
+			GameObject root = viewable(wired("itemViewRoot", typeof(ItemViewRoot)));
+			foreach (GameObject icon in parts(part(root.GetComponent<ItemViewRoot>(), "detail_").GetComponent<ItemViewDetail>(), "exchangeItemIcons_")) icon.AddComponent<ExchangeItemIcon>();
+			return root;
+		});
+		prefab("itemViewItemObj", typeof(ItemViewItemObj), typeof(UIListItemContainer));
+		prefab("exchangeItemView", () =>
+		{
+			GameObject view = wired("exchangeItemView", typeof(ExchangeItemView));
+			invoking(child(view, "closeButton", typeof(UIButton)).GetComponent<UIButton>(), view.GetComponent<ExchangeItemView>(), "toBackButton");
+			return view;
+		});
+		prefab("exchangeBtn", typeof(ExchangeBtn), typeof(UIButton));
+		prefab("exchangeItemFinishView", () =>
+		{
+			GameObject view = wired("exchangeItemFinishView", typeof(ExchangeItemFinishView));
+			invoking(part(view.GetComponent<ExchangeItemFinishView>(), "btnTitle_").transform.parent.gameObject.AddComponent<UIButton>(), view.GetComponent<ExchangeItemFinishView>(), "toConfirmButton");
+			return view;
+		});
 	}
 }
