@@ -447,7 +447,13 @@ static class Placeholders
 			return root;
 		});
 		prefab("bldgEventButton", typeof(HudBldgEventButton));
-		prefab("hud", typeof(HudMain));
+		// The side menu opens a unit off its closed place (a closed panel at the open place counts as opened).
+		prefab("hud", () =>
+		{
+			GameObject hud = wired("hud", typeof(HudMain));
+			hud.GetComponentInChildren<HudSideGrandMenu>().GetComponent<GesturePanel>().openPosX_ = 1f;
+			return hud;
+		});
 		prefab("PoliticBuilding", typeof(PoliticBuilding));
 		prefab("buildingAttackRange", typeof(PoliticBuildingAttackRange));
 		// A unit's HP gauge: its background and bar are drawn, the bar a button tinted by side.
@@ -1494,5 +1500,29 @@ static class Placeholders
 			foreach (string call in new[] { "callBtn_", "callFriendBtn_", "freeCallBtn_" }) child(part(lobby.GetComponent<BattleCoopLobbyHud>(), call), "funcIcon", typeof(PackedSprite));
 			return lobby;
 		});
+
+		// The town's layouts (HudPolitic.toLayout): the layout select, whose edit button opens the layout edit on the
+		// layout chosen; its layouts' items (the comment button edits the comment) and their copy target arrow.
+		prefab("PoliticHudLayoutSelect", () =>
+		{
+			GameObject view = wired("PoliticHudLayoutSelect", typeof(MapLayoutSelectView), typeof(MapThumbnailUtil));
+			part(view.GetComponent<MapLayoutSelectView>(), "layoutButton_").AddComponent<EditMapLayoutButton>();
+			return view;
+		});
+		prefab("mapLayoutItem", () =>
+		{
+			GameObject item = wired("mapLayoutItem", typeof(MapLayoutSelectItem), typeof(MapThumbnailUtil));
+			part(item.GetComponent<MapLayoutSelectItem>(), "commentEditButton_").AddComponent<EditMapLayoutComment>();
+			return item;
+		});
+		prefab("arrow", () => new GameObject("arrow"));
+		// The cursor (its model) on each building the layout edit chooses.
+		text("object/text/building_cursor");
+		// A building put away in the layout edit's inventory: its picture (a new player's town's buildings), its grade on
+		// a plate.
+		foreach (string grade in new[] { "bld1_001_01", "bld1_011_01", "bld1_012_01", "bld1_015_01", "bld1_016_01", "bld1_018_01", "bld1_019_01" }) resource("object/texture/buildingImages/" + grade, () => new Texture2D(2, 2));
+		prefab("buildingLevelBg", typeof(PackedSprite));
+		// A layout's picture (its thumbnail, taken of the town) is drawn with this material.
+		resource("object/material/layoutThumbnailMaterial", () => new Material((Shader)null));
 	}
 }

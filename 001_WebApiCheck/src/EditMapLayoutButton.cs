@@ -6,7 +6,8 @@ public class EditMapLayoutButton : MonoBehaviour
 {
 	/// <summary>
 	/// Opens the layout editor on item's layout. onOpen runs as the editor opens, onClose as it
-	/// closes, onReselect then (to show the layout again), onLayoutEnd last; isMapCopy edits a layout just copied.
+	/// closes, onReselect then (to show the layout again), onLayoutEnd once the list's header is back; isMapCopy edits a
+	/// layout just copied.
 	/// </summary>
 	public void editMap(MapLayoutSelectItem item, Action onOpen, Action onClose, Action onReselect,
 		Action<HudLayoutSwitcher.LayoutEndEvent> onLayoutEnd, bool isMapCopy)
@@ -17,6 +18,12 @@ public class EditMapLayoutButton : MonoBehaviour
 			return;
 		}
 		PoliticMapEdit edit = map.Edit;
+		// The list keeps the map suspended (its scene's start); the editor runs it.
+		HudCallbackHolder callbacks = HudMain.Instance.CallbackHolder;
+		if (callbacks.DefaultSceneEndCallback != null)
+		{
+			callbacks.DefaultSceneEndCallback();
+		}
 		edit.changeEditMap(item.MapManageId);
 		edit.layoutState.IsMapCopy = isMapCopy;
 		if (onOpen != null)
@@ -25,7 +32,21 @@ public class EditMapLayoutButton : MonoBehaviour
 		}
 		map.Hud.LayoutModeHud.EndCallback = (bool isSaved) => {
 			map.Hud.LayoutModeHud.EndCallback = null;
+			// The editor ends at once (the town's HUD back), the map suspended again under the list, and the list's
+			// header shown in place of the town's HUD.
 			edit.Fsm.transition(edit.StateNormal);
+			edit.Fsm.update();
+			if (callbacks.SceneStartCallback != null)
+			{
+				callbacks.SceneStartCallback();
+			}
+			// The layout's item shows what the edit left of it (its state: all placed, or some put away) and when it was
+			// saved.
+			item.setMapStatus(edit.getMapStatus(item.MapManageId));
+			if (isSaved)
+			{
+				item.setLastUpdateTime(ServiceLocator<ClockTimer>.Instance.ServerSec);
+			}
 			if (onClose != null)
 			{
 				onClose();
@@ -34,10 +55,7 @@ public class EditMapLayoutButton : MonoBehaviour
 			{
 				onReselect();
 			}
-			if (onLayoutEnd != null)
-			{
-				onLayoutEnd(new HudLayoutSwitcher.LayoutEndEvent(true));
-			}
+			HudMain.Instance.replaceLayout("header", onLayoutEnd);
 		};
 		edit.Fsm.transition(edit.StateLayout);
 	}

@@ -43,9 +43,11 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		public Action DamageHandler;
 	}
 
-	// Grid positions that mean "not on the map": clashing with another building, or kept in the inventory.
-	public static readonly Vector2 ConflictPosition_g = new Vector2(-1f, -1f);
-	public static readonly Vector2 InventoryPosition_g = new Vector2(-2f, -2f);
+	// Grid positions that mean "not on the map": clashing with an obstacle, or kept in the inventory. They lie off the
+	// field (254 and beyond, as PoliticMapEdit's layout switch and copy skip them), so the town-grid conversion and the
+	// server keep them as they are.
+	public static readonly Vector2 ConflictPosition_g = new Vector2(254f, 254f);
+	public static readonly Vector2 InventoryPosition_g = new Vector2(255f, 255f);
 	public static readonly Color defaultColor_g = Color.white;
 	public static readonly Func<PoliticBuilding, object> userBuildingIdGetter_g = b => b.UserBuildingId;
 
@@ -507,9 +509,20 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		side_ = Side.Type.Defense;
 		UpgradeType = BuildingUpgradeType.Normal;
 		prepareParts();
-		Vector2 pos = ServiceLocator<PoliticMap>.Instance.Field.MainGrid.getTownGridToGridPos(new Vector2(ha.getInt("x"), ha.getInt("y")));
+		PoliticBuildingGrid grid = ServiceLocator<PoliticMap>.Instance.Field.MainGrid;
+		Vector2 pos = grid.getTownGridToGridPos(new Vector2(ha.getInt("x"), ha.getInt("y")));
 		setGridPos(editMapId, pos);
 		IsOnGrid = pos != ConflictPosition_g && pos != InventoryPosition_g;
+		// Its places on the owner's other layouts ("layouts": {layout id: {x, y}}); a layout that holds none of it leaves
+		// it unplaced there (0, 0: a layout not set up, as PoliticMapEdit.setMapStateInit reads it).
+		HashAccessor layouts = ha.getHashAccessor("layouts", new HashAccessor(new Hashtable()));
+		for (int i = 0; i < gridPoses_.Length; i++)
+		{
+			int mapId = PoliticMapEdit.getArrayIdToMapId(i);
+			if (mapId == editMapId) continue;
+			HashAccessor cell = layouts.getHashAccessor(mapId.ToString(), null);
+			gridPoses_[i] = cell == null ? Vector2.zero : grid.getTownGridToGridPos(new Vector2(cell.getInt("x"), cell.getInt("y")));
+		}
 		// The grade is the one built; while buildup_at is ahead, the next grade is being built.
 		DateTime end = ClockTimer.getDateTimeByUnixTime(ha.getLong("buildup_at"));
 		double sec = UpgradeInfo.TimeCostSeconds;

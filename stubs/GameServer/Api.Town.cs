@@ -7,7 +7,8 @@ namespace GameServer
 {
     partial class Api
     {
-        // The whole town (PoliticMap.loadFromPlayerMap), with the resources and profile the client reads beside it.
+        // The whole town (PoliticMap.loadFromPlayerMap), each building with its cells on the other layouts
+        // (Player.Layout.cs), with the resources and profile the client reads beside it.
         [Call("home/map/get_all")]
         Dictionary<string, object> homeMapGetAll(Player player, Dictionary<string, object> param)
         {
@@ -16,7 +17,7 @@ namespace GameServer
             {
                 { "profile", player.Profile() },
                 { "resources", player.Resources() },
-                { "buildings", player.Buildings() },
+                { "buildings", player.BuildingsOnLayouts() },
                 { "makers", player.makers },
                 { "labors", player.labors },
                 { "obstacles", player.obstacles },

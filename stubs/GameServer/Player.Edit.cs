@@ -234,6 +234,7 @@ namespace GameServer
             traps.Remove(userBuildingId);
             cannons.Remove(userBuildingId);
             directions.Remove(userBuildingId);
+            foreach (Dictionary<string, int[]> cells in layouts.Values) cells.Remove(userBuildingId);
         }
 
         // The parts a building of this kind keeps beside it (the client's makers, labors, traps and cannons).

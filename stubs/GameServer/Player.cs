@@ -84,6 +84,7 @@ namespace GameServer
                 { "friends_ext", friendsExtended },
                 { "buildObstacleAt", buildObstacleAt },
                 { "current_map", currentMap },
+                { "current_guild_map", currentGuildMap },
                 { "guild_id", guildId },
                 { "guild_name", guildName },
                 { "guild_flag_id", guildFlagId },
