@@ -1494,5 +1494,16 @@ static class Placeholders
 			foreach (string call in new[] { "callBtn_", "callFriendBtn_", "freeCallBtn_" }) child(part(lobby.GetComponent<BattleCoopLobbyHud>(), call), "funcIcon", typeof(PackedSprite));
 			return lobby;
 		});
+
+		// Co-op rooms joined by their number (round 2): the room select's keypad (BattleCoopSelectTenky): ten number keys,
+		// each typing its own digit, and the five places of the number shown.
+		Program.PartCounts["BattleCoopSelectTenky.numKey_"] = 10;
+		Program.PartCounts["BattleCoopSelectTenky.disp_"] = 5;
+		prefab("BattleCoopRoomSelectTenky", () =>
+		{
+			GameObject pad = wired("BattleCoopRoomSelectTenky", typeof(BattleCoopSelectTenky));
+			set(pad.GetComponent<BattleCoopSelectTenky>(), "keyValue_", new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
+			return pad;
+		});
 	}
 }

@@ -59,9 +59,9 @@ public class CoopTests
         public void OnEvent(EventData data) { events_.Add((byte[])data.Parameters[paramPacket]); }
     }
 
-    // From the town: the battle button, the quest select's co-op tab and its area, the stage select's button and the
-    // room select's new room; the lobby, once it stands in the room's realtime room.
-    static BattleCoopLobbyHud openNewRoom()
+    // From the town: the battle button, the quest select's co-op tab and its area, the stage select's button; the room
+    // select.
+    static BattleCoopRoomSelectHud roomSelect()
     {
         Device.tap(HudMain.Instance.Politic, "battleButton_");
         QuestSelectView view = null;
@@ -74,10 +74,22 @@ public class CoopTests
         Device.tap(Device.field<BTButton>(stages, "btn_"));
         BattleCoopRoomSelectHud rooms = null;
         Assert.True(EngineLoop.RunUntil(() => (rooms = Device.open<BattleCoopRoomSelectHud>()) != null, 60 * 10));
-        Device.tap(Device.field<BTButton>(rooms, "selectCreateBtn_"));
+        return rooms;
+    }
+
+    // The lobby, once it stands in the room's realtime room.
+    static BattleCoopLobbyHud lobbyInRoom()
+    {
         BattleCoopLobbyHud lobby = null;
         Assert.True(EngineLoop.RunUntil(() => (lobby = Device.open<BattleCoopLobbyHud>()) != null && Device.field<bool>(lobby, "isPhotonAlready"), 60 * 20));
         return lobby;
+    }
+
+    // The room select's new room: its lobby.
+    static BattleCoopLobbyHud openNewRoom()
+    {
+        Device.tap(Device.field<BTButton>(roomSelect(), "selectCreateBtn_"));
+        return lobbyInRoom();
     }
 
     // The lobby's deck button: the co-op deck's first slot takes the monster (its slot, the monster, the slot menu's
@@ -141,6 +153,33 @@ public class CoopTests
             Assert.True(EngineLoop.RunUntil(() => Device.open<BattleResultMain>() != null, 60 * 30));
             Assert.Equal(3, own.coopStars["4_1_1"]);
             Assert.Equal(1, own.coopClears["4_1_1"]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // Another player makes a room and stands in its realtime room; the player joins it from the room select by its
+    // number, typed on the keypad: the lobby opens in the room, with both members.
+    [Fact]
+    public void RoomIsJoinedByTheNumberTypedOnTheKeypad()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Member owner = new Member(device);
+            HashAccessor room = new HashAccessor(owner.Player.Call("coop_quest/create_room", "area_id", "4_1", "stage_id", "4_1_1"))["room_info"];
+            owner.Join("coop_battle:" + room.getInt("room_id"));
+
+            Device.tap(Device.field<BTButton>(roomSelect(), "searchBtn_"));
+            BattleCoopSelectTenky pad = null;
+            Assert.True(EngineLoop.RunUntil(() => (pad = Device.open<BattleCoopSelectTenky>()) != null, 60 * 10));
+            // Its keys take their digits once it has started (the frame after it shows).
+            EngineLoop.RunFrames(1);
+            UIButton[] keys = Device.field<UIButton[]>(pad, "numKey_");
+            foreach (char digit in room.getString("entrant_no")) Device.tap(keys[digit - '0']);
+            Device.tap(Device.field<UIButton>(pad, "okKey_"));
+            BattleCoopLobbyHud lobby = lobbyInRoom();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<SpriteText>(lobby, "menberListHederText_").Text == "2/4", 60 * 10));
+            Assert.Equal(room.getInt("room_id"), device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId).coopRoom.id);
             Assert.Empty(device.Exceptions);
         }
     }
