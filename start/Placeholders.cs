@@ -134,6 +134,8 @@ static class Placeholders
 		}
 		// The replay statement's button plays its replay (ChatItemBase.replay).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
+		// A co-op call's button takes the player to its room (ChatItemBase.toCoopBattle).
+		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Coop].GetComponent<ChatItem_CoopObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toCoopBattle");
 		GameObject nameBg = new GameObject("nameBg");
 		nameBg.transform.parent = item.transform;
 		nameBg.AddComponent<UnityEngine.UI.Image>();

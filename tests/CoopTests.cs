@@ -7,6 +7,7 @@ using Xunit;
 // Co-op quests from the town (issue 34): the quest select's co-op area opens its stage select, whose room opens the
 // lobby in the room's realtime room; a second member (another player's device) joins by the room's number and gets
 // ready, and the quest is played in step with the room (its announced start, the host's broken buildings) to its result.
+// A room another player made is joined by its number typed on the room select's keypad, or from its calls in the chat.
 [Collection("engine")]
 public class CoopTests
 {
@@ -92,11 +93,17 @@ public class CoopTests
         return lobbyInRoom();
     }
 
-    // The lobby's deck button: the co-op deck's first slot takes the monster (its slot, the monster, the slot menu's
-    // set), and the back button saves the deck and returns to the lobby.
+    // The lobby's deck button: the co-op deck's first slot takes the monster, and the deck is saved.
     static void setDeck(BattleCoopLobbyHud lobby, int monster)
     {
         Device.tap(Device.field<UIButton>(lobby, "deckBtn_"));
+        editDeck(monster, HudMain.Instance.Generic.BackButton);
+    }
+
+    // The co-op deck's edit: its first slot takes the monster (its slot, the monster, the slot menu's set), and the header's
+    // button (back, or home where no screen is behind) saves the deck and leaves the edit.
+    static void editDeck(int monster, UIButton leave)
+    {
         SummonMonsterCoopDeck deck = null;
         Assert.True(EngineLoop.RunUntil(() => (deck = Device.open<SummonMonsterCoopDeck>()) != null && Device.field(deck, "list_") != null, 60 * 10));
         object slots = ((Array)Device.field(deck, "groups_")).GetValue(0);
@@ -104,7 +111,7 @@ public class CoopTests
         SummonMonsterScrollList list = Device.field<SummonMonsterScrollList>(deck, "list_");
         Device.tap(list.getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(monster)).GetComponent<UIButton>());
         Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
-        Device.tap(HudMain.Instance.Generic.BackButton);
+        Device.tap(leave);
         Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterCoopDeck>() == null, 60 * 10));
     }
 
@@ -155,6 +162,57 @@ public class CoopTests
             Assert.Equal(1, own.coopClears["4_1_1"]);
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // Another player, a guild member and friend of the player's, makes a room and calls the guild's members and its
+    // friends to it: both calls show in the player's guild chat. The player, whose co-op deck is empty, is sent from the
+    // call to the deck's edit first; from the call again, the room's number stands on the keypad, and its OK takes the
+    // player to the room's lobby.
+    [Fact]
+    public void CallsToARoomShowInTheChatAndTakeThePlayerToItsLobby()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Member owner = new Member(device);
+            GameServer.Player caller = device.Server.FindPlayer(owner.Player.UserId);
+            owner.Player.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+            GameServer.Guild guild = device.Server.FindGuild(caller.guildId);
+            guild.members.Add(own);
+            own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            own.friends.Add(caller.userId);
+            caller.friends.Add(own.userId);
+            HashAccessor room = new HashAccessor(owner.Player.Call("coop_quest/create_room", "area_id", "4_1", "stage_id", "4_1_1"))["room_info"];
+            owner.Join("coop_battle:" + room.getInt("room_id"));
+            owner.Player.Call("coop_quest/call_guild_member", "room_id", room.getInt("room_id"));
+            owner.Player.Call("coop_quest/call_friend", "room_id", room.getInt("room_id"));
+
+            Device.click(friendCall());
+            Device.confirm();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterCoopDeck>() != null, 60 * 10));
+            editDeck(1, HudMain.Instance.Generic.HomeButton);
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
+            Device.click(friendCall());
+            BattleCoopSelectTenky pad = null;
+            Assert.True(EngineLoop.RunUntil(() => (pad = Device.open<BattleCoopSelectTenky>()) != null, 60 * 20));
+            EngineLoop.RunFrames(1);
+            Device.tap(Device.field<UIButton>(pad, "okKey_"));
+            BattleCoopLobbyHud lobby = lobbyInRoom();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<SpriteText>(lobby, "menberListHederText_").Text == "2/4", 60 * 10));
+            Assert.Equal(room.getInt("room_id"), own.coopRoom.id);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The chat opened from the town, once it shows both calls (the guild's and the friend's): the friend's join button.
+    static UnityEngine.UI.Button friendCall()
+    {
+        HudMain.Instance.Politic.ChatViewObj.transform.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+        ChatItem_CoopObj[] calls = null;
+        Assert.True(EngineLoop.RunUntil(() => (calls = Array.FindAll(UnityEngine.Object.FindObjectsOfType<ChatItem_CoopObj>(), c => c.gameObject.activeInHierarchy)).Length == 2, 60 * 10));
+        ChatItem_CoopObj friend = Array.Find(calls, c => Device.field<ChatStatement>(c, "statement_").Type == ChatStatement.ChatType.FriendCoop);
+        return Device.field<UnityEngine.UI.Button>(friend, "battleButton_");
     }
 
     // Another player makes a room and stands in its realtime room; the player joins it from the room select by its

@@ -2,7 +2,8 @@
 // HUD's chat root. Its open button (a tap, or a flick right) brings in the chat's view and a tap, a flick left or the
 // back button takes it out. The view holds two chats (ChatTypePack), each an upper view (the input and its send
 // button, the guild's yell request, the translate switch) and a scroll view of statements: the guild's
-// (ChatMain.ChatList) and the global one (ChatMain.GlobalChatList); each chat's change button switches to the other.
+// (ChatMain.ChatList, with the calls to battles of ChatMain.ChatListBattle) and the global one (ChatMain.GlobalChatList);
+// each chat's change button switches to the other.
 // While the view is in, ChatMain reads both and calls back here to show them. The upper views' buttons call
 // sendMessage, sendRequest and switchTranslate.
 using System.Collections.Generic;
@@ -150,6 +151,10 @@ public class ChatCanvas : MonoBehaviour
 				}
 				statements.Add(st);
 			}
+			// The calls to battles (the guild members' and the friends') stand among the statements by their time, newest
+			// first as the statements.
+			statements.AddRange(chatMain_.ChatListBattle);
+			statements = new List<ChatStatement>(System.Linq.Enumerable.OrderByDescending(statements, st => st.ChatTime));
 			guild_.scroll_.setStatements(statements);
 			guild_.scroll_.setTapEventEnable(isTapEventEnable_);
 			chatMain_.NewStatement = false;

@@ -27,11 +27,15 @@ namespace GameServer
             public List<string> yells;
             public int replayLogId;
             public Dictionary<string, object> options;
+            public string type;	// a call's type ("coop", "coop_friend_call"); a statement's follows its kind
         }
 
         // The global chat, and each guild's chat by guild id, oldest first.
         readonly List<ChatEntry> globalChat_ = new List<ChatEntry>();
         readonly Dictionary<int, List<ChatEntry>> guildChats_ = new Dictionary<int, List<ChatEntry>>();
+        // The calls to battles: each guild's (its members' calls), and each player's from its friends, by user id.
+        readonly Dictionary<int, List<ChatEntry>> guildBattleCalls_ = new Dictionary<int, List<ChatEntry>>();
+        readonly Dictionary<string, List<ChatEntry>> coopFriendCalls_ = new Dictionary<string, List<ChatEntry>>();
 
         [Call("chat/get_global")]
         Dictionary<string, object> chatGetGlobal(Player player, Dictionary<string, object> param)
@@ -170,18 +174,37 @@ namespace GameServer
             return new Dictionary<string, object> { { "replay", replayOf(log) } };
         }
 
+        // The guild's calls after from_index.
         [Call("chat/get_battle_calls")]
         Dictionary<string, object> chatGetBattleCalls(Player player, Dictionary<string, object> param)
         {
-            return chatPart(player, "battle_calls");
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply["battle_calls"] = player.HasGuild ? chatEntries(guildBattleCalls(player.guildId), Convert.ToInt32(param["from_index"])) : new Dictionary<string, object>();
+            return reply;
         }
 
+        // The player's friends' co-op calls after from_index (no raid is called to the chat).
         [Call("chat/get_coop_friend_calls")]
         Dictionary<string, object> chatGetCoopFriendCalls(Player player, Dictionary<string, object> param)
         {
-            Dictionary<string, object> reply = chatPart(player, "coop_calls");
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply["coop_calls"] = chatEntries(coopFriendCalls(player.userId), Convert.ToInt32(param["from_index"]));
             reply["raid_calls"] = new Dictionary<string, object>();
             return reply;
+        }
+
+        List<ChatEntry> guildBattleCalls(int guildId)
+        {
+            List<ChatEntry> calls;
+            if (!guildBattleCalls_.TryGetValue(guildId, out calls)) guildBattleCalls_[guildId] = calls = new List<ChatEntry>();
+            return calls;
+        }
+
+        List<ChatEntry> coopFriendCalls(string userId)
+        {
+            List<ChatEntry> calls;
+            if (!coopFriendCalls_.TryGetValue(userId, out calls)) coopFriendCalls_[userId] = calls = new List<ChatEntry>();
+            return calls;
         }
 
         // No emergency alert is posted.
@@ -230,7 +253,7 @@ namespace GameServer
                 Player sender = FindPlayer(e.userId);
                 Dictionary<string, object> entry = new Dictionary<string, object>
                 {
-                    { "type", e.yells != null ? "yell" : e.replayLogId != 0 ? "replay" : "text" },
+                    { "type", e.type ?? (e.yells != null ? "yell" : e.replayLogId != 0 ? "replay" : "text") },
                     { "time", e.time },
                     { "body", e.text },
                     { "viewer_id", int.Parse(e.userId) },

@@ -28,13 +28,15 @@ namespace GameServer
             return newChatSession(player);
         }
 
-        // Every part of the guild chat: its statements and yells (Api.Chat.Social.cs), the player's yells; replays and
-        // battle calls none.
+        // Every part of the guild chat: its statements, yells and battle calls (Api.Chat.Social.cs), the player's yells and
+        // friends' calls; replays none.
         [Call("chat/get_all")]
         Dictionary<string, object> chatGetAll(Player player, Dictionary<string, object> param)
         {
             Dictionary<string, object> reply = chatRevisions(player);
-            foreach (string part in new[] { "replays", "battle_calls" }) reply[part] = new Dictionary<string, object>();
+            reply["replays"] = new Dictionary<string, object>();
+            reply["battle_calls"] = player.HasGuild ? chatEntries(guildBattleCalls(player.guildId), 0) : new Dictionary<string, object>();
+            reply["coop_calls"] = chatEntries(coopFriendCalls(player.userId), 0);
             reply["entries"] = player.HasGuild ? chatEntries(guildChat(player.guildId), 0) : new Dictionary<string, object>();
             reply["yells"] = chatYells(player);
             reply["user_yells_info"] = new Dictionary<string, object> { { "yell_donated", player.yellDonated }, { "yell_requested", player.yellRequested } };
@@ -64,15 +66,17 @@ namespace GameServer
             return new Dictionary<string, object> { { "chat_session_id", id } };
         }
 
-        // The revisions of the guild chat's parts (the statements' follows its newest statement).
+        // The revisions of the guild chat's parts and of the friends' calls (the statements' and the calls' follow their
+        // newest).
         Dictionary<string, object> chatRevisions(Player player)
         {
             int last = guildChatLast(player);
+            int calls = player.HasGuild ? guildBattleCalls(player.guildId).Count : 0;
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
-                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", guildChatYells(player) }, { "replay", 0 }, { "battle_call", 0 } } },
+                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", guildChatYells(player) }, { "replay", 0 }, { "battle_call", calls }, { "coop_friend_call", coopFriendCalls(player.userId).Count } } },
                 { "last_entry_index", last },
-                { "last_battle_call_index", 0 },
+                { "last_battle_call_index", calls },
                 { "im_count", player.instantMessages.Count },
                 // No emergency alert is posted.
                 { "has_ea", false },

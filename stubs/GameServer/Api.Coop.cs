@@ -19,6 +19,9 @@ namespace GameServer
         const int coopRetrySeconds_g = 2;
         // The slots of the co-op deck the client keeps (CoopDeckData, two).
         const int coopDeckSlots_g = 2;
+        // The messages of a guild member's call and of a friend's (ChatItem_CoopObj: the friend's is the client's own).
+        const string coopGuildCallBody_g = "ChatMsg_coop_called_body";
+        const string coopFriendCallBody_g = "ChatMsg_coop_friend_called_body";
 
         readonly Dictionary<long, CoopRoom> coopRooms_ = new Dictionary<long, CoopRoom>();
         long nextCoopRoomId_ = 1;
@@ -95,7 +98,6 @@ namespace GameServer
             if (coopRoomSize_g <= room.members.Count) return new Dictionary<string, object> { { "result", resultCoopFull_g } };
             room.members.Add(player.userId);
             player.coopRoom = room;
-            player.coopCalls.Remove(room.id);
             return new Dictionary<string, object> { { "room_info", roomInfo(room) } };
         }
 
@@ -177,17 +179,33 @@ namespace GameServer
             return reply;
         }
 
-        // Calls the player's guild members to the player's room.
+        // Calls the player's guild members to the player's room: a call in the guild chat's battle calls (a player in no
+        // guild calls nobody).
         [Call("coop_quest/call_guild_member")]
         Dictionary<string, object> coopCallGuildMember(Player player, Dictionary<string, object> param)
         {
             CoopRoom room = player.coopRoom;
             if (room == null || room.id != Convert.ToInt64(param["room_id"])) return new Dictionary<string, object> { { "result", resultCoopNoRoom_g } };
-            foreach (Player other in players_.Values)
-            {
-                if (other != player && player.HasGuild && other.guildId == player.guildId) other.coopCalls.Add(room.id);
-            }
+            if (player.HasGuild) coopCall(guildBattleCalls(player.guildId), player, room, "coop", coopGuildCallBody_g);
             return new Dictionary<string, object>();
+        }
+
+        // Calls the player's friends to the player's room: a call in each friend's friend calls.
+        [Call("coop_quest/call_friend")]
+        Dictionary<string, object> coopCallFriend(Player player, Dictionary<string, object> param)
+        {
+            CoopRoom room = player.coopRoom;
+            if (room == null || room.id != Convert.ToInt64(param["room_id"])) return new Dictionary<string, object> { { "result", resultCoopNoRoom_g } };
+            foreach (string friend in player.friends) coopCall(coopFriendCalls(friend), player, room, "coop_friend_call", coopFriendCallBody_g);
+            return new Dictionary<string, object>();
+        }
+
+        // A call to the room as the chat shows it (ChatItem_CoopObj): its message, the caller and, as its options, the caller,
+        // the room's area and stage and the entrant number the called join by.
+        void coopCall(List<ChatEntry> calls, Player player, CoopRoom room, string type, string body)
+        {
+            Dictionary<string, object> options = new Dictionary<string, object> { { "0", int.Parse(player.userId) }, { "1", room.areaId }, { "2", room.stageId }, { "5", room.entrantNo } };
+            calls.Add(new ChatEntry { id = calls.Count + 1, userId = player.userId, text = body, time = now(), type = type, options = options });
         }
 
         // The co-op deck as deck/get_deck_all lists it ("co"): the deck by its number and the slots it has.

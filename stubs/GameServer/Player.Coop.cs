@@ -25,7 +25,5 @@ namespace GameServer
         // The best stars and the clears of each co-op stage the player finished, by stage id.
         public readonly Dictionary<string, int> coopStars = new Dictionary<string, int>();
         public readonly Dictionary<string, int> coopClears = new Dictionary<string, int>();
-        // The co-op rooms others called the player to, by room id.
-        public readonly HashSet<long> coopCalls = new HashSet<long>();
     }
 }
