@@ -1507,5 +1507,15 @@ static class Placeholders
 			set(pad.GetComponent<BattleCoopSelectTenky>(), "keyValue_", new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
 			return pad;
 		});
+
+		// The guild battle's visits (round 2): the HUD of a town visited (HudView) and its guild battle panel of the best
+		// attack taken, hidden as the HUD's layouts keep it (no layout row of the tables shows it).
+		prefab("viewHud", () =>
+		{
+			GameObject hud = wired("viewHud", typeof(HudView));
+			part(hud.GetComponent<HudView>(), "gvgMaxAttackRoot_").SetActive(false);
+			return hud;
+		});
+		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
 	}
 }

@@ -216,9 +216,10 @@ public class GuildTests
 	}
 
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
-	// the battle the stand-in keeps, in its stand-by, against the other guild.
+	// the battle the stand-in keeps, in its stand-by, against the other guild, whose member's town is visited from its
+	// ship.
 	[Fact]
-	public void MatchedGuildsBattleButtonOpensTheBattleTop()
+	public void MatchedGuildsBattleButtonOpensTheBattleTopAndTheEnemysTownIsVisited()
 	{
 		using (Device device = new Device())
 		{
@@ -235,6 +236,13 @@ public class GuildTests
 			Assert.Equal((int)GuildBattleDataHolder.BattleState.StandBy, GuildBattleMain.Instance.State);
 			Assert.True(EngineLoop.RunUntil(() => GuildBattleDataHolder.Instance.EnemyGuild.Info.Name == "Early Larks", 60 * 10));
 			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
+
+			// The arrow turns the stand-by's top from the own guild's ships to the enemy's.
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpView && map.OwnerUser.UserId == other.UserId && map.IsSetupFinished, 60 * 20));
+			Assert.Equal(device.Server.FindPlayer(other.UserId).Buildings().Count, map.BuildingManager.Buildings.Count);
 			Assert.Empty(device.Exceptions);
 		}
 	}

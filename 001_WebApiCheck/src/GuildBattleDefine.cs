@@ -4,7 +4,9 @@ public static class GuildBattleDefine
 	// Same values as GuildBattleDataHolder.BattleState.
 	public enum BattleState
 	{
-		WAIT_SET_DEF_UNIT = (int)GuildBattleDataHolder.BattleState.StandBy,	// defence units are being set
+		// The battle over and its result not yet judged: a ship's choice is dropped then (GuildBattleTopShip). Not the
+		// stand-by, whose windows offer the enemy's visit and the own ship's defence and rental settings.
+		WAIT_SET_DEF_UNIT = (int)GuildBattleDataHolder.BattleState.WaitJudge,
 		IN_BATTLE = (int)GuildBattleDataHolder.BattleState.Battle,
 	}
 

@@ -234,6 +234,8 @@ namespace GameServer
         const int attackNoCount_g = -32;
         // A member's attacks in a battle: one a guild deck (GuildDeckMax).
         const int guildAttacks_g = 2;
+        // A visit refused (PoliticMapLoader's GuildPvpView: one of the codes it names).
+        const int scoutRefused_g = -15;
 
         [Call("guild_battle/user_battle_set_target_data")]
         Dictionary<string, object> guildBattleSetTarget(Player player, Dictionary<string, object> param)
@@ -320,6 +322,21 @@ namespace GameServer
                 { "offense_data", attack.offenseData },
                 { "result", new Dictionary<string, object> { { "stars", attack.stars }, { "result_ratio", attack.ratio }, { "get_gold", 0 }, { "get_mana", 0 }, { "get_gran", 0 } } },
             };
+        }
+
+        // A member of the battle's guilds visited from the battle top (its ship's visit): its town, as the map loads a
+        // player's (its buildings, resources and defence). A player of neither guild is not shown (-15, a choice of the
+        // refusals the visit names).
+        [Call("guild_battle/scout")]
+        Dictionary<string, object> guildBattleScout(Player player, Dictionary<string, object> param)
+        {
+            GuildBattle battle = guildBattles_.Find(b => b.id == number(param, "guild_battle_id"));
+            Player target = FindPlayer(number(param, "target_id").ToString());
+            if (battle == null || target == null || (target.guildId != battle.upper.id && target.guildId != battle.lower.id)) return guildResult(scoutRefused_g);
+            Dictionary<string, object> town = homeMapGetAll(target, null);
+            town["user_id"] = int.Parse(target.userId);
+            town["profile"] = profileOf(target);
+            return town;
         }
 
         // The helpers of a guild battle's attack: the other members of the player's guild, as the PvP's helpers lend
