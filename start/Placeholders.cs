@@ -1398,8 +1398,12 @@ static class Placeholders
 		prefab("battleRentalPlayerItem", () =>
 		{
 			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
-			// Each helper's icon stands on a sprite.
-			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
+			// Each helper's icon stands on a sprite; its type (guild, friend) on a plate the type tints.
+			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>())
+			{
+				part(item, "iconRoot_").AddComponent<PackedSprite>();
+				part(item, "typePanel_").AddComponent<UIButton>();
+			}
 			return row;
 		});
 		// A deck's six slots.

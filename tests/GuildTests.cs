@@ -250,7 +250,8 @@ public class GuildTests
 	// The guild battle from the town, as three players play it: another player's guild has entered; the town's player
 	// makes a guild of ten members and, from the battle's petition screen, enters them by member select, which matches
 	// the two guilds. Once the stand-by (guild_battle_time) is over, the player sets a guild deck of each of the two from
-	// the battle top, attacks the enemy's ship (its window, the attack's confirmation), breaks a building and retreats.
+	// the battle top, attacks the enemy's ship (its window, the attack's confirmation) with the monster a guild member
+	// lends, breaks a building and retreats.
 	// A member who joins later, on another device, watches that attack from the enemy's ship: its replay breaks the
 	// same building.
 	[Fact]
@@ -264,7 +265,9 @@ public class GuildTests
 			Assert.True(Device.BootToTown());
 			Device.createGuild("Night Owls");
 			int guildId = UserDataHolder.Own.Status.GuildId;
-			for (int i = 0; i < 9; i++) new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", guildId);
+			Device.Player lender = new Device.Player(device.Server);
+			lender.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_0", 1 } });
+			for (int i = 0; i < 9; i++) (i == 0 ? lender : new Device.Player(device.Server)).Call("guild/join_in_guild", "guild_id", guildId);
 			GameServer.Guild guild = device.Server.FindGuild(guildId);
 
 			Device.home();
@@ -298,13 +301,21 @@ public class GuildTests
 			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpBattle && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
 			PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
-			Device.startAndPutDownBeside(weakest);
+			// The attack's helper: the guild member lending a monster.
+			Device.tap(HudMain.Instance.Battle, "startButton_");
+			HudRentalWindowItem helpers = null;
+			Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null && helpers.Right.gameObject.activeSelf, 60 * 10));
+			Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
+			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Battle.isBattling(), 60 * 20));
+			Device.tapMap(weakest.transform.position + new Vector3(-150f, 0f, -150f));
 			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
 			BattleResultMain result = Device.retreat();
 			Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
 			Device.tap(Device.field<UIButton>(result, "homeButton_"));
 			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
 			Assert.True(guild.battle.attacks[0].finished);
+			Assert.Equal(int.Parse(lender.UserId), guild.battle.attacks[0].assistMonster["user_id"]);
 
 			string broken = weakest.UserBuildingId;
 			Assert.True(device.BootOtherDevice());

@@ -252,7 +252,7 @@ namespace GameServer
             return pvpTarget(player, enemy, 0);
         }
 
-        // The attack found (set_target_data) starts with the deck chosen.
+        // The attack found (set_target_data) starts with the deck and the helper chosen (set_user_battle_assistant).
         [Call("guild_battle/user_battle_start")]
         Dictionary<string, object> guildBattleUserBattleStart(Player player, Dictionary<string, object> param)
         {
@@ -260,7 +260,7 @@ namespace GameServer
             Guild guild = memberGuild(player);
             if (found == null || found.key != Convert.ToString(param["battle_key"]) || guild == null || guild.battle == null) return guildResult(resultNoBattle_g);
             found.started = true;
-            guild.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData });
+            guild.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") });
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
         }
 
@@ -287,7 +287,7 @@ namespace GameServer
                 { "user_id", int.Parse(player.userId) },
                 { "profile", profileOf(player) },
                 { "deck_monsters", new Dictionary<string, object>() },
-                { "assist_monster", new Dictionary<string, object>() },
+                { "assist_monster", attack.assistMonster },
                 { "dragon", new Dictionary<string, object>() },
             };
             // The guild battle's bonus (ResultDataHolder reads it as resources in a guild battle): none.
@@ -352,6 +352,18 @@ namespace GameServer
                 if (guild != null && guild.members.Contains(lender) && lender.guildAuthority != Player.GuildApplicant) members[members.Count.ToString()] = helper;
             }
             return new Dictionary<string, object> { { "guild_members", members } };
+        }
+
+        // The helper chosen for an attack (assistant_id): a member of the player's guild lending a monster, as
+        // get_user_battle_assistant_list lists them; taken as assistant/select_rental_monster takes a helper (its cost
+        // paid in mana, kept for the attack's start, the money held in the reply).
+        [Call("guild_battle/set_user_battle_assistant")]
+        Dictionary<string, object> guildBattleSetAssistant(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            Player helper = FindPlayer(Convert.ToString(param["assistant_id"]));
+            if (guild == null || helper == null || !guild.members.Contains(helper) || helper.guildAuthority == Player.GuildApplicant) return new Dictionary<string, object> { { "result", -1 }, { "resources", player.Resources() } };
+            return assistantSelectRentalMonster(player, param);
         }
 
         // ---- the decks: kept as the player sends them

@@ -177,5 +177,6 @@ namespace GameServer
         public byte[] replay;
         public Dictionary<string, object> defenseData;
         public Dictionary<string, object> offenseData;
+        public Dictionary<string, object> assistMonster;	// the helper's monster it fought with (empty: none)
     }
 }
