@@ -642,7 +642,14 @@ static class Placeholders
 		prefab("guildBattleTopMiniWindow", () =>
 		{
 			GameObject window = wired("guildBattleTopMiniWindow", typeof(GuildBattleTopMiniWindow));
-			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" }) labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" })
+			{
+				labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+				// Each status's slot takes taps (the monster to lend or borrow).
+				GameObject slot = part(part(window.GetComponent<GuildBattleTopMiniWindow>(), status).GetComponent<SummonMonsterItemStatusViewGuidBattle>(), "slot_");
+				slot.AddComponent<UIButton>();
+				slot.AddComponent<BoxCollider>();
+			}
 			return window;
 		});
 		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));

@@ -216,15 +216,25 @@ public class GuildTests
 	}
 
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
-	// the battle the stand-in keeps, in its stand-by, against the other guild, whose member's town is visited from its
-	// ship.
+	// the battle the stand-in keeps, in its stand-by, against the other guild. In the stand-by the player borrows a
+	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), and visits the
+	// enemy member's town from its ship.
 	[Fact]
-	public void MatchedGuildsBattleButtonOpensTheBattleTopAndTheEnemysTownIsVisited()
+	public void MatchedGuildsBattleTopLendsAFriendsMonsterAndVisitsTheEnemysTown()
 	{
 		using (Device device = new Device())
 		{
 			Assert.True(Device.BootToTown());
 			Device.createGuild("Night Owls");
+			Device.home();
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.Player friend = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+			friend.rentalMonsters["1_0"] = 1;
+			own.friends.Add(friend.userId);
+			friend.friends.Add(own.userId);
+			// The friend list, read once, tells the client the player has a friend.
+			Device.menu("friend");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null && UserDataHolder.Own.Status.FriendCount == 1, 60 * 10));
 			Device.home();
 			Device.Player other = new Device.Player(device.Server);
 			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
@@ -236,6 +246,20 @@ public class GuildTests
 			Assert.Equal((int)GuildBattleDataHolder.BattleState.StandBy, GuildBattleMain.Instance.State);
 			Assert.True(EngineLoop.RunUntil(() => GuildBattleDataHolder.Instance.EnemyGuild.Info.Name == "Early Larks", 60 * 10));
 			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
+
+			int mana = own.mana;
+			SummonMonsterItemStatusViewGuidBattle friendSlot = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "friendReforcementMonsterStatus_");
+			Device.tap(Device.field<SummonMonsterScrollItemSlot>(friendSlot, "slot_").GetComponent<UIButton>());
+			HudRentalWindowItem friends = null;
+			Assert.True(EngineLoop.RunUntil(() => (friends = Device.open<HudRentalWindowItem>()) != null && friends.Right.gameObject.activeSelf, 60 * 10));
+			Device.tap(Device.field<UIButton>(friends.Right, "button_"));
+			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+			Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+			Assert.True(EngineLoop.RunUntil(() => friend.guildSupports["guild_battle"].Exists(s => s.type == 2 && s.viewerId.ToString() == own.userId), 60 * 10));
+			Assert.Equal(mana - 100, own.mana);
+			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(friendSlot, "rein_").activeSelf, 60 * 10));
+			Device.backKey();
 
 			// The arrow turns the stand-by's top from the own guild's ships to the enemy's.
 			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
@@ -343,8 +367,14 @@ public class GuildTests
 	// The window of the enemy guild's first ship (the battle top shows the enemy's ships while the battle is on).
 	static GuildBattleTopMiniWindow enemyShipWindow()
 	{
+		return shipWindow(false);
+	}
+
+	// The window of the own or the enemy guild's first ship.
+	static GuildBattleTopMiniWindow shipWindow(bool own)
+	{
 		GuildBattleTopShip ship = null;
-		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => !Device.field<bool>(s, "isOwnGuild_") && Device.field<int>(s, "shipIndex") == 0 && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
+		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => Device.field<bool>(s, "isOwnGuild_") == own && Device.field<int>(s, "shipIndex") == 0 && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
 		Device.tap(Device.field<UIButton>(ship, "btn_"));
 		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() != null, 60 * 10));
 		return Device.open<GuildBattleTopMiniWindow>();

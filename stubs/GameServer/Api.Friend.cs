@@ -118,6 +118,9 @@ namespace GameServer
                 entry["friend_id"] = int.Parse(other.userId);
                 entry["text"] = p.Value;
                 entry["state"] = state;
+                // The monster the player lends its friends (their helper lists read it).
+                Player.Monster lent = lentMonster(other);
+                if (lent != null) entry["rental_monster"] = lent.Fields();
                 list[list.Count.ToString()] = entry;
             }
             return list;

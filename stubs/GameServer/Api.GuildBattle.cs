@@ -34,6 +34,7 @@ namespace GameServer
         // GuildTournamentDataHolder.Round: the first round to the final.
         const int tournamentRounds_g = 5;
         const int supportDeck_g = 1;
+        const int supportFriend_g = 2;
         const int supportDefence_g = 3;
         const int guildDeckSlots_g = 6;
 
@@ -205,7 +206,7 @@ namespace GameServer
             int id = param.ContainsKey("guild_battle_id") ? number(param, "guild_battle_id") : guild != null && guild.battle != null ? guild.battle.id : 0;
             GuildBattle battle = guildBattles_.Find(b => b.id == id);
             if (battle == null) return guildResult(guildNotAllowed_g);
-            return battle.Detail(guild);
+            return battle.Detail(guild, players_.Values, "guild_battle");
         }
 
         // No battle has a log kept (the log list is left out: the client shows that there is none).
@@ -481,7 +482,7 @@ namespace GameServer
                 { "table", tournamentTable(guild, matches) },
             };
             if (guild != null && guild.tournamentMembers.Count > 0) reply["entried_members"] = memberList(guild.tournamentMembers, m => m.MemberEntry());
-            if (match != null) reply["detail"] = match.Detail(guild);
+            if (match != null) reply["detail"] = match.Detail(guild, players_.Values, "guild_tournament");
             return reply;
         }
 
@@ -502,7 +503,7 @@ namespace GameServer
                 ? (number(param, "battle_round") == 1 ? matches.Find(m => m.id == number(param, "battle_id")) : null)
                 : matches.Find(m => guild != null && (m.upper == guild || m.lower == guild));
             if (!tournamentHeld() || match == null) return guildResult(guildNotAllowed_g);
-            return match.Detail(guild);
+            return match.Detail(guild, players_.Values, "guild_tournament");
         }
 
         // The leader or sub-leader enters the members chosen for the guild's matches.
@@ -519,16 +520,18 @@ namespace GameServer
 
         // ---- supports: the monsters the guild's members lend each other
 
-        // The supports the members of the player's guild give: {viewer: {type: {supporter, monster, viewer}}}.
+        // The supports the members of the player's guild are given (by members, or by their friends): {viewer: {type:
+        // {supporter, monster, viewer}}}.
         Dictionary<string, object> guildSupports(Player player, string group)
         {
             Dictionary<string, object> supports = new Dictionary<string, object>();
             Guild guild = memberGuild(player);
-            if (guild != null) foreach (Player supporter in guild.members)
+            if (guild != null) foreach (Player supporter in players_.Values)
             {
                 foreach (Player.GuildSupport s in supporter.guildSupports[group])
                 {
                     string viewer = s.viewerId.ToString();
+                    if (!guild.members.Exists(m => m.userId == viewer)) continue;
                     if (!supports.ContainsKey(viewer)) supports[viewer] = new Dictionary<string, object>();
                     ((Dictionary<string, object>)supports[viewer])[s.type.ToString()] = new Dictionary<string, object>
                     {
@@ -551,10 +554,11 @@ namespace GameServer
             return guildSupports(player, group);
         }
 
-        // The player takes back a support of this type.
+        // The player takes back a support of this type (a friend's: the one the player borrowed).
         Dictionary<string, object> guildUnsetSupport(Player player, string group, int type)
         {
-            player.guildSupports[group].RemoveAll(s => s.type == type);
+            if (type == supportFriend_g) foreach (Player friend in players_.Values) friend.guildSupports[group].RemoveAll(s => s.type == type && s.viewerId.ToString() == player.userId);
+            else player.guildSupports[group].RemoveAll(s => s.type == type);
             return guildSupports(player, group);
         }
 
@@ -592,6 +596,22 @@ namespace GameServer
         Dictionary<string, object> guildTournamentSetSupportMyMonsters(Player player, Dictionary<string, object> param)
         {
             return guildSetSupport(player, "guild_tournament", supportDefence_g, int.Parse(player.userId), number(param, "user_monster_id"));
+        }
+
+        // The player borrows a friend's monster (friend_id: a friend lending one, as the friend list shows it) for its
+        // battle, at the cost the client reads from the rental costs (in mana): the friend's support of the player
+        // (type 2), in place of one given before; the reply holds the money held.
+        [Call("guild_battle/set_support_friend_monsters")]
+        Dictionary<string, object> guildBattleSetSupportFriendMonsters(Player player, Dictionary<string, object> param)
+        {
+            Player friend = FindPlayer(Convert.ToString(param["friend_id"]));
+            Player.Monster lent = friend != null && player.friends.Contains(friend.userId) ? lentMonster(friend) : null;
+            int cost = number(param, "cost");
+            if (memberGuild(player) == null || lent == null || cost < 0 || player.mana < cost) return new Dictionary<string, object> { { "result", guildNotAllowed_g }, { "resources", player.Resources() } };
+            player.mana -= cost;
+            guildUnsetSupport(player, "guild_battle", supportFriend_g);
+            friend.guildSupports["guild_battle"].Add(new Player.GuildSupport { type = supportFriend_g, viewerId = int.Parse(player.userId), monsterId = lent.id });
+            return new Dictionary<string, object> { { "result", resultSuccess_g }, { "resources", player.Resources() } };
         }
 
         [Call("guild_battle/unset_support")]

@@ -108,25 +108,49 @@ namespace GameServer
             return new Dictionary<string, object> { { "standby_end_at", standbyEndAt }, { "end_at", endAt } };
         }
 
-        // The battle as a guild sees it (GuildBattleDataHolder.setInfo): both guilds with their members.
-        public Dictionary<string, object> Detail(Guild own)
+        // The battle as a guild sees it (GuildBattleDataHolder.setInfo): both guilds with their members, each with the
+        // supports the players (supporters) give it in the battle's group ("guild_battle", "guild_tournament").
+        public Dictionary<string, object> Detail(Guild own, IEnumerable<Player> supporters, string group)
         {
             return new Dictionary<string, object>
             {
                 { "guild_battle_id", id },
                 { "time", Time() },
-                { "own_guild", side(own == lower ? lower : upper) },
-                { "enemy_guild", side(own == lower ? upper : lower) },
+                { "own_guild", side(own == lower ? lower : upper, supporters, group) },
+                { "enemy_guild", side(own == lower ? upper : lower, supporters, group) },
             };
         }
 
-        Dictionary<string, object> side(Guild guild)
+        Dictionary<string, object> side(Guild guild, IEnumerable<Player> supporters, string group)
         {
             Dictionary<string, object> info = guild.Info();
             Dictionary<string, object> members = new Dictionary<string, object>();
-            foreach (Player m in guild.members) if (m.guildAuthority != Player.GuildApplicant) members[members.Count.ToString()] = memberEntry(m);
+            foreach (Player m in guild.members)
+            {
+                if (m.guildAuthority == Player.GuildApplicant) continue;
+                Dictionary<string, object> entry = memberEntry(m);
+                entry["support"] = supports(m, supporters, group);
+                members[members.Count.ToString()] = entry;
+            }
             info["members"] = members;
             return info;
+        }
+
+        // The monsters lent to a member, by support type (GuildMemberInfo.SupporterList: 1 a guild member's, 2 a
+        // friend's, 3 its own defence): the supporter and the monster.
+        static Dictionary<string, object> supports(Player m, IEnumerable<Player> supporters, string group)
+        {
+            Dictionary<string, object> given = new Dictionary<string, object>();
+            foreach (Player supporter in supporters)
+            {
+                foreach (Player.GuildSupport s in supporter.guildSupports[group])
+                {
+                    Player.Monster monster;
+                    if (s.viewerId.ToString() != m.userId || !supporter.monsters.TryGetValue(s.monsterId, out monster)) continue;
+                    given[s.type.ToString()] = new Dictionary<string, object> { { "supporter_id", int.Parse(supporter.userId) }, { "monster", monster.Fields() } };
+                }
+            }
+            return given;
         }
 
         // A member as the battle shows it (GuildMemberInfo): the best attack it took (its stars, ratio, attacker and deck,
