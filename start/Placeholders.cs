@@ -134,6 +134,8 @@ static class Placeholders
 		}
 		// The replay statement's button plays its replay (ChatItemBase.replay).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
+		// A co-op call's button takes the player to its room (ChatItemBase.toCoopBattle).
+		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Coop].GetComponent<ChatItem_CoopObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toCoopBattle");
 		GameObject nameBg = new GameObject("nameBg");
 		nameBg.transform.parent = item.transform;
 		nameBg.AddComponent<UnityEngine.UI.Image>();
@@ -654,7 +656,14 @@ static class Placeholders
 		prefab("guildBattleTopMiniWindow", () =>
 		{
 			GameObject window = wired("guildBattleTopMiniWindow", typeof(GuildBattleTopMiniWindow));
-			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" }) labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" })
+			{
+				labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+				// Each status's slot takes taps (the monster to lend or borrow).
+				GameObject slot = part(part(window.GetComponent<GuildBattleTopMiniWindow>(), status).GetComponent<SummonMonsterItemStatusViewGuidBattle>(), "slot_");
+				slot.AddComponent<UIButton>();
+				slot.AddComponent<BoxCollider>();
+			}
 			return window;
 		});
 		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
@@ -1410,8 +1419,12 @@ static class Placeholders
 		prefab("battleRentalPlayerItem", () =>
 		{
 			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
-			// Each helper's icon stands on a sprite.
-			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
+			// Each helper's icon stands on a sprite; its type (guild, friend) on a plate the type tints.
+			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>())
+			{
+				part(item, "iconRoot_").AddComponent<PackedSprite>();
+				part(item, "typePanel_").AddComponent<UIButton>();
+			}
 			return row;
 		});
 		// A deck's six slots.
@@ -1590,5 +1603,26 @@ static class Placeholders
 		prefab("buildingLevelBg", typeof(PackedSprite));
 		// A layout's picture (its thumbnail, taken of the town) is drawn with this material.
 		resource("object/material/layoutThumbnailMaterial", () => new Material((Shader)null));
+
+		// Co-op rooms joined by their number (round 2): the room select's keypad (BattleCoopSelectTenky): ten number keys,
+		// each typing its own digit, and the five places of the number shown.
+		Program.PartCounts["BattleCoopSelectTenky.numKey_"] = 10;
+		Program.PartCounts["BattleCoopSelectTenky.disp_"] = 5;
+		prefab("BattleCoopRoomSelectTenky", () =>
+		{
+			GameObject pad = wired("BattleCoopRoomSelectTenky", typeof(BattleCoopSelectTenky));
+			set(pad.GetComponent<BattleCoopSelectTenky>(), "keyValue_", new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
+			return pad;
+		});
+
+		// The guild battle's visits (round 2): the HUD of a town visited (HudView) and its guild battle panel of the best
+		// attack taken, hidden as the HUD's layouts keep it (no layout row of the tables shows it).
+		prefab("viewHud", () =>
+		{
+			GameObject hud = wired("viewHud", typeof(HudView));
+			part(hud.GetComponent<HudView>(), "gvgMaxAttackRoot_").SetActive(false);
+			return hud;
+		});
+		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
 	}
 }

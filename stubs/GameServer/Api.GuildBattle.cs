@@ -34,6 +34,7 @@ namespace GameServer
         // GuildTournamentDataHolder.Round: the first round to the final.
         const int tournamentRounds_g = 5;
         const int supportDeck_g = 1;
+        const int supportFriend_g = 2;
         const int supportDefence_g = 3;
         const int guildDeckSlots_g = 6;
 
@@ -205,7 +206,7 @@ namespace GameServer
             int id = param.ContainsKey("guild_battle_id") ? number(param, "guild_battle_id") : guild != null && guild.battle != null ? guild.battle.id : 0;
             GuildBattle battle = guildBattles_.Find(b => b.id == id);
             if (battle == null) return guildResult(guildNotAllowed_g);
-            return battle.Detail(guild);
+            return battle.Detail(guild, players_.Values, "guild_battle");
         }
 
         // No battle has a log kept (the log list is left out: the client shows that there is none).
@@ -234,6 +235,8 @@ namespace GameServer
         const int attackNoCount_g = -32;
         // A member's attacks in a battle: one a guild deck (GuildDeckMax).
         const int guildAttacks_g = 2;
+        // A visit refused (PoliticMapLoader's GuildPvpView: one of the codes it names).
+        const int scoutRefused_g = -15;
 
         [Call("guild_battle/user_battle_set_target_data")]
         Dictionary<string, object> guildBattleSetTarget(Player player, Dictionary<string, object> param)
@@ -250,7 +253,7 @@ namespace GameServer
             return pvpTarget(player, enemy, 0);
         }
 
-        // The attack found (set_target_data) starts with the deck chosen.
+        // The attack found (set_target_data) starts with the deck and the helper chosen (set_user_battle_assistant).
         [Call("guild_battle/user_battle_start")]
         Dictionary<string, object> guildBattleUserBattleStart(Player player, Dictionary<string, object> param)
         {
@@ -258,7 +261,7 @@ namespace GameServer
             Guild guild = memberGuild(player);
             if (found == null || found.key != Convert.ToString(param["battle_key"]) || guild == null || guild.battle == null) return guildResult(resultNoBattle_g);
             found.started = true;
-            guild.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData });
+            guild.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") });
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
         }
 
@@ -285,7 +288,7 @@ namespace GameServer
                 { "user_id", int.Parse(player.userId) },
                 { "profile", profileOf(player) },
                 { "deck_monsters", new Dictionary<string, object>() },
-                { "assist_monster", new Dictionary<string, object>() },
+                { "assist_monster", attack.assistMonster },
                 { "dragon", new Dictionary<string, object>() },
             };
             // The guild battle's bonus (ResultDataHolder reads it as resources in a guild battle): none.
@@ -322,6 +325,21 @@ namespace GameServer
             };
         }
 
+        // A member of the battle's guilds visited from the battle top (its ship's visit): its town, as the map loads a
+        // player's (its buildings, resources and defence). A player of neither guild is not shown (-15, a choice of the
+        // refusals the visit names).
+        [Call("guild_battle/scout")]
+        Dictionary<string, object> guildBattleScout(Player player, Dictionary<string, object> param)
+        {
+            GuildBattle battle = guildBattles_.Find(b => b.id == number(param, "guild_battle_id"));
+            Player target = FindPlayer(number(param, "target_id").ToString());
+            if (battle == null || target == null || (target.guildId != battle.upper.id && target.guildId != battle.lower.id)) return guildResult(scoutRefused_g);
+            Dictionary<string, object> town = homeMapGetAll(target, null);
+            town["user_id"] = int.Parse(target.userId);
+            town["profile"] = profileOf(target);
+            return town;
+        }
+
         // The helpers of a guild battle's attack: the other members of the player's guild, as the PvP's helpers lend
         // (ex_deck/get_assistant_list).
         [Call("guild_battle/get_user_battle_assistant_list")]
@@ -335,6 +353,18 @@ namespace GameServer
                 if (guild != null && guild.members.Contains(lender) && lender.guildAuthority != Player.GuildApplicant) members[members.Count.ToString()] = helper;
             }
             return new Dictionary<string, object> { { "guild_members", members } };
+        }
+
+        // The helper chosen for an attack (assistant_id): a member of the player's guild lending a monster, as
+        // get_user_battle_assistant_list lists them; taken as assistant/select_rental_monster takes a helper (its cost
+        // paid in mana, kept for the attack's start, the money held in the reply).
+        [Call("guild_battle/set_user_battle_assistant")]
+        Dictionary<string, object> guildBattleSetAssistant(Player player, Dictionary<string, object> param)
+        {
+            Guild guild = memberGuild(player);
+            Player helper = FindPlayer(Convert.ToString(param["assistant_id"]));
+            if (guild == null || helper == null || !guild.members.Contains(helper) || helper.guildAuthority == Player.GuildApplicant) return new Dictionary<string, object> { { "result", -1 }, { "resources", player.Resources() } };
+            return assistantSelectRentalMonster(player, param);
         }
 
         // ---- the decks: kept as the player sends them
@@ -452,7 +482,7 @@ namespace GameServer
                 { "table", tournamentTable(guild, matches) },
             };
             if (guild != null && guild.tournamentMembers.Count > 0) reply["entried_members"] = memberList(guild.tournamentMembers, m => m.MemberEntry());
-            if (match != null) reply["detail"] = match.Detail(guild);
+            if (match != null) reply["detail"] = match.Detail(guild, players_.Values, "guild_tournament");
             return reply;
         }
 
@@ -473,7 +503,7 @@ namespace GameServer
                 ? (number(param, "battle_round") == 1 ? matches.Find(m => m.id == number(param, "battle_id")) : null)
                 : matches.Find(m => guild != null && (m.upper == guild || m.lower == guild));
             if (!tournamentHeld() || match == null) return guildResult(guildNotAllowed_g);
-            return match.Detail(guild);
+            return match.Detail(guild, players_.Values, "guild_tournament");
         }
 
         // The leader or sub-leader enters the members chosen for the guild's matches.
@@ -490,16 +520,18 @@ namespace GameServer
 
         // ---- supports: the monsters the guild's members lend each other
 
-        // The supports the members of the player's guild give: {viewer: {type: {supporter, monster, viewer}}}.
+        // The supports the members of the player's guild are given (by members, or by their friends): {viewer: {type:
+        // {supporter, monster, viewer}}}.
         Dictionary<string, object> guildSupports(Player player, string group)
         {
             Dictionary<string, object> supports = new Dictionary<string, object>();
             Guild guild = memberGuild(player);
-            if (guild != null) foreach (Player supporter in guild.members)
+            if (guild != null) foreach (Player supporter in players_.Values)
             {
                 foreach (Player.GuildSupport s in supporter.guildSupports[group])
                 {
                     string viewer = s.viewerId.ToString();
+                    if (!guild.members.Exists(m => m.userId == viewer)) continue;
                     if (!supports.ContainsKey(viewer)) supports[viewer] = new Dictionary<string, object>();
                     ((Dictionary<string, object>)supports[viewer])[s.type.ToString()] = new Dictionary<string, object>
                     {
@@ -522,10 +554,11 @@ namespace GameServer
             return guildSupports(player, group);
         }
 
-        // The player takes back a support of this type.
+        // The player takes back a support of this type (a friend's: the one the player borrowed).
         Dictionary<string, object> guildUnsetSupport(Player player, string group, int type)
         {
-            player.guildSupports[group].RemoveAll(s => s.type == type);
+            if (type == supportFriend_g) foreach (Player friend in players_.Values) friend.guildSupports[group].RemoveAll(s => s.type == type && s.viewerId.ToString() == player.userId);
+            else player.guildSupports[group].RemoveAll(s => s.type == type);
             return guildSupports(player, group);
         }
 
@@ -563,6 +596,22 @@ namespace GameServer
         Dictionary<string, object> guildTournamentSetSupportMyMonsters(Player player, Dictionary<string, object> param)
         {
             return guildSetSupport(player, "guild_tournament", supportDefence_g, int.Parse(player.userId), number(param, "user_monster_id"));
+        }
+
+        // The player borrows a friend's monster (friend_id: a friend lending one, as the friend list shows it) for its
+        // battle, at the cost the client reads from the rental costs (in mana): the friend's support of the player
+        // (type 2), in place of one given before; the reply holds the money held.
+        [Call("guild_battle/set_support_friend_monsters")]
+        Dictionary<string, object> guildBattleSetSupportFriendMonsters(Player player, Dictionary<string, object> param)
+        {
+            Player friend = FindPlayer(Convert.ToString(param["friend_id"]));
+            Player.Monster lent = friend != null && player.friends.Contains(friend.userId) ? lentMonster(friend) : null;
+            int cost = number(param, "cost");
+            if (memberGuild(player) == null || lent == null || cost < 0 || player.mana < cost) return new Dictionary<string, object> { { "result", guildNotAllowed_g }, { "resources", player.Resources() } };
+            player.mana -= cost;
+            guildUnsetSupport(player, "guild_battle", supportFriend_g);
+            friend.guildSupports["guild_battle"].Add(new Player.GuildSupport { type = supportFriend_g, viewerId = int.Parse(player.userId), monsterId = lent.id });
+            return new Dictionary<string, object> { { "result", resultSuccess_g }, { "resources", player.Resources() } };
         }
 
         [Call("guild_battle/unset_support")]
