@@ -53,8 +53,8 @@ namespace GameServer
         }
 
         // The battle's end: the resources taken move from the defender to the attacker (as far as the defender holds
-        // them, within the attacker's capacity), the defender's traps set off and cannon bullets shot are kept, and the
-        // battle is kept as a log of both, with its replay.
+        // them, within the attacker's capacity), the defender's traps set off, cannon bullets shot and defenders' units
+        // killed are kept, and the battle is kept as a log of both, with its replay.
         [Call("battle/pvp/finish")]
         Dictionary<string, object> battlePvpFinish(Player player, Dictionary<string, object> param)
         {
@@ -94,6 +94,7 @@ namespace GameServer
                 player.gran = Math.Min(player.GranCapacity, player.gran + log.gran);
             }
             if (target != null) target.TakeBattleUse(param.ContainsKey("used_traps") ? param["used_traps"] as System.Collections.IEnumerable : null, param.ContainsKey("used_cannons") ? param["used_cannons"] as System.Collections.IDictionary : null);
+            if (target != null) target.TakeDefenderLosses(param.ContainsKey("defense_monsters") ? param["defense_monsters"] as System.Collections.IDictionary : null, now());
             BattleLog revenged = findLog(battle.revengeLogId);
             if (revenged != null)
             {

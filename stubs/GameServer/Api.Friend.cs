@@ -106,7 +106,8 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
-        // The other players' entries ({"0": {friend_id, entry, text, state}, ...}), as FriendScrollList reads them.
+        // The other players' entries ({"0": {friend_id, entry, text, state}, ...}), as FriendScrollList reads them; a
+        // friend's with the monster it lends to defend (Api.Town.Defense.cs).
         Dictionary<string, object> friendEntries(Dictionary<string, string> players, int state)
         {
             Dictionary<string, object> list = new Dictionary<string, object>();
@@ -118,6 +119,7 @@ namespace GameServer
                 entry["friend_id"] = int.Parse(other.userId);
                 entry["text"] = p.Value;
                 entry["state"] = state;
+                if (state == 3) addDefenceMonster(entry, other);
                 list[list.Count.ToString()] = entry;
             }
             return list;

@@ -109,13 +109,18 @@ namespace GameServer
             return reply;
         }
 
-        // A guild's members and applicants.
+        // A guild's members and applicants, each with the monster it lends to defend (Api.Town.Defense.cs).
         [Call("guild/get_member_list")]
         Dictionary<string, object> guildGetMemberList(Player player, Dictionary<string, object> param)
         {
             Guild guild = FindGuild(number(param, "guild_id"));
             Dictionary<string, object> members = new Dictionary<string, object>();
-            if (guild != null) foreach (Player m in guild.members) members[members.Count.ToString()] = m.MemberEntry();
+            foreach (Player m in guild != null ? guild.members : new List<Player>())
+            {
+                Dictionary<string, object> entry = m.MemberEntry();
+                addDefenceMonster(entry, m);
+                members[members.Count.ToString()] = entry;
+            }
             return new Dictionary<string, object> { { "member_list", members } };
         }
 

@@ -12,6 +12,7 @@ namespace GameServer
         Dictionary<string, object> homeMapGetAll(Player player, Dictionary<string, object> param)
         {
             player.FinishDueWorks(now());
+            player.EndDueElements(now());
             return new Dictionary<string, object>
             {
                 { "profile", player.Profile() },
@@ -24,6 +25,19 @@ namespace GameServer
                 { "cannons", player.cannons },
                 { "defense_monster", player.defenseMonsters },
             };
+        }
+
+        // The village hero's present is taken (PoliticLabor_Hero, a tap on the hero once it is due): its items (none, as
+        // user/data tells: Player.Dragon.cs) are given and the next comes a day later. The reply tells the next one, what
+        // was given and the money held.
+        [Call("home/map/check_reward")]
+        Dictionary<string, object> homeMapCheckReward(Player player, Dictionary<string, object> param)
+        {
+            if (player.heroPresentAt <= now()) player.heroPresentAt = now() + Player.HeroPresentSeconds;
+            Dictionary<string, object> reply = player.HeroPresent();
+            reply["rewards"] = new Dictionary<string, object>();
+            reply["resources"] = player.Wallets();
+            return reply;
         }
 
         // Obstacles grow on the town-grid cells the client picked (EditStateInit's ObstacleAdder): each an obstacle

@@ -5,7 +5,7 @@ namespace GameServer
 {
     partial class Api
     {
-        // The player's resources, profile, items, shields, auto-charge services (none: none is sold here) and options
+        // The player's resources, profile, items, shields, auto-charge services bought and options
         // (UserDataHolder.loadOwn).
         [Call("user/data")]
         Dictionary<string, object> userData(Player player, Dictionary<string, object> param)
@@ -16,7 +16,7 @@ namespace GameServer
                 { "profile", player.Profile() },
                 { "items", player.Items() },
                 { "shields", player.Shields() },
-                { "autocharge", new Dictionary<string, object> { { "func", new Dictionary<string, object>() } } },
+                { "autocharge", player.Autocharges() },
                 { "notification_options", player.notificationOptions },
                 { "payment_options", player.paymentOptions },
                 { "rewards", new Dictionary<string, object> { { "noah", player.HeroPresent() } } },

@@ -70,8 +70,8 @@ namespace GameServer
         public long dragonRecoveryAt;
         // Unix seconds the village hero of the magic maker next brings a present at (a choice: a day after the player
         // started), and the items it brings (none yet).
-        public long heroPresentAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + heroPresentSeconds_g;
-        const long heroPresentSeconds_g = 24 * 60 * 60;
+        public long heroPresentAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + HeroPresentSeconds;
+        public const long HeroPresentSeconds = 24 * 60 * 60;
 
         // The hero's present as user/data sends it ("rewards": {"noah": ...}).
         public Dictionary<string, object> HeroPresent()

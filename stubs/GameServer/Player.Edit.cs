@@ -198,17 +198,18 @@ namespace GameServer
         }
 
         // A battle on the town ends: the traps it set off wait for repair, the cannons keep the bullets left, as the
-        // attacker's client counts them (its finish's used_traps and used_cannons).
+        // attacker's client counts them (its finish's used_traps and used_cannons), unless an auto-charge service
+        // repairs or reloads them.
         public void TakeBattleUse(System.Collections.IEnumerable usedTraps, System.Collections.IDictionary usedCannons)
         {
             foreach (object id in usedTraps ?? new object[0])
             {
-                if (traps.ContainsKey(Convert.ToString(id))) traps[Convert.ToString(id)]["is_used"] = true;
+                if (traps.ContainsKey(Convert.ToString(id)) && !AutochargeOn(AutoRepair, DateTimeOffset.UtcNow.ToUnixTimeSeconds())) traps[Convert.ToString(id)]["is_used"] = true;
             }
             foreach (System.Collections.DictionaryEntry left in usedCannons ?? new Dictionary<string, object>())
             {
                 string id = Convert.ToString(left.Key);
-                if (cannons.ContainsKey(id)) cannons[id]["amount"] = Math.Max(0, Math.Min(Convert.ToInt32(cannons[id]["amount"]), Convert.ToInt32(left.Value)));
+                if (cannons.ContainsKey(id) && !AutochargeOn(AutoReload, DateTimeOffset.UtcNow.ToUnixTimeSeconds())) cannons[id]["amount"] = Math.Max(0, Math.Min(Convert.ToInt32(cannons[id]["amount"]), Convert.ToInt32(left.Value)));
             }
         }
 
