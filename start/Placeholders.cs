@@ -1494,5 +1494,67 @@ static class Placeholders
 			foreach (string call in new[] { "callBtn_", "callFriendBtn_", "freeCallBtn_" }) child(part(lobby.GetComponent<BattleCoopLobbyHud>(), call), "funcIcon", typeof(PackedSprite));
 			return lobby;
 		});
+
+		// The building menus (round 2): the friend and guild buildings' defenders (ReinforcementList: its decide, remove
+		// and close buttons call it; its list of players, two a pair), each player's row with its monster's detail
+		// button.
+		prefab("reinforcelWindow", () =>
+		{
+			GameObject window = wired("reinforcelWindow", typeof(ReinforcementList));
+			ReinforcementList list = window.GetComponent<ReinforcementList>();
+			set(part(list, "slider_").GetComponent<ScrollListSlider>(), "list_", part(list, "rentalList_").GetComponent<UIScrollList>());
+			invoking(part(list, "decideButton_").GetComponent<UIButton>(), list, "decide");
+			invoking(part(list, "removeBtn_").GetComponent<UIButton>(), list, "remove");
+			invoking(part(list, "closeBtn_").GetComponent<UIButton>(), list, "toBack");
+			return viewable(window);
+		});
+		prefab("reinforcePair", typeof(reinforcePair), typeof(UIListItemContainer));
+		prefab("reinforcePlayerItem", () =>
+		{
+			GameObject item = wired("reinforcePlayerItem", typeof(ReinforcementListItem));
+			part(item.GetComponent<ReinforcementListItem>(), "monsterButton_").AddComponent<summonToDetailButton>();
+			return item;
+		});
+		// A cannon's element window (HudBldgEventMenu.onElementSetting): a radio button and a rate line an element, its
+		// decide button calls it; the mark of the element set.
+		prefab("commonWindow_ContentElementSetting", () =>
+		{
+			GameObject window = wired("commonWindow_ContentElementSetting", typeof(commonWindow_ContentElementSetting));
+			commonWindow_ContentElementSetting content = window.GetComponent<commonWindow_ContentElementSetting>();
+			DamageParameter.ElementType[] elements = (DamageParameter.ElementType[])Enum.GetValues(typeof(DamageParameter.ElementType));
+			set(content, "elementButtons_", Array.ConvertAll(elements, e => new commonWindow_ContentElementSetting.ElementButton { elementType_ = e, button_ = collider(child(window, "element" + e, typeof(UIRadioBtn))).GetComponent<UIRadioBtn>() }));
+			set(content, "elementRates_", Array.ConvertAll(elements, e => new commonWindow_ContentElementSetting.ElementRateText { elementType_ = e, rateText_ = child(window, "rate" + e, typeof(SpriteText)).GetComponent<SpriteText>(), elementIcon_ = child(window, "icon" + e, typeof(utilityObject)).GetComponent<utilityObject>(), conditionMsgId_ = string.Empty }));
+			invoking(part(content, "decideButton_").GetComponent<UIButton>(), content, "decide");
+			return window;
+		});
+		prefab("commonWindow_ElementNowSettingObject", () => new GameObject("commonWindow_ElementNowSettingObject"));
+		// The auto-charge service's price (commonWindow.pushRepairWindow): its button buys it.
+		prefab("commonWindow_ContentUseGem", typeof(commonWindow_ContentUseGem));
+		// The main building's settings window (HudBldgEventMenu.onSettingMenu): its rows are list items; the anima row's
+		// defences are the normal decks 1 to 3 (their deck ids, a choice), each an anima slot taking taps; a building
+		// kind's element row has a button an element.
+		foreach (Type row in new[] { typeof(PoliticSettingWindowItem_Anima), typeof(PoliticSettingWindowItem_Repair), typeof(PoliticSettingWindowItem_Element) }) Program.Companions[row] = new[] { typeof(UIListItemContainer) };
+		prefab("settingWindow", () =>
+		{
+			GameObject window = wired("settingWindow", typeof(PoliticSettingWindow));
+			const System.Reflection.BindingFlags own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			Component anima = part(window.GetComponent<PoliticSettingWindow>(), "anima_").GetComponent<PoliticSettingWindowItem_Anima>();
+			Array defences = (Array)anima.GetType().GetField("defenseAnimaButtons_", own).GetValue(anima);
+			for (int i = 0; i < defences.Length; i++)
+			{
+				object defence = defences.GetValue(i);
+				defence.GetType().GetField("deckId_", own).SetValue(defence, i + 1);
+				collider(((Component)defence.GetType().GetField("button_", own).GetValue(defence)).gameObject).AddComponent<UIButton>();
+			}
+			return viewable(window);
+		});
+		Program.PartCounts["PoliticSettingWindowItem_Element.elements_"] = Enum.GetValues(typeof(DamageParameter.ElementType)).Length;
+		prefab("settingWindowItem_element", () =>
+		{
+			GameObject item = wired("settingWindowItem_element", typeof(PoliticSettingWindowItem_Element), typeof(UIListItemContainer));
+			Array elements = (Array)typeof(PoliticSettingWindowItem_Element).GetField("elements_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(item.GetComponent<PoliticSettingWindowItem_Element>());
+			for (int i = 0; i < elements.Length; i++) ((PoliticSettingWindowItem_Element.ElementButton)elements.GetValue(i)).element_ = (DamageParameter.ElementType)i;
+			return item;
+		});
 	}
 }

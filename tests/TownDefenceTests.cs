@@ -12,7 +12,7 @@ public class TownDefenceTests
     static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
 
     // The shop's category tile, the building's row (the list dragged up until it shows), then the setup button's yes.
-    static PoliticBuilding buyAndPlace(string category, string buildingId)
+    internal static PoliticBuilding buyAndPlace(string category, string buildingId)
     {
         Device.tap(HudMain.Instance.Politic, "shopButton_");
         Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));

@@ -1,0 +1,108 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The town's building menus (round 2): the friend building's defender, lent by a friend, set from its menu's list and
+// shown set when the list is opened again, then removed; a cannon's auto-element service bought with gems from its
+// menu, an element set from its menu for free while it runs, then taken off from the main building's settings window.
+[Collection("engine")]
+public class BuildingMenuTests
+{
+    static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
+
+    // The friend building's menu opens its defenders' list, once the list has loaded.
+    static ReinforcementList openDefenders()
+    {
+        Map.Edit.focus(Map.BuildingManager.Friend, true);
+        Device.tapBuildingButton("DefenseAssistSetting");
+        ReinforcementList list = null;
+        Assert.True(EngineLoop.RunUntil(() => (list = Device.open<ReinforcementList>()) != null && Device.field<UIScrollList>(list, "rentalList_").Count > 0 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        return list;
+    }
+
+    [Fact]
+    public void FriendsLentMonsterDefendsTheFriendBuildingUntilRemoved()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            // A friend (made so by an earlier play) lends its third monster to defend.
+            Device.Player friend = new Device.Player(device.Server);
+            friend.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_2", 3 } });
+            player.friends.Add(friend.UserId);
+            device.Server.FindPlayer(friend.UserId).friends.Add(player.userId);
+
+            ReinforcementList list = openDefenders();
+            Device.tap(Device.field<UIButton>(list, "decideButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+            PoliticBuildingDefenseMonster defender = Map.BuildingManager.Friend.Friend.DefenseMonster;
+            Assert.True(EngineLoop.RunUntil(() => player.defenseMonsters.ContainsKey("friend") && defender.MonsterStatus != null, 60 * 10));
+            Assert.Equal(int.Parse(friend.UserId), player.defenseMonsters["friend"]["user_id"]);
+            Assert.Equal("chr1_003", defender.MonsterStatus.MonsterId);
+            Assert.Equal(device.Server.FindPlayer(friend.UserId).monsters[3].unit, defender.RemainUnitCount);
+
+            // Opened again, the list shows the friend set: its remove button is offered.
+            Device.tap(Device.field<UIButton>(list, "closeBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ReinforcementList>() == null, 60 * 10));
+            list = openDefenders();
+            UIButton remove = Device.field<UIButton>(list, "removeBtn_");
+            Assert.True(remove.gameObject.activeSelf);
+            Device.tap(remove);
+            Assert.True(EngineLoop.RunUntil(() => !player.defenseMonsters.ContainsKey("friend") && defender.MonsterStatus == null, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    [Fact]
+    public void CannonTakesAnElementWhileTheAutoElementServiceBoughtWithGemsRuns()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            // Gems the player holds (the store answers unpaid); the build's reply brings them to the wallet.
+            player.gem = 80;
+            PoliticBuilding cannon = TownDefenceTests.buyAndPlace("Army", "bld1_013");
+            UserStatus status = UserDataHolder.Own.Status;
+            Assert.Equal(80, status.WalletGem.Value);
+
+            // The cannon's menu sells the auto-element service (its price, then the confirmation).
+            Map.Edit.focus(cannon, true);
+            Device.tapBuildingButton("AutoElementContinue");
+            commonWindow_ContentUseGem price = null;
+            Assert.True(EngineLoop.RunUntil(() => (price = Device.open<commonWindow_ContentUseGem>()) != null, 60 * 10));
+            Device.tap(price.GetComponentInChildren<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            UserAutoChargeServiceBag services = UserDataHolder.Own.AutoChargeServiceBag;
+            Assert.True(EngineLoop.RunUntil(() => services.isEnable(UserAutoChargeService.ServiceId.ElementContinue) && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            Assert.Equal(30, player.gem);
+            Assert.Equal(30, status.WalletGem.Value);
+
+            // While it runs, the element window sets fire for nothing, held as long as the service.
+            Map.Edit.focus(cannon, true);
+            Device.tapBuildingButton("ElementSetting");
+            commonWindow_ContentElementSetting window = null;
+            Assert.True(EngineLoop.RunUntil(() => (window = Device.open<commonWindow_ContentElementSetting>()) != null, 60 * 10));
+            Device.tap(window.GetComponentsInChildren<UIRadioBtn>().Single(b => b.name == "elementFire"));
+            Device.tapInvoking(window, "decide");
+            Assert.True(EngineLoop.RunUntil(() => cannon.ElementTypes[0] == DamageParameter.ElementType.Fire, 60 * 10));
+            Assert.Equal(1, player.cannons[cannon.UserBuildingId]["attr"]);
+            Assert.Equal(services.getEndTime(UserAutoChargeService.ServiceId.ElementContinue), cannon.ElementEndAt);
+
+            // The main building's settings window takes the elements off.
+            Map.Edit.focus(Map.BuildingManager.getOneByBuildingId("bld1_001"), true);
+            Device.tapBuildingButton("SettingMenu");
+            PoliticSettingWindow settings = null;
+            Assert.True(EngineLoop.RunUntil(() => (settings = Device.open<PoliticSettingWindow>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            Device.tap(Device.field<UIButton>(Device.field<PoliticSettingWindowItem_Repair>(settings, "removeElement_"), "button_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+            Assert.True(EngineLoop.RunUntil(() => cannon.ElementTypes[0] == DamageParameter.ElementType.None, 60 * 10));
+            Assert.Equal(0, player.cannons[cannon.UserBuildingId]["attr"]);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+}
