@@ -229,7 +229,7 @@ public class GuildTests
 			Device.home();
 			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
 			GameServer.Player friend = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
-			friend.rentalMonsters["1_0"] = 1;
+			friend.rentalMonsters["1_2"] = 1;
 			own.friends.Add(friend.userId);
 			friend.friends.Add(own.userId);
 			// The friend list, read once, tells the client the player has a friend.

@@ -605,7 +605,7 @@ namespace GameServer
         Dictionary<string, object> guildBattleSetSupportFriendMonsters(Player player, Dictionary<string, object> param)
         {
             Player friend = FindPlayer(Convert.ToString(param["friend_id"]));
-            Player.Monster lent = friend != null && player.friends.Contains(friend.userId) ? lentMonster(friend) : null;
+            Player.Monster lent = friend != null && player.friends.Contains(friend.userId) ? defenceMonster(friend) : null;
             int cost = number(param, "cost");
             if (memberGuild(player) == null || lent == null || cost < 0 || player.mana < cost) return new Dictionary<string, object> { { "result", guildNotAllowed_g }, { "resources", player.Resources() } };
             player.mana -= cost;
