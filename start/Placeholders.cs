@@ -1494,5 +1494,8 @@ static class Placeholders
 			foreach (string call in new[] { "callBtn_", "callFriendBtn_", "freeCallBtn_" }) child(part(lobby.GetComponent<BattleCoopLobbyHud>(), call), "funcIcon", typeof(PackedSprite));
 			return lobby;
 		});
+
+		// The battle side's jobs (round 2): a continue's effect on its card.
+		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
 	}
 }

@@ -68,7 +68,7 @@ namespace GameServer
         [Call("battle/quest/start")]
         Dictionary<string, object> battleQuestStart(Player player, Dictionary<string, object> param)
         {
-            return startQuest(player, Convert.ToString(param["area_id"]), Convert.ToString(param["stage_id"]));
+            return startQuest(player, Convert.ToString(param["area_id"]), Convert.ToString(param["stage_id"]), param);
         }
 
         // The battle's end: the stars won (the best kept) and the resources gained (within capacity).
@@ -85,6 +85,51 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
+        // A continue bought in a battle (kind: 0 a quest, 1 co-op, 2 raid, 3 PvP, 4 global raid): a slot's units (a
+        // monster of the battle's deck (deck_id; co-op: the co-op deck), the helper's (slot 6), or the anima's (-1)) put
+        // back for the gems of the continue_cost row of the monster's rarity (continue_cost_for_dragon's "dragon") at
+        // the continue's count, as the client charges its wallet. One the player cannot pay or of no monster known is
+        // refused.
+        [Call("battle/quest/continue_battle")]
+        Dictionary<string, object> battleQuestContinueBattle(Player player, Dictionary<string, object> param)
+        {
+            System.Collections.IList continued = (System.Collections.IList)param["continue_monsters"];
+            int slot = Convert.ToInt32(continued[0]);
+            string column = "cost_" + Math.Min(Math.Max(Convert.ToInt32(continued[1]), 1), continueCosts_g);
+            int cost;
+            if (slot == continueAnimaSlot_g)
+            {
+                cost = (int)Tables.Number("continue_cost_for_dragon", "dragon", column);
+            }
+            else
+            {
+                string monsterId = null;
+                if (slot == continueHelperSlot_g)
+                {
+                    if (player.battleHelper != null && player.battleHelper.ContainsKey("monster_id")) monsterId = (string)player.battleHelper["monster_id"];
+                }
+                else
+                {
+                    Player.Deck deck = null;
+                    if (Convert.ToInt32(param["kind"]) == 1) deck = player.coopDeck;
+                    else player.decks.TryGetValue(Convert.ToInt32(param["deck_id"]), out deck);
+                    Player.Monster m;
+                    if (deck != null && slot >= 0 && slot < deck.slots.Length && player.monsters.TryGetValue(deck.slots[slot], out m)) monsterId = m.monsterId;
+                }
+                if (monsterId == null) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+                cost = (int)Tables.Number("continue_cost", "rare" + (int)Tables.Number("monster", monsterId, "rare"), column);
+            }
+            if (player.gem < cost) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            player.spendGems(cost);
+            return new Dictionary<string, object>();
+        }
+
+        // The continue cost table's columns (cost_1 to cost_5: a later continue costs the last), the slots of the helper
+        // and the anima as the client numbers them.
+        const int continueCosts_g = 5;
+        const int continueHelperSlot_g = 6;
+        const int continueAnimaSlot_g = -1;
+
         // The anima's HP and the units put down so far, while an event, raid or coop battle runs.
         [Call("battle/quest/sync_battling_status")]
         Dictionary<string, object> battleQuestSyncBattlingStatus(Player player, Dictionary<string, object> param)
@@ -96,7 +141,7 @@ namespace GameServer
         [Call("battle/event/start")]
         Dictionary<string, object> battleEventStart(Player player, Dictionary<string, object> param)
         {
-            return startQuest(player, Convert.ToString(param["event_id"]), Convert.ToString(param["stage_id"]));
+            return startQuest(player, Convert.ToString(param["event_id"]), Convert.ToString(param["stage_id"]), param);
         }
 
         [Call("battle/event/finish")]
@@ -115,10 +160,11 @@ namespace GameServer
         // The client's result code of a battle the server does not know (a finish of no started battle).
         const int resultNoBattle_g = -1;
 
-        Dictionary<string, object> startQuest(Player player, string areaId, string stageId)
+        Dictionary<string, object> startQuest(Player player, string areaId, string stageId, Dictionary<string, object> param)
         {
             if (Tables.Row("quest_" + areaId + "_list", stageId) == null) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             player.questBattle = areaId + "/" + stageId;
+            player.battleHelper = takeHelper(player, param, "assistant_id");
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "resources", player.Resources() } };
         }
 

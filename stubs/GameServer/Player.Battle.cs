@@ -14,6 +14,8 @@ namespace GameServer
         // The helper chosen for the next battle (its user id; null: none) and its monster lent, as a battle log lists it.
         public string helperId;
         public Dictionary<string, object> helperMonster;
+        // The helper's monster the running story or event battle started with (empty: none).
+        public Dictionary<string, object> battleHelper;
         // The anima's HP the running battle last reported.
         public int battleDragonHp;
 
