@@ -1497,5 +1497,12 @@ static class Placeholders
 
 		// The battle side's jobs (round 2): a continue's effect on its card.
 		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
+		// The helper tabs of the battle log (the rental screen's log button): an entry, its finish time's label on a button.
+		prefab("rentalLogHudListItem", () =>
+		{
+			GameObject entry = wired("rentalLogHudListItem", typeof(LogHudRentalListItem));
+			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
+			return entry;
+		});
 	}
 }

@@ -3,7 +3,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The battle side's jobs from the town: a story battle's continue bought with gems once a unit's stock runs out.
+// The battle side's jobs from the town: a story battle's continue bought with gems once a unit's stock runs out; the
+// helper tabs of the battle log.
 [Collection("engine")]
 public class BattleSideTests
 {
@@ -61,6 +62,35 @@ public class BattleSideTests
             Assert.True(EngineLoop.RunUntil(() => player.gem == 90, 60 * 10));
             Assert.Equal(Device.field<int>(card, "MaxUseNum"), card.UseNum);
             Assert.Equal(90, UserDataHolder.Own.Status.WalletGem.Value);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // Another player borrows the player's lent monster (its first attack pick) and attacks with it; the rental screen's
+    // log (the side menu's rental) lists that attack on its helper tab, with that player and the monster lent.
+    [Fact]
+    public void HelperTabOfTheLogListsAnAttackMadeWithTheLentMonster()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            own.rentalMonsters["1_0"] = 1;
+            Device.Player borrower = new Device.Player(device.Server);
+            borrower.Call("assistant/select_rental_monster", "assistant_id", int.Parse(own.userId));
+            object key = borrower.Call("battle/pvp/get_target")["battle_key"];
+            borrower.Call("battle/pvp/start", "battle_key", key, "a_id", int.Parse(own.userId));
+            borrower.Call("battle/pvp/finish", "battle_key", key, "stars", 1, "result_ratio", 0.5, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } }, "replay", null);
+
+            Device.menu("rental");
+            SummonMonsterRental rental = null;
+            Assert.True(EngineLoop.RunUntil(() => (rental = Device.open<SummonMonsterRental>()) != null, 60 * 10));
+            Device.tap(Device.field<UIButton>(Device.field(rental, "rentalPanel_"), "logBtn_"));
+            LogHudRentalListItem entry = null;
+            Assert.True(EngineLoop.RunUntil(() => (entry = Device.open<LogHudRentalListItem>()) != null, 60 * 10));
+            Assert.Equal(LogData.eDataType.OFFENCE, entry.Data.dataType_);
+            Assert.Equal(int.Parse(borrower.UserId), entry.Data.targetId_);
+            Assert.Equal(int.Parse(own.userId), entry.Data.infoList_[entry.Data.assistIndex_].userId_);
             Assert.Empty(device.Exceptions);
         }
     }

@@ -143,12 +143,12 @@ namespace GameServer
         }
 
         // A battle's replay as the replay map loads it: the replay the attacker sent with its finish, the defender's town
-        // as it was attacked, the attacker and the result.
+        // as it was attacked, the attacker and the result. Its players and the helpers that lent a monster to it see it.
         [Call("battle/pvp/get_replay")]
         Dictionary<string, object> battlePvpGetReplay(Player player, Dictionary<string, object> param)
         {
             BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
-            if (log == null || (log.attackerId != player.userId && log.defenderId != player.userId)) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            if (log == null || (log.attackerId != player.userId && log.defenderId != player.userId && lentTo(log, player.userId, true) == null && lentTo(log, player.userId, false) == null)) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             return replayOf(log);
         }
 

@@ -1,0 +1,71 @@
+// Stand-in for the game server: the log screen's helper tabs (assistant/*): the battles the player's monsters took part
+// in as another's helper, from the battle logs (Api.Battle.Pvp.cs).
+using System;
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        // The attacks another player made with the player's lent monster as its helper: each with that player (target_id)
+        // and the monster lent. A lender gets nothing for it (the helpers lend for nothing).
+        [Call("assistant/get_offense_logs")]
+        Dictionary<string, object> assistantGetOffenseLogs(Player player, Dictionary<string, object> param)
+        {
+            return helperLogs(player, true);
+        }
+
+        // The defences of another's town that the player's monster held in its friend or guild building (the town's
+        // defence monsters as the attack found them): each with the town's owner (target_id) and the monster lent.
+        [Call("assistant/get_defense_logs")]
+        Dictionary<string, object> assistantGetDefenseLogs(Player player, Dictionary<string, object> param)
+        {
+            return helperLogs(player, false);
+        }
+
+        Dictionary<string, object> helperLogs(Player player, bool offense)
+        {
+            Dictionary<string, object> logs = new Dictionary<string, object>();
+            lock (battleLogs_)
+            {
+                foreach (BattleLog log in battleLogs_)
+                {
+                    Dictionary<string, object> lent = lentTo(log, player.userId, offense);
+                    if (lent == null) continue;
+                    // The player it helped (target_id, its profile) and the lent monster as the entry's helper; nothing
+                    // gained.
+                    string helpedId = offense ? log.attackerId : log.defenderId;
+                    Dictionary<string, object> entry = logEntry(log, helpedId, false);
+                    entry.Remove("id");
+                    entry["log_id"] = log.id;
+                    entry["target_id"] = int.Parse(helpedId);
+                    entry["get_gold"] = entry["get_mana"] = entry["get_gran"] = 0;
+                    entry["units"] = new Dictionary<string, object> { { "deck_monsters", new Dictionary<string, object>() }, { "assist_monster", lent } };
+                    logs[logs.Count.ToString()] = entry;
+                }
+            }
+            return new Dictionary<string, object> { { "logs", logs } };
+        }
+
+        // The monster the player (userId) lent to a battle, as its log lists it: the attacker's helper (offense), or a
+        // defence monster of the town's friend or guild building; null: none.
+        static Dictionary<string, object> lentTo(BattleLog log, string userId, bool offense)
+        {
+            if (offense)
+            {
+                Dictionary<string, object> helper = (Dictionary<string, object>)log.offenseData["assist_monster"];
+                return helper.ContainsKey("user_id") && Convert.ToString(helper["user_id"]) == userId ? helper : null;
+            }
+            System.Collections.IDictionary held = log.defenseData["defense_monster"] as System.Collections.IDictionary;
+            foreach (string building in new[] { "friend", "guild" })
+            {
+                Dictionary<string, object> defender = held != null ? held[building] as Dictionary<string, object> : null;
+                if (defender == null || !defender.ContainsKey("user_id") || Convert.ToString(defender["user_id"]) != userId) continue;
+                Dictionary<string, object> monster = new Dictionary<string, object>((Dictionary<string, object>)defender["monster_data"]);
+                monster["user_id"] = defender["user_id"];
+                return monster;
+            }
+            return null;
+        }
+    }
+}
