@@ -1497,6 +1497,8 @@ static class Placeholders
 
 		// The battle side's jobs (round 2): a continue's effect on its card.
 		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
+		// Another's town visited (the friend list's visit): the view's HUD.
+		prefab("viewHud", typeof(HudView));
 		// The helper tabs of the battle log (the rental screen's log button): an entry, its finish time's label on a button.
 		prefab("rentalLogHudListItem", () =>
 		{

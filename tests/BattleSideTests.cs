@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 // The battle side's jobs from the town: a story battle's continue bought with gems once a unit's stock runs out; the
-// helper tabs of the battle log.
+// helper tabs of the battle log; a friend's town visited and a trial attack on it.
 [Collection("engine")]
 public class BattleSideTests
 {
@@ -91,6 +91,52 @@ public class BattleSideTests
             Assert.Equal(LogData.eDataType.OFFENCE, entry.Data.dataType_);
             Assert.Equal(int.Parse(borrower.UserId), entry.Data.targetId_);
             Assert.Equal(int.Parse(own.userId), entry.Data.infoList_[entry.Data.assistIndex_].userId_);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A friend's town visited from the friend list (the side menu's friend, the friend's menu, its visit); the view's
+    // battle button offers a trial (of the day's three), which attacks that town to its result and home; the town loses
+    // nothing, and the log's practice tab lists the trial.
+    [Fact]
+    public void FriendsTownVisitedAndTriedInATrialAttack()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            GameServer.Player friend = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            own.friends.Add(friend.userId);
+            friend.friends.Add(own.userId);
+            int gold = friend.gold;
+
+            Device.menu("friend");
+            PlayerListObject row = null;
+            Assert.True(EngineLoop.RunUntil(() => (row = Array.Find(UnityEngine.Object.FindObjectsOfType<PlayerListObject>(), r => r.Info != null && r.Info.UserId == friend.userId)) != null, 60 * 10));
+            Device.tap(row, "button_");
+            // The friend's menu: profile, visit, mail, removal.
+            UIButton visit = Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(1);
+            Assert.True(EngineLoop.RunUntil(() => visit.Tap(), 60));
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.View && Map.OwnerUser.UserId == friend.userId && Map.OwnerUser.Status.IsFriend && HudMain.Instance.LayoutSwitcher.CurLayoutName == "view", 60 * 20));
+
+            Device.tap(Device.field<PoliticHudFuncBtn>(HudMain.Instance.View, "battleBtn_").Button);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.MockBattleVsOther && Map.IsSetupFinished, 60 * 20));
+            PoliticBuilding weakest = Map.BuildingManager.Buildings.Where(b => b.Score > 0 && !b.IsCurGradeZero).OrderBy(b => b.MaxHpL).First();
+            Device.startAndPutDownBeside(weakest);
+            Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+            BattleResultMain result = Device.retreat();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+            Device.tap(Device.field<UIButton>(result, "homeButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+            Assert.Equal(gold, friend.gold);
+            Assert.Single(own.demoStarts);
+
+            Device.menu("log");
+            LogHudListItem entry = null;
+            Assert.True(EngineLoop.RunUntil(() => (entry = Array.Find(UnityEngine.Object.FindObjectsOfType<LogHudListItem>(), i => i.Data.dataType_ == LogData.eDataType.MOCK_OFFENCE)) != null, 60 * 10));
+            Assert.Equal(int.Parse(friend.userId), entry.Data.userProfile_.userId_);
             Assert.Empty(device.Exceptions);
         }
     }

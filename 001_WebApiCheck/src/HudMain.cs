@@ -228,11 +228,12 @@ public class HudMain : MonoBehaviour
 				view_.transform.parent = transform;
 				view_.transform.localPosition = new Vector3( 0f, 0f, 100f );
 				view_.setupAnchor();
-				view_.setup( this );
 				
 				HudRoot hudRoot = ServiceLocator<HudRoot>.Instance;
 				
+				// Its parts join the layouts before its setup looks up their wrappers.
 				HudLayoutSwitcher.LayoutTableUtil.loadTo( LayoutSwitcher, Singleton<Hud_layout_mainTableAccessor>.Instance, hudRoot.transform );
+				view_.setup( this );
 				LayoutSwitcher.replaceLayout( LayoutSwitcher.CurLayoutName, null );
 			}
 			return view_;

@@ -37,7 +37,7 @@ namespace GameServer
         Dictionary<string, object> battlePvpRevenge(Player player, Dictionary<string, object> param)
         {
             BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
-            Player attacker = log != null && log.defenderId == player.userId && !log.revenged ? FindPlayer(log.attackerId) : null;
+            Player attacker = log != null && log.defenderId == player.userId && !log.revenged && !log.demo ? FindPlayer(log.attackerId) : null;
             if (attacker == null || player.revenges >= revengeCount_g) return new Dictionary<string, object> { { "result", resultNoTarget_g } };
             return pvpTarget(player, attacker, log.id);
         }
@@ -116,27 +116,30 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
-        // The player's battle logs: those it defended and those it attacked, the other side's profile in each; the
-        // revenges left. No demo battle is kept.
+        // The player's battle logs: those it defended and those it attacked, and its trial battles of both sides, the other
+        // side's profile in each; the revenges left.
         [Call("battle/pvp/get_battle_logs")]
         Dictionary<string, object> battlePvpGetBattleLogs(Player player, Dictionary<string, object> param)
         {
             Dictionary<string, object> defense = new Dictionary<string, object>();
             Dictionary<string, object> offense = new Dictionary<string, object>();
+            Dictionary<string, object> demoDefense = new Dictionary<string, object>();
+            Dictionary<string, object> demoOffense = new Dictionary<string, object>();
             lock (battleLogs_)
             {
                 foreach (BattleLog log in battleLogs_)
                 {
-                    if (log.defenderId == player.userId) defense[defense.Count.ToString()] = logEntry(log, log.attackerId, !log.revenged);
-                    if (log.attackerId == player.userId) offense[offense.Count.ToString()] = logEntry(log, log.defenderId, false);
+                    Dictionary<string, object> defended = log.demo ? demoDefense : defense, attacked = log.demo ? demoOffense : offense;
+                    if (log.defenderId == player.userId) defended[defended.Count.ToString()] = logEntry(log, log.attackerId, !log.revenged && !log.demo);
+                    if (log.attackerId == player.userId) attacked[attacked.Count.ToString()] = logEntry(log, log.defenderId, false);
                 }
             }
             return new Dictionary<string, object>
             {
                 { "defense", defense },
                 { "offense", offense },
-                { "demo_defense", new Dictionary<string, object>() },
-                { "demo_offense", new Dictionary<string, object>() },
+                { "demo_defense", demoDefense },
+                { "demo_offense", demoOffense },
                 { "share_break_at", 0 },
                 { "count_of_revenge", revengeCount_g - player.revenges },
             };
@@ -254,6 +257,8 @@ namespace GameServer
     public class BattleLog
     {
         public int id;
+        // A trial battle's (battle/pvp/finish_demo).
+        public bool demo;
         public string attackerId;
         public string defenderId;
         public long finishAt;

@@ -1,5 +1,5 @@
 // Stand-in for the game server: the player's battles (the battle group's part of the player's state): the record of
-// the story and event quests, the PvP battle running.
+// the story and event quests, the PvP or trial battle running.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -32,6 +32,10 @@ namespace GameServer
             public int revengeLogId;
         }
         public PvpBattle pvpBattle;
+        // A trial battle found (battle/pvp/get_target_demo) until it is finished or another is found, and the trials
+        // started, each by when and whether on the own town.
+        public PvpBattle demoBattle;
+        public readonly List<KeyValuePair<long, bool>> demoStarts = new List<KeyValuePair<long, bool>>();
         // Revenges taken.
         public int revenges;
 
