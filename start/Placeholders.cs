@@ -1497,6 +1497,10 @@ static class Placeholders
 
 		// The battle side's jobs (round 2): a continue's effect on its card.
 		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
+		// A defence log's reward (the log's defence entry) and the window that shows it taken, each reward on a background.
+		prefab("logHudListRewardItem", typeof(LogHudListRewardItem));
+		prefab("commonWindow_ContentEffectReward", typeof(commonWindow_ContentEffectReward));
+		prefab("iconBg", typeof(PackedSprite));
 		// Another's town visited (the friend list's visit): the view's HUD.
 		prefab("viewHud", typeof(HudView));
 		// The helper tabs of the battle log (the rental screen's log button): an entry, its finish time's label on a button.

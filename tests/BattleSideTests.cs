@@ -4,7 +4,8 @@ using UnityEngine;
 using Xunit;
 
 // The battle side's jobs from the town: a story battle's continue bought with gems once a unit's stock runs out; the
-// helper tabs of the battle log; a friend's town visited and a trial attack on it.
+// helper tabs of the battle log; a defence's reward taken from the log; a friend's town visited and a trial attack on
+// it.
 [Collection("engine")]
 public class BattleSideTests
 {
@@ -137,6 +138,37 @@ public class BattleSideTests
             LogHudListItem entry = null;
             Assert.True(EngineLoop.RunUntil(() => (entry = Array.Find(UnityEngine.Object.FindObjectsOfType<LogHudListItem>(), i => i.Data.dataType_ == LogData.eDataType.MOCK_OFFENCE)) != null, 60 * 10));
             Assert.Equal(int.Parse(friend.userId), entry.Data.userProfile_.userId_);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // Another player's attack on the player's town won no star: the log's defence entry (the side menu's log) holds the
+    // defence's reward, which its receive button takes into the present box, as the window it opens shows.
+    [Fact]
+    public void DefenceRewardIsTakenFromTheLogIntoThePresentBox()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player attacker = new Device.Player(device.Server);
+            object key = attacker.Call("battle/pvp/get_target")["battle_key"];
+            attacker.Call("battle/pvp/start", "battle_key", key);
+            attacker.Call("battle/pvp/finish", "battle_key", key, "stars", 0, "result_ratio", 0.0, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } }, "replay", null);
+            int presents = own.inbox.Count;
+
+            Device.menu("log");
+            LogHudListRewardItem reward = null;
+            Assert.True(EngineLoop.RunUntil(() => (reward = Device.open<LogHudListRewardItem>()) != null, 60 * 10));
+            Device.tap(Device.field<UIButton>(reward, "receiveButton_"));
+            commonWindow_ContentEffectReward shown = null;
+            Assert.True(EngineLoop.RunUntil(() => (shown = Device.open<commonWindow_ContentEffectReward>()) != null, 60 * 10));
+            // Its button closes it once the rewards have shown.
+            Assert.True(EngineLoop.RunUntil(() => Device.field<bool>(shown, "canBack_") && Device.field<UIButton>(shown, "button_").controlState == UIButton.CONTROL_STATE.NORMAL, 60 * 10));
+            Device.tap(Device.field<UIButton>(shown, "button_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentEffectReward>() == null, 60 * 10));
+            Assert.Equal(presents + 1, own.inbox.Count);
+            Assert.Equal("item03_0000101", own.inbox.Values.Last().itemId);
             Assert.Empty(device.Exceptions);
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for the game server: the log screen's helper tabs (assistant/*): the battles the player's monsters took part
-// in as another's helper, from the battle logs (Api.Battle.Pvp.cs).
+// in as another's helper, from the battle logs (Api.Battle.Pvp.cs); the reward of a defence held, taken from its log.
 using System;
 using System.Collections.Generic;
 
@@ -21,6 +21,38 @@ namespace GameServer
         Dictionary<string, object> assistantGetDefenseLogs(Player player, Dictionary<string, object> param)
         {
             return helperLogs(player, false);
+        }
+
+        // A defence held (an attack that won no star) rewards the defender with a crystal (the one the town entry's report
+        // shows for a defence won) holding 100 gold, a choice; its reward id is the log's.
+        const int defenseRewardCrystal_g = 2;
+        const int defenseRewardGold_g = 100;
+        const string defenseRewardPresent_g = "INBOX_MSG_DefenseReward";
+        // The client's failure codes (one message for both): the reward was taken; there is no such reward.
+        const int rewardTaken_g = 1;
+        const int rewardNone_g = 2;
+
+        // The defence log entry with its reward while it waits to be taken.
+        static Dictionary<string, object> defenseReward(Dictionary<string, object> entry, BattleLog log)
+        {
+            if (log.demo || log.stars > 0 || log.rewardTaken) return entry;
+            entry["reward"] = new Dictionary<string, object>
+            {
+                { "1", new Dictionary<string, object> { { "reward_id", log.id }, { "crystal_id", defenseRewardCrystal_g }, { "item_id", goldItem_g }, { "amount", defenseRewardGold_g }, { "is_new", 1 } } },
+            };
+            return entry;
+        }
+
+        // A defence log's reward (reward_id) taken into the present box.
+        [Call("battle/pvp/get_defense_reward")]
+        Dictionary<string, object> battlePvpGetDefenseReward(Player player, Dictionary<string, object> param)
+        {
+            BattleLog log = findLog(Convert.ToInt32(param["reward_id"]));
+            if (log == null || log.defenderId != player.userId || log.demo || log.stars > 0) return new Dictionary<string, object> { { "result", rewardNone_g } };
+            if (log.rewardTaken) return new Dictionary<string, object> { { "result", rewardTaken_g } };
+            log.rewardTaken = true;
+            player.givePresent(goldItem_g, defenseRewardGold_g, defenseRewardPresent_g);
+            return new Dictionary<string, object>();
         }
 
         Dictionary<string, object> helperLogs(Player player, bool offense)

@@ -130,7 +130,7 @@ namespace GameServer
                 foreach (BattleLog log in battleLogs_)
                 {
                     Dictionary<string, object> defended = log.demo ? demoDefense : defense, attacked = log.demo ? demoOffense : offense;
-                    if (log.defenderId == player.userId) defended[defended.Count.ToString()] = logEntry(log, log.attackerId, !log.revenged && !log.demo);
+                    if (log.defenderId == player.userId) defended[defended.Count.ToString()] = defenseReward(logEntry(log, log.attackerId, !log.revenged && !log.demo), log);
                     if (log.attackerId == player.userId) attacked[attacked.Count.ToString()] = logEntry(log, log.defenderId, false);
                 }
             }
@@ -268,6 +268,8 @@ namespace GameServer
         public int mana;
         public int gran;
         public bool revenged;
+        // The defence reward was taken (battle/pvp/get_defense_reward).
+        public bool rewardTaken;
         public byte[] replay;
         public Dictionary<string, object> defenseData;
         public Dictionary<string, object> offenseData;
