@@ -1686,5 +1686,21 @@ static class Placeholders
 			for (int i = 0; i < elements.Length; i++) ((PoliticSettingWindowItem_Element.ElementButton)elements.GetValue(i)).element_ = (DamageParameter.ElementType)i;
 			return item;
 		});
+
+		// The battle side's jobs (round 2): a continue's effect on its card.
+		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
+		// A defence log's reward (the log's defence entry) and the window that shows it taken, each reward on a background.
+		prefab("logHudListRewardItem", typeof(LogHudListRewardItem));
+		prefab("commonWindow_ContentEffectReward", typeof(commonWindow_ContentEffectReward));
+		prefab("iconBg", typeof(PackedSprite));
+		// Another's town visited (the friend list's visit): the view's HUD.
+		prefab("viewHud", typeof(HudView));
+		// The helper tabs of the battle log (the rental screen's log button): an entry, its finish time's label on a button.
+		prefab("rentalLogHudListItem", () =>
+		{
+			GameObject entry = wired("rentalLogHudListItem", typeof(LogHudRentalListItem));
+			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
+			return entry;
+		});
 	}
 }
