@@ -1615,15 +1615,15 @@ static class Placeholders
 			return pad;
 		});
 
-		// The guild battle's visits (round 2): the HUD of a town visited (HudView) and its guild battle panel of the best
-		// attack taken, hidden as the HUD's layouts keep it (no layout row of the tables shows it).
+		// The visits (round 2: a friend's town from the friend list, a guild battle member's from its ship): the HUD of a
+		// town visited (HudView) and its guild battle panel of the best attack taken, hidden as the HUD's layouts keep it
+		// (no layout row of the tables shows it).
 		prefab("viewHud", () =>
 		{
 			GameObject hud = wired("viewHud", typeof(HudView));
 			part(hud.GetComponent<HudView>(), "gvgMaxAttackRoot_").SetActive(false);
 			return hud;
 		});
-		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
 
 		// The building menus (round 2): the friend and guild buildings' defenders (ReinforcementList: its decide, remove
 		// and close buttons call it; its list of players, two a pair), each player's row with its monster's detail
@@ -1693,8 +1693,6 @@ static class Placeholders
 		prefab("logHudListRewardItem", typeof(LogHudListRewardItem));
 		prefab("commonWindow_ContentEffectReward", typeof(commonWindow_ContentEffectReward));
 		prefab("iconBg", typeof(PackedSprite));
-		// Another's town visited (the friend list's visit): the view's HUD.
-		prefab("viewHud", typeof(HudView));
 		// The helper tabs of the battle log (the rental screen's log button): an entry, its finish time's label on a button.
 		prefab("rentalLogHudListItem", () =>
 		{
