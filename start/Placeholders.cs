@@ -427,6 +427,19 @@ static class Placeholders
 		bundle("primaryAssets", "resource_dl", () => animated(Program.prefab("resource_dl"), "resource_dl_1_anim", "resource_dl_2_anim", "resource_dl_3_anim"));
 		prefab("loadingBookButton", typeof(UIButton));
 		prefab("loadingPageMark", typeof(PackedSprite));
+		// The sounds the boot plays from the app's resources: the install's OK (Install), the title's music (Login), the
+		// download book's music and page turn (LoadingRoot).
+		foreach (string sound in new[] { "nt_sys_000", "nt_bgm_mas_001", "nt_bgm_mas_002", "pageTurn" }) resource("object/audio/" + sound, () => new AudioClip { name = sound });
+		// The fonts of each language's font bundle (LoadingRoot.reloadFonts): each a material and its definition text.
+		foreach (string lang in Configs.supportLanguages_g)
+		{
+			string fonts = System.IO.Path.GetFileNameWithoutExtension(Program.fontBundle(lang));
+			foreach (string font in new[] { "nestFont", "nestNumberFont", "nestNumberFont_01", "nestNumberFont_02" })
+			{
+				bundle(fonts, font, () => new Material((Shader)null));
+				EngineLoop.RegisterBundleText(fonts, font, string.Empty);
+			}
+		}
 		// The full-screen input mask behind a window.
 		prefab("mask", typeof(UIButton));
 		// The sprite of each utility object (utilityObject).
@@ -506,6 +519,11 @@ static class Placeholders
 		prefab("politicLayoutInventoryItem", typeof(PoliticHudLayoutModeInventoryItem));
 		prefab("chatCanvas", chatCanvas);
 		foreach (string target in new[] { "moveTarget01", "moveTarget01_bg", "moveTarget02", "moveTarget02_bg" }) prefab(target, () => new GameObject(target));
+		// The map's preset models (PoliticMap.setPreloadAssets) and the texture its effects are all drawn with.
+		foreach (string model in new[] { "bullet100", "target_a_001", "thinking_icon", "bld_mark_upg", "chr2_001_01", "chr2_002_01", "chr2_003_01" }) text("object/text/" + model);
+		resource("object/texture/extraEffect", () => new Texture2D(2, 2) { name = "extraEffect" });
+		// The HUD's bust of the anima in use (HudGeneric's hero icon, a BustupIcon: its image id and "_05", and the mask).
+		foreach (string bust in new[] { "drg1_100_05", "drg1_100_05_mask" }) resource("object/texture/" + bust, () => new Texture2D(2, 2));
 
 		// Raids: the raid lobby and its parts.
 		prefab("questSelectRaidLobbyWrapView", typeof(QuestSelectRaidLobbyWrapView));
@@ -560,6 +578,13 @@ static class Placeholders
 			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
 			// The leader's row: its background plates are tinted.
 			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
+			// The member list's masks bound its rows to a screen's height (GuildMemberList.setViewableArea).
+			foreach (string mask in new[] { "selfViewMask_", "otherViewMask_" })
+			{
+				GuildBgPanel panel = part(part(view.GetComponent<GuildView>(), "memberListView_").GetComponent<GuildMemberList>(), mask).GetComponent<GuildBgPanel>();
+				part(panel, "topMaskRoot_").transform.localPosition = Vector3.up * listArea_g.y * 0.5f;
+				part(panel, "bottomMaskRoot_").transform.localPosition = Vector3.down * listArea_g.y * 0.5f;
+			}
 			return viewable(view);
 		});
 		prefab("commonWindow_ContentInputConfirm", typeof(commonWindow_ContentInputConfirm));
@@ -801,6 +826,15 @@ static class Placeholders
 		// The upgrade's confirmation, a question (its yes button, which holds the yes text, answers "yes"), and the gem
 		// payment's.
 		prefab("commonWindow_ContentUpgrade", typeof(commonWindow_ContentPowerupBuilding));
+		// Its picture of a grade (the grade row's mapImage) and the mask, in its building's bundle (buildingAssets).
+		foreach (object grade in GameServer.Tables.Rows("building_grade").Values)
+		{
+			object image;
+			if (!((Dictionary<string, object>)grade).TryGetValue("mapImage", out image)) continue;
+			Dictionary<string, object> assets = GameServer.Tables.Row("buildingAssets", ((string)image).Substring(0, ((string)image).LastIndexOf('_')));
+			if (assets == null) continue;
+			foreach (string picture in new[] { "_0000_1_3", "_0000_1_3_mask" }) bundle((string)assets["fileGroup"], image + picture, () => new Texture2D(2, 2));
+		}
 		// The bar that tells what a finish or removal gave.
 		prefab("hudInfobar", typeof(PoliticHudInfobar));
 		// What a finish, removal or harvest gave, rising from the building.
@@ -927,9 +961,10 @@ static class Placeholders
 		prefab("shopFillingShield", typeof(ShopItemObjFillingShield));
 		prefab("shopFillingPackage", typeof(ShopItemObjFillingPackage));
 		prefab("shopFillingProducts", typeof(ShopItemObjFillingProducts));
-		// The building pictures' atlas (buildingImageUvCache): its material and the gold maker's picture.
+		// The building pictures' atlas (buildingImageUvCache): its material, the gold maker's and monster sender's pictures.
 		resource("object/material/buildingImage", () => new Material((Shader)null));
 		resource("object/texture/buildingImages/bld1_010_01", () => new Texture2D(2, 2));
+		resource("object/texture/buildingImages/bld1_017_01", () => new Texture2D(2, 2));
 		prefab("shopFillingDefense", typeof(ShopItemObjFillingProducts));
 		prefab("shopFillingDecorates", typeof(ShopItemObjFillingDecorates));
 		// The shop's windows (the gem price's confirmation is the town editing's, above): its two-way form (the friend
@@ -964,7 +999,7 @@ static class Placeholders
 		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
 		// The announcements (HudPolitic's announcement button, the town entry): their web page.
 		prefab("announceRoot", typeof(Infomation));
-		// The "other" menu (HudSideGrandMenu's "other"): its twelve buttons and their labels.
+		// The "other" menu (HudSideGrandMenu's "other"): its twelve buttons and their labels, a link list's row.
 		Program.PartCounts["EtceteraTopMenu.buttons_"] = 12;
 		Program.PartCounts["EtceteraTopMenu.buttonText_"] = 12;
 		prefab("EtcTopMenu", () =>
@@ -973,6 +1008,7 @@ static class Placeholders
 			listSlider(part(menu.GetComponent<EtceteraTopMenu>(), "viewRoot_").GetComponent<LinkListRoot>(), "scrollList_");
 			return menu;
 		});
+		prefab("linkListItem", typeof(LinkListItem), typeof(UIListItemContainer));
 		prefab("webViewMenu", typeof(WebViewMenu));
 		// The help window (a header's help button): its web page.
 		prefab("commonWindow_ContentWebView", typeof(commonWindow_ContentWebView));
@@ -1073,7 +1109,8 @@ static class Placeholders
 		prefab("marker", typeof(PackedSprite));
 		prefab("summonMonsterDeckEdit", () =>
 		{
-			GameObject page = wired("summonMonsterDeckEdit", typeof(SummonMonsterDeckEdit));
+			// Its decks' list shows them in a screen's area (their slots' pictures give them their sizes).
+			GameObject page = viewable(wired("summonMonsterDeckEdit", typeof(SummonMonsterDeckEdit)));
 			// The deck's name on the config window: its label and the button that starts the input.
 			GameObject name = part(part(page.GetComponent<SummonMonsterDeckEdit>(), "customWindow_").GetComponent<SummonMonsterDeckConfigWindow>(), "nameMesh_");
 			child(name, "label", typeof(SpriteText));
@@ -1101,8 +1138,10 @@ static class Placeholders
 			return hero;
 		});
 		prefab("presentBalloon", () => new GameObject("presentBalloon"));
-		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow.
+		// The monster maker's power-up and evolution scene on the map (EditStateMons): the platforms and their shadow, the
+		// backdrop plane's material.
 		foreach (string model in new[] { "PowPlatform", "EvoPlatform", "shd" }) text("object/text/" + model);
+		resource("object/material/powerupPlaneMat", () => new Material((Shader)null));
 		// The power-up: a base slot and five material slots, its confirmation and its result.
 		prefab("summonMonsterPowerup", () =>
 		{
@@ -1174,6 +1213,25 @@ static class Placeholders
 		// picture not in the atlas is drawn with.
 		resource("object/material/monsterImage", () => new Material((Shader)null));
 		resource("object/material/itemImage", () => new Material((Shader)null));
+		// The atlases' pictures: each monster row's image id, each item row's icon.
+		foreach (object row in GameServer.Tables.Rows("monster").Values)
+		{
+			object image;
+			if (((Dictionary<string, object>)row).TryGetValue("imageId", out image)) resource("object/texture/monsterImages/" + image, () => new Texture2D(2, 2));
+		}
+		foreach (object row in GameServer.Tables.Rows("item").Values) resource("object/texture/itemImages/" + ((Dictionary<string, object>)row)["iconName"], () => new Texture2D(2, 2));
+		// Each monster's bundle (the file group of its map image, characterAssets): the map's model and texture
+		// (PoliticCharacterLoader), the detail's and the effect's pictures with their masks (LoadMonsterImage).
+		foreach (KeyValuePair<string, object> image in GameServer.Tables.Rows("characterAssets"))
+		{
+			string group = (string)((Dictionary<string, object>)image.Value)["fileGroup"];
+			EngineLoop.RegisterBundleText(group, image.Key + ".lannoria", string.Empty);
+			foreach (string picture in new[] { "", "_02", "_02_mask", "_04", "_04_mask" })
+			{
+				string name = image.Key + picture;
+				bundle(group, name, () => new Texture2D(2, 2) { name = name });
+			}
+		}
 		// The legend monster maker's picture in the shop's production list.
 		resource("object/texture/buildingImages/bld1_070_01", () => new Texture2D(2, 2));
 		// The legend monster maker's pages (evolution, power-up) and their rows.
@@ -1257,6 +1315,8 @@ static class Placeholders
 		prefab("animaSkillSetView", () => viewable(wired("animaSkillSetView", typeof(AnimaSkillSetView))));
 		prefab("animaSkillSetSlots", typeof(AnimaSkillSetSlots), typeof(UIListItemContainer));
 		prefab("HeroSkillBtn", typeof(HeroSkillBtn));
+		// The anima's picture on the hero screen (its dragon row's imageName) and the mask.
+		foreach (string picture in new[] { "drg1_100", "drg1_100_mask" }) resource("object/texture/" + picture, () => new Texture2D(2, 2));
 		prefab("heroSelectItem", typeof(DragonAndAnimaSelectItem), typeof(UIListItemContainer));
 		prefab("newScrollMonsterObject", () => wired("newScrollMonsterObject", typeof(monsterObject), typeof(SimpleSprite)));
 		prefab("heroUnlockConditionObject", () => new GameObject("heroUnlockConditionObject"));
@@ -1303,6 +1363,13 @@ static class Placeholders
 			animated(body, "idle");
 			return model;
 		});
+		// The pieces of the equipment rows (their prefabName): each a skinned mesh that the avatar builder binds to the
+		// model's skeleton, its part's category the name's last word.
+		foreach (object row in GameServer.Tables.Rows("equipment").Values)
+		{
+			string piece = (string)((Dictionary<string, object>)row)["prefabName"];
+			prefab(piece, () => { GameObject go = Program.prefab(piece); child(go, "mesh", typeof(SkinnedMeshRenderer)); return go; });
+		}
 		// A monster's detail window (the power-up's result, a list item's long press).
 		prefab("summonDetailWindow", () =>
 		{
@@ -1382,6 +1449,8 @@ static class Placeholders
 		// The battle's result screens.
 		prefab("battleResult", typeof(BattleResultMain));
 		prefab("replayResult", typeof(ReplayResultMain));
+		// The voice a lost battle's result plays, one of these at random (BattleResultMain.stateMedalIcon).
+		foreach (string voice in new[] { "VOICE_result_0006", "VOICE_result_0007", "VOICE_result_0008", "VOICE_result_0009", "VOICE_result_0010" }) resource("object/audio/" + voice, () => new AudioClip());
 		// The won medal: its controller's clip sounds the coin, then ends the medal (BattleResultMain waits for that).
 		prefab("result_coin", () =>
 		{
@@ -1459,6 +1528,10 @@ static class Placeholders
 		prefab("cinemaScope", () => new GameObject("cinemaScope"));
 		// The boss's name shown at its first contact.
 		prefab("bossNamePlate", typeof(BossNamePlate));
+		// The boss's icon on its gauge (BattleHudBossGauge, a BustupIcon: its icon name and "_04", and the mask) and the
+		// sound of its death.
+		foreach (string icon in new[] { "boss01_04", "boss01_04_mask" }) resource("object/texture/" + icon, () => new Texture2D(2, 2));
+		resource("object/audio/se_boss01_deth", () => new AudioClip());
 		// The marker over a boss's weak point (BossBase.WeakEffect): its motions (in, stay, out) and its HP gauge.
 		prefab("Target_", () =>
 		{

@@ -76,6 +76,12 @@ public static class Program
 		}
 		// The town's stage (PoliticMap's default stage).
 		server.AddBundle("map1_001", normalTiming, null);
+		// The buildings' and characters' bundles, each a file group of the asset tables (a window's picture of a grade, a
+		// monster's map model and pictures).
+		foreach (string table in new[] { "buildingAssets", "characterAssets" })
+		{
+			foreach (object row in GameServer.Tables.Rows(table).Values) server.AddBundle((string)((Dictionary<string, object>)row)["fileGroup"], normalTiming, null);
+		}
 		foreach (string lang in Configs.supportVoiceLanguages_g)
 		{
 			server.AddBundle(SceneResources.voiceAssetName_g + titleCase(lang), normalTiming, null);
@@ -278,7 +284,7 @@ public static class Program
 	}
 
 	// The file name of a language's bundle, as the client names it ("fontAssets" + "Jp" + ".unity3d").
-	static string fontBundle(string lang)
+	internal static string fontBundle(string lang)
 	{
 		return PrimarySceneResources.fontAssetName_g + titleCase(lang) + ".unity3d";
 	}

@@ -446,6 +446,9 @@ public class MonstersTests
             Device.tap((UIButton)Device.field(Device.open<HeroDressUpItemWindow>(), "buyButton_"));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 5));
             Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentYesNo>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            // The model wears the piece (its row's prefab) in place of the clothes it had.
+            Transform model = ((Component)Device.field(screen, "avatarBuilder_")).transform;
+            Assert.True(EngineLoop.RunUntil(() => model.Find("avatar_301_clothes(Clone)") != null && model.Find("avatar_300_clothes(Clone)") == null, 60 * 5));
             Device.tap(HudMain.Instance.Generic.HomeButton);
 
             GameServer.Player kept = player(device);

@@ -75,6 +75,8 @@ public class TownEditTests
 
             Device.tapBuildingButton("Upgrade");
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+            // The confirmation shows the grade's picture from the gold maker's bundle.
+            Assert.True(EngineLoop.RunUntil(() => ((Component)Device.field(Device.open<commonWindow_ContentPowerupBuilding>(), "image_")).gameObject.activeSelf, 60 * 5));
             Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
             Assert.True(EngineLoop.RunUntil(() => maker.IsNowUpgrading && !maker.IsWaitingWebApi, 60 * 10));
             PoliticBuilding laborHouse = maker.AttachedLaborHouse;
