@@ -134,6 +134,8 @@ static class Placeholders
 		}
 		// The replay statement's button plays its replay (ChatItemBase.replay).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
+		// A co-op call's button takes the player to its room (ChatItemBase.toCoopBattle).
+		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Coop].GetComponent<ChatItem_CoopObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toCoopBattle");
 		GameObject nameBg = new GameObject("nameBg");
 		nameBg.transform.parent = item.transform;
 		nameBg.AddComponent<UnityEngine.UI.Image>();
@@ -460,7 +462,13 @@ static class Placeholders
 			return root;
 		});
 		prefab("bldgEventButton", typeof(HudBldgEventButton));
-		prefab("hud", typeof(HudMain));
+		// The side menu opens a unit off its closed place (a closed panel at the open place counts as opened).
+		prefab("hud", () =>
+		{
+			GameObject hud = wired("hud", typeof(HudMain));
+			hud.GetComponentInChildren<HudSideGrandMenu>().GetComponent<GesturePanel>().openPosX_ = 1f;
+			return hud;
+		});
 		prefab("PoliticBuilding", typeof(PoliticBuilding));
 		prefab("buildingAttackRange", typeof(PoliticBuildingAttackRange));
 		// A unit's HP gauge: its background and bar are drawn, the bar a button tinted by side.
@@ -578,12 +586,13 @@ static class Placeholders
 			foreach (string title in new[] { "memberTitleText_", "policyTitleText_", "countryTitleText_", "requiredTrophyTitleText_", "consentTitleText_", "guildCodeTitleText_" }) part(detail, title).transform.parent.gameObject.AddComponent<UIButton>();
 			// The leader's row: its background plates are tinted.
 			foreach (GameObject plate in parts(part(detail, "leaderObject_").GetComponent<GuildMemberSimpleObject>(), "bgPlates_")) plate.AddComponent<BTButton>();
-			// The member list's masks bound its rows to a screen's height (GuildMemberList.setViewableArea).
+			// The member list's masks: their edges at the top and bottom of a screen, between which the list shows its
+			// rows (GuildMemberList.setViewableArea).
 			foreach (string mask in new[] { "selfViewMask_", "otherViewMask_" })
 			{
 				GuildBgPanel panel = part(part(view.GetComponent<GuildView>(), "memberListView_").GetComponent<GuildMemberList>(), mask).GetComponent<GuildBgPanel>();
-				part(panel, "topMaskRoot_").transform.localPosition = Vector3.up * listArea_g.y * 0.5f;
-				part(panel, "bottomMaskRoot_").transform.localPosition = Vector3.down * listArea_g.y * 0.5f;
+				part(panel, "topMaskRoot_").transform.localPosition = new Vector3(0f, listArea_g.y * 0.5f, 0f);
+				part(panel, "bottomMaskRoot_").transform.localPosition = new Vector3(0f, -listArea_g.y * 0.5f, 0f);
 			}
 			return viewable(view);
 		});
@@ -665,7 +674,14 @@ static class Placeholders
 		prefab("guildBattleTopMiniWindow", () =>
 		{
 			GameObject window = wired("guildBattleTopMiniWindow", typeof(GuildBattleTopMiniWindow));
-			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" }) labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" })
+			{
+				labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+				// Each status's slot takes taps (the monster to lend or borrow).
+				GameObject slot = part(part(window.GetComponent<GuildBattleTopMiniWindow>(), status).GetComponent<SummonMonsterItemStatusViewGuidBattle>(), "slot_");
+				slot.AddComponent<UIButton>();
+				slot.AddComponent<BoxCollider>();
+			}
 			return window;
 		});
 		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
@@ -1465,8 +1481,12 @@ static class Placeholders
 		prefab("battleRentalPlayerItem", () =>
 		{
 			GameObject row = wired("battleRentalPlayerItem", typeof(HudRentalWindowItem), typeof(UIListItemContainer));
-			// Each helper's icon stands on a sprite.
-			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>()) part(item, "iconRoot_").AddComponent<PackedSprite>();
+			// Each helper's icon stands on a sprite; its type (guild, friend) on a plate the type tints.
+			foreach (HudRentalListItem item in row.GetComponentsInChildren<HudRentalListItem>())
+			{
+				part(item, "iconRoot_").AddComponent<PackedSprite>();
+				part(item, "typePanel_").AddComponent<UIButton>();
+			}
 			return row;
 		});
 		// A deck's six slots.
@@ -1566,6 +1586,171 @@ static class Placeholders
 			GameObject lobby = wired("battleCoopLobby", typeof(BattleCoopLobbyHud));
 			foreach (string call in new[] { "callBtn_", "callFriendBtn_", "freeCallBtn_" }) child(part(lobby.GetComponent<BattleCoopLobbyHud>(), call), "funcIcon", typeof(PackedSprite));
 			return lobby;
+		});
+
+		// Other calls (round 2): the own profile's rename: the new name's confirmation and its one-button notice (each
+		// answer's text on its button, no then yes, as the question's).
+		prefab("commonWindow_ContentNameEditConfirm", () =>
+		{
+			GameObject window = wired("commonWindow_ContentNameEditConfirm", typeof(commonWindow_ContentNameEditConfirm));
+			commonWindow_ContentNameEditConfirm content = window.GetComponent<commonWindow_ContentNameEditConfirm>();
+			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
+			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			return window;
+		});
+		// A purchase's birthday, asked before the first purchase: its two views (the date's setting and its decision),
+		// each a root with the places of its text, attention and date; its date fields and buttons call the window.
+		prefab(setBirthdayWindow.objectName_, () =>
+		{
+			GameObject window = wired(setBirthdayWindow.objectName_, typeof(setBirthdayWindow));
+			setBirthdayWindow content = window.GetComponent<setBirthdayWindow>();
+			foreach (string view in new[] { "settingPoses_", "decidePoses_" })
+			{
+				GameObject root = new GameObject(view);
+				root.transform.parent = window.transform;
+				named(root, "text", "attention", "date");
+				setBirthdayWindow.PosRoot poses = new setBirthdayWindow.PosRoot { baseRoot_ = root.transform, textPos_ = root.transform.Find("text"), attentionPos_ = root.transform.Find("attention"), datePos_ = root.transform.Find("date") };
+				typeof(setBirthdayWindow).GetField(view, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(content, poses);
+			}
+			string[] inputs = { "inputYear", "inputMonth", "inputDay" };
+			for (int i = 0; i < inputs.Length; i++) invoking(parts(content, "inputArea_")[i].GetComponent<UIButton>(), content, inputs[i]);
+			invoking(part(content, "okBtn_").GetComponent<UIButton>(), content, "onOkBtn");
+			invoking(part(content, "yesBtn_").GetComponent<UIButton>(), content, "onYesBtn");
+			invoking(part(content, "noBtn_").GetComponent<UIButton>(), content, "onNoBtn");
+			invoking(part(content, "closeBtn_").GetComponent<UIButton>(), content, "onCloseBtn");
+			return window;
+		});
+
+		// The items screen (round 2): its list of the items held (rows "itemViewItemObj") and the selected item's detail,
+		// its four exchange targets' buttons; the exchange (its buttons "exchangeBtn"; its close button) and its finish
+		// (its OK button).
+		Program.PartCounts["ItemViewDetail.exchangeItemIcons_"] = 4;
+		prefab("itemViewRoot", () =>
+		{
+			GameObject root = viewable(wired("itemViewRoot", typeof(ItemViewRoot)));
+			foreach (GameObject icon in parts(part(root.GetComponent<ItemViewRoot>(), "detail_").GetComponent<ItemViewDetail>(), "exchangeItemIcons_")) icon.AddComponent<ExchangeItemIcon>();
+			return root;
+		});
+		prefab("itemViewItemObj", typeof(ItemViewItemObj), typeof(UIListItemContainer));
+		prefab("exchangeItemView", () =>
+		{
+			GameObject view = wired("exchangeItemView", typeof(ExchangeItemView));
+			invoking(child(view, "closeButton", typeof(UIButton)).GetComponent<UIButton>(), view.GetComponent<ExchangeItemView>(), "toBackButton");
+			return view;
+		});
+		prefab("exchangeBtn", typeof(ExchangeBtn), typeof(UIButton));
+		prefab("exchangeItemFinishView", () =>
+		{
+			GameObject view = wired("exchangeItemFinishView", typeof(ExchangeItemFinishView));
+			invoking(part(view.GetComponent<ExchangeItemFinishView>(), "btnTitle_").transform.parent.gameObject.AddComponent<UIButton>(), view.GetComponent<ExchangeItemFinishView>(), "toConfirmButton");
+			return view;
+		});
+
+		// The town's layouts (HudPolitic.toLayout): the layout select, whose edit button opens the layout edit on the
+		// layout chosen; its layouts' items (the comment button edits the comment) and their copy target arrow.
+		prefab("PoliticHudLayoutSelect", () =>
+		{
+			GameObject view = wired("PoliticHudLayoutSelect", typeof(MapLayoutSelectView), typeof(MapThumbnailUtil));
+			part(view.GetComponent<MapLayoutSelectView>(), "layoutButton_").AddComponent<EditMapLayoutButton>();
+			return view;
+		});
+		prefab("mapLayoutItem", () =>
+		{
+			GameObject item = wired("mapLayoutItem", typeof(MapLayoutSelectItem), typeof(MapThumbnailUtil));
+			part(item.GetComponent<MapLayoutSelectItem>(), "commentEditButton_").AddComponent<EditMapLayoutComment>();
+			return item;
+		});
+		prefab("arrow", () => new GameObject("arrow"));
+		// The cursor (its model) on each building the layout edit chooses.
+		text("object/text/building_cursor");
+		// A building put away in the layout edit's inventory: its picture (a new player's town's buildings), its grade on
+		// a plate.
+		foreach (string grade in new[] { "bld1_001_01", "bld1_011_01", "bld1_012_01", "bld1_015_01", "bld1_016_01", "bld1_018_01", "bld1_019_01" }) resource("object/texture/buildingImages/" + grade, () => new Texture2D(2, 2));
+		prefab("buildingLevelBg", typeof(PackedSprite));
+		// A layout's picture (its thumbnail, taken of the town) is drawn with this material.
+		resource("object/material/layoutThumbnailMaterial", () => new Material((Shader)null));
+
+		// Co-op rooms joined by their number (round 2): the room select's keypad (BattleCoopSelectTenky): ten number keys,
+		// each typing its own digit, and the five places of the number shown.
+		Program.PartCounts["BattleCoopSelectTenky.numKey_"] = 10;
+		Program.PartCounts["BattleCoopSelectTenky.disp_"] = 5;
+		prefab("BattleCoopRoomSelectTenky", () =>
+		{
+			GameObject pad = wired("BattleCoopRoomSelectTenky", typeof(BattleCoopSelectTenky));
+			set(pad.GetComponent<BattleCoopSelectTenky>(), "keyValue_", new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" });
+			return pad;
+		});
+
+		// The guild battle's visits (round 2): the HUD of a town visited (HudView) and its guild battle panel of the best
+		// attack taken, hidden as the HUD's layouts keep it (no layout row of the tables shows it).
+		prefab("viewHud", () =>
+		{
+			GameObject hud = wired("viewHud", typeof(HudView));
+			part(hud.GetComponent<HudView>(), "gvgMaxAttackRoot_").SetActive(false);
+			return hud;
+		});
+		prefab("gvgBattleMaxAttack", typeof(HudGvgMaxAttackerInfo));
+
+		// The building menus (round 2): the friend and guild buildings' defenders (ReinforcementList: its decide, remove
+		// and close buttons call it; its list of players, two a pair), each player's row with its monster's detail
+		// button.
+		prefab("reinforcelWindow", () =>
+		{
+			GameObject window = wired("reinforcelWindow", typeof(ReinforcementList));
+			ReinforcementList list = window.GetComponent<ReinforcementList>();
+			set(part(list, "slider_").GetComponent<ScrollListSlider>(), "list_", part(list, "rentalList_").GetComponent<UIScrollList>());
+			invoking(part(list, "decideButton_").GetComponent<UIButton>(), list, "decide");
+			invoking(part(list, "removeBtn_").GetComponent<UIButton>(), list, "remove");
+			invoking(part(list, "closeBtn_").GetComponent<UIButton>(), list, "toBack");
+			return viewable(window);
+		});
+		prefab("reinforcePair", typeof(reinforcePair), typeof(UIListItemContainer));
+		prefab("reinforcePlayerItem", () =>
+		{
+			GameObject item = wired("reinforcePlayerItem", typeof(ReinforcementListItem));
+			part(item.GetComponent<ReinforcementListItem>(), "monsterButton_").AddComponent<summonToDetailButton>();
+			return item;
+		});
+		// A cannon's element window (HudBldgEventMenu.onElementSetting): a radio button and a rate line an element, its
+		// decide button calls it; the mark of the element set.
+		prefab("commonWindow_ContentElementSetting", () =>
+		{
+			GameObject window = wired("commonWindow_ContentElementSetting", typeof(commonWindow_ContentElementSetting));
+			commonWindow_ContentElementSetting content = window.GetComponent<commonWindow_ContentElementSetting>();
+			DamageParameter.ElementType[] elements = (DamageParameter.ElementType[])Enum.GetValues(typeof(DamageParameter.ElementType));
+			set(content, "elementButtons_", Array.ConvertAll(elements, e => new commonWindow_ContentElementSetting.ElementButton { elementType_ = e, button_ = collider(child(window, "element" + e, typeof(UIRadioBtn))).GetComponent<UIRadioBtn>() }));
+			set(content, "elementRates_", Array.ConvertAll(elements, e => new commonWindow_ContentElementSetting.ElementRateText { elementType_ = e, rateText_ = child(window, "rate" + e, typeof(SpriteText)).GetComponent<SpriteText>(), elementIcon_ = child(window, "icon" + e, typeof(utilityObject)).GetComponent<utilityObject>(), conditionMsgId_ = string.Empty }));
+			invoking(part(content, "decideButton_").GetComponent<UIButton>(), content, "decide");
+			return window;
+		});
+		prefab("commonWindow_ElementNowSettingObject", () => new GameObject("commonWindow_ElementNowSettingObject"));
+		// The auto-charge service's price (commonWindow.pushRepairWindow): its button buys it.
+		prefab("commonWindow_ContentUseGem", typeof(commonWindow_ContentUseGem));
+		// The main building's settings window (HudBldgEventMenu.onSettingMenu): its rows are list items; the anima row's
+		// defences are the normal decks 1 to 3 (their deck ids, a choice), each an anima slot taking taps; a building
+		// kind's element row has a button an element.
+		foreach (Type row in new[] { typeof(PoliticSettingWindowItem_Anima), typeof(PoliticSettingWindowItem_Repair), typeof(PoliticSettingWindowItem_Element) }) Program.Companions[row] = new[] { typeof(UIListItemContainer) };
+		prefab("settingWindow", () =>
+		{
+			GameObject window = wired("settingWindow", typeof(PoliticSettingWindow));
+			const System.Reflection.BindingFlags own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+			Component anima = part(window.GetComponent<PoliticSettingWindow>(), "anima_").GetComponent<PoliticSettingWindowItem_Anima>();
+			Array defences = (Array)anima.GetType().GetField("defenseAnimaButtons_", own).GetValue(anima);
+			for (int i = 0; i < defences.Length; i++)
+			{
+				object defence = defences.GetValue(i);
+				defence.GetType().GetField("deckId_", own).SetValue(defence, i + 1);
+				collider(((Component)defence.GetType().GetField("button_", own).GetValue(defence)).gameObject).AddComponent<UIButton>();
+			}
+			return viewable(window);
+		});
+		Program.PartCounts["PoliticSettingWindowItem_Element.elements_"] = Enum.GetValues(typeof(DamageParameter.ElementType)).Length;
+		prefab("settingWindowItem_element", () =>
+		{
+			GameObject item = wired("settingWindowItem_element", typeof(PoliticSettingWindowItem_Element), typeof(UIListItemContainer));
+			Array elements = (Array)typeof(PoliticSettingWindowItem_Element).GetField("elements_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(item.GetComponent<PoliticSettingWindowItem_Element>());
+			for (int i = 0; i < elements.Length; i++) ((PoliticSettingWindowItem_Element.ElementButton)elements.GetValue(i)).element_ = (DamageParameter.ElementType)i;
+			return item;
 		});
 	}
 }

@@ -216,25 +216,61 @@ public class GuildTests
 	}
 
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
-	// the battle the stand-in keeps, in its stand-by, against the other guild.
+	// the battle the stand-in keeps, in its stand-by, against the other guild. In the stand-by the player borrows a
+	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), and visits the
+	// enemy member's town from its ship.
 	[Fact]
-	public void MatchedGuildsBattleButtonOpensTheBattleTop()
+	public void MatchedGuildsBattleTopLendsAFriendsMonsterAndVisitsTheEnemysTown()
 	{
 		using (Device device = new Device())
 		{
 			Assert.True(Device.BootToTown());
 			Device.createGuild("Night Owls");
 			Device.home();
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.Player friend = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+			friend.rentalMonsters["1_2"] = 1;
+			own.friends.Add(friend.userId);
+			friend.friends.Add(own.userId);
+			// The friend list, read once, tells the client the player has a friend.
+			Device.menu("friend");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null && UserDataHolder.Own.Status.FriendCount == 1, 60 * 10));
+			Device.home();
 			Device.Player other = new Device.Player(device.Server);
 			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
 			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
 			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
 
+			// The stand-by (seconds long in the table, so that the battle's test reaches the battle) lasts while the player
+			// sets its ship: its end is moved on, as time would pass.
+			GameServer.GuildBattle battle = device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle;
+			battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
 			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 			Assert.Equal((int)GuildBattleDataHolder.BattleState.StandBy, GuildBattleMain.Instance.State);
 			Assert.True(EngineLoop.RunUntil(() => GuildBattleDataHolder.Instance.EnemyGuild.Info.Name == "Early Larks", 60 * 10));
-			Assert.Equal(device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
+			Assert.Equal(battle.id, GuildBattleDataHolder.Instance.GuildBattleId);
+
+			int mana = own.mana;
+			SummonMonsterItemStatusViewGuidBattle friendSlot = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "friendReforcementMonsterStatus_");
+			Device.tap(Device.field<SummonMonsterScrollItemSlot>(friendSlot, "slot_").GetComponent<UIButton>());
+			HudRentalWindowItem friends = null;
+			Assert.True(EngineLoop.RunUntil(() => (friends = Device.open<HudRentalWindowItem>()) != null && friends.Right.gameObject.activeSelf, 60 * 10));
+			Device.tap(Device.field<UIButton>(friends.Right, "button_"));
+			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 5));
+			Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+			Assert.True(EngineLoop.RunUntil(() => friend.guildSupports["guild_battle"].Exists(s => s.type == 2 && s.viewerId.ToString() == own.userId), 60 * 10));
+			Assert.Equal(mana - 100, own.mana);
+			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(friendSlot, "rein_").activeSelf, 60 * 10));
+			Device.backKey();
+
+			// The arrow turns the stand-by's top from the own guild's ships to the enemy's.
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpView && map.OwnerUser.UserId == other.UserId && map.IsSetupFinished, 60 * 20));
+			Assert.Equal(device.Server.FindPlayer(other.UserId).Buildings().Count, map.BuildingManager.Buildings.Count);
 			Assert.Empty(device.Exceptions);
 		}
 	}
@@ -242,7 +278,8 @@ public class GuildTests
 	// The guild battle from the town, as three players play it: another player's guild has entered; the town's player
 	// makes a guild of ten members and, from the battle's petition screen, enters them by member select, which matches
 	// the two guilds. Once the stand-by (guild_battle_time) is over, the player sets a guild deck of each of the two from
-	// the battle top, attacks the enemy's ship (its window, the attack's confirmation), breaks a building and retreats.
+	// the battle top, attacks the enemy's ship (its window, the attack's confirmation) with the monster a guild member
+	// lends, breaks a building and retreats.
 	// A member who joins later, on another device, watches that attack from the enemy's ship: its replay breaks the
 	// same building.
 	[Fact]
@@ -256,7 +293,9 @@ public class GuildTests
 			Assert.True(Device.BootToTown());
 			Device.createGuild("Night Owls");
 			int guildId = UserDataHolder.Own.Status.GuildId;
-			for (int i = 0; i < 9; i++) new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", guildId);
+			Device.Player lender = new Device.Player(device.Server);
+			lender.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_0", 1 } });
+			for (int i = 0; i < 9; i++) (i == 0 ? lender : new Device.Player(device.Server)).Call("guild/join_in_guild", "guild_id", guildId);
 			GameServer.Guild guild = device.Server.FindGuild(guildId);
 
 			Device.home();
@@ -290,13 +329,21 @@ public class GuildTests
 			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpBattle && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
 			PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
-			Device.startAndPutDownBeside(weakest);
+			// The attack's helper: the guild member lending a monster.
+			Device.tap(HudMain.Instance.Battle, "startButton_");
+			HudRentalWindowItem helpers = null;
+			Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null && helpers.Right.gameObject.activeSelf, 60 * 10));
+			Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
+			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Battle.isBattling(), 60 * 20));
+			Device.tapMap(weakest.transform.position + new Vector3(-150f, 0f, -150f));
 			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
 			BattleResultMain result = Device.retreat();
 			Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
 			Device.tap(Device.field<UIButton>(result, "homeButton_"));
 			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
 			Assert.True(guild.battle.attacks[0].finished);
+			Assert.Equal(int.Parse(lender.UserId), guild.battle.attacks[0].assistMonster["user_id"]);
 
 			string broken = weakest.UserBuildingId;
 			Assert.True(device.BootOtherDevice());
@@ -324,8 +371,14 @@ public class GuildTests
 	// The window of the enemy guild's first ship (the battle top shows the enemy's ships while the battle is on).
 	static GuildBattleTopMiniWindow enemyShipWindow()
 	{
+		return shipWindow(false);
+	}
+
+	// The window of the own or the enemy guild's first ship.
+	static GuildBattleTopMiniWindow shipWindow(bool own)
+	{
 		GuildBattleTopShip ship = null;
-		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => !Device.field<bool>(s, "isOwnGuild_") && Device.field<int>(s, "shipIndex") == 0 && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
+		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => Device.field<bool>(s, "isOwnGuild_") == own && Device.field<int>(s, "shipIndex") == 0 && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
 		Device.tap(Device.field<UIButton>(ship, "btn_"));
 		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() != null, 60 * 10));
 		return Device.open<GuildBattleTopMiniWindow>();

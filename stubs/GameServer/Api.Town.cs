@@ -7,16 +7,18 @@ namespace GameServer
 {
     partial class Api
     {
-        // The whole town (PoliticMap.loadFromPlayerMap), with the resources and profile the client reads beside it.
+        // The whole town (PoliticMap.loadFromPlayerMap), each building with its cells on the other layouts
+        // (Player.Layout.cs), with the resources and profile the client reads beside it.
         [Call("home/map/get_all")]
         Dictionary<string, object> homeMapGetAll(Player player, Dictionary<string, object> param)
         {
             player.FinishDueWorks(now());
+            player.EndDueElements(now());
             return new Dictionary<string, object>
             {
                 { "profile", player.Profile() },
                 { "resources", player.Resources() },
-                { "buildings", player.Buildings() },
+                { "buildings", player.BuildingsOnLayouts() },
                 { "makers", player.makers },
                 { "labors", player.labors },
                 { "obstacles", player.obstacles },
@@ -24,6 +26,19 @@ namespace GameServer
                 { "cannons", player.cannons },
                 { "defense_monster", player.defenseMonsters },
             };
+        }
+
+        // The village hero's present is taken (PoliticLabor_Hero, a tap on the hero once it is due): its items (none, as
+        // user/data tells: Player.Dragon.cs) are given and the next comes a day later. The reply tells the next one, what
+        // was given and the money held.
+        [Call("home/map/check_reward")]
+        Dictionary<string, object> homeMapCheckReward(Player player, Dictionary<string, object> param)
+        {
+            if (player.heroPresentAt <= now()) player.heroPresentAt = now() + Player.HeroPresentSeconds;
+            Dictionary<string, object> reply = player.HeroPresent();
+            reply["rewards"] = new Dictionary<string, object>();
+            reply["resources"] = player.Wallets();
+            return reply;
         }
 
         // Obstacles grow on the town-grid cells the client picked (EditStateInit's ObstacleAdder): each an obstacle
