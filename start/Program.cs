@@ -425,6 +425,10 @@ public static class Program
 		string folder = Path.Combine(Path.GetTempPath(), "game-start-resources");
 		Directory.CreateDirectory(folder);
 		File.WriteAllText(Path.Combine(folder, "appVer.txt"), appVersion);
+		// The app's packaged tables, read where the table bundle lacks them (TableResources.loadFromResources): the error
+		// messages and the error codes, no rows.
+		Directory.CreateDirectory(Path.Combine(folder, "tables"));
+		foreach (string table in new[] { "errorMessage", "errorcode" }) File.WriteAllText(Path.Combine(folder, "tables", table + ".json.txt"), "{\"" + table + "\":{}}");
 		foreach (string lang in Configs.supportLanguages_g)
 		{
 			string dialogs = Path.Combine(folder, lang, "ErrorDialog");
