@@ -65,30 +65,9 @@ namespace GameServer
             Player.PvpBattle battle = player.demoBattle;
             if (battle == null || !battle.started || battle.targetId != Convert.ToString(param["target_id"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             player.demoBattle = null;
-            BattleLog log = new BattleLog
-            {
-                demo = true,
-                attackerId = player.userId,
-                defenderId = battle.targetId,
-                finishAt = now(),
-                stars = Convert.ToInt32(param["stars"]),
-                ratio = Convert.ToDouble(param["result_ratio"]),
-                replay = param["replay"] as byte[],
-                defenseData = battle.defenseData,
-                offenseData = new Dictionary<string, object>
-                {
-                    { "user_id", int.Parse(player.userId) },
-                    { "profile", profileOf(player) },
-                    { "deck_monsters", new Dictionary<string, object>() },
-                    { "assist_monster", battle.assistMonster ?? new Dictionary<string, object>() },
-                    { "dragon", new Dictionary<string, object>() },
-                },
-            };
-            lock (battleLogs_)
-            {
-                log.id = battleLogs_.Count + 1;
-                battleLogs_.Add(log);
-            }
+            BattleLog log = finishedLog(player, battle, param);
+            log.demo = true;
+            keepLog(log);
             return battleResult(player);
         }
 

@@ -62,24 +62,7 @@ namespace GameServer
             if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             player.pvpBattle = null;
             Player target = FindPlayer(battle.targetId);
-            BattleLog log = new BattleLog
-            {
-                attackerId = player.userId,
-                defenderId = battle.targetId,
-                finishAt = now(),
-                stars = Convert.ToInt32(param["stars"]),
-                ratio = Convert.ToDouble(param["result_ratio"]),
-                replay = param["replay"] as byte[],
-                defenseData = battle.defenseData,
-                offenseData = new Dictionary<string, object>
-                {
-                    { "user_id", int.Parse(player.userId) },
-                    { "profile", profileOf(player) },
-                    { "deck_monsters", new Dictionary<string, object>() },
-                    { "assist_monster", battle.assistMonster ?? new Dictionary<string, object>() },
-                    { "dragon", new Dictionary<string, object>() },
-                },
-            };
+            BattleLog log = finishedLog(player, battle, param);
             System.Collections.IDictionary taken = param["resources"] as System.Collections.IDictionary;
             if (taken != null && target != null)
             {
@@ -101,13 +84,42 @@ namespace GameServer
                 revenged.revenged = true;
                 player.revenges++;
             }
+            keepLog(log);
+            if (log.stars > 0) player.Played(Player.PlayPvp);
+            return battleResult(player);
+        }
+
+        // A finished battle's log (its attacker, the town attacked, the stars, ratio and replay the finish sends).
+        BattleLog finishedLog(Player player, Player.PvpBattle battle, Dictionary<string, object> param)
+        {
+            return new BattleLog
+            {
+                attackerId = player.userId,
+                defenderId = battle.targetId,
+                finishAt = now(),
+                stars = Convert.ToInt32(param["stars"]),
+                ratio = Convert.ToDouble(param["result_ratio"]),
+                replay = param["replay"] as byte[],
+                defenseData = battle.defenseData,
+                offenseData = new Dictionary<string, object>
+                {
+                    { "user_id", int.Parse(player.userId) },
+                    { "profile", profileOf(player) },
+                    { "deck_monsters", new Dictionary<string, object>() },
+                    { "assist_monster", battle.assistMonster ?? new Dictionary<string, object>() },
+                    { "dragon", new Dictionary<string, object>() },
+                },
+            };
+        }
+
+        // Keeps a log among the battle logs, numbered in their order.
+        void keepLog(BattleLog log)
+        {
             lock (battleLogs_)
             {
                 log.id = battleLogs_.Count + 1;
                 battleLogs_.Add(log);
             }
-            if (log.stars > 0) player.Played(Player.PlayPvp);
-            return battleResult(player);
         }
 
         [Call("battle/pvp/cancel")]
