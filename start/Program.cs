@@ -87,11 +87,12 @@ public static class Program
 			server.AddBundle(SceneResources.voiceAssetName_g + titleCase(lang), normalTiming, null);
 			server.AddBundle(SceneResources.firstLoadLangAssetName_g + titleCase(lang), normalTiming, null);
 		}
+		// Listening before the realtime server's port is taken, so that the same free port is not given to both.
+		server.Start();
 		// The realtime server's stand-in beside it, which the host list and the login name to the client.
 		PhotonServer.Server realtime = new PhotonServer.Server(GameServer.Server.FreePort(), server);
 		realtime.Start();
 		server.Realtime = realtime;
-		server.Start();
 		Environment.SetEnvironmentVariable(ConfigurationLoader.settingsUrlKey_g, server.HostListUrl);
 		Console.WriteLine("start: game server stand-in, host list at " + server.HostListUrl + "; realtime server stand-in at " + realtime.HostAndPort);
 		Register();
