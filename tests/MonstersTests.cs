@@ -5,8 +5,9 @@ using Xunit;
 
 // The monster screens from the own town: the monster menu ("charaTopMenu", the grand menu's "charactor") and its deck
 // edit (its anima slot), power-up (also from the full box's window; its confirmation shows the stats), evolution and
-// sale, the rental, the monster maker's breeding, the legend monster maker (bought in the shop) and its evolution and
-// power-up pages, the hero screen's skill sets, skill level-up, level-up and cure, and the dress-up. Each change is played with the player's taps on the new player's monsters and anima the
+// sale, the rental, the monster maker's breeding, the legend monster maker (bought in the shop) and its evolution (refused
+// from a base not ready) and power-up pages, the hero screen's skill sets, skill level-up, level-up and cure, and the
+// dress-up. Each change is played with the player's taps on the new player's monsters and anima the
 // server stand-in keeps, reaches the server and shows on the client's next read of them (the monster cache's load, the
 // animas' list).
 [Collection("engine")]
@@ -349,6 +350,23 @@ public class MonstersTests
 
             Assert.Equal("chr1_005", kept.monsters[3].monsterId);
             Assert.Equal("chr1_005", reread().getMonsterStatus(3).MonsterId);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A base below its highest level and units (the new player's, at level 1): the legend's row shows why and offers no
+    // evolve button to tap.
+    [Fact]
+    public void LegendEvolutionFromABaseNotReadyIsRefusedWithItsReason()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            IList items = openLegendPage(device, "LegendEvolution");
+            Assert.False(((UIButton)Device.field(items[0], "toEvolButton_")).Tap());
+            string reason = ((SpriteText)Device.field(items[0], "notEvolReason_")).Text;
+            Assert.NotEmpty(reason);
+            Assert.Equal(MessageTableAccessor.Instance.getMessage("SystemMsg_LegendEvo_EmptyLevel"), reason);
             Assert.Empty(device.Exceptions);
         }
     }
