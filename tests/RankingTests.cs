@@ -39,8 +39,8 @@ public class RankingTests
     }
 
     // The guild tab ranks the guilds by their members' scores: an applicant (joined a guild that takes members once
-    // accepted) adds nothing. The player, in no guild, has no row there: the around-my-rank button, on for the player
-    // ranking, is off.
+    // accepted) adds nothing, and its player row names no guild. The player, in no guild, has no row there: the
+    // around-my-rank button, on for the player ranking, is off.
     [Fact]
     public void GuildRankingSumsItsMembersAndIsNotAroundAPlayerOutsideIt()
     {
@@ -57,6 +57,8 @@ public class RankingTests
             Device.tap(HudMain.Instance.Politic, "rankingButton_");
             RankingRoot root = null;
             Assert.True(EngineLoop.RunUntil(() => (root = Device.open<RankingRoot>()) != null && scores().Count == 3, 60 * 10));
+            // The player rows: the applicant's (first, by its score) names no guild, the leader's names its own.
+            Assert.Equal(new[] { string.Empty, "Early Larks", string.Empty }, shown(row => Device.field<TextMesh>(row, "subText_").text).ToArray());
             UIRadioBtn around = Device.field<UIRadioBtn>(root, "aroundRankingButton_");
             Assert.True(around.controlIsEnabled);
             Device.tap(root, "guildTab_");
@@ -89,6 +91,12 @@ public class RankingTests
     // The scores of the ranking's rows, in the list's order.
     static List<string> scores()
     {
+        return shown(row => row.transform.Find("count_Root/count_").GetComponent<SpriteText>().Text);
+    }
+
+    // A text of each of the ranking's rows, in the list's order.
+    static List<string> shown(System.Func<RankingListItem, string> text)
+    {
         List<string> shown = new List<string>();
         RankingRoot root = Device.open<RankingRoot>();
         if (root == null) return shown;
@@ -96,7 +104,7 @@ public class RankingTests
         for (int i = 0; i < list.Count; i++)
         {
             RankingListItem row = list.GetItem(i).gameObject.GetComponent<RankingListItem>();
-            if (row != null) shown.Add(row.transform.Find("count_Root/count_").GetComponent<SpriteText>().Text);
+            if (row != null) shown.Add(text(row));
         }
         return shown;
     }

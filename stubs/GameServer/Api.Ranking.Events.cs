@@ -95,12 +95,14 @@ namespace GameServer
             return Convert.ToString(row["id"]);
         }
 
+        // A player's row names its guild only when it is a member (an applicant is none yet).
         static Dictionary<string, object> playerRow(Player p, int rank)
         {
+            bool member = p.guildAuthority != Player.GuildApplicant;
             return new Dictionary<string, object>
             {
                 { "id", Convert.ToInt64(p.userId) }, { "rank", rank }, { "score", p.battleScore }, { "level", p.level }, { "name", p.name },
-                { "guild_id", p.guildId }, { "g_name", p.guildName }, { "g_flag", p.guildFlagId },
+                { "guild_id", member ? p.guildId : 0 }, { "g_name", member ? p.guildName : string.Empty }, { "g_flag", member ? p.guildFlagId : string.Empty },
             };
         }
 
