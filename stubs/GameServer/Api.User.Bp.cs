@@ -14,13 +14,14 @@ namespace GameServer
             return new Dictionary<string, object> { { "profile", player.Profile() } };
         }
 
-        // Buys back points up to the most: add_bp of them, or (0) all that are missing.
+        // Buys back points up to the most: add_bp of them, or (0, as the client asks) all that are missing; more than
+        // are missing is refused.
         [Call("user/recover_bp")]
         Dictionary<string, object> userRecoverBp(Player player, Dictionary<string, object> param)
         {
             int missing = Player.maxBattlePoints_g - player.RecoveredBattlePoints();
             int add = System.Convert.ToInt32(param["add_bp"]);
-            return buyBattlePoints(player, add == 0 || add > missing ? missing : add);
+            return add > missing ? null : buyBattlePoints(player, add == 0 ? missing : add);
         }
 
         // Buys add_bp points, which may go over the most (the client shows points over it).
