@@ -885,7 +885,7 @@ static class Placeholders
 			GameObject root = wired("inboxMailViewRoot", typeof(InboxMailViewRoot));
 			InboxMailViewRoot view = root.GetComponent<InboxMailViewRoot>();
 			foreach (string panel in new[] { "itemReceivePanel_", "itemReceiveRecordPanel_", "receivedMailPanel_", "sendMailPanel_" }) listSlider(part(view, panel).GetComponent<MonoBehaviour>(), "scrollList_");
-			return root;
+			return viewable(root);
 		});
 		prefab("inboxObject", typeof(InboxObject), typeof(UIListItemContainer));
 		prefab("inboxDetail", typeof(InboxDetail));
@@ -910,7 +910,7 @@ static class Placeholders
 			GameObject root = wired("friendListRoot", typeof(FriendListRoot));
 			// The ID box opens the keyboard.
 			invoking(child(root, "idInputArea", typeof(UIButton)).GetComponent<UIButton>(), root.GetComponent<FriendListRoot>(), "idInput");
-			return root;
+			return viewable(root);
 		});
 		prefab("friendPlayerListObject", typeof(PlayerListObject));
 		prefab("commonWindow_ContentFriendRequest", () =>
@@ -962,7 +962,7 @@ static class Placeholders
 			child(item.Button.gameObject, "button", typeof(BTButton));
 			return item.gameObject;
 		});
-		prefab("shopRoot", typeof(ShopRoot));
+		prefab("shopRoot", () => viewable(wired("shopRoot", typeof(ShopRoot))));
 		// A row's filling sits on the row's background button, which sits on the row (the fillings find the button
 		// two levels up, and the row above it).
 		prefab("shopItemBoard", () =>

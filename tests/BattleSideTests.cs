@@ -96,7 +96,7 @@ public class BattleSideTests
         }
     }
 
-    // A friend's town visited from the friend list (the side menu's friend, the friend's menu, its visit); the view's
+    // A friend's town visited from the friend list (the side menu's friend, the second friend's menu, its visit); the view's
     // battle button offers a trial (of the day's three), which attacks that town to its result and home; the town loses
     // nothing, and the log's practice tab lists the trial.
     [Fact]
@@ -106,14 +106,17 @@ public class BattleSideTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            GameServer.Player friend = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
-            own.friends.Add(friend.userId);
-            friend.friends.Add(own.userId);
-            int gold = friend.gold;
+            foreach (Device.Player made in new[] { new Device.Player(device.Server), new Device.Player(device.Server) })
+            {
+                own.friends.Add(made.UserId);
+                device.Server.FindPlayer(made.UserId).friends.Add(own.userId);
+            }
 
             Device.menu("friend");
             PlayerListObject row = null;
-            Assert.True(EngineLoop.RunUntil(() => (row = Array.Find(UnityEngine.Object.FindObjectsOfType<PlayerListObject>(), r => r.Info != null && r.Info.UserId == friend.userId)) != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => (row = Array.Find(UnityEngine.Object.FindObjectsOfType<PlayerListObject>(), r => r.Info != null && r.GetComponent<UIListItemContainer>().Index == 1)) != null, 60 * 10));
+            GameServer.Player friend = device.Server.FindPlayer(row.Info.UserId);
+            int gold = friend.gold;
             Device.tap(row, "button_");
             // The friend's menu: profile, visit, mail, removal.
             UIButton visit = Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(1);

@@ -3,11 +3,11 @@ using UnityEngine;
 using Xunit;
 
 // The shop from the town: the HUD's shop button opens the shop's top menu with its six categories; the resources
-// category lists the shop's resource packs, and a pack bought with gems the player holds (given through the server
-// stand-in's state, read as the town reads the player's data) is confirmed in the gem window, bought from the server
-// stand-in at the client's gem price and shows in the resources, the client's as the server's. A building bought in
-// the production category closes the shop and is handed to the town to be placed (ShopRoot.endShop; the placing is
-// the town editing's).
+// category lists the shop's resource packs, and a pack of its second row bought with gems the player holds (given
+// through the server stand-in's state, read as the town reads the player's data) is confirmed in the gem window, bought
+// from the server stand-in at the client's gem price and shows in the resources, the client's as the server's. A
+// building of the production category's second row, bought, closes the shop and is handed to the town to be placed
+// (ShopRoot.endShop; the placing is the town editing's).
 [Collection("engine")]
 public class ShopTests
 {
@@ -29,16 +29,16 @@ public class ShopTests
             Assert.True(EngineLoop.RunUntil(() => resources.Button.Tap(), 60));
 
             ShopItemObjRoot pack = null;
-            Assert.True(EngineLoop.RunUntil(() => (pack = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(item => item.name.EndsWith("_gold_1_10%"))) != null, 60 * 10));
-            int amount = player.GoldCapacity / 10;
-            int price = DataModel.MoneyType.Gold.toGem(amount);
-            int gold = player.gold;
+            Assert.True(EngineLoop.RunUntil(() => (pack = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(item => item.name.EndsWith("_mana_1_10%"))) != null, 60 * 10));
+            int amount = player.ManaCapacity / 10;
+            int price = DataModel.MoneyType.Mana.toGem(amount);
+            int mana = player.mana;
             Assert.True(EngineLoop.RunUntil(() => pack.Button.Tap(), 60));
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
             Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
 
             UserStatus status = UserDataHolder.Own.Status;
-            Assert.True(EngineLoop.RunUntil(() => player.gold == gold + amount && status.WalletGold.Value == player.gold, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => player.mana == mana + amount && status.WalletMana.Value == player.mana, 60 * 10));
             Assert.Equal(100 - price, player.gem);
             Assert.Equal(player.gem, status.WalletGem.Value);
             Assert.Empty(device.Exceptions);
@@ -57,12 +57,12 @@ public class ShopTests
             Assert.True(EngineLoop.RunUntil(() => produce.Button.Tap(), 60));
 
             ShopItemObjRoot maker = null;
-            Assert.True(EngineLoop.RunUntil(() => (maker = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(item => item.name.EndsWith("_bld1_010"))) != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => (maker = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(item => item.name.EndsWith("_bld1_017"))) != null, 60 * 10));
             Assert.True(EngineLoop.RunUntil(() => maker.Button.Tap(), 60));
 
             PoliticMap map = ServiceLocator<PoliticMap>.Instance;
             Assert.True(EngineLoop.RunUntil(() => map.BuildingSetupButton.gameObject.activeSelf, 60 * 10));
-            Assert.Equal("bld1_010", map.Edit.GroupFocus.MainBuilding.BuildingId);
+            Assert.Equal("bld1_017", map.Edit.GroupFocus.MainBuilding.BuildingId);
             Assert.Null(Device.open<ShopRoot>());
             Assert.Equal(HudMain.LayoutIds.politic_g, HudMain.Instance.LayoutSwitcher.CurLayoutName);
             Assert.Empty(device.Exceptions);

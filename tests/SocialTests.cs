@@ -40,8 +40,8 @@ public class SocialTests
         }
     }
 
-    // A mail from another player the server keeps shows in the inbox's received mails; selecting it reads it (the
-    // server keeps it read); the reply the player types goes to that player, whose mailbox then holds it.
+    // Mails from other players the server keeps show in the inbox's received mails; selecting the second reads it (the
+    // server keeps it read); the reply the player types goes to its sender, whose mailbox then holds it.
     [Fact]
     public void MailSentToAnotherPlayerIsReadByThatPlayer()
     {
@@ -49,13 +49,14 @@ public class SocialTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            Device.Player other = new Device.Player(device.Server);
-            other.Call("mailbox/send", "to_id", int.Parse(player.userId), "name", string.Empty, "message", "hello");
+            Device.Player[] senders = { new Device.Player(device.Server), new Device.Player(device.Server) };
+            foreach (Device.Player sender in senders) sender.Call("mailbox/send", "to_id", int.Parse(player.userId), "name", string.Empty, "message", "hello");
 
             Device.tap(HudMain.Instance.Politic, "inboxBtn_");
-            MailObject mail = row<MailObject>(r => r.gameObject.activeInHierarchy && r.Info != null && r.Info.UserId == other.UserId);
+            MailObject mail = row<MailObject>(r => r.gameObject.activeInHierarchy && r.Info != null && r.GetComponent<UIListItemContainer>().Index == 1);
+            Device.Player other = Array.Find(senders, p => p.UserId == mail.Info.UserId);
             Device.tap(mail, "bgButton_");
-            Assert.True(EngineLoop.RunUntil(() => new System.Collections.Generic.List<GameServer.Player.Mail>(player.mailsReceived.Values).TrueForAll(m => m.read), 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => new System.Collections.Generic.List<GameServer.Player.Mail>(player.mailsReceived.Values).Exists(m => m.read && m.otherId == other.UserId), 60 * 10));
 
             TouchScreenKeyboard.Typed = "hi back";
             Device.tap(mail.GetComponentInParent<ReceivedMailPanel>().GetComponentInChildren<MailDetail>(), "replyBtn_");
