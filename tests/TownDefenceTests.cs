@@ -5,14 +5,15 @@ using Xunit;
 // The town's charm, trap and cannon from the start (issue 32): each is bought in the shop (the HUD's shop button, its
 // category, the building's row) and placed; the charm is sold from its building menu for the price its window shows;
 // a trap and a cannon that fired in another player's attack on the town (played on another device) are repaired and
-// charged from their menus, each paid as its window shows, and the next launch shows them so.
+// charged from their menus, each paid as its window shows, and the next launch shows them so; a cannon bought before
+// and not placed leaves nothing of it to the trap bought next.
 [Collection("engine")]
 public class TownDefenceTests
 {
     static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
 
-    // The shop's category tile, the building's row (the list dragged up until it shows), then the setup button's yes.
-    internal static PoliticBuilding buyAndPlace(string category, string buildingId)
+    // The shop's category tile, then the building's row; the town shows the setup button.
+    static void buy(string category, string buildingId)
     {
         Device.tap(HudMain.Instance.Politic, "shopButton_");
         Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
@@ -20,13 +21,14 @@ public class TownDefenceTests
         Assert.True(EngineLoop.RunUntil(() => tile.Button.Tap(), 60));
         ShopItemObjRoot row = null;
         Assert.True(EngineLoop.RunUntil(() => (row = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(item => item.name.EndsWith("_" + buildingId))) != null, 60 * 10));
-        UIScrollList list = Device.field<UIScrollList>(Device.open<ShopRoot>(), "list_");
-        Assert.True(EngineLoop.RunUntil(() =>
-        {
-            if (row.Button.IsHidden()) list.ListDragged(new POINTER_INFO { inputDelta = new Vector3(0f, 20f, 0f) });
-            return row.Button.Tap();
-        }, 60 * 5));
+        Device.tap(row.Button);
         Assert.True(EngineLoop.RunUntil(() => Map.BuildingSetupButton.gameObject.activeSelf, 60 * 10));
+    }
+
+    // The building bought (buy), then the setup button's yes.
+    internal static PoliticBuilding buyAndPlace(string category, string buildingId)
+    {
+        buy(category, buildingId);
         Device.tap(Map.BuildingSetupButton, "btnYes_");
         PoliticBuilding placed = null;
         Assert.True(EngineLoop.RunUntil(() => Map.Edit.IsStateNormal && (placed = Map.BuildingManager.Buildings.FirstOrDefault(b => b.BuildingId == buildingId && b.CurGrade == 1)) != null, 60 * 10));
@@ -88,6 +90,10 @@ public class TownDefenceTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            // A cannon bought first and not placed (the setup's no) leaves nothing of it to the trap bought next.
+            buy("Army", "bld1_013");
+            Device.tap(Map.BuildingSetupButton, "btnNo_");
+            Assert.True(EngineLoop.RunUntil(() => Map.Edit.IsStateNormal, 60 * 10));
             string trapId = buyAndPlace("Army", "bld1_024").UserBuildingId;
             string cannonId = buyAndPlace("Army", "bld1_013").UserBuildingId;
 

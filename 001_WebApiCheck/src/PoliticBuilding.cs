@@ -1123,7 +1123,8 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 	{
 	}
 
-	// Back to the pool: watchers let go, effects stop and the category's parts are destroyed.
+	// Back to the pool: watchers let go, effects stop, the category's parts are destroyed and the animation handler a
+	// part assigned (a cannon's) is let go.
 	public void clear()
 	{
 		if (targetManager_ != null)
@@ -1138,6 +1139,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 		isPartsAttached_ = false;
 		brain_ = null;
+		Handlers.UpdateAnimationHandler = null;
 	}
 
 	// Breaks the building at once (HP to 0); isRemote is true when the room's host broke it, and then no effect plays here.
