@@ -215,8 +215,9 @@ public class CoopTests
         return Device.field<UnityEngine.UI.Button>(friend, "battleButton_");
     }
 
-    // Another player makes a room and stands in its realtime room; the player joins it from the room select by its
-    // number, typed on the keypad: the lobby opens in the room, with both members.
+    // Another player makes a room and stands in its realtime room; the player, back from a room of its own (made and
+    // left), joins it from the room select by its number, typed on the keypad: the lobby opens in the room, with both
+    // members.
     [Fact]
     public void RoomIsJoinedByTheNumberTypedOnTheKeypad()
     {
@@ -227,7 +228,15 @@ public class CoopTests
             HashAccessor room = new HashAccessor(owner.Player.Call("coop_quest/create_room", "area_id", "4_1", "stage_id", "4_1_1"))["room_info"];
             owner.Join("coop_battle:" + room.getInt("room_id"));
 
-            Device.tap(Device.field<BTButton>(roomSelect(), "searchBtn_"));
+            Device.tap(Device.field<BTButton>(openNewRoom(), "exitBtn_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            // Back on the stage select: its stage again.
+            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleCoopLobbyHud>() == null, 60 * 10));
+            Device.tap(Device.field<BTButton>(Device.open<BattleCoopStageSelectHud>(), "btn_"));
+            BattleCoopRoomSelectHud rooms = null;
+            Assert.True(EngineLoop.RunUntil(() => (rooms = Device.open<BattleCoopRoomSelectHud>()) != null, 60 * 10));
+            Device.tap(Device.field<BTButton>(rooms, "searchBtn_"));
             BattleCoopSelectTenky pad = null;
             Assert.True(EngineLoop.RunUntil(() => (pad = Device.open<BattleCoopSelectTenky>()) != null, 60 * 10));
             // Its keys take their digits once it has started (the frame after it shows).

@@ -217,8 +217,8 @@ public class GuildTests
 
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
 	// the battle the stand-in keeps, in its stand-by, against the other guild. In the stand-by the player borrows a
-	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), and visits the
-	// enemy member's town from its ship.
+	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), opens the deck
+	// setting, and visits the enemy member's town from its ship.
 	[Fact]
 	public void MatchedGuildsBattleTopLendsAFriendsMonsterAndVisitsTheEnemysTown()
 	{
@@ -264,6 +264,11 @@ public class GuildTests
 			Assert.Equal(mana - 100, own.mana);
 			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(friendSlot, "rein_").activeSelf, 60 * 10));
 			Device.backKey();
+			// The deck setting opens with the friend's monster on the ship.
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "deckSetting_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterDeckEdit>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.backKey();
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 
 			// The arrow turns the stand-by's top from the own guild's ships to the enemy's.
 			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));

@@ -326,6 +326,12 @@ namespace UnityEngine
             }
         }
 
+        static bool Within(Transform t, Transform root)
+        {
+            for (; t != null; t = t.parent_) if (ReferenceEquals(t, root)) return true;
+            return false;
+        }
+
         internal static void DestroyNow(Object obj)
         {
             if (obj.destroyed_) return;
@@ -344,8 +350,10 @@ namespace UnityEngine
                     foreach (Component c in t.gameObject_.components_.ToArray())
                     {
                         MonoBehaviour mb = c as MonoBehaviour;
-                        if (mb != null && mb.awoken_ && !mb.destroyed_) Call(mb, "OnDestroy");
+                        if (mb != null && mb.awoken_ && !mb.destroyed_ && Within(t, go.transform_)) Call(mb, "OnDestroy");
                     }
+                // What an OnDestroy took out of the object (a pooled child handed back to its pool) is not destroyed with it.
+                tree = Subtree(go.transform_);
                 foreach (Transform t in tree)
                 {
                     foreach (Component c in t.gameObject_.components_)
