@@ -547,7 +547,7 @@ static class Placeholders
 			UIButton start = part(hud.GetComponent<BattleQuestRaidReadyHud>(), "startBtn_").GetComponent<UIButton>();
 			start.scriptWithMethodToInvoke = hud.GetComponent<BattleQuestRaidReadyHud>();
 			start.methodToInvoke = "startRaid";
-			return hud;
+			return viewable(hud);
 		});
 		prefab("raidMatchMemberText", typeof(TextMesh), typeof(UIListItemContainer));
 		// The window that invites members to a raid just called (its buttons call the guild's, recommended players and
@@ -625,7 +625,7 @@ static class Placeholders
 			UIRadioBtn[] tabs = new UIRadioBtn[4];
 			for (int i = 0; i < tabs.Length; i++) tabs[i] = child(scene, "tab" + i, typeof(UIPanelTab)).GetComponent<UIPanelTab>();
 			typeof(GuildBattlePetition).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scene.GetComponent<GuildBattlePetition>(), tabs);
-			return scene;
+			return viewable(scene);
 		});
 		prefab("gvgPetitionTopBanner", typeof(UIButton));
 		// The entry by member select: a member's row a guild member (guildMemberObject), the selected and the guild's
@@ -684,7 +684,7 @@ static class Placeholders
 			}
 			return window;
 		});
-		prefab("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel));
+		prefab("guildTournamentTable", () => viewable(wired("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel))));
 		prefab("gvgStatus", typeof(PackedSprite));
 		prefab("gvgPreBanner", typeof(UIButton));
 		prefab("gvgFinalBanner", typeof(UIButton));
@@ -752,7 +752,7 @@ static class Placeholders
 		{
 			GameObject root = wired("rankingRoot", typeof(RankingRoot));
 			rankingItem((RankingListItem)part(root.GetComponent<RankingRoot>(), "own_").GetComponent<RankingListItem>());
-			return root;
+			return viewable(root);
 		});
 		prefab("facebookGear", typeof(UIPanel), typeof(FacebookGear));
 		prefab("facebookList", typeof(UIPanel), typeof(FacebookFriendList));
@@ -987,7 +987,7 @@ static class Placeholders
 		// slots'), the call to buy gems, the mini shop and its gem buttons.
 		prefab("commonWindow_ContentUseGem2Way", typeof(commonWindow_ContentUseGem2Way));
 		prefab("commonWindow_ContentBuyGem", typeof(commonWindow_ContentBuyGem));
-		prefab("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop));
+		prefab("commonWindow_ContentMiniShop", () => viewable(wired("commonWindow_ContentMiniShop", typeof(commonWindow_ContentMiniShop))));
 		prefab("miniShopGemButton", typeof(commonWindow_MiniShopButton));
 
 		// Settings (HudSideGrandMenu's "setting", the "other" menu's first button): the sound, push and payment tabs.
@@ -1010,7 +1010,7 @@ static class Placeholders
 			// The phrase boxes edit in their panel.
 			MessageEditPanel edit = part(root, "messageEdit_").GetComponent<MessageEditPanel>();
 			foreach (MessageEditBox box in edit.GetComponentsInChildren<MessageEditBox>(true)) if (box) owned(box, "editor_", edit);
-			return screen;
+			return viewable(screen);
 		});
 		prefab("pushOrGemSettingListItem", typeof(PushOrGemSettingListItem), typeof(UIListItemContainer));
 		// The announcements (HudPolitic's announcement button, the town entry): their web page.
@@ -1073,7 +1073,7 @@ static class Placeholders
 			tabs(root, "tabs_", typeof(UIRadioBtn));
 			EventCodeInputScreen input = part(root, "inputPanel_").GetComponent<EventCodeInputScreen>();
 			invoking(child(input.gameObject, "inputArea", typeof(UIButton)).GetComponent<UIButton>(), input, "startInput");
-			return screen;
+			return viewable(screen);
 		});
 		prefab("EventCodeListObject", typeof(EventCodeListObject));
 		// The data transfer (the "other" menu's transfer button): its set and enter tabs; the code box opens the keyboard
@@ -1409,7 +1409,7 @@ static class Placeholders
 			for (int i = 0; i < 6; i++) part(view, "objectHolder_.coopDeckPanel_.monsterItems_" + i + ".unitTitleText_").transform.parent.gameObject.AddComponent<UIButton>();
 			// The mini ranking's background is a sprite of a frame a league type.
 			part(view, "objectHolder_.miniRankingPanel_.defaultBgPanel_").AddComponent<PackedSprite>();
-			return view;
+			return viewable(view);
 		});
 		prefab("questSelectAreaItem", typeof(QuestSelectAreaItem), typeof(UIListItemContainer));
 		prefab("questSelectStageItem", typeof(QuestSelectStageItem), typeof(UIListItemContainer));
@@ -1448,7 +1448,7 @@ static class Placeholders
 			ScrollListSlider slider = part(helpers, "slider").AddComponent<ScrollListSlider>();
 			set(slider, "list_", helpers);
 			Program.wire(slider);
-			return window;
+			return viewable(window);
 		});
 		// The models of the units and animas put down (their monster rows' mapModel).
 		foreach (string model in new[] { "chr1_001", "chr1_002", "chr1_003", "chr1_004" }) prefab(model, () => new GameObject(model));
@@ -1458,7 +1458,7 @@ static class Placeholders
 			GameObject scene = wired("logHudScene", typeof(LogHudScene));
 			// Each tab is a panel tab of the log panels.
 			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
-			return scene;
+			return viewable(scene);
 		});
 		// An entry's list container is the one the log's list adds (LogScrollList.setup), which it takes out again.
 		prefab("logHudListItem", typeof(LogHudListItem));

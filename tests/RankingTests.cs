@@ -3,10 +3,10 @@ using UnityEngine;
 using Xunit;
 
 // The ranking from the start: the HUD's ranking button opens the ranking screen, whose player ranking lists the
-// players the server stand-in keeps (the own one and the other accounts), by their battle scores, its banner the last
-// masters-stage ranking (the players who ended last month in the highest class), its guild tab the guilds by their
-// members' scores, and its guild battle tab the qualifying ranking the server holds (none). The mini ranking
-// (the quest select's PvP tab) opens on the league the server holds.
+// players the server stand-in keeps (the own one and the other accounts), by their battle scores (a row's tap opens
+// its player's menu), its banner the last masters-stage ranking (the players who ended last month in the highest
+// class), its guild tab the guilds by their members' scores, and its guild battle tab the qualifying ranking the server
+// holds (none). The mini ranking (the quest select's PvP tab) opens on the league the server holds.
 [Collection("engine")]
 public class RankingTests
 {
@@ -26,6 +26,9 @@ public class RankingTests
             Device.tap(HudMain.Instance.Politic, "rankingButton_");
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 3, 60 * 10));
             Assert.Equal(new[] { "300", "100", "0" }, scores().ToArray());
+            // The second player's row (below the banner and the first's) opens the menu on its player.
+            Device.tap(row(2), "bg_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(Device.field<RankingMenu>(Device.open<RankingRoot>(), "menu_"), "id_") == int.Parse(second.userId), 60));
             // The banner of the last masters-stage ranking opens it.
             Device.tap(Device.open<MastersStageBannerInRanking>(), "button_");
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 1, 60 * 10));
@@ -90,14 +93,15 @@ public class RankingTests
     static List<string> scores()
     {
         List<string> shown = new List<string>();
-        RankingRoot root = Device.open<RankingRoot>();
-        if (root == null) return shown;
-        UIScrollList list = root.transform.Find("rankingList_Root/rankingList_").GetComponent<UIScrollList>();
-        for (int i = 0; i < list.Count; i++)
+        if (Device.open<RankingRoot>() == null) return shown;
+        for (int i = 0; i < list().Count; i++)
         {
-            RankingListItem row = list.GetItem(i).gameObject.GetComponent<RankingListItem>();
-            if (row != null) shown.Add(row.transform.Find("count_Root/count_").GetComponent<SpriteText>().Text);
+            if (row(i) != null) shown.Add(row(i).transform.Find("count_Root/count_").GetComponent<SpriteText>().Text);
         }
         return shown;
     }
+
+    static UIScrollList list() { return Device.open<RankingRoot>().transform.Find("rankingList_Root/rankingList_").GetComponent<UIScrollList>(); }
+
+    static RankingListItem row(int index) { return list().GetItem(index).gameObject.GetComponent<RankingListItem>(); }
 }
