@@ -9,6 +9,7 @@ public class Dragon_skillTableAccessor : TableAccessorCore
     public Dragon_skillTableAccessor()
     {
         reset("dragon_skill.json", "dragon_skill");
+        foreach (string key in Keys) StringSaver.Instance.regist((int)getId_num(key), key);
     }
     
     public string getId(string key)

@@ -13,6 +13,7 @@ public class MonsterTableAccessor : TableAccessorCore
 	public MonsterTableAccessor()
 	{
 		reset( "monster.json", "monster" );
+		foreach (string key in Keys) StringSaver.Instance.regist(getId_num(key), key);
 	}
 
 	public int getId_num( string key )

@@ -10,6 +10,7 @@ public class SkillTableAccessor : TableAccessorCore
 
 	public SkillTableAccessor() { reset("skill.json",
 		"skill");
+		foreach (string key in Keys) StringSaver.Instance.regist(getId_num(key), key);
 }
 	/// <summary>
 	/// Column read by isShowOtherSkill, which treats its absence as true, unlike
