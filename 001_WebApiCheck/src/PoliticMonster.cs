@@ -1161,9 +1161,9 @@ public class PoliticMonster : PoliticCharacter, IPoliticTarget
 				}
 			}
 			
-			// Skill activation runs on the sub machine after the main machine has entered its
-			// appearance state.
-			this.fsmSub_.transition(this.stateSkill_DoActivate_);
+			// The skills take effect at once: a transition of the sub machine would be replaced by
+			// the one the appearance state's enter asks for before the sub machine runs again.
+			this.stateSkill_DoActivate_(FSMBase.Signal.Enter);
 		}
 		
 		isReinforced_ = false;
