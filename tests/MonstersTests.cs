@@ -52,6 +52,30 @@ public class MonstersTests
         }
     }
 
+    // The monster with a skill (`chr1_001`: `mskill_001`) shows the skill's name in the monster list's menu (a tap on
+    // the monster) and in its status view (a long press on it).
+    [Fact]
+    public void MonsterListMenuAndStatusViewShowTheMonstersSkill()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            SummonMonsterDeckEdit edit = openFromMonsterMenu<SummonMonsterDeckEdit>("Deck");
+            // The monster in the first deck's first slot.
+            object deck = ((Array)Device.field(edit, "groups_")).GetValue(0);
+            UIButton monster = slot(deck, 0);
+            Device.tap(monster);
+            string name = Singleton<MessageTableAccessor>.Instance.getMessage("SkillMes_mskill_001");
+            Assert.NotEmpty(name);
+            Assert.Equal(name, ((SpriteText)Device.field(Device.field(deck, "SlotMenu"), "skill_")).Text);
+            POINTER_INFO touch = new POINTER_INFO { targetObj = monster, active = true, evt = POINTER_INFO.INPUT_EVENT.PRESS };
+            monster.OnInput(ref touch);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterStatusView>() != null, 60 * 5));
+            Assert.Equal(name, ((SpriteText)Device.field(Device.open<SummonMonsterStatusView>(), "skill_")).Text);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     [Fact]
     public void PowerUpConfirmationShowsTheStatsTheTableRowsGive()
     {

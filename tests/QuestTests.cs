@@ -104,8 +104,8 @@ public class QuestTests
     }
 
     // A battle with a helper: another player lends a monster (its rental pick) and its town is the one the attack
-    // finds; on the helper list the player chooses it, puts the helper's monster down from its card beside the weakest
-    // building, which it breaks; after the retreat the result offers a friend request to the helper (declined) and goes
+    // finds; on the helper list (which shows the monster's skill) the player chooses it, puts the helper's monster down
+    // from its card beside the weakest building, which it breaks with its skill's attack rise; after the retreat the result offers a friend request to the helper (declined) and goes
     // home; the attack's log lists the helper's monster.
     [Fact]
     public void AttackWithAHelpersMonsterBreaksABuildingAndItsLogListsTheHelper()
@@ -122,6 +122,7 @@ public class QuestTests
             Device.tap(HudMain.Instance.Battle, "startButton_");
             HudRentalWindowItem helpers = null;
             Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null && helpers.Right.gameObject.activeSelf, 60 * 10));
+            Assert.Equal(Singleton<MessageTableAccessor>.Instance.getMessage("SkillMes_mskill_001"), Device.field<SpriteText>(helpers.Right, "skillText_").Text);
             Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
             Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
             Assert.True(EngineLoop.RunUntil(() => Map.Battle.isBattling(), 60 * 20));
@@ -130,6 +131,9 @@ public class QuestTests
             Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
             PoliticMonster put = Map.MonsterManager.getMonstersOf(Side.Type.Offense).Single();
             Assert.Equal((int)BattleHudCommandList.CommandSlotId.Rental, Device.field<int>(put, "slotId_"));
+            SkillParam skill = Device.field<System.Collections.Generic.List<SkillParam>>(put, "skillList_")[0];
+            Assert.Equal("mskill_001", skill.Id_);
+            Assert.Equal((int)(Device.field<DamageParameter>(put, "originalDp_").attack_.attack_ * ((GameServer.Tables.Number("skill", "mskill_001", "attack_min") + 100) * 0.01)), put.DamageParameter.attack_.attack_);
 
             BattleResultMain result = Device.retreat();
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentFriendRequest>() != null, 60 * 30));
