@@ -95,6 +95,27 @@ public class QuestTests
         return weakest.UserBuildingId;
     }
 
+    // A PvP attack while a gold maker's upgrade runs: the town loaded again at home sets the labor house's builders, the
+    // magic maker's hero among them, to build on at once (PoliticBuildingLaborHouse.loadLaborHouseByHash), without a fault.
+    [Fact]
+    public void PvpAttackWhileAnUpgradeRunsComesHomeToItsBuilders()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            PoliticBuilding maker = TownEditTests.buyAndBuild();
+            Map.Edit.focus(maker, true);
+            Device.tapBuildingButton("Upgrade");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+            Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
+            Assert.True(EngineLoop.RunUntil(() => maker.IsNowUpgrading && !maker.IsWaitingWebApi, 60 * 10));
+            attackAndGoHome(target);
+            EngineLoop.RunFrames(60);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // Home from the result screen, once it has counted up and asks for the next step.
     internal static void goHome(BattleResultMain result)
     {

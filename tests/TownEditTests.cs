@@ -24,7 +24,7 @@ public class TownEditTests
     }
 
     // The shop's end with a bought gold maker: the map places it; the setup button's yes builds it.
-    static PoliticBuilding buyAndBuild()
+    internal static PoliticBuilding buyAndBuild()
     {
         HudMain.Instance.CallbackHolder.ShopMenuEndCallback(new Hashtable { { "toMap", true }, { "buildingId", makerId_g + "_01" } });
         Assert.True(EngineLoop.RunUntil(() => Map.BuildingSetupButton.gameObject.activeSelf, 60));

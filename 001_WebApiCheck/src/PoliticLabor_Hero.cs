@@ -795,6 +795,8 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 		if (IsBuildable)
 		{
 			isImmediateBuild = true;
+			target_ = noahHouse_.TargetBuilding;
+			targetPosition_ = getWorkingPosition();
 			fsm_.transition(stateBuildingImmediately_);
 		}
 	}
