@@ -8,6 +8,7 @@ using Xunit;
 // lobby in the room's realtime room; a second member (another player's device) joins by the room's number and gets
 // ready, and the quest is played in step with the room (its announced start, the host's broken buildings) to its result.
 // A room another player made is joined by its number typed on the room select's keypad, or from its calls in the chat.
+// A lobby left shows the stage select again, whose header leads back to the town.
 [Collection("engine")]
 public class CoopTests
 {
@@ -203,6 +204,31 @@ public class CoopTests
             Assert.Equal(room.getInt("room_id"), own.coopRoom.id);
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The player leaves its own lobby (its exit, confirmed): the stage select shows again, whose header's back closes it
+    // and whose home then goes to the town.
+    [Fact]
+    public void LeftLobbyShowsTheStageSelectWhoseHeaderLeadsToTheTown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            leave(openNewRoom());
+            Device.tap(HudMain.Instance.Generic.BackButton);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectStageMapView>() == null && Device.open<QuestSelectView>() != null, 60 * 10));
+            Device.home();
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The lobby's exit, confirmed, until the lobby is gone and the stage select shows.
+    static void leave(BattleCoopLobbyHud lobby)
+    {
+        Device.tap(Device.field<BTButton>(lobby, "exitBtn_"));
+        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+        Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<BattleCoopLobbyHud>() == null && Device.open<BattleCoopStageSelectHud>() != null, 60 * 10));
     }
 
     // The chat opened from the town, once it shows both calls (the guild's and the friend's): the friend's join button.

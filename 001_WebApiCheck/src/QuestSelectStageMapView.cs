@@ -8,7 +8,7 @@ using UnityEngine;
 /// ("stageId") and a coop room's entrant number ("entrantId"). A story or event area (the quest settings' type) shows
 /// its map-style stage select (BattleQuestSelectHud), whose chosen stage starts the quest on its preset map; a coop
 /// area shows the coop stage select (BattleCoopStageSelectHud), whose room opens the coop lobby (BattleCoopLobbyHud),
-/// or, with an entrant number, the search for that room. The back key closes the map.
+/// or, with an entrant number, the search for that room. The back key and the header's back close the map.
 /// </summary>
 public class QuestSelectStageMapView : HudScenePrefab
 {
@@ -47,6 +47,8 @@ public class QuestSelectStageMapView : HudScenePrefab
 		}
 
 		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction(onBack);
+		// The map's header entry, which the coop lobby's layout pop shows again once the lobby is left.
+		HudMain.Instance.Generic.setupHeader(string.Empty, onBack, QuestSelectSceneChanger.toHome);
 		yield break;
 	}
 
