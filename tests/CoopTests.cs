@@ -167,8 +167,9 @@ public class CoopTests
 
     // Another player, a guild member and friend of the player's, makes a room and calls the guild's members and its
     // friends to it: both calls show in the player's guild chat. The player, whose co-op deck is empty, is sent from the
-    // call to the deck's edit first; from the call again, the room's number stands on the keypad, and its OK takes the
-    // player to the room's lobby.
+    // call to the deck's edit first; back in the town it makes a room of its own and leaves its lobby, and from the
+    // call in the chat opened there the room's number stands on the keypad, and its OK takes the player to the room's
+    // lobby.
     [Fact]
     public void CallsToARoomShowInTheChatAndTakeThePlayerToItsLobby()
     {
@@ -194,6 +195,7 @@ public class CoopTests
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterCoopDeck>() != null, 60 * 10));
             editDeck(1, HudMain.Instance.Generic.HomeButton);
             Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
+            leave(openNewRoom());
             Device.click(friendCall());
             BattleCoopSelectTenky pad = null;
             Assert.True(EngineLoop.RunUntil(() => (pad = Device.open<BattleCoopSelectTenky>()) != null, 60 * 20));
@@ -231,10 +233,12 @@ public class CoopTests
         Assert.True(EngineLoop.RunUntil(() => Device.open<BattleCoopLobbyHud>() == null && Device.open<BattleCoopStageSelectHud>() != null, 60 * 10));
     }
 
-    // The chat opened from the town, once it shows both calls (the guild's and the friend's): the friend's join button.
+    // The chat opened by its shown open button, once it shows both calls (the guild's and the friend's): the friend's join button.
     static UnityEngine.UI.Button friendCall()
     {
-        HudMain.Instance.Politic.ChatViewObj.transform.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+        ChatOpenButton open = HudMain.Instance.Politic.ChatViewObj.transform.Find("openButton_").GetComponent<ChatOpenButton>();
+        Assert.True(open.gameObject.activeInHierarchy);
+        open.OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
         ChatItem_CoopObj[] calls = null;
         Assert.True(EngineLoop.RunUntil(() => (calls = Array.FindAll(UnityEngine.Object.FindObjectsOfType<ChatItem_CoopObj>(), c => c.gameObject.activeInHierarchy)).Length == 2, 60 * 10));
         ChatItem_CoopObj friend = Array.Find(calls, c => Device.field<ChatStatement>(c, "statement_").Type == ChatStatement.ChatType.FriendCoop);
