@@ -6,9 +6,9 @@ using Xunit;
 // guild creates one (name typed, confirmed, created); another player the server stand-in keeps finds it by search and
 // joins it by its admission rule (at once: the creation's default); the leader sets the guild's announce from the
 // guild's detail, and the other member reads it; a player applies to a guild found by search, joins it, posts in its
-// chat and leaves it. The guild battle and tournament from the town: the HUD's buttons load the state the stand-in
-// gives (the loading scene, "sceneLoader") and open the screen it chooses; a guild entered by member select fights its
-// battle, which another member watches.
+// chat and leaves it; a player invited by mail applies from the mail. The guild battle and tournament from the town:
+// the HUD's buttons load the state the stand-in gives (the loading scene, "sceneLoader") and open the screen it
+// chooses; a guild entered by member select fights its battle, which another member watches.
 [Collection("engine")]
 public class GuildTests
 {
@@ -104,6 +104,36 @@ public class GuildTests
 			Assert.Equal(0, own.guildId);
 			Assert.Equal(1, device.Server.FindGuild(guildId).MemberCount);
 			Assert.Equal(0, UserDataHolder.Own.Status.GuildId);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A guild that takes members by invitation only invites the player by mail: the mail's guild button opens the
+	// guild's view, whose join the invitation enables; the server takes the player as its applicant, and the guild
+	// screen opened next shows the application (its cancel).
+	[Fact]
+	public void GuildInvitationMailIsAcceptedAndTheGuildScreenShowsTheApplication()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player leader = new Device.Player(device.Server);
+			leader.Call("guild/set_up", "name", "Night Owls", "policy", "policy_001", "admission_procedure", 3, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Assert.True(Device.BootToTown());
+			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+			leader.Call("guild/invite", "target_id", int.Parse(own.userId), "message", "join us");
+
+			Device.tap(HudMain.Instance.Politic, "inboxBtn_");
+			MailObject mail = null;
+			Assert.True(EngineLoop.RunUntil(() => (mail = System.Array.Find(Object.FindObjectsOfType<MailObject>(), r => r.gameObject.activeInHierarchy && r.Info != null)) != null, 60 * 10));
+			Device.tap(mail, "bgButton_");
+			Device.tap(mail.GetComponentInParent<ReceivedMailPanel>().GetComponentInChildren<MailDetail>(), "toGuildBtn_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			contract(Device.open<GuildView>(), () => Device.open<GuildView>() == null);
+			Assert.Equal(GameServer.Player.GuildApplicant, own.guildAuthority);
+
+			Device.home();
+			GuildDetail detail = Device.part<GuildDetail>(Device.openGuild(), "detailView_");
+			Assert.Equal(GuildDetail.ButtonState.ApplyCansel, detail.State);
 			Assert.Empty(device.Exceptions);
 		}
 	}

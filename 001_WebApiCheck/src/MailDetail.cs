@@ -85,7 +85,7 @@ public class MailDetail : MonoBehaviour
                                   "nt_sys_000",
                                   () =>
                                   {
-                                      GuildView.pushOtherGuildView(mailItem_.InvitedGuildId);
+                                      GuildView.pushOtherGuildView(mailItem_.InvitedGuildId, acceptInvitation: true);
                                   });
 
         deleteBtn_.gameObject.SetActive(true);
