@@ -8,6 +8,7 @@ using Xunit;
 // lobby in the room's realtime room; a second member (another player's device) joins by the room's number and gets
 // ready, and the quest is played in step with the room (its announced start, the host's broken buildings) to its result.
 // A room another player made is joined by its number typed on the room select's keypad, or from its calls in the chat.
+// A lobby left shows the stage select again, whose header leads back to the town.
 [Collection("engine")]
 public class CoopTests
 {
@@ -166,8 +167,9 @@ public class CoopTests
 
     // Another player, a guild member and friend of the player's, makes a room and calls the guild's members and its
     // friends to it: both calls show in the player's guild chat. The player, whose co-op deck is empty, is sent from the
-    // call to the deck's edit first; from the call again, the room's number stands on the keypad, and its OK takes the
-    // player to the room's lobby.
+    // call to the deck's edit first; back in the town it makes a room of its own and leaves its lobby, and from the
+    // call in the chat opened there the room's number stands on the keypad, and its OK takes the player to the room's
+    // lobby.
     [Fact]
     public void CallsToARoomShowInTheChatAndTakeThePlayerToItsLobby()
     {
@@ -193,6 +195,7 @@ public class CoopTests
             Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterCoopDeck>() != null, 60 * 10));
             editDeck(1, HudMain.Instance.Generic.HomeButton);
             Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
+            leave(openNewRoom());
             Device.click(friendCall());
             BattleCoopSelectTenky pad = null;
             Assert.True(EngineLoop.RunUntil(() => (pad = Device.open<BattleCoopSelectTenky>()) != null, 60 * 20));
@@ -205,10 +208,37 @@ public class CoopTests
         }
     }
 
-    // The chat opened from the town, once it shows both calls (the guild's and the friend's): the friend's join button.
+    // The player leaves its own lobby (its exit, confirmed): the stage select shows again, whose header's back closes it
+    // and whose home then goes to the town.
+    [Fact]
+    public void LeftLobbyShowsTheStageSelectWhoseHeaderLeadsToTheTown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            leave(openNewRoom());
+            Device.tap(HudMain.Instance.Generic.BackButton);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectStageMapView>() == null && Device.open<QuestSelectView>() != null, 60 * 10));
+            Device.home();
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The lobby's exit, confirmed, until the lobby is gone and the stage select shows.
+    static void leave(BattleCoopLobbyHud lobby)
+    {
+        Device.tap(Device.field<BTButton>(lobby, "exitBtn_"));
+        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+        Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<BattleCoopLobbyHud>() == null && Device.open<BattleCoopStageSelectHud>() != null, 60 * 10));
+    }
+
+    // The chat opened by its shown open button, once it shows both calls (the guild's and the friend's): the friend's join button.
     static UnityEngine.UI.Button friendCall()
     {
-        HudMain.Instance.Politic.ChatViewObj.transform.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+        ChatOpenButton open = HudMain.Instance.Politic.ChatViewObj.transform.Find("openButton_").GetComponent<ChatOpenButton>();
+        Assert.True(open.gameObject.activeInHierarchy);
+        open.OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
         ChatItem_CoopObj[] calls = null;
         Assert.True(EngineLoop.RunUntil(() => (calls = Array.FindAll(UnityEngine.Object.FindObjectsOfType<ChatItem_CoopObj>(), c => c.gameObject.activeInHierarchy)).Length == 2, 60 * 10));
         ChatItem_CoopObj friend = Array.Find(calls, c => Device.field<ChatStatement>(c, "statement_").Type == ChatStatement.ChatType.FriendCoop);
