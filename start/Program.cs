@@ -19,6 +19,8 @@ public static class Program
 	const int maxFrames_g = 60 * 60 * 5;
 	// Frames (ten seconds) of silence after an exception that count as the boot having stopped.
 	const int stallFrames_g = 60 * 10;
+	// Frames (a minute) a named control is waited for before the name counts as wrong.
+	const int tapWait_g = 60 * 60;
 	static int frame_g;
 
 	public static int Main(string[] args)
@@ -172,12 +174,15 @@ public static class Program
 						int quiet = frames - Math.Max(log.FrameAtClientLine, quietFrom);
 						// An exception with nothing logged for stallFrames_g frames after it: the boot has stopped.
 						stalled = log.LastException != null && log.Lines - log.LinesAtException == 0 && frames - log.FrameAtException > stallFrames_g && quiet > stallFrames_g;
-						// Nothing logged for stallFrames_g frames while controls wait for a tap: the program waits for the player.
-						if (!stalled && quiet > stallFrames_g) waiting = tappable();
+						// Nothing logged for stallFrames_g frames while controls wait for a tap (and no unit put down fights on the
+						// map): the program waits for the player.
+						if (!stalled && quiet > stallFrames_g && !unitsFighting) waiting = tappable();
 						return stalled || waiting.Count > 0;
 					}, maxFrames - frames);
 					if (stalled || waiting.Count == 0) break;
 					inputEnded = !playerTap(waiting);
+					// The frames a tap waited for its control.
+					frames = frame_g;
 					quietFrom = frames;
 				}
 			}
@@ -216,27 +221,91 @@ public static class Program
 		}
 	}
 
-	// The player's tap, read from the input: a line naming one of the controls waiting (as tappable() names them) taps it;
-	// another name is said so and the list shown again. False at the end of the input.
+	// The player's input, read from the input: a line naming one of the controls waiting (as tappable() names them) taps it;
+	// "type: <text>" types the text on the keyboard the next tap opens (an input area's), "back" presses the back key,
+	// "map: <building>" taps the map beside a building of the running battle (as mapBuildings() names them); another
+	// name is said so and the list shown again. False at the end of the input.
 	static bool playerTap(List<string> waiting)
 	{
 		while (true)
 		{
 			Console.WriteLine("start: " + (InTown ? "the own town waits for the player" : "the program waits for the player") + "; the controls that take a tap: " + string.Join(", ", waiting));
-			Console.WriteLine("start: the control to tap?");
+			List<KeyValuePair<string, PoliticBuilding>> buildings = mapBuildings();
+			if (buildings.Count > 0) Console.WriteLine("start: the battle's buildings (\"map: <building>\" taps the map beside one): " + string.Join(", ", buildings.ConvertAll(b => b.Key)));
+			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"map: <building>\")?");
 			string line = Console.In.ReadLine();
 			if (line == null) return false;
 			line = line.Trim();
-			foreach (KeyValuePair<string, AutoSpriteControlBase> c in tappableControls())
+			if (line.StartsWith("type:"))
 			{
-				if (c.Key == line && c.Value.Tap())
-				{
-					Console.WriteLine("start: tapped " + line);
-					return true;
-				}
+				TouchScreenKeyboard.Typed = line.Substring("type:".Length).Trim();
+				Console.WriteLine("start: the keyboard the next tap opens takes \"" + TouchScreenKeyboard.Typed + "\"");
+				continue;
 			}
-			Console.WriteLine("start: no control \"" + line + "\" takes a tap now.");
+			if (line == "back")
+			{
+				Input.PressKey(KeyCode.Escape);
+				Console.WriteLine("start: pressed the back key");
+				return true;
+			}
+			foreach (KeyValuePair<string, PoliticBuilding> b in buildings)
+			{
+				if (line != "map: " + b.Key) continue;
+				// Beside the building on the ground, on the map camera's screen, as Device.tapMap plays a touch.
+				Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(b.Value.transform.position + new Vector3(-150f, 0f, -150f)));
+				Console.WriteLine("start: tapped the map beside " + b.Key);
+				return true;
+			}
+			// A control not shown yet (a screen on its way, a battle's result) is waited for, as long as a battle may take.
+			bool tapped = false;
+			EngineLoop.RunUntil(() =>
+			{
+				frame_g++;
+				KeyValuePair<string, Component> c = tappableControls().Find(n => n.Key == line);
+				return tapped = c.Value != null && tap(c.Value);
+			}, tapWait_g);
+			if (tapped)
+			{
+				Console.WriteLine("start: tapped " + line);
+				return true;
+			}
+			Console.WriteLine("start: no control \"" + line + "\" takes a tap now (waited " + tapWait_g / 60 + " seconds for it).");
 		}
+	}
+
+	// Units the player put down fight in the map's running battle.
+	static bool unitsFighting
+	{
+		get
+		{
+			PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
+			return map != null && map.Battle != null && map.Battle.isBattling() && map.MonsterManager.getMonstersOf(Side.Type.Offense).Count > 0;
+		}
+	}
+
+	// A tap on a GUI plug-in control, or a click on a canvas button (shown and interactable); false where it takes none.
+	static bool tap(Component c)
+	{
+		UnityEngine.UI.Button button = c as UnityEngine.UI.Button;
+		if (button == null) return ((AutoSpriteControlBase)c).Tap();
+		if (!button.gameObject.activeInHierarchy || !button.IsInteractable()) return false;
+		button.onClick.Invoke();
+		return true;
+	}
+
+	// The buildings of the map's running battle, by building id ("#2" where several share it).
+	static List<KeyValuePair<string, PoliticBuilding>> mapBuildings()
+	{
+		List<KeyValuePair<string, PoliticBuilding>> named = new List<KeyValuePair<string, PoliticBuilding>>();
+		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
+		if (map == null || map.BuildingManager == null || map.Battle == null || !map.Battle.isBattling()) return named;
+		List<PoliticBuilding> alive = map.BuildingManager.Buildings.FindAll(b => b != null && !b.IsDead);
+		foreach (PoliticBuilding b in alive)
+		{
+			List<PoliticBuilding> same = alive.FindAll(o => o.BuildingId == b.BuildingId);
+			named.Add(new KeyValuePair<string, PoliticBuilding>(b.BuildingId + (same.Count > 1 ? "#" + (same.IndexOf(b) + 1) : ""), b));
+		}
+		return named;
 	}
 
 	// The own town waits for the player: the edit mode's normal state, the HUD in the town's layout, no window over it.
@@ -250,33 +319,65 @@ public static class Program
 		}
 	}
 
-	// The controls a player could tap now (enabled, shown, active), each named with the behaviour whose object holds it
-	// ("Window.control"); where several share that name, with the holder's object name too ("Item[object].control"),
-	// and where they still do, with their place among them ("#2").
-	static List<KeyValuePair<string, AutoSpriteControlBase>> tappableControls()
+	// The controls a player could tap now (enabled, shown, active; a canvas button shown and interactable), each named with
+	// the behaviour whose object holds it ("Window.control"); where several share that name, with the holder's object name
+	// too ("Item[object].control"), where they still do and the next holder's tells them apart, with that one's instead
+	// ("HudBldgEventButton[bldgEventButton_Upgrade].button_"), and then with their place among them ("#2"). A HUD's controls are listed only while
+	// the layout shows them (onScreen).
+	static List<KeyValuePair<string, Component>> tappableControls()
 	{
-		List<AutoSpriteControlBase> controls = new List<AutoSpriteControlBase>();
+		List<Component> controls = new List<Component>();
 		List<string> plain = new List<string>();
 		List<string> full = new List<string>();
+		List<string> fuller = new List<string>();
 		foreach (AutoSpriteControlBase c in UnityEngine.Object.FindObjectsOfType<AutoSpriteControlBase>())
 		{
-			if (!c.controlIsEnabled || c.IsHidden() || !c.gameObject.activeInHierarchy) continue;
-			MonoBehaviour owner = null;
-			for (Transform t = c.transform.parent; t != null && owner == null; t = t.parent) owner = t.GetComponent<MonoBehaviour>();
-			controls.Add(c);
+			if (c.controlIsEnabled && !c.IsHidden() && c.gameObject.activeInHierarchy) controls.Add(c);
+		}
+		foreach (UnityEngine.UI.Button b in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Button>())
+		{
+			if (b.gameObject.activeInHierarchy && b.IsInteractable()) controls.Add(b);
+		}
+		controls.RemoveAll(c => !onScreen(c));
+		foreach (Component c in controls)
+		{
+			MonoBehaviour owner = holder(c.transform), next = owner != null ? holder(owner.transform) : null;
 			plain.Add((owner != null ? owner.GetType().Name + "." : "") + c.name);
 			full.Add((owner != null ? owner.GetType().Name + "[" + owner.name + "]." : "") + c.name);
+			fuller.Add((next != null ? next.GetType().Name + "[" + next.name + "]." : "") + c.name);
 		}
 		List<string> names = new List<string>();
-		for (int i = 0; i < controls.Count; i++) names.Add(plain.FindAll(n => n == plain[i]).Count > 1 ? full[i] : plain[i]);
-		List<KeyValuePair<string, AutoSpriteControlBase>> named = new List<KeyValuePair<string, AutoSpriteControlBase>>();
+		for (int i = 0; i < controls.Count; i++) names.Add(plain.FindAll(n => n == plain[i]).Count == 1 ? plain[i] : full.FindAll(n => n == full[i]).Count == 1 || fuller.FindAll(n => n == fuller[i]).Count > 1 ? full[i] : fuller[i]);
+		List<KeyValuePair<string, Component>> named = new List<KeyValuePair<string, Component>>();
 		for (int i = 0; i < controls.Count; i++)
 		{
 			string name = names[i];
 			if (names.FindAll(n => n == name).Count > 1) name += "#" + (names.GetRange(0, i).FindAll(n => n == name).Count + 1);
-			named.Add(new KeyValuePair<string, AutoSpriteControlBase>(name, controls[i]));
+			named.Add(new KeyValuePair<string, Component>(name, controls[i]));
 		}
 		return named;
+	}
+
+	// The behaviour whose object holds the object (the nearest above it).
+	static MonoBehaviour holder(Transform t)
+	{
+		MonoBehaviour owner = null;
+		for (t = t.parent; t != null && owner == null; t = t.parent) owner = t.GetComponent<MonoBehaviour>();
+		return owner;
+	}
+
+	// A control is on the screen unless moved farther off its centre than the screen's size (as a closed SubMenu is); a
+	// control of a HUD while HudMain shows that HUD (the town's, the battle's ...), the town's only in the town's own layout
+	// (a screen's layout puts it aside); the generic HUD's (header, gauges, menus) stay.
+	static bool onScreen(Component c)
+	{
+		if (Math.Abs(c.transform.position.x) > Screen.width || Math.Abs(c.transform.position.y) > Screen.width) return false;
+		SceneHudBase scene = c.GetComponentInParent<SceneHudBase>();
+		HudMain hud = HudMain.Instance;
+		if (scene == null || scene is HudGeneric || hud == null) return true;
+		HudMain.HudType type = scene is HudPolitic ? HudMain.HudType.Politic : scene is PoliticHudLayoutMode ? HudMain.HudType.LayoutMode
+			: scene is HudView ? HudMain.HudType.View : scene is HudBattle ? HudMain.HudType.Battle : HudMain.HudType.None;
+		return hud.hudType == type && (type != HudMain.HudType.Politic || hud.LayoutSwitcher.CurLayoutName.StartsWith(HudMain.LayoutIds.politic_g));
 	}
 
 	static List<string> tappable()

@@ -39,7 +39,7 @@ public class StartInputTests
         }
         string text = seen.ToString();
         Assert.Equal(0, exit);
-        Assert.Contains("start: no control \"loadingFirstLanguageSettingWindow.noSuchButton_\" takes a tap now.", text);
+        Assert.Contains("start: no control \"loadingFirstLanguageSettingWindow.noSuchButton_\" takes a tap now (waited 60 seconds for it).", text);
         Assert.Contains("start: tapped loadingFirstLanguageSettingWindow.button_", text);
         // The tap asked for the language's confirmation, where the input ended.
         Assert.Matches("start: the end of the input; in scene \"login\" .* LoadingYesNoWindow.yesButton_", text);
