@@ -223,7 +223,8 @@ public static class Program
 
 	// The player's input, read from the input: a line naming one of the controls waiting (as tappable() names them) taps it;
 	// "type: <text>" types the text on the keyboard the next tap opens (an input area's), "back" presses the back key,
-	// "map: <building>" taps the map beside a building of the running battle (as mapBuildings() names them); another
+	// "map: <building>" taps the map beside a building of the running battle (as mapBuildings() names them), "release:
+	// <control>" lets go of the control after a move; another
 	// name is said so and the list shown again. False at the end of the input.
 	static bool playerTap(List<string> waiting)
 	{
@@ -232,7 +233,7 @@ public static class Program
 			Console.WriteLine("start: " + (InTown ? "the own town waits for the player" : "the program waits for the player") + "; the controls that take a tap: " + string.Join(", ", waiting));
 			List<KeyValuePair<string, PoliticBuilding>> buildings = mapBuildings();
 			if (buildings.Count > 0) Console.WriteLine("start: the battle's buildings (\"map: <building>\" taps the map beside one): " + string.Join(", ", buildings.ConvertAll(b => b.Key)));
-			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"map: <building>\")?");
+			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"map: <building>\", \"release: <control>\")?");
 			string line = Console.In.ReadLine();
 			if (line == null) return false;
 			line = line.Trim();
@@ -256,17 +257,20 @@ public static class Program
 				Console.WriteLine("start: tapped the map beside " + b.Key);
 				return true;
 			}
+			// "release: <control>": a touch on the control that moves before it lifts (a press, then a release, no tap).
+			bool release = line.StartsWith("release:");
+			string name = release ? line.Substring("release:".Length).Trim() : line;
 			// A control not shown yet (a screen on its way, a battle's result) is waited for, as long as a battle may take.
 			bool tapped = false;
 			EngineLoop.RunUntil(() =>
 			{
 				frame_g++;
-				KeyValuePair<string, Component> c = tappableControls().Find(n => n.Key == line);
-				return tapped = c.Value != null && tap(c.Value);
+				KeyValuePair<string, Component> c = tappableControls().Find(n => n.Key == name);
+				return tapped = c.Value != null && (release ? c.Value is AutoSpriteControlBase && touch((AutoSpriteControlBase)c.Value) : tap(c.Value));
 			}, tapWait_g);
 			if (tapped)
 			{
-				Console.WriteLine("start: tapped " + line);
+				Console.WriteLine("start: " + (release ? "released " : "tapped ") + name);
 				return true;
 			}
 			Console.WriteLine("start: no control \"" + line + "\" takes a tap now (waited " + tapWait_g / 60 + " seconds for it).");
@@ -290,6 +294,18 @@ public static class Program
 		if (button == null) return ((AutoSpriteControlBase)c).Tap();
 		if (!button.gameObject.activeInHierarchy || !button.IsInteractable()) return false;
 		button.onClick.Invoke();
+		return true;
+	}
+
+	// A touch on a GUI plug-in control let go of on it after a move: a press, then a release (a list row takes that).
+	static bool touch(AutoSpriteControlBase c)
+	{
+		if (!c.controlIsEnabled || c.IsHidden() || !c.gameObject.activeInHierarchy || (UIManager.Exists() && UIManager.instance.blockInput)) return false;
+		POINTER_INFO ptr = new POINTER_INFO { targetObj = c, devicePos = c.transform.position, origPos = c.transform.position, active = true, evt = POINTER_INFO.INPUT_EVENT.PRESS };
+		c.OnInput(ref ptr);
+		ptr.active = false;
+		ptr.evt = POINTER_INFO.INPUT_EVENT.RELEASE;
+		c.OnInput(ref ptr);
 		return true;
 	}
 

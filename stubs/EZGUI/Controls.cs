@@ -69,9 +69,9 @@ public class AutoSpriteControlBase : AutoSpriteBase, IUIObject
     }
 
     /// <summary>
-    /// Taps the control as a finger would: a press, a release over the control, then the tap (the
-    /// release that did not move) reach OnInput in turn. Returns false, firing nothing, when the
-    /// control does not accept input (see AcceptsInput).
+    /// Taps the control as a finger would: a press, then a tap (a release over the control that
+    /// did not move is reported as a tap, not as a release) reach OnInput in turn. Returns false,
+    /// firing nothing, when the control does not accept input (see AcceptsInput).
     /// </summary>
     public bool Tap()
     {
@@ -85,8 +85,6 @@ public class AutoSpriteControlBase : AutoSpriteBase, IUIObject
         OnInput(ref ptr);
         ptr.active = false;
         ptr.isTap = true;
-        ptr.evt = POINTER_INFO.INPUT_EVENT.RELEASE;
-        OnInput(ref ptr);
         ptr.evt = POINTER_INFO.INPUT_EVENT.TAP;
         OnInput(ref ptr);
         return true;
