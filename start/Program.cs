@@ -287,13 +287,15 @@ public static class Program
 		}
 	}
 
-	// A tap on a GUI plug-in control, or a click on a canvas button (shown and interactable); false where it takes none.
+	// A tap on a GUI plug-in control, or a click on a canvas button or input field (shown and interactable: a button's
+	// click, and the object's other click handlers, as ChatOpenButton); false where it takes none.
 	static bool tap(Component c)
 	{
-		UnityEngine.UI.Button button = c as UnityEngine.UI.Button;
+		UnityEngine.UI.Selectable button = c as UnityEngine.UI.Selectable;
 		if (button == null) return ((AutoSpriteControlBase)c).Tap();
 		if (!button.gameObject.activeInHierarchy || !button.IsInteractable()) return false;
-		button.onClick.Invoke();
+		if (button is UnityEngine.UI.Button) ((UnityEngine.UI.Button)button).onClick.Invoke();
+		foreach (UnityEngine.EventSystems.IPointerClickHandler h in button.GetComponents<UnityEngine.EventSystems.IPointerClickHandler>()) h.OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
 		return true;
 	}
 
@@ -335,7 +337,7 @@ public static class Program
 		}
 	}
 
-	// The controls a player could tap now (enabled, shown, active; a canvas button shown and interactable), each named with
+	// The controls a player could tap now (enabled, shown, active; a canvas button or input field shown and interactable), each named with
 	// the behaviour whose object holds it ("Window.control"); where several share that name, with the holder's object name
 	// too ("Item[object].control"), where they still do and the next holder's tells them apart, with that one's instead
 	// ("HudBldgEventButton[bldgEventButton_Upgrade].button_"), and then with their place among them ("#2"). A HUD's controls are listed only while
@@ -350,7 +352,7 @@ public static class Program
 		{
 			if (c.controlIsEnabled && !c.IsHidden() && c.gameObject.activeInHierarchy) controls.Add(c);
 		}
-		foreach (UnityEngine.UI.Button b in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Button>())
+		foreach (UnityEngine.UI.Selectable b in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Selectable>())
 		{
 			if (b.gameObject.activeInHierarchy && b.IsInteractable()) controls.Add(b);
 		}

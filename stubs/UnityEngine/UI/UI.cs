@@ -32,9 +32,15 @@ namespace UnityEngine.UI
         public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
     }
 
-    public class InputField : Selectable
+    // A tap opens the device's keyboard, as on a phone; the text typed there, once done, is the field's.
+    public class InputField : Selectable, IPointerClickHandler
     {
         public string text { get; set; } = string.Empty;
+        public void OnPointerClick(PointerEventData eventData)
+        {
+            TouchScreenKeyboard keyboard = TouchScreenKeyboard.Open(text, TouchScreenKeyboardType.Default, true, false);
+            if (keyboard.done) text = keyboard.text;
+        }
     }
 
     // Nothing scrolls by itself here, so stopping the movement leaves the content where it is.
