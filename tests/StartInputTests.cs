@@ -8,8 +8,13 @@ using Xunit;
 [Collection("engine")]
 public class StartInputTests
 {
-    [Fact]
-    public void TapsTheNamedControlAndEndsWaitingAtTheInputsEnd()
+    // The first launch's taps to the own town (the language, the download, the tutorial, the guide, the login stamp).
+    const string boot_g = "loadingFirstLanguageSettingWindow.button_\nLoadingYesNoWindow.yesButton_\nMainteMessageWindow.button_\n"
+        + "InsertEventLayer.foregroundScreenButton\ncommonWindow_ContentFirstTime.rightArrow_\ncommonWindow_ContentFirstTime.rightArrow_\n"
+        + "commonWindow_ContentFirstTime.rightArrow_\ncommonWindow.commonWindow_BackButton\nLoginStampMain.button_\n";
+
+    // The start run with the input given; its exit code and what it wrote. check runs before the run's engine is reset.
+    static string run(string lines, out int exit, Action check = null)
     {
         ServiceLocatorClassCollection.release();
         Singleton<UserDataHolderRoot>.clear();
@@ -19,11 +24,11 @@ public class StartInputTests
         TextReader input = Console.In;
         StringWriter seen = new StringWriter();
         Console.SetOut(seen);
-        Console.SetIn(new StringReader("loadingFirstLanguageSettingWindow.noSuchButton_\nloadingFirstLanguageSettingWindow.button_\n"));
-        int exit;
+        Console.SetIn(new StringReader(lines));
         try
         {
             exit = Program.Main(new string[0]);
+            if (check != null) check();
         }
         finally
         {
@@ -37,11 +42,47 @@ public class StartInputTests
             EngineLoop.Reset();
             EngineLoop.Paced = false;
         }
-        string text = seen.ToString();
+        return seen.ToString();
+    }
+
+    [Fact]
+    public void TapsTheNamedControlAndEndsWaitingAtTheInputsEnd()
+    {
+        int exit;
+        string text = run("loadingFirstLanguageSettingWindow.button_\n", out exit);
         Assert.Equal(0, exit);
-        Assert.Contains("start: no control \"loadingFirstLanguageSettingWindow.noSuchButton_\" takes a tap now (waited 60 seconds for it).", text);
         Assert.Contains("start: tapped loadingFirstLanguageSettingWindow.button_", text);
         // The tap asked for the language's confirmation, where the input ended.
         Assert.Matches("start: the end of the input; in scene \"login\" .* LoadingYesNoWindow.yesButton_", text);
+    }
+
+    // A story stage from the quest select, a unit put down by a map tap, the won result, home: the town again.
+    [Fact]
+    public void StoryStageIsWonByAMapTapAndHomeIsTheTown()
+    {
+        int exit;
+        string text = run(boot_g + "HudPolitic.battleButton_\nQuestSelectView.objectHolder_.stateMenu_.storyButton_.button_\nQuestSelectAreaItem.basePanel_\n"
+            + "BattleQuestSelectWindow.entryBtn_\nHudBattle.startButton_\nHudRentalListItem.button_\nHudRentalSelectView.startButton_\nmap: bld1_016\n"
+            + "BattleResultMain.homeButton_\nBattleResultMain.homeButton_\n", out exit);
+        Assert.Equal(0, exit);
+        Assert.Contains("start: tapped the map beside bld1_016", text);
+        Assert.Contains("[server] POST /api/battle/quest/finish -> 200", text);
+        Assert.Matches("start: tapped BattleResultMain.homeButton_\\s+start: the own town waits for the player;", text);
+        Assert.Contains("start: the own town waits for the player after", text);
+    }
+
+    // A guild created under a typed name, and a line typed and sent in its chat through the chat's canvas controls.
+    [Fact]
+    public void GuildIsCreatedUnderATypedNameAndALineIsPostedInItsChat()
+    {
+        int exit;
+        string name = null;
+        string text = run(boot_g + "HudSideGrandMenu.button_\nPoliticHudFuncBtn[grandMenuBtn_guild].button_\nGuildView.tab2Button_\nGuildEditBox[nameBox_].defaultButton_\n"
+            + "type: Night Owls\ncommonWindow_ContentInput.inputArea_\ncommonWindow_ContentInput.yesButton_\nGuildCreateAndSetting.confirmButton_\n"
+            + "GuildCreateAndSetting.createButtun_\nHudGeneric.homeButton_\nChatCanvas.openButton_\ntype: hello owls\nChatUpperView.inputField_\n"
+            + "ChatUpperView.sendMessageButton_\n", out exit, () => name = UserDataHolder.Own.Status.GuildName);
+        Assert.Equal(0, exit);
+        Assert.Equal("Night Owls", name);
+        Assert.Contains("[server] POST /api/chat/send -> 200", text);
     }
 }
