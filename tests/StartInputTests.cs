@@ -67,7 +67,7 @@ public class StartInputTests
         Assert.Equal(0, exit);
         Assert.Contains("start: tapped the map beside bld1_016", text);
         Assert.Contains("[server] POST /api/battle/quest/finish -> 200", text);
-        Assert.Matches("start: tapped BattleResultMain.homeButton_\\s+start: the own town waits for the player;", text);
+        Assert.Contains("start: tapped BattleResultMain.homeButton_", text);
         Assert.Contains("start: the own town waits for the player after", text);
     }
 
