@@ -49,8 +49,9 @@ public class StartInputTests
     public void TapsTheNamedControlAndEndsWaitingAtTheInputsEnd()
     {
         int exit;
-        string text = run("loadingFirstLanguageSettingWindow.button_\n", out exit);
+        string text = run("loadingFirstLanguageSettingWindow.noSuchButton_\nloadingFirstLanguageSettingWindow.button_\n", out exit);
         Assert.Equal(0, exit);
+        Assert.Contains("start: no control \"loadingFirstLanguageSettingWindow.noSuchButton_\" takes a tap now", text);
         Assert.Contains("start: tapped loadingFirstLanguageSettingWindow.button_", text);
         // The tap asked for the language's confirmation, where the input ended.
         Assert.Matches("start: the end of the input; in scene \"login\" .* LoadingYesNoWindow.yesButton_", text);
