@@ -223,7 +223,7 @@ public static class Program
 
 	// The player's input, read from the input: a line naming one of the controls waiting (as tappable() names them) taps it;
 	// "type: <text>" types the text on the keyboard the next tap opens (an input area's), "back" presses the back key,
-	// "map: <building>" taps the map beside a building of the running battle (as mapBuildings() names them), "release:
+	// "map: <building>" taps the map beside a building of the running battle, on one of the own town (as mapBuildings() names them), "release:
 	// <control>" lets go of the control after a move; another
 	// name is said so and the list shown again. False at the end of the input.
 	static bool playerTap(List<string> waiting)
@@ -232,7 +232,7 @@ public static class Program
 		{
 			Console.WriteLine("start: " + (InTown ? "the own town waits for the player" : "the program waits for the player") + "; the controls that take a tap: " + string.Join(", ", waiting));
 			List<KeyValuePair<string, PoliticBuilding>> buildings = mapBuildings();
-			if (buildings.Count > 0) Console.WriteLine("start: the battle's buildings (\"map: <building>\" taps the map beside one): " + string.Join(", ", buildings.ConvertAll(b => b.Key)));
+			if (buildings.Count > 0) Console.WriteLine("start: the map's buildings (\"map: <building>\" taps the map beside a battle's, on a town's): " + string.Join(", ", buildings.ConvertAll(b => b.Key)));
 			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"map: <building>\", \"release: <control>\")?");
 			string line = Console.In.ReadLine();
 			if (line == null) return false;
@@ -252,9 +252,10 @@ public static class Program
 			foreach (KeyValuePair<string, PoliticBuilding> b in buildings)
 			{
 				if (line != "map: " + b.Key) continue;
-				// Beside the building on the ground, on the map camera's screen, as Device.tapMap plays a touch.
-				Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(b.Value.transform.position + new Vector3(-150f, 0f, -150f)));
-				Console.WriteLine("start: tapped the map beside " + b.Key);
+				// Beside the battle's building on the ground (the town's: on it, which opens its menu), on the map camera's
+				// screen, as Device.tapMap plays a touch.
+				Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(b.Value.transform.position + (InTown ? Vector3.zero : new Vector3(-150f, 0f, -150f))));
+				Console.WriteLine("start: tapped the map " + (InTown ? "on " : "beside ") + b.Key);
 				return true;
 			}
 			// "release: <control>": a touch on the control that moves before it lifts (a press, then a release, no tap).
@@ -311,12 +312,12 @@ public static class Program
 		return true;
 	}
 
-	// The buildings of the map's running battle, by building id ("#2" where several share it).
+	// The buildings of the map's running battle or of the own town waiting, by building id ("#2" where several share it).
 	static List<KeyValuePair<string, PoliticBuilding>> mapBuildings()
 	{
 		List<KeyValuePair<string, PoliticBuilding>> named = new List<KeyValuePair<string, PoliticBuilding>>();
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
-		if (map == null || map.BuildingManager == null || map.Battle == null || !map.Battle.isBattling()) return named;
+		if (map == null || map.BuildingManager == null || (map.Battle == null || !map.Battle.isBattling()) && !InTown) return named;
 		List<PoliticBuilding> alive = map.BuildingManager.Buildings.FindAll(b => b != null && !b.IsDead);
 		foreach (PoliticBuilding b in alive)
 		{
@@ -386,16 +387,22 @@ public static class Program
 
 	// A control is on the screen unless moved farther off its centre than the screen's size (as a closed SubMenu is); a
 	// control of a HUD while HudMain shows that HUD (the town's, the battle's ...), the town's only in the town's own layout
-	// (a screen's layout puts it aside); the generic HUD's (header, gauges, menus) stay.
+	// (a screen's layout puts it aside); the generic HUD's (gauges, menus) stay, its header's home and back buttons but in
+	// the town's layout (a screen's layout brings the header). A gesture panel's parts (the side menu's) only while it
+	// stands at its open place; its open button stays.
 	static bool onScreen(Component c)
 	{
 		if (Math.Abs(c.transform.position.x) > Screen.width || Math.Abs(c.transform.position.y) > Screen.width) return false;
+		GesturePanel panel = c.GetComponentInParent<GesturePanel>();
+		if (panel != null && panel.transform.localPosition.x != panel.openPosX_ && c.GetComponent<GestureEventButton>() == null) return false;
 		SceneHudBase scene = c.GetComponentInParent<SceneHudBase>();
 		HudMain hud = HudMain.Instance;
+		bool townLayout = hud != null && hud.LayoutSwitcher.CurLayoutName.StartsWith(HudMain.LayoutIds.politic_g);
+		if (scene is HudGeneric && townLayout && (c == ((HudGeneric)scene).HomeButton || c == ((HudGeneric)scene).BackButton)) return false;
 		if (scene == null || scene is HudGeneric || hud == null) return true;
 		HudMain.HudType type = scene is HudPolitic ? HudMain.HudType.Politic : scene is PoliticHudLayoutMode ? HudMain.HudType.LayoutMode
 			: scene is HudView ? HudMain.HudType.View : scene is HudBattle ? HudMain.HudType.Battle : HudMain.HudType.None;
-		return hud.hudType == type && (type != HudMain.HudType.Politic || hud.LayoutSwitcher.CurLayoutName.StartsWith(HudMain.LayoutIds.politic_g));
+		return hud.hudType == type && (type != HudMain.HudType.Politic || townLayout);
 	}
 
 	static List<string> tappable()
