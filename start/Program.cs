@@ -157,12 +157,13 @@ public static class Program
 			bool stalled = false;
 			List<string> waiting = new List<string>();
 			bool inputEnded = false;
+			// The frame from which silence counts (the last log line, or the player's last tap), and from which the frames
+			// without the program waiting for the player count.
+			int quietFrom = 0;
 			try
 			{
 				EngineLoop.LoadScene(firstScene_g);
-				// The frame from which silence counts (the last log line, or the player's last tap).
-				int quietFrom = 0;
-				while (!inputEnded && frames < maxFrames)
+				while (!inputEnded && frames - quietFrom < maxFrames)
 				{
 					waiting.Clear();
 					EngineLoop.RunUntil(() =>
@@ -178,7 +179,7 @@ public static class Program
 						// map): the program waits for the player.
 						if (!stalled && quiet > stallFrames_g && !unitsFighting) waiting = tappable();
 						return stalled || waiting.Count > 0;
-					}, maxFrames - frames);
+					}, maxFrames - (frames - quietFrom));
 					if (stalled || waiting.Count == 0) break;
 					inputEnded = !playerTap(waiting);
 					// The frames a tap waited for its control.
@@ -202,7 +203,7 @@ public static class Program
 			}
 			string why = EngineLoop.QuitRequested ? "the program quit"
 				: stalled ? "nothing was logged for " + stallFrames_g + " frames after an exception"
-				: log.LastException != null && frames < maxFrames ? "an exception stopped the engine's part"
+				: log.LastException != null && frames - quietFrom < maxFrames ? "an exception stopped the engine's part"
 				: maxFrames + " frames ran without the program waiting for the player";
 			string[] last = log.Last;
 			SortedSet<string> behaviours = new SortedSet<string>();
