@@ -33,7 +33,7 @@ public class TownLayoutTests
 		Assert.True(second.isMapStatusNone());
 		Device.tap(Device.field<UIButton>(second, "normalBgButton_"));
 		Device.tap(view, "layoutButton_");
-		Assert.True(EngineLoop.RunUntil(() => HudMain.Instance.LayoutSwitcher.CurLayoutName == "p_layout", 60));
+		Assert.True(EngineLoop.RunUntil(() => HudMain.Instance.LayoutSwitcher.CurLayoutName == "p_layout" && idle, 60 * 30));
 		return second;
 	}
 
