@@ -129,7 +129,7 @@ namespace GameServer
                 {
                     string userId;
                     if (!session(param, out userId)) return invalidSession();
-                    sessions_.Remove((string)param["session_id"]);
+                    // The session rotated from stays valid: a call the client queued before it took the new id carries it.
                     return newSession(userId);
                 }
             }
