@@ -6,6 +6,8 @@ using Xunit;
 // The player's session with the game server (SessionKeeper.login, as Login starts it after ConfigurationLoader): a
 // device without saved credentials creates an account and saves its login id and pass code (PlayerPrefs and keychain);
 // every later launch logs in with them, as the same player, even when PlayerPrefs was wiped and only the keychain kept.
+// The keep-alive's rotate (SessionKeeper.Update's after seven minutes, as forceRotate runs it) leaves a call the town
+// queued before its reply was handed over answered, with no restart.
 [Collection("engine")]
 public class SessionKeeperTests
 {
@@ -44,6 +46,21 @@ public class SessionKeeperTests
             Assert.Equal(loginId, third.LoginId);
             Assert.Equal(userId, third.UserId);
             Assert.False(third.IsFirstTime);
+        }
+    }
+
+    [Fact]
+    public void CallQueuedBeforeTheRotatesReplyIsAnsweredWithoutARestart()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            string rotated = null;
+            ServiceLocator<SessionKeeper>.Instance.forceRotate(() => rotated = ServiceLocator<WebApiClient>.Instance.SessionId);
+            // The shop asks the server for its packages before its categories show.
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            Assert.False(EngineLoop.RunUntil(() => ServiceLocator<WebApiClient>.Instance.SessionId != rotated, 60 * 3));
         }
     }
 }
