@@ -561,6 +561,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 			string gradeId = BuildingGradeId;
 			maxHpL_ = table.getHp(gradeId);
 			hpL_ = maxHpL_;
+			DamageParameter.base_.hitPointL_ = maxHpL_;
 			AttackAbility.ShotNear = table.getAttackNear(gradeId) * PoliticField.passingCellSizeBin_g;
 			AttackAbility.ShotFar = table.getAttackFar(gradeId) * PoliticField.passingCellSizeBin_g;
 			AttackAbility.AttackRange = (PoliticRange)table.getRange(gradeId);
@@ -1102,6 +1103,8 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 
 	private int brigadeCount_;
 	private bool isPartsAttached_;
+	// A money tank's or maker's loot for the attacker of a battle, made at its first hit there.
+	private PoliticBuildingGainResourceEjector gainResourceEjector_;
 
 	// Counts one more guide (brigade) sent at this building.
 	public void brigadeCounter()
@@ -1139,6 +1142,7 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		}
 		isPartsAttached_ = false;
 		brain_ = null;
+		gainResourceEjector_ = null;
 		Handlers.UpdateAnimationHandler = null;
 	}
 
@@ -1267,8 +1271,18 @@ public class PoliticBuilding : PoliticObject, IPoliticTarget
 		{
 			Handlers.DeadHandler();
 		}
-		// A building broken in a battle counts for the battle's score; in a coop battle the room's host tells the room.
 		PoliticMap map = ServiceLocator<PoliticMap>.InstanceOrNull;
+		// A money tank or maker hit in a battle gives up the stock its lost HP frees, all of it when broken (the ejector's
+		// types are named as the categories).
+		if (map != null && map.Battle != null && TankInterface != null)
+		{
+			if (gainResourceEjector_ == null)
+			{
+				gainResourceEjector_ = new PoliticBuildingGainResourceEjector(this, (PoliticBuildingGainResourceEjector.Type)Enum.Parse(typeof(PoliticBuildingGainResourceEjector.Type), Category.ToString()));
+			}
+			gainResourceEjector_.play();
+		}
+		// A building broken in a battle counts for the battle's score; in a coop battle the room's host tells the room.
 		if (IsDead && map != null && map.Battle != null)
 		{
 			map.BuildingManager.sendForceDestroy(MapShortId);
