@@ -86,7 +86,10 @@ namespace GameServer
             }
             keepLog(log);
             if (log.stars > 0) player.Played(Player.PlayPvp);
-            return battleResult(player);
+            // What was taken, as the result screen shows it.
+            Dictionary<string, object> result = battleResult(player);
+            result["get_resources"] = new Dictionary<string, object> { { "gold", log.gold }, { "mana", log.mana }, { "gran", log.gran } };
+            return result;
         }
 
         // A finished battle's log (its attacker, the town attacked, the stars, ratio and replay the finish sends).
