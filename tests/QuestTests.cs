@@ -201,6 +201,35 @@ public class QuestTests
         }
     }
 
+    // A PvP attack that breaks the target's gold tank (a new player's, holding all its gold) takes that gold: the result
+    // screen shows it, the server moves it from the target to the attacker, whose wallet and offence log show it.
+    [Fact]
+    public void PvpAttackThatBreaksTheGoldTankTakesItsGold()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            int taken = target.gold;
+            Device.tap(openQuestSelect(), "objectHolder_.pvpPanel_.battleStartButton_");
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.IsSetupFinished, 60 * 20));
+            int ownGold = own.gold;
+            PoliticBuilding tank = Map.BuildingManager.Buildings.Single(b => b.IsCategoryGoldTank);
+            Device.startAndPutDownBeside(tank);
+            Assert.True(EngineLoop.RunUntil(() => tank.IsDead, 60 * 30));
+            BattleResultMain result = Device.retreat();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect", 60 * 30));
+            Assert.Equal(StringUtil.ToSeparatorString(taken), Device.field<GaugeController>(result, "goldNum_").ValueText.Text);
+            goHome(result);
+            Assert.Equal(0, target.gold);
+            Assert.Equal(ownGold + taken, own.gold);
+            Assert.Equal(own.gold, UserDataHolder.Own.Status.WalletGold.Value);
+            Assert.Equal(taken, logEntry(LogData.eDataType.OFFENCE).Data.getGoldNum_);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // The chat's replay: the player, after an attack, makes a guild on the guild screen and shares the attack's log
     // entry with a comment to the guild chat (battle/pvp/share_replay); the chat's replay statement plays the attack back (chat/get_replay).
     [Fact]
