@@ -41,6 +41,11 @@ public class BossBattleTests
             Assert.IsType<BossBehavior_01_0001_core>(core.BossBehavior);
             Assert.IsType<BossBehavior_01_0001_body>(core.slave_[0].BossBehavior);
             Assert.Equal("onInitialWait", core.ActivityController.Command);
+            // Its first-contact cut scene moves the battle HUD off the screen and takes the camera's control, and ends
+            // before the player's first tap: the HUD back in its place, the camera's control on.
+            Vector3 hudPlace = HudMain.Instance.transform.localPosition;
+            Assert.True(EngineLoop.RunUntil(() => HudMain.Instance.transform.localPosition != hudPlace, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => HudMain.Instance.transform.localPosition == hudPlace && Map.MapCamera.IsValidControl, 60 * 30));
 
             // The unit put down beside the stage's only building (an obstacle, which units pass by) shoots the boss until
             // it falls, which ends the stage (its row's isBossStageComplete).

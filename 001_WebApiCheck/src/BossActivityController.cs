@@ -105,6 +105,8 @@ public class BossActivityController
 		if (running_.Count == 0) {
 			return;
 		}
+		// A frame of the behavior, which its waits count (the first-contact cut scene's too: an action runs through it).
+		Behavior.gainFrame();
 		IEnumerator top = running_.Peek();
 		if (top.MoveNext()) {
 			var nested = top.Current as IEnumerator;
