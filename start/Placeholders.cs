@@ -1548,10 +1548,10 @@ static class Placeholders
 		prefab("cinemaScope", () => new GameObject("cinemaScope"));
 		// The boss's name shown at its first contact.
 		prefab("bossNamePlate", typeof(BossNamePlate));
-		// The boss's icon on its gauge (BattleHudBossGauge, a BustupIcon: its icon name and "_04", and the mask) and the
-		// sound of its death.
+		// The boss's icon on its gauge (BattleHudBossGauge, a BustupIcon: its icon name and "_04", and the mask), the
+		// voice of its first contact's cut scene and the sound of its death.
 		foreach (string icon in new[] { "boss01_04", "boss01_04_mask" }) resource("object/texture/" + icon, () => new Texture2D(2, 2));
-		resource("object/audio/se_boss01_deth", () => new AudioClip());
+		foreach (string sound in new[] { "VOICE_boss_0001", "se_boss01_deth" }) resource("object/audio/" + sound, () => new AudioClip());
 		// The marker over a boss's weak point (BossBase.WeakEffect): its motions (in, stay, out) and its HP gauge.
 		prefab("Target_", () =>
 		{
