@@ -859,9 +859,12 @@ static class Placeholders
 		{
 			GameObject window = wired("commonWindow_ContentYesNo", typeof(commonWindow_ContentYesNo));
 			commonWindow_ContentYesNo content = window.GetComponent<commonWindow_ContentYesNo>();
-			// Each answer's text sits on its button (no, then yes).
-			invoking(part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnNoHash");
-			invoking(part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>(), content, "returnYesHash");
+			// Each answer's text sits on its button (no, then yes), named by the answer.
+			UIButton no = part(content, "buttonText_").transform.parent.gameObject.AddComponent<UIButton>(), yes = part(content, "buttonText2_").transform.parent.gameObject.AddComponent<UIButton>();
+			no.name = "noButton_";
+			yes.name = "yesButton_";
+			invoking(no, content, "returnNoHash");
+			invoking(yes, content, "returnYesHash");
 			return window;
 		});
 		prefab("buildingParamItem", () =>

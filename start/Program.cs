@@ -231,6 +231,7 @@ public static class Program
 	{
 		while (true)
 		{
+			foreach (KeyValuePair<string, Component> t in shownTexts()) Console.WriteLine("  text " + t.Key + ": " + textOf(t.Value).Replace('\n', ' '));
 			Console.WriteLine("start: " + (InTown ? "the own town waits for the player" : "the program waits for the player") + "; the controls that take a tap: " + string.Join(", ", waiting));
 			List<KeyValuePair<string, PoliticBuilding>> buildings = mapBuildings();
 			if (buildings.Count > 0) Console.WriteLine("start: the map's buildings (\"map: <building>\" taps the map beside a battle's, on a town's): " + string.Join(", ", buildings.ConvertAll(b => b.Key)));
@@ -347,9 +348,6 @@ public static class Program
 	static List<KeyValuePair<string, Component>> tappableControls()
 	{
 		List<Component> controls = new List<Component>();
-		List<string> plain = new List<string>();
-		List<string> full = new List<string>();
-		List<string> fuller = new List<string>();
 		foreach (AutoSpriteControlBase c in UnityEngine.Object.FindObjectsOfType<AutoSpriteControlBase>())
 		{
 			if (c.controlIsEnabled && !c.IsHidden() && c.gameObject.activeInHierarchy) controls.Add(c);
@@ -359,12 +357,38 @@ public static class Program
 			if (b.gameObject.activeInHierarchy && b.IsInteractable()) controls.Add(b);
 		}
 		controls.RemoveAll(c => !onScreen(c));
+		return named(controls);
+	}
+
+	// The texts shown (a GUI plug-in's text not hidden, a mesh text, a canvas text), active, on the screen and not empty,
+	// named as the controls are.
+	static List<KeyValuePair<string, Component>> shownTexts()
+	{
+		List<Component> texts = new List<Component>(Array.FindAll(UnityEngine.Object.FindObjectsOfType<SpriteText>(), t => !t.IsHidden()));
+		texts.AddRange(UnityEngine.Object.FindObjectsOfType<TextMesh>());
+		texts.AddRange(UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>());
+		texts.RemoveAll(t => textOf(t) == "" || !t.gameObject.activeInHierarchy || !onScreen(t));
+		return named(texts);
+	}
+
+	static string textOf(Component t)
+	{
+		return t is SpriteText ? ((SpriteText)t).Text : t is TextMesh ? ((TextMesh)t).text : ((UnityEngine.UI.Text)t).text;
+	}
+
+	// The components named with their window, as tappableControls() says; a building menu's button's parts by the button's
+	// id, one button or several.
+	static List<KeyValuePair<string, Component>> named(List<Component> controls)
+	{
+		List<string> plain = new List<string>();
+		List<string> full = new List<string>();
+		List<string> fuller = new List<string>();
 		foreach (Component c in controls)
 		{
 			MonoBehaviour owner = holder(c.transform), next = owner != null ? holder(owner.transform) : null;
-			plain.Add((owner != null ? owner.GetType().Name + "." : "") + c.name);
 			full.Add((owner != null ? owner.GetType().Name + "[" + owner.name + "]." : "") + c.name);
 			fuller.Add((next != null ? next.GetType().Name + "[" + next.name + "]." : "") + c.name);
+			plain.Add(owner is HudBldgEventButton ? full[full.Count - 1] : next is HudBldgEventButton ? fuller[fuller.Count - 1] : (owner != null ? owner.GetType().Name + "." : "") + c.name);
 		}
 		List<string> names = new List<string>();
 		for (int i = 0; i < controls.Count; i++) names.Add(plain.FindAll(n => n == plain[i]).Count == 1 ? plain[i] : full.FindAll(n => n == full[i]).Count == 1 || fuller.FindAll(n => n == fuller[i]).Count > 1 ? full[i] : fuller[i]);
@@ -378,11 +402,12 @@ public static class Program
 		return named;
 	}
 
-	// The behaviour whose object holds the object (the nearest above it).
+	// The behaviour whose object holds the object (the nearest above it; a control's window, not the control, as a button
+	// holds its text).
 	static MonoBehaviour holder(Transform t)
 	{
 		MonoBehaviour owner = null;
-		for (t = t.parent; t != null && owner == null; t = t.parent) owner = t.GetComponent<MonoBehaviour>();
+		for (t = t.parent; t != null && owner == null; t = t.parent) owner = Array.Find(t.GetComponents<MonoBehaviour>(), m => !(m is AutoSpriteControlBase));
 		return owner;
 	}
 
