@@ -72,6 +72,19 @@ public class StartInputTests
         Assert.Contains("start: the own town waits for the player after", text);
     }
 
+    // The profile's texts show the player's ID; a daily mission is taken by the yes/no window's button named yes.
+    [Fact]
+    public void ProfileShowsThePlayersIdAndTheYesNoWindowsYesTakesAMission()
+    {
+        int exit;
+        string id = null;
+        string text = run(boot_g + "HudPolitic.myPageButton_\nHudGeneric.homeButton_\nHudPolitic.missionButton_\n"
+            + "UIListItemContainer[dailyMissionItem(Clone)].receiveButton_#1\ncommonWindow_ContentYesNo.yesButton_\n", out exit, () => id = ServiceLocator<Configs>.Instance.UserId);
+        Assert.Equal(0, exit);
+        Assert.Contains("  text ProfileUser.userId_: " + id + "\n", text);
+        Assert.Contains("[server] POST /api/daily_mission/accept -> 200", text);
+    }
+
     // A guild created under a typed name, and a line typed and sent in its chat through the chat's canvas controls.
     [Fact]
     public void GuildIsCreatedUnderATypedNameAndALineIsPostedInItsChat()
@@ -84,6 +97,7 @@ public class StartInputTests
             + "ChatUpperView.sendMessageButton_\n", out exit, () => name = UserDataHolder.Own.Status.GuildName);
         Assert.Equal(0, exit);
         Assert.Equal("Night Owls", name);
+        Assert.Contains("  text GuildStatusPanel.nameText_: Night Owls\n", text);
         Assert.Contains("[server] POST /api/chat/send -> 200", text);
     }
 }
