@@ -565,10 +565,11 @@ static class Placeholders
 		resource("object/material/questMap", () => new Material((Shader)null));
 		resource("object/texture/area_maps/boss01", () => new Texture2D(2, 2));
 		prefab("commonWindow_ContentOneButton", typeof(commonWindow_ContentOneButton));
-		// The common button shows its text on its label.
-		prefab("commonWindowButton", () =>
+		// The common button and the upgrade window's (a cannon's element button in its information) show their text on
+		// their label.
+		foreach (string name in new[] { "commonWindowButton", "upgradeWindowButton" }) prefab(name, () =>
 		{
-			GameObject button = Program.prefab("commonWindowButton", typeof(UIButton));
+			GameObject button = Program.prefab(name, typeof(UIButton));
 			button.GetComponent<UIButton>().spriteText = child(button, "label", typeof(SpriteText)).GetComponent<SpriteText>();
 			return button;
 		});
@@ -851,6 +852,10 @@ static class Placeholders
 			if (assets == null) continue;
 			foreach (string picture in new[] { "_0000_1_3", "_0000_1_3_mask" }) bundle((string)assets["fileGroup"], image + picture, () => new Texture2D(2, 2));
 		}
+		// Its rows (buildingParamItem): six at most (a rapid cannon's, a guild building's).
+		foreach (string row in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + row] = 6;
+		// The grade a job needs (a grade 1 monster sender's tour, a shop row the nest's grade holds back); its OK closes it.
+		prefab("commonWindow_ContentBuildingEmptyLv", typeof(commonWindow_ContentBuildingEmptyLv));
 		// The bar that tells what a finish or removal gave.
 		prefab("hudInfobar", typeof(PoliticHudInfobar));
 		// What a finish, removal or harvest gave, rising from the building.
