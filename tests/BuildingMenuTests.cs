@@ -4,7 +4,8 @@ using Xunit;
 
 // The town's building menus (round 2): the friend building's defender, lent by a friend, set from its menu's list and
 // shown set when the list is opened again, then removed; a cannon's auto-element service bought with gems from its
-// menu, an element set from its menu for free while it runs, then taken off from the main building's settings window.
+// menu, an element set from its menu for free while it runs, then taken off from the main building's settings window;
+// the information window of each building of a new player's town and of each the shop sells (issue 49).
 [Collection("engine")]
 public class BuildingMenuTests
 {
@@ -18,6 +19,28 @@ public class BuildingMenuTests
         ReinforcementList list = null;
         Assert.True(EngineLoop.RunUntil(() => (list = Device.open<ReinforcementList>()) != null && Device.field<UIScrollList>(list, "rentalList_").Count > 0 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
         return list;
+    }
+
+    // Each building with an information button (but the obstacle, the charm), the shop's bought and placed: its menu's
+    // information window shows its rows, and its back button closes it.
+    [Fact]
+    public void InformationWindowOfEachBuildingShowsItsRows()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            foreach (string bought in new[] { "Produce bld1_010", "Produce bld1_017", "Produce bld1_070", "Army bld1_013", "Army bld1_024" }) TownDefenceTests.buyAndPlace(bought.Split(' ')[0], bought.Split(' ')[1]);
+            foreach (PoliticBuilding building in Map.BuildingManager.Buildings.FindAll(b => !b.IsCategoryObstacle))
+            {
+                Map.Edit.focus(building, true);
+                Device.tapBuildingButton("Info");
+                commonWindow_ContentPowerupBuilding window = null;
+                Assert.True(EngineLoop.RunUntil(() => (window = Device.open<commonWindow_ContentPowerupBuilding>()) != null && window.GetComponentInChildren<BuildingParamItem>() != null, 60 * 5), building.BuildingId);
+                Device.tap(window.transform.parent.Find("commonWindow_BackButton").GetComponent<UIButton>());
+                Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow>() == null, 60 * 5));
+            }
+            Assert.Empty(device.Exceptions);
+        }
     }
 
     [Fact]
