@@ -759,7 +759,8 @@ static class Placeholders
 		prefab("subMenuPanel", typeof(SubMenu));
 		prefab("subMenuButton", typeof(SubMenuButton));
 		prefab("gvgRankingBanner", typeof(GvGRankingBanner));
-		prefab("rankingObject", () => rankingItem(wired("rankingObject", typeof(RankingListItem), typeof(UIListItemContainer)).GetComponent<RankingListItem>()));
+		// A row of the ranking's pool, off until the ranking turns it on as it fills it (RankingRoot.setScrollListItem).
+		prefab("rankingObject", () => { GameObject row = rankingItem(wired("rankingObject", typeof(RankingListItem), typeof(UIListItemContainer)).GetComponent<RankingListItem>()); row.SetActive(false); return row; });
 		prefab("mastersStageBannerInRanking", typeof(MastersStageBannerInRanking), typeof(UIListItemContainer));
 		prefab("mastersStageRankingBanner", typeof(MastersStageRankingBanner));
 		prefab("guildLevelEmblem", typeof(GuildLevelEmblem));

@@ -352,7 +352,7 @@ public static class Program
 		List<string> fuller = new List<string>();
 		foreach (AutoSpriteControlBase c in UnityEngine.Object.FindObjectsOfType<AutoSpriteControlBase>())
 		{
-			if (c.controlIsEnabled && !c.IsHidden() && c.gameObject.activeInHierarchy) controls.Add(c);
+			if (c.controlIsEnabled && !(c is UIButton && ((UIButton)c).controlState == UIButton.CONTROL_STATE.DISABLED) && !c.IsHidden() && c.gameObject.activeInHierarchy) controls.Add(c);
 		}
 		foreach (UnityEngine.UI.Selectable b in UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Selectable>())
 		{

@@ -26,6 +26,8 @@ public class RankingTests
             Device.tap(HudMain.Instance.Politic, "rankingButton_");
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 3, 60 * 10));
             Assert.Equal(new[] { "300", "100", "0" }, scores().ToArray());
+            // The pool's other rows stay off.
+            Assert.Equal(3, System.Array.FindAll(UnityEngine.Object.FindObjectsOfType<RankingListItem>(), r => r.name.StartsWith("rankingItem_")).Length);
             // The second player's row (below the banner and the first's) opens the menu on its player.
             Device.tap(row(2), "bg_");
             Assert.True(EngineLoop.RunUntil(() => Device.field<int>(Device.field<RankingMenu>(Device.open<RankingRoot>(), "menu_"), "id_") == int.Parse(second.userId), 60));
