@@ -21,6 +21,8 @@ public static class Program
 	const int stallFrames_g = 60 * 10;
 	// Frames (a minute) a named control is waited for before the name counts as wrong.
 	const int tapWait_g = 60 * 60;
+	// Frames (a second) after the player's last input before the next is read while units fight: the input is taken.
+	const int fightInputFrames_g = 60;
 	static int frame_g;
 
 	public static int Main(string[] args)
@@ -176,8 +178,9 @@ public static class Program
 						// An exception with nothing logged for stallFrames_g frames after it: the boot has stopped.
 						stalled = log.LastException != null && log.Lines - log.LinesAtException == 0 && frames - log.FrameAtException > stallFrames_g && quiet > stallFrames_g;
 						// Nothing logged for stallFrames_g frames while controls wait for a tap (and no unit put down fights on the
-						// map): the program waits for the player.
-						if (!stalled && quiet > stallFrames_g && !unitsFighting) waiting = tappable();
+						// map): the program waits for the player; while units fight, as soon as the input is taken where the battle's
+						// HUD offers a card or a continue to put down (a player acts at any time in a battle).
+						if (!stalled && (unitsFighting ? quiet > fightInputFrames_g && HudMain.Instance.Battle.CanSummonSomeOne : quiet > stallFrames_g)) waiting = tappable();
 						return stalled || waiting.Count > 0;
 					}, maxFrames - (frames - quietFrom));
 					if (stalled || waiting.Count == 0) break;

@@ -57,16 +57,20 @@ public class StartInputTests
         Assert.Matches("start: the end of the input; in scene \"login\" .* LoadingYesNoWindow.yesButton_", text);
     }
 
-    // A story stage from the quest select, a unit put down by a map tap, the won result, home: the town again.
+    // A story stage from the quest select, a unit put down by a map tap, a second (its card, then the map) while the first
+    // fights, the won result, home: the town again.
     [Fact]
     public void StoryStageIsWonByAMapTapAndHomeIsTheTown()
     {
         int exit;
         string text = run(boot_g + "HudPolitic.battleButton_\nQuestSelectView.objectHolder_.stateMenu_.storyButton_.button_\nQuestSelectAreaItem.basePanel_\n"
             + "BattleQuestSelectWindow.entryBtn_\nHudBattle.startButton_\nHudRentalListItem.button_\nHudRentalSelectView.startButton_\nmap: bld1_016\n"
-            + "BattleResultMain.homeButton_\nBattleResultMain.homeButton_\n", out exit);
+            + "BattleHudCommandCard[cards_1].button_\nmap: bld1_016\nBattleResultMain.homeButton_\nBattleResultMain.homeButton_\n", out exit);
         Assert.Equal(0, exit);
-        Assert.Contains("start: tapped the map beside bld1_016", text);
+        string[] maps = text.Split("start: tapped the map beside bld1_016");
+        Assert.Equal(3, maps.Length);
+        // The second card, its only unit put down, is disabled: not listed.
+        Assert.DoesNotContain("BattleHudCommandCard[cards_1].button_", maps[2].Substring(0, maps[2].IndexOf("start: tapped")));
         Assert.Contains("[server] POST /api/battle/quest/finish -> 200", text);
         Assert.Contains("start: tapped BattleResultMain.homeButton_", text);
         Assert.Contains("start: the own town waits for the player after", text);
