@@ -188,9 +188,8 @@ public class TownEditTests
             PoliticBuilding maker = buyAndBuild();
             // Full once its making time has passed (the server's kept maker), as the next town load shows it.
             player.makers[maker.UserBuildingId]["amount"] = maker.MoneyMaker.ValueMax;
-            bool loaded = false;
-            ServiceLocator<PoliticMapLoader>.Instance.loadFromPlayer(UserDataHolder.Own.UserId, () => loaded = true, null, PoliticMap.MapMode.Edit);
-            Assert.True(EngineLoop.RunUntil(() => loaded && Device.InTown && (maker = Map.BuildingManager.getByUserBuildingId(makerId_g + "_u1")) != null, 60 * 30));
+            TownLayoutTests.reload();
+            maker = Map.BuildingManager.getByUserBuildingId(makerId_g + "_u1");
             PoliticBuildingMoneyMaker made = maker.MoneyMaker;
             Assert.True(EngineLoop.RunUntil(() => made.Value == made.ValueMax && maker.OptionRoot.Balloon.Instance != null, 60 * 10));
             UserStatus status = UserDataHolder.Own.Status;

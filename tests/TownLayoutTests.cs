@@ -44,7 +44,7 @@ public class TownLayoutTests
 	}
 
 	// The town loaded again (as a screen that changed the town reloads it); its main building.
-	static PoliticBuilding reload()
+	internal static PoliticBuilding reload()
 	{
 		bool loaded = false;
 		PoliticBuilding main = null;
