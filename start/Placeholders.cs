@@ -396,8 +396,9 @@ static class Placeholders
 		Program.PartCounts["SummonMonsterFilterMenu.levelBtn_"] = 4;
 		Program.PartCounts["SummonMonsterFilterMenu.ailementBtn_"] = 5;
 		Program.PartCounts["SummonMonsterFilterMenu.potBtn_"] = 3;
-		// The four lines of a building's parameters (HP, making, storage, how many are held).
-		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 4;
+		// The lines of a building's parameters (HP, making, storage, how many are held): six at most (a rapid cannon's, a
+		// guild building's).
+		foreach (string line in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + line] = 6;
 
 		// The boot.
 		EngineLoop.RegisterAsset("jp/object/Prefab/_uScript", () => new GameObject("_uScript"));
@@ -853,8 +854,6 @@ static class Placeholders
 			if (assets == null) continue;
 			foreach (string picture in new[] { "_0000_1_3", "_0000_1_3_mask" }) bundle((string)assets["fileGroup"], image + picture, () => new Texture2D(2, 2));
 		}
-		// Its rows (buildingParamItem): six at most (a rapid cannon's, a guild building's).
-		foreach (string row in new[] { "titleRoots_", "titleTexts_", "mainValueTexts_", "subValueTexts_", "progressRoots_", "curProgressBars_", "nextProgressBars_" }) Program.PartCounts["BuildingParamItem." + row] = 6;
 		// The grade a job needs (a grade 1 monster sender's tour, a shop row the nest's grade holds back); its OK closes it.
 		prefab("commonWindow_ContentBuildingEmptyLv", typeof(commonWindow_ContentBuildingEmptyLv));
 		// The bar that tells what a finish or removal gave.

@@ -363,20 +363,21 @@ public static class Program
 		return named(controls);
 	}
 
-	// The texts shown (a GUI plug-in's text not hidden, a mesh text, a canvas text), active, on the screen and not empty,
+	// The texts shown (a GUI plug-in's text not hidden, a mesh text, a canvas text), active, on the screen and not blank,
 	// named as the controls are.
 	static List<KeyValuePair<string, Component>> shownTexts()
 	{
 		List<Component> texts = new List<Component>(Array.FindAll(UnityEngine.Object.FindObjectsOfType<SpriteText>(), t => !t.IsHidden()));
 		texts.AddRange(UnityEngine.Object.FindObjectsOfType<TextMesh>());
 		texts.AddRange(UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>());
-		texts.RemoveAll(t => textOf(t) == "" || !t.gameObject.activeInHierarchy || !onScreen(t));
+		texts.RemoveAll(t => textOf(t).Trim() == "" || !t.gameObject.activeInHierarchy || !onScreen(t));
 		return named(texts);
 	}
 
+	// A GUI plug-in's text without its colour codes ("RGBA(r,g,b,a)"), which colour what follows and show no letters.
 	static string textOf(Component t)
 	{
-		return t is SpriteText ? ((SpriteText)t).Text : t is TextMesh ? ((TextMesh)t).text : ((UnityEngine.UI.Text)t).text;
+		return t is SpriteText ? System.Text.RegularExpressions.Regex.Replace(((SpriteText)t).Text, @"RGBA\([^)]*\)", "") : t is TextMesh ? ((TextMesh)t).text : ((UnityEngine.UI.Text)t).text;
 	}
 
 	// The components named with their window, as tappableControls() says; a building menu's button's parts by the button's
