@@ -211,7 +211,7 @@ public class GuildTests
 
 	// The town's player's guild and another player's: the guild battle's button opens the petition screen of a guild that
 	// has not entered; the tournament (held once two guilds are made) shows its button, which opens the tournament's
-	// petition screen with the bracket of the two guilds, the player's guild with a match.
+	// petition screen with the bracket of the two guilds (the final), the player's guild with a match.
 	[Fact]
 	public void GuildBattleAndTournamentButtonsOpenTheirScreensWithTheStandInsState()
 	{
@@ -238,9 +238,10 @@ public class GuildTests
 			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
 			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
 			Assert.Equal(UserDataHolder.Own.Status.GuildId, held.LatestTableData.MyGuildId);
-			GuildTournamentBlockTeam16 upper = Device.open<GuildTournamentBlockTeam16>();
-			Assert.True(EngineLoop.RunUntil(() => Device.part<TextMesh>(upper, "guildNames_0").text == "Night Owls", 60));
-			Assert.Equal("Early Larks", Device.part<TextMesh>(upper, "guildNames_1").text);
+			// The two guilds meet in the final: the first in the upper block's first slot, the second in the lower's.
+			GuildTournamentBlockTeam16[] blocks = Object.FindObjectsOfType<GuildTournamentBlockTeam16>();
+			Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(blocks, b => Device.part<TextMesh>(b, "guildNames_0").text == "Night Owls"), 60));
+			Assert.Contains(blocks, b => Device.part<TextMesh>(b, "guildNames_0").text == "Early Larks");
 			Assert.Empty(device.Exceptions);
 		}
 	}

@@ -406,118 +406,6 @@ namespace GameServer
             return guildSetDecks(player, "guild_tournament", param);
         }
 
-        // ---- the tournament
-
-        bool tournamentHeld()
-        {
-            return guilds_.Count >= tournamentMinGuilds_g;
-        }
-
-        // The bracket's guilds, by slot.
-        List<Guild> tournamentGuilds()
-        {
-            List<Guild> guilds = guildsInOrder();
-            return guilds.Count > tournamentMaxGuilds_g ? guilds.GetRange(0, tournamentMaxGuilds_g) : guilds;
-        }
-
-        // The first round's matches (numbered from 1): the guilds by pairs of slots.
-        List<GuildBattle> tournamentMatches()
-        {
-            List<Guild> guilds = tournamentGuilds();
-            List<GuildBattle> matches = new List<GuildBattle>();
-            for (int slot = 0; slot + 1 < guilds.Count; slot += 2)
-            {
-                matches.Add(new GuildBattle(matches.Count + 1, guilds[slot], guilds[slot + 1], tournamentStartAt_ + standBySeconds("guild_tournament"), tournamentStartAt_ + battleSeconds("guild_tournament")));
-            }
-            return matches;
-        }
-
-        // The bracket (GuildTournamentDataHolder.TableData) as the player's guild sees it.
-        Dictionary<string, object> tournamentTable(Guild own, List<GuildBattle> matches)
-        {
-            Dictionary<string, object> guilds = new Dictionary<string, object>();
-            foreach (Guild g in tournamentGuilds()) guilds[guilds.Count.ToString()] = g.Info();
-            Dictionary<string, object> round = new Dictionary<string, object>();
-            foreach (GuildBattle m in matches)
-            {
-                round[m.id.ToString()] = new Dictionary<string, object> { { "upper_guild_id", m.upper.id }, { "lower_guild_id", m.lower.id }, { "win_guild_id", 0 } };
-            }
-            // Every round of the bracket, with the matches it has (none yet after the first).
-            Dictionary<string, object> rounds = new Dictionary<string, object> { { "1", round } };
-            for (int r = 2; r <= tournamentRounds_g; r++) rounds[r.ToString()] = new Dictionary<string, object>();
-            long endAt = tournamentStartAt_ + battleSeconds("guild_tournament");
-            return new Dictionary<string, object>
-            {
-                { "tournament_id", tournamentId_g },
-                { "start_time", tournamentStartAt_ },
-                { "end_time", endAt },
-                { "battle_state", matches.Count > 0 ? matches[0].State(now()) : GuildBattle.StandBy },
-                { "latest_round", 1 },
-                { "my_guild_id", own != null ? own.id : 0 },
-                { "guilds", guilds },
-                { "matches", rounds },
-                { "rounds", new Dictionary<string, object> { { "1", new Dictionary<string, object> { { "standby_end_at", tournamentStartAt_ + standBySeconds("guild_tournament") }, { "end_at", endAt } } } } },
-                { "ranks", new Dictionary<string, object>() },
-            };
-        }
-
-        // The tournament as the player sees it: not held; or its round's state, the player's guild's place in it (a
-        // match to fight, in the bracket without one, or looking on), the bracket, the members entered and, while the
-        // guild has a match, its battle.
-        [Call("guild_tournament/get_state")]
-        Dictionary<string, object> guildTournamentGetState(Player player, Dictionary<string, object> param)
-        {
-            if (!tournamentHeld()) return guildResult(battleNotHoldTournament_g);
-            Guild guild = memberGuild(player);
-            List<GuildBattle> matches = tournamentMatches();
-            GuildBattle match = guild == null ? null : matches.Find(m => m.upper == guild || m.lower == guild);
-            bool inBracket = guild != null && tournamentGuilds().Contains(guild);
-            Dictionary<string, object> reply = new Dictionary<string, object>
-            {
-                { "result", matches.Count > 0 ? matches[0].State(now()) : GuildBattle.StandBy },
-                { "own_state", match != null ? tournamentFinalistExistMatch_g : inBracket ? tournamentFinalistNoMatch_g : tournamentAttendance_g },
-                { "authority", player.guildAuthority },
-                { "is_join_battle", player.guildBattleJoin["guild_tournament"] },
-                { "participate_member_num", guild != null ? guild.tournamentMembers.Count : 0 },
-                { "table", tournamentTable(guild, matches) },
-            };
-            if (guild != null && guild.tournamentMembers.Count > 0) reply["entried_members"] = memberList(guild.tournamentMembers, m => m.MemberEntry());
-            if (match != null) reply["detail"] = match.Detail(guild, players_.Values, "guild_tournament");
-            return reply;
-        }
-
-        // No tournament was held before this one.
-        [Call("guild_tournament/get_last_state")]
-        Dictionary<string, object> guildTournamentGetLastState(Player player, Dictionary<string, object> param)
-        {
-            return new Dictionary<string, object>();
-        }
-
-        // A match of the round: the one watched (tournament, round, match), or the player's guild's own.
-        [Call("guild_tournament/get_detail_info")]
-        Dictionary<string, object> guildTournamentGetDetailInfo(Player player, Dictionary<string, object> param)
-        {
-            Guild guild = memberGuild(player);
-            List<GuildBattle> matches = tournamentMatches();
-            GuildBattle match = param.ContainsKey("battle_id")
-                ? (number(param, "battle_round") == 1 ? matches.Find(m => m.id == number(param, "battle_id")) : null)
-                : matches.Find(m => guild != null && (m.upper == guild || m.lower == guild));
-            if (!tournamentHeld() || match == null) return guildResult(guildNotAllowed_g);
-            return match.Detail(guild, players_.Values, "guild_tournament");
-        }
-
-        // The leader or sub-leader enters the members chosen for the guild's matches.
-        [Call("guild_tournament/entry")]
-        Dictionary<string, object> guildTournamentEntry(Player player, Dictionary<string, object> param)
-        {
-            Guild guild = memberGuild(player);
-            if (guild == null) return guildResult(guildNotAllowed_g);
-            if (!isMaster(player)) return guildResult(battleNotMaster_g);
-            guild.tournamentMembers.Clear();
-            guild.tournamentMembers.AddRange(entered(guild, param));
-            return guildResult(resultSuccess_g);
-        }
-
         // ---- supports: the monsters the guild's members lend each other
 
         // The supports the members of the player's guild are given (by members, or by their friends): {viewer: {type:
@@ -604,13 +492,18 @@ namespace GameServer
         [Call("guild_battle/set_support_friend_monsters")]
         Dictionary<string, object> guildBattleSetSupportFriendMonsters(Player player, Dictionary<string, object> param)
         {
+            return borrowFriendMonster(player, "guild_battle", param);
+        }
+
+        Dictionary<string, object> borrowFriendMonster(Player player, string group, Dictionary<string, object> param)
+        {
             Player friend = FindPlayer(Convert.ToString(param["friend_id"]));
             Player.Monster lent = friend != null && player.friends.Contains(friend.userId) ? defenceMonster(friend) : null;
             int cost = number(param, "cost");
             if (memberGuild(player) == null || lent == null || cost < 0 || player.mana < cost) return new Dictionary<string, object> { { "result", guildNotAllowed_g }, { "resources", player.Resources() } };
             player.mana -= cost;
-            guildUnsetSupport(player, "guild_battle", supportFriend_g);
-            friend.guildSupports["guild_battle"].Add(new Player.GuildSupport { type = supportFriend_g, viewerId = int.Parse(player.userId), monsterId = lent.id });
+            guildUnsetSupport(player, group, supportFriend_g);
+            friend.guildSupports[group].Add(new Player.GuildSupport { type = supportFriend_g, viewerId = int.Parse(player.userId), monsterId = lent.id });
             return new Dictionary<string, object> { { "result", resultSuccess_g }, { "resources", player.Resources() } };
         }
 
