@@ -345,20 +345,7 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => guild.battle.State(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()) == GameServer.GuildBattle.Battle, 60 * 30));
 
 			Device.home();
-			GuildBattleTopMain top = battleTop();
-			Device.tap(Device.field<UIButton>(top, "deckSetting_"));
-			SummonMonsterDeckEdit edit = null;
-			Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-			// Each deck's first slot, then a monster of the list (the second and third), then the slot menu's "Set".
-			for (int deck = 0; deck < 2; deck++)
-			{
-				object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
-				Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
-				Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
-				Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
-			}
-			Device.tap(HudMain.Instance.Generic.BackButton);
-			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			setGuildDecks(battleTop());
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
 			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
 			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
@@ -394,6 +381,97 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
 			Assert.Empty(device.Exceptions);
 		}
+	}
+
+	// The tournament's match, as two players' guilds fight it (the two meet in the final): from the tournament's button
+	// the player opens the battle top of the guild's match in its stand-by and visits the enemy's town from its ship;
+	// once the battle is on, the player attacks the enemy with the monster a guild member lends, breaks a building and
+	// retreats: the match keeps the attack with its stars, which the match's replay shows.
+	[Fact]
+	public void TournamentMatchIsVisitedFoughtAndReplayed()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int guildId = UserDataHolder.Own.Status.GuildId;
+			Device.Player lender = new Device.Player(device.Server);
+			lender.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_0", 1 } });
+			lender.Call("guild/join_in_guild", "guild_id", guildId);
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			GameServer.TournamentMatch match = device.Server.Tournaments()[0].matches[0];
+			// The stand-by lasts while the player visits: its end is moved on, as time would pass.
+			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
+
+			Device.home();
+			tournamentTop();
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpView && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+
+			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			Device.home();
+			setGuildDecks(tournamentTop());
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
+			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpBattle && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
+			Device.tap(HudMain.Instance.Battle, "startButton_");
+			HudRentalWindowItem helpers = null;
+			Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null && helpers.Right.gameObject.activeSelf, 60 * 10));
+			Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
+			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Battle.isBattling(), 60 * 20));
+			Device.tapMap(weakest.transform.position + new Vector3(-150f, 0f, -150f));
+			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+			BattleResultMain result = Device.retreat();
+			Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+			Device.tap(Device.field<UIButton>(result, "homeButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+			GameServer.GuildAttack attack = match.battle.attacks[0];
+			Assert.True(attack.finished);
+			Assert.Equal(int.Parse(lender.UserId), attack.assistMonster["user_id"]);
+
+			// The enemy's ship shows the attack it took, whose replay breaks the same building.
+			string broken = weakest.UserBuildingId;
+			tournamentTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
+			PoliticBuilding replayed = map.BuildingManager.getByUserBuildingId(broken);
+			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The battle top of the guild's tournament match, from the town's tournament button and the petition's battle button.
+	static GuildBattleTopMain tournamentTop()
+	{
+		Device.tap(Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_"), "button");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetitionTop>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 15));
+		Device.tap(Device.field<UIButton>(Device.open<GuildBattlePetitionTop>(), "buttonBattle_"));
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return Device.open<GuildBattleTopMain>();
+	}
+
+	// The battle top's deck setting: each of the two guild decks' first slot, then a monster of the list (the second and
+	// third), then the slot menu's "Set"; back to the battle top.
+	static void setGuildDecks(GuildBattleTopMain top)
+	{
+		Device.tap(Device.field<UIButton>(top, "deckSetting_"));
+		SummonMonsterDeckEdit edit = null;
+		Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		for (int deck = 0; deck < 2; deck++)
+		{
+			object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
+			Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+			Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
+			Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+		}
+		Device.tap(HudMain.Instance.Generic.BackButton);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 	}
 
 	// The battle top, from the town's guild battle button, once it has loaded.

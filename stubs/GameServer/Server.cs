@@ -44,6 +44,8 @@ namespace GameServer
         public Raid FindRaid(int id) { return api_.FindRaid(id); }
         // A guild the players made, by its id, or null (for a test that looks at the server's side).
         public Guild FindGuild(int id) { return api_.FindGuild(id); }
+        // The guild tournaments held, the latest last (for a test that looks at the server's side).
+        public List<GuildTournament> Tournaments() { return api_.Tournaments(); }
         // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
         // with this server.
         public PhotonServer.Server Realtime
