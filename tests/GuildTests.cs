@@ -446,6 +446,70 @@ public class GuildTests
 		}
 	}
 
+	// The tournament's later rounds, as four guilds play them (the town's player's, then three others'): the four meet in
+	// the semi-finals (the rounds before pass at once). In the second the fourth guild's player attacks the second's
+	// leader and takes stars, so that its guild wins; the first, with no attack, goes to its upper guild, the player's.
+	// Once the round's battle is over the tournament's screen shows the winners, paired in the final (the losers in the
+	// match for third place); once the final is over it shows the ranks.
+	[Fact]
+	public void TournamentRoundsAreWonByTheStarsTakenUpToTheFinalsRanks()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			string[] names = { "Early Larks", "Grey Herons", "Blue Jays" };
+			Device.Player[] others = new Device.Player[names.Length];
+			for (int i = 0; i < names.Length; i++)
+			{
+				others[i] = new Device.Player(device.Server);
+				others[i].Call("guild/set_up", "name", names[i], "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			}
+			GameServer.GuildTournament tournament = device.Server.Tournaments()[0];
+			passRound(tournament, false);
+			Hashtable target = others[2].Call("guild_tournament/pvp_set_target_data", "enemy_id", int.Parse(others[0].UserId));
+			others[2].Call("guild_tournament/pvp_start", "battle_key", target["battle_key"], "deck_id", 1, "assistant_id", 0);
+			others[2].Call("guild_tournament/pvp_finish", "battle_key", target["battle_key"], "stars", 2, "result_ratio", 60, "replay", new byte[0]);
+			passRound(tournament, true);
+
+			tournamentTable();
+			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
+			Assert.Equal(GuildTournamentDataHolder.Round.Final, held.LatestTableData.LatestRound);
+			Assert.True(held.LatestTableData.HasWinUpperGuild(GuildTournamentDataHolder.Round.Forth, (GuildTournamentDataHolder.TableData.Match)1));
+			Assert.False(held.LatestTableData.HasWinUpperGuild(GuildTournamentDataHolder.Round.Forth, (GuildTournamentDataHolder.TableData.Match)2));
+			Assert.False(held.LatestTableData.IsActiveEmblem(device.Server.FindPlayer(others[0].UserId).guildId));
+			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
+			Assert.True(held.LatestTableData.IsExistMatch(GuildTournamentDataHolder.Round.Final, GuildTournamentDataHolder.TableData.Match.ThirdPlace));
+
+			Device.home();
+			passRound(tournament, true);
+			tournamentTable();
+			TextMesh[] ranks = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildTournamentResultTop3>() != null && (ranks = Device.field<TextMesh[]>(Device.open<GuildTournamentResultTop3>(), "guildNamesBest3_"))[0].text != string.Empty, 60 * 10));
+			Assert.Equal(new[] { "Night Owls", "Blue Jays", "Grey Herons" }, System.Array.ConvertAll(ranks, r => r.text));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The tournament's latest round's stand-by over, or its battle too, as time would pass.
+	static void passRound(GameServer.GuildTournament tournament, bool battle)
+	{
+		long now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		foreach (GameServer.TournamentMatch m in tournament.matches.FindAll(m => m.round == tournament.latestRound))
+		{
+			m.battle.standbyEndAt = now;
+			if (battle) m.battle.endAt = now;
+		}
+	}
+
+	// The tournament's petition screen with its bracket, from the town's tournament button.
+	static void tournamentTable()
+	{
+		Device.tap(Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_"), "button");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && Device.open<GuildTournamentBlockTeam16>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 15));
+	}
+
 	// The battle top of the guild's tournament match, from the town's tournament button and the petition's battle button.
 	static GuildBattleTopMain tournamentTop()
 	{
