@@ -492,6 +492,34 @@ public class GuildTests
 		}
 	}
 
+	// The last tournament: two guilds' tournament (their final) is over and has shown its ranks for a stand-by's length;
+	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks.
+	[Fact]
+	public void TournamentOverIsShownAsTheLastOnceTheNextIsHeld()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			GameServer.GuildTournament last = device.Server.Tournaments()[0];
+			passRound(last, true);
+			last.matches[0].battle.endAt -= (long)GameServer.Tables.Number("guild_battle_time", "guild_tournament", "standby_seconds");
+
+			tournamentTable();
+			Assert.Equal(2, GuildTournamentDataHolder.Instance.LatestTableData.TournamentId);
+			Device.tap(((UIRadioBtn[])Device.field(Device.open<GuildBattlePetition>(), "tabs_"))[1]);
+			TextMesh[] ranks = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildTournamentResultTop3>() != null && (ranks = Device.field<TextMesh[]>(Device.open<GuildTournamentResultTop3>(), "guildNamesBest3_"))[0].text != string.Empty, 60 * 10));
+			Assert.Equal(1, GuildTournamentDataHolder.Instance.SecondLastTableData.TournamentId);
+			Assert.Equal("Night Owls", ranks[0].text);
+			Assert.Equal("Early Larks", ranks[1].text);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The tournament's latest round's stand-by over, or its battle too, as time would pass.
 	static void passRound(GameServer.GuildTournament tournament, bool battle)
 	{
