@@ -5,8 +5,8 @@ using Xunit;
 // The ranking from the start: the HUD's ranking button opens the ranking screen, whose player ranking lists the
 // players the server stand-in keeps (the own one and the other accounts), by their battle scores (a row's tap opens
 // its player's menu), its banner the last masters-stage ranking (the players who ended last month in the highest
-// class), its guild tab the guilds by their members' scores, and its guild battle tab the qualifying ranking the server
-// holds (none). The mini ranking (the quest select's PvP tab) opens on the league the server holds.
+// class), its guild tab the guilds by their members' scores, and its guild battle tab the tournament's qualifying
+// ranking (none while no tournament is held). The mini ranking (the quest select's PvP tab) opens on the league the server holds.
 [Collection("engine")]
 public class RankingTests
 {
@@ -70,6 +70,30 @@ public class RankingTests
             Assert.True(EngineLoop.RunUntil(() => scores().Count == 1 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
             Assert.Equal("60", scores()[0]);
             Assert.False(around.controlIsEnabled);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The guild battle tab while a tournament is held (two guilds made): its qualifying ranking lists the tournament's
+    // guilds in the order its bracket takes them (the order they were made), the player's guild's place among them.
+    [Fact]
+    public void GuildBattleTabListsTheTournamentsGuildsWithTheOwnGuildsPlace()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player leader = new Device.Player(device.Server);
+            leader.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+            Device.createGuild("Night Owls");
+            Device.home();
+
+            Device.tap(HudMain.Instance.Politic, "rankingButton_");
+            RankingRoot root = null;
+            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<RankingRoot>()) != null && scores().Count > 0, 60 * 10));
+            Device.tap(root, "guildBattleTab_");
+            Assert.True(EngineLoop.RunUntil(() => shown(row => Device.field<TextMesh>(row, "name_").text).Contains("Early Larks") && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            Assert.Equal(new[] { "Early Larks", "Night Owls" }, shown(row => Device.field<TextMesh>(row, "name_").text).ToArray());
+            Assert.Equal(2, Device.field<int>(Device.field<RankingStateMng>(root, "stateMng"), "myRankIndex_"));
             Assert.Empty(device.Exceptions);
         }
     }
