@@ -2,10 +2,8 @@
 // from the guilds the players made (Guild.cs) and each member's part (Player.GuildBattle.cs).
 // The guild battle: a guild's leader or sub-leader enters it with the members chosen; two guilds entered are matched
 // into a battle (a stand-by, then the battle, then its result, by the clock), where the members entered attack each
-// other. The tournament: held once the players have made two guilds (the client shows no bracket of fewer,
-// GuildTournamentDataHolder.TableData); its bracket holds the guilds by the order they were made, its first round pairs
-// them in that order (a last guild left alone has no match) and runs on the clock from the time the second guild was
-// made. The durations are choices (the guild_battle_time rows).
+// other. The tournament's members, decks and supports (its bracket, rounds and matches: Api.GuildTournament.cs). The
+// durations are choices (the guild_battle_time rows).
 using System;
 using System.Collections;
 using System.Collections.Generic;
