@@ -211,7 +211,7 @@ public class GuildTests
 
 	// The town's player's guild and another player's: the guild battle's button opens the petition screen of a guild that
 	// has not entered; the tournament (held once two guilds are made) shows its button, which opens the tournament's
-	// petition screen with the bracket of the two guilds, the player's guild with a match.
+	// petition screen with the bracket of the two guilds (the final), the player's guild with a match.
 	[Fact]
 	public void GuildBattleAndTournamentButtonsOpenTheirScreensWithTheStandInsState()
 	{
@@ -238,9 +238,10 @@ public class GuildTests
 			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
 			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
 			Assert.Equal(UserDataHolder.Own.Status.GuildId, held.LatestTableData.MyGuildId);
-			GuildTournamentBlockTeam16 upper = Device.open<GuildTournamentBlockTeam16>();
-			Assert.True(EngineLoop.RunUntil(() => Device.part<TextMesh>(upper, "guildNames_0").text == "Night Owls", 60));
-			Assert.Equal("Early Larks", Device.part<TextMesh>(upper, "guildNames_1").text);
+			// The two guilds meet in the final: the first in the upper block's first slot, the second in the lower's.
+			GuildTournamentBlockTeam16[] blocks = Object.FindObjectsOfType<GuildTournamentBlockTeam16>();
+			Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(blocks, b => Device.part<TextMesh>(b, "guildNames_0").text == "Night Owls"), 60));
+			Assert.Contains(blocks, b => Device.part<TextMesh>(b, "guildNames_0").text == "Early Larks");
 			Assert.Empty(device.Exceptions);
 		}
 	}
@@ -344,20 +345,7 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => guild.battle.State(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()) == GameServer.GuildBattle.Battle, 60 * 30));
 
 			Device.home();
-			GuildBattleTopMain top = battleTop();
-			Device.tap(Device.field<UIButton>(top, "deckSetting_"));
-			SummonMonsterDeckEdit edit = null;
-			Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-			// Each deck's first slot, then a monster of the list (the second and third), then the slot menu's "Set".
-			for (int deck = 0; deck < 2; deck++)
-			{
-				object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
-				Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
-				Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
-				Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
-			}
-			Device.tap(HudMain.Instance.Generic.BackButton);
-			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			setGuildDecks(battleTop());
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
 			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
 			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
@@ -393,6 +381,189 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
 			Assert.Empty(device.Exceptions);
 		}
+	}
+
+	// The tournament's match, as two players' guilds fight it (the two meet in the final): from the tournament's button
+	// the player opens the battle top of the guild's match in its stand-by and visits the enemy's town from its ship;
+	// once the battle is on, the player attacks the enemy with the monster a guild member lends, breaks a building and
+	// retreats: the match keeps the attack with its stars, which the match's replay shows.
+	[Fact]
+	public void TournamentMatchIsVisitedFoughtAndReplayed()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int guildId = UserDataHolder.Own.Status.GuildId;
+			Device.Player lender = new Device.Player(device.Server);
+			lender.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_0", 1 } });
+			lender.Call("guild/join_in_guild", "guild_id", guildId);
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			GameServer.TournamentMatch match = device.Server.Tournaments()[0].matches[0];
+			// The stand-by lasts while the player visits: its end is moved on, as time would pass.
+			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
+
+			Device.home();
+			tournamentTop();
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpView && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+
+			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			Device.home();
+			setGuildDecks(tournamentTop());
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
+			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpBattle && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
+			Device.tap(HudMain.Instance.Battle, "startButton_");
+			HudRentalWindowItem helpers = null;
+			Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null && helpers.Right.gameObject.activeSelf, 60 * 10));
+			Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
+			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Battle.isBattling(), 60 * 20));
+			Device.tapMap(weakest.transform.position + new Vector3(-150f, 0f, -150f));
+			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+			BattleResultMain result = Device.retreat();
+			Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+			Device.tap(Device.field<UIButton>(result, "homeButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+			GameServer.GuildAttack attack = match.battle.attacks[0];
+			Assert.True(attack.finished);
+			Assert.Equal(int.Parse(lender.UserId), attack.assistMonster["user_id"]);
+
+			// The enemy's ship shows the attack it took, whose replay breaks the same building.
+			string broken = weakest.UserBuildingId;
+			tournamentTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
+			PoliticBuilding replayed = map.BuildingManager.getByUserBuildingId(broken);
+			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The tournament's later rounds, as four guilds play them (the town's player's, then three others'): the four meet in
+	// the semi-finals (the rounds before pass at once). In the second the fourth guild's player attacks the second's
+	// leader and takes stars, so that its guild wins; the first, with no attack, goes to its upper guild, the player's.
+	// Once the round's battle is over the tournament's screen shows the winners, paired in the final (the losers in the
+	// match for third place); once the final is over it shows the ranks.
+	[Fact]
+	public void TournamentRoundsAreWonByTheStarsTakenUpToTheFinalsRanks()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			string[] names = { "Early Larks", "Grey Herons", "Blue Jays" };
+			Device.Player[] others = new Device.Player[names.Length];
+			for (int i = 0; i < names.Length; i++)
+			{
+				others[i] = new Device.Player(device.Server);
+				others[i].Call("guild/set_up", "name", names[i], "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			}
+			GameServer.GuildTournament tournament = device.Server.Tournaments()[0];
+			passRound(tournament, false);
+			Hashtable target = others[2].Call("guild_tournament/pvp_set_target_data", "enemy_id", int.Parse(others[0].UserId));
+			others[2].Call("guild_tournament/pvp_start", "battle_key", target["battle_key"], "deck_id", 1, "assistant_id", 0);
+			others[2].Call("guild_tournament/pvp_finish", "battle_key", target["battle_key"], "stars", 2, "result_ratio", 60, "replay", new byte[0]);
+			passRound(tournament, true);
+
+			tournamentTable();
+			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
+			Assert.Equal(GuildTournamentDataHolder.Round.Final, held.LatestTableData.LatestRound);
+			Assert.True(held.LatestTableData.HasWinUpperGuild(GuildTournamentDataHolder.Round.Forth, (GuildTournamentDataHolder.TableData.Match)1));
+			Assert.False(held.LatestTableData.HasWinUpperGuild(GuildTournamentDataHolder.Round.Forth, (GuildTournamentDataHolder.TableData.Match)2));
+			Assert.False(held.LatestTableData.IsActiveEmblem(device.Server.FindPlayer(others[0].UserId).guildId));
+			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
+			Assert.True(held.LatestTableData.IsExistMatch(GuildTournamentDataHolder.Round.Final, GuildTournamentDataHolder.TableData.Match.ThirdPlace));
+
+			Device.home();
+			passRound(tournament, true);
+			tournamentTable();
+			TextMesh[] ranks = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildTournamentResultTop3>() != null && (ranks = Device.field<TextMesh[]>(Device.open<GuildTournamentResultTop3>(), "guildNamesBest3_"))[0].text != string.Empty, 60 * 10));
+			Assert.Equal(new[] { "Night Owls", "Blue Jays", "Grey Herons" }, System.Array.ConvertAll(ranks, r => r.text));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The last tournament: two guilds' tournament (their final) is over and has shown its ranks for a stand-by's length;
+	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks.
+	[Fact]
+	public void TournamentOverIsShownAsTheLastOnceTheNextIsHeld()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			GameServer.GuildTournament last = device.Server.Tournaments()[0];
+			passRound(last, true);
+			last.matches[0].battle.endAt -= (long)GameServer.Tables.Number("guild_battle_time", "guild_tournament", "standby_seconds");
+
+			tournamentTable();
+			Assert.Equal(2, GuildTournamentDataHolder.Instance.LatestTableData.TournamentId);
+			Device.tap(((UIRadioBtn[])Device.field(Device.open<GuildBattlePetition>(), "tabs_"))[1]);
+			TextMesh[] ranks = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildTournamentResultTop3>() != null && (ranks = Device.field<TextMesh[]>(Device.open<GuildTournamentResultTop3>(), "guildNamesBest3_"))[0].text != string.Empty, 60 * 10));
+			Assert.Equal(1, GuildTournamentDataHolder.Instance.SecondLastTableData.TournamentId);
+			Assert.Equal("Night Owls", ranks[0].text);
+			Assert.Equal("Early Larks", ranks[1].text);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The tournament's latest round's stand-by over, or its battle too, as time would pass.
+	static void passRound(GameServer.GuildTournament tournament, bool battle)
+	{
+		long now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		foreach (GameServer.TournamentMatch m in tournament.matches.FindAll(m => m.round == tournament.latestRound))
+		{
+			m.battle.standbyEndAt = now;
+			if (battle) m.battle.endAt = now;
+		}
+	}
+
+	// The tournament's petition screen with its bracket, from the town's tournament button.
+	static void tournamentTable()
+	{
+		Device.tap(Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_"), "button");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && Device.open<GuildTournamentBlockTeam16>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 15));
+	}
+
+	// The battle top of the guild's tournament match, from the town's tournament button and the petition's battle button.
+	static GuildBattleTopMain tournamentTop()
+	{
+		Device.tap(Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_"), "button");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetitionTop>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 15));
+		Device.tap(Device.field<UIButton>(Device.open<GuildBattlePetitionTop>(), "buttonBattle_"));
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return Device.open<GuildBattleTopMain>();
+	}
+
+	// The battle top's deck setting: each of the two guild decks' first slot, then a monster of the list (the second and
+	// third), then the slot menu's "Set"; back to the battle top.
+	static void setGuildDecks(GuildBattleTopMain top)
+	{
+		Device.tap(Device.field<UIButton>(top, "deckSetting_"));
+		SummonMonsterDeckEdit edit = null;
+		Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		for (int deck = 0; deck < 2; deck++)
+		{
+			object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
+			Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+			Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
+			Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+		}
+		Device.tap(HudMain.Instance.Generic.BackButton);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 	}
 
 	// The battle top, from the town's guild battle button, once it has loaded.
