@@ -180,6 +180,48 @@ public class GuildTests
 		}
 	}
 
+	// A merger and a leadership hand-off answered from the guild screen: another guild (two members) asks the town's
+	// player's guild to merge; found by search, its detail offers the acceptance, which moves the player's guild into it
+	// (the player a sub-leader). Its leader then hands the lead to the player, who accepts it from the guild's detail.
+	[Fact]
+	public void GuildMergerAndLeadershipHandOffAreAcceptedFromTheGuildScreen()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player leader = new Device.Player(device.Server);
+			int larks = new HashAccessor(leader.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", larks);
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int owls = UserDataHolder.Own.Status.GuildId;
+			leader.Call("guild/apply_merger", "guild_id", owls, "message", "join us");
+
+			Device.home();
+			GuildView view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab4Button_"));
+			GuildSearch search = Device.part<GuildSearch>(view, "searchView_");
+			Device.tap(Device.part<UIButton>(search, "editNameButton_"));
+			Device.type("Larks");
+			Device.tap(Device.part<UIButton>(search, "searchRunButton_"));
+			contract(guildView(guildRow(larks)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == larks);
+			Assert.Null(device.Server.FindGuild(owls));
+			Assert.Equal(3, device.Server.FindGuild(larks).MemberCount);
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			Assert.Equal(GameServer.Player.GuildSubLeader, own.guildAuthority);
+
+			leader.Call("guild/apply_designation", "user_id", int.Parse(own.userId), "message", "lead us");
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<PoliticHudFuncBtn>(Device.part<GuildDetail>(view, "detailView_"), "multiActionButton_").Button);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Device.confirm();
+			Assert.True(EngineLoop.RunUntil(() => own.guildAuthority == GameServer.Player.GuildLeader, 60 * 10));
+			Assert.Equal(GameServer.Player.GuildSubLeader, device.Server.FindPlayer(leader.UserId).guildAuthority);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The row of a guild in the guild screen's list (the recommended guilds or a search's), once it shows.
 	static GuildListObject guildRow(int guildId)
 	{

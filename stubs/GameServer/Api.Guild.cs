@@ -98,14 +98,16 @@ namespace GameServer
             return new Dictionary<string, object> { { "guild_id", guild.id } };
         }
 
-        // A guild's info, and the leader hand-off offered to the player (none).
+        // A guild's info, the leader hand-off offered to the player and the merger it asked of the player's guild
+        // (Api.Guild.Merger.cs).
         [Call("guild/get_info")]
         Dictionary<string, object> guildGetInfo(Player player, Dictionary<string, object> param)
         {
             Guild guild = FindGuild(number(param, "guild_id"));
             if (guild == null) return guildResult(guildNotFound_g);
             Dictionary<string, object> reply = guild.Info();
-            reply["designation_id"] = 0;
+            reply["designation_id"] = designationTo(player, guild);
+            reply["merger_id"] = mergerFrom(guild, player);
             return reply;
         }
 
