@@ -1761,6 +1761,20 @@ static class Placeholders
 			return item;
 		});
 
+		// The guild battle's log (the petition screen's log tab): a row, its reward's window (its OK a button, its two
+		// lower labels on buttons).
+		Program.PartCounts["GuildBattleLog.flagIcons_"] = 2;
+		prefab("guildBattleLog", typeof(GuildBattleLog), typeof(UIListItemContainer));
+		Program.PartCounts["commonWindow_ContentGuildBattleGetReward.labels_"] = 4;
+		prefab("commonWindow_ContentGuildBattleGetReward", () =>
+		{
+			GameObject window = wired("commonWindow_ContentGuildBattleGetReward", typeof(commonWindow_ContentGuildBattleGetReward));
+			commonWindow_ContentGuildBattleGetReward content = window.GetComponent<commonWindow_ContentGuildBattleGetReward>();
+			part(content, "buttonOk_").AddComponent<UIButton>();
+			foreach (int label in new[] { 2, 3 }) ((SpriteText[])content.GetType().GetField("labels_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(content))[label].transform.parent.gameObject.AddComponent<UIButton>();
+			return viewable(window);
+		});
+
 		// The battle side's jobs (round 2): a continue's effect on its card.
 		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
 		// A defence log's reward (the log's defence entry) and the window that shows it taken, each reward on a background.

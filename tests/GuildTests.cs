@@ -437,6 +437,43 @@ public class GuildTests
 		}
 	}
 
+	// A guild battle ended (its end and result moved back, as time would pass): the guild battle's button opens the
+	// petition screen again, whose log tab lists the battle with the stars each side took; the row's reward is taken
+	// into the present box, once.
+	[Fact]
+	public void EndedGuildBattleIsListedInTheLogAndItsRewardTakenOnce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.GuildBattle battle = device.Server.FindGuild(own.guildId).battle;
+			battle.attacks.Add(new GameServer.GuildAttack { attacker = own, defender = device.Server.FindPlayer(other.UserId), finished = true, stars = 2 });
+			battle.standbyEndAt = battle.endAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(((UIRadioBtn[])Device.field(Device.open<GuildBattlePetition>(), "tabs_"))[1]);
+			GuildBattleLog row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = (GuildBattleLog)Object.FindObjectOfType(typeof(GuildBattleLog))) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Assert.Equal("Early Larks", Device.field<TextMesh>(row, "text_").text);
+			int presents = own.inbox.Count;
+			Device.tap(Device.field<UIButton>(row, "buttonGetReward_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildBattleGetReward>() != null, 60 * 10));
+			Assert.Equal(presents + 1, own.inbox.Count);
+			Assert.Equal(1000, System.Linq.Enumerable.Last(own.inbox.Values).amount);
+			Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(row, "buttonGetReward_").controlState);
+			Assert.Equal(-2, new HashAccessor(Device.Call((client, done) => client.getGuildBattleReward(battle.id, done))).getInt("result"));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The battle top, from the town's guild battle button, once it has loaded.
 	static GuildBattleTopMain battleTop()
 	{

@@ -80,6 +80,7 @@ namespace GameServer
         int battleState(Player player, Guild guild)
         {
             if (guild == null) return battleNotGuildMember_g;
+            endGuildBattle(guild);
             if (guild.battle != null) return guild.battle.State(now());
             return guild.battleEntered ? battleEntryNow_g : battleEntryYet_g;
         }
@@ -207,19 +208,6 @@ namespace GameServer
             GuildBattle battle = guildBattles_.Find(b => b.id == id);
             if (battle == null) return guildResult(guildNotAllowed_g);
             return battle.Detail(guild, players_.Values, "guild_battle");
-        }
-
-        // No battle has a log kept (the log list is left out: the client shows that there is none).
-        [Call("guild_battle/get_battle_log")]
-        Dictionary<string, object> guildBattleGetBattleLog(Player player, Dictionary<string, object> param)
-        {
-            return new Dictionary<string, object>();
-        }
-
-        [Call("guild_tournament/get_battle_log")]
-        Dictionary<string, object> guildTournamentGetBattleLog(Player player, Dictionary<string, object> param)
-        {
-            return new Dictionary<string, object> { { "tournament_id", tournamentId_g } };
         }
 
         // ---- the members' attacks: a member entered attacks a member entered of the other guild while the battle is on,

@@ -85,7 +85,7 @@ namespace GameServer
         public readonly Guild upper;
         public readonly Guild lower;
         public long standbyEndAt;
-        public readonly long endAt;
+        public long endAt;
         // The members' attacks, as they started.
         public readonly List<GuildAttack> attacks = new List<GuildAttack>();
 
