@@ -474,6 +474,44 @@ public class GuildTests
 		}
 	}
 
+	// A guild battle won (its end and result moved back, as time would pass) banks its loot in the guild building of
+	// the member entered: back in the town, the building's harvest collects it, once.
+	[Fact]
+	public void WonGuildBattlesLootIsCollectedFromTheGuildBuildingOnce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.GuildBattle battle = device.Server.FindGuild(own.guildId).battle;
+			battle.attacks.Add(new GameServer.GuildAttack { attacker = own, defender = device.Server.FindPlayer(other.UserId), finished = true, stars = 2 });
+			battle.standbyEndAt = battle.endAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+			int gold = own.gold;
+
+			Device.menu("guild");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.home();
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			PoliticBuilding building = map.BuildingManager.getOneByBuildingId("bld1_019");
+			Assert.True(EngineLoop.RunUntil(() => building.Guild.CanCollect, 60 * 10));
+			map.Edit.focus(building, true);
+			Device.tapBuildingButton("GuildHarvest");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGold.Value == gold + 1000, 60 * 10));
+			Assert.Equal(gold + 1000, own.gold);
+			Assert.False(building.Guild.CanCollect);
+			Assert.Equal(gold + 1000, new HashAccessor(Device.Call((client, done) => client.checkGuildReward(done))).getHashAccessor("resources").getInt("gold"));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The battle top, from the town's guild battle button, once it has loaded.
 	static GuildBattleTopMain battleTop()
 	{

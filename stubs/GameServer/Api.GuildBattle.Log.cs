@@ -74,6 +74,8 @@ namespace GameServer
                 foreach (Player m in g.battleMembers) row.memberIds.Add(m.userId);
                 guildBattleLogs_.Add(row);
             }
+            int upperStars = sideStars(battle, battle.upper.battleMembers), lowerStars = sideStars(battle, battle.lower.battleMembers);
+            if (upperStars != lowerStars) bankGuildLoot((upperStars > lowerStars ? battle.upper : battle.lower).battleMembers);
             foreach (Guild g in new[] { battle.upper, battle.lower })
             {
                 if (g.battle != battle) continue;

@@ -96,6 +96,7 @@ namespace GameServer
                 { "reward_version", 0 },
                 { "is_matching_stop", 0 },
             };
+            addGuildBankNews(player, reply);
             if (guild == null) return reply;
             reply["guild_id"] = guild.id;
             reply["guild_info"] = guild.Info();
