@@ -512,6 +512,35 @@ public class GuildTests
 		}
 	}
 
+	// A member's attack running is watched live: the enemy's ship attacked shows Live, which loads the defender's town
+	// as the attack found it, in the live view.
+	[Fact]
+	public void MembersRunningAttackIsWatchedLiveFromTheEnemysShip()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player member = new Device.Player(device.Server);
+			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
+			enemy.Call("guild_battle/entry", "member_list", new[] { int.Parse(enemy.UserId) });
+			device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
+			Hashtable target = member.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(enemy.UserId));
+			member.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 1);
+
+			battleTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.LiveViewObserver && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			Assert.Equal(device.Server.FindPlayer(enemy.UserId).Buildings().Count, map.BuildingManager.Buildings.Count);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The battle top, from the town's guild battle button, once it has loaded.
 	static GuildBattleTopMain battleTop()
 	{

@@ -107,6 +107,7 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 	private float connectStartTime_;
 	private int retryCount_ = DefaultRetryCount;
 	private Action<int> readyArchiveCallback_;
+	private Dictionary<byte, object> pendingArchive_;
 
 	public NestPhotonPeerListener.State ConnectState { get; private set; }
 	public NestPhotonPeerListener.JState JoinState { get; private set; }
@@ -337,13 +338,29 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 	}
 
 	// Joins the live-view room of a guild or PvP battle; callback gets 0, or an error code when the room cannot be joined.
+	// The callers ask a manager just made: one not connected connects first and asks once connected.
 	public void startReadyArchiveBattle(string roomId, long seed, System.Action<int> callback)
 	{
 		readyArchiveCallback_ = callback;
-		Dictionary<byte, object> parameters = new Dictionary<byte, object>();
-		parameters[ParamRoomName] = "archive:" + roomId;
-		parameters[ParamSeed] = seed;
-		if (ConnectState != NestPhotonPeerListener.State.Connected || !peer_.OpCustom(OpReadyArchive, parameters, true)) {
+		pendingArchive_ = new Dictionary<byte, object>();
+		pendingArchive_[ParamRoomName] = "archive:" + roomId;
+		pendingArchive_[ParamSeed] = seed;
+		if (ConnectState == NestPhotonPeerListener.State.Connected) {
+			sendReadyArchive();
+		}
+		else if (ConnectState != NestPhotonPeerListener.State.Connecting && !connect()) {
+			pendingArchive_ = null;
+			readyArchiveCallback_ = null;
+			callback(-1);
+		}
+	}
+
+	private void sendReadyArchive()
+	{
+		Dictionary<byte, object> parameters = pendingArchive_;
+		pendingArchive_ = null;
+		if (!peer_.OpCustom(OpReadyArchive, parameters, true) && readyArchiveCallback_ != null) {
+			System.Action<int> callback = readyArchiveCallback_;
 			readyArchiveCallback_ = null;
 			callback(-1);
 		}
@@ -520,8 +537,17 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 			if (pendingRoomName_ != null) {
 				sendJoin(pendingRoomName_);
 			}
+			if (pendingArchive_ != null) {
+				sendReadyArchive();
+			}
 			break;
 		case StatusCode.ExceptionOnConnect:
+			pendingArchive_ = null;
+			if (readyArchiveCallback_ != null) {
+				System.Action<int> callback = readyArchiveCallback_;
+				readyArchiveCallback_ = null;
+				callback(-1);
+			}
 			if (pendingRoomName_ != null) {
 				pendingRoomName_ = null;
 				if (ErrorJoinDel_ != null) {

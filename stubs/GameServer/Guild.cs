@@ -183,6 +183,13 @@ namespace GameServer
             }
             entry["attack_count"] = made.Count;
             entry["battle_state"] = attacks.Exists(a => a.defender == m && !a.finished) ? 1 : 0;
+            // An attack on the member running: its room, where it is watched live (Api.GuildBattle.Live.cs).
+            GuildAttack running = attacks.Find(a => a.defender == m && !a.finished);
+            if (running != null)
+            {
+                entry["room_id"] = running.RoomId;
+                entry["room_attacker_id"] = int.Parse(running.attacker.userId);
+            }
             return entry;
         }
     }
@@ -202,5 +209,8 @@ namespace GameServer
         public Dictionary<string, object> defenseData;
         public Dictionary<string, object> offenseData;
         public Dictionary<string, object> assistMonster;	// the helper's monster it fought with (empty: none)
+
+        // The realtime server's room of the attack, watched live while it runs: its attacker's and its start's.
+        public string RoomId { get { return "guild_attack_" + attacker.userId + "_" + startAt; } }
     }
 }
