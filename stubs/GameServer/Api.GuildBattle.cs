@@ -250,8 +250,10 @@ namespace GameServer
             Guild guild = memberGuild(player);
             if (found == null || found.key != Convert.ToString(param["battle_key"]) || guild == null || guild.battle == null) return guildResult(resultNoBattle_g);
             found.started = true;
-            guild.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") });
-            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
+            GuildAttack attack = new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") };
+            guild.battle.attacks.Add(attack);
+            // Its room, where the attacker's battle is watched live (Api.GuildBattle.Live.cs).
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", attack.RoomId } };
         }
 
         // The attack running (its key), or null.
