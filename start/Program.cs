@@ -370,7 +370,7 @@ public static class Program
 		List<Component> texts = new List<Component>(Array.FindAll(UnityEngine.Object.FindObjectsOfType<SpriteText>(), t => !t.IsHidden()));
 		texts.AddRange(UnityEngine.Object.FindObjectsOfType<TextMesh>());
 		texts.AddRange(UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>());
-		texts.RemoveAll(t => textOf(t).Trim() == "" || !t.gameObject.activeInHierarchy || !onScreen(t));
+		texts.RemoveAll(t => (textOf(t) ?? "").Trim() == "" || !t.gameObject.activeInHierarchy || !onScreen(t));
 		return named(texts);
 	}
 
