@@ -180,6 +180,48 @@ public class GuildTests
 		}
 	}
 
+	// A merger and a leadership hand-off answered from the guild screen: another guild (two members) asks the town's
+	// player's guild to merge; found by search, its detail offers the acceptance, which moves the player's guild into it
+	// (the player a sub-leader). Its leader then hands the lead to the player, who accepts it from the guild's detail.
+	[Fact]
+	public void GuildMergerAndLeadershipHandOffAreAcceptedFromTheGuildScreen()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player leader = new Device.Player(device.Server);
+			int larks = new HashAccessor(leader.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", larks);
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int owls = UserDataHolder.Own.Status.GuildId;
+			leader.Call("guild/apply_merger", "guild_id", owls, "message", "join us");
+
+			Device.home();
+			GuildView view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab4Button_"));
+			GuildSearch search = Device.part<GuildSearch>(view, "searchView_");
+			Device.tap(Device.part<UIButton>(search, "editNameButton_"));
+			Device.type("Larks");
+			Device.tap(Device.part<UIButton>(search, "searchRunButton_"));
+			contract(guildView(guildRow(larks)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == larks);
+			Assert.Null(device.Server.FindGuild(owls));
+			Assert.Equal(3, device.Server.FindGuild(larks).MemberCount);
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			Assert.Equal(GameServer.Player.GuildSubLeader, own.guildAuthority);
+
+			leader.Call("guild/apply_designation", "user_id", int.Parse(own.userId), "message", "lead us");
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<PoliticHudFuncBtn>(Device.part<GuildDetail>(view, "detailView_"), "multiActionButton_").Button);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Device.confirm();
+			Assert.True(EngineLoop.RunUntil(() => own.guildAuthority == GameServer.Player.GuildLeader, 60 * 10));
+			Assert.Equal(GameServer.Player.GuildSubLeader, device.Server.FindPlayer(leader.UserId).guildAuthority);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The row of a guild in the guild screen's list (the recommended guilds or a search's), once it shows.
 	static GuildListObject guildRow(int guildId)
 	{
@@ -516,6 +558,110 @@ public class GuildTests
 			Assert.Equal(1, GuildTournamentDataHolder.Instance.SecondLastTableData.TournamentId);
 			Assert.Equal("Night Owls", ranks[0].text);
 			Assert.Equal("Early Larks", ranks[1].text);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A guild battle ended (its end and result moved back, as time would pass): the guild battle's button opens the
+	// petition screen again, whose log tab lists the battle with the stars each side took; the row's reward is taken
+	// into the present box, once.
+	[Fact]
+	public void EndedGuildBattleIsListedInTheLogAndItsRewardTakenOnce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.GuildBattle battle = device.Server.FindGuild(own.guildId).battle;
+			battle.attacks.Add(new GameServer.GuildAttack { attacker = own, defender = device.Server.FindPlayer(other.UserId), finished = true, stars = 2 });
+			battle.standbyEndAt = battle.endAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(((UIRadioBtn[])Device.field(Device.open<GuildBattlePetition>(), "tabs_"))[1]);
+			GuildBattleLog row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = (GuildBattleLog)Object.FindObjectOfType(typeof(GuildBattleLog))) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Assert.Equal("Early Larks", Device.field<TextMesh>(row, "text_").text);
+			int presents = own.inbox.Count;
+			Device.tap(Device.field<UIButton>(row, "buttonGetReward_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildBattleGetReward>() != null, 60 * 10));
+			Assert.Equal(presents + 1, own.inbox.Count);
+			Assert.Equal(1000, System.Linq.Enumerable.Last(own.inbox.Values).amount);
+			Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(row, "buttonGetReward_").controlState);
+			Assert.Equal(-2, new HashAccessor(Device.Call((client, done) => client.getGuildBattleReward(battle.id, done))).getInt("result"));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A guild battle won (its end and result moved back, as time would pass) banks its loot in the guild building of
+	// the member entered: back in the town, the building's harvest collects it, once.
+	[Fact]
+	public void WonGuildBattlesLootIsCollectedFromTheGuildBuildingOnce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.GuildBattle battle = device.Server.FindGuild(own.guildId).battle;
+			battle.attacks.Add(new GameServer.GuildAttack { attacker = own, defender = device.Server.FindPlayer(other.UserId), finished = true, stars = 2 });
+			battle.standbyEndAt = battle.endAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+			int gold = own.gold;
+
+			Device.menu("guild");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.home();
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			PoliticBuilding building = map.BuildingManager.getOneByBuildingId("bld1_019");
+			Assert.True(EngineLoop.RunUntil(() => building.Guild.CanCollect, 60 * 10));
+			map.Edit.focus(building, true);
+			Device.tapBuildingButton("GuildHarvest");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGold.Value == gold + 1000, 60 * 10));
+			Assert.Equal(gold + 1000, own.gold);
+			Assert.False(building.Guild.CanCollect);
+			Assert.Equal(gold + 1000, new HashAccessor(Device.Call((client, done) => client.checkGuildReward(done))).getHashAccessor("resources").getInt("gold"));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A member's attack running is watched live: the enemy's ship attacked shows Live, which loads the defender's town
+	// as the attack found it, in the live view.
+	[Fact]
+	public void MembersRunningAttackIsWatchedLiveFromTheEnemysShip()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player member = new Device.Player(device.Server);
+			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
+			enemy.Call("guild_battle/entry", "member_list", new[] { int.Parse(enemy.UserId) });
+			device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
+			Hashtable target = member.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(enemy.UserId));
+			member.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 1);
+
+			battleTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.LiveViewObserver && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			Assert.Equal(device.Server.FindPlayer(enemy.UserId).Buildings().Count, map.BuildingManager.Buildings.Count);
 			Assert.Empty(device.Exceptions);
 		}
 	}

@@ -25,8 +25,7 @@ namespace GameServer
         const int tournamentFinalists_g = 2;
         // Refusals the petition screen names (GuildBattlePetition.getErrorMessageId): not the guild's leader.
         const int battleNotMaster_g = -11;
-        // Choices: the tournament's one id, its bracket's size (two blocks of 16).
-        const int tournamentId_g = 1;
+        // Choices: the tournament bracket's size (two blocks of 16).
         const int tournamentMaxGuilds_g = 32;
         const int tournamentMinGuilds_g = 2;
         // GuildTournamentDataHolder.Round: the first round to the final.
@@ -78,6 +77,7 @@ namespace GameServer
         int battleState(Player player, Guild guild)
         {
             if (guild == null) return battleNotGuildMember_g;
+            endGuildBattle(guild);
             if (guild.battle != null) return guild.battle.State(now());
             return guild.battleEntered ? battleEntryNow_g : battleEntryYet_g;
         }
@@ -93,6 +93,7 @@ namespace GameServer
                 { "reward_version", 0 },
                 { "is_matching_stop", 0 },
             };
+            addGuildBankNews(player, reply);
             if (guild == null) return reply;
             reply["guild_id"] = guild.id;
             reply["guild_info"] = guild.Info();
@@ -207,19 +208,6 @@ namespace GameServer
             return battle.Detail(guild, players_.Values, "guild_battle");
         }
 
-        // No battle has a log kept (the log list is left out: the client shows that there is none).
-        [Call("guild_battle/get_battle_log")]
-        Dictionary<string, object> guildBattleGetBattleLog(Player player, Dictionary<string, object> param)
-        {
-            return new Dictionary<string, object>();
-        }
-
-        [Call("guild_tournament/get_battle_log")]
-        Dictionary<string, object> guildTournamentGetBattleLog(Player player, Dictionary<string, object> param)
-        {
-            return new Dictionary<string, object> { { "tournament_id", tournamentId_g } };
-        }
-
         // ---- the members' attacks: a member entered attacks a member entered of the other guild while the battle is on,
         // as a PvP battle (the target's town, the battle's key); its finish keeps the stars, ratio and replay, which the
         // members of both guilds watch (get_battle_replay). No resources move.
@@ -259,8 +247,10 @@ namespace GameServer
             Guild guild = memberGuild(player);
             if (found == null || found.key != Convert.ToString(param["battle_key"]) || guild == null || guild.battle == null) return guildResult(resultNoBattle_g);
             found.started = true;
-            guild.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") });
-            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
+            GuildAttack attack = new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") };
+            guild.battle.attacks.Add(attack);
+            // Its room, where the attacker's battle is watched live (Api.GuildBattle.Live.cs).
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", attack.RoomId } };
         }
 
         // The attack running (its key), or null.

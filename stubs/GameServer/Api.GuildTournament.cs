@@ -212,8 +212,9 @@ namespace GameServer
             TournamentMatch match = guild == null || t == null ? null : t.MatchOf(guild, t.latestRound);
             if (found == null || found.key != Convert.ToString(param["battle_key"]) || match == null) return guildResult(resultNoBattle_g);
             found.started = true;
-            match.battle.attacks.Add(new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") });
-            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
+            GuildAttack attack = new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") };
+            match.battle.attacks.Add(attack);
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", attack.RoomId } };
         }
 
         // The player's attack running (its key) in a match of the tournament, or null.
