@@ -14,8 +14,8 @@ namespace GameServer
         const int questEvent_g = 2;
         const int questCoop_g = 4;
 
-        // Each kind of battle, open while its table holds something to play (PvP always); the raids of the player's
-        // own calling (type 1, LOCAL_RAID: the raid list's own part). No union raid is announced.
+        // Each kind of battle, open while its table holds something to play (PvP always); the raids are of type 2
+        // (GLOBAL_RAID: the global raids listed before the player's own) while a global raid lives, else 1 (LOCAL_RAID).
         [Call("user/get_battle_unlock_info")]
         Dictionary<string, object> userGetBattleUnlockInfo(Player player, Dictionary<string, object> param)
         {
@@ -26,7 +26,7 @@ namespace GameServer
                         { "pvp", new Dictionary<string, object>() },
                         { "quest", openInfo(Tables.Rows("quest_" + questStory_g + "_list").Count > 0) },
                         { "event_quest", openInfo(Tables.Rows("quest_" + questEvent_g + "_list").Count > 0) },
-                        { "raidboss", new Dictionary<string, object> { { "open", Tables.Rows("raidboss_call").Count > 0 ? 1 : 0 }, { "type", 1 }, { "is_new", 0 } } },
+                        { "raidboss", new Dictionary<string, object> { { "open", Tables.Rows("raidboss_call").Count > 0 ? 1 : 0 }, { "type", globalRaidLives() ? 2 : 1 }, { "is_new", 0 } } },
                         { "coop_quest", openInfo(Tables.Rows("quest_" + questCoop_g + "_list").Count > 0) },
                     } },
                 { "nview_union_raidboss", new Dictionary<string, object>() },

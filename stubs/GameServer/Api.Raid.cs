@@ -63,6 +63,13 @@ namespace GameServer
             return globalRaids_;
         }
 
+        // Whether a global raid lives now.
+        bool globalRaidLives()
+        {
+            foreach (Raid raid in globalRaids()) if (!raid.IsOver(now())) return true;
+            return false;
+        }
+
         // A raid by its id, or null.
         public Raid FindRaid(int id)
         {
