@@ -1774,5 +1774,8 @@ static class Placeholders
 			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
 			return entry;
 		});
+
+		// Global raids (issue 55): a battle's finish screen (its retry and home buttons).
+		prefab("GlobalRaidFinish", typeof(GlobalRaidFinish));
 	}
 }

@@ -15,6 +15,7 @@ namespace GameServer
         const int resultRaidEscaped_g = 26004;
         const int resultRaidEntryMax_g = 26020;
         const int resultRaidCallFailed_g = 1;
+        const string globalRaidPresent_g = "INBOX_MSG_GlobalRaid";
 
         readonly Dictionary<int, Raid> raids_ = new Dictionary<int, Raid>();
         int nextRaidId_ = 1;
@@ -58,6 +59,7 @@ namespace GameServer
                 raid.hp = raid.maxHp;
                 raid.endAt = raid.startAt + Convert.ToInt64(r["time_sec"]);
                 foreach (object damage in (List<object>)r["rank_damage"]) raid.rankDamages.Add(Convert.ToInt64(damage));
+                raid.rankRewards.AddRange((List<object>)r["rank_reward"]);
                 globalRaids_.Add(keep(raid));
             }
             return globalRaids_;
@@ -340,20 +342,23 @@ namespace GameServer
             return new Dictionary<string, object> { { "boss_info", new Dictionary<string, object> { { "local_room_id", int.Parse(player.userId) } } } };
         }
 
-        // A battle against a global raid the player entered, while it lives: its key (which its end gives back) and its start.
+        // A battle against a global raid the player entered, while it lives, for its battle points: its key (which its end
+        // gives back) and its start.
         [Call("global_raidboss/battle_start")]
         Dictionary<string, object> globalRaidStart(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || !raid.isGlobal || !raid.members.Contains(player.userId)) return null;
             if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+            if (!player.SpendBattlePoints(raid.useBp)) return null;
             string key = Guid.NewGuid().ToString("N");
             lock (raid) player.globalRaidBattles[raid.id] = new KeyValuePair<string, long>(key, damageOf(raid, player));
             return new Dictionary<string, object> { { "grhash", key }, { "boss_data", new Dictionary<string, object> { { "btl_start_at", now() } } } };
         }
 
         // The end of a started global raid battle: the damage the player gave in it (in the raid's room), the damages that
-        // reach each clear rank, and the highest rank the player's damage to the raid reaches (-1: none).
+        // reach each clear rank and their rewards (each given once, when its rank is first reached), and the highest rank
+        // the player's damage to the raid reaches (-1: none).
         [Call("global_raidboss/battle_end")]
         Dictionary<string, object> globalRaidEnd(Player player, Dictionary<string, object> param)
         {
@@ -366,15 +371,28 @@ namespace GameServer
             long total;
             lock (raid) total = damageOf(raid, player);
             Dictionary<string, object> rankList = new Dictionary<string, object>();
+            Dictionary<string, object> reward = new Dictionary<string, object>();
             int clearRank = -1;
+            int given;
+            if (!player.globalRaidRanksGiven.TryGetValue(raid.id, out given)) given = -1;
             for (int i = 0; i < raid.rankDamages.Count; i++)
             {
                 rankList[i.ToString()] = raid.rankDamages[i];
                 if (raid.rankDamages[i] <= total) clearRank = i;
+                // Each clear rank's reward, put in the present box when the rank is first reached.
+                List<object> item = (List<object>)raid.rankRewards[i];
+                int present = clearRank == i && i > given ? player.givePresent((string)item[0], Convert.ToInt32(item[1]), globalRaidPresent_g) : 0;
+                reward[i.ToString()] = new Dictionary<string, object> { { "0", new Dictionary<string, object>
+                    {
+                        { "itemId", item[0] }, { "amount", item[1] }, { "inbox_id", present == 0 ? string.Empty : present.ToString() },
+                        { "is_new", present == 0 ? 0 : 1 }, { "rarity", 3 + i },
+                    } } };
             }
+            player.globalRaidRanksGiven[raid.id] = Math.Max(given, clearRank);
             return new Dictionary<string, object>
             {
                 { "damage", total - battle.Value },
+                { "reward", reward },
                 { "next_use_bp", raid.useBp },
                 { "rank_list", rankList },
                 { "clear_rank", clearRank },

@@ -21,6 +21,7 @@ namespace GameServer
         public long startAt;		// server seconds (UTC)
         public long endAt;			// the boss escapes then
         public readonly List<long> rankDamages = new List<long>();	// a global raid's damages that reach each clear rank
+        public readonly List<object> rankRewards = new List<object>();	// and each rank's reward, [item id, amount]
         public readonly HashSet<string> members = new HashSet<string>();	// the user ids that entered its lobby
         public readonly Dictionary<string, long> damages = new Dictionary<string, long>();	// the damage each member gave in the raid's room, by user id
 
@@ -40,6 +41,8 @@ namespace GameServer
         // The global raid battles the player has started and not ended, by raid id: the battle's key and the player's
         // damage to the raid when it started.
         public readonly Dictionary<int, KeyValuePair<string, long>> globalRaidBattles = new Dictionary<int, KeyValuePair<string, long>>();
+        // The highest clear rank of each global raid whose reward the player was given, by raid id.
+        public readonly Dictionary<int, int> globalRaidRanksGiven = new Dictionary<int, int>();
         // Battle points (the profile's bp, up to max_bp), which a raid battle takes; a new player's are full. Below the
         // most they come back as the client counts them (UserBattlePoint): the defines' battlePointRecoverPt each
         // battlePointRecoverUnitTimeSeconds from the last recovery (server seconds, the profile's last_recovery_bp).
