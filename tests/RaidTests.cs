@@ -149,4 +149,61 @@ public class RaidTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The global raid (issue 55): the town points to it and the raid tab lists it before the player's own; the player
+    // enters it (its battle point taken), deals damage that reaches its first clear rank, whose reward the finish screen
+    // gives once, and fights it again from the finish screen's retry.
+    [Fact]
+    public void GlobalRaidIsEnteredFoughtAndFoughtAgainFromItsFinishScreen()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Assert.True(EngineLoop.RunUntil(() => HudMain.Instance.Politic.isOpenGlobalRaid(), 60 * 30));
+            Device.tap(HudMain.Instance.Politic, "battleButton_");
+            QuestSelectView view = null;
+            Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+            Device.tap(view, "objectHolder_.stateMenu_.raidButton_.button_");
+            QuestSelectRaidSearchItem boss = null;
+            Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && i.name.EndsWith("_0"))) != null, 60 * 10));
+            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().Count(i => i.gameObject.activeInHierarchy));
+            Device.tap(Device.field<BTButton>(boss, "basePanel_"));
+            QuestSelectRaidDifficultyItem difficulty = null;
+            Assert.True(EngineLoop.RunUntil(() => (difficulty = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidDifficultyItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
+            Device.tap(Device.field<BTButton>(difficulty, "basePanel_"));
+            QuestSelectRaidItemExpand expand = null;
+            Assert.True(EngineLoop.RunUntil(() => (expand = difficulty.GetComponentInChildren<QuestSelectRaidItemExpand>()) != null, 60 * 10));
+            Device.tap(Device.field<UIButton>(expand, "battleStartButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            waitForBattle();
+            GameServer.Raid raid = device.Server.FindRaid(ServiceLocator<NestPhotonManager>.Instance.CurrentRaidId);
+            Assert.True(raid.isGlobal);
+            int presents = player.inbox.Count;
+
+            for (int battle = 1; battle <= 2; battle++)
+            {
+                Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
+                Assert.True(EngineLoop.RunUntil(() => raid.damages.ContainsKey(player.userId) && raid.damages[player.userId] >= battle * raid.rankDamages[0], 60 * 60));
+                Assert.Equal(5 - battle * raid.useBp, player.battlePoints);
+                Device.tap(HudMain.Instance.Battle, "retreatBtn_");
+                Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+                Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+                GlobalRaidFinish finish = null;
+                Assert.True(EngineLoop.RunUntil(() => (finish = Device.open<GlobalRaidFinish>()) != null, 60 * 10));
+                // The first clear rank is reached: its reward is put in the present box once.
+                Assert.Equal(0, Device.field<int>(finish, "ClearRank"));
+                Assert.Equal(presents + 1, player.inbox.Count);
+                if (battle == 2) break;
+                Device.tap(Device.field<UIButton>(finish, "retryButton_"));
+                raidResultRestartWindow restart = null;
+                Assert.True(EngineLoop.RunUntil(() => (restart = Device.open<raidResultRestartWindow>()) != null, 60 * 10));
+                Device.tap(Device.field<BTButton>(restart, "yesNext_"));
+                Assert.True(EngineLoop.RunUntil(() => Device.open<GlobalRaidFinish>() == null, 60 * 10));
+                waitForBattle();
+            }
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }

@@ -94,6 +94,7 @@ namespace GameServer
                 { "isGt", tournamentHeld() ? tournamentFinalists_g : 0 },
                 { "reward_version", 0 },
                 { "is_matching_stop", 0 },
+                { "raid_cnt", raidCount(player) },
             };
             if (guild == null) return reply;
             reply["guild_id"] = guild.id;

@@ -72,6 +72,16 @@ namespace GameServer
             return false;
         }
 
+        // The town's raid pointers (guild_battle/get_state's raid_cnt): the global raids living, the player's own raids
+        // living and the raid mode, as get_battle_unlock_info tells it.
+        Dictionary<string, object> raidCount(Player player)
+        {
+            int count = 0, local = 0;
+            foreach (Raid raid in globalRaids()) if (!raid.IsOver(now())) count++;
+            foreach (Raid raid in player.raids.Values) if (!raid.isGlobal && !raid.IsOver(now())) local++;
+            return new Dictionary<string, object> { { "count", count }, { "local_count", local }, { "type", count > 0 ? 2 : 1 } };
+        }
+
         // A raid by its id, or null.
         public Raid FindRaid(int id)
         {
