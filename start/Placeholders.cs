@@ -1777,5 +1777,16 @@ static class Placeholders
 
 		// Global raids (issue 55): a battle's finish screen (its retry and home buttons).
 		prefab("GlobalRaidFinish", typeof(GlobalRaidFinish));
+		// Its closing result after its end (the ranking's rows are the raid result's, raidResultRank; the sliders size the
+		// ranking and the scores, and the lower scores' texts are GlobalRaidResultScoreTexts).
+		prefab("globalRaidResult", () =>
+		{
+			GameObject result = wired("globalRaidResult", typeof(GlobalRaidResult));
+			GlobalRaidResult script = result.GetComponent<GlobalRaidResult>();
+			listSlider(script, "slider_");
+			listSlider(script, "scoreScroll_");
+			Program.wire(part(script, "botTextsObj_").AddComponent<GlobalRaidResultScoreTexts>());
+			return result;
+		});
 	}
 }

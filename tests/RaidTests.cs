@@ -182,6 +182,7 @@ public class RaidTests
             Assert.True(raid.isGlobal);
             int presents = player.inbox.Count;
 
+            GlobalRaidFinish finish = null;
             for (int battle = 1; battle <= 2; battle++)
             {
                 Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
@@ -190,7 +191,6 @@ public class RaidTests
                 Device.tap(HudMain.Instance.Battle, "retreatBtn_");
                 Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
                 Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
-                GlobalRaidFinish finish = null;
                 Assert.True(EngineLoop.RunUntil(() => (finish = Device.open<GlobalRaidFinish>()) != null, 60 * 10));
                 // The first clear rank is reached: its reward is put in the present box once.
                 Assert.Equal(0, Device.field<int>(finish, "ClearRank"));
@@ -203,6 +203,20 @@ public class RaidTests
                 Assert.True(EngineLoop.RunUntil(() => Device.open<GlobalRaidFinish>() == null, 60 * 10));
                 waitForBattle();
             }
+
+            // Once the raid has ended (its end put at now, as time passes), the finish screen's home leads to the raid list,
+            // where the joined raid opens its closing result: the ranking names the player with its damage, and the closing
+            // reward is given once.
+            lock (raid) raid.endAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Device.tap(Device.field<UIButton>(finish, "homeButton_"));
+            QuestSelectCalledRaidItem called = null;
+            Assert.True(EngineLoop.RunUntil(() => (called = UnityEngine.Object.FindObjectsOfType<QuestSelectCalledRaidItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && i.ListItemData.IsResult)) != null, 60 * 20));
+            Device.tap(Device.field<BTButton>(called, "basePanel_"));
+            raidResultRank row = null;
+            Assert.True(EngineLoop.RunUntil(() => Device.open<GlobalRaidResult>() != null && (row = Device.open<raidResultRank>()) != null, 60 * 10));
+            Assert.Equal(player.name, Device.field<TextMesh>(row, "userName_").text);
+            Assert.Equal(raid.damages[player.userId].ToString("N0"), Device.field<SpriteText>(row, "userDamage_").Text);
+            Assert.Equal(presents + 2, player.inbox.Count);
             Assert.Empty(device.Exceptions);
         }
     }

@@ -15,7 +15,8 @@ namespace GameServer
         const int questCoop_g = 4;
 
         // Each kind of battle, open while its table holds something to play (PvP always); the raids are of type 2
-        // (GLOBAL_RAID: the global raids listed before the player's own) while a global raid lives, else 1 (LOCAL_RAID).
+        // (GLOBAL_RAID: the global raids listed before the player's own) while a global raid lives or the result of one the
+        // player joined waits, else 1 (LOCAL_RAID).
         [Call("user/get_battle_unlock_info")]
         Dictionary<string, object> userGetBattleUnlockInfo(Player player, Dictionary<string, object> param)
         {
@@ -26,7 +27,7 @@ namespace GameServer
                         { "pvp", new Dictionary<string, object>() },
                         { "quest", openInfo(Tables.Rows("quest_" + questStory_g + "_list").Count > 0) },
                         { "event_quest", openInfo(Tables.Rows("quest_" + questEvent_g + "_list").Count > 0) },
-                        { "raidboss", new Dictionary<string, object> { { "open", Tables.Rows("raidboss_call").Count > 0 ? 1 : 0 }, { "type", globalRaidLives() ? 2 : 1 }, { "is_new", 0 } } },
+                        { "raidboss", new Dictionary<string, object> { { "open", Tables.Rows("raidboss_call").Count > 0 ? 1 : 0 }, { "type", globalRaidLives(player) ? 2 : 1 }, { "is_new", 0 } } },
                         { "coop_quest", openInfo(Tables.Rows("quest_" + questCoop_g + "_list").Count > 0) },
                     } },
                 { "nview_union_raidboss", new Dictionary<string, object>() },

@@ -60,15 +60,19 @@ namespace GameServer
                 raid.endAt = raid.startAt + Convert.ToInt64(r["time_sec"]);
                 foreach (object damage in (List<object>)r["rank_damage"]) raid.rankDamages.Add(Convert.ToInt64(damage));
                 raid.rankRewards.AddRange((List<object>)r["rank_reward"]);
+                raid.closeReward = (List<object>)r["close_reward"];
                 globalRaids_.Add(keep(raid));
             }
             return globalRaids_;
         }
 
-        // Whether a global raid lives now.
-        bool globalRaidLives()
+        // Whether a global raid lives now, or one the player joined has ended and its result waits for the player.
+        bool globalRaidLives(Player player)
         {
-            foreach (Raid raid in globalRaids()) if (!raid.IsOver(now())) return true;
+            foreach (Raid raid in globalRaids())
+            {
+                if (!raid.IsOver(now()) || player.raids.ContainsKey(raid.id) && !player.raidResultsTaken.Contains(raid.id)) return true;
+            }
             return false;
         }
 
@@ -79,7 +83,7 @@ namespace GameServer
             int count = 0, local = 0;
             foreach (Raid raid in globalRaids()) if (!raid.IsOver(now())) count++;
             foreach (Raid raid in player.raids.Values) if (!raid.isGlobal && !raid.IsOver(now())) local++;
-            return new Dictionary<string, object> { { "count", count }, { "local_count", local }, { "type", count > 0 ? 2 : 1 } };
+            return new Dictionary<string, object> { { "count", count }, { "local_count", local }, { "type", globalRaidLives(player) ? 2 : 1 } };
         }
 
         // A raid by its id, or null.
@@ -362,7 +366,11 @@ namespace GameServer
             if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
             if (!player.SpendBattlePoints(raid.useBp)) return null;
             string key = Guid.NewGuid().ToString("N");
-            lock (raid) player.globalRaidBattles[raid.id] = new KeyValuePair<string, long>(key, damageOf(raid, player));
+            lock (raid)
+            {
+                player.globalRaidBattles[raid.id] = new KeyValuePair<string, long>(key, damageOf(raid, player));
+                raid.battles++;
+            }
             return new Dictionary<string, object> { { "grhash", key }, { "boss_data", new Dictionary<string, object> { { "btl_start_at", now() } } } };
         }
 
@@ -411,14 +419,16 @@ namespace GameServer
             };
         }
 
-        // A global raid's result, once it has ended, for a player that joined it (once: the reward is taken with it): its
-        // members ranked by their damage, the highest, the whole and the player's damage, and how many joined.
+        // A global raid's result, once it has ended, for a player that joined it: its members ranked by their damage (with
+        // their name, level and guild), the highest, the whole and the player's damage, how many joined, how many reached
+        // each clear rank, the battles fought (the parts broken and skills used are told to no call: 0), and the first
+        // time only its closing reward (global_raidboss close_reward).
         [Call("global_raidboss/get_close_reward")]
         Dictionary<string, object> globalRaidCloseReward(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || !raid.isGlobal || !player.raids.ContainsKey(raid.id) || raid.endAt > now()) return null;
-            player.raidResultsTaken.Add(raid.id);
+            bool first = player.raidResultsTaken.Add(raid.id);
             List<KeyValuePair<string, long>> ranked;
             lock (raid) ranked = new List<KeyValuePair<string, long>>(raid.damages);
             ranked.Sort((a, b) => b.Value.CompareTo(a.Value));
@@ -426,21 +436,51 @@ namespace GameServer
             long whole = 0;
             for (int i = 0; i < ranked.Count; i++)
             {
-                ranking[i.ToString()] = new Dictionary<string, object> { { "viewer_id", int.Parse(ranked[i].Key) }, { "rank", i + 1 } };
+                Player member = FindPlayer(ranked[i].Key);
+                Guild guild = member == null ? null : memberGuild(member);
+                ranking[i.ToString()] = new Dictionary<string, object>
+                {
+                    { "viewer_id", int.Parse(ranked[i].Key) }, { "rank", i + 1 }, { "damage", ranked[i].Value },
+                    { "name", member == null ? string.Empty : member.name }, { "level", member == null ? 0 : member.level },
+                    { "guild_id", guild == null ? 0 : guild.id }, { "guild_flag_id", guild == null ? string.Empty : guild.flagId },
+                    { "guild_level", guild == null ? 0 : guild.level },
+                };
                 whole += ranked[i].Value;
             }
             long own;
             lock (raid) own = damageOf(raid, player);
-            return new Dictionary<string, object>
+            // How many members reached each clear rank, from the highest (gold, "0") down.
+            Dictionary<string, object> reached = new Dictionary<string, object>();
+            for (int i = 0; i < raid.rankDamages.Count; i++)
+            {
+                reached[(raid.rankDamages.Count - 1 - i).ToString()] = ranked.FindAll(r => r.Value >= raid.rankDamages[i]).Count;
+            }
+            Dictionary<string, object> reply = new Dictionary<string, object>
             {
                 { "ranking", ranking },
                 { "high_damage", ranked.Count > 0 ? ranked[0].Value : 0 },
                 { "total_damage", whole },
                 { "my_total_damage", own },
                 { "user_count", raid.members.Count },
+                { "user_clear_rank", reached },
+                { "total_battle", raid.battles },
+                { "total_broken_parts", 0 },
+                { "total_buff", 0 },
+                { "total_atk_skill", 0 },
+                { "most_buff", string.Empty },
                 { "clear_at", raid.endAt },
                 { "profile", player.Profile() },
             };
+            // The closing reward, put in the present box, the first time only.
+            if (first)
+            {
+                int present = player.givePresent((string)raid.closeReward[0], Convert.ToInt32(raid.closeReward[1]), globalRaidPresent_g);
+                reply["reward"] = new Dictionary<string, object> { { "0", new Dictionary<string, object>
+                    {
+                        { "itemId", raid.closeReward[0] }, { "amount", raid.closeReward[1] }, { "inbox_id", present.ToString() }, { "is_new", 1 }, { "rarity", 3 },
+                    } } };
+            }
+            return reply;
         }
 
         // The player's damage to a raid so far (called under the raid's lock).

@@ -22,6 +22,8 @@ namespace GameServer
         public long endAt;			// the boss escapes then
         public readonly List<long> rankDamages = new List<long>();	// a global raid's damages that reach each clear rank
         public readonly List<object> rankRewards = new List<object>();	// and each rank's reward, [item id, amount]
+        public List<object> closeReward;	// a global raid's reward at its close, [item id, amount]
+        public int battles;			// the global raid battles started against it
         public readonly HashSet<string> members = new HashSet<string>();	// the user ids that entered its lobby
         public readonly Dictionary<string, long> damages = new Dictionary<string, long>();	// the damage each member gave in the raid's room, by user id
 
