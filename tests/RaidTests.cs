@@ -152,9 +152,9 @@ public class RaidTests
 
     // The global raid (issue 55): the town points to it and the raid tab lists it before the player's own; the player
     // enters it (its battle point taken), deals damage that reaches its first clear rank, whose reward the finish screen
-    // gives once, and fights it again from the finish screen's retry.
+    // gives once, fights it again from the finish screen's retry, and after its end takes its closing result once.
     [Fact]
-    public void GlobalRaidIsEnteredFoughtAndFoughtAgainFromItsFinishScreen()
+    public void GlobalRaidIsFoughtTwiceFromTheRaidTabAndItsClosingResultRanksThePlayer()
     {
         using (Device device = new Device())
         {
