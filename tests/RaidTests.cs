@@ -14,8 +14,9 @@ public class RaidTests
     static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
 
     // From the town, a raid called as the player calls one: the battle button, the quest select's raid tab, its first
-    // raid boss, the boss's first difficulty, its call and the gold's confirmation; then the invite window (invite plays
-    // the taps in it) closed with its OK into the raid's lobby, once the lobby stands in the raid's room; the raid.
+    // raid boss that is not a global raid's, the boss's first difficulty, its call and the gold's confirmation; then the
+    // invite window (invite plays the taps in it) closed with its OK into the raid's lobby, once the lobby stands in the
+    // raid's room; the raid.
     public static GameServer.Raid callRaid(Device device, Action<BattleQuestRaidCallMemberWindow> invite = null)
     {
         Device.tap(HudMain.Instance.Politic, "battleButton_");
@@ -23,7 +24,7 @@ public class RaidTests
         Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
         Device.tap(view, "objectHolder_.stateMenu_.raidButton_.button_");
         QuestSelectRaidSearchItem boss = null;
-        Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
+        Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && !i.ListItemData.IsGlobal)) != null, 60 * 10));
         Device.tap(Device.field<BTButton>(boss, "basePanel_"));
         QuestSelectRaidDifficultyItem difficulty = null;
         Assert.True(EngineLoop.RunUntil(() => (difficulty = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidDifficultyItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));

@@ -5,7 +5,7 @@
 // chat/request_yell adds a yell request (a statement of type "yell" and its yell, which takes yellMaxBp_g yells, a
 // choice), chat/donate_yell gives one (this server keeps no battle points: it counts the yells). A replay is a statement
 // a battle log's share (battle/pvp/share_replay) adds: chat/get_replays lists them, chat/get_replay plays one. Battle
-// calls and friends' calls are posted by nothing this server keeps: their lists are empty.
+// calls and friends' calls are posted by a co-op room's (Api.Coop.cs) or a raid's (Api.Raid.cs) calls to members.
 using System;
 using System.Collections.Generic;
 
@@ -27,7 +27,7 @@ namespace GameServer
             public List<string> yells;
             public int replayLogId;
             public Dictionary<string, object> options;
-            public string type;	// a call's type ("coop", "coop_friend_call"); a statement's follows its kind
+            public string type;	// a call's type ("coop", "coop_friend_call", "raidboss", "raid_friend_call"); a statement's follows its kind
         }
 
         // The global chat, and each guild's chat by guild id, oldest first.
@@ -183,14 +183,25 @@ namespace GameServer
             return reply;
         }
 
-        // The player's friends' co-op calls after from_index (no raid is called to the chat).
+        // The player's friends' co-op calls after from_index and raid calls after from_raid_index (one list, one count of
+        // ids, as the client keeps both in one list).
         [Call("chat/get_coop_friend_calls")]
         Dictionary<string, object> chatGetCoopFriendCalls(Player player, Dictionary<string, object> param)
         {
             Dictionary<string, object> reply = chatRevisions(player);
-            reply["coop_calls"] = chatEntries(coopFriendCalls(player.userId), Convert.ToInt32(param["from_index"]));
-            reply["raid_calls"] = new Dictionary<string, object>();
+            reply["coop_calls"] = friendCalls(player, Convert.ToInt32(param["from_index"]), false);
+            reply["raid_calls"] = friendCalls(player, param.ContainsKey("from_raid_index") ? Convert.ToInt32(param["from_raid_index"]) : 0, true);
             return reply;
+        }
+
+        Dictionary<string, object> friendCalls(Player player, int from, bool raid)
+        {
+            Dictionary<string, object> calls = chatEntries(coopFriendCalls(player.userId), from);
+            foreach (string id in new List<string>(calls.Keys))
+            {
+                if (((string)((Dictionary<string, object>)calls[id])["type"] == raidFriendCall_g) != raid) calls.Remove(id);
+            }
+            return calls;
         }
 
         List<ChatEntry> guildBattleCalls(int guildId)

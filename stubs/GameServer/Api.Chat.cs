@@ -36,7 +36,8 @@ namespace GameServer
             Dictionary<string, object> reply = chatRevisions(player);
             reply["replays"] = new Dictionary<string, object>();
             reply["battle_calls"] = player.HasGuild ? chatEntries(guildBattleCalls(player.guildId), 0) : new Dictionary<string, object>();
-            reply["coop_calls"] = chatEntries(coopFriendCalls(player.userId), 0);
+            reply["coop_calls"] = friendCalls(player, 0, false);
+            reply["raid_calls"] = friendCalls(player, 0, true);
             reply["entries"] = player.HasGuild ? chatEntries(guildChat(player.guildId), 0) : new Dictionary<string, object>();
             reply["yells"] = chatYells(player);
             reply["user_yells_info"] = new Dictionary<string, object> { { "yell_donated", player.yellDonated }, { "yell_requested", player.yellRequested } };
@@ -74,7 +75,7 @@ namespace GameServer
             int calls = player.HasGuild ? guildBattleCalls(player.guildId).Count : 0;
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
-                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", guildChatYells(player) }, { "replay", 0 }, { "battle_call", calls }, { "coop_friend_call", coopFriendCalls(player.userId).Count } } },
+                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", guildChatYells(player) }, { "replay", 0 }, { "battle_call", calls }, { "coop_friend_call", coopFriendCalls(player.userId).Count }, { "raid_friend_call", coopFriendCalls(player.userId).Count } } },
                 { "last_entry_index", last },
                 { "last_battle_call_index", calls },
                 { "im_count", player.instantMessages.Count },

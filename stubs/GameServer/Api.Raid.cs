@@ -2,7 +2,7 @@
 // raidboss_call table (boss and difficulty) for its gold; the raid lives until it is slain or its time is up, is kept
 // once, by its id, for every player that takes part (Player.Raid.cs), and is fought in its room on the realtime
 // server's stand-in, which takes the damage off its HP under a lock on the raid. Calling members invites other accounts
-// to it. The global raids are those of the global_raidboss table, open to every player from the server's start for
+// to it (and calls them in the chat). The global raids are those of the global_raidboss table, open to every player from the server's start for
 // their time; each player fights one in a local room of its own.
 using System;
 using System.Collections.Generic;
@@ -16,6 +16,8 @@ namespace GameServer
         const int resultRaidEntryMax_g = 26020;
         const int resultRaidCallFailed_g = 1;
         const string globalRaidPresent_g = "INBOX_MSG_GlobalRaid";
+        const string raidCallBody_g = "ChatMsg_raidboss_called";
+        const string raidFriendCall_g = "raid_friend_call";
 
         readonly Dictionary<int, Raid> raids_ = new Dictionary<int, Raid>();
         int nextRaidId_ = 1;
@@ -314,16 +316,43 @@ namespace GameServer
         }
 
         // Invites to a raid the player takes part in: the player's guild members, its friends, or the other accounts.
+        // The guild's members and the friends are called in the chat too: a raid statement among the guild's battle calls,
+        // a raid friend call among each friend's calls (Api.Chat.Social.cs).
         [Call("raidboss/call_guild_members")]
         Dictionary<string, object> raidCallGuildMembers(Player player, Dictionary<string, object> param)
         {
-            return raidInvite(player, param, other => player.HasGuild && other.guildId == player.guildId);
+            Dictionary<string, object> reply = raidInvite(player, param, other => player.HasGuild && other.guildId == player.guildId);
+            if (reply != null && !reply.ContainsKey("result") && player.HasGuild) raidCall(guildBattleCalls(player.guildId), player, FindRaid(Convert.ToInt32(param["raidboss_id"])), "raidboss");
+            return reply;
         }
 
         [Call("raidboss/call_friend")]
         Dictionary<string, object> raidCallFriends(Player player, Dictionary<string, object> param)
         {
-            return raidInvite(player, param, other => player.friends.Contains(other.userId));
+            Dictionary<string, object> reply = raidInvite(player, param, other => player.friends.Contains(other.userId));
+            if (reply != null && !reply.ContainsKey("result"))
+            {
+                foreach (string friend in player.friends) raidCall(coopFriendCalls(friend), player, FindRaid(Convert.ToInt32(param["raidboss_id"])), raidFriendCall_g);
+            }
+            return reply;
+        }
+
+        // A call to a raid as the chat shows it (ChatItem_RaidObj): its message (ChatMsg_raidboss_called, a choice: no
+        // caller names the guild's) with its params (the caller, the boss's name and level), the boss's name and its
+        // escape time.
+        void raidCall(List<ChatEntry> calls, Player player, Raid raid, string type)
+        {
+            Dictionary<string, object> options;
+            lock (raid)
+            {
+                options = new Dictionary<string, object>
+                {
+                    { "params", new Dictionary<string, object> { { "0", player.name }, { "1", raid.name }, { "2", raid.level } } },
+                    { "name", raid.name },
+                    { "escape_at", raid.endAt },
+                };
+            }
+            calls.Add(new ChatEntry { id = calls.Count + 1, userId = player.userId, text = raidCallBody_g, time = now(), type = type, options = options });
         }
 
         [Call("raidboss/call_recomended_users")]
