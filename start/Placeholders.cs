@@ -136,6 +136,8 @@ static class Placeholders
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
 		// A co-op call's button takes the player to its room (ChatItemBase.toCoopBattle).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Coop].GetComponent<ChatItem_CoopObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toCoopBattle");
+		// A raid call's button takes the player to the raid tab (ChatItemBase.toRaidBoss).
+		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.RaidBoss].GetComponent<ChatItem_RaidObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toRaidBoss");
 		GameObject nameBg = new GameObject("nameBg");
 		nameBg.transform.parent = item.transform;
 		nameBg.AddComponent<UnityEngine.UI.Image>();

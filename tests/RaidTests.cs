@@ -221,4 +221,54 @@ public class RaidTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // A raid called to the chat (issue 55): another player, a guild member and friend of the player's, calls a raid boss
+    // and calls the guild's members and its friends to it: both calls show in the player's guild chat with the raid's
+    // escape time, and the guild call's battle button takes the player to the raid tab, which lists the raid; once the
+    // raid has escaped, the calls' buttons are off (as read at a later launch: a call's time is judged when it shows).
+    [Fact]
+    public void RaidCalledToTheChatShowsItsEscapeTimeAndItsButtonTakesAMemberToIt()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            GameServer.Player caller = device.Server.FindPlayer(other.UserId);
+            other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+            GameServer.Guild guild = device.Server.FindGuild(caller.guildId);
+            guild.members.Add(own);
+            own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            own.friends.Add(caller.userId);
+            caller.friends.Add(own.userId);
+            int raidId = Convert.ToInt32(other.Call("raidboss/call_boss", "boss_id", 1, "difficulty", 0)["raidboss_id"]);
+            other.Call("raidboss/call_guild_members", "raidboss_id", raidId);
+            other.Call("raidboss/call_friend", "raidboss_id", raidId);
+
+            ChatItem_RaidObj[] calls = raidCalls();
+            GameServer.Raid raid = device.Server.FindRaid(raidId);
+            Assert.All(calls, c => Assert.Equal(raid.endAt, Device.field<long>(c, "escapeTime_")));
+            Assert.All(calls, c => Assert.True(Device.field<UnityEngine.UI.Button>(c, "battleButton_").interactable));
+            ChatItem_RaidObj call = Array.Find(calls, c => Device.field<ChatStatement>(c, "statement_").Type == ChatStatement.ChatType.RaidBoss);
+            Device.click(Device.field<UnityEngine.UI.Button>(call, "battleButton_"));
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectsOfType<QuestSelectCalledRaidItem>().Any(i => i.gameObject.activeInHierarchy && i.ListItemData.Id == raidId.ToString()), 60 * 20));
+
+            // The raid escapes (its end put at now, as time passes); the calls read at a later launch are off.
+            lock (raid) raid.endAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Assert.True(device.Relaunch());
+            Assert.All(raidCalls(), c => Assert.False(Device.field<UnityEngine.UI.Button>(c, "battleButton_").interactable));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The chat opened by its shown open button, once it shows both raid calls (the guild's and the friend's).
+    static ChatItem_RaidObj[] raidCalls()
+    {
+        ChatOpenButton open = HudMain.Instance.Politic.ChatViewObj.transform.Find("openButton_").GetComponent<ChatOpenButton>();
+        Assert.True(EngineLoop.RunUntil(() => open.gameObject.activeInHierarchy, 60 * 10));
+        open.OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+        ChatItem_RaidObj[] calls = null;
+        Assert.True(EngineLoop.RunUntil(() => (calls = Array.FindAll(UnityEngine.Object.FindObjectsOfType<ChatItem_RaidObj>(), c => c.gameObject.activeInHierarchy)).Length == 2, 60 * 10));
+        return calls;
+    }
 }

@@ -28,6 +28,7 @@ namespace GameServer
             public int replayLogId;
             public Dictionary<string, object> options;
             public string type;	// a call's type ("coop", "coop_friend_call", "raidboss", "raid_friend_call"); a statement's follows its kind
+            public Raid raid;	// a raid call's raid, whose escape time its options tell as it stands
         }
 
         // The global chat, and each guild's chat by guild id, oldest first.
@@ -274,6 +275,7 @@ namespace GameServer
                     { "authority", sender.guildAuthority },
                     { "battle_score", sender.battleScore },
                 };
+                if (e.raid != null) lock (e.raid) e.options["escape_at"] = e.raid.endAt;
                 if (e.options != null) entry["options"] = e.options;
                 entries[e.id.ToString()] = entry;
             }

@@ -339,20 +339,15 @@ namespace GameServer
 
         // A call to a raid as the chat shows it (ChatItem_RaidObj): its message (ChatMsg_raidboss_called, a choice: no
         // caller names the guild's) with its params (the caller, the boss's name and level), the boss's name and its
-        // escape time.
+        // escape time (the raid's as it stands when listed).
         void raidCall(List<ChatEntry> calls, Player player, Raid raid, string type)
         {
-            Dictionary<string, object> options;
-            lock (raid)
+            Dictionary<string, object> options = new Dictionary<string, object>
             {
-                options = new Dictionary<string, object>
-                {
-                    { "params", new Dictionary<string, object> { { "0", player.name }, { "1", raid.name }, { "2", raid.level } } },
-                    { "name", raid.name },
-                    { "escape_at", raid.endAt },
-                };
-            }
-            calls.Add(new ChatEntry { id = calls.Count + 1, userId = player.userId, text = raidCallBody_g, time = now(), type = type, options = options });
+                { "params", new Dictionary<string, object> { { "0", player.name }, { "1", raid.name }, { "2", raid.level } } },
+                { "name", raid.name },
+            };
+            calls.Add(new ChatEntry { id = calls.Count + 1, userId = player.userId, text = raidCallBody_g, time = now(), type = type, options = options, raid = raid });
         }
 
         [Call("raidboss/call_recomended_users")]
