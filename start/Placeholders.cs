@@ -136,6 +136,8 @@ static class Placeholders
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
 		// A co-op call's button takes the player to its room (ChatItemBase.toCoopBattle).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Coop].GetComponent<ChatItem_CoopObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toCoopBattle");
+		// A raid call's button takes the player to the raid tab (ChatItemBase.toRaidBoss).
+		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.RaidBoss].GetComponent<ChatItem_RaidObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toRaidBoss");
 		GameObject nameBg = new GameObject("nameBg");
 		nameBg.transform.parent = item.transform;
 		nameBg.AddComponent<UnityEngine.UI.Image>();
@@ -1787,6 +1789,20 @@ static class Placeholders
 			GameObject entry = wired("rentalLogHudListItem", typeof(LogHudRentalListItem));
 			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
 			return entry;
+		});
+
+		// Global raids (issue 55): a battle's finish screen (its retry and home buttons).
+		prefab("GlobalRaidFinish", typeof(GlobalRaidFinish));
+		// Its closing result after its end (the ranking's rows are the raid result's, raidResultRank; the sliders size the
+		// ranking and the scores, and the lower scores' texts are GlobalRaidResultScoreTexts).
+		prefab("globalRaidResult", () =>
+		{
+			GameObject result = wired("globalRaidResult", typeof(GlobalRaidResult));
+			GlobalRaidResult script = result.GetComponent<GlobalRaidResult>();
+			listSlider(script, "slider_");
+			listSlider(script, "scoreScroll_");
+			Program.wire(part(script, "botTextsObj_").AddComponent<GlobalRaidResultScoreTexts>());
+			return result;
 		});
 	}
 }

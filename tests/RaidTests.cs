@@ -14,8 +14,9 @@ public class RaidTests
     static PoliticMap Map { get { return ServiceLocator<PoliticMap>.Instance; } }
 
     // From the town, a raid called as the player calls one: the battle button, the quest select's raid tab, its first
-    // raid boss, the boss's first difficulty, its call and the gold's confirmation; then the invite window (invite plays
-    // the taps in it) closed with its OK into the raid's lobby, once the lobby stands in the raid's room; the raid.
+    // raid boss that is not a global raid's, the boss's first difficulty, its call and the gold's confirmation; then the
+    // invite window (invite plays the taps in it) closed with its OK into the raid's lobby, once the lobby stands in the
+    // raid's room; the raid.
     public static GameServer.Raid callRaid(Device device, Action<BattleQuestRaidCallMemberWindow> invite = null)
     {
         Device.tap(HudMain.Instance.Politic, "battleButton_");
@@ -23,7 +24,7 @@ public class RaidTests
         Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
         Device.tap(view, "objectHolder_.stateMenu_.raidButton_.button_");
         QuestSelectRaidSearchItem boss = null;
-        Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
+        Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && !i.ListItemData.IsGlobal)) != null, 60 * 10));
         Device.tap(Device.field<BTButton>(boss, "basePanel_"));
         QuestSelectRaidDifficultyItem difficulty = null;
         Assert.True(EngineLoop.RunUntil(() => (difficulty = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidDifficultyItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
@@ -148,5 +149,126 @@ public class RaidTests
             Assert.Equal(5, player.RecoveredBattlePoints());
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The global raid (issue 55): the town points to it and the raid tab lists it before the player's own; the player
+    // enters it (its battle point taken), deals damage that reaches its first clear rank, whose reward the finish screen
+    // gives once, fights it again from the finish screen's retry, and after its end takes its closing result once.
+    [Fact]
+    public void GlobalRaidIsFoughtTwiceFromTheRaidTabAndItsClosingResultRanksThePlayer()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Assert.True(EngineLoop.RunUntil(() => HudMain.Instance.Politic.isOpenGlobalRaid(), 60 * 30));
+            Device.tap(HudMain.Instance.Politic, "battleButton_");
+            QuestSelectView view = null;
+            Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+            Device.tap(view, "objectHolder_.stateMenu_.raidButton_.button_");
+            QuestSelectRaidSearchItem boss = null;
+            Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && i.name.EndsWith("_0"))) != null, 60 * 10));
+            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().Count(i => i.gameObject.activeInHierarchy));
+            Device.tap(Device.field<BTButton>(boss, "basePanel_"));
+            QuestSelectRaidDifficultyItem difficulty = null;
+            Assert.True(EngineLoop.RunUntil(() => (difficulty = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidDifficultyItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
+            Device.tap(Device.field<BTButton>(difficulty, "basePanel_"));
+            QuestSelectRaidItemExpand expand = null;
+            Assert.True(EngineLoop.RunUntil(() => (expand = difficulty.GetComponentInChildren<QuestSelectRaidItemExpand>()) != null, 60 * 10));
+            Device.tap(Device.field<UIButton>(expand, "battleStartButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            waitForBattle();
+            GameServer.Raid raid = device.Server.FindRaid(ServiceLocator<NestPhotonManager>.Instance.CurrentRaidId);
+            Assert.True(raid.isGlobal);
+            int presents = player.inbox.Count;
+
+            GlobalRaidFinish finish = null;
+            for (int battle = 1; battle <= 2; battle++)
+            {
+                Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
+                Assert.True(EngineLoop.RunUntil(() => raid.damages.ContainsKey(player.userId) && raid.damages[player.userId] >= battle * raid.rankDamages[0], 60 * 60));
+                Assert.Equal(5 - battle * raid.useBp, player.battlePoints);
+                Device.tap(HudMain.Instance.Battle, "retreatBtn_");
+                Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+                Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+                Assert.True(EngineLoop.RunUntil(() => (finish = Device.open<GlobalRaidFinish>()) != null, 60 * 10));
+                // The first clear rank is reached: its reward is put in the present box once.
+                Assert.Equal(0, Device.field<int>(finish, "ClearRank"));
+                Assert.Equal(presents + 1, player.inbox.Count);
+                if (battle == 2) break;
+                Device.tap(Device.field<UIButton>(finish, "retryButton_"));
+                raidResultRestartWindow restart = null;
+                Assert.True(EngineLoop.RunUntil(() => (restart = Device.open<raidResultRestartWindow>()) != null, 60 * 10));
+                Device.tap(Device.field<BTButton>(restart, "yesNext_"));
+                Assert.True(EngineLoop.RunUntil(() => Device.open<GlobalRaidFinish>() == null, 60 * 10));
+                waitForBattle();
+            }
+
+            // Once the raid has ended (its end put at now, as time passes), the finish screen's home leads to the raid list,
+            // where the joined raid opens its closing result: the ranking names the player with its damage, and the closing
+            // reward is given once.
+            lock (raid) raid.endAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Device.tap(Device.field<UIButton>(finish, "homeButton_"));
+            QuestSelectCalledRaidItem called = null;
+            Assert.True(EngineLoop.RunUntil(() => (called = UnityEngine.Object.FindObjectsOfType<QuestSelectCalledRaidItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && i.ListItemData.IsResult)) != null, 60 * 20));
+            Device.tap(Device.field<BTButton>(called, "basePanel_"));
+            raidResultRank row = null;
+            Assert.True(EngineLoop.RunUntil(() => Device.open<GlobalRaidResult>() != null && (row = Device.open<raidResultRank>()) != null, 60 * 10));
+            Assert.Equal(player.name, Device.field<TextMesh>(row, "userName_").text);
+            Assert.Equal(raid.damages[player.userId].ToString("N0"), Device.field<SpriteText>(row, "userDamage_").Text);
+            Assert.Equal(presents + 2, player.inbox.Count);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A raid called to the chat (issue 55): another player, a guild member and friend of the player's, calls a raid boss
+    // and calls the guild's members and its friends to it: both calls show in the player's guild chat with the raid's
+    // escape time, and the guild call's battle button takes the player to the raid tab, which lists the raid; once the
+    // raid has escaped, the calls' buttons are off (as read at a later launch: a call's time is judged when it shows).
+    [Fact]
+    public void RaidCalledToTheChatShowsItsEscapeTimeAndItsButtonTakesAMemberToIt()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            GameServer.Player caller = device.Server.FindPlayer(other.UserId);
+            other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+            GameServer.Guild guild = device.Server.FindGuild(caller.guildId);
+            guild.members.Add(own);
+            own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            own.friends.Add(caller.userId);
+            caller.friends.Add(own.userId);
+            int raidId = Convert.ToInt32(other.Call("raidboss/call_boss", "boss_id", 1, "difficulty", 0)["raidboss_id"]);
+            other.Call("raidboss/call_guild_members", "raidboss_id", raidId);
+            other.Call("raidboss/call_friend", "raidboss_id", raidId);
+
+            ChatItem_RaidObj[] calls = raidCalls();
+            GameServer.Raid raid = device.Server.FindRaid(raidId);
+            Assert.All(calls, c => Assert.Equal(raid.endAt, Device.field<long>(c, "escapeTime_")));
+            Assert.All(calls, c => Assert.True(Device.field<UnityEngine.UI.Button>(c, "battleButton_").interactable));
+            ChatItem_RaidObj call = Array.Find(calls, c => Device.field<ChatStatement>(c, "statement_").Type == ChatStatement.ChatType.RaidBoss);
+            Device.click(Device.field<UnityEngine.UI.Button>(call, "battleButton_"));
+            Assert.True(EngineLoop.RunUntil(() => UnityEngine.Object.FindObjectsOfType<QuestSelectCalledRaidItem>().Any(i => i.gameObject.activeInHierarchy && i.ListItemData.Id == raidId.ToString()), 60 * 20));
+
+            // The raid escapes (its end put at now, as time passes); the calls read at a later launch are off.
+            lock (raid) raid.endAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Assert.True(device.Relaunch());
+            Assert.All(raidCalls(), c => Assert.False(Device.field<UnityEngine.UI.Button>(c, "battleButton_").interactable));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The chat opened by its shown open button, once it shows both raid calls (the guild's and the friend's).
+    static ChatItem_RaidObj[] raidCalls()
+    {
+        ChatOpenButton open = HudMain.Instance.Politic.ChatViewObj.transform.Find("openButton_").GetComponent<ChatOpenButton>();
+        Assert.True(EngineLoop.RunUntil(() => open.gameObject.activeInHierarchy, 60 * 10));
+        open.OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+        ChatItem_RaidObj[] calls = null;
+        Assert.True(EngineLoop.RunUntil(() => (calls = Array.FindAll(UnityEngine.Object.FindObjectsOfType<ChatItem_RaidObj>(), c => c.gameObject.activeInHierarchy)).Length == 2, 60 * 10));
+        return calls;
     }
 }

@@ -92,6 +92,7 @@ namespace GameServer
                 { "isGt", tournamentHeld() ? tournamentFinalists_g : 0 },
                 { "reward_version", 0 },
                 { "is_matching_stop", 0 },
+                { "raid_cnt", raidCount(player) },
             };
             addGuildBankNews(player, reply);
             if (guild == null) return reply;

@@ -2,7 +2,7 @@
 // raidboss_call table (boss and difficulty) for its gold; the raid lives until it is slain or its time is up, is kept
 // once, by its id, for every player that takes part (Player.Raid.cs), and is fought in its room on the realtime
 // server's stand-in, which takes the damage off its HP under a lock on the raid. Calling members invites other accounts
-// to it. The global raids are those of the global_raidboss table, open to every player from the server's start for
+// to it (and calls them in the chat). The global raids are those of the global_raidboss table, open to every player from the server's start for
 // their time; each player fights one in a local room of its own.
 using System;
 using System.Collections.Generic;
@@ -15,6 +15,9 @@ namespace GameServer
         const int resultRaidEscaped_g = 26004;
         const int resultRaidEntryMax_g = 26020;
         const int resultRaidCallFailed_g = 1;
+        const string globalRaidPresent_g = "INBOX_MSG_GlobalRaid";
+        const string raidCallBody_g = "ChatMsg_raidboss_called";
+        const string raidFriendCall_g = "raid_friend_call";
 
         readonly Dictionary<int, Raid> raids_ = new Dictionary<int, Raid>();
         int nextRaidId_ = 1;
@@ -58,9 +61,31 @@ namespace GameServer
                 raid.hp = raid.maxHp;
                 raid.endAt = raid.startAt + Convert.ToInt64(r["time_sec"]);
                 foreach (object damage in (List<object>)r["rank_damage"]) raid.rankDamages.Add(Convert.ToInt64(damage));
+                raid.rankRewards.AddRange((List<object>)r["rank_reward"]);
+                raid.closeReward = (List<object>)r["close_reward"];
                 globalRaids_.Add(keep(raid));
             }
             return globalRaids_;
+        }
+
+        // Whether a global raid lives now, or one the player joined has ended and its result waits for the player.
+        bool globalRaidLives(Player player)
+        {
+            foreach (Raid raid in globalRaids())
+            {
+                if (!raid.IsOver(now()) || player.raids.ContainsKey(raid.id) && !player.raidResultsTaken.Contains(raid.id)) return true;
+            }
+            return false;
+        }
+
+        // The town's raid pointers (guild_battle/get_state's raid_cnt): the global raids living, the player's own raids
+        // living and the raid mode, as get_battle_unlock_info tells it.
+        Dictionary<string, object> raidCount(Player player)
+        {
+            int count = 0, local = 0;
+            foreach (Raid raid in globalRaids()) if (!raid.IsOver(now())) count++;
+            foreach (Raid raid in player.raids.Values) if (!raid.isGlobal && !raid.IsOver(now())) local++;
+            return new Dictionary<string, object> { { "count", count }, { "local_count", local }, { "type", globalRaidLives(player) ? 2 : 1 } };
         }
 
         // A raid by its id, or null.
@@ -291,16 +316,38 @@ namespace GameServer
         }
 
         // Invites to a raid the player takes part in: the player's guild members, its friends, or the other accounts.
+        // The guild's members and the friends are called in the chat too: a raid statement among the guild's battle calls,
+        // a raid friend call among each friend's calls (Api.Chat.Social.cs).
         [Call("raidboss/call_guild_members")]
         Dictionary<string, object> raidCallGuildMembers(Player player, Dictionary<string, object> param)
         {
-            return raidInvite(player, param, other => player.HasGuild && other.guildId == player.guildId);
+            Dictionary<string, object> reply = raidInvite(player, param, other => player.HasGuild && other.guildId == player.guildId);
+            if (reply != null && !reply.ContainsKey("result") && player.HasGuild) raidCall(guildBattleCalls(player.guildId), player, FindRaid(Convert.ToInt32(param["raidboss_id"])), "raidboss");
+            return reply;
         }
 
         [Call("raidboss/call_friend")]
         Dictionary<string, object> raidCallFriends(Player player, Dictionary<string, object> param)
         {
-            return raidInvite(player, param, other => player.friends.Contains(other.userId));
+            Dictionary<string, object> reply = raidInvite(player, param, other => player.friends.Contains(other.userId));
+            if (reply != null && !reply.ContainsKey("result"))
+            {
+                foreach (string friend in player.friends) raidCall(coopFriendCalls(friend), player, FindRaid(Convert.ToInt32(param["raidboss_id"])), raidFriendCall_g);
+            }
+            return reply;
+        }
+
+        // A call to a raid as the chat shows it (ChatItem_RaidObj): its message (ChatMsg_raidboss_called, a choice: no
+        // caller names the guild's) with its params (the caller, the boss's name and level), the boss's name and its
+        // escape time (the raid's as it stands when listed).
+        void raidCall(List<ChatEntry> calls, Player player, Raid raid, string type)
+        {
+            Dictionary<string, object> options = new Dictionary<string, object>
+            {
+                { "params", new Dictionary<string, object> { { "0", player.name }, { "1", raid.name }, { "2", raid.level } } },
+                { "name", raid.name },
+            };
+            calls.Add(new ChatEntry { id = calls.Count + 1, userId = player.userId, text = raidCallBody_g, time = now(), type = type, options = options, raid = raid });
         }
 
         [Call("raidboss/call_recomended_users")]
@@ -333,20 +380,27 @@ namespace GameServer
             return new Dictionary<string, object> { { "boss_info", new Dictionary<string, object> { { "local_room_id", int.Parse(player.userId) } } } };
         }
 
-        // A battle against a global raid the player entered, while it lives: its key (which its end gives back) and its start.
+        // A battle against a global raid the player entered, while it lives, for its battle points: its key (which its end
+        // gives back) and its start.
         [Call("global_raidboss/battle_start")]
         Dictionary<string, object> globalRaidStart(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || !raid.isGlobal || !raid.members.Contains(player.userId)) return null;
             if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
+            if (!player.SpendBattlePoints(raid.useBp)) return null;
             string key = Guid.NewGuid().ToString("N");
-            lock (raid) player.globalRaidBattles[raid.id] = new KeyValuePair<string, long>(key, damageOf(raid, player));
+            lock (raid)
+            {
+                player.globalRaidBattles[raid.id] = new KeyValuePair<string, long>(key, damageOf(raid, player));
+                raid.battles++;
+            }
             return new Dictionary<string, object> { { "grhash", key }, { "boss_data", new Dictionary<string, object> { { "btl_start_at", now() } } } };
         }
 
         // The end of a started global raid battle: the damage the player gave in it (in the raid's room), the damages that
-        // reach each clear rank, and the highest rank the player's damage to the raid reaches (-1: none).
+        // reach each clear rank and their rewards (each given once, when its rank is first reached), and the highest rank
+        // the player's damage to the raid reaches (-1: none).
         [Call("global_raidboss/battle_end")]
         Dictionary<string, object> globalRaidEnd(Player player, Dictionary<string, object> param)
         {
@@ -359,15 +413,28 @@ namespace GameServer
             long total;
             lock (raid) total = damageOf(raid, player);
             Dictionary<string, object> rankList = new Dictionary<string, object>();
+            Dictionary<string, object> reward = new Dictionary<string, object>();
             int clearRank = -1;
+            int given;
+            if (!player.globalRaidRanksGiven.TryGetValue(raid.id, out given)) given = -1;
             for (int i = 0; i < raid.rankDamages.Count; i++)
             {
                 rankList[i.ToString()] = raid.rankDamages[i];
                 if (raid.rankDamages[i] <= total) clearRank = i;
+                // Each clear rank's reward, put in the present box when the rank is first reached.
+                List<object> item = (List<object>)raid.rankRewards[i];
+                int present = clearRank == i && i > given ? player.givePresent((string)item[0], Convert.ToInt32(item[1]), globalRaidPresent_g) : 0;
+                reward[i.ToString()] = new Dictionary<string, object> { { "0", new Dictionary<string, object>
+                    {
+                        { "itemId", item[0] }, { "amount", item[1] }, { "inbox_id", present == 0 ? string.Empty : present.ToString() },
+                        { "is_new", present == 0 ? 0 : 1 }, { "rarity", 3 + i },
+                    } } };
             }
+            player.globalRaidRanksGiven[raid.id] = Math.Max(given, clearRank);
             return new Dictionary<string, object>
             {
                 { "damage", total - battle.Value },
+                { "reward", reward },
                 { "next_use_bp", raid.useBp },
                 { "rank_list", rankList },
                 { "clear_rank", clearRank },
@@ -376,14 +443,16 @@ namespace GameServer
             };
         }
 
-        // A global raid's result, once it has ended, for a player that joined it (once: the reward is taken with it): its
-        // members ranked by their damage, the highest, the whole and the player's damage, and how many joined.
+        // A global raid's result, once it has ended, for a player that joined it: its members ranked by their damage (with
+        // their name, level and guild), the highest, the whole and the player's damage, how many joined, how many reached
+        // each clear rank, the battles fought (the parts broken and skills used are told to no call: 0), and the first
+        // time only its closing reward (global_raidboss close_reward).
         [Call("global_raidboss/get_close_reward")]
         Dictionary<string, object> globalRaidCloseReward(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || !raid.isGlobal || !player.raids.ContainsKey(raid.id) || raid.endAt > now()) return null;
-            player.raidResultsTaken.Add(raid.id);
+            bool first = player.raidResultsTaken.Add(raid.id);
             List<KeyValuePair<string, long>> ranked;
             lock (raid) ranked = new List<KeyValuePair<string, long>>(raid.damages);
             ranked.Sort((a, b) => b.Value.CompareTo(a.Value));
@@ -391,21 +460,51 @@ namespace GameServer
             long whole = 0;
             for (int i = 0; i < ranked.Count; i++)
             {
-                ranking[i.ToString()] = new Dictionary<string, object> { { "viewer_id", int.Parse(ranked[i].Key) }, { "rank", i + 1 } };
+                Player member = FindPlayer(ranked[i].Key);
+                Guild guild = member == null ? null : memberGuild(member);
+                ranking[i.ToString()] = new Dictionary<string, object>
+                {
+                    { "viewer_id", int.Parse(ranked[i].Key) }, { "rank", i + 1 }, { "damage", ranked[i].Value },
+                    { "name", member == null ? string.Empty : member.name }, { "level", member == null ? 0 : member.level },
+                    { "guild_id", guild == null ? 0 : guild.id }, { "guild_flag_id", guild == null ? string.Empty : guild.flagId },
+                    { "guild_level", guild == null ? 0 : guild.level },
+                };
                 whole += ranked[i].Value;
             }
             long own;
             lock (raid) own = damageOf(raid, player);
-            return new Dictionary<string, object>
+            // How many members reached each clear rank, from the highest (gold, "0") down.
+            Dictionary<string, object> reached = new Dictionary<string, object>();
+            for (int i = 0; i < raid.rankDamages.Count; i++)
+            {
+                reached[(raid.rankDamages.Count - 1 - i).ToString()] = ranked.FindAll(r => r.Value >= raid.rankDamages[i]).Count;
+            }
+            Dictionary<string, object> reply = new Dictionary<string, object>
             {
                 { "ranking", ranking },
                 { "high_damage", ranked.Count > 0 ? ranked[0].Value : 0 },
                 { "total_damage", whole },
                 { "my_total_damage", own },
                 { "user_count", raid.members.Count },
+                { "user_clear_rank", reached },
+                { "total_battle", raid.battles },
+                { "total_broken_parts", 0 },
+                { "total_buff", 0 },
+                { "total_atk_skill", 0 },
+                { "most_buff", string.Empty },
                 { "clear_at", raid.endAt },
                 { "profile", player.Profile() },
             };
+            // The closing reward, put in the present box, the first time only.
+            if (first)
+            {
+                int present = player.givePresent((string)raid.closeReward[0], Convert.ToInt32(raid.closeReward[1]), globalRaidPresent_g);
+                reply["reward"] = new Dictionary<string, object> { { "0", new Dictionary<string, object>
+                    {
+                        { "itemId", raid.closeReward[0] }, { "amount", raid.closeReward[1] }, { "inbox_id", present.ToString() }, { "is_new", 1 }, { "rarity", 3 },
+                    } } };
+            }
+            return reply;
         }
 
         // The player's damage to a raid so far (called under the raid's lock).
