@@ -1774,5 +1774,17 @@ static class Placeholders
 			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
 			return entry;
 		});
+
+		// The league (mini ranking) and its champion vote: the town entry's league window (EditStateInit.miniRanking),
+		// its talking character's model as the login stamp's, and the rows of its standings.
+		prefab("miniRankingWindow", () =>
+		{
+			GameObject window = wired("miniRankingWindow", typeof(MiniRankingWindow));
+			GameObject scale = new GameObject("Scale");
+			scale.transform.parent = part(window.GetComponent<MiniRankingWindow>(), "talkingChr_").transform;
+			child(scale, "Animation", typeof(Animator), typeof(TalkerAnimEventCaller));
+			return viewable(window);
+		});
+		prefab("miniRankingWindowObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
 	}
 }

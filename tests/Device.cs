@@ -74,8 +74,20 @@ public sealed class Device : IDisposable
         {
             if (open<LoginStampWindow>() != null && (stampPlayed == null || stampPlayed())) tap(open<LoginStampMain>(), "button_");
             if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
+            if (open<MiniRankingWindow>() != null) closeLeagueWindow();
             return InTown && hudIdle;
         }, 60 * 60);
+    }
+
+    // The town entry's league window closed as a player does: its talk's lines tapped through, then its background.
+    public static void closeLeagueWindow()
+    {
+        MiniRankingWindow window = open<MiniRankingWindow>();
+        Assert.True(EngineLoop.RunUntil(() => field<UIButton>(window, "talkWindowMaskButton_") != null, 60 * 10));
+        GameObject talk = field<GameObject>(window, "messageRoot_");
+        while (talk.activeInHierarchy) tap(field<UIButton>(window, "talkWindowMaskButton_"));
+        tap(field<UIButton>(window, "bgMaskButton_"));
+        Assert.True(EngineLoop.RunUntil(() => open<MiniRankingWindow>() == null, 60 * 10));
     }
 
     // A press of the device's back key (Android's; the HUD runs its back action), once input is not blocked.

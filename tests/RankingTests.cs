@@ -74,21 +74,21 @@ public class RankingTests
         }
     }
 
-    // The mini ranking from the quest select's PvP tab: the server stand-in holds no league, so the mini ranking opens on
-    // a league not open, and its reward tab finds no past league.
+    // The town entry's league window: a later launch (the first entry plays the tutorial) enters the league held, open,
+    // whose news lists its members (the player and another account) ranked; a tap through its talk, then its background,
+    // close it.
     [Fact]
-    public void MiniRankingFromThePvpTabShowsNoLeagueHeld()
+    public void TownEntryShowsTheLeaguesNewsWithItsMembers()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
-            Device.tap(HudMain.Instance.Politic, "battleButton_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
-            Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toMiniRankingButton_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.field<LeagueBattleCommonData.HoldState>(Device.open<MiniRankingRoot>(), "state_") == LeagueBattleCommonData.HoldState.NoOpen, 60 * 10));
-            MiniRankingRoot root = Device.open<MiniRankingRoot>();
-            Device.tap(root, "receiveTab_");
-            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "receiveCount_") == 0, 60 * 10));
+            new Device.Player(device.Server);
+            device.StartAgain();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingWindow>() != null && Device.field<UIScrollList>(Device.open<MiniRankingWindow>(), "list_").Count == 2, 60 * 60));
+            Assert.Equal(MiniRankingWindow.RankingTermType.NewsOfOpening, Device.field<MiniRankingWindow.RankingTermType>(Device.open<MiniRankingWindow>(), "type_"));
+            Device.closeLeagueWindow();
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
             Assert.Empty(device.Exceptions);
         }
     }

@@ -10,16 +10,22 @@ namespace GameServer
 {
     partial class Api
     {
-        // The mini ranking (league) as its screen reads it (MiniRankingRoot): this server holds none, so the reply has no
-        // "match" (the screen shows none open), as mini_ranking/get_detail_light and get_rank tell the town and the
-        // quest select.
+        // The league held now as its screen reads it (MiniRankingRoot): the match, the members ranked with the player's
+        // own row, the player's attacks and defences (atk_def_log), and in End whether its reward waits (is_reward).
         [Call("mini_ranking/get_detail")]
         Dictionary<string, object> miniRankingGetDetail(Player player, Dictionary<string, object> param)
         {
-            return new Dictionary<string, object>();
+            int openId = leagueOpenId(now());
+            return new Dictionary<string, object>
+            {
+                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", 0 }, { "group_id", 1 }, { "open_id", openId },
+                { "deck_cost", 0 }, { "nest_grade", player.NestGrade }, { "detail", leagueDetail(openId, player) },
+                { "atk_def_log", leagueLog(openId, player) },
+                { "is_reward", !leagueOpen(openId) && !player.leagueRewards.Contains(openId) },
+            };
         }
 
-        // The past leagues the player took part in (the mini ranking's reward tab): none were held here.
+        // The past periods (the mini ranking's reward tab): none yet.
         [Call("mini_ranking/get_log")]
         Dictionary<string, object> miniRankingGetLog(Player player, Dictionary<string, object> param)
         {

@@ -5,14 +5,16 @@ namespace GameServer
 {
     partial class Api
     {
-        // The player's part in the mini ranking (league) held now: this server holds none, so the match is in its
-        // not-open state (LeagueBattleCommonData.HoldState.NoOpen, round 0), which the tab reads beside the rank.
+        // The player's part in the league held now (Api.Ranking.League.cs): its match, and the player's rank and
+        // points, which the tab reads.
         [Call("mini_ranking/get_rank")]
         Dictionary<string, object> miniRankingGetRank(Player player, Dictionary<string, object> param)
         {
+            int openId = leagueOpenId(now());
             return new Dictionary<string, object>
             {
-                { "match", new Dictionary<string, object> { { "state", 0 }, { "round", 0 } } },
+                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", 0 },
+                { "rank_info", new Dictionary<string, object> { { "rank", leagueRank(openId, player) }, { "score", leagueScore(openId, player.userId) } } },
             };
         }
     }

@@ -1,0 +1,140 @@
+// Stand-in for the game server: the mini ranking (league) it holds, which the ranking group's mini_ranking calls read.
+// One plain league (type 0, round 0) of one group, held period after period from the server's start: Open for
+// LeagueOpenSeconds, then End for LeagueEndSeconds (choices, said in the README); a period's number is its open_id.
+// Every kept player is a member; an attack is a member's battle against another member, once a period, kept with
+// the points it gave the attacker; members rank by their points (ties by user id, as the other rankings).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GameServer
+{
+    partial class Api
+    {
+        public const long LeagueOpenSeconds = 300;
+        public const long LeagueEndSeconds = 120;
+        // When the first period opened (the server's start); a test moves it back to reach a later phase.
+        public long LeagueEpoch = now();
+
+        // An attack of a league period: who attacked whom, its points to the attacker and whether it won.
+        public class LeagueAttack
+        {
+            public int openId;
+            public string attackerId;
+            public string defenderId;
+            public int score;
+            public bool win;
+            public int stars;
+            public int destroyRatio;
+            public long at;
+        }
+        readonly List<LeagueAttack> leagueAttacks_ = new List<LeagueAttack>();
+
+        // The period now: its number (1 from the server's start), start and end of its Open phase, and its state.
+        int leagueOpenId(long time)
+        {
+            return (int)((time - LeagueEpoch) / (LeagueOpenSeconds + LeagueEndSeconds)) + 1;
+        }
+
+        long leagueStartAt(int openId)
+        {
+            return LeagueEpoch + (openId - 1) * (LeagueOpenSeconds + LeagueEndSeconds);
+        }
+
+        // The match block the client reads (LeagueBattleCommonData.SetData, MiniRankingRoot.setNowRankingData).
+        Dictionary<string, object> leagueMatch(int openId)
+        {
+            long startAt = leagueStartAt(openId);
+            int state = now() < startAt + LeagueOpenSeconds ? 1 : 3;
+            return new Dictionary<string, object>
+            {
+                { "state", state }, { "type", 0 }, { "round", 0 }, { "matching_at", startAt }, { "start_at", startAt },
+                { "end_at", startAt + LeagueOpenSeconds },
+            };
+        }
+
+        bool leagueOpen(int openId)
+        {
+            return now() < leagueStartAt(openId) + LeagueOpenSeconds;
+        }
+
+        // The members of a period ranked by their points (ties by user id).
+        List<Player> leagueRanked(int openId)
+        {
+            return players_.Values.OrderByDescending(p => leagueScore(openId, p.userId)).ThenBy(p => p.userId).ToList();
+        }
+
+        int leagueScore(int openId, string userId)
+        {
+            return leagueAttacks_.Where(a => a.openId == openId && a.attackerId == userId).Sum(a => a.score);
+        }
+
+        // A member's row as MiniRankingListItem and MiniRankingObject_Ranking read it, seen by the viewer: whether the
+        // viewer attacked it this period and the points that gave.
+        Dictionary<string, object> leagueRow(int openId, Player p, int rank, Player viewer)
+        {
+            List<LeagueAttack> attacks = leagueAttacks_.Where(a => a.openId == openId).ToList();
+            LeagueAttack byViewer = attacks.FirstOrDefault(a => a.attackerId == viewer.userId && a.defenderId == p.userId);
+            bool member = p.guildAuthority != Player.GuildApplicant;
+            return new Dictionary<string, object>
+            {
+                { "viewer_id", Convert.ToInt64(p.userId) }, { "name", p.name }, { "level", p.level }, { "rank", rank },
+                { "guild_id", member ? p.guildId : 0 }, { "guild_name", member ? p.guildName : string.Empty },
+                { "score", leagueScore(openId, p.userId) },
+                { "atk_count", attacks.Count(a => a.attackerId == p.userId) }, { "v_atk_cnt", attacks.Count(a => a.attackerId == p.userId && a.win) },
+                { "def_count", attacks.Count(a => a.defenderId == p.userId) }, { "v_def_cnt", attacks.Count(a => a.defenderId == p.userId && !a.win) },
+                { "is_battle", byViewer != null }, { "my_score", byViewer != null ? byViewer.score : 0 },
+            };
+        }
+
+        Dictionary<string, object> leagueDetail(int openId, Player viewer)
+        {
+            Dictionary<string, object> detail = new Dictionary<string, object>();
+            List<Player> ranked = leagueRanked(openId);
+            for (int i = 0; i < ranked.Count; i++) detail[i.ToString()] = leagueRow(openId, ranked[i], i + 1, viewer);
+            return detail;
+        }
+
+        // The player's attacks and defences of a period, newest first, as the replay tab reads them
+        // (MiniRankingObject_Replay): the other member, who attacked, the result and the attacker's points.
+        Dictionary<string, object> leagueLog(int openId, Player player)
+        {
+            Dictionary<string, object> log = new Dictionary<string, object>();
+            foreach (LeagueAttack a in leagueAttacks_.Where(a => a.openId == openId && (a.attackerId == player.userId || a.defenderId == player.userId)).OrderByDescending(a => a.at))
+            {
+                bool own = a.attackerId == player.userId;
+                log[log.Count.ToString()] = new Dictionary<string, object>
+                {
+                    { "enemy_id", Convert.ToInt64(own ? a.defenderId : a.attackerId) }, { "is_owner_atk", own }, { "is_replay", true },
+                    { "destroy_ratio", a.destroyRatio }, { "stars", a.stars }, { "start_time", a.at }, { "my_score", a.score },
+                };
+            }
+            return log;
+        }
+
+        int leagueRank(int openId, Player player)
+        {
+            return leagueRanked(openId).IndexOf(player) + 1;
+        }
+
+        // The league now as the town entry reads it (EditStateInit.miniRanking, MiniRankingWindow): the window
+        // opens the period's news on the player's first look at it, its result on the first look once it ended.
+        [Call("mini_ranking/get_detail_light")]
+        Dictionary<string, object> miniRankingGetDetailLight(Player player, Dictionary<string, object> param)
+        {
+            int openId = leagueOpenId(now());
+            bool open = leagueOpen(openId);
+            Dictionary<string, object> reply = new Dictionary<string, object>
+            {
+                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", 0 }, { "group_id", 1 }, { "open_id", openId },
+                { "detail", leagueDetail(openId, player) },
+                { "is_first_view", open && player.leagueFirstViewed != openId },
+                { "is_result_view", !open && player.leagueResultViewed != openId },
+                { "is_standby_view", false },
+            };
+            if (open) player.leagueFirstViewed = openId;
+            else player.leagueResultViewed = openId;
+            return reply;
+        }
+    }
+}

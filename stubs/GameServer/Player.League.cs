@@ -1,0 +1,15 @@
+// Stand-in for the game server: the player's part in the league (mini ranking) it holds (Api.Ranking.League.cs): the
+// periods whose news and result the town entry showed, and the periods whose reward was taken.
+using System.Collections.Generic;
+
+namespace GameServer
+{
+    public partial class Player
+    {
+        // The last period (open_id) whose news (Open) and whose result (End) the town entry's league window showed.
+        public int leagueFirstViewed;
+        public int leagueResultViewed;
+        // The periods whose rank reward was taken.
+        public readonly HashSet<int> leagueRewards = new HashSet<int>();
+    }
+}
