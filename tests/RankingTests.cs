@@ -93,6 +93,40 @@ public class RankingTests
         }
     }
 
+    // The league from the quest select's PvP tab: its screen, open, lists the members the server keeps (the player, its
+    // own row pinned on top, and another account) ranked, with the player's league deck button; its log tab lists no
+    // attack yet and its reward tab no past league.
+    [Fact]
+    public void LeagueFromThePvpTabListsItsMembersRanked()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player other = new Device.Player(device.Server);
+            Device.tap(HudMain.Instance.Politic, "battleButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
+            Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toMiniRankingButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.field<int>(Device.open<MiniRankingRoot>(), "rankingCount_") == 2, 60 * 10));
+            MiniRankingRoot root = Device.open<MiniRankingRoot>();
+            Assert.Equal(LeagueBattleCommonData.HoldState.Open, Device.field<LeagueBattleCommonData.HoldState>(root, "state_"));
+            List<MiniRankingListItem> rows = Device.field<List<MiniRankingListItem>>(root, "listItems_");
+            Assert.Equal(new[] { 1, 2 }, new[] { Device.field<int>(rows[1], "rankingRank_"), Device.field<int>(rows[2], "rankingRank_") });
+            Assert.Equal(int.Parse(other.UserId), Device.field<MiniRankingListItem.UserData>(rows[2], "rankingUser_").userId_);
+            Assert.True(Device.field<bool>(rows[0], "isOwnRanking_"));
+            Assert.True(part(rows[0], "toDeckEditButton_").activeSelf);
+            Device.tap(root, "replayTab_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "replayCount_") == 0 && Device.field<UIScrollList>(root, "scrollList_").Count == 0, 60 * 10));
+            Device.tap(root, "receiveTab_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "receiveCount_") == 0, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    static GameObject part(MiniRankingListItem row, string control)
+    {
+        return Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(row, "rankingObject_"), control).gameObject;
+    }
+
     // The scores of the ranking's rows, in the list's order.
     static List<string> scores()
     {
