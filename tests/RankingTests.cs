@@ -122,6 +122,40 @@ public class RankingTests
         }
     }
 
+    // The league deck: the own row's deck button opens the deck edit of the league's decks; a monster set in the first
+    // deck's first slot is kept by the server for the league (mini_ranking/set_decks) and by the client's decks.
+    [Fact]
+    public void LeagueDeckIsSetFromTheOwnRow()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            MiniRankingRoot root = openLeague(1);
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(Device.field<List<MiniRankingListItem>>(root, "listItems_")[0], "rankingObject_"), "toDeckEditButton_"));
+            SummonMonsterDeckEdit edit = null;
+            Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            object group = ((System.Array)Device.field(edit, "groups_")).GetValue(0);
+            Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+            Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(2)).GetComponent<UIButton>());
+            Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+            Device.tap(HudMain.Instance.Generic.BackButton);
+            GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.Status.UserId);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && own.leagueDecks.ContainsKey(1) && own.leagueDecks[1].slots[0] == 2, 60 * 10));
+            Assert.Equal(2, System.Convert.ToInt32(ServiceLocator<summonMonsterCache>.Instance.MiniRankingDeck[0].MonsterIds[0]));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The league screen from the town (the battle button, the PvP tab's league button), once it lists this many members.
+    static MiniRankingRoot openLeague(int members)
+    {
+        Device.tap(HudMain.Instance.Politic, "battleButton_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
+        Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toMiniRankingButton_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.field<int>(Device.open<MiniRankingRoot>(), "rankingCount_") == members, 60 * 10));
+        return Device.open<MiniRankingRoot>();
+    }
+
     static GameObject part(MiniRankingListItem row, string control)
     {
         return Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(row, "rankingObject_"), control).gameObject;

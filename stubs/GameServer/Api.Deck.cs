@@ -9,8 +9,8 @@ namespace GameServer
     partial class Api
     {
         // The decks the player may edit: the normal ones ("nl": each deck by number and the slots the monster maker's
-        // grade opens, deck_building_grade's deck_slot) and the co-op deck ("co", Api.Coop.cs). The guild, tournament and
-        // mini ranking decks are the other groups' part; a player in none of them has none.
+        // grade opens, deck_building_grade's deck_slot), the co-op deck ("co", Api.Coop.cs) and the league's ("mr",
+        // Api.Ranking.League.cs). The guild and tournament decks are the other groups' part; a player in none has none.
         [Call("deck/get_deck_all")]
         Dictionary<string, object> deckGetDeckAll(Player player, Dictionary<string, object> param)
         {
@@ -20,6 +20,7 @@ namespace GameServer
             {
                 { "nl", new Dictionary<string, object> { { "decks", decks }, { "size", deckSlots(player) } } },
                 { "co", coopDeckAll(player) },
+                { "mr", leagueDeckAll(player) },
             };
         }
 
@@ -36,6 +37,12 @@ namespace GameServer
         [Call("deck/set_decks")]
         Dictionary<string, object> deckSetDecks(Player player, Dictionary<string, object> param)
         {
+            return setDecks(player, param, player.decks, "NormalDeckMax");
+        }
+
+        // The changed decks of a kind (its decks kept, the defines' row of its count) kept, as deck/set_decks keeps them.
+        Dictionary<string, object> setDecks(Player player, Dictionary<string, object> param, Dictionary<int, Player.Deck> decks, string max)
+        {
             IDictionary changed = param.ContainsKey("decks") ? param["decks"] as IDictionary : null;
             if (changed == null) return refused();
             int slots = deckSlots(player);
@@ -44,7 +51,7 @@ namespace GameServer
                 int no = Convert.ToInt32(e.Key);
                 IDictionary deck = e.Value as IDictionary;
                 IDictionary slot = deck != null ? deck["slot"] as IDictionary : null;
-                if (no < 1 || no > (int)Tables.Number("defines", "NormalDeckMax", "value") || deck == null) return refused();
+                if (no < 1 || no > (int)Tables.Number("defines", max, "value") || deck == null) return refused();
                 if (slot != null)
                 {
                     foreach (DictionaryEntry s in slot)
@@ -61,7 +68,7 @@ namespace GameServer
                 int no = Convert.ToInt32(e.Key);
                 IDictionary deck = (IDictionary)e.Value;
                 Player.Deck kept;
-                if (!player.decks.TryGetValue(no, out kept)) player.decks[no] = kept = new Player.Deck();
+                if (!decks.TryGetValue(no, out kept)) decks[no] = kept = new Player.Deck();
                 IDictionary slot = deck["slot"] as IDictionary;
                 if (slot != null) foreach (DictionaryEntry s in slot) kept.slots[Convert.ToInt32(s.Key)] = Convert.ToInt32(s.Value);
                 if (deck.Contains("dragon_id")) kept.dragonId = Convert.ToString(deck["dragon_id"]);

@@ -117,6 +117,28 @@ namespace GameServer
             return leagueRanked(openId).IndexOf(player) + 1;
         }
 
+        // The league decks as deck/get_deck_all answers them (as its normal decks): the decks set for the period open now.
+        Dictionary<string, object> leagueDeckAll(Player player)
+        {
+            int openId = leagueOpenId(now());
+            if (player.leagueDeckOpenId != openId || !leagueOpen(openId)) player.leagueDecks.Clear();
+            Dictionary<string, object> decks = new Dictionary<string, object>();
+            foreach (KeyValuePair<int, Player.Deck> deck in player.leagueDecks) decks[deck.Key.ToString()] = deck.Value.Fields("monsters");
+            return new Dictionary<string, object> { { "decks", decks }, { "size", deckSlots(player) } };
+        }
+
+        // The league decks changed (as deck/set_decks), for the period open now; none is set outside it (-22: the
+        // client clears its league decks).
+        [Call("mini_ranking/set_decks")]
+        Dictionary<string, object> miniRankingSetDecks(Player player, Dictionary<string, object> param)
+        {
+            int openId = leagueOpenId(now());
+            if (!leagueOpen(openId)) return new Dictionary<string, object> { { "result", -22 } };
+            if (player.leagueDeckOpenId != openId) player.leagueDecks.Clear();
+            player.leagueDeckOpenId = openId;
+            return setDecks(player, param, player.leagueDecks, "LeagueDeckMax");
+        }
+
         // The league now as the town entry reads it (EditStateInit.miniRanking, MiniRankingWindow): the window
         // opens the period's news on the player's first look at it, its result on the first look once it ended.
         [Call("mini_ranking/get_detail_light")]
