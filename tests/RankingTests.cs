@@ -130,20 +130,73 @@ public class RankingTests
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
-            MiniRankingRoot root = openLeague(1);
-            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(Device.field<List<MiniRankingListItem>>(root, "listItems_")[0], "rankingObject_"), "toDeckEditButton_"));
-            SummonMonsterDeckEdit edit = null;
-            Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-            object group = ((System.Array)Device.field(edit, "groups_")).GetValue(0);
-            Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
-            Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(2)).GetComponent<UIButton>());
-            Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
-            Device.tap(HudMain.Instance.Generic.BackButton);
+            setLeagueDeck(openLeague(1));
             GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.Status.UserId);
             Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && own.leagueDecks.ContainsKey(1) && own.leagueDecks[1].slots[0] == 2, 60 * 10));
             Assert.Equal(2, System.Convert.ToInt32(ServiceLocator<summonMonsterCache>.Instance.MiniRankingDeck[0].MonsterIds[0]));
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // A league attack: another member (made first, so ranked first while no one has points) fought from its row's
+    // attack button with a league deck set; the weakest building broken wins a star, whose points (event_score) the
+    // result shows; its quest button goes back to the league, where the player ranks first with the points and the
+    // member's row shows it attacked, its attack button refused (disabled) for the rest of the period.
+    [Fact]
+    public void LeagueAttackOnAMemberMovesTheScoreAndRank()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            Assert.True(Device.BootToTown());
+            MiniRankingRoot root = openLeague(2);
+            setLeagueDeck(root);
+            Assert.Equal(target.userId, Device.field<MiniRankingListItem.UserData>(rowAt(root, 1), "rankingUser_").userId_.ToString());
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowOf(root, target.userId), "rankingObject_"), "attackButton_"));
+            PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpBattle && map.OwnerUser.UserId == target.userId && map.IsSetupFinished, 60 * 20));
+            PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
+            Device.startAndPutDownBeside(weakest);
+            Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+            BattleResultMain result = Device.retreat();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+            int points = Device.field<ResultDataHolder>(result, "dataHolder_").BattleScoreGet;
+            Assert.True(points > 0);
+            Device.tap(Device.field<UIButton>(result, "questButton_"));
+            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<MiniRankingRoot>()) != null && Device.field<int>(root, "rankingCount_") == 2 && Device.field<MiniRankingListItem.UserData>(rowAt(root, 1), "rankingUser_").IsOwnUser, 60 * 30));
+            Assert.Equal(StringUtil.ToSeparatorString(points), Device.field<SpriteText>(Device.field<MiniRankingObject_Ranking>(rowAt(root, 1), "rankingObject_"), "pointText_").Text);
+            MiniRankingObject_Ranking attacked = Device.field<MiniRankingObject_Ranking>(rowOf(root, target.userId), "rankingObject_");
+            Assert.True(attacked.isAlreadyAttacked());
+            Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(attacked, "attackButton_").controlState);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The own row's deck button, a monster (the list's own second) set in the first league deck's first slot, saved on
+    // the way back to the league screen.
+    static void setLeagueDeck(MiniRankingRoot root)
+    {
+        Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowAt(root, 0), "rankingObject_"), "toDeckEditButton_"));
+        SummonMonsterDeckEdit edit = null;
+        Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        object group = ((System.Array)Device.field(edit, "groups_")).GetValue(0);
+        Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+        Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(2)).GetComponent<UIButton>());
+        Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+        Device.tap(HudMain.Instance.Generic.BackButton);
+        Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.open<SummonMonsterDeckEdit>() == null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+    }
+
+    // The league screen's row of a place (0: the own row pinned on top; 1 and on: the ranking's), and a member's row.
+    static MiniRankingListItem rowAt(MiniRankingRoot root, int place)
+    {
+        return Device.field<List<MiniRankingListItem>>(root, "listItems_")[place];
+    }
+
+    static MiniRankingListItem rowOf(MiniRankingRoot root, string userId)
+    {
+        for (int i = 1; i <= Device.field<int>(root, "rankingCount_"); i++) if (Device.field<MiniRankingListItem.UserData>(rowAt(root, i), "rankingUser_").userId_.ToString() == userId) return rowAt(root, i);
+        return null;
     }
 
     // The league screen from the town (the battle button, the PvP tab's league button), once it lists this many members.

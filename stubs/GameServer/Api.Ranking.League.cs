@@ -27,6 +27,8 @@ namespace GameServer
             public int stars;
             public int destroyRatio;
             public long at;
+            // The battle as a log of both players, with its replay (not among the PvP battle logs).
+            public BattleLog log;
         }
         readonly List<LeagueAttack> leagueAttacks_ = new List<LeagueAttack>();
 
@@ -137,6 +139,66 @@ namespace GameServer
             if (player.leagueDeckOpenId != openId) player.leagueDecks.Clear();
             player.leagueDeckOpenId = openId;
             return setDecks(player, param, player.leagueDecks, "LeagueDeckMax");
+        }
+
+        // A league attack's points to the attacker (a choice): 100 a star won and one a percent of the town destroyed.
+        const int leaguePointsAStar_g = 100;
+        // The refusals of a league attack (PoliticMapLoader.openErrorMessageWindow): -11 the period is over; -1 (a
+        // choice) a member not attackable (the player itself, one not kept, one attacked already this period).
+        const int leagueOver_g = -11;
+        const int leagueNoTarget_g = -1;
+
+        // A member to attack ("target_id"), once a period: its town, as battle/pvp/get_target answers it.
+        [Call("mini_ranking/set_battle_data")]
+        Dictionary<string, object> miniRankingSetBattleData(Player player, Dictionary<string, object> param)
+        {
+            int openId = leagueOpenId(now());
+            if (!leagueOpen(openId)) return new Dictionary<string, object> { { "result", leagueOver_g } };
+            Player target = FindPlayer(Convert.ToString(param["target_id"]));
+            if (target == null || target == player || leagueAttacks_.Exists(a => a.openId == openId && a.attackerId == player.userId && a.defenderId == target.userId))
+                return new Dictionary<string, object> { { "result", leagueNoTarget_g } };
+            Dictionary<string, object> reply = pvpTarget(player, target, 0);
+            player.leagueBattleOpenId = openId;
+            return reply;
+        }
+
+        [Call("mini_ranking/battle_start")]
+        Dictionary<string, object> miniRankingBattleStart(Player player, Dictionary<string, object> param)
+        {
+            Player.PvpBattle battle = player.pvpBattle;
+            if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            battle.started = true;
+            battle.assistMonster = takeHelper(player, param, "assistant_id");
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
+        }
+
+        // The attack's end: kept for the period it was found in, with its points, its replay and both towns (as
+        // battle/pvp/finish keeps its log); the result reads the points (event_score) and the league's
+        // reward of a battle (event_reward: none).
+        [Call("mini_ranking/battle_finish")]
+        Dictionary<string, object> miniRankingBattleFinish(Player player, Dictionary<string, object> param)
+        {
+            Player.PvpBattle battle = player.pvpBattle;
+            if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            player.pvpBattle = null;
+            BattleLog log = finishedLog(player, battle, param);
+            LeagueAttack attack = new LeagueAttack
+            {
+                openId = player.leagueBattleOpenId, attackerId = player.userId, defenderId = battle.targetId, stars = log.stars,
+                destroyRatio = (int)Math.Round(log.ratio), win = log.stars > 0, score = log.stars * leaguePointsAStar_g + (int)Math.Round(log.ratio), at = now(), log = log,
+            };
+            leagueAttacks_.Add(attack);
+            Dictionary<string, object> result = battleResult(player);
+            result["event_reward"] = new Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } };
+            result["event_score"] = attack.score;
+            return result;
+        }
+
+        [Call("mini_ranking/battle_cancel")]
+        Dictionary<string, object> miniRankingBattleCancel(Player player, Dictionary<string, object> param)
+        {
+            player.pvpBattle = null;
+            return new Dictionary<string, object>();
         }
 
         // The league now as the town entry reads it (EditStateInit.miniRanking, MiniRankingWindow): the window

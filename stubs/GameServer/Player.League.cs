@@ -15,5 +15,7 @@ namespace GameServer
         // The league decks, by number, and the period they were set for (they last that period).
         public readonly Dictionary<int, Deck> leagueDecks = new Dictionary<int, Deck>();
         public int leagueDeckOpenId;
+        // The period of the league attack found (mini_ranking/set_battle_data), which its finish counts for.
+        public int leagueBattleOpenId;
     }
 }
