@@ -172,6 +172,36 @@ public class RankingTests
         }
     }
 
+    // The league's log: after the player's attack on another member (a unit put down, then the retreat), back in the
+    // league the log tab lists it as the player's attack; its replay button plays it back on the member's town
+    // (mini_ranking/get_battle_replay).
+    [Fact]
+    public void LeagueLogListsTheAttackAndPlaysItsReplay()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            Assert.True(Device.BootToTown());
+            MiniRankingRoot root = openLeague(2);
+            setLeagueDeck(root);
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowOf(root, target.userId), "rankingObject_"), "attackButton_"));
+            PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpBattle && map.IsSetupFinished, 60 * 20));
+            Device.startAndPutDownBeside(System.Linq.Enumerable.First(map.BuildingManager.Buildings, b => b.Score > 0));
+            BattleResultMain result = Device.retreat();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+            Device.tap(Device.field<UIButton>(result, "questButton_"));
+            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<MiniRankingRoot>()) != null && Device.field<int>(root, "replayCount_") == 1, 60 * 30));
+            Device.tap(root, "replayTab_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<UIScrollList>(root, "scrollList_").Count == 1, 60 * 10));
+            MiniRankingObject_Replay replay = Device.field<MiniRankingObject_Replay>(rowAt(root, 0), "replayObject_");
+            Assert.True(replay.gameObject.activeSelf);
+            Device.tap(Device.field<UIButton>(replay, "replay_"));
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpReplay && map.OwnerUser.UserId == target.userId && map.IsSetupFinished, 60 * 20));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // The own row's deck button, a monster (the list's own second) set in the first league deck's first slot, saved on
     // the way back to the league screen.
     static void setLeagueDeck(MiniRankingRoot root)

@@ -201,6 +201,33 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
+        // A member's town visited from its row (MiniRankingRoot.openMenu), as the map loads a player's; one not kept is
+        // refused.
+        [Call("mini_ranking/scout")]
+        Dictionary<string, object> miniRankingScout(Player player, Dictionary<string, object> param)
+        {
+            Player target = FindPlayer(Convert.ToString(param["target_id"]));
+            if (target == null) return new Dictionary<string, object> { { "result", leagueNoTarget_g } };
+            Dictionary<string, object> town = homeMapGetAll(target, null);
+            town["user_id"] = int.Parse(target.userId);
+            town["profile"] = profileOf(target);
+            return town;
+        }
+
+        // The replay of an attack of the player's league log (its period "open_id"): "offense" the player's attack on the
+        // member "attacker_id" (the log's other member), "defense" that member's attack on the player; as a PvP battle's
+        // replay (battle/pvp's get_replay).
+        [Call("mini_ranking/get_battle_replay")]
+        Dictionary<string, object> miniRankingGetBattleReplay(Player player, Dictionary<string, object> param)
+        {
+            string other = Convert.ToString(param["attacker_id"]);
+            bool offense = Convert.ToString(param["type"]) == "offense";
+            int openId = Convert.ToInt32(param["open_id"]);
+            LeagueAttack attack = leagueAttacks_.Find(a => a.openId == openId && a.attackerId == (offense ? player.userId : other) && a.defenderId == (offense ? other : player.userId));
+            if (attack == null) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
+            return replayOf(attack.log);
+        }
+
         // The league now as the town entry reads it (EditStateInit.miniRanking, MiniRankingWindow): the window
         // opens the period's news on the player's first look at it, its result on the first look once it ended.
         [Call("mini_ranking/get_detail_light")]
