@@ -1786,5 +1786,8 @@ static class Placeholders
 			return viewable(window);
 		});
 		prefab("miniRankingWindowObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
+		// A league reward taken (MiniRankingRoot.receiveReward): a place an item of the reward.
+		Program.PartCounts["MiniRankingRewardReceived.itemRoots_"] = 3;
+		prefab("miniRankingRewardReceived", typeof(MiniRankingRewardReceived));
 	}
 }

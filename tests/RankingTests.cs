@@ -202,6 +202,32 @@ public class RankingTests
         }
     }
 
+    // The league's reward: once the period ends (the server's league moved back by its Open length), the own row's
+    // reward button takes the rank's reward once (a present of gold, shown taken); the reward tab lists the period
+    // with its reward taken (get_log), its button disabled.
+    [Fact]
+    public void LeagueRewardIsTakenOnceTheLeagueEnds()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.Status.UserId);
+            device.Server.LeagueEpoch -= GameServer.Server.LeagueOpenSeconds;
+            MiniRankingRoot root = openLeague(1);
+            Assert.Equal(LeagueBattleCommonData.HoldState.End, Device.field<LeagueBattleCommonData.HoldState>(root, "state_"));
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowAt(root, 0), "rankingObject_"), "attackButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRewardReceived>() != null, 60 * 10));
+            Assert.Contains(1, own.leagueRewards);
+            Assert.Single(own.inbox.Values, p => p.message == "INBOX_MSG_MiniRanking" && p.amount == 300);
+            Device.tap(Device.field<UIButton>(Device.open<MiniRankingRewardReceived>(), "button_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRewardReceived>() == null, 60 * 10));
+            Device.tap(root, "receiveTab_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "receiveCount_") == 1, 60 * 10));
+            Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(Device.field<MiniRankingObject_Receive>(rowAt(root, 0), "receiveObject_"), "receive_").controlState);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // The own row's deck button, a monster (the list's own second) set in the first league deck's first slot, saved on
     // the way back to the league screen.
     static void setLeagueDeck(MiniRankingRoot root)

@@ -25,11 +25,11 @@ namespace GameServer
             };
         }
 
-        // The past periods (the mini ranking's reward tab): none yet.
+        // The ended periods of the league (the mini ranking's reward tab), each with the player's rank and its reward.
         [Call("mini_ranking/get_log")]
         Dictionary<string, object> miniRankingGetLog(Player player, Dictionary<string, object> param)
         {
-            return new Dictionary<string, object> { { "log_list", new Dictionary<string, object>() } };
+            return new Dictionary<string, object> { { "log_list", leagueLogList(player) } };
         }
 
         [Call("ranking/player_score")]

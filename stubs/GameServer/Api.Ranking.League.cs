@@ -228,6 +228,67 @@ namespace GameServer
             return replayOf(attack.log);
         }
 
+        // A period's rank reward (a choice): gold as a present to the box, 300 for the first, 200 the second, 100 the rest.
+        const string leagueRewardPresent_g = "INBOX_MSG_MiniRanking";
+        static int leagueRewardGold(int rank)
+        {
+            return rank == 1 ? 300 : rank == 2 ? 200 : 100;
+        }
+
+        // A period held and ended (every kept player is a member of it).
+        bool leagueEnded(int openId)
+        {
+            return openId >= 1 && openId <= leagueOpenId(now()) && !leagueOpen(openId);
+        }
+
+        // The rank reward of an ended period ("open_id"), taken once (MiniRankingRewardReceived shows its items).
+        [Call("mini_ranking/get_reward")]
+        Dictionary<string, object> miniRankingGetReward(Player player, Dictionary<string, object> param)
+        {
+            int openId = Convert.ToInt32(param["open_id"]);
+            if (!leagueEnded(openId) || player.leagueRewards.Contains(openId)) return new Dictionary<string, object> { { "result", leagueNoTarget_g } };
+            player.leagueRewards.Add(openId);
+            int gold = leagueRewardGold(leagueRank(openId, player));
+            player.givePresent(goldItem_g, gold, leagueRewardPresent_g);
+            return new Dictionary<string, object>
+            {
+                { "result", 0 },
+                { "reward_list", new Dictionary<string, object> { { "0", new Dictionary<string, object> { { "itemId", goldItem_g }, { "amount", gold } } } } },
+            };
+        }
+
+        // The ended periods, newest first, as the reward tab lists them (MiniRankingObject_Receive): the player's rank
+        // and points, and whether its reward waits (is_reward 0) or was taken (1).
+        Dictionary<string, object> leagueLogList(Player player)
+        {
+            Dictionary<string, object> list = new Dictionary<string, object>();
+            for (int openId = leagueOpenId(now()); openId >= 1; openId--)
+            {
+                if (!leagueEnded(openId)) continue;
+                long startAt = leagueStartAt(openId);
+                list[list.Count.ToString()] = new Dictionary<string, object>
+                {
+                    { "open_id", openId }, { "group_id", 1 }, { "type", 0 }, { "rank", leagueRank(openId, player) },
+                    { "score", leagueScore(openId, player.userId) }, { "start_at", startAt }, { "end_at", startAt + LeagueOpenSeconds },
+                    { "is_reward", player.leagueRewards.Contains(openId) ? 1 : 0 },
+                };
+            }
+            return list;
+        }
+
+        // An ended period's standings and the player's log of it, as the reward tab's detail reads them.
+        [Call("mini_ranking/get_log_detail")]
+        Dictionary<string, object> miniRankingGetLogDetail(Player player, Dictionary<string, object> param)
+        {
+            int openId = Convert.ToInt32(param["open_id"]);
+            if (!leagueEnded(openId)) return new Dictionary<string, object> { { "result", leagueNoTarget_g } };
+            return new Dictionary<string, object>
+            {
+                { "result", 0 }, { "match", leagueMatch(openId) }, { "nest_grade", player.NestGrade },
+                { "detail", leagueDetail(openId, player) }, { "atk_def_log", leagueLog(openId, player) },
+            };
+        }
+
         // The league now as the town entry reads it (EditStateInit.miniRanking, MiniRankingWindow): the window
         // opens the period's news on the player's first look at it, its result on the first look once it ended.
         [Call("mini_ranking/get_detail_light")]

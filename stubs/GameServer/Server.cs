@@ -44,6 +44,9 @@ namespace GameServer
         public Raid FindRaid(int id) { return api_.FindRaid(id); }
         // A guild the players made, by its id, or null (for a test that looks at the server's side).
         public Guild FindGuild(int id) { return api_.FindGuild(id); }
+        // When the league's first period opened (Api.LeagueEpoch); a test moves it back to reach a later phase.
+        public long LeagueEpoch { get { return api_.LeagueEpoch; } set { api_.LeagueEpoch = value; } }
+        public const long LeagueOpenSeconds = Api.LeagueOpenSeconds;
         // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
         // with this server.
         public PhotonServer.Server Realtime
