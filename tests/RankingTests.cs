@@ -204,7 +204,7 @@ public class RankingTests
 
     // The league's reward: once the period ends (the server's league moved back by its Open length), the own row's
     // reward button takes the rank's reward once (a present of gold, shown taken); the reward tab lists the period
-    // with its reward taken (get_log), its button disabled.
+    // with its reward taken (get_log), its button disabled, and its detail the period's standings.
     [Fact]
     public void LeagueRewardIsTakenOnceTheLeagueEnds()
     {
@@ -224,6 +224,9 @@ public class RankingTests
             Device.tap(root, "receiveTab_");
             Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "receiveCount_") == 1, 60 * 10));
             Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(Device.field<MiniRankingObject_Receive>(rowAt(root, 0), "receiveObject_"), "receive_").controlState);
+            // Its detail button opens the period's standings (get_log_detail).
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Receive>(rowAt(root, 0), "receiveObject_"), "detail_"));
+            Assert.True(EngineLoop.RunUntil(() => !Device.field<bool>(root, "isNowRanking_") && Device.field<int>(root, "rankingCount_") == 1, 60 * 10));
             Assert.Empty(device.Exceptions);
         }
     }
