@@ -836,6 +836,12 @@ static class Placeholders
 			GameObject root = wired("miniRankingRoot", typeof(MiniRankingRoot));
 			MiniRankingRoot script = root.GetComponent<MiniRankingRoot>();
 			set(part(script, "scrollListSlider_").GetComponent<ScrollListSlider>(), "list_", part(script, "scrollList_").GetComponent<UIScrollList>());
+			// The list's heights (with the own row inside the list or pinned above it): the screen's, as its other lists'.
+			foreach (string layout in new[] { "outTopObjectList_", "inTopObjectList_" })
+			{
+				object pos = typeof(MiniRankingRoot).GetField(layout, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+				pos.GetType().GetField("listSize_").SetValue(pos, listArea_g.y);
+			}
 			return viewable(root);
 		});
 		prefab("miniRankingObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));

@@ -172,7 +172,7 @@ public class RankingTests
         }
     }
 
-    // The league's log: after the player's attack on another member (a unit put down, then the retreat), back in the
+    // The league's log: after the player's attack on another member (ranked below it; a unit put down, then the retreat), back in the
     // league the log tab lists it as the player's attack; its replay button plays it back on the member's town
     // (mini_ranking/get_battle_replay).
     [Fact]
@@ -180,8 +180,8 @@ public class RankingTests
     {
         using (Device device = new Device())
         {
-            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
             Assert.True(Device.BootToTown());
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
             MiniRankingRoot root = openLeague(2);
             setLeagueDeck(root);
             Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowOf(root, target.userId), "rankingObject_"), "attackButton_"));
