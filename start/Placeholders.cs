@@ -838,6 +838,12 @@ static class Placeholders
 			GameObject root = wired("miniRankingRoot", typeof(MiniRankingRoot));
 			MiniRankingRoot script = root.GetComponent<MiniRankingRoot>();
 			set(part(script, "scrollListSlider_").GetComponent<ScrollListSlider>(), "list_", part(script, "scrollList_").GetComponent<UIScrollList>());
+			// The list's heights (with the own row inside the list or pinned above it): the screen's, as its other lists'.
+			foreach (string layout in new[] { "outTopObjectList_", "inTopObjectList_" })
+			{
+				object pos = typeof(MiniRankingRoot).GetField(layout, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+				pos.GetType().GetField("listSize_").SetValue(pos, listArea_g.y);
+			}
 			return viewable(root);
 		});
 		prefab("miniRankingObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
@@ -1804,5 +1810,19 @@ static class Placeholders
 			Program.wire(part(script, "botTextsObj_").AddComponent<GlobalRaidResultScoreTexts>());
 			return result;
 		});
+		// The league (mini ranking) and its champion vote: the town entry's league window (EditStateInit.miniRanking),
+		// its talking character's model as the login stamp's, and the rows of its standings.
+		prefab("miniRankingWindow", () =>
+		{
+			GameObject window = wired("miniRankingWindow", typeof(MiniRankingWindow));
+			GameObject scale = new GameObject("Scale");
+			scale.transform.parent = part(window.GetComponent<MiniRankingWindow>(), "talkingChr_").transform;
+			child(scale, "Animation", typeof(Animator), typeof(TalkerAnimEventCaller));
+			return viewable(window);
+		});
+		prefab("miniRankingWindowObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
+		// A league reward taken (MiniRankingRoot.receiveReward): a place an item of the reward.
+		Program.PartCounts["MiniRankingRewardReceived.itemRoots_"] = 3;
+		prefab("miniRankingRewardReceived", typeof(MiniRankingRewardReceived));
 	}
 }

@@ -98,23 +98,203 @@ public class RankingTests
         }
     }
 
-    // The mini ranking from the quest select's PvP tab: the server stand-in holds no league, so the mini ranking opens on
-    // a league not open, and its reward tab finds no past league.
+    // The town entry's league window: a later launch (the first entry plays the tutorial) enters the league held, open,
+    // whose news lists its members (the player and another account) ranked; a tap through its talk, then its background,
+    // close it.
     [Fact]
-    public void MiniRankingFromThePvpTabShowsNoLeagueHeld()
+    public void TownEntryShowsTheLeaguesNewsWithItsMembers()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
+            new Device.Player(device.Server);
+            device.StartAgain();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingWindow>() != null && Device.field<UIScrollList>(Device.open<MiniRankingWindow>(), "list_").Count == 2, 60 * 60));
+            Assert.Equal(MiniRankingWindow.RankingTermType.NewsOfOpening, Device.field<MiniRankingWindow.RankingTermType>(Device.open<MiniRankingWindow>(), "type_"));
+            Device.closeLeagueWindow();
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The league from the quest select's PvP tab: its screen, open, lists the members the server keeps (the player, its
+    // own row pinned on top, and another account) ranked, with the player's league deck button; its log tab lists no
+    // attack yet and its reward tab no past league.
+    [Fact]
+    public void LeagueFromThePvpTabListsItsMembersRanked()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player other = new Device.Player(device.Server);
             Device.tap(HudMain.Instance.Politic, "battleButton_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
             Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toMiniRankingButton_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.field<LeagueBattleCommonData.HoldState>(Device.open<MiniRankingRoot>(), "state_") == LeagueBattleCommonData.HoldState.NoOpen, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.field<int>(Device.open<MiniRankingRoot>(), "rankingCount_") == 2, 60 * 10));
             MiniRankingRoot root = Device.open<MiniRankingRoot>();
+            Assert.Equal(LeagueBattleCommonData.HoldState.Open, Device.field<LeagueBattleCommonData.HoldState>(root, "state_"));
+            List<MiniRankingListItem> rows = Device.field<List<MiniRankingListItem>>(root, "listItems_");
+            Assert.Equal(new[] { 1, 2 }, new[] { Device.field<int>(rows[1], "rankingRank_"), Device.field<int>(rows[2], "rankingRank_") });
+            Assert.Equal(int.Parse(other.UserId), Device.field<MiniRankingListItem.UserData>(rows[2], "rankingUser_").userId_);
+            Assert.True(Device.field<bool>(rows[0], "isOwnRanking_"));
+            Assert.True(part(rows[0], "toDeckEditButton_").activeSelf);
+            Device.tap(root, "replayTab_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "replayCount_") == 0 && Device.field<UIScrollList>(root, "scrollList_").Count == 0, 60 * 10));
             Device.tap(root, "receiveTab_");
             Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "receiveCount_") == 0, 60 * 10));
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The league deck: the own row's deck button opens the deck edit of the league's decks; a monster set in the first
+    // deck's first slot is kept by the server for the league (mini_ranking/set_decks) and by the client's decks.
+    [Fact]
+    public void LeagueDeckIsSetFromTheOwnRow()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            setLeagueDeck(openLeague(1));
+            GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.Status.UserId);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && own.leagueDecks.ContainsKey(1) && own.leagueDecks[1].slots[0] == 2, 60 * 10));
+            Assert.Equal(2, System.Convert.ToInt32(ServiceLocator<summonMonsterCache>.Instance.MiniRankingDeck[0].MonsterIds[0]));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // A league attack: another member (made first, so ranked first while no one has points) fought from its row's
+    // attack button with a league deck set; the weakest building broken wins a star, whose points (event_score) the
+    // result shows; its quest button goes back to the league, where the player ranks first with the points and the
+    // member's row shows it attacked, its attack button refused (disabled) for the rest of the period.
+    [Fact]
+    public void LeagueAttackOnAMemberMovesTheScoreAndRank()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            Assert.True(Device.BootToTown());
+            MiniRankingRoot root = openLeague(2);
+            setLeagueDeck(root);
+            Assert.Equal(target.userId, Device.field<MiniRankingListItem.UserData>(rowAt(root, 1), "rankingUser_").userId_.ToString());
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowOf(root, target.userId), "rankingObject_"), "attackButton_"));
+            PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpBattle && map.OwnerUser.UserId == target.userId && map.IsSetupFinished, 60 * 20));
+            PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
+            Device.startAndPutDownBeside(weakest);
+            Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+            BattleResultMain result = Device.retreat();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+            int points = Device.field<ResultDataHolder>(result, "dataHolder_").BattleScoreGet;
+            Assert.True(points > 0);
+            Device.tap(Device.field<UIButton>(result, "questButton_"));
+            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<MiniRankingRoot>()) != null && Device.field<int>(root, "rankingCount_") == 2 && Device.field<MiniRankingListItem.UserData>(rowAt(root, 1), "rankingUser_").IsOwnUser, 60 * 30));
+            Assert.Equal(StringUtil.ToSeparatorString(points), Device.field<SpriteText>(Device.field<MiniRankingObject_Ranking>(rowAt(root, 1), "rankingObject_"), "pointText_").Text);
+            MiniRankingObject_Ranking attacked = Device.field<MiniRankingObject_Ranking>(rowOf(root, target.userId), "rankingObject_");
+            Assert.True(attacked.isAlreadyAttacked());
+            Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(attacked, "attackButton_").controlState);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The league's log: after the player's attack on another member (ranked below it; a unit put down, then the retreat), back in the
+    // league the log tab lists it as the player's attack; its replay button plays it back on the member's town
+    // (mini_ranking/get_battle_replay).
+    [Fact]
+    public void LeagueLogListsTheAttackAndPlaysItsReplay()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            MiniRankingRoot root = openLeague(2);
+            setLeagueDeck(root);
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowOf(root, target.userId), "rankingObject_"), "attackButton_"));
+            PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpBattle && map.IsSetupFinished, 60 * 20));
+            Device.startAndPutDownBeside(System.Linq.Enumerable.First(map.BuildingManager.Buildings, b => b.Score > 0));
+            BattleResultMain result = Device.retreat();
+            Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+            Device.tap(Device.field<UIButton>(result, "questButton_"));
+            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<MiniRankingRoot>()) != null && Device.field<int>(root, "replayCount_") == 1, 60 * 30));
+            Device.tap(root, "replayTab_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<UIScrollList>(root, "scrollList_").Count == 1, 60 * 10));
+            MiniRankingObject_Replay replay = Device.field<MiniRankingObject_Replay>(rowAt(root, 0), "replayObject_");
+            Assert.True(replay.gameObject.activeSelf);
+            Device.tap(Device.field<UIButton>(replay, "replay_"));
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpReplay && map.OwnerUser.UserId == target.userId && map.IsSetupFinished, 60 * 20));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The league's reward: once the period ends (the server's league moved back by its Open length), the own row's
+    // reward button takes the rank's reward once (a present of gold, shown taken); the reward tab lists the period
+    // with its reward taken (get_log), its button disabled, and its detail the period's standings.
+    [Fact]
+    public void LeagueRewardIsTakenOnceTheLeagueEnds()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.Status.UserId);
+            device.Server.LeagueEpoch -= GameServer.Server.LeagueOpenSeconds;
+            MiniRankingRoot root = openLeague(1);
+            Assert.Equal(LeagueBattleCommonData.HoldState.End, Device.field<LeagueBattleCommonData.HoldState>(root, "state_"));
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowAt(root, 0), "rankingObject_"), "attackButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRewardReceived>() != null, 60 * 10));
+            Assert.Contains(1, own.leagueRewards);
+            Assert.Single(own.inbox.Values, p => p.message == "INBOX_MSG_MiniRanking" && p.amount == 300);
+            Device.tap(Device.field<UIButton>(Device.open<MiniRankingRewardReceived>(), "button_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRewardReceived>() == null, 60 * 10));
+            Device.tap(root, "receiveTab_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<int>(root, "receiveCount_") == 1, 60 * 10));
+            Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(Device.field<MiniRankingObject_Receive>(rowAt(root, 0), "receiveObject_"), "receive_").controlState);
+            // Its detail button opens the period's standings (get_log_detail).
+            Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Receive>(rowAt(root, 0), "receiveObject_"), "detail_"));
+            Assert.True(EngineLoop.RunUntil(() => !Device.field<bool>(root, "isNowRanking_") && Device.field<int>(root, "rankingCount_") == 1, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The own row's deck button, a monster (the list's own second) set in the first league deck's first slot, saved on
+    // the way back to the league screen.
+    static void setLeagueDeck(MiniRankingRoot root)
+    {
+        Device.tap(Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(rowAt(root, 0), "rankingObject_"), "toDeckEditButton_"));
+        SummonMonsterDeckEdit edit = null;
+        Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        object group = ((System.Array)Device.field(edit, "groups_")).GetValue(0);
+        Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+        Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(2)).GetComponent<UIButton>());
+        Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+        Device.tap(HudMain.Instance.Generic.BackButton);
+        Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.open<SummonMonsterDeckEdit>() == null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+    }
+
+    // The league screen's row of a place (0: the own row pinned on top; 1 and on: the ranking's), and a member's row.
+    static MiniRankingListItem rowAt(MiniRankingRoot root, int place)
+    {
+        return Device.field<List<MiniRankingListItem>>(root, "listItems_")[place];
+    }
+
+    static MiniRankingListItem rowOf(MiniRankingRoot root, string userId)
+    {
+        for (int i = 1; i <= Device.field<int>(root, "rankingCount_"); i++) if (Device.field<MiniRankingListItem.UserData>(rowAt(root, i), "rankingUser_").userId_.ToString() == userId) return rowAt(root, i);
+        return null;
+    }
+
+    // The league screen from the town (the battle button, the PvP tab's league button), once it lists this many members.
+    static MiniRankingRoot openLeague(int members)
+    {
+        Device.tap(HudMain.Instance.Politic, "battleButton_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
+        Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toMiniRankingButton_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingRoot>() != null && Device.field<int>(Device.open<MiniRankingRoot>(), "rankingCount_") == members, 60 * 10));
+        return Device.open<MiniRankingRoot>();
+    }
+
+    static GameObject part(MiniRankingListItem row, string control)
+    {
+        return Device.field<UIButton>(Device.field<MiniRankingObject_Ranking>(row, "rankingObject_"), control).gameObject;
     }
 
     // The scores of the ranking's rows, in the list's order.
