@@ -238,6 +238,10 @@ public static class Program
 			Console.WriteLine("start: " + (InTown ? "the own town waits for the player" : "the program waits for the player") + "; the controls that take a tap: " + string.Join(", ", waiting));
 			List<KeyValuePair<string, PoliticBuilding>> buildings = mapBuildings();
 			if (buildings.Count > 0) Console.WriteLine("start: the map's buildings (\"map: <building>\" taps the map beside a battle's, on a town's): " + string.Join(", ", buildings.ConvertAll(b => b.Key)));
+			// The own town's village hero ("map: hero" taps it where it walks), with its present balloon when that shows.
+			PoliticLabor_Hero hero = InTown ? (PoliticLabor_Hero)UnityEngine.Object.FindObjectOfType(typeof(PoliticLabor_Hero)) : null;
+			GameObject balloon = GameObject.Find("presentBalloon(Clone)");
+			if (hero != null) Console.WriteLine("start: the village hero (\"map: hero\" taps it)" + (balloon != null && balloon.transform.localScale == Vector3.one ? ": its present balloon shows" : ""));
 			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"map: <building>\", \"release: <control>\")?");
 			string line = Console.In.ReadLine();
 			if (line == null) return false;
@@ -252,6 +256,12 @@ public static class Program
 			{
 				Input.PressKey(KeyCode.Escape);
 				Console.WriteLine("start: pressed the back key");
+				return true;
+			}
+			if (hero != null && line == "map: hero")
+			{
+				Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(hero.transform.position));
+				Console.WriteLine("start: tapped the village hero");
 				return true;
 			}
 			foreach (KeyValuePair<string, PoliticBuilding> b in buildings)

@@ -28,16 +28,28 @@ namespace GameServer
             };
         }
 
-        // The village hero's present is taken (PoliticLabor_Hero, a tap on the hero once it is due): its items (none, as
-        // user/data tells: Player.Dragon.cs) are given and the next comes a day later. The reply tells the next one, what
-        // was given and the money held.
+        // The village hero's present is taken (PoliticLabor_Hero, a tap on the hero once it is due): what it brings
+        // (Player.HeroPresent) is credited and the next comes a day later; a tap before it is due gives nothing. The reply
+        // tells the next one's time, what was given ("rewards"), the money and experience held (no "items": the client
+        // reads that key as its whole item bag, which the present leaves as it is).
         [Call("home/map/check_reward")]
         Dictionary<string, object> homeMapCheckReward(Player player, Dictionary<string, object> param)
         {
-            if (player.heroPresentAt <= now()) player.heroPresentAt = now() + Player.HeroPresentSeconds;
-            Dictionary<string, object> reply = player.HeroPresent();
-            reply["rewards"] = new Dictionary<string, object>();
+            Dictionary<string, object> given = new Dictionary<string, object>();
+            if (player.heroPresentAt <= now())
+            {
+                foreach (KeyValuePair<string, object> item in (Dictionary<string, object>)player.HeroPresent()["items"])
+                {
+                    Dictionary<string, object> row = (Dictionary<string, object>)item.Value;
+                    player.Credit((string)row["itemId"], Convert.ToInt32(row["amount"]));
+                    given[item.Key] = new Dictionary<string, object> { { "itemId", row["itemId"] }, { "amount", row["amount"] }, { "is_new", 0 } };
+                }
+                player.heroPresentAt = now() + Player.HeroPresentSeconds;
+            }
+            Dictionary<string, object> reply = new Dictionary<string, object> { { "next_time", player.heroPresentAt } };
+            reply["rewards"] = given;
             reply["resources"] = player.Wallets();
+            reply["profile"] = new Dictionary<string, object> { { "exp", player.exp } };
             return reply;
         }
 

@@ -68,15 +68,19 @@ namespace GameServer
         public string nowDragonId = StartDragonId;
         // Unix seconds the anima's HP is back at (0: not beaten).
         public long dragonRecoveryAt;
-        // Unix seconds the village hero of the magic maker next brings a present at (a choice: a day after the player
-        // started), and the items it brings (none yet).
-        public long heroPresentAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + HeroPresentSeconds;
+        // Unix seconds the village hero of the magic maker next brings a present at (a choice: the first half a minute
+        // after the player started, so a start run finds it due at the first town entry; the next a day after one is taken).
+        public long heroPresentAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + HeroFirstPresentSeconds;
+        public const long HeroFirstPresentSeconds = 30;
         public const long HeroPresentSeconds = 24 * 60 * 60;
 
-        // The hero's present as user/data sends it ("rewards": {"noah": ...}).
+        // The hero's present as user/data sends it ("rewards": {"noah": ...}): when it is due and what it brings, the rows
+        // of the stand-in's noahPresent table (a choice: gold and mana items, as the login stamp's sheet).
         public Dictionary<string, object> HeroPresent()
         {
-            return new Dictionary<string, object> { { "next_time", heroPresentAt }, { "items", new Dictionary<string, object>() } };
+            Dictionary<string, object> items = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> row in Tables.Rows("noahPresent")) items[row.Key] = row.Value;
+            return new Dictionary<string, object> { { "next_time", heroPresentAt }, { "items", items } };
         }
 
         // The pieces the bare-faced anima has to put on (equipment table ids), and those on sale to it (with 2 for a new

@@ -41,8 +41,9 @@ namespace UnityEngine
         public AnimationBlendMode blendMode { get; set; }
     }
 
-    // Keeps its clips and states; playing moves nothing, so nothing is ever left playing: a clip played is at its end
-    // by the frame's animation step, which sends each of its events.
+    // Keeps its clips and states; playing moves nothing: a clip played is at its end by the frame's animation step, which
+    // sends each of its events, and is left playing only when its state never ends (wrapped Loop or ClampForever, as the
+    // engine keeps such a state playing until stopped or another is played).
     public class Animation : Behaviour, IEnumerable
     {
         readonly List<AnimationState> states_ = new List<AnimationState>();
@@ -50,7 +51,8 @@ namespace UnityEngine
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public AnimationCullingType cullingType { get; set; }
-        public bool isPlaying { get { return false; } }
+        AnimationState playing_;
+        public bool isPlaying { get { return playing_ != null && (playing_.wrapMode == WrapMode.Loop || playing_.wrapMode == WrapMode.ClampForever); } }
         public AnimationState this[string name] { get { return states_.Find(s => s.name == name); } }
         public AnimationClip GetClip(string name) { AnimationState s = this[name]; return s != null ? s.clip : null; }
         public void AddClip(AnimationClip clip, string newName)
@@ -58,18 +60,18 @@ namespace UnityEngine
             states_.RemoveAll(s => s.name == newName);
             states_.Add(new AnimationState(clip, newName));
         }
-        public bool IsPlaying(string name) { return false; }
-        public bool Play() { return played(clip); }
-        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { AnimationState s = this[animation]; return s != null && played(s.clip); }
+        public bool IsPlaying(string name) { return isPlaying && playing_.name == name; }
+        public bool Play() { playing_ = null; return played(clip); }
+        public bool Play(string animation, PlayMode mode = PlayMode.StopSameLayer) { AnimationState s = playing_ = this[animation]; return s != null && played(s.clip); }
         bool played(AnimationClip c)
         {
             if (c != null) Runtime.AnimationPlayed(gameObject, c);
             return c != null;
         }
-        public void CrossFade(string animation, float fadeLength = 0.3f) { }
+        public void CrossFade(string animation, float fadeLength = 0.3f) { playing_ = this[animation]; }
         public void Blend(string animation, float targetWeight = 1f, float fadeLength = 0.3f) { }
-        public void Stop() { }
-        public void Stop(string name) { }
+        public void Stop() { playing_ = null; }
+        public void Stop(string name) { if (playing_ != null && playing_.name == name) playing_ = null; }
         public IEnumerator GetEnumerator() { return states_.ToArray().GetEnumerator(); }
     }
 
