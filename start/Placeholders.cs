@@ -1774,5 +1774,10 @@ static class Placeholders
 			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
 			return entry;
 		});
+
+		// Town jobs (issue 60, jobs 1-3): the main building's upgrade confirmation (its nest variant).
+		prefab("commonWindow_ContentUpgradeNest", typeof(commonWindow_ContentPowerupBuilding));
+		// A building the next nest grade unlocks, a row of its list.
+		prefab("commonWindow_BuildingImgObj", typeof(commonWindow_BuildingImgObj), typeof(UIListItemContainer));
 	}
 }

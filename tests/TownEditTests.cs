@@ -206,6 +206,45 @@ public class TownEditTests
         }
     }
 
+    // Issue 60 job 1: the main building is upgraded to grade 2 (paid, by a labor, finished by its time), which raises
+    // the nest grade; its grade reward's balloon then shows and its tap takes the reward once, into the present box.
+    [Fact]
+    public void MainBuildingReachesGradeTwoAndItsGradeRewardIsTakenOnce()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Player player = bootToTown(device);
+            PoliticBuilding nest = Map.BuildingManager.getOneByBuildingId("bld1_001");
+            UserStatus status = UserDataHolder.Own.Status;
+            int gold = status.WalletGold.Value;
+            Map.Edit.focus(nest, true);
+            Device.tapBuildingButton("Upgrade");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+            Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
+            Assert.True(EngineLoop.RunUntil(() => nest.IsNowUpgrading && !nest.IsWaitingWebApi, 60 * 10));
+            Assert.Equal(gold - 500, player.gold);
+            Assert.Equal(player.gold, status.WalletGold.Value);
+
+            // Finished by its time: the nest grade is 2 and the grade reward's balloon shows.
+            Assert.True(EngineLoop.RunUntil(() => nest.CurGrade == 2 && nest.OptionRoot.Balloon.Instance != null, 60 * 40));
+            Assert.Equal(2, player.NestGrade);
+            Assert.Equal(2, Map.OwnerUser.HomeMap.NestGrade);
+            int presents = player.inbox.Count;
+            nest.OptionRoot.Balloon.Instance.SendMessage("OnMouseUpAsButton", null);
+            Assert.True(EngineLoop.RunUntil(() => player.inbox.Count == presents + 1 && Device.open<commonWindow_ContentEventClear>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentEventClear>(), "button_");
+            Assert.True(EngineLoop.RunUntil(() => nest.OptionRoot.Balloon.Instance == null, 60 * 5));
+            Assert.Single(player.nestRewardsTaken);
+
+            // Taken once: the next town load offers it no more.
+            TownLayoutTests.reload();
+            Assert.Null(Map.BuildingManager.getOneByBuildingId("bld1_001").OptionRoot.Balloon.Instance);
+            Assert.Equal(presents + 1, player.inbox.Count);
+            Assert.False(restarted);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     [Fact]
     public void ReplyThatDoesNotMatchTheClientIsRefusedWithARestart()
     {

@@ -25,6 +25,7 @@ namespace GameServer
                 { "traps", player.traps },
                 { "cannons", player.cannons },
                 { "defense_monster", player.defenseMonsters },
+                { "cslv_rewards", nestRewards(player, 0) },
             };
         }
 

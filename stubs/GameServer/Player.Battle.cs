@@ -49,5 +49,7 @@ namespace GameServer
             }
         }
         public const int CategoryNest = 21;
+        // The main building's grade rewards taken (reward_cslv ids; Api.Town.Nest.cs).
+        public readonly HashSet<int> nestRewardsTaken = new HashSet<int>();
     }
 }
