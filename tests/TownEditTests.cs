@@ -245,6 +245,33 @@ public class TownEditTests
         }
     }
 
+    // Issue 60 job 3: the seasonal obstacle the tables hold in its period stands on the field once the tutorial is done
+    // (the next town load); its reward, due, is taken by a tap on it, credited once, and not again until its interval.
+    [Fact]
+    public void SeasonalObstacleYieldsItsRewardOnceWhenDue()
+    {
+        using (Device device = new Device())
+        {
+            GameServer.Player player = bootToTown(device);
+            TownLayoutTests.reload();
+            PoliticBuilding seasonal = Map.BuildingManager.getByUserBuildingId("bld1_081_u1");
+            Assert.NotNull(seasonal);
+            Assert.True(seasonal.IsCategoryExObstacle);
+            Assert.True(EngineLoop.RunUntil(() => seasonal.ExObstacle.CanCollect && seasonal.OptionRoot.Balloon.Instance != null, 60 * 5));
+            UserStatus status = UserDataHolder.Own.Status;
+            int gold = status.WalletGold.Value;
+
+            seasonal.OptionRoot.Balloon.Instance.SendMessage("OnMouseUpAsButton", null);
+            Assert.True(EngineLoop.RunUntil(() => status.WalletGold.Value == gold + GameServer.Player.SeasonalRewardAmount, 60 * 10));
+            Assert.Equal(player.gold, status.WalletGold.Value);
+            Assert.False(seasonal.ExObstacle.CanCollect);
+            Assert.Null(seasonal.OptionRoot.Balloon.Instance);
+            Assert.True(player.SeasonalNextTime("bld1_081_u1") > System.DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            Assert.False(restarted);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     [Fact]
     public void ReplyThatDoesNotMatchTheClientIsRefusedWithARestart()
     {

@@ -26,6 +26,7 @@ namespace GameServer
                 { "cannons", player.cannons },
                 { "defense_monster", player.defenseMonsters },
                 { "cslv_rewards", nestRewards(player, 0) },
+                { "rewards", seasonalRewards(player) },
             };
         }
 
