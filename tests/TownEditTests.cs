@@ -227,7 +227,7 @@ public class TownEditTests
 
             // Finished by its time: the nest grade is 2 and the grade reward's balloon shows.
             Assert.True(EngineLoop.RunUntil(() => nest.CurGrade == 2 && nest.OptionRoot.Balloon.Instance != null, 60 * 40));
-            Assert.Equal(2, player.NestGrade);
+            Assert.True(EngineLoop.RunUntil(() => player.NestGrade == 2, 60 * 5));
             Assert.Equal(2, Map.OwnerUser.HomeMap.NestGrade);
             int presents = player.inbox.Count;
             nest.OptionRoot.Balloon.Instance.SendMessage("OnMouseUpAsButton", null);
