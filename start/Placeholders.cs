@@ -1824,5 +1824,9 @@ static class Placeholders
 		// A league reward taken (MiniRankingRoot.receiveReward): a place an item of the reward.
 		Program.PartCounts["MiniRankingRewardReceived.itemRoots_"] = 3;
 		prefab("miniRankingRewardReceived", typeof(MiniRankingRewardReceived));
+		// Town jobs (issue 60, jobs 1-3): the main building's upgrade confirmation (its nest variant).
+		prefab("commonWindow_ContentUpgradeNest", typeof(commonWindow_ContentPowerupBuilding));
+		// A building the next nest grade unlocks, a row of its list.
+		prefab("commonWindow_BuildingImgObj", typeof(commonWindow_BuildingImgObj), typeof(UIListItemContainer));
 	}
 }
