@@ -968,6 +968,8 @@ static class Placeholders
 			ShopTopMenuItem item = wired("shopMenuItem", typeof(ShopTopMenuItem)).GetComponent<ShopTopMenuItem>();
 			child(part(item, "monsterCountText_"), "monsterCountButton", typeof(BTButton));
 			child(item.Button.gameObject, "button", typeof(BTButton));
+			// The new count shows on the new icon (hidden with it).
+			part(item, "newIconValue_").transform.parent.parent = part(item, "newIconObj_").transform;
 			return item.gameObject;
 		});
 		prefab("shopRoot", () => viewable(wired("shopRoot", typeof(ShopRoot))));

@@ -68,4 +68,29 @@ public class ShopTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // New marks: a new player has looked at none of the shop's rows, so the resources tile counts its three packs new;
+    // once the category is opened they are not new any more, on the tile back on the top menu as on the server.
+    [Fact]
+    public void CategoryOpenedLosesItsNewMark()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            ShopTopMenuItem resources = Object.FindObjectsOfType<ShopTopMenuItem>().Single(item => item.name == "shopMenuItem_Resources");
+            GameObject mark = Device.field<GameObject>(resources, "newIconObj_");
+            Assert.True(mark.activeSelf);
+            Assert.Equal("3", Device.field<SpriteText>(resources, "newIconValue_").Text);
+
+            Assert.True(EngineLoop.RunUntil(() => resources.Button.Tap(), 60));
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopItemObjRoot>().Length == 3, 60 * 10));
+            Device.backKey();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ShopRoot>() == null && !mark.activeSelf, 60 * 10));
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Assert.True(EngineLoop.RunUntil(() => !player.newsIds["shop_new_item"].Contains("gold_1_10%"), 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
