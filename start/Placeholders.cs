@@ -59,6 +59,16 @@ static class Placeholders
 		return go;
 	}
 
+	// A fade model: an Animation whose default clip (named) is its one clip.
+	static GameObject fade(string name)
+	{
+		GameObject go = Program.prefab(name, typeof(Animation));
+		Animation animation = go.GetComponent<Animation>();
+		animation.clip = new AnimationClip { name = name };
+		animation.AddClip(animation.clip, name);
+		return go;
+	}
+
 	// The object that a wired script's field links (a part of its prefab).
 	static GameObject part(Component script, string field)
 	{
@@ -512,9 +522,10 @@ static class Placeholders
 		bundle("map1_001", "map1_001_2", () => new GameObject("map1_001_2"));
 		bundle("map1_001", "map1_001_3_0001", () => new Texture2D(2, 2) { name = "map1_001_3_0001" });
 		bundle("map1_001", "map1_001_3_0001_mask", () => new Texture2D(2, 2) { name = "map1_001_3_0001_mask" });
-		// The cloud fade of a map load (PoliticMapLoader): an animation without a clip ends at once.
-		prefab("Fade_in_low", () => Program.prefab("Fade_in_low", typeof(Animation)));
-		prefab("Fade_ont_low", () => Program.prefab("Fade_ont_low", typeof(Animation)));
+		// The cloud fade of a map load (PoliticMapLoader): its clip ends at the frame's animation step, so that the load
+		// goes on after the frame that started it, as its callers take it (HudView.onCopyMapBtn reads the town shown).
+		prefab("Fade_in_low", () => fade("Fade_in_low"));
+		prefab("Fade_ont_low", () => fade("Fade_ont_low"));
 		prefab("insertEventLayer", typeof(InsertEventLayer));
 		prefab("eventPage", typeof(InsertEventEpisodePage));
 		prefab("monsterIcon", typeof(monsterIcon));

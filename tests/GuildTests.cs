@@ -418,4 +418,50 @@ public class GuildTests
 		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() != null, 60 * 10));
 		return Device.open<GuildBattleTopMiniWindow>();
 	}
+
+	// A guild member's town, visited from the guild's member list, offers its layout to copy: the view's copy button opens
+	// the own layouts, the second is chosen and the copy run; the own main building takes the member's cell there, and
+	// the layout edit opens on it.
+	[Fact]
+	public void GuildMembersLayoutIsCopiedOntoAnOwnLayoutFromTheirTown()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player member = new Device.Player(device.Server);
+			int guildId = new HashAccessor(member.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			GameServer.Player theirs = device.Server.FindPlayer(member.UserId);
+			string theirMain = System.Linq.Enumerable.First(theirs.buildings, b => b.Value.buildingId == "bld1_001").Key;
+			member.Call("home/map/move", "buildings", new object[] { new System.Collections.Generic.Dictionary<string, object> { { "ubid", theirMain }, { "x", 10 }, { "y", 10 } } });
+			Assert.True(Device.BootToTown());
+			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+			GuildView view = Device.openGuild();
+			contract(guildView(guildRow(guildId)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == guildId);
+
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			GuildMemberObject row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<GuildMemberObject>(), r => r.Info != null && r.Info.UserId.ToString() == member.UserId)) != null, 60 * 10));
+			Device.tap(Device.part<BTButton>(row, "bgButton_"));
+			// The member's menu: profile, visit.
+			UIButton visit = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildSubMenu>() != null && (visit = Device.open<GuildSubMenu>().GetComponentInChildren<SubMenu>().getButton(1)).Tap(), 60 * 10));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.View && map.OwnerUser.UserId == member.UserId && HudMain.Instance.LayoutSwitcher.CurLayoutName == "view", 60 * 20));
+			Device.tap(Device.field<PoliticHudFuncBtn>(HudMain.Instance.View, "copyMapBtn_").Button);
+
+			MapLayoutSelectView layouts = null;
+			Assert.True(EngineLoop.RunUntil(() => (layouts = Device.open<MapLayoutSelectView>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown && !UIManager.instance.blockInput, 60 * 20));
+			MapLayoutSelectItem second = Device.field<MapLayoutSelectItem[]>(layouts, "arkLayoutItems_")[1];
+			Device.tap(Device.field<UIButton>(second, "normalBgButton_"));
+			Device.tap(layouts, "copyRunButton_");
+			string ownMain = map.BuildingManager.getOneByBuildingId("bld1_001").UserBuildingId;
+			Assert.True(EngineLoop.RunUntil(() => own.layouts.ContainsKey(2) && HudMain.Instance.LayoutSwitcher.CurLayoutName == "p_layout" && map.Edit.Fsm.equals(map.Edit.StateLayout), 60 * 30));
+			EngineLoop.RunUntil(() => false, 30);
+			Assert.True(map.Edit.Fsm.equals(map.Edit.StateLayout));
+			Assert.Equal(new[] { 10, 10 }, own.layouts[2][ownMain]);
+			Assert.Equal(new Vector2(10, 10), map.Field.MainGrid.getGridToTownGridPos(map.BuildingManager.getOneByBuildingId("bld1_001").getGridPos(2)));
+			Assert.Empty(device.Exceptions);
+		}
+	}
 }

@@ -84,6 +84,9 @@ public class FSMBase
 			next_ = null;
 			if (current_ != null) {
 				current_(Signal.Exit);
+				// A state's exit asks for no transition (EditStateInit's exit falls through to its own).
+				hasNext_ = false;
+				next_ = null;
 			}
 			current_ = next;
 			if (current_ != null) {

@@ -4658,8 +4658,8 @@ public class PoliticMapEdit : MonoBehaviour
 
 		// 配置先の建物の配置を変更
 		foreach (PoliticBuilding building in buildings) {
-			// Buildings are matched to the copied data by GameObject name.
-			string name = building.name;
+			// Buildings are matched to the copied data by user building id (the server's key; a pooled object's name is the pool's).
+			string name = building.UserBuildingId;
 
 			// A building missing from the copied data is sent to inventory on the paste layout. A
 			// building present in it is placed from town grid coordinates, or parked at the

@@ -8,7 +8,8 @@ namespace GameServer
     partial class Api
     {
         // The town of the player visited (friend_id) as the view map loads it: its buildings, resources and profile (with
-        // its friend count), and whether it is the visitor's friend. A player this server does not keep is not found.
+        // its friend count), whether it is the visitor's friend, and whether its layout may be copied (can_copy: a member
+        // of the visitor's guild). A player this server does not keep is not found.
         [Call("friend/visit")]
         Dictionary<string, object> friendVisit(Player player, Dictionary<string, object> param)
         {
@@ -20,6 +21,7 @@ namespace GameServer
             profile["friends"] = visited.friends.Count;
             town["profile"] = profile;
             town["friend"] = player.friends.Contains(visited.userId) ? 1 : 0;
+            town["can_copy"] = player.IsGuildMemberOf(visited) ? 1 : 0;
             return new Dictionary<string, object> { { "friend_data", town } };
         }
     }

@@ -337,6 +337,7 @@ namespace GameServer
             Dictionary<string, object> town = homeMapGetAll(target, null);
             town["user_id"] = int.Parse(target.userId);
             town["profile"] = profileOf(target);
+            town["can_copy"] = player.IsGuildMemberOf(target) ? 1 : 0;
             return town;
         }
 

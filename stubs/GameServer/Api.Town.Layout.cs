@@ -46,6 +46,30 @@ namespace GameServer
             return new Dictionary<string, object>();
         }
 
+        // A guild member's town layout (target_map_type 0: the town shown, 1: its guild battle layout) copied onto a
+        // layout of the player's own not in use (the view's copy button, MapLayoutSelectView's CopyFromGuildMember). The
+        // reply gives the player's buildings their cells there (one with no building of its kind there waits in the
+        // inventory) and no cannon facings (the server keeps a cannon's facing on the town shown only).
+        [Call("home/map/copy_layout_from_user")]
+        Dictionary<string, object> homeMapCopyLayoutFromUser(Player player, Dictionary<string, object> param)
+        {
+            Player member = FindPlayer(Convert.ToString(param["target_user_id"]));
+            int to = number(param, "dst_id");
+            if (member == null || !player.IsGuildMemberOf(member) || !isLayout(to) || to == player.currentMap || to == player.currentGuildMap) return null;
+            int from = number(param, "target_map_type") == 1 ? member.currentGuildMap : member.currentMap;
+            if (from == 0) return null;
+            Dictionary<string, object> cells = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, int[]> cell in player.CopyLayoutFrom(member, from, to, now()))
+            {
+                cells[cell.Key] = new Dictionary<string, object> { { "x", cell.Value[0] }, { "y", cell.Value[1] } };
+            }
+            return new Dictionary<string, object>
+            {
+                { "buildings", new Dictionary<string, object> { { "buildings", cells } } },
+                { "cannons", new Dictionary<string, object>() },
+            };
+        }
+
         // The buildings' cells on a layout not shown, as the layout edit saves them (save_mode 1: some wait in its
         // inventory, at the client's inventory cell).
         [Call("home/map/move_sub")]

@@ -20,6 +20,12 @@ namespace GameServer
 
         public bool HasGuild { get { return guildId != 0; } }
 
+        // Another player who is a member (not an applicant) of the guild this player is a member of.
+        public bool IsGuildMemberOf(Player other)
+        {
+            return other != this && HasGuild && other.guildId == guildId && guildAuthority != GuildApplicant && other.guildAuthority != GuildApplicant;
+        }
+
         // The player in the guild under this authority (or out of any guild: null).
         public void SetGuild(Guild guild, int authority, long now)
         {

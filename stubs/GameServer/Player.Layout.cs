@@ -2,6 +2,7 @@
 // them: 1 to 3 the own town's, 11 to 13 the guild battle's, 21 the league's). The layout shown (currentMap) is the
 // buildings' own cells (x, y); each other layout is kept once the player first saves or copies one onto it, with its
 // buildings' cells. The current guild battle layout, each layout's comment and the time it was last saved.
+using System;
 using System.Collections.Generic;
 
 namespace GameServer
@@ -65,6 +66,36 @@ namespace GameServer
                 Place(to, b.Key, cell[0], cell[1]);
             }
             layoutSavedAt[to] = at;
+        }
+
+        // Another player's kept layout put on one of this player's (kept from then on): each building takes the cell of
+        // the other's building of the same kind (paired in user building id order); one the other has no pair for waits
+        // in the layout's inventory. The cells given, by user building id.
+        public Dictionary<string, int[]> CopyLayoutFrom(Player source, int from, int to, long at)
+        {
+            Dictionary<string, Queue<string>> theirs = new Dictionary<string, Queue<string>>();
+            List<string> ids = new List<string>(source.buildings.Keys);
+            ids.Sort(StringComparer.Ordinal);
+            foreach (string id in ids)
+            {
+                if (!onLayouts(source.buildings[id])) continue;
+                string kind = source.buildings[id].buildingId;
+                if (!theirs.ContainsKey(kind)) theirs[kind] = new Queue<string>();
+                theirs[kind].Enqueue(id);
+            }
+            Dictionary<string, int[]> given = new Dictionary<string, int[]>();
+            ids = new List<string>(buildings.Keys);
+            ids.Sort(StringComparer.Ordinal);
+            foreach (string id in ids)
+            {
+                if (!onLayouts(buildings[id])) continue;
+                Queue<string> pairs;
+                int[] cell = theirs.TryGetValue(buildings[id].buildingId, out pairs) && pairs.Count > 0 ? source.CellOn(from, pairs.Dequeue()) : new[] { InventoryCell, InventoryCell };
+                Place(to, id, cell[0], cell[1]);
+                given[id] = cell;
+            }
+            layoutSavedAt[to] = at;
+            return given;
         }
 
         // Each building is placed on the kept layout in the town (none waits in its inventory or clashes).
