@@ -1787,5 +1787,9 @@ static class Placeholders
 			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
 			return entry;
 		});
+
+		// Town jobs (issue 60): the first tutorial's name entry (its input area and text; its decide button is the window's
+		// own common button).
+		prefab("commonWindow_ContentNameEdit", typeof(commonWindow_ContentNameEdit));
 	}
 }

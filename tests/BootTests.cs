@@ -81,6 +81,8 @@ public class BootTests
             tap(open<MainteMessageWindow>(), "button_");
             Assert.True(EngineLoop.RunUntil(() => open<TextBalloon>() != null, 60 * 60));
             Device.tapScreen();
+            Device.enterName("Player1");
+            Device.confirmName();
             Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentFirstTime>() != null, 60 * 10));
             commonWindow_ContentFirstTime guide = open<commonWindow_ContentFirstTime>();
             while (guide.transform.Find("rightArrow_Root/rightArrow_").gameObject.activeSelf) Device.tap(guide, "rightArrow_");

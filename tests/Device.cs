@@ -41,10 +41,11 @@ public sealed class Device : IDisposable
 
     // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
     // language window (its first choice, confirmed), then the download confirmation; then the new player's first town
-    // entry: the first tutorial's message (a tap on the screen), the first-time guide that follows it (its pages, then
-    // its close button) and the day's login stamp (a tap on it); true once the town waits for the player, its HUD in
-    // the town's layout and the tutorial's end done.
-    public static bool BootToTown()
+    // entry: the first tutorial's message (a tap on the screen), its name entry when it shows (naming, else a name
+    // typed and confirmed), the first-time guide that follows it (its pages, then its close button) and the day's login
+    // stamp (a tap on it); true once the town waits for the player, its HUD in the town's layout and the tutorial's end
+    // done.
+    public static bool BootToTown(Action naming = null)
     {
         EngineLoop.LoadScene("login");
         if (!EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60 * 30)) return false;
@@ -55,6 +56,16 @@ public sealed class Device : IDisposable
         tap(open<MainteMessageWindow>(), "button_");
         if (!EngineLoop.RunUntil(() => open<TextBalloon>() != null, 60 * 60)) return false;
         tapScreen();
+        // The tutorial's name entry, when it shows: a name typed, decided and confirmed.
+        if (EngineLoop.RunUntil(() => open<commonWindow_ContentNameEdit>() != null || open<commonWindow_ContentFirstTime>() != null, 60 * 10) && open<commonWindow_ContentNameEdit>() != null)
+        {
+            if (naming != null) naming();
+            else
+            {
+                enterName("Player1");
+                confirmName();
+            }
+        }
         if (!EngineLoop.RunUntil(() => open<commonWindow_ContentFirstTime>() != null, 60 * 10)) return false;
         commonWindow_ContentFirstTime guide = open<commonWindow_ContentFirstTime>();
         while (guide.transform.Find("rightArrow_Root/rightArrow_").gameObject.activeSelf) tap(guide, "rightArrow_");
@@ -62,6 +73,25 @@ public sealed class Device : IDisposable
         if (!EngineLoop.RunUntil(() => open<LoginStampWindow>() != null, 60 * 10)) return false;
         tap(open<LoginStampMain>(), "button_");
         return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
+    }
+
+    // The first tutorial's name entry: the text typed into its input area (as much as it takes), then its decide button.
+    public static void enterName(string text)
+    {
+        commonWindow_ContentNameEdit entry = null;
+        Assert.True(EngineLoop.RunUntil(() => (entry = open<commonWindow_ContentNameEdit>()) != null, 60 * 10));
+        TouchScreenKeyboard.Typed = text;
+        tap(part<UIButton>(entry, "inputArea_"));
+        Assert.True(EngineLoop.RunUntil(() => part<TextMesh>(entry, "inputText_").text.Length > 0, 60));
+        tap(entry.transform.Find("commonWindowButton").GetComponent<UIButton>());
+    }
+
+    // The name entered is confirmed (the confirmation's yes), and taken.
+    public static void confirmName()
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentNameEditConfirm>() != null, 60 * 10));
+        tapInvoking(open<commonWindow_ContentNameEditConfirm>(), "returnYesHash");
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentNameEditConfirm>() == null && open<commonWindow_ContentNameEdit>() == null, 60 * 10));
     }
 
     // A later launch of the program on this device (StartAgain), from the title to the town (the saved account logs

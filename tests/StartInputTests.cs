@@ -8,9 +8,12 @@ using Xunit;
 [Collection("engine")]
 public class StartInputTests
 {
-    // The first launch's taps to the own town (the language, the download, the tutorial, the guide, the login stamp).
+    // The first launch's taps to the own town (the language, the download, the tutorial and its name, the guide, the login
+    // stamp).
     const string boot_g = "loadingFirstLanguageSettingWindow.button_\nLoadingYesNoWindow.yesButton_\nMainteMessageWindow.button_\n"
-        + "InsertEventLayer.foregroundScreenButton\ncommonWindow_ContentFirstTime.rightArrow_\ncommonWindow_ContentFirstTime.rightArrow_\n"
+        + "InsertEventLayer.foregroundScreenButton\ntype: Tarou\ncommonWindow_ContentNameEdit.inputArea_\n"
+        + "commonWindow_ContentNameEdit.commonWindowButton\ncommonWindow_ContentNameEditConfirm.buttonText2_Root\n"
+        + "commonWindow_ContentFirstTime.rightArrow_\ncommonWindow_ContentFirstTime.rightArrow_\n"
         + "commonWindow_ContentFirstTime.rightArrow_\ncommonWindow.commonWindow_BackButton\nLoginStampMain.button_\n";
 
     // The start run with the input given; its exit code and what it wrote. check runs before the run's engine is reset.

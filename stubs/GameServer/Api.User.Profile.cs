@@ -1,6 +1,6 @@
 // Stand-in for the game server: the profile calls of the user group: a player's profile as another player sees it
 // (user/get_profile) and as its own my page shows it (user/mypage), the self-introduction (user/set_introduction) and
-// the player's rename (user/rename).
+// the player's first name (user/set_name) and its rename (user/rename).
 // Rankings, achievements, decks and the hero are other groups' parts: a profile shows the player unranked, with no
 // achievement, no hero and its first deck empty (this server keeps no monsters in decks).
 using System;
@@ -50,6 +50,17 @@ namespace GameServer
                 player.renamedCount++;
             }
             return new Dictionary<string, object> { { "result", result }, { "gem", player.gem } };
+        }
+
+        // The first name, typed in the first tutorial's name entry (InsertEventNameFirstEdit): kept as sent; a blank one or
+        // one longer than the defines' userNameLength (the entry's own limit) fails the length policy, -3.
+        [Call("user/set_name")]
+        Dictionary<string, object> userSetName(Player player, Dictionary<string, object> param)
+        {
+            string name = Convert.ToString(param["name"]);
+            if (name.Trim().Length == 0 || name.Length > (int)Tables.Number("defines", "userNameLength", "value")) return new Dictionary<string, object> { { "result", -3 } };
+            player.name = name;
+            return new Dictionary<string, object> { { "result", 0 } };
         }
 
         // The parts of a profile the profile screens read (ProfileWindow, MypageRoot).
