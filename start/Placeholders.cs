@@ -1774,5 +1774,15 @@ static class Placeholders
 			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
 			return entry;
 		});
+
+		// Issue 57: a package's detail and its buy decision (ShopPackageDetailWindow: its yes and no buttons call it).
+		prefab("shopPackageDetailWindow", typeof(ShopPackageDetailWindow));
+		prefab("shopPackageDetailWindow_buy", () =>
+		{
+			GameObject window = wired("shopPackageDetailWindow_buy", typeof(ShopPackageDetailWindow));
+			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "yesBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyBtn");
+			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "noBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyCancelBtn");
+			return window;
+		});
 	}
 }

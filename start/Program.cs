@@ -346,7 +346,8 @@ public static class Program
 	// The controls a player could tap now (enabled, shown, active; a canvas button or input field shown and interactable), each named with
 	// the behaviour whose object holds it ("Window.control"); where several share that name, with the holder's object name
 	// too ("Item[object].control"), where they still do and the next holder's tells them apart, with that one's instead
-	// ("HudBldgEventButton[bldgEventButton_Upgrade].button_"), and then with their place among them ("#2"). A HUD's controls are listed only while
+	// ("HudBldgEventButton[bldgEventButton_Upgrade].button_"; a list row's by the row, "UIListItemContainer[shopItemBoard_bld1_017].bgButton_"),
+	// and then with their place among them ("#2"). A HUD's controls are listed only while
 	// the layout shows them (onScreen).
 	static List<KeyValuePair<string, Component>> tappableControls()
 	{
@@ -381,7 +382,7 @@ public static class Program
 	}
 
 	// The components named with their window, as tappableControls() says; a building menu's button's parts by the button's
-	// id, one button or several.
+	// id, one button or several; a list row's (UIListItemContainer) by the row, one row or several.
 	static List<KeyValuePair<string, Component>> named(List<Component> controls)
 	{
 		List<string> plain = new List<string>();
@@ -392,7 +393,7 @@ public static class Program
 			MonoBehaviour owner = holder(c.transform), next = owner != null ? holder(owner.transform) : null;
 			full.Add((owner != null ? owner.GetType().Name + "[" + owner.name + "]." : "") + c.name);
 			fuller.Add((next != null ? next.GetType().Name + "[" + next.name + "]." : "") + c.name);
-			plain.Add(owner is HudBldgEventButton ? full[full.Count - 1] : next is HudBldgEventButton ? fuller[fuller.Count - 1] : (owner != null ? owner.GetType().Name + "." : "") + c.name);
+			plain.Add(owner is HudBldgEventButton || owner is UIListItemContainer ? full[full.Count - 1] : next is HudBldgEventButton ? fuller[fuller.Count - 1] : (owner != null ? owner.GetType().Name + "." : "") + c.name);
 		}
 		List<string> names = new List<string>();
 		for (int i = 0; i < controls.Count; i++) names.Add(plain.FindAll(n => n == plain[i]).Count == 1 ? plain[i] : full.FindAll(n => n == full[i]).Count == 1 || fuller.FindAll(n => n == fuller[i]).Count > 1 ? full[i] : fuller[i]);
