@@ -68,4 +68,42 @@ public class ShopTests
             Assert.Empty(device.Exceptions);
         }
     }
+    // The packages on sale (the server stand-in's shop_package rows): the gold one bought (its item to the present box,
+    // the gold taken), then masked as its one buy is used up; the gem one refused for want of gems (no buy is sent).
+    [Fact]
+    public void PackageBoughtWithGoldGoesToThePresentBoxAndTheGemOneIsRefused()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int gold = player.gold;
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            Device.tap(Object.FindObjectsOfType<ShopTopMenuItem>().Single(item => item.name == "shopMenuItem_MonsterBox").Button);
+            ShopItemObjRoot[] rows = null;
+            Assert.True(EngineLoop.RunUntil(() => (rows = Object.FindObjectsOfType<ShopItemObjRoot>().OrderBy(r => r.name).ToArray()).Length == 2, 60 * 10));
+            Assert.Equal(new[] { "shopItemBoard_1", "shopItemBoard_2" }, rows.Select(r => r.name));
+
+            Device.tap(rows[1].Button);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ShopPackageDetailWindow>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<ShopPackageDetailWindow>(), "onBuyBtn");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+            Device.confirm();
+            Assert.True(EngineLoop.RunUntil(() => ((ShopItemObjFillingPackage)rows[1].Filling).hasNeedMask(), 60 * 10));
+            Assert.Equal(gold - 500, player.gold);
+            Assert.Equal(gold - 500, UserDataHolder.Own.Status.WalletGold.Value);
+            Assert.Contains(player.inbox.Values, p => p.itemId == "item03_0000201" && p.amount == 500);
+
+            Device.tap(rows[0].Button);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ShopPackageDetailWindow>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<ShopPackageDetailWindow>(), "onBuyBtn");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() == null && Device.open<commonWindow>() != null, 60 * 10));
+            Assert.False(player.packagesBought.ContainsKey("1"));
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
