@@ -1775,7 +1775,15 @@ static class Placeholders
 			return entry;
 		});
 
-		// Issue 57: a package's detail and its buy decision (ShopPackageDetailWindow: its yes and no buttons call it).
+		// Issue 57: the login campaign's sheet (a week of stamps), its items and its header's banner.
+		Program.PartCounts["LoginCampaignStampWindow.itemsPos_"] = 7;
+		prefab("loginCampaignStampItem", typeof(LoginCampaignStampItem));
+		prefab("loginStampCmHeader", typeof(PackedSprite));
+		// The other menu's login stamp (EtceteraTopMenu.toLoginStamp): the login stamp's scene, pushed with no init values.
+		prefab("lookLoginStamp", typeof(LoginStampMain));
+		// The one-time resource offer's mark on its shop row.
+		prefab("shopOneTimeIcon", () => new GameObject("shopOneTimeIcon"));
+		// A package's detail and its buy decision (ShopPackageDetailWindow: its yes and no buttons call it).
 		prefab("shopPackageDetailWindow", typeof(ShopPackageDetailWindow));
 		prefab("shopPackageDetailWindow_buy", () =>
 		{

@@ -85,9 +85,9 @@ public class BootTests
             commonWindow_ContentFirstTime guide = open<commonWindow_ContentFirstTime>();
             while (guide.transform.Find("rightArrow_Root/rightArrow_").gameObject.activeSelf) Device.tap(guide, "rightArrow_");
             Device.tap(guide.transform.parent.Find("commonWindow_BackButton").GetComponent<UIButton>());
-            Assert.True(EngineLoop.RunUntil(() => open<LoginStampWindow>() != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.campaignClosed() && open<LoginStampWindow>() != null, 60 * 10));
             Device.tap(open<LoginStampMain>(), "button_");
-            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.infomationClosed() && Device.InTown, 60 * 10));
             Assert.Empty(device.Exceptions);
             Assert.Equal(chosen, configs.DispLanguage);
             configs.reloadPrefs();

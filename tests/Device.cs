@@ -24,6 +24,7 @@ public sealed class Device : IDisposable
         Singleton<UserDataHolderRoot>.clear();
         SingletonClassCollection.release();
         EngineLoop.Reset();
+        newProcess();
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
         server_ = Program.Serve();
@@ -42,7 +43,8 @@ public sealed class Device : IDisposable
     // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
     // language window (its first choice, confirmed), then the download confirmation; then the new player's first town
     // entry: the first tutorial's message (a tap on the screen), the first-time guide that follows it (its pages, then
-    // its close button) and the day's login stamp (a tap on it); true once the town waits for the player, its HUD in
+    // its close button), the login campaign's sheet (its OK) and the day's login stamp (a tap on it) and the announcements
+    // (the back key), each when it shows; true once the town waits for the player, its HUD in
     // the town's layout and the tutorial's end done.
     public static bool BootToTown()
     {
@@ -59,9 +61,31 @@ public sealed class Device : IDisposable
         commonWindow_ContentFirstTime guide = open<commonWindow_ContentFirstTime>();
         while (guide.transform.Find("rightArrow_Root/rightArrow_").gameObject.activeSelf) tap(guide, "rightArrow_");
         tap(guide.transform.parent.Find("commonWindow_BackButton").GetComponent<UIButton>());
-        if (!EngineLoop.RunUntil(() => open<LoginStampWindow>() != null, 60 * 10)) return false;
+        if (!EngineLoop.RunUntil(() => campaignClosed() && open<LoginStampWindow>() != null, 60 * 10)) return false;
         tap(open<LoginStampMain>(), "button_");
-        return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
+        return EngineLoop.RunUntil(() => infomationClosed() && InTown && hudIdle, 60 * 10);
+    }
+
+    // The login campaign's sheet, when it shows, closed by its OK (true: none shows).
+    public static bool campaignClosed()
+    {
+        if (open<LoginCampaignStampWindow>() == null) return true;
+        tap(open<LoginCampaignStampWindow>(), "ok_");
+        return EngineLoop.RunUntil(() => open<LoginCampaignStampWindow>() == null, 60);
+    }
+
+    // The announcements' window of a town entry, when it shows (its page open), closed by the back key.
+    public static bool infomationClosed()
+    {
+        if (open<Infomation>() == null) return true;
+        if (open<WebViewObject>() != null) backKey();
+        return false;
+    }
+
+    // A new process of the program: Infomation's flag of a window shown in this process is down.
+    static void newProcess()
+    {
+        typeof(Infomation).GetField("startInfo_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, false);
     }
 
     // A later launch of the program on this device (StartAgain), from the title to the town (the saved account logs
@@ -74,7 +98,7 @@ public sealed class Device : IDisposable
         {
             if (open<LoginStampWindow>() != null && (stampPlayed == null || stampPlayed())) tap(open<LoginStampMain>(), "button_");
             if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
-            return InTown && hudIdle;
+            return campaignClosed() && infomationClosed() && InTown && hudIdle;
         }, 60 * 60);
     }
 
@@ -350,6 +374,7 @@ public sealed class Device : IDisposable
         Singleton<UserDataHolderRoot>.clear();
         SingletonClassCollection.release();
         EngineLoop.Reset();
+        newProcess();
         Program.Register();
         EngineLoop.LoadScene("login");
     }
@@ -362,6 +387,7 @@ public sealed class Device : IDisposable
         Singleton<UserDataHolderRoot>.clear();
         SingletonClassCollection.release();
         EngineLoop.Reset();
+        newProcess();
         otherFolders_.Add(Program.NewDevice());
         Program.Register();
         return BootToTown();

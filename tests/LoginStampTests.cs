@@ -17,7 +17,7 @@ public class LoginStampTests
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
             Assert.Equal(1, player.stampCount);
-            Assert.Equal("item03_0000101", Assert.Single(player.inbox).Value.itemId);
+            Assert.Single(player.inbox.Values, p => p.itemId == "item03_0000101");
 
             Assert.True(device.Relaunch());
             Assert.Equal(1, player.stampCount);
@@ -30,6 +30,40 @@ public class LoginStampTests
             receivePresent("item03_0000201", 500);
             Assert.Equal(mana + 500, UserDataHolder.Own.Status.WalletMana.Value);
             Assert.Equal(player.mana, UserDataHolder.Own.Status.WalletMana.Value);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The login campaign held from the server's start: the first town entry shows its sheet before the day's login
+    // stamp (Device.BootToTown), its day's item given first.
+    [Fact]
+    public void LoginCampaignSheetShowsBeforeTheDaysStampAndGivesItsDaysItem()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Assert.Equal(1, player.campaignStampCount);
+            Assert.Equal(new[] { "item03_0000201", "item03_0000101" }, System.Linq.Enumerable.Select(player.inbox.Values, p => p.itemId));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The other menu's login stamp shows the campaign's sheet again (nothing more given) and closes back to the menu.
+    [Fact]
+    public void OtherMenusLoginStampShowsTheCampaignSheetAndReturnsToTheMenu()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_2");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<LoginCampaignStampWindow>() != null, 60 * 30));
+            Device.tap(Device.open<LoginCampaignStampWindow>(), "ok_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<LoginStampMain>() == null && Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Assert.Equal(2, player.inbox.Count);
             Assert.Empty(device.Exceptions);
         }
     }

@@ -47,7 +47,7 @@ public class SettingsTests
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
-            device.Server.Announce(1);
+            device.Server.Announce(2);
             device.StartAgain();
             Assert.True(EngineLoop.RunUntil(() => Device.open<Infomation>() != null, 60 * 60));
             Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() != null, 60 * 10));

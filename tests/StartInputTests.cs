@@ -8,10 +8,11 @@ using Xunit;
 [Collection("engine")]
 public class StartInputTests
 {
-    // The first launch's taps to the own town (the language, the download, the tutorial, the guide, the login stamp).
+    // The first launch's taps to the own town (the language, the download, the tutorial, the guide, the login campaign's
+    // sheet, the login stamp, the announcements closed by the back key).
     const string boot_g = "loadingFirstLanguageSettingWindow.button_\nLoadingYesNoWindow.yesButton_\nMainteMessageWindow.button_\n"
         + "InsertEventLayer.foregroundScreenButton\ncommonWindow_ContentFirstTime.rightArrow_\ncommonWindow_ContentFirstTime.rightArrow_\n"
-        + "commonWindow_ContentFirstTime.rightArrow_\ncommonWindow.commonWindow_BackButton\nLoginStampMain.button_\n";
+        + "commonWindow_ContentFirstTime.rightArrow_\ncommonWindow.commonWindow_BackButton\nLoginCampaignStampWindow.ok_\nLoginStampMain.button_\nback\n";
 
     // The start run with the input given; its exit code and what it wrote. check runs before the run's engine is reset.
     static string run(string lines, out int exit, Action check = null)
@@ -103,5 +104,18 @@ public class StartInputTests
         Assert.Equal("Night Owls", name);
         Assert.Contains("  text GuildStatusPanel.nameText_: Night Owls\n", text);
         Assert.Contains("[server] POST /api/chat/send -> 200", text);
+    }
+
+    // A shop row's controls are named by their row, the one row left taking taps as much as several: once the gold
+    // package is bought (its row masked), the gem one's row by its name.
+    [Fact]
+    public void ShopRowIsNamedByItsRowWhenTheOnlyOneLeft()
+    {
+        int exit;
+        string text = run(boot_g + "HudPolitic.shopButton_\nShopTopMenuItem[shopMenuItem_MonsterBox].button_\nUIListItemContainer[shopItemBoard_2].bgButton_\n"
+            + "ShopPackageDetailWindow.yesBtn_\ncommonWindow_ContentUseGemOrItem.buttonText2_Root\ncommonWindow_ContentOneButton.commonWindowButton\n"
+            + "UIListItemContainer[shopItemBoard_1].bgButton_\n", out exit);
+        Assert.Equal(0, exit);
+        Assert.Contains("start: tapped UIListItemContainer[shopItemBoard_1].bgButton_", text);
     }
 }

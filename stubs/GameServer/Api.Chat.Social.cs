@@ -207,11 +207,29 @@ namespace GameServer
             return calls;
         }
 
-        // No emergency alert is posted.
+        // The emergency alert held: the emergency_alert table's row, from the server's start for its time_sec, then none.
+        readonly long emergencyAlertStart_ = now();
+
+        // The alert held now, with the fields the client reads (message_id, target_time_at: its end, text), or null.
+        Dictionary<string, object> emergencyAlert()
+        {
+            foreach (object row in Tables.Rows("emergency_alert").Values)
+            {
+                Dictionary<string, object> r = (Dictionary<string, object>)row;
+                long end = emergencyAlertStart_ + System.Convert.ToInt64(r["time_sec"]);
+                if (now() < end) return new Dictionary<string, object> { { "message_id", r["message_id"] }, { "target_time_at", end }, { "text", r["text"] } };
+            }
+            return null;
+        }
+
+        // Whether an emergency alert is held, and the alert.
         [Call("chat/get_emergency_alert")]
         Dictionary<string, object> chatGetEmergencyAlert(Player player, Dictionary<string, object> param)
         {
-            return new Dictionary<string, object> { { "has_ea", false } };
+            Dictionary<string, object> alert = emergencyAlert();
+            Dictionary<string, object> reply = new Dictionary<string, object> { { "has_ea", alert != null } };
+            if (alert != null) reply["alert"] = alert;
+            return reply;
         }
 
         Dictionary<string, object> chatPart(Player player, string part)

@@ -78,8 +78,8 @@ namespace GameServer
                 { "last_entry_index", last },
                 { "last_battle_call_index", calls },
                 { "im_count", player.instantMessages.Count },
-                // No emergency alert is posted.
-                { "has_ea", false },
+                // Whether an emergency alert is held (Api.Chat.Social.cs).
+                { "has_ea", emergencyAlert() != null },
             };
             if (!player.HasGuild) reply["result"] = chatNotJoinGuild_g;
             return reply;

@@ -9,7 +9,7 @@ namespace GameServer
     {
         // A new stamp may be taken from this hour (UTC; a choice) of the day after the last one.
         const int stampHour_g = 5;
-        // LoginStampMain: the reply of loginstamp/campaign when no login campaign is held.
+        // LoginStampMain: the reply of loginstamp/campaign when no login campaign is held (its time is over).
         const int noLoginCampaign_g = -1;
         // A stamp's present's message id (a choice; no text shipped).
         const string loginStampPresent_g = "INBOX_MSG_LoginStamp";
@@ -38,11 +38,33 @@ namespace GameServer
             return loginStamp(player);
         }
 
-        // The login campaign's stamps: this server holds no login campaign.
+        // The login campaign held: the login_campaign table's row, from the server's start for its time_sec (its
+        // sheet a week of its one item).
+        readonly long loginCampaignStart_ = now();
+
+        // The login campaign's stamps: while it is held, the day's campaign stamp is taken when it may be (as the login
+        // stamp's, its day's item a present to the box), and the player's campaign sheet answered; none held: -1.
         [Call("loginstamp/campaign")]
         Dictionary<string, object> loginStampCampaign(Player player, Dictionary<string, object> param)
         {
-            return new Dictionary<string, object> { { "result", noLoginCampaign_g } };
+            Dictionary<string, object> campaign = null;
+            foreach (object row in Tables.Rows("login_campaign").Values) campaign = (Dictionary<string, object>)row;
+            long time = now(), end = campaign != null ? loginCampaignStart_ + Convert.ToInt64(campaign["time_sec"]) : 0;
+            if (time > end) return new Dictionary<string, object> { { "result", noLoginCampaign_g } };
+            Dictionary<string, object> sheet = new Dictionary<string, object>();
+            for (int day = 1; day <= 7; day++) sheet["day" + day] = new Dictionary<string, object> { { "item_id", campaign["item_id"] }, { "amount", Convert.ToInt32(campaign["amount"]) } };
+            if (player.nextCampaignStampTime <= time)
+            {
+                player.campaignStampCount++;
+                player.givePresent((string)campaign["item_id"], Convert.ToInt32(campaign["amount"]), loginStampPresent_g);
+                DateTime day = DateTimeOffset.FromUnixTimeSeconds(time).UtcDateTime.AddHours(-stampHour_g).Date;
+                player.nextCampaignStampTime = new DateTimeOffset(day.AddDays(1).AddHours(stampHour_g), TimeSpan.Zero).ToUnixTimeSeconds();
+            }
+            return new Dictionary<string, object>
+            {
+                { "next_stamp_time", player.nextCampaignStampTime }, { "stamp_count", player.campaignStampCount }, { "login_sheet", sheet },
+                { "type", Convert.ToInt32(campaign["id"]) }, { "start_time", loginCampaignStart_ }, { "end_time", end }, { "banner", campaign["banner"] },
+            };
         }
 
         static Dictionary<string, object> loginStamp(Player player)

@@ -23,8 +23,24 @@ namespace GameServer
         const int gemConvertGran_g = 3;
 
         // The one-time resource offers on sale, by shop id, with the fields the client reads (end, pay {gem}, add
-        // {ratio, resource: amount}); this server has put none on sale.
-        readonly Dictionary<string, Dictionary<string, object>> resourceOffers_ = new Dictionary<string, Dictionary<string, object>>();
+        // {ratio, resource: amount}): the shop_resources_ex rows, on sale from the server's start for their time_sec.
+        readonly Dictionary<string, Dictionary<string, object>> resourceOffers_ = resourceOffersOnSale();
+
+        static Dictionary<string, Dictionary<string, object>> resourceOffersOnSale()
+        {
+            Dictionary<string, Dictionary<string, object>> offers = new Dictionary<string, Dictionary<string, object>>();
+            foreach (KeyValuePair<string, object> row in Tables.Rows("shop_resources_ex"))
+            {
+                Dictionary<string, object> r = (Dictionary<string, object>)row.Value;
+                offers[row.Key] = new Dictionary<string, object>
+                {
+                    { "end", now() + Convert.ToInt64(r["time_sec"]) },
+                    { "pay", new Dictionary<string, object> { { "gem", Convert.ToInt32(r["gem"]) } } },
+                    { "add", new Dictionary<string, object> { { "ratio", Convert.ToInt32(r["ratio"]) }, { (string)r["resource"], Convert.ToInt32(r["amount"]) } } },
+                };
+            }
+            return offers;
+        }
 
         // The one-time resource offers, whether the player bought the offer, and the player's resources with the paid
         // gems the offers are paid with.

@@ -14,6 +14,9 @@ namespace GameServer
         // How many days the player has stamped, and when the next stamp may be taken (unix seconds; 0: now).
         public int stampCount;
         public long nextStampTime;
+        // The same of the login campaign's stamps (Api.LoginStamp.cs).
+        public int campaignStampCount;
+        public long nextCampaignStampTime;
         // The rewards of the player's stamp sheet by day ("day1" ...), as the client reads them (login_sheet:
         // item_id, amount).
         public readonly Dictionary<string, object> loginSheet = newLoginSheet();
