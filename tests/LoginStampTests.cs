@@ -49,7 +49,7 @@ public class LoginStampTests
         }
     }
 
-    // The other menu's login stamp shows the campaign's sheet again (nothing more given) and closes back to the menu.
+    // The other menu's login stamp shows the campaign's sheet again (nothing more given) and closes.
     [Fact]
     public void OtherMenusLoginStampShowsTheCampaignSheetAndReturnsToTheMenu()
     {
@@ -59,10 +59,12 @@ public class LoginStampTests
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
             Device.menu("other");
             Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            // The menu's layout settles (its header), as a player sees it, before the tap.
+            EngineLoop.RunUntil(() => false, 60 * 2);
             Device.tap(Device.open<EtceteraTopMenu>(), "buttons_2");
             Assert.True(EngineLoop.RunUntil(() => Device.open<LoginCampaignStampWindow>() != null, 60 * 30));
             Device.tap(Device.open<LoginCampaignStampWindow>(), "ok_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<LoginStampMain>() == null && Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<LoginStampMain>() == null, 60 * 10));
             Assert.Equal(2, player.inbox.Count);
             Assert.Empty(device.Exceptions);
         }

@@ -49,7 +49,7 @@ public class SettingsTests
             Assert.True(Device.BootToTown());
             device.Server.Announce(2);
             device.StartAgain();
-            Assert.True(EngineLoop.RunUntil(() => Device.open<Infomation>() != null, 60 * 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.campaignClosed() && Device.open<Infomation>() != null, 60 * 60));
             Assert.True(EngineLoop.RunUntil(() => Device.open<WebViewObject>() != null, 60 * 10));
             Assert.Contains("/web/info?lang=", Device.open<WebViewObject>().Url);
             Assert.False(Device.InTown);
@@ -58,6 +58,33 @@ public class SettingsTests
             Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
             Assert.Null(Device.open<Infomation>());
             Assert.Null(Device.open<WebViewObject>());
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The announcement posted at the server stand-in's start opens at the first town entry (after the day's login
+    // stamp; Device.BootToTown closes it), the newest one kept as seen.
+    [Fact]
+    public void AnnouncementPostedAtTheServersStartOpensAtTheFirstTownEntry()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Assert.True(Infomation.isOpenedInfo);
+            Assert.Equal("1", PlayerPrefs.GetString("lastId"));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The emergency alert held from the server stand-in's start shows on the town's infobar (the chat's revisions say
+    // one is held).
+    [Fact]
+    public void EmergencyAlertShowsOnTheTownsInfobarWhileHeld()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<PoliticHudInfobar>(), bar => bar.Text == "Emergency alert"), 60 * 60));
             Assert.Empty(device.Exceptions);
         }
     }

@@ -106,4 +106,27 @@ public class ShopTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The one-time resource offer on sale (the server stand-in's shop_resources_ex row) is listed with the resources; a new
+    // player holds no paid gems, so its buy is refused (the client's shortfall window) and nothing is bought.
+    [Fact]
+    public void OneTimeResourceOfferIsRefusedForWantOfPaidGems()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int mana = player.mana;
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            Device.tap(Object.FindObjectsOfType<ShopTopMenuItem>().Single(item => item.name == "shopMenuItem_Resources").Button);
+            ShopItemObjRoot offer = null;
+            Assert.True(EngineLoop.RunUntil(() => (offer = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(r => r.name == "shopItemBoard_resource_ex_0")) != null, 60 * 10));
+            Device.tap(offer.Button);
+            Device.confirm();
+            Assert.False(player.resourceOfferBought);
+            Assert.Equal(mana, player.mana);
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
