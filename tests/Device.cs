@@ -63,7 +63,11 @@ public sealed class Device : IDisposable
         tap(guide.transform.parent.Find("commonWindow_BackButton").GetComponent<UIButton>());
         if (!EngineLoop.RunUntil(() => campaignClosed() && open<LoginStampWindow>() != null, 60 * 10)) return false;
         tap(open<LoginStampMain>(), "button_");
-        return EngineLoop.RunUntil(() => infomationClosed() && InTown && hudIdle, 60 * 10);
+        bool info = false;
+        if (!EngineLoop.RunUntil(() => (info |= open<Infomation>() != null) && false || infomationClosed() && InTown && hudIdle, 60 * 10)) return false;
+        // The HUD's layout moves back from the announcements' (its animation) before the town takes taps.
+        if (info) EngineLoop.RunUntil(() => false, 60 * 2);
+        return true;
     }
 
     // The login campaign's sheet, when it shows, closed by its OK (true: none shows).

@@ -49,7 +49,8 @@ public class LoginStampTests
         }
     }
 
-    // The other menu's login stamp shows the campaign's sheet again (nothing more given) and closes.
+    // Once the day has turned (the campaign's next stamp time passed), the other menu's login stamp shows the campaign's
+    // sheet, stamps that day (its item given) and closes.
     [Fact]
     public void OtherMenusLoginStampShowsTheCampaignSheetAndReturnsToTheMenu()
     {
@@ -57,6 +58,7 @@ public class LoginStampTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            player.nextCampaignStampTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
             Device.menu("other");
             Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
             // The menu's layout settles (its header), as a player sees it, before the tap.
@@ -65,7 +67,8 @@ public class LoginStampTests
             Assert.True(EngineLoop.RunUntil(() => Device.open<LoginCampaignStampWindow>() != null, 60 * 30));
             Device.tap(Device.open<LoginCampaignStampWindow>(), "ok_");
             Assert.True(EngineLoop.RunUntil(() => Device.open<LoginStampMain>() == null, 60 * 10));
-            Assert.Equal(2, player.inbox.Count);
+            Assert.Equal(2, player.campaignStampCount);
+            Assert.Equal(3, player.inbox.Count);
             Assert.Empty(device.Exceptions);
         }
     }

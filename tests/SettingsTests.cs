@@ -174,7 +174,7 @@ public class SettingsTests
             Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
             Device.confirm();
 
-            Assert.True(EngineLoop.RunUntil(() => Device.InTown && ServiceLocator<Configs>.Instance.UserId == first, 60 * 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.campaignClosed() && Device.infomationClosed() && Device.InTown && ServiceLocator<Configs>.Instance.UserId == first, 60 * 60));
             Assert.Empty(device.Exceptions);
         }
     }
