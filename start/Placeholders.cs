@@ -1844,5 +1844,22 @@ static class Placeholders
 		// Town jobs (issue 60): the first tutorial's name entry (its input area and text; its decide button is the window's
 		// own common button).
 		prefab("commonWindow_ContentNameEdit", typeof(commonWindow_ContentNameEdit));
+		// Issue 57: the login campaign's sheet (a week of stamps), its items and its header's banner.
+		Program.PartCounts["LoginCampaignStampWindow.itemsPos_"] = 7;
+		prefab("loginCampaignStampItem", typeof(LoginCampaignStampItem));
+		prefab("loginStampCmHeader", typeof(PackedSprite));
+		// The other menu's login stamp (EtceteraTopMenu.toLoginStamp): the login stamp's scene, pushed with no init values.
+		prefab("lookLoginStamp", typeof(LoginStampMain));
+		// The one-time resource offer's mark on its shop row.
+		prefab("shopOneTimeIcon", () => new GameObject("shopOneTimeIcon"));
+		// A package's detail and its buy decision (ShopPackageDetailWindow: its yes and no buttons call it).
+		prefab("shopPackageDetailWindow", typeof(ShopPackageDetailWindow));
+		prefab("shopPackageDetailWindow_buy", () =>
+		{
+			GameObject window = wired("shopPackageDetailWindow_buy", typeof(ShopPackageDetailWindow));
+			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "yesBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyBtn");
+			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "noBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyCancelBtn");
+			return window;
+		});
 	}
 }
