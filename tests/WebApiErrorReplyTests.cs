@@ -36,6 +36,7 @@ public class WebApiErrorReplyTests
                 Assert.True(EngineLoop.RunUntil(() =>
                 {
                     string scene = UnityEngine.SceneManagement.SceneManager.GetActiveScene().name;
+                    if (Device.open<MiniRankingWindow>() != null) Device.closeLeagueWindow();
                     if (scenes.Count == 0 || scenes[scenes.Count - 1] != scene)
                     {
                         scenes.Add(scene);

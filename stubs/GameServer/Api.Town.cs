@@ -14,7 +14,7 @@ namespace GameServer
         {
             player.FinishDueWorks(now());
             player.EndDueElements(now());
-            return new Dictionary<string, object>
+            Dictionary<string, object> town = new Dictionary<string, object>
             {
                 { "profile", player.Profile() },
                 { "resources", player.Resources() },
@@ -26,9 +26,10 @@ namespace GameServer
                 { "cannons", player.cannons },
                 { "defense_monster", player.defenseMonsters },
                 { "guild", guildBankOfTown(player, param != null) },
-                { "cslv_rewards", nestRewards(player, 0) },
-                { "rewards", seasonalRewards(player) },
             };
+            // The main building's grade rewards and the seasonal obstacle's are the own town's (not a visited one's).
+            if (param != null) { town["cslv_rewards"] = nestRewards(player, 0); town["rewards"] = seasonalRewards(player); }
+            return town;
         }
 
         // The village hero's present is taken (PoliticLabor_Hero, a tap on the hero once it is due): what it brings
