@@ -27,14 +27,13 @@ public class SocialTests
             player.givePresent("item03_0000101", 500, "INBOX_MSG_001");
 
             Device.tap(HudMain.Instance.Politic, "inboxBtn_");
-            InboxObject present = row<InboxObject>(r => r.InboxItem != null && r.InboxItem.Id != string.Empty);
-            Assert.Equal("item03_0000101", present.InboxItem.ItemId);
+            InboxObject present = row<InboxObject>(r => r.InboxItem != null && r.InboxItem.ItemId == "item03_0000101");
             Device.tap(present, "receiveButton_");
 
             Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGold.Value == gold + 500, 60 * 10));
             Assert.Equal(gold + 500, player.gold);
-            // The other present (the day's login stamp gave one) waits still.
-            Assert.Single(player.inbox);
+            // The other presents (the day's login stamp and the login campaign's day gave one each) wait still.
+            Assert.Equal(2, player.inbox.Count);
             Assert.Single(player.inboxReceived);
             Assert.Empty(device.Exceptions);
         }
