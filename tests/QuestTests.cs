@@ -46,7 +46,8 @@ public class QuestTests
             Assert.Equal(GameServer.Tables.Rows("quest_2_list").Count, shown<QuestSelectAreaItem>());
             tapTab(view, "raidButton_");
             int bosses = GameServer.Tables.Rows("raidboss_call").Values.Select(r => ((System.Collections.Generic.Dictionary<string, object>)r)["boss_id"]).Distinct().Count();
-            Assert.Equal(bosses, shown<QuestSelectRaidSearchItem>());
+            // The global raid the server holds is listed before them.
+            Assert.Equal(bosses + 1, shown<QuestSelectRaidSearchItem>());
             tapTab(view, "coopButton_");
             Assert.Equal(GameServer.Tables.Rows("quest_4_list").Count, shown<QuestSelectAreaItem>());
             Assert.Empty(device.Exceptions);

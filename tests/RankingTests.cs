@@ -109,7 +109,7 @@ public class RankingTests
             Assert.True(Device.BootToTown());
             new Device.Player(device.Server);
             device.StartAgain();
-            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingWindow>() != null && Device.field<UIScrollList>(Device.open<MiniRankingWindow>(), "list_").Count == 2, 60 * 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.infomationClosed() && Device.open<MiniRankingWindow>() != null && Device.field<UIScrollList>(Device.open<MiniRankingWindow>(), "list_").Count == 2, 60 * 60));
             Assert.Equal(MiniRankingWindow.RankingTermType.NewsOfOpening, Device.field<MiniRankingWindow.RankingTermType>(Device.open<MiniRankingWindow>(), "type_"));
             Device.closeLeagueWindow();
             Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
