@@ -96,9 +96,11 @@ public sealed class Device : IDisposable
         return false;
     }
 
-    // A new process of the program: Infomation's flag of a window shown in this process is down.
+    // A new process of the program: Infomation's flag of a window shown in this process is down, and the league's
+    // state (its login window's flag, kept by the process) is read again.
     static void newProcess()
     {
+        Singleton<LeagueBattleCommonData>.clear();
         typeof(Infomation).GetField("startInfo_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, false);
     }
 
