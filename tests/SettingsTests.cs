@@ -55,6 +55,9 @@ public class SettingsTests
             Assert.False(Device.InTown);
 
             Device.backKey();
+            // The league's window follows the announcements at a later launch.
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingWindow>() != null, 60 * 10));
+            Device.closeLeagueWindow();
             Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
             Assert.Null(Device.open<Infomation>());
             Assert.Null(Device.open<WebViewObject>());
