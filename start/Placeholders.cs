@@ -1861,5 +1861,8 @@ static class Placeholders
 			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "noBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyCancelBtn");
 			return window;
 		});
+		// Issue 60, job 5: the report of an attack on the own town at login (SessionKeeper.checkLockStatus) and its picture.
+		prefab("underAttackReport", typeof(UnderAttackReport));
+		foreach (string picture in new[] { "attack_01_001", "attack_01_001_mask" }) bundle("primaryAssets", picture, () => new Texture2D(2, 2));
 	}
 }

@@ -63,4 +63,38 @@ public class SessionKeeperTests
             Assert.False(EngineLoop.RunUntil(() => ServiceLocator<WebApiClient>.Instance.SessionId != rotated, 60 * 3));
         }
     }
+
+    // Another player's PvP attack on the town (its search, then its start, through the server stand-in's API) while the
+    // town's player launches the program again: the login shows the "under attack" report while the attacker looks at the
+    // town, then, once its battle has started, the attack's live view; once the attack ends, the town.
+    [Fact]
+    public void LaunchDuringAnAttackOnTheTownShowsTheReportThenTheLiveViewThenTheTown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            string own = UserDataHolder.Own.UserId;
+            Device.Player attacker = new Device.Player(device.Server);
+            System.Collections.Hashtable found = attacker.Call("battle/pvp/get_target");
+            Assert.Equal(own, found["user_id"].ToString());
+
+            device.StartAgain();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<UnderAttackReport>() != null, 60 * 60));
+            attacker.Call("battle/pvp/start", "battle_key", found["battle_key"]);
+            PoliticMap map = null;
+            Assert.True(EngineLoop.RunUntil(() => (map = ServiceLocator<PoliticMap>.InstanceOrNull) != null && map.Mode == PoliticMap.MapMode.LiveViewPvp && map.OwnerUser.UserId == own && map.IsSetupFinished, 60 * 60));
+            Assert.Null(Device.open<UnderAttackReport>());
+
+            attacker.Call("battle/pvp/finish", "battle_key", found["battle_key"], "stars", 0, "result_ratio", 0.0, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } }, "replay", null);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentOneButton>() != null, 60 * 30));
+            Device.confirm();
+            Assert.True(EngineLoop.RunUntil(() =>
+            {
+                if (Device.open<MiniRankingWindow>() != null) Device.closeLeagueWindow();
+                return Device.campaignClosed() && Device.infomationClosed() && Device.InTown;
+            }, 60 * 60));
+            Assert.Equal(PoliticMap.MapMode.Edit, map.Mode);
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }

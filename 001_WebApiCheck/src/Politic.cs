@@ -3,7 +3,9 @@ using UnityEngine;
 
 // The root object of the town map (the map's parent): suspending the map switches it off, resuming switches it on.
 // When the main scene instantiates it, it sets up the map and the HUD and loads the player's own town in edit mode,
-// feeding the loading screen the setup's progress and closing it when the town shows.
+// feeding the loading screen the setup's progress and closing it when the town shows. When the login found the town under
+// attack and its live view open (SessionKeeper: Configs.isAttacked, attackedUserId), it shows the attack's live view
+// instead (its room joined, the map in LiveViewPvp mode), whose end goes back to the own town.
 public class Politic : MonoBehaviour
 {
 	public void SetActive(bool active)
@@ -65,6 +67,23 @@ public class Politic : MonoBehaviour
 
 		PoliticMapLoader loader = ServiceLocator<PoliticMapLoader>.Instance;
 		loader.setup();
+		HashAccessor liveView = null;
+		if (ServiceLocator<Configs>.Instance.isAttacked)
+		{
+			yield return StartCoroutine(joinLiveView(result => liveView = result));
+		}
+		if (liveView != null)
+		{
+			loader.loadFromPreloadPvpMap(liveView, null, () =>
+				{
+					if (loading != null)
+					{
+						loading.hidePanel(true);
+					}
+				},
+				PoliticMap.MapMode.LiveViewPvp);
+			yield break;
+		}
 		loader.loadFromPlayer(UserDataHolder.Own.UserId, QuestSelectSceneChanger.toHome, () =>
 			{
 				if (loading != null)
@@ -73,5 +92,55 @@ public class Politic : MonoBehaviour
 				}
 			},
 			PoliticMap.MapMode.Edit);
+	}
+
+	// The live view of the attack on the own town (battle/pvp/get_battle_live_view), its room joined on the realtime
+	// server as SessionKeeper joined it; null when either is refused (the attack has ended).
+	IEnumerator joinLiveView(System.Action<HashAccessor> callback)
+	{
+		Configs configs = ServiceLocator<Configs>.Instance;
+		HashAccessor ha = null;
+		bool isWait = true;
+		ServiceLocator<RpcQueue>.Instance.sequential(sender =>
+		{
+			((WebApiClient)sender).getPvpBattleLiveView(int.Parse(configs.attackedUserId), result =>
+			{
+				ha = new HashAccessor(result as Hashtable);
+				isWait = false;
+			});
+		});
+		while (isWait)
+		{
+			yield return null;
+		}
+		if (ha.getInt("result") != 0)
+		{
+			callback(null);
+			yield break;
+		}
+		isWait = true;
+		int photonErrCode = 0;
+		NestPhotonManager photonManager = ServiceLocator<NestPhotonManager>.InstanceOrNull;
+		if (photonManager != null)
+		{
+			photonManager.clearDelegate();
+			photonManager.disconnect(false);
+			photonManager.ClearPhotonManagerWhenDisconnectedOrTimeout = Time.realtimeSinceStartup;
+			while (ServiceLocator<NestPhotonManager>.InstanceOrNull != null)
+			{
+				yield return null;
+			}
+		}
+		photonManager = ServiceLocator<NestPhotonManager>.Instance;
+		photonManager.startReadyArchiveBattle(configs.attackedUserId + ":" + configs.UserId, -1L, errCode =>
+		{
+			photonErrCode = errCode;
+			isWait = false;
+		});
+		while (isWait)
+		{
+			yield return null;
+		}
+		callback(photonErrCode == 0 ? ha : null);
 	}
 }

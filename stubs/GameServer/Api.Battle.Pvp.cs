@@ -29,7 +29,9 @@ namespace GameServer
             if (targets.Count == 0) return new Dictionary<string, object> { { "result", resultNoTarget_g } };
             int cost = (int)Tables.Number("battle_pvp_cost", player.NestGrade.ToString(), "cost");
             player.gold = Math.Max(0, player.gold - cost);
-            return pvpTarget(player, targets[random_.Next(targets.Count)], 0);
+            Dictionary<string, object> found = pvpTarget(player, targets[random_.Next(targets.Count)], 0);
+            lockTown(player.pvpBattle);
+            return found;
         }
 
         // The attacker of one of the player's defence logs, attacked back once.
@@ -39,7 +41,9 @@ namespace GameServer
             BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
             Player attacker = log != null && log.defenderId == player.userId && !log.revenged && !log.demo ? FindPlayer(log.attackerId) : null;
             if (attacker == null || player.revenges >= revengeCount_g) return new Dictionary<string, object> { { "result", resultNoTarget_g } };
-            return pvpTarget(player, attacker, log.id);
+            Dictionary<string, object> found = pvpTarget(player, attacker, log.id);
+            lockTown(player.pvpBattle);
+            return found;
         }
 
         [Call("battle/pvp/start")]
@@ -49,7 +53,9 @@ namespace GameServer
             if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             battle.started = true;
             battle.assistMonster = takeHelper(player, param, "a_id");
-            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
+            lockTown(battle);
+            // Its room on the realtime server, where the defender watches it (Api.Battle.Pvp.Live.cs).
+            return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", player.userId + ":" + battle.targetId } };
         }
 
         // The battle's end: the resources taken move from the defender to the attacker (as far as the defender holds
@@ -61,6 +67,7 @@ namespace GameServer
             Player.PvpBattle battle = player.pvpBattle;
             if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             player.pvpBattle = null;
+            attackEnded(player, battle);
             Player target = FindPlayer(battle.targetId);
             BattleLog log = finishedLog(player, battle, param);
             System.Collections.IDictionary taken = param["resources"] as System.Collections.IDictionary;
@@ -128,6 +135,7 @@ namespace GameServer
         [Call("battle/pvp/cancel")]
         Dictionary<string, object> battlePvpCancel(Player player, Dictionary<string, object> param)
         {
+            attackEnded(player, player.pvpBattle);
             player.pvpBattle = null;
             return new Dictionary<string, object>();
         }

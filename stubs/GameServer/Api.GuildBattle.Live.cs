@@ -17,18 +17,25 @@ namespace GameServer
             GuildAttack attack = battle == null || (battle.upper != guild && battle.lower != guild) ? null
                 : battle.attacks.Find(a => !a.finished && a.attacker.userId == number(param, "attacker_id").ToString() && a.defender.userId == number(param, "defence_id").ToString());
             if (attack == null) return guildResult(liveViewRefused_g);
+            return liveView(attack.attacker, attack.defender, attack.defenseData, attack.assistMonster);
+        }
+
+        // The live view of an attack (this one's or a PvP battle's, Api.Battle.Pvp.Live.cs): the defender's town as the
+        // attack found it, and the attacker.
+        static Dictionary<string, object> liveView(Player attacker, Player defender, Dictionary<string, object> defenseData, Dictionary<string, object> assistMonster)
+        {
             return new Dictionary<string, object>
             {
                 { "result", resultSuccess_g },
-                { "user_id", int.Parse(attack.defender.userId) },
-                { "profile", profileOf(attack.defender) },
-                { "defense_data", attack.defenseData },
+                { "user_id", int.Parse(defender.userId) },
+                { "profile", profileOf(defender) },
+                { "defense_data", defenseData },
                 { "offense_data", new Dictionary<string, object>
                     {
-                        { "user_id", int.Parse(attack.attacker.userId) },
-                        { "profile", profileOf(attack.attacker) },
+                        { "user_id", int.Parse(attacker.userId) },
+                        { "profile", profileOf(attacker) },
                         { "deck_monsters", new Dictionary<string, object>() },
-                        { "assist_monster", attack.assistMonster },
+                        { "assist_monster", assistMonster ?? new Dictionary<string, object>() },
                         { "dragon", new Dictionary<string, object>() },
                     }
                 },

@@ -206,8 +206,7 @@ namespace GameServer
             Dictionary<string, object> reply = newSession(account.userId);
             reply["user_id"] = account.userId;
             realtime(reply);
-            reply["lock_status"] = 0;
-            reply["lock_expire_at"] = 0;
+            lockStatus(account, reply);
             return reply;
         }
 

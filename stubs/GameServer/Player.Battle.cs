@@ -30,6 +30,8 @@ namespace GameServer
             // The helper's monster the attack started with (empty: none).
             public Dictionary<string, object> assistMonster;
             public int revengeLogId;
+            // Until when it locks the target's town (a PvP battle's; 0: a guild or league battle's, which lock none).
+            public long lockUntil;
         }
         public PvpBattle pvpBattle;
         // A trial battle found (battle/pvp/get_target_demo) until it is finished or another is found, and the trials

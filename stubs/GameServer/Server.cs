@@ -42,6 +42,8 @@ namespace GameServer
         public void Announce(int id) { api_.announce(id); }
         // A raid boss by its id, or null (for the realtime server's stand-in, which fights it).
         public Raid FindRaid(int id) { return api_.FindRaid(id); }
+        // Whether the attacker's PvP battle on the defender runs (for the realtime server's stand-in, which holds its room).
+        public bool IsAttacking(string attackerId, string defenderId) { return api_.IsAttacking(attackerId, defenderId); }
         // A guild the players made, by its id, or null (for a test that looks at the server's side).
         public Guild FindGuild(int id) { return api_.FindGuild(id); }
         // The guild tournaments held, the latest last (for a test that looks at the server's side).
@@ -58,6 +60,7 @@ namespace GameServer
             {
                 realtime_ = value;
                 api_.RealtimeHostAndPort = value == null ? null : value.HostAndPort;
+                api_.AttackEnded = value == null ? null : (Action<string, string>)value.CloseArchive;
             }
         }
         PhotonServer.Server realtime_;

@@ -5,7 +5,8 @@
 // its HP, start and end come from the raid, and a raised damage event to the boss (part 0) takes HP off the raid (kept
 // as the member's damage to it) and comes back to the whole room with the HP left. The first member is the boss's host; when the host goes, the next member is. When every
 // member of a co-op room is ready for the battle, the room's battle is announced to all (with the round trip, 1 ms on
-// this machine) and its game frames start at 0.
+// this machine) and its game frames start at 0. A PvP attack's room ("archive:<attacker>:<defender>") is hosted by its
+// attacker, who leaves it, as its watchers see, once the game server's stand-in ends its battle.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -156,7 +157,10 @@ namespace PhotonServer
                     {
                         if (other != peer) send(other, Protocol.Event, evJoin, 0, memberEvent(room, evJoin, peer));
                     }
-                    if (room.Members.Count == 1) changeHost(room, peer.UserId);
+                    // A PvP attack's room is hosted by its attacker; once its battle is not running, the attacker has left it.
+                    int attacker = attackerOf(name);
+                    if (room.Members.Count == 1 || attacker != 0) changeHost(room, attacker != 0 ? attacker : peer.UserId);
+                    if (attacker != 0 && !game_.IsAttacking(attacker.ToString(), name.Split(':')[2])) attackerLeft(room, attacker);
                     break;
                 }
             case opLeave:
@@ -188,6 +192,32 @@ namespace PhotonServer
                     break;
                 }
             }
+        }
+
+        // The attacker of a PvP attack's room ("archive:<attacker>:<defender>", the room SessionKeeper's live view joins),
+        // or 0.
+        static int attackerOf(string roomName)
+        {
+            string[] parts = roomName.Split(':');
+            int id, defender;
+            return parts.Length == 3 && parts[0] == "archive" && int.TryParse(parts[1], out id) && int.TryParse(parts[2], out defender) ? id : 0;
+        }
+
+        // The attacker's battle on the defender has ended (the game server's stand-in calls it): the attacker leaves its
+        // room, as its watchers see it.
+        public void CloseArchive(string attackerId, string defenderId)
+        {
+            lock (rooms_)
+            {
+                Room room;
+                if (rooms_.TryGetValue("archive:" + attackerId + ":" + defenderId, out room)) attackerLeft(room, int.Parse(attackerId));
+            }
+        }
+
+        void attackerLeft(Room room, int attacker)
+        {
+            Peer gone = new Peer { UserId = attacker, Name = string.Empty };
+            foreach (Peer member in room.Members) send(member, Protocol.Event, evLeave, 0, memberEvent(room, evLeave, gone));
         }
 
         // The raid of a raid room ("raid:<raid id>:<local room>"), or null.
