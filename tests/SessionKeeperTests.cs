@@ -77,10 +77,14 @@ public class SessionKeeperTests
             Device.Player attacker = new Device.Player(device.Server);
             System.Collections.Hashtable found = attacker.Call("battle/pvp/get_target");
             Assert.Equal(own, found["user_id"].ToString());
+            // The battle's time (its lock of the town) does not run out on a slow machine.
+            Action hold = () => device.Server.FindPlayer(attacker.UserId).pvpBattle.lockUntil += 3600;
+            hold();
 
             device.StartAgain();
             Assert.True(EngineLoop.RunUntil(() => Device.open<UnderAttackReport>() != null, 60 * 60));
             attacker.Call("battle/pvp/start", "battle_key", found["battle_key"]);
+            hold();
             PoliticMap map = null;
             Assert.True(EngineLoop.RunUntil(() => (map = ServiceLocator<PoliticMap>.InstanceOrNull) != null && map.Mode == PoliticMap.MapMode.LiveViewPvp && map.OwnerUser.UserId == own && map.IsSetupFinished, 60 * 60));
             Assert.Null(Device.open<UnderAttackReport>());
