@@ -1837,6 +1837,28 @@ static class Placeholders
 		// A league reward taken (MiniRankingRoot.receiveReward): a place an item of the reward.
 		Program.PartCounts["MiniRankingRewardReceived.itemRoots_"] = 3;
 		prefab("miniRankingRewardReceived", typeof(MiniRankingRewardReceived));
+		// The league's final round: the ready panel a member of it sees (MiniRankingRoot.createReadyPanel; its copy and edit
+		// buttons open the layout windows), the champion vote's screen (QuestSelectSceneChanger.openChampVote; its vote and
+		// log panels' sliders on their lists), a row of its vote list and its log's member select.
+		prefab("miniRankingReadyPanel", () =>
+		{
+			GameObject panel = wired("miniRankingReadyPanel", typeof(MiniRankingReadyPanel));
+			part(panel.GetComponent<MiniRankingReadyPanel>(), "copyBtn").AddComponent<OpenLeagueCopyMapWindowButton>();
+			part(panel.GetComponent<MiniRankingReadyPanel>(), "editBtn").AddComponent<EditMapLayoutButton>();
+			return panel;
+		});
+		prefab("championLeagueVoteRoot", () =>
+		{
+			GameObject root = wired("championLeagueVoteRoot", typeof(ChampionLeagueVoteRoot));
+			ChampionLeagueVoteRoot script = root.GetComponent<ChampionLeagueVoteRoot>();
+			foreach (Component panel in new Component[] { part(script, "votePanel_").GetComponent<ChampionLeagueVotePanel_Vote>(), part(script, "logPanel_").GetComponent<ChampionLeagueVotePanel_Log>() })
+			{
+				set(part(panel, "scrollListSlider_").GetComponent<ScrollListSlider>(), "list_", part(panel, "scrollList_").GetComponent<UIScrollList>());
+			}
+			return viewable(root);
+		});
+		prefab("championLeagueVoteObject", typeof(ChampionLeagueVoteObject), typeof(UIListItemContainer));
+		prefab("championLeagueLogUserSelect", typeof(ChampionLeagueLogUserSelect));
 		// Town jobs (issue 60, jobs 1-3): the main building's upgrade confirmation (its nest variant).
 		prefab("commonWindow_ContentUpgradeNest", typeof(commonWindow_ContentPowerupBuilding));
 		// A building the next nest grade unlocks, a row of its list.

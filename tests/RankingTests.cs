@@ -255,6 +255,70 @@ public class RankingTests
         }
     }
 
+    // The champion vote: once the league's period has ended, its final round (the server's league moved to its Ready)
+    // offers the vote from the PvP tab's league panel; a vote cast for a member (its button then taken), changed to
+    // another (the first's offered again), and once the round has started (moved past its matching) the vote screen
+    // shows each member's share of the votes, all the second's.
+    [Fact]
+    public void ChampionVoteIsCastChangedAndItsShareShown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            string first = new Device.Player(device.Server).UserId;
+            string second = new Device.Player(device.Server).UserId;
+            GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.Status.UserId);
+            device.Server.LeagueEpoch -= GameServer.Server.LeagueOpenSeconds + GameServer.Server.LeagueEndSeconds;
+            ChampionLeagueVoteRoot root = openChampVote();
+            Device.tap(Device.field<UIButton>(voteRow(root, first), "voteButton_"));
+            Assert.True(EngineLoop.RunUntil(() => own.leagueVotes.ContainsValue(first) && voteTaken(root, first), 60 * 10));
+            Device.tap(Device.field<UIButton>(voteRow(root, second), "voteButton_"));
+            Assert.True(EngineLoop.RunUntil(() => own.leagueVotes.ContainsValue(second) && voteTaken(root, second) && !voteTaken(root, first), 60 * 10));
+            device.Server.LeagueEpoch -= GameServer.Server.FinalReadySeconds + GameServer.Server.FinalMatchingSeconds;
+            Device.home();
+            root = openChampVote();
+            Assert.Equal("100%", Device.field<SpriteText>(voteRow(root, second), "voteRateText_").Text);
+            Assert.Equal("0%", Device.field<SpriteText>(voteRow(root, first), "voteRateText_").Text);
+            Assert.False(Device.field<UIButton>(voteRow(root, second), "voteButton_").gameObject.activeSelf);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The champion vote's screen from the town (the battle button, the PvP tab's league panel's vote button, shown in
+    // a final round beside the league's), once it lists the final round's three members.
+    static ChampionLeagueVoteRoot openChampVote()
+    {
+        Device.tap(HudMain.Instance.Politic, "battleButton_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<QuestSelectView>() != null, 60 * 10));
+        QuestSelectMiniRankingPanel panel = Device.field<QuestSelectObjectHolder>(Device.open<QuestSelectView>(), "objectHolder_").MiniRankingPanel;
+        Assert.True(EngineLoop.RunUntil(() => Device.field<UIButton>(panel, "toMiniRankingButton_").transform.parent == Device.field<Transform>(panel, "toChampLeagueBtnPos_"), 60 * 10));
+        Device.tap(Device.open<QuestSelectView>(), "objectHolder_.miniRankingPanel_.toChampVoteBtn_");
+        Assert.True(EngineLoop.RunUntil(() => Device.open<ChampionLeagueVoteRoot>() != null && votes(Device.open<ChampionLeagueVoteRoot>()).Count == 3, 60 * 10));
+        return Device.open<ChampionLeagueVoteRoot>();
+    }
+
+    // A member's vote button shows the player's vote taken (disabled).
+    static bool voteTaken(ChampionLeagueVoteRoot root, string userId)
+    {
+        return Device.field<UIButton>(voteRow(root, userId), "voteButton_").controlState == UIButton.CONTROL_STATE.DISABLED;
+    }
+
+    static UIScrollList votes(ChampionLeagueVoteRoot root)
+    {
+        return Device.field<UIScrollList>(Device.field<ChampionLeagueVotePanel_Vote>(root, "votePanel_"), "scrollList_");
+    }
+
+    // The vote list's row of a member.
+    static ChampionLeagueVoteObject voteRow(ChampionLeagueVoteRoot root, string userId)
+    {
+        for (int i = 0; i < votes(root).Count; i++)
+        {
+            ChampionLeagueVoteObject row = votes(root).GetItem(i).gameObject.GetComponent<ChampionLeagueVoteObject>();
+            if (Device.field<MiniRankingListItem.UserData>(row, "userData_").userId_.ToString() == userId) return row;
+        }
+        return null;
+    }
+
     // The own row's deck button, a monster (the list's own second) set in the first league deck's first slot, saved on
     // the way back to the league screen.
     static void setLeagueDeck(MiniRankingRoot root)

@@ -11,17 +11,18 @@ namespace GameServer
     partial class Api
     {
         // The league held now as its screen reads it (MiniRankingRoot): the match, the members ranked with the player's
-        // own row, the player's attacks and defences (atk_def_log), and in End whether its reward waits (is_reward).
+        // own row, the player's attacks and defences (atk_def_log), and in End whether its reward waits (is_reward); in a
+        // final round whether the player is of it (join); the league has no rule (its ready panel reads none).
         [Call("mini_ranking/get_detail")]
         Dictionary<string, object> miniRankingGetDetail(Player player, Dictionary<string, object> param)
         {
             int openId = leagueOpenId(now());
             return new Dictionary<string, object>
             {
-                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", 0 }, { "group_id", 1 }, { "open_id", openId },
+                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", leagueJoin(openId, player) }, { "group_id", 1 }, { "open_id", openId },
                 { "deck_cost", 0 }, { "nest_grade", player.NestGrade }, { "detail", leagueDetail(openId, player) },
-                { "atk_def_log", leagueLog(openId, player) },
-                { "is_reward", !leagueOpen(openId) && !player.leagueRewards.Contains(openId) },
+                { "atk_def_log", leagueLog(openId, player) }, { "rule", new Dictionary<string, object>() },
+                { "is_reward", leagueEnded(openId) && leagueRank(openId, player) > 0 && !player.leagueRewards.Contains(openId) },
             };
         }
 

@@ -1,8 +1,11 @@
 // Stand-in for the game server: the mini ranking (league) it holds, which the ranking group's mini_ranking calls read.
 // One plain league (type 0, round 0) of one group, held period after period from the server's start: Open for
-// LeagueOpenSeconds, then End for LeagueEndSeconds (choices, said in the README); a period's number is its open_id.
-// Every kept player is a member; an attack is a member's battle against another member, once a period, kept with
-// the points it gave the attacker; members rank by their points (ties by user id, as the other rankings).
+// LeagueOpenSeconds, then End for LeagueEndSeconds; after each, its final round (round 1) of its top LeagueFinalMembers:
+// Ready for FinalReadySeconds (the players vote for a champion), Matching for FinalMatchingSeconds, Open for
+// FinalOpenSeconds, End for FinalEndSeconds (choices, said in the README). Each is a held period whose number is its
+// open_id: odd the league's, even the final rounds. Every kept player is a member of the league, its top ones of the final;
+// an attack is a member's battle against another member, once a period, kept with the points it gave the attacker;
+// members rank by their points (ties by user id, as the other rankings).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,6 +16,12 @@ namespace GameServer
     {
         public const long LeagueOpenSeconds = 300;
         public const long LeagueEndSeconds = 120;
+        public const long FinalReadySeconds = 120;
+        public const long FinalMatchingSeconds = 30;
+        public const long FinalOpenSeconds = 300;
+        public const long FinalEndSeconds = 120;
+        public const int LeagueFinalMembers = 3;
+        const long leagueCycleSeconds_g = LeagueOpenSeconds + LeagueEndSeconds + FinalReadySeconds + FinalMatchingSeconds + FinalOpenSeconds + FinalEndSeconds;
         // When the first period opened (the server's start); a test moves it back to reach a later phase.
         public long LeagueEpoch = now();
 
@@ -32,38 +41,76 @@ namespace GameServer
         }
         readonly List<LeagueAttack> leagueAttacks_ = new List<LeagueAttack>();
 
-        // The period now: its number (1 from the server's start), start and end of its Open phase, and its state.
+        // The period held at a time: its number (1 from the server's start; odd a league's period, even its final round).
         int leagueOpenId(long time)
         {
-            return (int)((time - LeagueEpoch) / (LeagueOpenSeconds + LeagueEndSeconds)) + 1;
+            long held = time - LeagueEpoch;
+            return (int)(held / leagueCycleSeconds_g * 2 + (held % leagueCycleSeconds_g < LeagueOpenSeconds + LeagueEndSeconds ? 1 : 2));
         }
 
+        static bool leagueFinal(int openId)
+        {
+            return openId % 2 == 0;
+        }
+
+        // When a period's first phase begins (a league's Open, a final round's Ready).
+        long leagueHeldAt(int openId)
+        {
+            long cycle = LeagueEpoch + (openId - 1) / 2 * leagueCycleSeconds_g;
+            return leagueFinal(openId) ? cycle + LeagueOpenSeconds + LeagueEndSeconds : cycle;
+        }
+
+        // Votes end and matching begins (a league's is its start).
+        long leagueMatchingAt(int openId)
+        {
+            return leagueHeldAt(openId) + (leagueFinal(openId) ? FinalReadySeconds : 0);
+        }
+
+        // Its Open phase: start and end.
         long leagueStartAt(int openId)
         {
-            return LeagueEpoch + (openId - 1) * (LeagueOpenSeconds + LeagueEndSeconds);
+            return leagueMatchingAt(openId) + (leagueFinal(openId) ? FinalMatchingSeconds : 0);
+        }
+
+        long leagueEndAt(int openId)
+        {
+            return leagueStartAt(openId) + (leagueFinal(openId) ? FinalOpenSeconds : LeagueOpenSeconds);
         }
 
         // The match block the client reads (LeagueBattleCommonData.SetData, MiniRankingRoot.setNowRankingData).
         Dictionary<string, object> leagueMatch(int openId)
         {
-            long startAt = leagueStartAt(openId);
-            int state = now() < startAt + LeagueOpenSeconds ? 1 : 3;
+            long time = now();
+            int state = time < leagueMatchingAt(openId) ? 4 : time < leagueStartAt(openId) ? 5 : time < leagueEndAt(openId) ? 1 : 3;
             return new Dictionary<string, object>
             {
-                { "state", state }, { "type", 0 }, { "round", 0 }, { "matching_at", startAt }, { "start_at", startAt },
-                { "end_at", startAt + LeagueOpenSeconds },
+                { "state", state }, { "type", 0 }, { "round", leagueFinal(openId) ? 1 : 0 }, { "matching_at", leagueMatchingAt(openId) },
+                { "start_at", leagueStartAt(openId) }, { "end_at", leagueEndAt(openId) },
             };
         }
 
         bool leagueOpen(int openId)
         {
-            return now() < leagueStartAt(openId) + LeagueOpenSeconds;
+            return now() >= leagueStartAt(openId) && now() < leagueEndAt(openId);
+        }
+
+        // A period's members: every kept player in a league's, its top ones in the final round after it.
+        List<Player> leagueMembers(int openId)
+        {
+            if (!leagueFinal(openId)) return players_.Values.ToList();
+            return leagueRanked(openId - 1).Take(LeagueFinalMembers).ToList();
+        }
+
+        // "join" as the client reads it in a final round: 1 a member of it, 0 one out of it (who only votes).
+        int leagueJoin(int openId, Player player)
+        {
+            return leagueFinal(openId) && leagueMembers(openId).Contains(player) ? 1 : 0;
         }
 
         // The members of a period ranked by their points (ties by user id).
         List<Player> leagueRanked(int openId)
         {
-            return players_.Values.OrderByDescending(p => leagueScore(openId, p.userId)).ThenBy(p => p.userId).ToList();
+            return leagueMembers(openId).OrderByDescending(p => leagueScore(openId, p.userId)).ThenBy(p => p.userId).ToList();
         }
 
         int leagueScore(int openId, string userId)
@@ -148,14 +195,15 @@ namespace GameServer
         const int leagueOver_g = -11;
         const int leagueNoTarget_g = -1;
 
-        // A member to attack ("target_id"), once a period: its town, as battle/pvp/get_target answers it.
+        // A member to attack ("target_id"), once a period, by a member: its town, as battle/pvp/get_target answers it.
         [Call("mini_ranking/set_battle_data")]
         Dictionary<string, object> miniRankingSetBattleData(Player player, Dictionary<string, object> param)
         {
             int openId = leagueOpenId(now());
             if (!leagueOpen(openId)) return new Dictionary<string, object> { { "result", leagueOver_g } };
             Player target = FindPlayer(Convert.ToString(param["target_id"]));
-            if (target == null || target == player || leagueAttacks_.Exists(a => a.openId == openId && a.attackerId == player.userId && a.defenderId == target.userId))
+            List<Player> members = leagueMembers(openId);
+            if (!members.Contains(player) || !members.Contains(target) || target == player || leagueAttacks_.Exists(a => a.openId == openId && a.attackerId == player.userId && a.defenderId == target.userId))
                 return new Dictionary<string, object> { { "result", leagueNoTarget_g } };
             Dictionary<string, object> reply = pvpTarget(player, target, 0);
             player.leagueBattleOpenId = openId;
@@ -235,18 +283,18 @@ namespace GameServer
             return rank == 1 ? 300 : rank == 2 ? 200 : 100;
         }
 
-        // A period held and ended (every kept player is a member of it).
+        // A period held and ended.
         bool leagueEnded(int openId)
         {
-            return openId >= 1 && openId <= leagueOpenId(now()) && !leagueOpen(openId);
+            return openId >= 1 && now() >= leagueEndAt(openId);
         }
 
-        // The rank reward of an ended period ("open_id"), taken once (MiniRankingRewardReceived shows its items).
+        // The rank reward of an ended period ("open_id") to a member of it, taken once (MiniRankingRewardReceived shows its items).
         [Call("mini_ranking/get_reward")]
         Dictionary<string, object> miniRankingGetReward(Player player, Dictionary<string, object> param)
         {
             int openId = Convert.ToInt32(param["open_id"]);
-            if (!leagueEnded(openId) || player.leagueRewards.Contains(openId)) return new Dictionary<string, object> { { "result", leagueNoTarget_g } };
+            if (!leagueEnded(openId) || leagueRank(openId, player) == 0 || player.leagueRewards.Contains(openId)) return new Dictionary<string, object> { { "result", leagueNoTarget_g } };
             player.leagueRewards.Add(openId);
             int gold = leagueRewardGold(leagueRank(openId, player));
             player.givePresent(goldItem_g, gold, leagueRewardPresent_g);
@@ -257,19 +305,18 @@ namespace GameServer
             };
         }
 
-        // The ended periods, newest first, as the reward tab lists them (MiniRankingObject_Receive): the player's rank
+        // The ended periods the player was a member of, newest first, as the reward tab lists them (MiniRankingObject_Receive): the player's rank
         // and points, and whether its reward waits (is_reward 0) or was taken (1).
         Dictionary<string, object> leagueLogList(Player player)
         {
             Dictionary<string, object> list = new Dictionary<string, object>();
             for (int openId = leagueOpenId(now()); openId >= 1; openId--)
             {
-                if (!leagueEnded(openId)) continue;
-                long startAt = leagueStartAt(openId);
+                if (!leagueEnded(openId) || leagueRank(openId, player) == 0) continue;
                 list[list.Count.ToString()] = new Dictionary<string, object>
                 {
                     { "open_id", openId }, { "group_id", 1 }, { "type", 0 }, { "rank", leagueRank(openId, player) },
-                    { "score", leagueScore(openId, player.userId) }, { "start_at", startAt }, { "end_at", startAt + LeagueOpenSeconds },
+                    { "score", leagueScore(openId, player.userId) }, { "start_at", leagueStartAt(openId) }, { "end_at", leagueEndAt(openId) },
                     { "is_reward", player.leagueRewards.Contains(openId) ? 1 : 0 },
                 };
             }
@@ -290,22 +337,24 @@ namespace GameServer
         }
 
         // The league now as the town entry reads it (EditStateInit.miniRanking, MiniRankingWindow): the window
-        // opens the period's news on the player's first look at it, its result on the first look once it ended.
+        // opens a league period's news on the player's first look at it, its result on the first look once it ended
+        // (none of a final round: a choice).
         [Call("mini_ranking/get_detail_light")]
         Dictionary<string, object> miniRankingGetDetailLight(Player player, Dictionary<string, object> param)
         {
             int openId = leagueOpenId(now());
-            bool open = leagueOpen(openId);
+            bool open = leagueOpen(openId) && !leagueFinal(openId);
+            bool ended = leagueEnded(openId) && !leagueFinal(openId);
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
-                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", 0 }, { "group_id", 1 }, { "open_id", openId },
+                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", leagueJoin(openId, player) }, { "group_id", 1 }, { "open_id", openId },
                 { "detail", leagueDetail(openId, player) },
                 { "is_first_view", open && player.leagueFirstViewed != openId },
-                { "is_result_view", !open && player.leagueResultViewed != openId },
+                { "is_result_view", ended && player.leagueResultViewed != openId },
                 { "is_standby_view", false },
             };
             if (open) player.leagueFirstViewed = openId;
-            else player.leagueResultViewed = openId;
+            if (ended) player.leagueResultViewed = openId;
             return reply;
         }
     }

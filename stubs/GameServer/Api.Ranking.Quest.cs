@@ -6,14 +6,14 @@ namespace GameServer
     partial class Api
     {
         // The player's part in the league held now (Api.Ranking.League.cs): its match, and the player's rank and
-        // points, which the tab reads.
+        // points, which the tab reads; in a final round whether the player is of it (join).
         [Call("mini_ranking/get_rank")]
         Dictionary<string, object> miniRankingGetRank(Player player, Dictionary<string, object> param)
         {
             int openId = leagueOpenId(now());
             return new Dictionary<string, object>
             {
-                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", 0 },
+                { "result", 0 }, { "match", leagueMatch(openId) }, { "join", leagueJoin(openId, player) },
                 { "rank_info", new Dictionary<string, object> { { "rank", leagueRank(openId, player) }, { "score", leagueScore(openId, player.userId) } } },
             };
         }

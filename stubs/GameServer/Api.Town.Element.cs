@@ -1,7 +1,7 @@
 // Stand-in for the game server: the elements of the town's cannons (Player.Element.cs), set from a cannon's menu
 // (HudBldgEventMenu.changeElement) or the main building's settings window (PoliticSettingWindow), paid in gran. Each
 // call is taken when every cannon named may take the element and the player holds the gran, else answered 404; the
-// reply gives the cannons named and the money held.
+// reply gives the cannons named and the money held. The league's ready panel reads the cannons' elements.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -42,6 +42,21 @@ namespace GameServer
                 { "list", list },
                 { "info", new Dictionary<string, object> { { "totalCost", totalCost }, { "cnt", list.Count } } },
             };
+        }
+
+        // The cannons' elements as the league's ready panel (MiniRankingReadyPanel) marks them on the league's layout: each
+        // cannon's element held now with its end, and the one it held last once its time ran out (end_at 0).
+        [Call("home/map/get_league_arrtibute_list")]
+        Dictionary<string, object> homeMapGetLeagueAttributeList(Player player, Dictionary<string, object> param)
+        {
+            player.EndDueElements(now());
+            Dictionary<string, object> list = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, int> last in player.lastElements) list[last.Key] = new Dictionary<string, object> { { "attr", last.Value }, { "end_at", 0L } };
+            foreach (string id in player.cannons.Keys)
+            {
+                if (player.ElementOf(id) != 0) list[id] = new Dictionary<string, object> { { "attr", player.ElementOf(id) }, { "end_at", player.cannons[id]["end_at"] } };
+            }
+            return new Dictionary<string, object> { { "list", list } };
         }
 
         // The cannons named (ubid: a list) take again the element that ran out.

@@ -1,6 +1,6 @@
 // Stand-in for the game server: the player's part in the league (mini ranking) it holds (Api.Ranking.League.cs): the
 // periods whose news and result the town entry showed, and the periods whose reward was taken, the
-// league decks.
+// league decks, the champion votes.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -17,5 +17,7 @@ namespace GameServer
         public int leagueDeckOpenId;
         // The period of the league attack found (mini_ranking/set_battle_data), which its finish counts for.
         public int leagueBattleOpenId;
+        // The member of a final round (by its open_id) the player voted for.
+        public readonly Dictionary<int, string> leagueVotes = new Dictionary<int, string>();
     }
 }

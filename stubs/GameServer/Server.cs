@@ -49,6 +49,9 @@ namespace GameServer
         // When the league's first period opened (Api.LeagueEpoch); a test moves it back to reach a later phase.
         public long LeagueEpoch { get { return api_.LeagueEpoch; } set { api_.LeagueEpoch = value; } }
         public const long LeagueOpenSeconds = Api.LeagueOpenSeconds;
+        public const long LeagueEndSeconds = Api.LeagueEndSeconds;
+        public const long FinalReadySeconds = Api.FinalReadySeconds;
+        public const long FinalMatchingSeconds = Api.FinalMatchingSeconds;
         // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
         // with this server.
         public PhotonServer.Server Realtime
