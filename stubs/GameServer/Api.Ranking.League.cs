@@ -348,11 +348,12 @@ namespace GameServer
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
                 { "result", 0 }, { "match", leagueMatch(openId) }, { "join", leagueJoin(openId, player) }, { "group_id", 1 }, { "open_id", openId },
-                { "detail", leagueDetail(openId, player) },
                 { "is_first_view", open && player.leagueFirstViewed != openId },
                 { "is_result_view", ended && player.leagueResultViewed != openId },
                 { "is_standby_view", false },
             };
+            // A final round's members are not sent: the window shows none of it.
+            if (!leagueFinal(openId)) reply["detail"] = leagueDetail(openId, player);
             if (open) player.leagueFirstViewed = openId;
             if (ended) player.leagueResultViewed = openId;
             return reply;
