@@ -1838,13 +1838,16 @@ static class Placeholders
 		Program.PartCounts["MiniRankingRewardReceived.itemRoots_"] = 3;
 		prefab("miniRankingRewardReceived", typeof(MiniRankingRewardReceived));
 		// The league's final round: the ready panel a member of it sees (MiniRankingRoot.createReadyPanel; its copy and edit
-		// buttons open the layout windows), the champion vote's screen (QuestSelectSceneChanger.openChampVote; its vote and
-		// log panels' sliders on their lists), a row of its vote list and its log's member select.
+		// buttons open the layout windows, its period's label sits on a button), the champion vote's screen
+		// (QuestSelectSceneChanger.openChampVote; its vote and log panels' sliders on their lists), a row of its vote list
+		// and its log's member select.
 		prefab("miniRankingReadyPanel", () =>
 		{
 			GameObject panel = wired("miniRankingReadyPanel", typeof(MiniRankingReadyPanel));
 			part(panel.GetComponent<MiniRankingReadyPanel>(), "copyBtn").AddComponent<OpenLeagueCopyMapWindowButton>();
 			part(panel.GetComponent<MiniRankingReadyPanel>(), "editBtn").AddComponent<EditMapLayoutButton>();
+			// Its period's label sits on a button (sized to it).
+			part(panel.GetComponent<MiniRankingReadyPanel>(), "termTitle").transform.parent.gameObject.AddComponent<UIButton>();
 			return panel;
 		});
 		prefab("championLeagueVoteRoot", () =>
