@@ -1840,7 +1840,7 @@ static class Placeholders
 		// The league's final round: the ready panel a member of it sees (MiniRankingRoot.createReadyPanel; its copy and edit
 		// buttons open the layout windows, its period's label sits on a button), the champion vote's screen
 		// (QuestSelectSceneChanger.openChampVote; its vote and log panels' sliders on their lists), a row of its vote list
-		// and its log's member select.
+		// and its log's member select (its row a list item).
 		prefab("miniRankingReadyPanel", () =>
 		{
 			GameObject panel = wired("miniRankingReadyPanel", typeof(MiniRankingReadyPanel));
@@ -1861,7 +1861,12 @@ static class Placeholders
 			return viewable(root);
 		});
 		prefab("championLeagueVoteObject", typeof(ChampionLeagueVoteObject), typeof(UIListItemContainer));
-		prefab("championLeagueLogUserSelect", typeof(ChampionLeagueLogUserSelect));
+		prefab("championLeagueLogUserSelect", () =>
+		{
+			GameObject select = wired("championLeagueLogUserSelect", typeof(ChampionLeagueLogUserSelect));
+			part(select.GetComponent<ChampionLeagueLogUserSelect>(), "rowTemplate_").AddComponent<UIListItemContainer>();
+			return select;
+		});
 		// Town jobs (issue 60, jobs 1-3): the main building's upgrade confirmation (its nest variant).
 		prefab("commonWindow_ContentUpgradeNest", typeof(commonWindow_ContentPowerupBuilding));
 		// A building the next nest grade unlocks, a row of its list.
