@@ -13,6 +13,7 @@ namespace GameServer
         public const int AutoElement = 3;
         public const int AutoGuildDefender = 4;
         public const int AutoFriendDefender = 5;
+        public const int AutoMyDefender = 6;
 
         // The services bought, by row: the unix seconds each started and ends at.
         public readonly Dictionary<int, long[]> autocharges = new Dictionary<int, long[]>();
