@@ -1192,6 +1192,13 @@ static class Placeholders
 			invokes(part(result.GetComponent<SummonPowerupResult>(), "topBtn_"), result.GetComponent<SummonPowerupResult>(), "toFinish");
 			return result;
 		});
+		// The monster maker's defender (its menu's reinforcement): a slot for the defender and its status.
+		prefab("summonMonsterDefense", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterDefense", typeof(SummonMonsterDefenseUI)), 1);
+			labelled(part(page.GetComponent<SummonMonsterDefenseUI>(), "statusView_"), typeof(SummonMonsterItemStatusView));
+			return page;
+		});
 		// The evolution: a base slot, its confirmation (the base and evolved statuses), its effect and result.
 		prefab("summonMonsterEvolution", () =>
 		{
