@@ -59,6 +59,16 @@ static class Placeholders
 		return go;
 	}
 
+	// A fade model: an Animation whose default clip (named) is its one clip.
+	static GameObject fade(string name)
+	{
+		GameObject go = Program.prefab(name, typeof(Animation));
+		Animation animation = go.GetComponent<Animation>();
+		animation.clip = new AnimationClip { name = name };
+		animation.AddClip(animation.clip, name);
+		return go;
+	}
+
 	// The object that a wired script's field links (a part of its prefab).
 	static GameObject part(Component script, string field)
 	{
@@ -136,6 +146,8 @@ static class Placeholders
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
 		// A co-op call's button takes the player to its room (ChatItemBase.toCoopBattle).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Coop].GetComponent<ChatItem_CoopObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toCoopBattle");
+		// A raid call's button takes the player to the raid tab (ChatItemBase.toRaidBoss).
+		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.RaidBoss].GetComponent<ChatItem_RaidObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toRaidBoss");
 		GameObject nameBg = new GameObject("nameBg");
 		nameBg.transform.parent = item.transform;
 		nameBg.AddComponent<UnityEngine.UI.Image>();
@@ -512,9 +524,10 @@ static class Placeholders
 		bundle("map1_001", "map1_001_2", () => new GameObject("map1_001_2"));
 		bundle("map1_001", "map1_001_3_0001", () => new Texture2D(2, 2) { name = "map1_001_3_0001" });
 		bundle("map1_001", "map1_001_3_0001_mask", () => new Texture2D(2, 2) { name = "map1_001_3_0001_mask" });
-		// The cloud fade of a map load (PoliticMapLoader): an animation without a clip ends at once.
-		prefab("Fade_in_low", () => Program.prefab("Fade_in_low", typeof(Animation)));
-		prefab("Fade_ont_low", () => Program.prefab("Fade_ont_low", typeof(Animation)));
+		// The cloud fade of a map load (PoliticMapLoader): its clip ends at the frame's animation step, so that the load
+		// goes on after the frame that started it, as its callers take it (HudView.onCopyMapBtn reads the town shown).
+		prefab("Fade_in_low", () => fade("Fade_in_low"));
+		prefab("Fade_ont_low", () => fade("Fade_ont_low"));
 		prefab("insertEventLayer", typeof(InsertEventLayer));
 		prefab("eventPage", typeof(InsertEventEpisodePage));
 		prefab("monsterIcon", typeof(monsterIcon));
@@ -836,6 +849,12 @@ static class Placeholders
 			GameObject root = wired("miniRankingRoot", typeof(MiniRankingRoot));
 			MiniRankingRoot script = root.GetComponent<MiniRankingRoot>();
 			set(part(script, "scrollListSlider_").GetComponent<ScrollListSlider>(), "list_", part(script, "scrollList_").GetComponent<UIScrollList>());
+			// The list's heights (with the own row inside the list or pinned above it): the screen's, as its other lists'.
+			foreach (string layout in new[] { "outTopObjectList_", "inTopObjectList_" })
+			{
+				object pos = typeof(MiniRankingRoot).GetField(layout, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script);
+				pos.GetType().GetField("listSize_").SetValue(pos, listArea_g.y);
+			}
 			return viewable(root);
 		});
 		prefab("miniRankingObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
@@ -968,6 +987,8 @@ static class Placeholders
 			ShopTopMenuItem item = wired("shopMenuItem", typeof(ShopTopMenuItem)).GetComponent<ShopTopMenuItem>();
 			child(part(item, "monsterCountText_"), "monsterCountButton", typeof(BTButton));
 			child(item.Button.gameObject, "button", typeof(BTButton));
+			// The new count shows on the new icon (hidden with it).
+			part(item, "newIconValue_").transform.parent.parent = part(item, "newIconObj_").transform;
 			return item.gameObject;
 		});
 		prefab("shopRoot", () => viewable(wired("shopRoot", typeof(ShopRoot))));
@@ -1768,6 +1789,20 @@ static class Placeholders
 			return item;
 		});
 
+		// The guild battle's log (the petition screen's log tab): a row, its reward's window (its OK a button, its two
+		// lower labels on buttons).
+		Program.PartCounts["GuildBattleLog.flagIcons_"] = 2;
+		prefab("guildBattleLog", typeof(GuildBattleLog), typeof(UIListItemContainer));
+		Program.PartCounts["commonWindow_ContentGuildBattleGetReward.labels_"] = 4;
+		prefab("commonWindow_ContentGuildBattleGetReward", () =>
+		{
+			GameObject window = wired("commonWindow_ContentGuildBattleGetReward", typeof(commonWindow_ContentGuildBattleGetReward));
+			commonWindow_ContentGuildBattleGetReward content = window.GetComponent<commonWindow_ContentGuildBattleGetReward>();
+			part(content, "buttonOk_").AddComponent<UIButton>();
+			foreach (int label in new[] { 2, 3 }) ((SpriteText[])content.GetType().GetField("labels_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(content))[label].transform.parent.gameObject.AddComponent<UIButton>();
+			return viewable(window);
+		});
+
 		// The battle side's jobs (round 2): a continue's effect on its card.
 		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
 		// A defence log's reward (the log's defence entry) and the window that shows it taken, each reward on a background.
@@ -1780,6 +1815,58 @@ static class Placeholders
 			GameObject entry = wired("rentalLogHudListItem", typeof(LogHudRentalListItem));
 			part(entry.GetComponent<LogHudRentalListItem>(), "finishTimeLabel_").transform.parent.gameObject.AddComponent<UIButton>();
 			return entry;
+		});
+
+		// Global raids (issue 55): a battle's finish screen (its retry and home buttons).
+		prefab("GlobalRaidFinish", typeof(GlobalRaidFinish));
+		// Its closing result after its end (the ranking's rows are the raid result's, raidResultRank; the sliders size the
+		// ranking and the scores, and the lower scores' texts are GlobalRaidResultScoreTexts).
+		prefab("globalRaidResult", () =>
+		{
+			GameObject result = wired("globalRaidResult", typeof(GlobalRaidResult));
+			GlobalRaidResult script = result.GetComponent<GlobalRaidResult>();
+			listSlider(script, "slider_");
+			listSlider(script, "scoreScroll_");
+			Program.wire(part(script, "botTextsObj_").AddComponent<GlobalRaidResultScoreTexts>());
+			return result;
+		});
+		// The league (mini ranking) and its champion vote: the town entry's league window (EditStateInit.miniRanking),
+		// its talking character's model as the login stamp's, and the rows of its standings.
+		prefab("miniRankingWindow", () =>
+		{
+			GameObject window = wired("miniRankingWindow", typeof(MiniRankingWindow));
+			GameObject scale = new GameObject("Scale");
+			scale.transform.parent = part(window.GetComponent<MiniRankingWindow>(), "talkingChr_").transform;
+			child(scale, "Animation", typeof(Animator), typeof(TalkerAnimEventCaller));
+			return viewable(window);
+		});
+		prefab("miniRankingWindowObject", typeof(MiniRankingListItem), typeof(UIListItemContainer));
+		// A league reward taken (MiniRankingRoot.receiveReward): a place an item of the reward.
+		Program.PartCounts["MiniRankingRewardReceived.itemRoots_"] = 3;
+		prefab("miniRankingRewardReceived", typeof(MiniRankingRewardReceived));
+		// Town jobs (issue 60, jobs 1-3): the main building's upgrade confirmation (its nest variant).
+		prefab("commonWindow_ContentUpgradeNest", typeof(commonWindow_ContentPowerupBuilding));
+		// A building the next nest grade unlocks, a row of its list.
+		prefab("commonWindow_BuildingImgObj", typeof(commonWindow_BuildingImgObj), typeof(UIListItemContainer));
+		// Town jobs (issue 60): the first tutorial's name entry (its input area and text; its decide button is the window's
+		// own common button).
+		prefab("commonWindow_ContentNameEdit", typeof(commonWindow_ContentNameEdit));
+		// Issue 57: the login campaign's sheet (a week of stamps), its items and its header's banner.
+		Program.PartCounts["LoginCampaignStampWindow.itemsPos_"] = 7;
+		prefab("loginCampaignStampItem", typeof(LoginCampaignStampItem));
+		prefab("loginStampCmHeader", typeof(PackedSprite));
+		// The other menu's login stamp (EtceteraTopMenu.toLoginStamp): the login stamp's scene, pushed with no init values.
+		prefab("lookLoginStamp", typeof(LoginStampMain));
+		// The one-time resource offer's mark on its shop row.
+		prefab("shopOneTimeIcon", () => new GameObject("shopOneTimeIcon"));
+		// A package's detail and its buy decision (ShopPackageDetailWindow: its yes and no buttons call it).
+		prefab("shopPackageDetailWindow", typeof(ShopPackageDetailWindow));
+		prefab("shopPackageDetailWindow_buy", () =>
+		{
+			GameObject window = wired("shopPackageDetailWindow_buy", typeof(ShopPackageDetailWindow));
+			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "yesBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyBtn");
+			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "noBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyCancelBtn");
+			return window;
 		});
 	}
 }

@@ -238,6 +238,10 @@ public static class Program
 			Console.WriteLine("start: " + (InTown ? "the own town waits for the player" : "the program waits for the player") + "; the controls that take a tap: " + string.Join(", ", waiting));
 			List<KeyValuePair<string, PoliticBuilding>> buildings = mapBuildings();
 			if (buildings.Count > 0) Console.WriteLine("start: the map's buildings (\"map: <building>\" taps the map beside a battle's, on a town's): " + string.Join(", ", buildings.ConvertAll(b => b.Key)));
+			// The own town's village hero ("map: hero" taps it where it walks), with its present balloon when that shows.
+			PoliticLabor_Hero hero = InTown ? (PoliticLabor_Hero)UnityEngine.Object.FindObjectOfType(typeof(PoliticLabor_Hero)) : null;
+			GameObject balloon = GameObject.Find("presentBalloon(Clone)");
+			if (hero != null) Console.WriteLine("start: the village hero (\"map: hero\" taps it)" + (balloon != null && balloon.transform.localScale == Vector3.one ? ": its present balloon shows" : ""));
 			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"map: <building>\", \"release: <control>\")?");
 			string line = Console.In.ReadLine();
 			if (line == null) return false;
@@ -252,6 +256,12 @@ public static class Program
 			{
 				Input.PressKey(KeyCode.Escape);
 				Console.WriteLine("start: pressed the back key");
+				return true;
+			}
+			if (hero != null && line == "map: hero")
+			{
+				Input.PlayTap(ServiceLocator<PoliticMap>.Instance.MapCamera.GetComponent<Camera>().WorldToScreenPoint(hero.transform.position));
+				Console.WriteLine("start: tapped the village hero");
 				return true;
 			}
 			foreach (KeyValuePair<string, PoliticBuilding> b in buildings)
@@ -346,7 +356,8 @@ public static class Program
 	// The controls a player could tap now (enabled, shown, active; a canvas button or input field shown and interactable), each named with
 	// the behaviour whose object holds it ("Window.control"); where several share that name, with the holder's object name
 	// too ("Item[object].control"), where they still do and the next holder's tells them apart, with that one's instead
-	// ("HudBldgEventButton[bldgEventButton_Upgrade].button_"), and then with their place among them ("#2"). A HUD's controls are listed only while
+	// ("HudBldgEventButton[bldgEventButton_Upgrade].button_"; a list row's by the row, "UIListItemContainer[shopItemBoard_bld1_017].bgButton_"),
+	// and then with their place among them ("#2"). A HUD's controls are listed only while
 	// the layout shows them (onScreen).
 	static List<KeyValuePair<string, Component>> tappableControls()
 	{
@@ -370,7 +381,7 @@ public static class Program
 		List<Component> texts = new List<Component>(Array.FindAll(UnityEngine.Object.FindObjectsOfType<SpriteText>(), t => !t.IsHidden()));
 		texts.AddRange(UnityEngine.Object.FindObjectsOfType<TextMesh>());
 		texts.AddRange(UnityEngine.Object.FindObjectsOfType<UnityEngine.UI.Text>());
-		texts.RemoveAll(t => textOf(t).Trim() == "" || !t.gameObject.activeInHierarchy || !onScreen(t));
+		texts.RemoveAll(t => (textOf(t) ?? "").Trim() == "" || !t.gameObject.activeInHierarchy || !onScreen(t));
 		return named(texts);
 	}
 
@@ -381,7 +392,7 @@ public static class Program
 	}
 
 	// The components named with their window, as tappableControls() says; a building menu's button's parts by the button's
-	// id, one button or several.
+	// id, one button or several; a list row's (UIListItemContainer) by the row, one row or several.
 	static List<KeyValuePair<string, Component>> named(List<Component> controls)
 	{
 		List<string> plain = new List<string>();
@@ -392,7 +403,7 @@ public static class Program
 			MonoBehaviour owner = holder(c.transform), next = owner != null ? holder(owner.transform) : null;
 			full.Add((owner != null ? owner.GetType().Name + "[" + owner.name + "]." : "") + c.name);
 			fuller.Add((next != null ? next.GetType().Name + "[" + next.name + "]." : "") + c.name);
-			plain.Add(owner is HudBldgEventButton ? full[full.Count - 1] : next is HudBldgEventButton ? fuller[fuller.Count - 1] : (owner != null ? owner.GetType().Name + "." : "") + c.name);
+			plain.Add(owner is HudBldgEventButton || owner is UIListItemContainer ? full[full.Count - 1] : next is HudBldgEventButton ? fuller[fuller.Count - 1] : (owner != null ? owner.GetType().Name + "." : "") + c.name);
 		}
 		List<string> names = new List<string>();
 		for (int i = 0; i < controls.Count; i++) names.Add(plain.FindAll(n => n == plain[i]).Count == 1 ? plain[i] : full.FindAll(n => n == full[i]).Count == 1 || fuller.FindAll(n => n == fuller[i]).Count > 1 ? full[i] : fuller[i]);

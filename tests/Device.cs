@@ -24,6 +24,7 @@ public sealed class Device : IDisposable
         Singleton<UserDataHolderRoot>.clear();
         SingletonClassCollection.release();
         EngineLoop.Reset();
+        newProcess();
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
         server_ = Program.Serve();
@@ -41,10 +42,11 @@ public sealed class Device : IDisposable
 
     // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
     // language window (its first choice, confirmed), then the download confirmation; then the new player's first town
-    // entry: the first tutorial's message (a tap on the screen), the first-time guide that follows it (its pages, then
-    // its close button) and the day's login stamp (a tap on it); true once the town waits for the player, its HUD in
-    // the town's layout and the tutorial's end done.
-    public static bool BootToTown()
+    // entry: the first tutorial's message (a tap on the screen), its name entry when it shows (naming, else a name
+    // typed and confirmed), the first-time guide that follows it (its pages, then its close button), the login
+    // campaign's sheet (its OK), the day's login stamp (a tap on it) and the announcements (the back key), each when it
+    // shows; true once the town waits for the player, its HUD in the town's layout and the tutorial's end done.
+    public static bool BootToTown(Action naming = null)
     {
         EngineLoop.LoadScene("login");
         if (!EngineLoop.RunUntil(() => open<loadingFirstLanguageSettingWindow>() != null, 60 * 30)) return false;
@@ -55,13 +57,68 @@ public sealed class Device : IDisposable
         tap(open<MainteMessageWindow>(), "button_");
         if (!EngineLoop.RunUntil(() => open<TextBalloon>() != null, 60 * 60)) return false;
         tapScreen();
+        // The tutorial's name entry, when it shows: a name typed, decided and confirmed.
+        if (EngineLoop.RunUntil(() => open<commonWindow_ContentNameEdit>() != null || open<commonWindow_ContentFirstTime>() != null, 60 * 10) && open<commonWindow_ContentNameEdit>() != null)
+        {
+            if (naming != null) naming();
+            else
+            {
+                enterName("Player1");
+                confirmName();
+            }
+        }
         if (!EngineLoop.RunUntil(() => open<commonWindow_ContentFirstTime>() != null, 60 * 10)) return false;
         commonWindow_ContentFirstTime guide = open<commonWindow_ContentFirstTime>();
         while (guide.transform.Find("rightArrow_Root/rightArrow_").gameObject.activeSelf) tap(guide, "rightArrow_");
         tap(guide.transform.parent.Find("commonWindow_BackButton").GetComponent<UIButton>());
-        if (!EngineLoop.RunUntil(() => open<LoginStampWindow>() != null, 60 * 10)) return false;
+        if (!EngineLoop.RunUntil(() => campaignClosed() && open<LoginStampWindow>() != null, 60 * 10)) return false;
         tap(open<LoginStampMain>(), "button_");
-        return EngineLoop.RunUntil(() => InTown && hudIdle, 60 * 10);
+        bool info = false;
+        if (!EngineLoop.RunUntil(() => (info |= open<Infomation>() != null) && false || infomationClosed() && InTown && hudIdle, 60 * 10)) return false;
+        // The HUD's layout moves back from the announcements' (its animation) before the town takes taps.
+        if (info) EngineLoop.RunUntil(() => false, 60 * 2);
+        return true;
+    }
+
+    // The login campaign's sheet, when it shows, closed by its OK (true: none shows).
+    public static bool campaignClosed()
+    {
+        if (open<LoginCampaignStampWindow>() == null) return true;
+        tap(open<LoginCampaignStampWindow>(), "ok_");
+        return EngineLoop.RunUntil(() => open<LoginCampaignStampWindow>() == null, 60);
+    }
+
+    // The announcements' window of a town entry, when it shows (its page open), closed by the back key.
+    public static bool infomationClosed()
+    {
+        if (open<Infomation>() == null) return true;
+        if (open<WebViewObject>() != null) backKey();
+        return false;
+    }
+
+    // A new process of the program: Infomation's flag of a window shown in this process is down.
+    static void newProcess()
+    {
+        typeof(Infomation).GetField("startInfo_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, false);
+    }
+
+    // The first tutorial's name entry: the text typed into its input area (as much as it takes), then its decide button.
+    public static void enterName(string text)
+    {
+        commonWindow_ContentNameEdit entry = null;
+        Assert.True(EngineLoop.RunUntil(() => (entry = open<commonWindow_ContentNameEdit>()) != null, 60 * 10));
+        TouchScreenKeyboard.Typed = text;
+        tap(part<UIButton>(entry, "inputArea_"));
+        Assert.True(EngineLoop.RunUntil(() => part<TextMesh>(entry, "inputText_").text.Length > 0, 60));
+        tap(entry.transform.Find("commonWindowButton").GetComponent<UIButton>());
+    }
+
+    // The name entered is confirmed (the confirmation's yes), and taken.
+    public static void confirmName()
+    {
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentNameEditConfirm>() != null, 60 * 10));
+        tapInvoking(open<commonWindow_ContentNameEditConfirm>(), "returnYesHash");
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentNameEditConfirm>() == null && open<commonWindow_ContentNameEdit>() == null, 60 * 10));
     }
 
     // A later launch of the program on this device (StartAgain), from the title to the town (the saved account logs
@@ -74,8 +131,20 @@ public sealed class Device : IDisposable
         {
             if (open<LoginStampWindow>() != null && (stampPlayed == null || stampPlayed())) tap(open<LoginStampMain>(), "button_");
             if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
-            return InTown && hudIdle;
+            if (open<MiniRankingWindow>() != null) closeLeagueWindow();
+            return campaignClosed() && infomationClosed() && InTown && hudIdle;
         }, 60 * 60);
+    }
+
+    // The town entry's league window closed as a player does: its talk's lines tapped through, then its background.
+    public static void closeLeagueWindow()
+    {
+        MiniRankingWindow window = open<MiniRankingWindow>();
+        Assert.True(EngineLoop.RunUntil(() => field<UIButton>(window, "talkWindowMaskButton_") != null, 60 * 10));
+        GameObject talk = field<GameObject>(window, "messageRoot_");
+        while (talk.activeInHierarchy) tap(field<UIButton>(window, "talkWindowMaskButton_"));
+        tap(field<UIButton>(window, "bgMaskButton_"));
+        Assert.True(EngineLoop.RunUntil(() => open<MiniRankingWindow>() == null, 60 * 10));
     }
 
     // A press of the device's back key (Android's; the HUD runs its back action), once input is not blocked.
@@ -350,6 +419,7 @@ public sealed class Device : IDisposable
         Singleton<UserDataHolderRoot>.clear();
         SingletonClassCollection.release();
         EngineLoop.Reset();
+        newProcess();
         Program.Register();
         EngineLoop.LoadScene("login");
     }
@@ -362,6 +432,7 @@ public sealed class Device : IDisposable
         Singleton<UserDataHolderRoot>.clear();
         SingletonClassCollection.release();
         EngineLoop.Reset();
+        newProcess();
         otherFolders_.Add(Program.NewDevice());
         Program.Register();
         return BootToTown();

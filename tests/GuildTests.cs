@@ -180,6 +180,48 @@ public class GuildTests
 		}
 	}
 
+	// A merger and a leadership hand-off answered from the guild screen: another guild (two members) asks the town's
+	// player's guild to merge; found by search, its detail offers the acceptance, which moves the player's guild into it
+	// (the player a sub-leader). Its leader then hands the lead to the player, who accepts it from the guild's detail.
+	[Fact]
+	public void GuildMergerAndLeadershipHandOffAreAcceptedFromTheGuildScreen()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player leader = new Device.Player(device.Server);
+			int larks = new HashAccessor(leader.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", larks);
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int owls = UserDataHolder.Own.Status.GuildId;
+			leader.Call("guild/apply_merger", "guild_id", owls, "message", "join us");
+
+			Device.home();
+			GuildView view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab4Button_"));
+			GuildSearch search = Device.part<GuildSearch>(view, "searchView_");
+			Device.tap(Device.part<UIButton>(search, "editNameButton_"));
+			Device.type("Larks");
+			Device.tap(Device.part<UIButton>(search, "searchRunButton_"));
+			contract(guildView(guildRow(larks)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == larks);
+			Assert.Null(device.Server.FindGuild(owls));
+			Assert.Equal(3, device.Server.FindGuild(larks).MemberCount);
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			Assert.Equal(GameServer.Player.GuildSubLeader, own.guildAuthority);
+
+			leader.Call("guild/apply_designation", "user_id", int.Parse(own.userId), "message", "lead us");
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<PoliticHudFuncBtn>(Device.part<GuildDetail>(view, "detailView_"), "multiActionButton_").Button);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Device.confirm();
+			Assert.True(EngineLoop.RunUntil(() => own.guildAuthority == GameServer.Player.GuildLeader, 60 * 10));
+			Assert.Equal(GameServer.Player.GuildSubLeader, device.Server.FindPlayer(leader.UserId).guildAuthority);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
 	// The row of a guild in the guild screen's list (the recommended guilds or a search's), once it shows.
 	static GuildListObject guildRow(int guildId)
 	{
@@ -211,7 +253,7 @@ public class GuildTests
 
 	// The town's player's guild and another player's: the guild battle's button opens the petition screen of a guild that
 	// has not entered; the tournament (held once two guilds are made) shows its button, which opens the tournament's
-	// petition screen with the bracket of the two guilds, the player's guild with a match.
+	// petition screen with the bracket of the two guilds (the final), the player's guild with a match.
 	[Fact]
 	public void GuildBattleAndTournamentButtonsOpenTheirScreensWithTheStandInsState()
 	{
@@ -238,9 +280,10 @@ public class GuildTests
 			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
 			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
 			Assert.Equal(UserDataHolder.Own.Status.GuildId, held.LatestTableData.MyGuildId);
-			GuildTournamentBlockTeam16 upper = Device.open<GuildTournamentBlockTeam16>();
-			Assert.True(EngineLoop.RunUntil(() => Device.part<TextMesh>(upper, "guildNames_0").text == "Night Owls", 60));
-			Assert.Equal("Early Larks", Device.part<TextMesh>(upper, "guildNames_1").text);
+			// The two guilds meet in the final: the first in the upper block's first slot, the second in the lower's.
+			GuildTournamentBlockTeam16[] blocks = Object.FindObjectsOfType<GuildTournamentBlockTeam16>();
+			Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(blocks, b => Device.part<TextMesh>(b, "guildNames_0").text == "Night Owls"), 60));
+			Assert.Contains(blocks, b => Device.part<TextMesh>(b, "guildNames_0").text == "Early Larks");
 			Assert.Empty(device.Exceptions);
 		}
 	}
@@ -344,20 +387,7 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => guild.battle.State(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()) == GameServer.GuildBattle.Battle, 60 * 30));
 
 			Device.home();
-			GuildBattleTopMain top = battleTop();
-			Device.tap(Device.field<UIButton>(top, "deckSetting_"));
-			SummonMonsterDeckEdit edit = null;
-			Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-			// Each deck's first slot, then a monster of the list (the second and third), then the slot menu's "Set".
-			for (int deck = 0; deck < 2; deck++)
-			{
-				object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
-				Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
-				Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
-				Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
-			}
-			Device.tap(HudMain.Instance.Generic.BackButton);
-			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			setGuildDecks(battleTop());
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
 			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
 			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
@@ -395,6 +425,293 @@ public class GuildTests
 		}
 	}
 
+	// The tournament's match, as two players' guilds fight it (the two meet in the final): from the tournament's button
+	// the player opens the battle top of the guild's match in its stand-by and visits the enemy's town from its ship;
+	// once the battle is on, the player attacks the enemy with the monster a guild member lends, breaks a building and
+	// retreats: the match keeps the attack with its stars, which the match's replay shows.
+	[Fact]
+	public void TournamentMatchIsVisitedFoughtAndReplayed()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			int guildId = UserDataHolder.Own.Status.GuildId;
+			Device.Player lender = new Device.Player(device.Server);
+			lender.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_0", 1 } });
+			lender.Call("guild/join_in_guild", "guild_id", guildId);
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			GameServer.TournamentMatch match = device.Server.Tournaments()[0].matches[0];
+			// The stand-by lasts while the player visits: its end is moved on, as time would pass.
+			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
+
+			Device.home();
+			tournamentTop();
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpView && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+
+			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			Device.home();
+			setGuildDecks(tournamentTop());
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
+			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpBattle && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			PoliticBuilding weakest = System.Linq.Enumerable.First(System.Linq.Enumerable.OrderBy(System.Linq.Enumerable.Where(map.BuildingManager.Buildings, b => b.Score > 0 && !b.IsCurGradeZero), b => b.MaxHpL));
+			Device.tap(HudMain.Instance.Battle, "startButton_");
+			HudRentalWindowItem helpers = null;
+			Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null && helpers.Right.gameObject.activeSelf, 60 * 10));
+			Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
+			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Battle.isBattling(), 60 * 20));
+			Device.tapMap(weakest.transform.position + new Vector3(-150f, 0f, -150f));
+			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
+			BattleResultMain result = Device.retreat();
+			Assert.True(EngineLoop.RunUntil(() => Device.field<object>(result, "state_").ToString() == "NextActionSelect" && !Device.field<bool>(result, "isFirstRun_"), 60 * 30));
+			Device.tap(Device.field<UIButton>(result, "homeButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+			GameServer.GuildAttack attack = match.battle.attacks[0];
+			Assert.True(attack.finished);
+			Assert.Equal(int.Parse(lender.UserId), attack.assistMonster["user_id"]);
+
+			// The enemy's ship shows the attack it took, whose replay breaks the same building.
+			string broken = weakest.UserBuildingId;
+			tournamentTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
+			PoliticBuilding replayed = map.BuildingManager.getByUserBuildingId(broken);
+			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The tournament's later rounds, as four guilds play them (the town's player's, then three others'): the four meet in
+	// the semi-finals (the rounds before pass at once). In the second the fourth guild's player attacks the second's
+	// leader and takes stars, so that its guild wins; the first, with no attack, goes to its upper guild, the player's.
+	// Once the round's battle is over the tournament's screen shows the winners, paired in the final (the losers in the
+	// match for third place); once the final is over it shows the ranks.
+	[Fact]
+	public void TournamentRoundsAreWonByTheStarsTakenUpToTheFinalsRanks()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			string[] names = { "Early Larks", "Grey Herons", "Blue Jays" };
+			Device.Player[] others = new Device.Player[names.Length];
+			for (int i = 0; i < names.Length; i++)
+			{
+				others[i] = new Device.Player(device.Server);
+				others[i].Call("guild/set_up", "name", names[i], "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			}
+			GameServer.GuildTournament tournament = device.Server.Tournaments()[0];
+			passRound(tournament, false);
+			Hashtable target = others[2].Call("guild_tournament/pvp_set_target_data", "enemy_id", int.Parse(others[0].UserId));
+			others[2].Call("guild_tournament/pvp_start", "battle_key", target["battle_key"], "deck_id", 1, "assistant_id", 0);
+			others[2].Call("guild_tournament/pvp_finish", "battle_key", target["battle_key"], "stars", 2, "result_ratio", 60, "replay", new byte[0]);
+			passRound(tournament, true);
+
+			tournamentTable();
+			GuildTournamentDataHolder held = GuildTournamentDataHolder.Instance;
+			Assert.Equal(GuildTournamentDataHolder.Round.Final, held.LatestTableData.LatestRound);
+			Assert.True(held.LatestTableData.HasWinUpperGuild(GuildTournamentDataHolder.Round.Forth, (GuildTournamentDataHolder.TableData.Match)1));
+			Assert.False(held.LatestTableData.HasWinUpperGuild(GuildTournamentDataHolder.Round.Forth, (GuildTournamentDataHolder.TableData.Match)2));
+			Assert.False(held.LatestTableData.IsActiveEmblem(device.Server.FindPlayer(others[0].UserId).guildId));
+			Assert.Equal(GuildTournamentDataHolder.PlayerState.FinalistExistMatch, held.OwnState);
+			Assert.True(held.LatestTableData.IsExistMatch(GuildTournamentDataHolder.Round.Final, GuildTournamentDataHolder.TableData.Match.ThirdPlace));
+
+			Device.home();
+			passRound(tournament, true);
+			tournamentTable();
+			TextMesh[] ranks = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildTournamentResultTop3>() != null && (ranks = Device.field<TextMesh[]>(Device.open<GuildTournamentResultTop3>(), "guildNamesBest3_"))[0].text != string.Empty, 60 * 10));
+			Assert.Equal(new[] { "Night Owls", "Blue Jays", "Grey Herons" }, System.Array.ConvertAll(ranks, r => r.text));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The last tournament: two guilds' tournament (their final) is over and has shown its ranks for a stand-by's length;
+	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks.
+	[Fact]
+	public void TournamentOverIsShownAsTheLastOnceTheNextIsHeld()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			GameServer.GuildTournament last = device.Server.Tournaments()[0];
+			passRound(last, true);
+			last.matches[0].battle.endAt -= (long)GameServer.Tables.Number("guild_battle_time", "guild_tournament", "standby_seconds");
+
+			tournamentTable();
+			Assert.Equal(2, GuildTournamentDataHolder.Instance.LatestTableData.TournamentId);
+			Device.tap(((UIRadioBtn[])Device.field(Device.open<GuildBattlePetition>(), "tabs_"))[1]);
+			TextMesh[] ranks = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildTournamentResultTop3>() != null && (ranks = Device.field<TextMesh[]>(Device.open<GuildTournamentResultTop3>(), "guildNamesBest3_"))[0].text != string.Empty, 60 * 10));
+			Assert.Equal(1, GuildTournamentDataHolder.Instance.SecondLastTableData.TournamentId);
+			Assert.Equal("Night Owls", ranks[0].text);
+			Assert.Equal("Early Larks", ranks[1].text);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A guild battle ended (its end and result moved back, as time would pass): the guild battle's button opens the
+	// petition screen again, whose log tab lists the battle with the stars each side took; the row's reward is taken
+	// into the present box, once.
+	[Fact]
+	public void EndedGuildBattleIsListedInTheLogAndItsRewardTakenOnce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.GuildBattle battle = device.Server.FindGuild(own.guildId).battle;
+			battle.attacks.Add(new GameServer.GuildAttack { attacker = own, defender = device.Server.FindPlayer(other.UserId), finished = true, stars = 2 });
+			battle.standbyEndAt = battle.endAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+
+			Device.tap(HudMain.Instance.Politic, "guildBattleButton_");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(((UIRadioBtn[])Device.field(Device.open<GuildBattlePetition>(), "tabs_"))[1]);
+			GuildBattleLog row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = (GuildBattleLog)Object.FindObjectOfType(typeof(GuildBattleLog))) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Assert.Equal("Early Larks", Device.field<TextMesh>(row, "text_").text);
+			int presents = own.inbox.Count;
+			Device.tap(Device.field<UIButton>(row, "buttonGetReward_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildBattleGetReward>() != null, 60 * 10));
+			Assert.Equal(presents + 1, own.inbox.Count);
+			Assert.Equal(1000, System.Linq.Enumerable.Last(own.inbox.Values).amount);
+			Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(row, "buttonGetReward_").controlState);
+			Assert.Equal(-2, new HashAccessor(Device.Call((client, done) => client.getGuildBattleReward(battle.id, done))).getInt("result"));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A guild battle won (its end and result moved back, as time would pass) banks its loot in the guild building of
+	// the member entered: back in the town, the building's harvest collects it, once.
+	[Fact]
+	public void WonGuildBattlesLootIsCollectedFromTheGuildBuildingOnce()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player other = new Device.Player(device.Server);
+			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			GameServer.GuildBattle battle = device.Server.FindGuild(own.guildId).battle;
+			battle.attacks.Add(new GameServer.GuildAttack { attacker = own, defender = device.Server.FindPlayer(other.UserId), finished = true, stars = 2 });
+			battle.standbyEndAt = battle.endAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 3600;
+			int gold = own.gold;
+
+			Device.menu("guild");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildView>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.home();
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			PoliticBuilding building = map.BuildingManager.getOneByBuildingId("bld1_019");
+			Assert.True(EngineLoop.RunUntil(() => building.Guild.CanCollect, 60 * 10));
+			map.Edit.focus(building, true);
+			Device.tapBuildingButton("GuildHarvest");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGold.Value == gold + 1000, 60 * 10));
+			Assert.Equal(gold + 1000, own.gold);
+			Assert.False(building.Guild.CanCollect);
+			Assert.Equal(gold + 1000, new HashAccessor(Device.Call((client, done) => client.checkGuildReward(done))).getHashAccessor("resources").getInt("gold"));
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// A member's attack running is watched live: the enemy's ship attacked shows Live, which loads the defender's town
+	// as the attack found it, in the live view.
+	[Fact]
+	public void MembersRunningAttackIsWatchedLiveFromTheEnemysShip()
+	{
+		using (Device device = new Device())
+		{
+			Assert.True(Device.BootToTown());
+			Device.createGuild("Night Owls");
+			Device.home();
+			Device.Player member = new Device.Player(device.Server);
+			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
+			Device.Player enemy = new Device.Player(device.Server);
+			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
+			enemy.Call("guild_battle/entry", "member_list", new[] { int.Parse(enemy.UserId) });
+			device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
+			Hashtable target = member.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(enemy.UserId));
+			member.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 1);
+
+			battleTop();
+			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.LiveViewObserver && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
+			Assert.Equal(device.Server.FindPlayer(enemy.UserId).Buildings().Count, map.BuildingManager.Buildings.Count);
+			Assert.Empty(device.Exceptions);
+		}
+	}
+
+	// The tournament's latest round's stand-by over, or its battle too, as time would pass.
+	static void passRound(GameServer.GuildTournament tournament, bool battle)
+	{
+		long now = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+		foreach (GameServer.TournamentMatch m in tournament.matches.FindAll(m => m.round == tournament.latestRound))
+		{
+			m.battle.standbyEndAt = now;
+			if (battle) m.battle.endAt = now;
+		}
+	}
+
+	// The tournament's petition screen with its bracket, from the town's tournament button.
+	static void tournamentTable()
+	{
+		Device.tap(Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_"), "button");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetition>() != null && Device.open<GuildTournamentBlockTeam16>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 15));
+	}
+
+	// The battle top of the guild's tournament match, from the town's tournament button and the petition's battle button.
+	static GuildBattleTopMain tournamentTop()
+	{
+		Device.tap(Device.part<PoliticHudGuildTournamentButton>(HudMain.Instance.Politic, "guildTournamentButton_"), "button");
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetitionTop>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 15));
+		Device.tap(Device.field<UIButton>(Device.open<GuildBattlePetitionTop>(), "buttonBattle_"));
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		return Device.open<GuildBattleTopMain>();
+	}
+
+	// The battle top's deck setting: each of the two guild decks' first slot, then a monster of the list (the second and
+	// third), then the slot menu's "Set"; back to the battle top.
+	static void setGuildDecks(GuildBattleTopMain top)
+	{
+		Device.tap(Device.field<UIButton>(top, "deckSetting_"));
+		SummonMonsterDeckEdit edit = null;
+		Assert.True(EngineLoop.RunUntil(() => (edit = Device.open<SummonMonsterDeckEdit>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+		for (int deck = 0; deck < 2; deck++)
+		{
+			object group = ((System.Array)Device.field(edit, "groups_")).GetValue(deck);
+			Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(group, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+			Device.tap(Device.field<SummonMonsterScrollList>(edit, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(deck + 2)).GetComponent<UIButton>());
+			Device.tap(Device.field<UIButton>(Device.field(group, "SlotMenu"), "button_"));
+		}
+		Device.tap(HudMain.Instance.Generic.BackButton);
+		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+	}
+
 	// The battle top, from the town's guild battle button, once it has loaded.
 	static GuildBattleTopMain battleTop()
 	{
@@ -417,5 +734,51 @@ public class GuildTests
 		Device.tap(Device.field<UIButton>(ship, "btn_"));
 		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() != null, 60 * 10));
 		return Device.open<GuildBattleTopMiniWindow>();
+	}
+
+	// A guild member's town, visited from the guild's member list, offers its layout to copy: the view's copy button opens
+	// the own layouts, the second is chosen and the copy run; the own main building takes the member's cell there, and
+	// the layout edit opens on it.
+	[Fact]
+	public void GuildMembersLayoutIsCopiedOntoAnOwnLayoutFromTheirTown()
+	{
+		using (Device device = new Device())
+		{
+			Device.Player member = new Device.Player(device.Server);
+			int guildId = new HashAccessor(member.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			GameServer.Player theirs = device.Server.FindPlayer(member.UserId);
+			string theirMain = System.Linq.Enumerable.First(theirs.buildings, b => b.Value.buildingId == "bld1_001").Key;
+			member.Call("home/map/move", "buildings", new object[] { new System.Collections.Generic.Dictionary<string, object> { { "ubid", theirMain }, { "x", 10 }, { "y", 10 } } });
+			Assert.True(Device.BootToTown());
+			GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+			GuildView view = Device.openGuild();
+			contract(guildView(guildRow(guildId)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == guildId);
+
+			Device.home();
+			view = Device.openGuild();
+			Device.tap(Device.part<UIPanelTab>(view, "tab2Button_"));
+			GuildMemberObject row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = System.Array.Find(Object.FindObjectsOfType<GuildMemberObject>(), r => r.Info != null && r.Info.UserId.ToString() == member.UserId)) != null, 60 * 10));
+			Device.tap(Device.part<BTButton>(row, "bgButton_"));
+			// The member's menu: profile, visit.
+			UIButton visit = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildSubMenu>() != null && (visit = Device.open<GuildSubMenu>().GetComponentInChildren<SubMenu>().getButton(1)).Tap(), 60 * 10));
+			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.View && map.OwnerUser.UserId == member.UserId && HudMain.Instance.LayoutSwitcher.CurLayoutName == "view", 60 * 20));
+			Device.tap(Device.field<PoliticHudFuncBtn>(HudMain.Instance.View, "copyMapBtn_").Button);
+
+			MapLayoutSelectView layouts = null;
+			Assert.True(EngineLoop.RunUntil(() => (layouts = Device.open<MapLayoutSelectView>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown && !UIManager.instance.blockInput, 60 * 20));
+			MapLayoutSelectItem second = Device.field<MapLayoutSelectItem[]>(layouts, "arkLayoutItems_")[1];
+			Device.tap(Device.field<UIButton>(second, "normalBgButton_"));
+			Device.tap(layouts, "copyRunButton_");
+			string ownMain = map.BuildingManager.getOneByBuildingId("bld1_001").UserBuildingId;
+			Assert.True(EngineLoop.RunUntil(() => own.layouts.ContainsKey(2) && HudMain.Instance.LayoutSwitcher.CurLayoutName == "p_layout" && map.Edit.Fsm.equals(map.Edit.StateLayout), 60 * 30));
+			EngineLoop.RunUntil(() => false, 30);
+			Assert.True(map.Edit.Fsm.equals(map.Edit.StateLayout));
+			Assert.Equal(new[] { 10, 10 }, own.layouts[2][ownMain]);
+			Assert.Equal(new Vector2(10, 10), map.Field.MainGrid.getGridToTownGridPos(map.BuildingManager.getOneByBuildingId("bld1_001").getGridPos(2)));
+			Assert.Empty(device.Exceptions);
+		}
 	}
 }

@@ -68,4 +68,90 @@ public class ShopTests
             Assert.Empty(device.Exceptions);
         }
     }
+    // The packages on sale (the server stand-in's shop_package rows): the gold one bought (its item to the present box,
+    // the gold taken), then masked as its one buy is used up; the gem one refused for want of gems (no buy is sent).
+    [Fact]
+    public void PackageBoughtWithGoldGoesToThePresentBoxAndTheGemOneIsRefused()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int gold = player.gold;
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            Device.tap(Object.FindObjectsOfType<ShopTopMenuItem>().Single(item => item.name == "shopMenuItem_MonsterBox").Button);
+            ShopItemObjRoot[] rows = null;
+            Assert.True(EngineLoop.RunUntil(() => (rows = Object.FindObjectsOfType<ShopItemObjRoot>().OrderBy(r => r.name).ToArray()).Length == 2, 60 * 10));
+            Assert.Equal(new[] { "shopItemBoard_1", "shopItemBoard_2" }, rows.Select(r => r.name));
+
+            Device.tap(rows[1].Button);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ShopPackageDetailWindow>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<ShopPackageDetailWindow>(), "onBuyBtn");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+            Device.confirm();
+            Assert.True(EngineLoop.RunUntil(() => ((ShopItemObjFillingPackage)rows[1].Filling).hasNeedMask(), 60 * 10));
+            Assert.Equal(gold - 500, player.gold);
+            Assert.Equal(gold - 500, UserDataHolder.Own.Status.WalletGold.Value);
+            Assert.Contains(player.inbox.Values, p => p.itemId == "item03_0000201" && p.amount == 500);
+
+            Device.tap(rows[0].Button);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ShopPackageDetailWindow>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<ShopPackageDetailWindow>(), "onBuyBtn");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentUseGemOrItem>(), "returnYesHash");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() == null && Device.open<commonWindow>() != null, 60 * 10));
+            Assert.False(player.packagesBought.ContainsKey("1"));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The one-time resource offer on sale (the server stand-in's shop_resources_ex row) is listed with the resources; a new
+    // player holds no paid gems, so its buy is refused (the client's shortfall window) and nothing is bought.
+    [Fact]
+    public void OneTimeResourceOfferIsRefusedForWantOfPaidGems()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int mana = player.mana;
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            Device.tap(Object.FindObjectsOfType<ShopTopMenuItem>().Single(item => item.name == "shopMenuItem_Resources").Button);
+            ShopItemObjRoot offer = null;
+            Assert.True(EngineLoop.RunUntil(() => (offer = Object.FindObjectsOfType<ShopItemObjRoot>().FirstOrDefault(r => r.name == "shopItemBoard_resource_ex_0")) != null, 60 * 10));
+            Device.tap(offer.Button);
+            Device.confirm();
+            Assert.False(player.resourceOfferBought);
+            Assert.Equal(mana, player.mana);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // New marks: a new player has looked at none of the shop's rows, so the resources tile counts its three packs new;
+    // once the category is opened they are not new any more, on the tile back on the top menu as on the server.
+    [Fact]
+    public void CategoryOpenedLosesItsNewMark()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.tap(HudMain.Instance.Politic, "shopButton_");
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopTopMenuItem>().Length == 6, 60 * 10));
+            ShopTopMenuItem resources = Object.FindObjectsOfType<ShopTopMenuItem>().Single(item => item.name == "shopMenuItem_Resources");
+            GameObject mark = Device.field<GameObject>(resources, "newIconObj_");
+            Assert.True(mark.activeSelf);
+            Assert.Equal("3", Device.field<SpriteText>(resources, "newIconValue_").Text);
+
+            Assert.True(EngineLoop.RunUntil(() => resources.Button.Tap(), 60));
+            Assert.True(EngineLoop.RunUntil(() => Object.FindObjectsOfType<ShopItemObjRoot>().Length == 3, 60 * 10));
+            Device.backKey();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ShopRoot>() == null && !mark.activeSelf, 60 * 10));
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Assert.True(EngineLoop.RunUntil(() => !player.newsIds["shop_new_item"].Contains("gold_1_10%"), 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
