@@ -5,7 +5,8 @@ using Xunit;
 // The town's building menus (round 2): the friend building's defender, lent by a friend, set from its menu's list and
 // shown set when the list is opened again, then removed; a cannon's auto-element service bought with gems from its
 // menu, an element set from its menu for free while it runs, then taken off from the main building's settings window;
-// the information window of each building of a new player's town and of each the shop sells (issue 49).
+// the information window of each building of a new player's town and of each the shop sells (issue 49); the
+// monster maker's own defender (issue 60).
 [Collection("engine")]
 public class BuildingMenuTests
 {
@@ -76,6 +77,74 @@ public class BuildingMenuTests
             Assert.True(EngineLoop.RunUntil(() => !player.defenseMonsters.ContainsKey("friend") && defender.MonsterStatus == null, 60 * 10));
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The monster maker upgraded to grade 2 (its menu's upgrade, its labor's time), its reinforcement sets an own monster
+    // (one of no deck) to defend, paid in mana at its rarity's cost and shown on the maker; another player's PvP attack
+    // meets it at its grade's rate; back on the first device the screen shows it set and clears it.
+    [Fact]
+    public void MonsterMakersDefenderIsSetPaidMetByAnAttackerAndCleared()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            PoliticBuilding maker = Map.BuildingManager.MonsterMaker;
+            Map.Edit.focus(maker, true);
+            Device.tapBuildingButton("Upgrade");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+            Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
+            Assert.True(EngineLoop.RunUntil(() => maker.CurGrade == 2 && !maker.IsWaitingWebApi, 60 * 40));
+            int mana = player.mana;
+            SummonMonsterDefenseUI page = openDefense();
+            object slot = ((System.Array)Device.field(page, "groups_")).GetValue(0);
+            Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+            Device.tap(Device.field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(3)).GetComponent<UIButton>());
+            Device.tap((UIButton)Device.field(Device.field(slot, "SlotMenu"), "button_"));
+            Device.tap(Device.field<UIButton>(page, "decideButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Assert.True(EngineLoop.RunUntil(() => player.defenseMonsters.ContainsKey("my") && maker.MonsterMaker.DefenseMonster.MonsterStatus != null, 60 * 10));
+            Assert.Equal(mana - 50, player.mana);
+            Assert.Equal(player.mana, UserDataHolder.Own.Status.WalletMana.Value);
+            Assert.Equal("chr1_003", maker.MonsterMaker.DefenseMonster.MonsterStatus.MonsterId);
+
+            // Another player's PvP search finds the town: its maker holds the defender at full strength (rate 1).
+            Assert.True(device.BootOtherDevice());
+            Device.tap(HudMain.Instance.Politic, "battleButton_");
+            QuestSelectView view = null;
+            Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+            Device.tap(view, "objectHolder_.pvpPanel_.battleStartButton_");
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.OwnerUser.UserId == player.userId && Map.IsSetupFinished, 60 * 20));
+            PoliticBuildingDefenseMonster met = Map.BuildingManager.MonsterMaker.MonsterMaker.DefenseMonster;
+            Assert.Equal("chr1_003", met.MonsterStatus.MonsterId);
+            Assert.Equal(DamageParameter.createFromMonster("chr1_003", 1).getHp(), met.MonsterStatus.HpL);
+            Device.startAndPutDownBeside(Map.BuildingManager.MonsterMaker);
+            Device.retreat();
+
+            // Back on the first device, the screen shows the defender set and clears it.
+            System.Environment.SetEnvironmentVariable("UNITY_PLAYERPREFS_PATH", System.IO.Path.Combine(device.Folder, "playerprefs.txt"));
+            System.Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", System.IO.Path.Combine(device.Folder, "persistent"));
+            Assert.True(device.Relaunch());
+            maker = Map.BuildingManager.MonsterMaker;
+            page = openDefense();
+            Device.tap(Device.field<UIButton>(page, "unsetButton_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Assert.True(EngineLoop.RunUntil(() => !player.defenseMonsters.ContainsKey("my") && maker.MonsterMaker.DefenseMonster.MonsterStatus == null, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The monster maker's menu opens its defender's screen, once it has loaded (its buttons take taps once its one-time
+    // guide, when it shows, is closed).
+    static SummonMonsterDefenseUI openDefense()
+    {
+        Map.Edit.focus(Map.BuildingManager.MonsterMaker, true);
+        Device.tapBuildingButton("DefenseMonsterSetting");
+        SummonMonsterDefenseUI page = null;
+        Assert.True(EngineLoop.RunUntil(() => (page = Device.open<SummonMonsterDefenseUI>()) != null && Device.field(Device.field(page, "decideButton_"), "inputDelegate") != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+        return page;
     }
 
     [Fact]

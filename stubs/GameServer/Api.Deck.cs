@@ -27,9 +27,15 @@ namespace GameServer
         // The slots of a deck: the deck_slot of the monster maker's grade.
         static int deckSlots(Player player)
         {
+            return (int)Tables.Number("deck_building_grade", monsterMakerGrade(player).ToString(), "deck_slot");
+        }
+
+        // The monster maker's grade (0: none).
+        static int monsterMakerGrade(Player player)
+        {
             int grade = 0;
             foreach (Player.Building b in player.buildings.Values) if (b.buildingId == "bld1_016") grade = Math.Max(grade, b.grade);
-            return (int)Tables.Number("deck_building_grade", grade.ToString(), "deck_slot");
+            return grade;
         }
 
         // The changed decks ({number: {"slot": {index: monster id}, "dragon_id", "skill_set_id"}}); a slot takes one of the

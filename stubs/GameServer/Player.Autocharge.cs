@@ -51,10 +51,10 @@ namespace GameServer
             if (DefenderOf(type) != null && defenseMonsters.TryGetValue(DefenderOf(type), out defender)) defender["remain_unit"] = ((Dictionary<string, object>)defender["monster_data"])["ut"];
         }
 
-        // The defender a service keeps up ("guild", "friend"); null: none.
+        // The defender a service keeps up ("guild", "friend", "my"); null: none.
         public static string DefenderOf(int type)
         {
-            return type == AutoGuildDefender ? "guild" : type == AutoFriendDefender ? "friend" : null;
+            return type == AutoGuildDefender ? "guild" : type == AutoFriendDefender ? "friend" : type == AutoMyDefender ? "my" : null;
         }
 
         // A battle on the town ends: each building's defender loses the units the attacker's client counts killed
@@ -65,7 +65,7 @@ namespace GameServer
             {
                 Dictionary<string, object> defender;
                 string building = System.Convert.ToString(kill.Key);
-                int service = building == "guild" ? AutoGuildDefender : building == "friend" ? AutoFriendDefender : 0;
+                int service = building == "guild" ? AutoGuildDefender : building == "friend" ? AutoFriendDefender : building == "my" ? AutoMyDefender : 0;
                 if (!defenseMonsters.TryGetValue(building, out defender) || AutochargeOn(service, now)) continue;
                 defender["remain_unit"] = System.Math.Max(0, System.Convert.ToInt32(defender["remain_unit"]) - System.Convert.ToInt32(kill.Value));
             }
