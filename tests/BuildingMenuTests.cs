@@ -136,8 +136,8 @@ public class BuildingMenuTests
         }
     }
 
-    // The monster maker's menu opens its defender's screen, once it has loaded (its buttons take taps once its one-time
-    // guide, when it shows, is closed).
+    // The monster maker's menu opens its defender's screen, once it has loaded (its buttons take taps after its one-time
+    // guide, of which one_time_guide ships no row, so none shows).
     static SummonMonsterDefenseUI openDefense()
     {
         Map.Edit.focus(Map.BuildingManager.MonsterMaker, true);
