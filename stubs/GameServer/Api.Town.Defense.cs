@@ -43,7 +43,8 @@ namespace GameServer
         // The building's defender becomes the lender's monster with its whole stock, paid in mana at its rarity's
         // rental_cost (friend) row as the client prices it (nothing while the building's auto-charge service runs), or
         // none (-1). A lender who may not lend there (not a friend or member, lending nothing, lending to the other
-        // building already) or a price beyond the mana held is refused (result -1). The reply gives the defender kept.
+        // building already) or a price beyond the mana held is refused (result -1). The reply gives the defender kept, at
+        // its own strength (rate 1; the town's load reads a missing rate as 0).
         Dictionary<string, object> setDefenseMonster(Player player, string building, string lenderId, bool mayLend)
         {
             if (lenderId == "-1") player.defenseMonsters.Remove(building);
@@ -57,7 +58,7 @@ namespace GameServer
                 if (lent == null || !player.Pay("mana", cost)) return defenders(player, building, -1);
                 player.defenseMonsters[building] = new Dictionary<string, object>
                 {
-                    { "user_id", int.Parse(lender.userId) }, { "monster_data", lent.Fields() }, { "remain_unit", lent.unit }, { "profile", lender.Entry() },
+                    { "user_id", int.Parse(lender.userId) }, { "monster_data", lent.Fields() }, { "remain_unit", lent.unit }, { "profile", lender.Entry() }, { "rate", 1 },
                 };
             }
             return defenders(player, building, 0);
