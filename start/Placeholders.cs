@@ -636,9 +636,10 @@ static class Placeholders
 		prefab("guildBattlePetitionScene", () =>
 		{
 			GameObject scene = wired("guildBattlePetitionScene", typeof(GuildBattlePetition));
-			// Its four tabs are panel tabs.
+			// Its four tabs are panel tabs, in place of the radio buttons linked (named as its field names them).
+			foreach (GameObject linked in parts(scene.GetComponent<GuildBattlePetition>(), "tabs_")) UnityEngine.Object.DestroyImmediate(linked);
 			UIRadioBtn[] tabs = new UIRadioBtn[4];
-			for (int i = 0; i < tabs.Length; i++) tabs[i] = child(scene, "tab" + i, typeof(UIPanelTab)).GetComponent<UIPanelTab>();
+			for (int i = 0; i < tabs.Length; i++) tabs[i] = child(scene, "tabs_" + i, typeof(UIPanelTab)).GetComponent<UIPanelTab>();
 			typeof(GuildBattlePetition).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scene.GetComponent<GuildBattlePetition>(), tabs);
 			return viewable(scene);
 		});

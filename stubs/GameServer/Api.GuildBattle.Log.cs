@@ -43,21 +43,6 @@ namespace GameServer
             return (long)Tables.Number("guild_battle_time", kind, "result_seconds");
         }
 
-        // The stars a side's members took: the best of their attacks on each member of the other side.
-        static int sideStars(GuildBattle battle, List<Player> side)
-        {
-            Dictionary<Player, int> best = new Dictionary<Player, int>();
-            foreach (GuildAttack a in battle.attacks)
-            {
-                if (!a.finished || !side.Contains(a.attacker)) continue;
-                int stars;
-                best[a.defender] = best.TryGetValue(a.defender, out stars) ? Math.Max(stars, a.stars) : a.stars;
-            }
-            int total = 0;
-            foreach (int stars in best.Values) total += stars;
-            return total;
-        }
-
         // The guild's battle, once its result has been shown: kept in both guilds' logs, the guilds free to enter again.
         void endGuildBattle(Guild guild)
         {
@@ -69,12 +54,12 @@ namespace GameServer
                 GuildBattleLogRow row = new GuildBattleLogRow
                 {
                     battleId = battle.id, own = g, enemyName = enemy.name, enemyFlagId = enemy.flagId, enemyLevel = enemy.level,
-                    stars = sideStars(battle, g.battleMembers), enemyStars = sideStars(battle, enemy.battleMembers), endAt = battle.endAt,
+                    stars = battle.Stars(g), enemyStars = battle.Stars(enemy), endAt = battle.endAt,
                 };
                 foreach (Player m in g.battleMembers) row.memberIds.Add(m.userId);
                 guildBattleLogs_.Add(row);
             }
-            int upperStars = sideStars(battle, battle.upper.battleMembers), lowerStars = sideStars(battle, battle.lower.battleMembers);
+            int upperStars = battle.Stars(battle.upper), lowerStars = battle.Stars(battle.lower);
             if (upperStars != lowerStars) bankGuildLoot((upperStars > lowerStars ? battle.upper : battle.lower).battleMembers);
             foreach (Guild g in new[] { battle.upper, battle.lower })
             {

@@ -25,8 +25,7 @@ namespace GameServer
         const int tournamentFinalists_g = 2;
         // Refusals the petition screen names (GuildBattlePetition.getErrorMessageId): not the guild's leader.
         const int battleNotMaster_g = -11;
-        // Choices: the tournament bracket's size (two blocks of 16).
-        const int tournamentMaxGuilds_g = 32;
+        // Choices: the guilds a tournament is held with.
         const int tournamentMinGuilds_g = 2;
         // GuildTournamentDataHolder.Round: the first round to the final.
         const int tournamentRounds_g = 5;
@@ -265,7 +264,12 @@ namespace GameServer
         [Call("guild_battle/user_battle_finish")]
         Dictionary<string, object> guildBattleUserBattleFinish(Player player, Dictionary<string, object> param)
         {
-            GuildAttack attack = runningAttack(player, param);
+            return finishGuildAttack(player, runningAttack(player, param), param);
+        }
+
+        // An attack's finish (the guild battle's or a tournament match's) keeps its stars, ratio and replay.
+        Dictionary<string, object> finishGuildAttack(Player player, GuildAttack attack, Dictionary<string, object> param)
+        {
             if (attack == null) return guildResult(resultNoBattle_g);
             player.pvpBattle = null;
             attack.finished = true;
@@ -359,9 +363,24 @@ namespace GameServer
 
         // ---- the decks: kept as the player sends them
 
+        // Each deck as the client reads it back (GuildBattleDeckData.LoadData): as it was sent, its slots as "monsters",
+        // with the battle (guild_battle_id) or the tournament's round (use_battle_round) the player attacked with it in.
         Dictionary<string, object> guildDecks(Player player, string group)
         {
-            return new Dictionary<string, object> { { "decks", player.guildDecks[group] }, { "size", guildDeckSlots_g } };
+            Guild guild = memberGuild(player);
+            GuildTournament t = group == "guild_tournament" ? tournament() : null;
+            TournamentMatch match = t == null || guild == null ? null : t.MatchOf(guild, t.latestRound);
+            GuildBattle battle = match != null ? match.battle : group == "guild_battle" && guild != null ? guild.battle : null;
+            Dictionary<string, object> decks = new Dictionary<string, object>();
+            foreach (KeyValuePair<string, object> kept in player.guildDecks[group])
+            {
+                Dictionary<string, object> deck = new Dictionary<string, object>();
+                foreach (DictionaryEntry e in (IDictionary)kept.Value) deck[Convert.ToString(e.Key)] = e.Value;
+                if (deck.ContainsKey("slot")) deck["monsters"] = deck["slot"];
+                if (battle != null && battle.attacks.Exists(a => a.attacker == player && a.deckId.ToString() == kept.Key)) deck[match != null ? "use_battle_round" : "guild_battle_id"] = match != null ? match.round : battle.id;
+                decks[kept.Key] = deck;
+            }
+            return new Dictionary<string, object> { { "decks", decks }, { "size", guildDeckSlots_g } };
         }
 
         Dictionary<string, object> guildSetDecks(Player player, string group, Dictionary<string, object> param)

@@ -236,24 +236,7 @@ namespace GameServer
         Dictionary<string, object> guildTournamentPvpFinish(Player player, Dictionary<string, object> param)
         {
             GuildBattle battle;
-            GuildAttack attack = runningTournamentAttack(player, param, out battle);
-            if (attack == null) return guildResult(resultNoBattle_g);
-            player.pvpBattle = null;
-            attack.finished = true;
-            attack.stars = number(param, "stars");
-            attack.ratio = (int)Math.Round(Convert.ToDouble(param["result_ratio"]));
-            attack.replay = param["replay"] as byte[];
-            attack.offenseData = new Dictionary<string, object>
-            {
-                { "user_id", int.Parse(player.userId) },
-                { "profile", profileOf(player) },
-                { "deck_monsters", new Dictionary<string, object>() },
-                { "assist_monster", attack.assistMonster },
-                { "dragon", new Dictionary<string, object>() },
-            };
-            Dictionary<string, object> result = battleResult(player);
-            result["bonus"] = new Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } };
-            return result;
+            return finishGuildAttack(player, runningTournamentAttack(player, param, out battle), param);
         }
 
         [Call("guild_tournament/pvp_cancel")]
