@@ -426,8 +426,8 @@ public class GuildTests
 	}
 
 	// The tournament's match, as two players' guilds fight it (the two meet in the final): from the tournament's button
-	// the player opens the battle top of the guild's match in its stand-by and visits the enemy's town from its ship;
-	// once the battle is on, the player attacks the enemy with the monster a guild member lends, breaks a building and
+	// the player opens the battle top of the guild's match in its stand-by, sets the guild decks and visits the enemy's
+	// town from its ship; once the battle is on, the top (loaded again) reads the decks back and the player attacks the enemy with the monster a guild member lends, breaks a building and
 	// retreats: the match keeps the attack with its stars, which the match's replay shows.
 	[Fact]
 	public void TournamentMatchIsVisitedFoughtAndReplayed()
@@ -447,15 +447,16 @@ public class GuildTests
 			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
 
 			Device.home();
-			tournamentTop();
+			setGuildDecks(tournamentTop());
 			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
 			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpView && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
 
+			// The battle top loaded again reads the decks set in the stand-by back from the server.
 			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 			Device.home();
-			setGuildDecks(tournamentTop());
+			tournamentTop();
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
 			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
 			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
