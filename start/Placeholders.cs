@@ -480,6 +480,8 @@ static class Placeholders
 		{
 			GameObject hud = wired("hud", typeof(HudMain));
 			hud.GetComponentInChildren<HudSideGrandMenu>().GetComponent<GesturePanel>().openPosX_ = 1f;
+			// The town's info window shows its row in its list's area (a global raid's row has its button).
+			viewable(hud.GetComponentsInChildren<PoliticHudBottomInfoWin>(true)[0].gameObject);
 			return hud;
 		});
 		prefab("PoliticBuilding", typeof(PoliticBuilding));
@@ -1823,6 +1825,18 @@ static class Placeholders
 			Program.wire(part(script, "botTextsObj_").AddComponent<GlobalRaidResultScoreTexts>());
 			return result;
 		});
+		// A new global raid's announcement on the quest select (UnionRaidAnnouncer): its window (a page dot and the scroll
+		// list of pages) and a page, its image's material and texture from the language's announce bundle.
+		prefab("commonWindow_ContentUnionRaidAnnounce", () =>
+		{
+			GameObject content = wired("commonWindow_ContentUnionRaidAnnounce", typeof(commonWindow_ContentUnionRaidAnnounce));
+			part(content.GetComponent<commonWindow_ContentUnionRaidAnnounce>(), "pot_").AddComponent<PackedSprite>();
+			return content;
+		});
+		prefab("unionRaidAnnounceObject", typeof(UnionRaidAnnounceObject), typeof(SimpleSprite), typeof(UIListItemContainer));
+		resource("object/texture/uraid_Announce/uraid_01", () => new Texture2D(2, 2));
+		// The town's info window's union raid row has its orange button (a header text row's second, HeaderTextListItem).
+		Program.PartCounts["HeaderTextListItem.buttons_"] = 2;
 		// The league (mini ranking) and its champion vote: the town entry's league window (EditStateInit.miniRanking),
 		// its talking character's model as the login stamp's, and the rows of its standings.
 		prefab("miniRankingWindow", () =>

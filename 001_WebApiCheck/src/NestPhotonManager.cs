@@ -68,6 +68,8 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 	private const byte ParamBossEndAt = 12;
 	private const byte ParamEnterAt = 13;
 	private const byte ParamPartsHp = 14;
+	private const byte ParamOwnDamage = 15;		// a raid's room: the own damage to the raid so far
+	private const byte ParamWholeDamage = 16;	// a raid's room: the raid's damage by all
 
 	// Room events (NestPhotonEventPacket.event_id).
 	private const byte EvJoin = 1;
@@ -592,6 +594,8 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 			LocalRoomData.BossEndAtUtc = parameter<long>(response.Parameters, ParamBossEndAt);
 			LocalRoomData.EnterUtc = parameter<long>(response.Parameters, ParamEnterAt);
 			LocalRoomData.PartsHpL = parameter<long[]>(response.Parameters, ParamPartsHp) ?? new long[0];
+			LocalRoomData.GlobalRaidBossParticularDamageAmount = parameter<long>(response.Parameters, ParamOwnDamage);
+			LocalRoomData.GlobalRaidBossUniversalDamageAmount = parameter<long>(response.Parameters, ParamWholeDamage);
 			if (ResJoinRaidBossDel_ != null) {
 				ResJoinRaidBossDel_(LocalRoomData.BossHpL, LocalRoomData.UserDataDict, LocalRoomData.WeakPointIds, LocalRoomData.initialPartsBrokenCount_);
 			}
@@ -664,7 +668,8 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 			break;
 		}
 		case EvBossDamage: {
-			// part id, remaining hp, damage, slain flag, the member who made the last break (user id), damage actually given, weak part ids
+			// part id, remaining hp, damage, slain flag, the member who made the last break (user id), damage actually given, weak part ids,
+			// the sender's damage to the raid so far, the raid's damage by all
 			byte partId = reader.ReadByte();
 			long hpL = reader.ReadInt64();
 			int damage = reader.ReadInt32();
@@ -672,6 +677,11 @@ public class NestPhotonManager : MonoBehaviour, IPhotonPeerListener
 			int lastBreakId = reader.ReadInt32();
 			int trueDamage = reader.ReadInt32();
 			byte[] weakIds = reader.ReadBytes(reader.ReadByte());
+			long ownDamage = reader.ReadInt64();
+			LocalRoomData.GlobalRaidBossUniversalDamageAmount = reader.ReadInt64();
+			if (isSelf) {
+				LocalRoomData.GlobalRaidBossParticularDamageAmount = ownDamage;
+			}
 			if (partId == 0) {
 				LocalRoomData.BossHpL = hpL;
 			}

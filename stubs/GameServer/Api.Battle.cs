@@ -16,7 +16,8 @@ namespace GameServer
 
         // Each kind of battle, open while its table holds something to play (PvP always); the raids are of type 2
         // (GLOBAL_RAID: the global raids listed before the player's own) while a global raid lives or the result of one the
-        // player joined waits, else 1 (LOCAL_RAID).
+        // player joined waits, else 1 (LOCAL_RAID). Each living global raid is announced to the player once (its boss id in
+        // nview_union_raidboss, whose union_raidboss_list row the quest select's announcement shows).
         [Call("user/get_battle_unlock_info")]
         Dictionary<string, object> userGetBattleUnlockInfo(Player player, Dictionary<string, object> param)
         {
@@ -30,8 +31,18 @@ namespace GameServer
                         { "raidboss", new Dictionary<string, object> { { "open", Tables.Rows("raidboss_call").Count > 0 ? 1 : 0 }, { "type", globalRaidLives(player) ? 2 : 1 }, { "is_new", 0 } } },
                         { "coop_quest", openInfo(Tables.Rows("quest_" + questCoop_g + "_list").Count > 0) },
                     } },
-                { "nview_union_raidboss", new Dictionary<string, object>() },
+                { "nview_union_raidboss", globalRaidAnnouncements(player) },
             };
+        }
+
+        Dictionary<string, object> globalRaidAnnouncements(Player player)
+        {
+            Dictionary<string, object> bosses = new Dictionary<string, object>();
+            foreach (Raid raid in globalRaids())
+            {
+                if (!raid.IsOver(now()) && player.globalRaidsAnnounced.Add(raid.id)) bosses[bosses.Count.ToString()] = raid.bossId;
+            }
+            return bosses;
         }
 
         static Dictionary<string, object> openInfo(bool open)

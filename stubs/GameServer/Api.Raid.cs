@@ -63,6 +63,7 @@ namespace GameServer
                 foreach (object damage in (List<object>)r["rank_damage"]) raid.rankDamages.Add(Convert.ToInt64(damage));
                 raid.rankRewards.AddRange((List<object>)r["rank_reward"]);
                 raid.closeReward = (List<object>)r["close_reward"];
+                raid.overReward = (List<object>)r["od_reward"];
                 globalRaids_.Add(keep(raid));
             }
             return globalRaids_;
@@ -399,8 +400,8 @@ namespace GameServer
         }
 
         // The end of a started global raid battle: the damage the player gave in it (in the raid's room), the damages that
-        // reach each clear rank and their rewards (each given once, when its rank is first reached), and the highest rank
-        // the player's damage to the raid reaches (-1: none).
+        // reach each clear rank and their rewards (each given once, when its rank is first reached), the highest rank
+        // the player's damage to the raid reaches (-1: none), and once it passes the highest its over-damage reward.
         [Call("global_raidboss/battle_end")]
         Dictionary<string, object> globalRaidEnd(Player player, Dictionary<string, object> param)
         {
@@ -431,7 +432,7 @@ namespace GameServer
                     } } };
             }
             player.globalRaidRanksGiven[raid.id] = Math.Max(given, clearRank);
-            return new Dictionary<string, object>
+            Dictionary<string, object> reply = new Dictionary<string, object>
             {
                 { "damage", total - battle.Value },
                 { "reward", reward },
@@ -441,6 +442,18 @@ namespace GameServer
                 { "profile", player.Profile() },
                 { "user_dragons", new Dictionary<string, object>() },
             };
+            // Damage over the highest clear rank: its reward (od_reward), put in the present box once, as a rank above the
+            // highest.
+            if (total > raid.rankDamages[raid.rankDamages.Count - 1] && given < raid.rankDamages.Count)
+            {
+                int present = player.givePresent((string)raid.overReward[0], Convert.ToInt32(raid.overReward[1]), globalRaidPresent_g);
+                player.globalRaidRanksGiven[raid.id] = raid.rankDamages.Count;
+                reply["od_reward"] = new Dictionary<string, object> { { "0", new Dictionary<string, object>
+                    {
+                        { "itemId", raid.overReward[0] }, { "amount", raid.overReward[1] }, { "inbox_id", present.ToString() }, { "is_new", 1 },
+                    } } };
+            }
+            return reply;
         }
 
         // A global raid's result, once it has ended, for a player that joined it: its members ranked by their damage (with

@@ -23,6 +23,7 @@ namespace GameServer
         public readonly List<long> rankDamages = new List<long>();	// a global raid's damages that reach each clear rank
         public readonly List<object> rankRewards = new List<object>();	// and each rank's reward, [item id, amount]
         public List<object> closeReward;	// a global raid's reward at its close, [item id, amount]
+        public List<object> overReward;	// a global raid's reward for damage over its highest clear rank, [item id, amount]
         public int battles;			// the global raid battles started against it
         public readonly HashSet<string> members = new HashSet<string>();	// the user ids that entered its lobby
         public readonly Dictionary<string, long> damages = new Dictionary<string, long>();	// the damage each member gave in the raid's room, by user id
@@ -43,6 +44,8 @@ namespace GameServer
         // The global raid battles the player has started and not ended, by raid id: the battle's key and the player's
         // damage to the raid when it started.
         public readonly Dictionary<int, KeyValuePair<string, long>> globalRaidBattles = new Dictionary<int, KeyValuePair<string, long>>();
+        // The global raids announced to the player (user/get_battle_unlock_info's nview_union_raidboss), by raid id.
+        public readonly HashSet<int> globalRaidsAnnounced = new HashSet<int>();
         // The highest clear rank of each global raid whose reward the player was given, by raid id.
         public readonly Dictionary<int, int> globalRaidRanksGiven = new Dictionary<int, int>();
         // Battle points (the profile's bp, up to max_bp), which a raid battle takes; a new player's are full. Below the

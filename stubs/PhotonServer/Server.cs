@@ -23,6 +23,7 @@ namespace PhotonServer
         const byte paramRoomName = 1, paramPacket = 2, paramUserId = 3, paramUserName = 4, paramActorList = 5;
         const byte paramUserNames = 7, paramBossHp = 8, paramWeakPoints = 9, paramBrokenParts = 10;
         const byte paramBossStartAt = 11, paramBossEndAt = 12, paramEnterAt = 13, paramPartsHp = 14;
+        const byte paramOwnDamage = 15, paramWholeDamage = 16;
         const byte evJoin = 1, evLeave = 2, evBossDamage = 6, evChangeHost = 8, evCoopSync = 9, evBattleReady = 11;
         const int roundTripMs_g = 1;
         // A new room names no weak part (0 is the boss's body): each boss starts at its own first weak point.
@@ -151,7 +152,7 @@ namespace PhotonServer
                     }
                     room.Members.Add(peer);
                     peer.Room = room;
-                    send(peer, Protocol.Response, code, 0, joinReply(room));
+                    send(peer, Protocol.Response, code, 0, joinReply(room, peer));
                     foreach (Peer other in room.Members)
                     {
                         if (other != peer) send(other, Protocol.Event, evJoin, 0, memberEvent(room, evJoin, peer));
@@ -198,7 +199,9 @@ namespace PhotonServer
             return parts.Length == 3 && parts[0] == "raid" && int.TryParse(parts[1], out id) ? game_.FindRaid(id) : null;
         }
 
-        Dictionary<byte, object> joinReply(Room room)
+        // The join reply: the room's members, and for a raid's room the raid's HP, start and end, the damage the joining
+        // member has given it so far and the damage given it by all (the global raid's HUD reads both).
+        Dictionary<byte, object> joinReply(Room room, Peer peer)
         {
             int[] ids = new int[room.Members.Count];
             string[] names = new string[room.Members.Count];
@@ -221,6 +224,10 @@ namespace PhotonServer
                     reply[paramBossHp] = room.Raid.hp;
                     reply[paramBossStartAt] = room.Raid.startAt;
                     reply[paramBossEndAt] = room.Raid.endAt;
+                    long given;
+                    room.Raid.damages.TryGetValue(peer.UserId.ToString(), out given);
+                    reply[paramOwnDamage] = given;
+                    reply[paramWholeDamage] = room.Raid.maxHp - room.Raid.hp;
                 }
                 reply[paramWeakPoints] = noWeakPoint_g;
                 reply[paramBrokenParts] = room.BrokenParts;
@@ -230,7 +237,8 @@ namespace PhotonServer
         }
 
         // A member's damage to the raid boss (part id, attack slot, damage): the HP it takes off (no more than is left), and
-        // the result to the whole room (part id, HP left, damage, slain, the member who slew it, damage taken off, the weak parts).
+        // the result to the whole room (part id, HP left, damage, slain, the member who slew it, damage taken off, the weak parts,
+        // the member's damage to the raid so far and the raid's damage by all).
         void damage(Room room, Peer peer, byte[] packet)
         {
             BinaryReader r = new BinaryReader(new MemoryStream(packet, 6, packet[5]));
@@ -239,16 +247,19 @@ namespace PhotonServer
             int damage = r.ReadInt32();
             long hp;
             long taken;
+            long given;
+            long whole;
             bool slain;
             lock (room.Raid)
             {
                 taken = Math.Min(Math.Max(0, damage), room.Raid.hp);
                 slain = room.Raid.hp > 0 && room.Raid.hp == taken;
                 room.Raid.hp -= taken;
-                long given;
                 room.Raid.damages.TryGetValue(peer.UserId.ToString(), out given);
-                room.Raid.damages[peer.UserId.ToString()] = given + taken;
+                given += taken;
+                room.Raid.damages[peer.UserId.ToString()] = given;
                 hp = room.Raid.hp;
+                whole = room.Raid.maxHp - hp;
             }
             MemoryStream args = new MemoryStream();
             BinaryWriter w = new BinaryWriter(args);
@@ -260,6 +271,8 @@ namespace PhotonServer
             w.Write((int)taken);
             w.Write((byte)noWeakPoint_g.Length);
             w.Write(noWeakPoint_g);
+            w.Write(given);
+            w.Write(whole);
             byte[] result = eventPacket(evBossDamage, BitConverter.ToInt32(packet, 1), args.ToArray());
             foreach (Peer member in room.Members)
             {
