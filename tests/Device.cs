@@ -28,6 +28,8 @@ public sealed class Device : IDisposable
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
         server_ = Program.Serve();
+        // The players look at the quest select as players who saw the living global raid's announcement (its test shows it).
+        server_.AnnounceGlobalRaids = false;
         Console.SetError(log_);
     }
 

@@ -165,22 +165,7 @@ public class RaidTests
             Device.tap(HudMain.Instance.Politic, "battleButton_");
             QuestSelectView view = null;
             Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
-            Device.tap(view, "objectHolder_.stateMenu_.raidButton_.button_");
-            QuestSelectRaidSearchItem boss = null;
-            Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && i.name.EndsWith("_0"))) != null, 60 * 10));
-            Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().Count(i => i.gameObject.activeInHierarchy));
-            Device.tap(Device.field<BTButton>(boss, "basePanel_"));
-            QuestSelectRaidDifficultyItem difficulty = null;
-            Assert.True(EngineLoop.RunUntil(() => (difficulty = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidDifficultyItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
-            Device.tap(Device.field<BTButton>(difficulty, "basePanel_"));
-            QuestSelectRaidItemExpand expand = null;
-            Assert.True(EngineLoop.RunUntil(() => (expand = difficulty.GetComponentInChildren<QuestSelectRaidItemExpand>()) != null, 60 * 10));
-            Device.tap(Device.field<UIButton>(expand, "battleStartButton_"));
-            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
-            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
-            waitForBattle();
-            GameServer.Raid raid = device.Server.FindRaid(ServiceLocator<NestPhotonManager>.Instance.CurrentRaidId);
-            Assert.True(raid.isGlobal);
+            GameServer.Raid raid = enterGlobalRaid(device, view);
             int presents = player.inbox.Count;
 
             GlobalRaidFinish finish = null;
@@ -222,6 +207,61 @@ public class RaidTests
         }
     }
 
+    // The global raid entered from the quest select's raid tab, listed first beside the player's own: its first
+    // difficulty's start, its battle point's confirmation; the raid, once its battle is set up.
+    static GameServer.Raid enterGlobalRaid(Device device, QuestSelectView view)
+    {
+        Device.tap(view, "objectHolder_.stateMenu_.raidButton_.button_");
+        QuestSelectRaidSearchItem boss = null;
+        Assert.True(EngineLoop.RunUntil(() => (boss = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy && i.name.EndsWith("_0"))) != null, 60 * 10));
+        Assert.Equal(2, UnityEngine.Object.FindObjectsOfType<QuestSelectRaidSearchItem>().Count(i => i.gameObject.activeInHierarchy));
+        Device.tap(Device.field<BTButton>(boss, "basePanel_"));
+        QuestSelectRaidDifficultyItem difficulty = null;
+        Assert.True(EngineLoop.RunUntil(() => (difficulty = UnityEngine.Object.FindObjectsOfType<QuestSelectRaidDifficultyItem>().FirstOrDefault(i => i.gameObject.activeInHierarchy)) != null, 60 * 10));
+        Device.tap(Device.field<BTButton>(difficulty, "basePanel_"));
+        QuestSelectRaidItemExpand expand = null;
+        Assert.True(EngineLoop.RunUntil(() => (expand = difficulty.GetComponentInChildren<QuestSelectRaidItemExpand>()) != null, 60 * 10));
+        Device.tap(Device.field<UIButton>(expand, "battleStartButton_"));
+        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+        Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+        waitForBattle();
+        GameServer.Raid raid = device.Server.FindRaid(ServiceLocator<NestPhotonManager>.Instance.CurrentRaidId);
+        Assert.True(raid.isGlobal);
+        return raid;
+    }
+
+    // The global raid from the town's info window (issue 55): its union raid row's button opens the quest select, which
+    // announces the living global raid; entered, its union HUD's gauge towards the first clear rank and its HP left follow
+    // the damage the raid's room tells (the player's own to the raid and the raid's by all).
+    [Fact]
+    public void GlobalRaidIsAnnouncedFromTheTownsInfoWindowAndItsGaugeFollowsTheRoomsDamage()
+    {
+        using (Device device = new Device())
+        {
+            device.Server.AnnounceGlobalRaids = true;
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            UIButton union = null;
+            Assert.True(EngineLoop.RunUntil(() => (union = UnityEngine.Object.FindObjectsOfType<HeaderTextListItem>().Select(i => Device.field<UIButton[]>(i, "buttons_")[1])
+                .FirstOrDefault(b => b.gameObject.activeInHierarchy && !b.IsHidden())) != null, 60 * 30));
+            Device.tap(union);
+            closeAnnouncement();
+            GameServer.Raid raid = enterGlobalRaid(device, Device.open<QuestSelectView>());
+            IntGaugeController gauge = Device.field<BattleHudBossGauge>(HudMain.Instance.Battle, "bossGauge_").HpGauge;
+            long bronze = Singleton<BossTableAccessor>.Instance.getBronzeDamage(raid.paramId);
+
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
+            RaidBossRoomData room = ServiceLocator<NestPhotonManager>.Instance.LocalRoomData;
+            Assert.True(EngineLoop.RunUntil(() => room.GlobalRaidBossParticularDamageAmount > 0 && gauge.ValueL != bronze, 60 * 60));
+            lock (raid)
+            {
+                Assert.True(room.GlobalRaidBossParticularDamageAmount <= raid.damages[player.userId]);
+                Assert.True(room.GlobalRaidBossUniversalDamageAmount <= raid.maxHp - raid.hp);
+            }
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // A raid called to the chat (issue 55): another player, a guild member and friend of the player's, calls a raid boss
     // and calls the guild's members and its friends to it: both calls show in the player's guild chat with the raid's
     // escape time, and the guild call's battle button takes the player to the raid tab, which lists the raid; once the
@@ -259,6 +299,14 @@ public class RaidTests
             Assert.All(raidCalls(), c => Assert.False(Device.field<UnityEngine.UI.Button>(c, "battleButton_").interactable));
             Assert.Empty(device.Exceptions);
         }
+    }
+
+    // The global raid's announcement, once the quest select shows it, closed by its button.
+    static void closeAnnouncement()
+    {
+        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUnionRaidAnnounce>() != null, 60 * 10));
+        Device.tap(Device.open<commonWindow_ContentUnionRaidAnnounce>().transform.Find("commonWindowButton").GetComponent<UIButton>());
+        Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUnionRaidAnnounce>() == null, 60 * 10));
     }
 
     // The chat opened by its shown open button, once it shows both raid calls (the guild's and the friend's).

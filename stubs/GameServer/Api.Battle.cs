@@ -35,9 +35,13 @@ namespace GameServer
             };
         }
 
+        // Whether the living global raids are announced (a test's players may look at the quest select as players who saw them).
+        public bool AnnounceGlobalRaids = true;
+
         Dictionary<string, object> globalRaidAnnouncements(Player player)
         {
             Dictionary<string, object> bosses = new Dictionary<string, object>();
+            if (!AnnounceGlobalRaids) return bosses;
             foreach (Raid raid in globalRaids())
             {
                 if (!raid.IsOver(now()) && player.globalRaidsAnnounced.Add(raid.id)) bosses[bosses.Count.ToString()] = raid.bossId;

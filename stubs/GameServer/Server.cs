@@ -40,6 +40,8 @@ namespace GameServer
         public Player FindPlayer(string userId) { return api_.FindPlayer(userId); }
         // Posts an announcement to every player (as the server's operators do), from now on.
         public void Announce(int id) { api_.announce(id); }
+        // Whether the quest select announces the living global raids (each once to each player).
+        public bool AnnounceGlobalRaids { get { return api_.AnnounceGlobalRaids; } set { api_.AnnounceGlobalRaids = value; } }
         // A raid boss by its id, or null (for the realtime server's stand-in, which fights it).
         public Raid FindRaid(int id) { return api_.FindRaid(id); }
         // A guild the players made, by its id, or null (for a test that looks at the server's side).
