@@ -49,8 +49,8 @@ public class LoginStampTests
         }
     }
 
-    // Once the day has turned (the campaign's next stamp time passed), the other menu's login stamp shows the campaign's
-    // sheet, stamps that day (its item given) and closes.
+    // The other menu's login stamp, the day's campaign stamp taken at the town entry (its day kept from turning): it shows
+    // the campaign's sheet with the day's stamp, gives nothing again, and closes back to the menu, which takes taps.
     [Fact]
     public void OtherMenusLoginStampShowsTheCampaignSheetAndReturnsToTheMenu()
     {
@@ -58,17 +58,19 @@ public class LoginStampTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            player.nextCampaignStampTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
+            player.nextCampaignStampTime = DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 24 * 60 * 60;
             Device.menu("other");
             Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
             // The menu's layout settles (its header), as a player sees it, before the tap.
             EngineLoop.RunUntil(() => false, 60 * 2);
-            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_2");
+            EtceteraTopMenu menu = Device.open<EtceteraTopMenu>();
+            Device.tap(menu, "buttons_2");
             Assert.True(EngineLoop.RunUntil(() => Device.open<LoginCampaignStampWindow>() != null, 60 * 30));
+            Assert.Equal(1, Device.field<LoginStampData>(Device.open<LoginCampaignStampWindow>(), "data_").stampCount);
             Device.tap(Device.open<LoginCampaignStampWindow>(), "ok_");
-            Assert.True(EngineLoop.RunUntil(() => Device.open<LoginStampMain>() == null, 60 * 10));
-            Assert.Equal(2, player.campaignStampCount);
-            Assert.Equal(3, player.inbox.Count);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<LoginStampMain>() == null && menu.gameObject.activeInHierarchy && !UIManager.instance.blockInput, 60 * 10));
+            Assert.Equal(1, player.campaignStampCount);
+            Assert.Equal(2, player.inbox.Count);
             Assert.Empty(device.Exceptions);
         }
     }

@@ -267,7 +267,7 @@ public class SceneManager : MonoBehaviour
 		yield return StartCoroutine( root.onAwake( initTable , endCall ) );
 		
 		// after の場合、ここで消す
-		if ( prev != null && prevVisibility == PrevSceneVisibilityType.AfterInvisible ) {
+		if ( prev != null && prevVisibility == PrevSceneVisibilityType.AfterInvisible && !root.isDeleting ) {
 			prev.gameObject.SetActive( false );
 		}
 

@@ -18,6 +18,7 @@ namespace GameServer
         [Call("loginstamp/get")]
         Dictionary<string, object> loginStampGet(Player player, Dictionary<string, object> param)
         {
+            player.townEntryStamp = true;
             return loginStamp(player);
         }
 
@@ -42,22 +43,29 @@ namespace GameServer
         // sheet a week of its one item).
         readonly long loginCampaignStart_ = now();
 
-        // The login campaign's stamps: while it is held and the day's campaign stamp may be taken (as the login stamp's),
-        // it is taken (its day's item a present to the box) and the player's campaign sheet answered; else -1 (the sheet
-        // shows once a day).
+        // The login campaign's stamps: while it is held, the day's campaign stamp is taken when it may be (as the login
+        // stamp's; its day's item a present to the box) and the player's campaign sheet answered. Else a town entry's
+        // (its loginstamp/get asked first) is answered -1 (the sheet shows there once a day) and the other menu's look
+        // (the campaign asked alone) the sheet with the day's stamps taken, nothing given.
         [Call("loginstamp/campaign")]
         Dictionary<string, object> loginStampCampaign(Player player, Dictionary<string, object> param)
         {
+            bool townEntry = player.townEntryStamp;
+            player.townEntryStamp = false;
             Dictionary<string, object> campaign = null;
             foreach (object row in Tables.Rows("login_campaign").Values) campaign = (Dictionary<string, object>)row;
             long time = now(), end = campaign != null ? loginCampaignStart_ + Convert.ToInt64(campaign["time_sec"]) : 0;
-            if (time > end || time < player.nextCampaignStampTime) return new Dictionary<string, object> { { "result", noLoginCampaign_g } };
+            bool stamp = time >= player.nextCampaignStampTime;
+            if (time > end || !stamp && townEntry) return new Dictionary<string, object> { { "result", noLoginCampaign_g } };
             Dictionary<string, object> sheet = new Dictionary<string, object>();
             for (int day = 1; day <= 7; day++) sheet["day" + day] = new Dictionary<string, object> { { "item_id", campaign["item_id"] }, { "amount", Convert.ToInt32(campaign["amount"]) } };
-            player.campaignStampCount++;
-            player.givePresent((string)campaign["item_id"], Convert.ToInt32(campaign["amount"]), loginStampPresent_g);
-            DateTime today = DateTimeOffset.FromUnixTimeSeconds(time).UtcDateTime.AddHours(-stampHour_g).Date;
-            player.nextCampaignStampTime = new DateTimeOffset(today.AddDays(1).AddHours(stampHour_g), TimeSpan.Zero).ToUnixTimeSeconds();
+            if (stamp)
+            {
+                player.campaignStampCount++;
+                player.givePresent((string)campaign["item_id"], Convert.ToInt32(campaign["amount"]), loginStampPresent_g);
+                DateTime today = DateTimeOffset.FromUnixTimeSeconds(time).UtcDateTime.AddHours(-stampHour_g).Date;
+                player.nextCampaignStampTime = new DateTimeOffset(today.AddDays(1).AddHours(stampHour_g), TimeSpan.Zero).ToUnixTimeSeconds();
+            }
             return new Dictionary<string, object>
             {
                 { "next_stamp_time", player.nextCampaignStampTime }, { "stamp_count", player.campaignStampCount }, { "login_sheet", sheet },

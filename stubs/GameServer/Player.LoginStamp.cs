@@ -17,6 +17,8 @@ namespace GameServer
         // The same of the login campaign's stamps (Api.LoginStamp.cs).
         public int campaignStampCount;
         public long nextCampaignStampTime;
+        // A town entry's login stamp asked loginstamp/get, its campaign's sheet not yet asked (Api.LoginStamp.cs).
+        public bool townEntryStamp;
         // The rewards of the player's stamp sheet by day ("day1" ...), as the client reads them (login_sheet:
         // item_id, amount).
         public readonly Dictionary<string, object> loginSheet = newLoginSheet();
