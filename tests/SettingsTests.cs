@@ -76,15 +76,18 @@ public class SettingsTests
         }
     }
 
-    // The emergency alert held from the server stand-in's start shows on the town's infobar (the chat's revisions say
-    // one is held).
+    // The emergency alert held from the server stand-in's start (its start kept at the town entry) shows on the town's
+    // infobar (the chat's revisions say one is held); once it ends (its start moved back a day) the bar is removed.
     [Fact]
     public void EmergencyAlertShowsOnTheTownsInfobarWhileHeld()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
+            device.Server.EmergencyAlertStart = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<PoliticHudInfobar>(), bar => bar.Text == "Emergency alert"), 60 * 60));
+            device.Server.EmergencyAlertStart -= 24 * 60 * 60;
+            Assert.True(EngineLoop.RunUntil(() => !System.Array.Exists(Object.FindObjectsOfType<PoliticHudInfobar>(), bar => bar.Text == "Emergency alert"), 60 * 60));
             Assert.Empty(device.Exceptions);
         }
     }

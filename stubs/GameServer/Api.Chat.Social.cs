@@ -220,7 +220,7 @@ namespace GameServer
         }
 
         // The emergency alert held: the emergency_alert table's row, from the server's start for its time_sec, then none.
-        readonly long emergencyAlertStart_ = now();
+        public long EmergencyAlertStart = now();
 
         // The alert held now, with the fields the client reads (message_id, target_time_at: its end, text), or null.
         Dictionary<string, object> emergencyAlert()
@@ -228,7 +228,7 @@ namespace GameServer
             foreach (object row in Tables.Rows("emergency_alert").Values)
             {
                 Dictionary<string, object> r = (Dictionary<string, object>)row;
-                long end = emergencyAlertStart_ + System.Convert.ToInt64(r["time_sec"]);
+                long end = EmergencyAlertStart + System.Convert.ToInt64(r["time_sec"]);
                 if (now() < end) return new Dictionary<string, object> { { "message_id", r["message_id"] }, { "target_time_at", end }, { "text", r["text"] } };
             }
             return null;
@@ -265,10 +265,11 @@ namespace GameServer
             return player.HasGuild && guildChats_.TryGetValue(player.guildId, out chat) ? chat.Count : 0;
         }
 
-        // What every chat reply tells besides its part: the messages waiting to be shown once, no emergency alert.
-        static Dictionary<string, object> chatNews(Player player)
+        // What every chat reply tells besides its part: the messages waiting to be shown once, whether an emergency alert is
+        // held.
+        Dictionary<string, object> chatNews(Player player)
         {
-            return new Dictionary<string, object> { { "im_count", player.instantMessages.Count }, { "has_ea", false } };
+            return new Dictionary<string, object> { { "im_count", player.instantMessages.Count }, { "has_ea", emergencyAlert() != null } };
         }
 
         // The newest statements after from (at most the chat settings' limitEntry), by id, with their sender's entry as

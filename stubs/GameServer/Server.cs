@@ -49,6 +49,8 @@ namespace GameServer
         // When the league's first period opened (Api.LeagueEpoch); a test moves it back to reach a later phase.
         public long LeagueEpoch { get { return api_.LeagueEpoch; } set { api_.LeagueEpoch = value; } }
         public const long LeagueOpenSeconds = Api.LeagueOpenSeconds;
+        // When the emergency alert began to be held (Api.EmergencyAlertStart); a test moves it back to end the alert.
+        public long EmergencyAlertStart { get { return api_.EmergencyAlertStart; } set { api_.EmergencyAlertStart = value; } }
         // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
         // with this server.
         public PhotonServer.Server Realtime
