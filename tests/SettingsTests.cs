@@ -55,6 +55,9 @@ public class SettingsTests
             Assert.False(Device.InTown);
 
             Device.backKey();
+            // The league window a later launch shows after the announcements, when it shows, closed as a player does.
+            Assert.True(EngineLoop.RunUntil(() => Device.open<MiniRankingWindow>() != null || Device.InTown, 60 * 10));
+            if (Device.open<MiniRankingWindow>() != null) Device.closeLeagueWindow();
             Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 10));
             Assert.Null(Device.open<Infomation>());
             Assert.Null(Device.open<WebViewObject>());
