@@ -61,16 +61,14 @@ public class StartInputTests
     }
 
     // A story stage from the quest select, a unit put down by a map tap, a second (its card, then the map) while the first
-    // fights, the won result, home: the town again, where the league's window (its first look at the league) is tapped
-    // through and closed.
+    // fights, the won result, home: the town again.
     [Fact]
     public void StoryStageIsWonByAMapTapAndHomeIsTheTown()
     {
         int exit;
         string text = run(boot_g + "HudPolitic.battleButton_\nQuestSelectView.objectHolder_.stateMenu_.storyButton_.button_\nQuestSelectAreaItem.basePanel_\n"
             + "BattleQuestSelectWindow.entryBtn_\nHudBattle.startButton_\nHudRentalListItem.button_\nHudRentalSelectView.startButton_\nmap: bld1_016\n"
-            + "BattleHudCommandCard[cards_1].button_\nmap: bld1_016\nBattleResultMain.homeButton_\nBattleResultMain.homeButton_\n"
-            + "MiniRankingWindow.mask(Clone)(Clone)\nMiniRankingWindow.mask(Clone)\n", out exit);
+            + "BattleHudCommandCard[cards_1].button_\nmap: bld1_016\nBattleResultMain.homeButton_\nBattleResultMain.homeButton_\n", out exit);
         Assert.Equal(0, exit);
         string[] maps = text.Split("start: tapped the map beside bld1_016");
         Assert.Equal(3, maps.Length);
