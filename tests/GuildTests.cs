@@ -536,7 +536,8 @@ public class GuildTests
 	}
 
 	// The last tournament: two guilds' tournament (their final) is over and has shown its ranks for a stand-by's length;
-	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks.
+	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks,
+	// and its log tab the final, whose reward is taken once.
 	[Fact]
 	public void TournamentOverIsShownAsTheLastOnceTheNextIsHeld()
 	{
@@ -559,6 +560,16 @@ public class GuildTests
 			Assert.Equal(1, GuildTournamentDataHolder.Instance.SecondLastTableData.TournamentId);
 			Assert.Equal("Night Owls", ranks[0].text);
 			Assert.Equal("Early Larks", ranks[1].text);
+
+			Device.tap(((UIRadioBtn[])Device.field(Device.open<GuildBattlePetition>(), "tabs_"))[2]);
+			GuildBattleLog row = null;
+			Assert.True(EngineLoop.RunUntil(() => (row = (GuildBattleLog)Object.FindObjectOfType(typeof(GuildBattleLog))) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
+			int presents = own.inbox.Count;
+			Device.tap(Device.field<UIButton>(row, "buttonGetReward_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildBattleGetReward>() != null, 60 * 10));
+			Assert.Equal(presents + 1, own.inbox.Count);
+			Assert.Equal(-2, new HashAccessor(Device.Call((client, done) => client.getGuildTournamentReward(5, 1, done))).getInt("result"));
 			Assert.Empty(device.Exceptions);
 		}
 	}

@@ -2,7 +2,8 @@
 // (guild_battle/get_battle_log, get_reward; guild_tournament/get_battle_log, get_reward).
 // A guild battle ends when its result has been shown (the guild_battle_time row's result_seconds after its end): each
 // guild keeps it as a log row (the stars each side took, the enemy as it was, the members it entered) and is free to
-// enter again. A tournament's log rows are its ended matches of the player's guild, as the bracket holds them. Each
+// enter again. The tournament's log rows are the ended matches of the player's guild, as the bracket holds them, of the
+// last tournament with one (the client takes the list's one tournament id for each row's reward). Each
 // member entered in a battle (or the guild's tournament members) takes its reward once, into the present box: the
 // winning side's gold (item03_0000101) 1000, the other's 500 (choices).
 using System;
@@ -132,13 +133,15 @@ namespace GameServer
             return new Dictionary<string, object> { { "result", resultSuccess_g }, { "reward_list", battleRewardList() } };
         }
 
-        // The player's guild's decided matches of the tournaments (their round, whether it won), the latest first.
+        // The player's guild's decided matches (their round, whether it won), the latest first, of the last tournament
+        // with one, under its id (the client asks each row's reward with the list's one id).
         [Call("guild_tournament/get_battle_log")]
         Dictionary<string, object> guildTournamentGetBattleLog(Player player, Dictionary<string, object> param)
         {
             Guild guild = memberGuild(player);
             List<Dictionary<string, object>> rows = new List<Dictionary<string, object>>();
-            if (guild != null) foreach (GuildTournament t in Tournaments()) foreach (TournamentMatch m in t.matches)
+            GuildTournament t = guild == null ? null : Tournaments().FindLast(x => x.matches.Exists(m => m.winner != null && (m.battle.upper == guild || m.battle.lower == guild)));
+            if (t != null) foreach (TournamentMatch m in t.matches)
             {
                 if ((m.battle.upper != guild && m.battle.lower != guild) || m.winner == null) continue;
                 Guild enemy = m.battle.upper == guild ? m.battle.lower : m.battle.upper;
@@ -149,8 +152,7 @@ namespace GameServer
                 row["is_win"] = m.winner == guild;
                 rows.Insert(0, row);
             }
-            GuildTournament held = tournament();
-            Dictionary<string, object> reply = new Dictionary<string, object> { { "tournament_id", held != null ? held.id : 0 } };
+            Dictionary<string, object> reply = new Dictionary<string, object> { { "tournament_id", t != null ? t.id : 0 } };
             if (rows.Count > 0) reply["battle_log_list"] = rowsList(rows);
             return reply;
         }
