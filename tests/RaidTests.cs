@@ -207,6 +207,51 @@ public class RaidTests
         }
     }
 
+    // The global raid fought with the last battle point (issue 64): its finish screen still counts the point the battle
+    // took, so its retry goes on to the battle, whose start the server refuses for want of points; the refusal's window
+    // sends the player to the own town (not to the title).
+    [Fact]
+    public void GlobalRaidRetriedWithNoBattlePointLeftIsRefusedByAWindowAndLeavesToTheTown()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            // Earlier battles took all points but one; a later launch reads it.
+            player.battlePoints = 1;
+            Assert.True(device.Relaunch());
+            Assert.True(EngineLoop.RunUntil(() => HudMain.Instance.Politic.isOpenGlobalRaid(), 60 * 30));
+            Device.tap(HudMain.Instance.Politic, "battleButton_");
+            QuestSelectView view = null;
+            Assert.True(EngineLoop.RunUntil(() => (view = Device.open<QuestSelectView>()) != null, 60 * 10));
+            enterGlobalRaid(device, view);
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings[0]);
+            Assert.Equal(0, player.battlePoints);
+            Device.tap(HudMain.Instance.Battle, "retreatBtn_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            GlobalRaidFinish finish = null;
+            Assert.True(EngineLoop.RunUntil(() => (finish = Device.open<GlobalRaidFinish>()) != null, 60 * 10));
+            Device.tap(Device.field<UIButton>(finish, "retryButton_"));
+            raidResultRestartWindow restart = null;
+            Assert.True(EngineLoop.RunUntil(() => (restart = Device.open<raidResultRestartWindow>()) != null, 60 * 10));
+            Device.tap(Device.field<BTButton>(restart, "yesNext_"));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<GlobalRaidFinish>() == null, 60 * 10));
+            waitForBattle();
+
+            // The battle's start (its helper left out), refused: its window's OK leads to the own town.
+            Device.tap(HudMain.Instance.Battle, "startButton_");
+            HudRentalWindowItem helpers = null;
+            Assert.True(EngineLoop.RunUntil(() => (helpers = Device.open<HudRentalWindowItem>()) != null, 60 * 10));
+            Device.tap(Device.field<UIButton>(helpers.NoItem, "button_"));
+            Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
+            Device.confirm();
+            Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
+            Assert.Equal(0, player.battlePoints);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // The global raid entered from the quest select's raid tab, listed first beside the player's own: its first
     // difficulty's start, its battle point's confirmation; the raid, once its battle is set up.
     static GameServer.Raid enterGlobalRaid(Device device, QuestSelectView view)

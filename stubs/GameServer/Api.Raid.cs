@@ -15,6 +15,8 @@ namespace GameServer
         const int resultRaidEscaped_g = 26004;
         const int resultRaidEntryMax_g = 26020;
         const int resultRaidCallFailed_g = 1;
+        // The battle start's refusal the client shows (PoliticMapBattle: a one-button window, then the own town).
+        const int resultBattleStartRefused_g = 24101;
         const string globalRaidPresent_g = "INBOX_MSG_GlobalRaid";
         const string raidCallBody_g = "ChatMsg_raidboss_called";
         const string raidFriendCall_g = "raid_friend_call";
@@ -381,15 +383,18 @@ namespace GameServer
             return new Dictionary<string, object> { { "boss_info", new Dictionary<string, object> { { "local_room_id", int.Parse(player.userId) } } } };
         }
 
-        // A battle against a global raid the player entered, while it lives, for its battle points: its key (which its end
-        // gives back) and its start.
+        // A battle against a global raid the player entered, while it lives, for its battle points (refused when short of
+        // them, with no battle's data: the client reads it in any reply): its key (which its end gives back) and its start.
         [Call("global_raidboss/battle_start")]
         Dictionary<string, object> globalRaidStart(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || !raid.isGlobal || !raid.members.Contains(player.userId)) return null;
             if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
-            if (!player.SpendBattlePoints(raid.useBp)) return null;
+            if (!player.SpendBattlePoints(raid.useBp))
+            {
+                return new Dictionary<string, object> { { "result", resultBattleStartRefused_g }, { "boss_data", new Dictionary<string, object>() } };
+            }
             string key = Guid.NewGuid().ToString("N");
             lock (raid)
             {
