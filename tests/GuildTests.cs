@@ -357,9 +357,10 @@ public class GuildTests
 	// makes a guild of ten members and, from the battle's petition screen, enters them by member select, which matches
 	// the two guilds. Once the stand-by (guild_battle_time) is over, the player sets a guild deck of each of the two from
 	// the battle top, attacks the enemy's ship (its window, the attack's confirmation) with the monster a guild member
-	// lends, breaks a building and retreats.
-	// A member who joins later, on another device, watches that attack from the enemy's ship: its replay breaks the
-	// same building.
+	// lends, breaks a building and retreats; the enemy attacks the player and takes two stars.
+	// A member who joins later, on another device, sees both attacks on the battle top (each side's stars and attacks
+	// made, of one member each: the sides hold as many) and watches the player's attack from the enemy's ship: its
+	// replay breaks the same building.
 	[Fact]
 	public void GuildBattleEnteredByMemberSelectIsFoughtAndWatched()
 	{
@@ -409,13 +410,20 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => Device.InTown, 60 * 30));
 			Assert.True(guild.battle.attacks[0].finished);
 			Assert.Equal(int.Parse(lender.UserId), guild.battle.attacks[0].assistMonster["user_id"]);
+			Hashtable target = enemy.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(UserDataHolder.Own.UserId));
+			enemy.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 1);
+			enemy.Call("guild_battle/user_battle_finish", "battle_key", target["battle_key"], "stars", 2, "result_ratio", 60, "replay", new byte[0]);
 
 			string broken = weakest.UserBuildingId;
 			Assert.True(device.BootOtherDevice());
 			GuildView view = Device.openGuild();
 			contract(guildView(guildRow(guildId)), () => Device.open<GuildView>() == view && UserDataHolder.Own.Status.GuildId == guildId);
 			Device.home();
-			battleTop();
+			// The top shows the stars and attacks each side took (the sides as many: one member each).
+			GuildBattleTopMain top = battleTop();
+			string[] shown = null;
+			Assert.True(EngineLoop.RunUntil(() => (shown = System.Array.ConvertAll(new[] { "memberGuildScore_", "memberGuildAttackTimes", "enemyGuildScore_", "enemyGuildAttackTimes" }, f => Device.field<SpriteText>(top, f).Text))[3].Length > 0 && shown[3][0] != '-', 60 * 10));
+			Assert.Equal(new[] { guild.battle.attacks[0].stars + "", "1/2", "2", "1/2" }, shown);
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
 			map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
@@ -428,7 +436,8 @@ public class GuildTests
 	// The tournament's match, as two players' guilds fight it (the two meet in the final): from the tournament's button
 	// the player opens the battle top of the guild's match in its stand-by, sets the guild decks and visits the enemy's
 	// town from its ship; once the battle is on, the top (loaded again) reads the decks back and the player attacks the enemy with the monster a guild member lends, breaks a building and
-	// retreats: the match keeps the attack with its stars, which the match's replay shows.
+	// retreats: the match keeps the attack with its stars, which the match's replay shows. The guilds have three members
+	// and two: the match's sides hold two each, whose enemy ships each open their window.
 	[Fact]
 	public void TournamentMatchIsVisitedFoughtAndReplayed()
 	{
@@ -440,8 +449,12 @@ public class GuildTests
 			Device.Player lender = new Device.Player(device.Server);
 			lender.Call("ex_deck/set_rental_monsters", "rentals", new System.Collections.Generic.Dictionary<string, object> { { "1_0", 1 } });
 			lender.Call("guild/join_in_guild", "guild_id", guildId);
+			new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", guildId);
 			Device.Player enemy = new Device.Player(device.Server);
-			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			int enemyGuildId = new HashAccessor(enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0)).getInt("guild_id");
+			new Device.Player(device.Server).Call("guild/join_in_guild", "guild_id", enemyGuildId);
+			// Its leader ranks first (the members are shown by their score).
+			device.Server.FindPlayer(enemy.UserId).battleScore = 1;
 			GameServer.TournamentMatch match = device.Server.Tournaments()[0].matches[0];
 			// The stand-by lasts while the player visits: its end is moved on, as time would pass.
 			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 600;
@@ -457,6 +470,14 @@ public class GuildTests
 			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 			Device.home();
 			tournamentTop();
+			// Guilds of three members and two: both sides hold two, and each enemy ship opens its window.
+			for (int i = 0; i < GuildBattleTopMain.shipCnt; i++)
+			{
+				TextMesh title = Device.field<TextMesh>(shipWindow(false, i), "titleText_");
+				Assert.True(EngineLoop.RunUntil(() => title.text.StartsWith(i + 1 + "."), 60 * 5));
+				Device.backKey();
+			}
+			Assert.Equal(2, GuildBattleTopMain.shipCnt);
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "rightBtn_"));
 			Assert.True(EngineLoop.RunUntil(() => Device.open<AnimaLegendConfirmWindow>() != null, 60 * 10));
 			Device.tap(Device.open<AnimaLegendConfirmWindow>().yesBtn_);
@@ -638,8 +659,8 @@ public class GuildTests
 		}
 	}
 
-	// A member's attack running is watched live: the enemy's ship attacked shows Live, which loads the defender's town
-	// as the attack found it, in the live view.
+	// A member's attack running is watched live: the player enters the member (one, as the enemy guild enters one), and
+	// the enemy's ship attacked shows Live, which loads the defender's town as the attack found it, in the live view.
 	[Fact]
 	public void MembersRunningAttackIsWatchedLiveFromTheEnemysShip()
 	{
@@ -652,7 +673,7 @@ public class GuildTests
 			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
 			Device.Player enemy = new Device.Player(device.Server);
 			enemy.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
-			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(member.UserId) }, done));
 			enemy.Call("guild_battle/entry", "member_list", new[] { int.Parse(enemy.UserId) });
 			device.Server.FindGuild(UserDataHolder.Own.Status.GuildId).battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 1;
 			Hashtable target = member.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(enemy.UserId));
@@ -727,11 +748,11 @@ public class GuildTests
 		return shipWindow(false);
 	}
 
-	// The window of the own or the enemy guild's first ship.
-	static GuildBattleTopMiniWindow shipWindow(bool own)
+	// The window of the own or the enemy guild's first ship (or the one at the index).
+	static GuildBattleTopMiniWindow shipWindow(bool own, int index = 0)
 	{
 		GuildBattleTopShip ship = null;
-		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => Device.field<bool>(s, "isOwnGuild_") == own && Device.field<int>(s, "shipIndex") == 0 && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
+		Assert.True(EngineLoop.RunUntil(() => (ship = System.Array.Find(Object.FindObjectsOfType<GuildBattleTopShip>(), s => Device.field<bool>(s, "isOwnGuild_") == own && Device.field<int>(s, "shipIndex") == index && Device.field<bool>(s, "isDataLoad"))) != null, 60 * 10));
 		Device.tap(Device.field<UIButton>(ship, "btn_"));
 		Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() != null, 60 * 10));
 		return Device.open<GuildBattleTopMiniWindow>();

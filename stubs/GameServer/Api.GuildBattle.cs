@@ -2,8 +2,9 @@
 // from the guilds the players made (Guild.cs) and each member's part (Player.GuildBattle.cs).
 // The guild battle: a guild's leader or sub-leader enters it with the members chosen; two guilds entered are matched
 // into a battle (a stand-by, then the battle, then its result, by the clock), where the members entered attack each
-// other. The tournament's members, decks and supports (its bracket, rounds and matches: Api.GuildTournament.cs). The
-// durations are choices (the guild_battle_time rows).
+// other (each side the first of them up to the other's count: GuildBattle.Side). The tournament's members, decks and
+// supports (its bracket, rounds and matches: Api.GuildTournament.cs). The durations are choices (the guild_battle_time
+// rows).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -208,7 +209,7 @@ namespace GameServer
             return battle.Detail(guild, players_.Values, "guild_battle");
         }
 
-        // ---- the members' attacks: a member entered attacks a member entered of the other guild while the battle is on,
+        // ---- the members' attacks: a member of a side attacks a member of the other side while the battle is on,
         // as a PvP battle (the target's town, the battle's key); its finish keeps the stars, ratio and replay, which the
         // members of both guilds watch (get_battle_replay). No resources move.
 
@@ -231,9 +232,9 @@ namespace GameServer
             if (guild == null) return guildResult(attackNotInGuild_g);
             GuildBattle battle = guild.battle;
             if (battle == null || battle.State(now()) != GuildBattle.Battle) return guildResult(attackNotBattle_g);
-            if (!guild.battleMembers.Contains(player)) return guildResult(attackNotEntered_g);
+            if (!battle.Side(guild, "guild_battle").Contains(player)) return guildResult(attackNotEntered_g);
             Player enemy = FindPlayer(number(param, "enemy_id").ToString());
-            if (enemy == null || !(battle.upper == guild ? battle.lower : battle.upper).battleMembers.Contains(enemy)) return guildResult(attackEnemyNotEntered_g);
+            if (enemy == null || !battle.Side(battle.upper == guild ? battle.lower : battle.upper, "guild_battle").Contains(enemy)) return guildResult(attackEnemyNotEntered_g);
             if (battle.attacks.Exists(a => a.defender == enemy && !a.finished)) return guildResult(attackTargetAttacked_g);
             if (battle.attacks.FindAll(a => a.attacker == player).Count >= guildAttacks_g) return guildResult(attackNoCount_g);
             return pvpTarget(player, enemy, 0);

@@ -4,7 +4,8 @@
 // its ranks for a stand-by's length, then the next is held with the guilds made by then, the one before answered as
 // the last tournament. A round's times are the guild_battle_time row "guild_tournament"'s. A match is fought as a guild
 // battle (Api.GuildBattle.cs) by the members of its two guilds (the ones the guild entered, or all while it entered
-// none): visits, attacks (their stars kept in the match's battle, which decide its winner), helpers and replays.
+// none; each side the first of them up to the other's count: GuildBattle.Side): visits, attacks (their stars kept in
+// the match's battle, which decide its winner), helpers and replays.
 using System;
 using System.Collections.Generic;
 
@@ -182,9 +183,9 @@ namespace GameServer
             GuildTournament t = tournament();
             TournamentMatch match = t == null ? null : t.MatchOf(guild, t.latestRound);
             if (match == null || match.battle.State(now()) != GuildBattle.Battle) return guildResult(attackNotBattle_g);
-            if (!fights(guild, player)) return guildResult(attackNotEntered_g);
+            if (!match.battle.Side(guild, "guild_tournament").Contains(player)) return guildResult(attackNotEntered_g);
             Player enemy = FindPlayer(number(param, "enemy_id").ToString());
-            if (enemy == null || !fights(match.battle.upper == guild ? match.battle.lower : match.battle.upper, enemy)) return guildResult(attackEnemyNotEntered_g);
+            if (enemy == null || !match.battle.Side(match.battle.upper == guild ? match.battle.lower : match.battle.upper, "guild_tournament").Contains(enemy)) return guildResult(attackEnemyNotEntered_g);
             if (match.battle.attacks.Exists(a => a.defender == enemy && !a.finished)) return guildResult(attackTargetAttacked_g);
             if (match.battle.attacks.FindAll(a => a.attacker == player).Count >= guildAttacks_g) return guildResult(attackNoCount_g);
             return pvpTarget(player, enemy, 0);

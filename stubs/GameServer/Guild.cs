@@ -121,19 +121,38 @@ namespace GameServer
             };
         }
 
+        // A side: the guild with its members who fight and the stars and attacks (won: a star or more) its members took.
         Dictionary<string, object> side(Guild guild, IEnumerable<Player> supporters, string group)
         {
             Dictionary<string, object> info = guild.Info();
             Dictionary<string, object> members = new Dictionary<string, object>();
-            foreach (Player m in guild.members)
+            foreach (Player m in Side(guild, group))
             {
-                if (m.guildAuthority == Player.GuildApplicant) continue;
                 Dictionary<string, object> entry = memberEntry(m);
                 entry["support"] = supports(m, supporters, group);
                 members[members.Count.ToString()] = entry;
             }
             info["members"] = members;
+            info["stars"] = this.Stars(guild);
+            List<GuildAttack> made = attacks.FindAll(a => a.finished && a.attacker.guildId == guild.id);
+            int won = made.FindAll(a => a.stars > 0).Count;
+            info["attack_info"] = new Dictionary<string, object> { { "total_attack", made.Count }, { "win", won }, { "lose", made.Count - won } };
             return info;
+        }
+
+        // The members a guild fights with in the battle of its group ("guild_battle": the ones it entered;
+        // "guild_tournament": the ones it entered, or all while it entered none), the first of them up to the other side's
+        // count: both sides hold as many (the client draws both with the own side's count, and reads both at a ship).
+        public List<Player> Side(Guild guild, string group)
+        {
+            List<Player> side = entered(guild, group);
+            return side.GetRange(0, System.Math.Min(side.Count, entered(guild == upper ? lower : upper, group).Count));
+        }
+
+        static List<Player> entered(Guild guild, string group)
+        {
+            List<Player> members = group == "guild_battle" ? guild.battleMembers : guild.tournamentMembers.Count > 0 ? guild.tournamentMembers : guild.members;
+            return members.FindAll(m => m.guildId == guild.id && m.guildAuthority != Player.GuildApplicant);
         }
 
         // The monsters lent to a member, by support type (GuildMemberInfo.SupporterList: 1 a guild member's, 2 a
