@@ -643,9 +643,28 @@ static class Placeholders
 			UIRadioBtn[] tabs = new UIRadioBtn[4];
 			for (int i = 0; i < tabs.Length; i++) tabs[i] = child(scene, "tabs_" + i, typeof(UIPanelTab)).GetComponent<UIPanelTab>();
 			typeof(GuildBattlePetition).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(scene.GetComponent<GuildBattlePetition>(), tabs);
+			// The top's right side: its first frame holds the entry's buttons (a member's join or not, buttons), the second
+			// (while matching) the members entered and the entry's cancel, a button offered to a leader.
+			GuildBattlePetitionTop top = part(scene.GetComponent<GuildBattlePetition>(), "topPage_").GetComponent<GuildBattlePetitionTop>();
+			foreach (GameObject button in parts(top, "buttonJoin_")) button.AddComponent<UIButton>();
+			part(top, "cancel_").AddComponent<UIButton>();
+			GameObject[] frames = parts(top, "rightSideFrame_");
+			foreach (string entry in new[] { "stateParts_", "buttonJoin_" }) foreach (GameObject button in parts(top, entry)) button.transform.parent.parent = frames[0].transform;
+			foreach (string entry in new[] { "buttonMemberSelect_", "buttonBattle_" }) part(top, entry).transform.parent.parent = frames[0].transform;
+			foreach (string matching in new[] { "scrollList_", "slider_", "cancel_" }) part(top, matching).transform.parent.parent = frames[1].transform;
 			return viewable(scene);
 		});
 		prefab("gvgPetitionTopBanner", typeof(UIButton));
+		// A member entered, a row of the petition's list while matching: its background plates are tinted, its monster's
+		// icon holds the button a long press opens the monster's detail by.
+		prefab("guildMemberSimpleObject", () =>
+		{
+			GameObject row = wired("guildMemberSimpleObject", typeof(GuildMemberSimpleObject), typeof(UIListItemContainer));
+			GuildMemberSimpleObject member = row.GetComponent<GuildMemberSimpleObject>();
+			foreach (GameObject plate in parts(member, "bgPlates_")) plate.AddComponent<BTButton>();
+			child(part(member, "monsterIconRoot_"), "monsterButton", typeof(UIButton));
+			return row;
+		});
 		// The entry by member select: a member's row a guild member (guildMemberObject), the selected and the guild's
 		// counts, the start button.
 		Program.PartCounts["commonWindow_ContentGuildBattleMemberSelect.joinMemberValues_"] = 2;
