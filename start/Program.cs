@@ -148,6 +148,29 @@ public static class Program
 		EngineLoop.RegisterBundleText("primaryAssets", "errorMessage.json", "{\"" + ErrorMessageTableAccessor.rootKeyName_g + "\":{}}");
 	}
 
+	// The program started again on this device against the same server stand-in, as a new process: the services, the
+	// player, the tables and the singletons of the last run released (NewProcess), the engine's part registered again
+	// and the title loaded (a later launch: the saved account logs in).
+	public static void Relaunch()
+	{
+		NewProcess();
+		Register();
+		EngineLoop.LoadScene(firstScene_g);
+	}
+
+	// What a new process of the program does not hold: the services, the player, the tables and singletons the last run
+	// made, the scenes and objects, Infomation's flag of a window shown in this process and the league's state (its login
+	// window's flag, kept by the process).
+	public static void NewProcess()
+	{
+		ServiceLocatorClassCollection.release();
+		Singleton<UserDataHolderRoot>.clear();
+		SingletonClassCollection.release();
+		EngineLoop.Reset();
+		Singleton<LeagueBattleCommonData>.clear();
+		typeof(Infomation).GetField("startInfo_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, false);
+	}
+
 	static int run(int maxFrames)
 	{
 		using (GameServer.Server server = Serve())
@@ -227,6 +250,7 @@ public static class Program
 
 	// The player's input, read from the input: a line naming one of the controls waiting (as tappable() names them) taps it;
 	// "type: <text>" types the text on the keyboard the next tap opens (an input area's), "back" presses the back key,
+	// "relaunch" closes the program and opens it again on this device (Relaunch),
 	// "map: <building>" taps the map beside a building of the running battle, on one of the own town (as mapBuildings() names them), "release:
 	// <control>" lets go of the control after a move; another
 	// name is said so and the list shown again. False at the end of the input.
@@ -242,7 +266,7 @@ public static class Program
 			PoliticLabor_Hero hero = InTown ? (PoliticLabor_Hero)UnityEngine.Object.FindObjectOfType(typeof(PoliticLabor_Hero)) : null;
 			GameObject balloon = GameObject.Find("presentBalloon(Clone)");
 			if (hero != null) Console.WriteLine("start: the village hero (\"map: hero\" taps it)" + (balloon != null && balloon.transform.localScale == Vector3.one ? ": its present balloon shows" : ""));
-			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"map: <building>\", \"release: <control>\")?");
+			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"relaunch\", \"map: <building>\", \"release: <control>\")?");
 			string line = Console.In.ReadLine();
 			if (line == null) return false;
 			line = line.Trim();
@@ -256,6 +280,12 @@ public static class Program
 			{
 				Input.PressKey(KeyCode.Escape);
 				Console.WriteLine("start: pressed the back key");
+				return true;
+			}
+			if (line == "relaunch")
+			{
+				Relaunch();
+				Console.WriteLine("start: closed the program and opened it again on this device");
 				return true;
 			}
 			if (hero != null && line == "map: hero")

@@ -18,13 +18,9 @@ public sealed class Device : IDisposable
 
     public Device()
     {
-        ServiceLocatorClassCollection.release();
         // A new run holds no player and no tables of an earlier one (the own player is made from the session's user id;
         // the tables, messages and caches Login registers are read from the run's table bundle).
-        Singleton<UserDataHolderRoot>.clear();
-        SingletonClassCollection.release();
-        EngineLoop.Reset();
-        newProcess();
+        Program.NewProcess();
         Folder = Program.NewDevice();
         EngineLoop.Paced = true;
         server_ = Program.Serve();
@@ -96,14 +92,6 @@ public sealed class Device : IDisposable
         if (open<Infomation>() == null) return true;
         if (open<WebViewObject>() != null) backKey();
         return false;
-    }
-
-    // A new process of the program: Infomation's flag of a window shown in this process is down, and the league's
-    // state (its login window's flag, kept by the process) is read again.
-    static void newProcess()
-    {
-        Singleton<LeagueBattleCommonData>.clear();
-        typeof(Infomation).GetField("startInfo_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, false);
     }
 
     // The first tutorial's name entry: the text typed into its input area (as much as it takes), then its decide button.
@@ -419,24 +407,14 @@ public sealed class Device : IDisposable
     // first-launch windows, the day's login stamp already taken).
     public void StartAgain()
     {
-        ServiceLocatorClassCollection.release();
-        Singleton<UserDataHolderRoot>.clear();
-        SingletonClassCollection.release();
-        EngineLoop.Reset();
-        newProcess();
-        Program.Register();
-        EngineLoop.LoadScene("login");
+        Program.Relaunch();
     }
 
     // The program's first launch on another device (its own saved settings, keychain and data), on the same server
     // stand-in, to the own town (BootToTown): a new player.
     public bool BootOtherDevice()
     {
-        ServiceLocatorClassCollection.release();
-        Singleton<UserDataHolderRoot>.clear();
-        SingletonClassCollection.release();
-        EngineLoop.Reset();
-        newProcess();
+        Program.NewProcess();
         otherFolders_.Add(Program.NewDevice());
         Program.Register();
         return BootToTown();
