@@ -721,6 +721,8 @@ static class Placeholders
 			}
 			return window;
 		});
+		// The battle's result (its result minute): both guilds' stars and battles, the own guild's experience, the rewards.
+		prefab("guildBattleResultWindow", typeof(GuildBattleResultWindow));
 		prefab("guildTournamentTable", () => viewable(wired("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel))));
 		prefab("gvgStatus", typeof(PackedSprite));
 		prefab("gvgPreBanner", typeof(UIButton));
