@@ -172,7 +172,7 @@ namespace GameServer
         // The guild's members who fight its matches: the ones it entered, or all while it entered none.
         static bool fights(Guild guild, Player member)
         {
-            return member.guildId == guild.id && member.guildAuthority != Player.GuildApplicant && (guild.tournamentMembers.Count == 0 || guild.tournamentMembers.Contains(member));
+            return GuildBattle.Entered(guild, "guild_tournament").Contains(member);
         }
 
         [Call("guild_tournament/pvp_set_target_data")]

@@ -145,11 +145,11 @@ namespace GameServer
         // count: both sides hold as many (the client draws both with the own side's count, and reads both at a ship).
         public List<Player> Side(Guild guild, string group)
         {
-            List<Player> side = entered(guild, group);
-            return side.GetRange(0, System.Math.Min(side.Count, entered(guild == upper ? lower : upper, group).Count));
+            List<Player> side = Entered(guild, group);
+            return side.GetRange(0, System.Math.Min(side.Count, Entered(guild == upper ? lower : upper, group).Count));
         }
 
-        static List<Player> entered(Guild guild, string group)
+        public static List<Player> Entered(Guild guild, string group)
         {
             List<Player> members = group == "guild_battle" ? guild.battleMembers : guild.tournamentMembers.Count > 0 ? guild.tournamentMembers : guild.members;
             return members.FindAll(m => m.guildId == guild.id && m.guildAuthority != Player.GuildApplicant);
