@@ -130,6 +130,9 @@ public class CoopTests
             // The second member joins by the number the lobby shows and enters the lobby's realtime room: the lobby lists
             // it, and the start waits until it is ready.
             Member guest = new Member(device);
+            // The member's anima wears another piece in battle than the player's (a new player's first pieces).
+            guest.Player.Call("equipment/buy_clothes", "clothes_ids", new[] { 301 });
+            guest.Player.Call("equipment/set_equipment", "type", 1, "clothes_ids", new[] { 301 });
             SpriteText number = Device.field<SpriteText>(lobby, "roomID_");
             Assert.True(EngineLoop.RunUntil(() => number.Text.Length == 5, 60 * 10));
             guest.Player.Call("coop_quest/join_room", "entrant_no", number.Text);
@@ -151,6 +154,13 @@ public class CoopTests
             guest.Raise(evBattleReady, new byte[0]);
             Assert.NotNull(guest.Got(evCoopSync, 60 * 20));
             Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.QuestBattle && Device.field<Delegate>(Map.Battle, "state_").Method.Name == "stateBattle", 60 * 20));
+            // The member's anima fights with its HP and equipment as the member holds them, the player's with its own.
+            int guestId = int.Parse(guest.Player.UserId);
+            HashAccessor anima = new HashAccessor(guest.Player.Call("dragon/get_list"))["user_dragons"][GameServer.Player.StartDragonId];
+            Assert.Equal(anima.getInt("now_hp"), Map.MonsterManager.getDragonHp(guestId));
+            Assert.Equal(anima.getInt("hp"), Map.MonsterManager.getDragonMaxHp(guestId));
+            Assert.Contains(Map.MonsterManager.getEquipPartsList(guestId), e => e.equipmentId_ == "301");
+            Assert.DoesNotContain(Map.MonsterManager.getEquipPartsList(int.Parse(own.userId)), e => e.equipmentId_ == "301");
 
             // The unit put down beside the stage's building breaks it; the player's map, the room's host, tells the room.
             PoliticBuilding building = Map.BuildingManager.Buildings[0];

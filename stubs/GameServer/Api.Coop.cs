@@ -258,15 +258,33 @@ namespace GameServer
             return monsters;
         }
 
-        // A battle of the room the player is in: the members' co-op decks (by member, in the room's order) that the battle
-        // puts down.
+        // A member's co-op deck anima (none set: the one in use).
+        static string coopDragonId(Player member)
+        {
+            return member.coopDeck.dragonId != string.Empty ? member.coopDeck.dragonId : member.nowDragonId;
+        }
+
+        // A member's co-op deck anima as the battle reads it: as dragon/get_list lists it, with the member's id.
+        static Dictionary<string, object> coopDragon(Player member)
+        {
+            Dictionary<string, object> dragon = dragonFields(member, member.dragons[coopDragonId(member)]);
+            dragon["viewer_id"] = int.Parse(member.userId);
+            return dragon;
+        }
+
+        // A battle of the room the player is in: the members' co-op decks and animas (by member, in the room's order) that
+        // the battle puts down.
         [Call("coop_quest/start")]
         Dictionary<string, object> coopStart(Player player, Dictionary<string, object> param)
         {
             CoopRoom room = player.coopRoom;
             if (room == null || room.id != Convert.ToInt64(param["room_id"])) return new Dictionary<string, object> { { "result", resultCoopNoRoom_g } };
             Dictionary<string, object> decks = new Dictionary<string, object>();
-            foreach (string userId in room.members) decks[decks.Count.ToString()] = new Dictionary<string, object> { { "decks", coopDeckMonsters(FindPlayer(userId)) } };
+            foreach (string userId in room.members)
+            {
+                Player member = FindPlayer(userId);
+                decks[decks.Count.ToString()] = new Dictionary<string, object> { { "dragon", coopDragon(member) }, { "decks", coopDeckMonsters(member) } };
+            }
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "members_decks", decks } };
         }
 
@@ -308,7 +326,7 @@ namespace GameServer
                 members[members.Count.ToString()] = new Dictionary<string, object>
                 {
                     { "profile", new Dictionary<string, object> { { "user_id", int.Parse(member.userId) }, { "name", member.name }, { "level", member.level } } },
-                    { "dragon", new Dictionary<string, object> { { "dragon_id", member.coopDeck.dragonId != string.Empty ? member.coopDeck.dragonId : member.nowDragonId } } },
+                    { "dragon", new Dictionary<string, object> { { "dragon_id", coopDragonId(member) } } },
                     { "decks", coopDeckMonsters(member) },
                 };
             }
