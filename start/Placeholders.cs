@@ -627,6 +627,15 @@ static class Placeholders
 		prefab("guildAmenityObject", typeof(GuildAmenityObject), typeof(UIListItemContainer));
 		// A row of the recommended guilds and of a search's.
 		prefab("guildListObject", typeof(GuildListObject), typeof(UIListItemContainer));
+		// The flag choice of the guild's creation and setting: a row of the list a line of flags, each flag a button.
+		prefab("guildFlagSelectView", () =>
+		{
+			GameObject view = wired("guildFlagSelectView", typeof(GuildFlagSelectView));
+			GuildFlagSelectView select = view.GetComponent<GuildFlagSelectView>();
+			set(part(select, "slider_").GetComponent<ScrollListSlider>(), "list_", part(select, "scrollList_").GetComponent<UIScrollList>());
+			return viewable(view);
+		});
+		prefab("guildFlagItem", typeof(UIButton), typeof(GuildFlagItem));
 		// An applicant accepted, on the player's card.
 		prefab("commonWindow_ContentPlayerOneBtn", typeof(commonWindow_ContentPlayerOneBtn));
 		// The guild battle and tournament: the loading scene the HUD's buttons push, the petition screen.
@@ -654,6 +663,9 @@ static class Placeholders
 			foreach (string matching in new[] { "scrollList_", "slider_", "cancel_" }) part(top, matching).transform.parent.parent = frames[1].transform;
 			return viewable(scene);
 		});
+		// The guild battle's tips (the petition's and the top's help): its four tabs, a page each.
+		Program.PartCounts["GuildBattleTips.tabs_"] = 4;
+		prefab("guildBattleTips", typeof(GuildBattleTips));
 		prefab("gvgPetitionTopBanner", typeof(UIButton));
 		// A member entered, a row of the petition's list while matching: its background plates are tinted, its monster's
 		// icon holds the button a long press opens the monster's detail by.

@@ -543,7 +543,7 @@ public static class Program
 				{
 					// An array of values (colours, numbers) holds the count of blank values the code reads; an array of
 					// [Serializable] objects holds that many, each with its own parts.
-					if (ft.IsArray && counted && ((Array)value).Length == 0)
+					if (ft.IsArray && counted && (value == null || ((Array)value).Length == 0))
 					{
 						Array values = Array.CreateInstance(part, count);
 						bool objects = part.IsClass && part.IsSerializable && part != typeof(string);

@@ -303,9 +303,14 @@ public class GuildTournamentDataHolder
 		return (TableData.Match)LatestTableData.GetMyMatchId();
 	}
 
-	// Watches the own guild's match of the latest round.
+	// Watches the own guild's match of the latest round (with no tournament table loaded, a normal guild battle: the own
+	// guild's fight, of no tournament).
 	public void WatchLatestOurBattleInfo()
 	{
+		if (LatestTableData == null) {
+			WatchingBattle.SetData(0, 0, 0, WatchingBattleInfo.BattleMode.OurFight);
+			return;
+		}
 		WatchingBattle.SetData(LatestTableData.TournamentId, (int)LatestTableData.LatestRound, LatestTableData.GetMyMatchId(), WatchingBattleInfo.BattleMode.OurFight);
 	}
 

@@ -4,8 +4,8 @@
 // guild keeps it as a log row (the stars each side took, the enemy as it was, the members it entered) and is free to
 // enter again. The tournament's log rows are the ended matches of the player's guild, as the bracket holds them, of the
 // last tournament with one (the client takes the list's one tournament id for each row's reward). Each
-// member entered in a battle (or the guild's tournament members) takes its reward once, into the present box: the
-// winning side's gold (item03_0000101) 1000, the other's 500 (choices).
+// member entered in a battle (or who fought the tournament's match, kept when it was decided) takes its reward once,
+// into the present box: the winning side's gold (item03_0000101) 1000, the other's 500 (choices).
 using System;
 using System.Collections.Generic;
 
@@ -146,8 +146,8 @@ namespace GameServer
                 if ((m.battle.upper != guild && m.battle.lower != guild) || m.winner == null) continue;
                 Guild enemy = m.battle.upper == guild ? m.battle.lower : m.battle.upper;
                 long taken;
-                long rewardAt = !fights(guild, player) ? battleLogRewardNone_g : tournamentRewards_.TryGetValue(t.id + ":" + m.round + ":" + player.userId, out taken) ? taken : 0;
-                Dictionary<string, object> row = logRow(m.number, guild, enemy.name, enemy.flagId, enemy.level, m.battle.Stars(guild), m.battle.Stars(enemy), m.battle.endAt, guild.members.FindAll(p => fights(guild, p)).Count, rewardAt);
+                long rewardAt = !m.fighters[guild].Contains(player) ? battleLogRewardNone_g : tournamentRewards_.TryGetValue(t.id + ":" + m.round + ":" + player.userId, out taken) ? taken : 0;
+                Dictionary<string, object> row = logRow(m.number, guild, enemy.name, enemy.flagId, enemy.level, m.battle.Stars(guild), m.battle.Stars(enemy), m.battle.endAt, m.fighters[guild].Count, rewardAt);
                 row["round"] = m.round;
                 row["is_win"] = m.winner == guild;
                 rows.Insert(0, row);
@@ -157,7 +157,7 @@ namespace GameServer
             return reply;
         }
 
-        // The reward of the player's guild's decided match of a round (tournament_id, round), once to each member who fights.
+        // The reward of the player's guild's decided match of a round (tournament_id, round), once to each member who fought it.
         [Call("guild_tournament/get_reward")]
         Dictionary<string, object> guildTournamentGetReward(Player player, Dictionary<string, object> param)
         {
@@ -165,7 +165,7 @@ namespace GameServer
             GuildTournament t = Tournaments().Find(x => x.id == number(param, "tournament_id"));
             TournamentMatch match = guild == null || t == null ? null : t.MatchOf(guild, number(param, "round"));
             string key = number(param, "tournament_id") + ":" + number(param, "round") + ":" + player.userId;
-            if (match == null || match.winner == null || !fights(guild, player) || tournamentRewards_.ContainsKey(key)) return guildResult(guildNotAllowed_g);
+            if (match == null || match.winner == null || !match.fighters[guild].Contains(player) || tournamentRewards_.ContainsKey(key)) return guildResult(guildNotAllowed_g);
             tournamentRewards_[key] = now();
             player.givePresent(battleRewardItem_g, match.winner == guild ? battleRewardWin_g : battleRewardOther_g, "Guild tournament reward");
             return new Dictionary<string, object> { { "result", resultSuccess_g }, { "reward_list", battleRewardList() } };

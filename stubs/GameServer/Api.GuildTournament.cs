@@ -169,12 +169,6 @@ namespace GameServer
             return borrowFriendMonster(player, "guild_tournament", param);
         }
 
-        // The guild's members who fight its matches: the ones it entered, or all while it entered none.
-        static bool fights(Guild guild, Player member)
-        {
-            return GuildBattle.Entered(guild, "guild_tournament").Contains(member);
-        }
-
         [Call("guild_tournament/pvp_set_target_data")]
         Dictionary<string, object> guildTournamentPvpSetTargetData(Player player, Dictionary<string, object> param)
         {

@@ -97,7 +97,7 @@ namespace GameServer
                 TournamentMatch first = FirstOf(latestRound);
                 if (first != null && now < first.battle.endAt) return;
                 long endAt = first != null ? first.battle.endAt : now;
-                foreach (TournamentMatch m in matches.FindAll(m => m.round == latestRound)) m.winner = m.Winner();
+                foreach (TournamentMatch m in matches.FindAll(m => m.round == latestRound)) m.Decide();
                 if (latestRound == Rounds) ranks = finalRanks();
                 else makeRound(++latestRound, endAt);
             }
@@ -168,6 +168,9 @@ namespace GameServer
         public readonly int number;
         public readonly GuildBattle battle;
         public Guild winner;
+        // Each guild's members who fought it (GuildBattle.Entered), as they were when it was decided: its log's members
+        // and the ones who take its reward.
+        public readonly Dictionary<Guild, List<Player>> fighters = new Dictionary<Guild, List<Player>>();
 
         public TournamentMatch(int tournamentId, int round, int number, GuildBattle battle)
         {
@@ -178,6 +181,13 @@ namespace GameServer
         }
 
         public Guild Loser { get { return winner == null ? null : winner == battle.upper ? battle.lower : battle.upper; } }
+
+        // Decided at the round's end: its winner, and each guild's members who fought it.
+        public void Decide()
+        {
+            winner = Winner();
+            foreach (Guild g in new[] { battle.upper, battle.lower }) fighters[g] = GuildBattle.Entered(g, "guild_tournament");
+        }
 
         public Guild Winner()
         {
