@@ -355,9 +355,10 @@ public class GuildTests
 
 	// The guild battle from the town, as three players play it: another player's guild has entered; the town's player
 	// makes a guild of ten members and, from the battle's petition screen, enters them by member select, which matches
-	// the two guilds. Once the stand-by (guild_battle_time) is over, the player sets a guild deck of each of the two from
-	// the battle top, attacks the enemy's ship (its window, the attack's confirmation) with the monster a guild member
-	// lends, breaks a building and retreats; the enemy attacks the player and takes two stars.
+	// the two guilds, and the petition's battle button opens the battle top. Once the stand-by (guild_battle_time) is
+	// over, the player sets a guild deck of each of the two from the battle top, attacks the enemy's ship (its window,
+	// the attack's confirmation) with the monster a guild member lends, breaks a building and retreats; the enemy
+	// attacks the player and takes two stars.
 	// A member who joins later, on another device, sees both attacks on the battle top (each side's stars and attacks
 	// made, of one member each: the sides hold as many) and watches the player's attack from the enemy's ship: its
 	// replay breaks the same building.
@@ -385,6 +386,11 @@ public class GuildTests
 			Device.tap(Device.field<UIButton>(Device.open<commonWindow_ContentGuildBattleMemberSelect>(), "buttonGuildBattleStart_"));
 			Assert.True(EngineLoop.RunUntil(() => guild.battle != null, 60 * 10));
 			Assert.Equal(10, guild.battleMembers.Count);
+			// The petition's top, loaded again matched (its battle's state part), offers the battle's button, which opens the
+			// battle top.
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattlePetitionTop>() != null && Device.field<GameObject[]>(Device.open<GuildBattlePetitionTop>(), "stateParts_")[2].activeSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattlePetitionTop>(), "buttonBattle_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 			Assert.True(EngineLoop.RunUntil(() => guild.battle.State(System.DateTimeOffset.UtcNow.ToUnixTimeSeconds()) == GameServer.GuildBattle.Battle, 60 * 30));
 
 			Device.home();
@@ -558,7 +564,8 @@ public class GuildTests
 
 	// The last tournament: two guilds' tournament (their final) is over and has shown its ranks for a stand-by's length;
 	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks,
-	// and its log tab the final, whose reward is taken once.
+	// and its log tab the final, whose reward is taken once; a member who joins the guild later takes none, and the log
+	// keeps the members who fought.
 	[Fact]
 	public void TournamentOverIsShownAsTheLastOnceTheNextIsHeld()
 	{
@@ -591,6 +598,11 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentGuildBattleGetReward>() != null, 60 * 10));
 			Assert.Equal(presents + 1, own.inbox.Count);
 			Assert.Equal(-2, new HashAccessor(Device.Call((client, done) => client.getGuildTournamentReward(5, 1, done))).getInt("result"));
+			// A member who joins after the tournament is refused its reward, and the match's log keeps the members who fought.
+			Device.Player later = new Device.Player(device.Server);
+			later.Call("guild/join_in_guild", "guild_id", own.guildId);
+			Assert.Equal(-2, new HashAccessor(later.Call("guild_tournament/get_reward", "tournament_id", 1, "round", 5)).getInt("result"));
+			Assert.Equal(1, new HashAccessor(later.Call("guild_tournament/get_battle_log")).getHashAccessor("battle_log_list").getHashAccessor("0").getInt("member_count"));
 			Assert.Empty(device.Exceptions);
 		}
 	}
