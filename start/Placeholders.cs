@@ -1525,6 +1525,10 @@ static class Placeholders
 		// The battle's result screens.
 		prefab("battleResult", typeof(BattleResultMain));
 		prefab("replayResult", typeof(ReplayResultMain));
+		// The PvP class change page (a PvP battle's result, the town entry) and its emblems' change up or down.
+		prefab("pvpClassChangePage", typeof(PvPClassChangePage));
+		prefab("classEmblemAnimUp", typeof(PvPClassEmblemForChange));
+		prefab("classEmblemAnimDown", typeof(PvPClassEmblemForChange));
 		// The voice a lost battle's result plays, one of these at random (BattleResultMain.stateMedalIcon).
 		foreach (string voice in new[] { "VOICE_result_0006", "VOICE_result_0007", "VOICE_result_0008", "VOICE_result_0009", "VOICE_result_0010" }) resource("object/audio/" + voice, () => new AudioClip());
 		// The won medal: its controller's clip sounds the coin, then ends the medal (BattleResultMain waits for that).

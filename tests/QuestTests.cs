@@ -196,7 +196,17 @@ public class QuestTests
             int targetGold = target.gold;
             string brokenId = attackAndGoHome(target);
             Assert.True(target.gold <= targetGold);
-            Device.tap(Device.field<LogHudListItemBase.Button>(logEntry(LogData.eDataType.OFFENCE), "replayButton_").button_);
+            // The log lists the units of the deck the attack started with (the first deck's two monsters) and its anima.
+            LogHudListItem entry = logEntry(LogData.eDataType.OFFENCE);
+            string[] deck = { "chr1_001", "chr1_003" };
+            Assert.Equal(deck, entry.Data.infoList_.Take(entry.Data.monsterCount_).Select(unit => unit.monsterIdText_).OrderBy(id => id));
+            Assert.Equal(GameServer.Player.StartDragonId, entry.Data.infoList_[entry.Data.animaIndex_].monsterIdText_);
+            Device.tap(Device.field<LogHudListItemBase.Button>(entry, "replayButton_").button_);
+            // The replay's cards are the deck's monsters and its anima.
+            BattleHudCommandList cards = Device.field<BattleHudCommandList>(HudMain.Instance.Battle, "commandList_");
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.ReplayBattle && cards.UserDeck.getMonsterIds().Count > 0, 60 * 20));
+            Assert.Equal(deck, cards.UserDeck.getMonsterIds());
+            Assert.Equal(GameServer.Player.StartDragonId, Device.field<BattleHudCommandCard>(cards.Anima, "charaCard_").CommandData.MonsterStatus.MonsterId);
             playsBack(brokenId);
             Assert.Empty(device.Exceptions);
         }
@@ -227,6 +237,38 @@ public class QuestTests
             Assert.Equal(ownGold + taken, own.gold);
             Assert.Equal(own.gold, UserDataHolder.Own.Status.WalletGold.Value);
             Assert.Equal(taken, logEntry(LogData.eDataType.OFFENCE).Data.getGoldNum_);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The battle score and class a PvP battle moves (issue 71): the attack's HUD shows what the search tells a win gains
+    // and a loss loses; a retreat with no star loses that from the player's score (110, class 1) to the defender's, the
+    // result shows the loss and, the score falling below the first class's crowns (pvp_class 1: 100), the class change
+    // page, once.
+    [Fact]
+    public void PvpLossMovesTheScoreToTheDefenderAndShowsTheClassChangeOnce()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            GameServer.Player target = device.Server.FindPlayer(new Device.Player(device.Server).UserId);
+            own.battleScore = 110;
+            own.pvpClass = own.pvpClassShown = 1;
+            Device.tap(openQuestSelect(), "objectHolder_.pvpPanel_.battleStartButton_");
+            Assert.True(EngineLoop.RunUntil(() => Map.Mode == PoliticMap.MapMode.PvpBattle && Map.IsSetupFinished, 60 * 20));
+            Assert.EndsWith(")30", Device.field<SpriteText>(HudMain.Instance.Battle, "trophyText_").Text);
+            Assert.EndsWith(")20", Device.field<SpriteText>(HudMain.Instance.Battle, "loseTrophyText_").Text);
+            Device.startAndPutDownBeside(Map.BuildingManager.Buildings.First(b => b.Score > 0));
+            BattleResultMain result = Device.retreat();
+            PvPClassChangePage page = null;
+            Assert.True(EngineLoop.RunUntil(() => (page = Device.open<PvPClassChangePage>()) != null, 60 * 30));
+            Assert.Equal(-20f, Device.field<GaugeController>(result, "battleScore_").Max);
+            Device.tap(Device.field<UIButton>(page, "elocution_"));
+            goHome(result);
+            Assert.Equal(new[] { 90, 0, 20 }, new[] { own.battleScore, own.pvpClass, target.battleScore });
+            Assert.Equal(90, UserDataHolder.Own.Status.BattleScore);
+            Assert.Null(Device.open<PvPClassChangePage>());
             Assert.Empty(device.Exceptions);
         }
     }

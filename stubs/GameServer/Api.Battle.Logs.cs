@@ -71,8 +71,8 @@ namespace GameServer
                     entry.Remove("id");
                     entry["log_id"] = log.id;
                     entry["target_id"] = int.Parse(helpedId);
-                    entry["get_gold"] = entry["get_mana"] = entry["get_gran"] = 0;
-                    entry["units"] = new Dictionary<string, object> { { "deck_monsters", new Dictionary<string, object>() }, { "assist_monster", lent } };
+                    entry["get_gold"] = entry["get_mana"] = entry["get_gran"] = entry["changed_battle_score"] = 0;
+                    ((Dictionary<string, object>)entry["units"])["assist_monster"] = lent;
                     logs[logs.Count.ToString()] = entry;
                 }
             }

@@ -66,7 +66,7 @@ namespace GameServer
         {
             Player attacker = FindPlayer(number(param, "attacker_id").ToString());
             if (attacker == null || !IsAttacking(attacker.userId, player.userId)) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
-            return liveView(attacker, player, attacker.pvpBattle.defenseData, attacker.pvpBattle.assistMonster);
+            return liveView(player, attacker.pvpBattle.defenseData, offenseOf(attacker, attacker.pvpBattle.units, attacker.pvpBattle.assistMonster));
         }
     }
 }

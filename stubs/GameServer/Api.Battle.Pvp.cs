@@ -29,7 +29,7 @@ namespace GameServer
             if (targets.Count == 0) return new Dictionary<string, object> { { "result", resultNoTarget_g } };
             int cost = (int)Tables.Number("battle_pvp_cost", player.NestGrade.ToString(), "cost");
             player.gold = Math.Max(0, player.gold - cost);
-            Dictionary<string, object> found = pvpTarget(player, targets[random_.Next(targets.Count)], 0);
+            Dictionary<string, object> found = scored(pvpTarget(player, targets[random_.Next(targets.Count)], 0));
             lockTown(player.pvpBattle);
             return found;
         }
@@ -41,7 +41,7 @@ namespace GameServer
             BattleLog log = findLog(Convert.ToInt32(param["log_id"]));
             Player attacker = log != null && log.defenderId == player.userId && !log.revenged && !log.demo ? FindPlayer(log.attackerId) : null;
             if (attacker == null || player.revenges >= revengeCount_g) return new Dictionary<string, object> { { "result", resultNoTarget_g } };
-            Dictionary<string, object> found = pvpTarget(player, attacker, log.id);
+            Dictionary<string, object> found = scored(pvpTarget(player, attacker, log.id));
             lockTown(player.pvpBattle);
             return found;
         }
@@ -53,6 +53,7 @@ namespace GameServer
             if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             battle.started = true;
             battle.assistMonster = takeHelper(player, param, "a_id");
+            battle.units = deckUnits(player, number(param, "deck_id"));
             lockTown(battle);
             // Its room on the realtime server, where the defender watches it (Api.Battle.Pvp.Live.cs).
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", player.userId + ":" + battle.targetId } };
@@ -60,7 +61,8 @@ namespace GameServer
 
         // The battle's end: the resources taken move from the defender to the attacker (as far as the defender holds
         // them, within the attacker's capacity), the defender's traps set off, cannon bullets shot and defenders' units
-        // killed are kept, and the battle is kept as a log of both, with its replay.
+        // killed are kept, both sides' battle score moves (Api.Battle.Pvp.Score.cs), and the battle is kept as a log of
+        // both, with its replay.
         [Call("battle/pvp/finish")]
         Dictionary<string, object> battlePvpFinish(Player player, Dictionary<string, object> param)
         {
@@ -91,15 +93,17 @@ namespace GameServer
                 revenged.revenged = true;
                 player.revenges++;
             }
+            moveScores(player, target, log);
             keepLog(log);
             if (log.stars > 0) player.Played(Player.PlayPvp);
             // What was taken, as the result screen shows it.
             Dictionary<string, object> result = battleResult(player);
             result["get_resources"] = new Dictionary<string, object> { { "gold", log.gold }, { "mana", log.mana }, { "gran", log.gran } };
-            return result;
+            return tellScore(player, result, log);
         }
 
-        // A finished battle's log (its attacker, the town attacked, the stars, ratio and replay the finish sends).
+        // A finished battle's log (its attacker, the town attacked, the stars, ratio and replay the finish sends, the
+        // units the attack started with).
         BattleLog finishedLog(Player player, Player.PvpBattle battle, Dictionary<string, object> param)
         {
             return new BattleLog
@@ -111,14 +115,7 @@ namespace GameServer
                 ratio = Convert.ToDouble(param["result_ratio"]),
                 replay = param["replay"] as byte[],
                 defenseData = battle.defenseData,
-                offenseData = new Dictionary<string, object>
-                {
-                    { "user_id", int.Parse(player.userId) },
-                    { "profile", profileOf(player) },
-                    { "deck_monsters", new Dictionary<string, object>() },
-                    { "assist_monster", battle.assistMonster ?? new Dictionary<string, object>() },
-                    { "dragon", new Dictionary<string, object>() },
-                },
+                offenseData = offenseOf(player, battle.units, battle.assistMonster),
             };
         }
 
@@ -202,7 +199,7 @@ namespace GameServer
                 { "replay", log.replay ?? new byte[0] },
                 { "defense_data", log.defenseData },
                 { "offense_data", log.offenseData },
-                { "result", new Dictionary<string, object> { { "stars", log.stars }, { "result_ratio", log.ratio }, { "get_gold", log.gold }, { "get_mana", log.mana }, { "get_gran", log.gran } } },
+                { "result", new Dictionary<string, object> { { "stars", log.stars }, { "result_ratio", log.ratio }, { "get_gold", log.gold }, { "get_mana", log.mana }, { "get_gran", log.gran }, { "changed_battle_score", log.scoreChange } } },
             };
         }
 
@@ -248,14 +245,14 @@ namespace GameServer
                 { "get_gold", log.gold },
                 { "get_mana", log.mana },
                 { "get_gran", log.gran },
-                { "changed_battle_score", 0 },
+                { "changed_battle_score", otherId == log.defenderId ? log.scoreChange : log.defenderScoreChange },
                 { "finish_at", log.finishAt },
                 { "is_shield", false },
                 { "is_login", false },
                 { "enable_revenge", canRevenge },
                 { "enable_replay", log.replay != null },
                 { "profile", other != null ? profileOf(other) : new Dictionary<string, object>() },
-                { "units", new Dictionary<string, object> { { "deck_monsters", log.offenseData["deck_monsters"] }, { "assist_monster", log.offenseData["assist_monster"] } } },
+                { "units", new Dictionary<string, object> { { "deck_monsters", log.offenseData["deck_monsters"] }, { "assist_monster", log.offenseData["assist_monster"] }, { "dragon", log.offenseData["dragon"] } } },
             };
         }
 
@@ -291,6 +288,9 @@ namespace GameServer
         public int gold;
         public int mana;
         public int gran;
+        // The battle score it moved: the attacker's and the defender's.
+        public int scoreChange;
+        public int defenderScoreChange;
         public bool revenged;
         // The defence reward was taken (battle/pvp/get_defense_reward).
         public bool rewardTaken;

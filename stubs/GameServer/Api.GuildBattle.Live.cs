@@ -17,12 +17,12 @@ namespace GameServer
             GuildAttack attack = battle == null || (battle.upper != guild && battle.lower != guild) ? null
                 : battle.attacks.Find(a => !a.finished && a.attacker.userId == number(param, "attacker_id").ToString() && a.defender.userId == number(param, "defence_id").ToString());
             if (attack == null) return guildResult(liveViewRefused_g);
-            return liveView(attack.attacker, attack.defender, attack.defenseData, attack.assistMonster);
+            return liveView(attack.defender, attack.defenseData, attack.offenseData);
         }
 
         // The live view of an attack (this one's or a PvP battle's, Api.Battle.Pvp.Live.cs): the defender's town as the
-        // attack found it, and the attacker.
-        static Dictionary<string, object> liveView(Player attacker, Player defender, Dictionary<string, object> defenseData, Dictionary<string, object> assistMonster)
+        // attack found it, and the attacker's side (Api.Battle.Units.cs).
+        static Dictionary<string, object> liveView(Player defender, Dictionary<string, object> defenseData, Dictionary<string, object> offenseData)
         {
             return new Dictionary<string, object>
             {
@@ -30,15 +30,7 @@ namespace GameServer
                 { "user_id", int.Parse(defender.userId) },
                 { "profile", profileOf(defender) },
                 { "defense_data", defenseData },
-                { "offense_data", new Dictionary<string, object>
-                    {
-                        { "user_id", int.Parse(attacker.userId) },
-                        { "profile", profileOf(attacker) },
-                        { "deck_monsters", new Dictionary<string, object>() },
-                        { "assist_monster", assistMonster ?? new Dictionary<string, object>() },
-                        { "dragon", new Dictionary<string, object>() },
-                    }
-                },
+                { "offense_data", offenseData },
                 { "crownReward", new Dictionary<string, object>() },
                 { "bonus", 0 },
             };

@@ -249,6 +249,7 @@ namespace GameServer
             if (found == null || found.key != Convert.ToString(param["battle_key"]) || guild == null || guild.battle == null) return guildResult(resultNoBattle_g);
             found.started = true;
             GuildAttack attack = new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") };
+            attack.offenseData = offenseOf(player, guildDeckUnits(player, "guild_battle", attack.deckId), attack.assistMonster);
             guild.battle.attacks.Add(attack);
             // Its room, where the attacker's battle is watched live (Api.GuildBattle.Live.cs).
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", attack.RoomId } };
@@ -268,7 +269,8 @@ namespace GameServer
             return finishGuildAttack(player, runningAttack(player, param), param);
         }
 
-        // An attack's finish (the guild battle's or a tournament match's) keeps its stars, ratio and replay.
+        // An attack's finish (the guild battle's or a tournament match's) keeps its stars, ratio and replay (with the side
+        // it started with, its offense data).
         Dictionary<string, object> finishGuildAttack(Player player, GuildAttack attack, Dictionary<string, object> param)
         {
             if (attack == null) return guildResult(resultNoBattle_g);
@@ -277,14 +279,6 @@ namespace GameServer
             attack.stars = number(param, "stars");
             attack.ratio = (int)Math.Round(Convert.ToDouble(param["result_ratio"]));
             attack.replay = param["replay"] as byte[];
-            attack.offenseData = new Dictionary<string, object>
-            {
-                { "user_id", int.Parse(player.userId) },
-                { "profile", profileOf(player) },
-                { "deck_monsters", new Dictionary<string, object>() },
-                { "assist_monster", attack.assistMonster },
-                { "dragon", new Dictionary<string, object>() },
-            };
             // The guild battle's bonus (ResultDataHolder reads it as resources in a guild battle): none.
             Dictionary<string, object> result = battleResult(player);
             result["bonus"] = new Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } };

@@ -214,6 +214,7 @@ namespace GameServer
             if (found == null || found.key != Convert.ToString(param["battle_key"]) || match == null) return guildResult(resultNoBattle_g);
             found.started = true;
             GuildAttack attack = new GuildAttack { attacker = player, defender = FindPlayer(found.targetId), deckId = number(param, "deck_id"), startAt = now(), defenseData = found.defenseData, assistMonster = takeHelper(player, param, "assistant_id") };
+            attack.offenseData = offenseOf(player, guildDeckUnits(player, "guild_tournament", attack.deckId), attack.assistMonster);
             match.battle.attacks.Add(attack);
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", attack.RoomId } };
         }

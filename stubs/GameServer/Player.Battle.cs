@@ -29,6 +29,8 @@ namespace GameServer
             public Dictionary<string, object> defenseData;
             // The helper's monster the attack started with (empty: none).
             public Dictionary<string, object> assistMonster;
+            // The deck's monsters and anima the attack started with (Api.Battle.Units.cs; null: not started).
+            public Dictionary<string, object> units;
             public int revengeLogId;
             // Until when it locks the target's town (a PvP battle's; 0: a guild or league battle's, which lock none).
             public long lockUntil;
