@@ -360,7 +360,7 @@ public class GuildTests
 	// lends, breaks a building and retreats; the enemy attacks the player and takes two stars.
 	// A member who joins later, on another device, sees both attacks on the battle top (each side's stars and attacks
 	// made, of one member each: the sides hold as many) and watches the player's attack from the enemy's ship: its
-	// replay breaks the same building.
+	// replay shows the guild deck's monsters and breaks the same building.
 	[Fact]
 	public void GuildBattleEnteredByMemberSelectIsFoughtAndWatched()
 	{
@@ -402,6 +402,8 @@ public class GuildTests
 			Device.tap(Device.field<UIButton>(helpers.Right, "button_"));
 			Device.tap(Device.field<UIButton>(Device.open<HudRentalSelectView>(), "startButton_"));
 			Assert.True(EngineLoop.RunUntil(() => map.Battle.isBattling(), 60 * 20));
+			System.Collections.Generic.List<string> deck = Device.field<BattleHudCommandList>(HudMain.Instance.Battle, "commandList_").UserDeck.getMonsterIds();
+			Assert.NotEmpty(deck);
 			Device.tapMap(weakest.transform.position + new Vector3(-150f, 0f, -150f));
 			Assert.True(EngineLoop.RunUntil(() => weakest.IsDead, 60 * 30));
 			BattleResultMain result = Device.retreat();
@@ -428,6 +430,9 @@ public class GuildTests
 			map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
 			PoliticBuilding replayed = map.BuildingManager.getByUserBuildingId(broken);
+			// The replay's cards are the guild deck's monsters the attack fought with.
+			BattleHudCommandList replayCards = Device.field<BattleHudCommandList>(HudMain.Instance.Battle, "commandList_");
+			Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.SequenceEqual(deck, replayCards.UserDeck.getMonsterIds()), 60 * 10));
 			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
 			Assert.Empty(device.Exceptions);
 		}
