@@ -64,8 +64,8 @@ namespace GameServer
                 {
                     Dictionary<string, object> lent = lentTo(log, player.userId, offense);
                     if (lent == null) continue;
-                    // The player it helped (target_id, its profile) and the lent monster as the entry's helper; nothing
-                    // gained.
+                    // The player it helped (target_id, its profile), the attack's units with the lent monster as the
+                    // entry's helper; nothing gained (no resources, no score).
                     string helpedId = offense ? log.attackerId : log.defenderId;
                     Dictionary<string, object> entry = logEntry(log, helpedId, false);
                     entry.Remove("id");
