@@ -64,15 +64,15 @@ namespace GameServer
                 {
                     Dictionary<string, object> lent = lentTo(log, player.userId, offense);
                     if (lent == null) continue;
-                    // The player it helped (target_id, its profile) and the lent monster as the entry's helper; nothing
-                    // gained.
+                    // The player it helped (target_id, its profile), the attack's units with the lent monster as the
+                    // entry's helper; nothing gained (no resources, no score).
                     string helpedId = offense ? log.attackerId : log.defenderId;
                     Dictionary<string, object> entry = logEntry(log, helpedId, false);
                     entry.Remove("id");
                     entry["log_id"] = log.id;
                     entry["target_id"] = int.Parse(helpedId);
-                    entry["get_gold"] = entry["get_mana"] = entry["get_gran"] = 0;
-                    entry["units"] = new Dictionary<string, object> { { "deck_monsters", new Dictionary<string, object>() }, { "assist_monster", lent } };
+                    entry["get_gold"] = entry["get_mana"] = entry["get_gran"] = entry["changed_battle_score"] = 0;
+                    ((Dictionary<string, object>)entry["units"])["assist_monster"] = lent;
                     logs[logs.Count.ToString()] = entry;
                 }
             }
