@@ -723,6 +723,29 @@ static class Placeholders
 		});
 		// The battle's result (its result minute): both guilds' stars and battles, the own guild's experience, the rewards.
 		prefab("guildBattleResultWindow", typeof(GuildBattleResultWindow));
+		// The battle's detail (the top's detail button): its tabs bring in their panels, held by its panel manager: the
+		// status (two pages, the experience and the attacks, turned by its gauge's arrows), the log (a row an attack, its
+		// replay button), both guilds' member lists (a row a guildMemberObject).
+		Program.PartCounts["GuildBattleStatus.statusPages_"] = 2;
+		prefab("guildBattleDetailView", () =>
+		{
+			GameObject view = wired("guildBattleDetailView", typeof(GuildBattleDetailView));
+			GuildBattleDetailView detail = view.GetComponent<GuildBattleDetailView>();
+			foreach (string[] panel in new[] { new[] { "statusPanel_", "status_" }, new[] { "logPanel_", "log_" }, new[] { "ownGuildListPanel_", "ownGuildList_" }, new[] { "enemyGuildListPanel_", "enemyGuildList_" } })
+			{
+				part(detail, panel[0]).transform.parent = part(detail, "panelManager_").transform;
+				part(detail, panel[1]).transform.parent.parent = part(detail, panel[0]).transform;
+				if (panel[1] != "status_") set(part(part(detail, panel[1]).GetComponent<MonoBehaviour>(), "slider_").GetComponent<ScrollListSlider>(), "list_", part(part(detail, panel[1]).GetComponent<MonoBehaviour>(), "scrollList_").GetComponent<UIScrollList>());
+			}
+			GuildBattleStatus status = part(detail, "status_").GetComponent<GuildBattleStatus>();
+			part(status, "expStatus_").transform.parent.parent = parts(status, "statusPages_")[0].transform;
+			part(status, "battleStatus_").transform.parent.parent = parts(status, "statusPages_")[1].transform;
+			indexGauge gauge = part(status, "indexGauge_").GetComponent<indexGauge>();
+			invokes(part(gauge, "leftArrow_"), gauge, "pushLeftButton");
+			invokes(part(gauge, "rightArrow_"), gauge, "pushRightButton");
+			return viewable(view);
+		});
+		prefab("guildBattleIndividualLogItem", typeof(GuildBattleIndividualLogItem), typeof(UIListItemContainer));
 		prefab("guildTournamentTable", () => viewable(wired("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel))));
 		prefab("gvgStatus", typeof(PackedSprite));
 		prefab("gvgPreBanner", typeof(UIButton));

@@ -357,10 +357,10 @@ public class GuildTests
 	// makes a guild of ten members and, from the battle's petition screen, enters them by member select, which matches
 	// the two guilds. Once the stand-by (guild_battle_time) is over, the player sets a guild deck of each of the two from
 	// the battle top, attacks the enemy's ship (its window, the attack's confirmation) with the monster a guild member
-	// lends, breaks a building and retreats; the enemy attacks the player and takes two stars.
-	// A member who joins later, on another device, sees both attacks on the battle top (each side's stars and attacks
-	// made, of one member each: the sides hold as many) and watches the player's attack from the enemy's ship: its
-	// replay breaks the same building.
+	// lends, breaks a building and retreats; the enemy attacks the player twice (two stars, then one).
+	// A member who joins later, on another device, sees the attacks on the battle top (each side's stars and attacks
+	// made, of one member each: the sides hold as many) and in its detail, and watches the player's attack from the
+	// enemy's ship: its replay breaks the same building.
 	[Fact]
 	public void GuildBattleEnteredByMemberSelectIsFoughtAndWatched()
 	{
@@ -413,6 +413,9 @@ public class GuildTests
 			Hashtable target = enemy.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(UserDataHolder.Own.UserId));
 			enemy.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 1);
 			enemy.Call("guild_battle/user_battle_finish", "battle_key", target["battle_key"], "stars", 2, "result_ratio", 60, "replay", new byte[0]);
+			target = enemy.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(UserDataHolder.Own.UserId));
+			enemy.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 2);
+			enemy.Call("guild_battle/user_battle_finish", "battle_key", target["battle_key"], "stars", 1, "result_ratio", 30, "replay", new byte[0]);
 
 			string broken = weakest.UserBuildingId;
 			Assert.True(device.BootOtherDevice());
@@ -423,7 +426,28 @@ public class GuildTests
 			GuildBattleTopMain top = battleTop();
 			string[] shown = null;
 			Assert.True(EngineLoop.RunUntil(() => (shown = System.Array.ConvertAll(new[] { "memberGuildScore_", "memberGuildAttackTimes", "enemyGuildScore_", "enemyGuildAttackTimes" }, f => Device.field<SpriteText>(top, f).Text))[3].Length > 0 && shown[3][0] != '-', 60 * 10));
-			Assert.Equal(new[] { guild.battle.attacks[0].stars + "", "1/2", "2", "1/2" }, shown);
+			Assert.Equal(new[] { guild.battle.attacks[0].stars + "", "1/2", "2", "2/2" }, shown);
+			// The detail's status tab, turned to its attacks' page, shows each side's attacks, wins, best counts (the best
+			// attack on each member of the other side) and averages; its log lists the attacks newest first; back to the top.
+			Device.tap(Device.field<UIButton>(top, "detailed_"));
+			GuildBattleDetailView detail = null;
+			Assert.True(EngineLoop.RunUntil(() => (detail = Device.open<GuildBattleDetailView>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			GuildBattleStatus status = Device.field<GuildBattleStatus>(detail, "status_");
+			Device.tap(Device.field<UIButton>(Device.field<indexGauge>(status, "indexGauge_"), "rightArrow_"));
+			GuildBattleBattleStatus attacks = Device.field<GuildBattleBattleStatus>(status, "battleStatus_");
+			Assert.True(attacks.gameObject.activeInHierarchy);
+			System.Func<string, string[]> counts = side => System.Array.ConvertAll(new[] { "totalBattleCountText_", "winCountText_", "medalAverageText_", "star3Text_", "star2Text_", "star1Text_", "star0Text_" }, f => ((SpriteText)Device.field(Device.field(attacks, side), f)).Text);
+			Assert.Equal(new[] { "2", "2", "1.5", "0", "1", "0", "0" }, counts("enemyObjects_"));
+			int own = guild.battle.attacks[0].stars;
+			Assert.Equal(new[] { "1", own > 0 ? "1" : "0", own + "", own == 3 ? "1" : "0", own == 2 ? "1" : "0", own == 1 ? "1" : "0", own > 0 ? "0" : "1" }, counts("ownObjects_"));
+			Device.tap(Device.field<UIPanelTab>(detail, "tab2_"));
+			GuildBattleIndividualLogItem[] rows = null;
+			Assert.True(EngineLoop.RunUntil(() => (rows = Device.field<GuildBattleIndividualLogList>(detail, "log_").GetComponentsInChildren<GuildBattleIndividualLogItem>()).Length == 3, 60 * 10));
+			Assert.Equal(new[] { enemy.UserId, enemy.UserId, guild.battle.attacks[0].attacker.userId }, System.Array.ConvertAll(rows, r => ((GuildBattleIndividualLog)Device.field(r, "log_")).AtkUserId.ToString()));
+			Device.tap(Device.field<UIPanelTab>(detail, "tab4_"));
+			Assert.Equal(enemy.UserId, Device.field<GuildBattleMemberList>(detail, "enemyGuildList_").GetComponentInChildren<GuildMemberObject>().Info.UserId.ToString());
+			Device.backKey();
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() == top && top.gameObject.activeInHierarchy && Device.field<UIButton>(top, "detailed_").gameObject.activeInHierarchy && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
 			map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));

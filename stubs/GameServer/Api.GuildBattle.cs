@@ -274,6 +274,7 @@ namespace GameServer
             if (attack == null) return guildResult(resultNoBattle_g);
             player.pvpBattle = null;
             attack.finished = true;
+            attack.finishAt = now();
             attack.stars = number(param, "stars");
             attack.ratio = (int)Math.Round(Convert.ToDouble(param["result_ratio"]));
             attack.replay = param["replay"] as byte[];
@@ -439,7 +440,7 @@ namespace GameServer
                     };
                 }
             }
-            return new Dictionary<string, object> { { "supports", supports } };
+            return new Dictionary<string, object> { { "result", resultSuccess_g }, { "supports", supports } };
         }
 
         // The player lends a monster (support of this type to this viewer), in place of one given before.
@@ -487,13 +488,27 @@ namespace GameServer
         [Call("guild_battle/set_support_my_monsters")]
         Dictionary<string, object> guildBattleSetSupportMyMonsters(Player player, Dictionary<string, object> param)
         {
-            return guildSetSupport(player, "guild_battle", supportDefence_g, int.Parse(player.userId), number(param, "user_monster_id"));
+            return guildSetMyDefence(player, "guild_battle", param);
         }
 
         [Call("guild_tournament/set_support_my_monsters")]
         Dictionary<string, object> guildTournamentSetSupportMyMonsters(Player player, Dictionary<string, object> param)
         {
-            return guildSetSupport(player, "guild_tournament", supportDefence_g, int.Parse(player.userId), number(param, "user_monster_id"));
+            return guildSetMyDefence(player, "guild_tournament", param);
+        }
+
+        // The player's own monster defends its ship (its support of itself), paid at its rarity's monster_defence_cost
+        // row as the client prices it (SummonMonsterGuildDefenseUI); a monster not held or a price beyond the money held
+        // is refused. The reply holds the money held.
+        Dictionary<string, object> guildSetMyDefence(Player player, string group, Dictionary<string, object> param)
+        {
+            Player.Monster monster;
+            if (memberGuild(player) == null || !player.monsters.TryGetValue(number(param, "user_monster_id"), out monster)) return guildResult(guildNotAllowed_g);
+            Dictionary<string, object> cost = Tables.Row("monster_defence_cost", ((int)Tables.Number("monster", monster.monsterId, "rare")).ToString());
+            if (cost != null && !player.Pay((string)cost["costType"], Convert.ToInt32(cost["costAmount"]))) return guildResult(guildNotAllowed_g);
+            Dictionary<string, object> reply = guildSetSupport(player, group, supportDefence_g, int.Parse(player.userId), monster.id);
+            reply["resources"] = player.Resources();
+            return reply;
         }
 
         // The player borrows a friend's monster (friend_id: a friend lending one, as the friend list shows it) for its

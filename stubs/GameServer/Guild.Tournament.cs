@@ -209,7 +209,7 @@ namespace GameServer
             return ratio;
         }
 
-        static List<GuildAttack> bestAttacks(GuildBattle battle, Guild guild)
+        internal static List<GuildAttack> bestAttacks(GuildBattle battle, Guild guild)
         {
             Dictionary<Player, GuildAttack> best = new Dictionary<Player, GuildAttack>();
             foreach (GuildAttack a in battle.attacks)

@@ -118,7 +118,20 @@ namespace GameServer
                 { "time", Time() },
                 { "own_guild", side(own == lower ? lower : upper, supporters, group) },
                 { "enemy_guild", side(own == lower ? upper : lower, supporters, group) },
+                { "logs", logs() },
             };
+        }
+
+        // The attacks finished (GuildBattleIndividualLog), by the order they started.
+        Dictionary<string, object> logs()
+        {
+            Dictionary<string, object> logs = new Dictionary<string, object>();
+            foreach (GuildAttack a in attacks.FindAll(a => a.finished)) logs[logs.Count.ToString()] = new Dictionary<string, object>
+            {
+                { "viewer_id", int.Parse(a.attacker.userId) }, { "deck", a.deckId }, { "defender_id", int.Parse(a.defender.userId) }, { "stars", a.stars },
+                { "result_ratio", a.ratio }, { "start_time", a.startAt }, { "finish_time", a.finishAt }, { "is_replay", a.replay != null },
+            };
+            return logs;
         }
 
         // A side: the guild with its members who fight and the stars and attacks (won: a star or more) its members took.
@@ -137,7 +150,19 @@ namespace GameServer
             List<GuildAttack> made = attacks.FindAll(a => a.finished && a.attacker.guildId == guild.id);
             int won = made.FindAll(a => a.stars > 0).Count;
             info["attack_info"] = new Dictionary<string, object> { { "total_attack", made.Count }, { "win", won }, { "lose", made.Count - won } };
+            // The other side's members by the best attack taken on each (3, 2 or 1 stars), and the attacks' averages
+            // (stars, destruction ratio, seconds from start to finish), to a tenth.
+            List<GuildAttack> best = GuildBattleResult.bestAttacks(this, guild);
+            info["best_count"] = new Dictionary<string, object> { { "star_3", best.FindAll(a => a.stars == 3).Count }, { "star_2", best.FindAll(a => a.stars == 2).Count }, { "star_1", best.FindAll(a => a.stars == 1).Count } };
+            info["average"] = new Dictionary<string, object> { { "stars", average(made, a => a.stars) }, { "ratio", average(made, a => a.ratio) }, { "second", average(made, a => a.finishAt - a.startAt) } };
             return info;
+        }
+
+        static double average(List<GuildAttack> made, System.Func<GuildAttack, long> value)
+        {
+            long sum = 0;
+            foreach (GuildAttack a in made) sum += value(a);
+            return made.Count == 0 ? 0 : System.Math.Round((double)sum / made.Count, 1);
         }
 
         // The members a guild fights with in the battle of its group ("guild_battle": the ones it entered;
@@ -193,6 +218,13 @@ namespace GameServer
                 entry["max_start_at"] = best.startAt;
             }
             List<GuildAttack> made = attacks.FindAll(a => a.attacker == m);
+            // Its two attacks' targets (none: no name), the stars its attacks took, the attacks on it and those it held off.
+            entry["target_name_1"] = entry["target_name_2"] = string.Empty;
+            int stars = 0;
+            foreach (GuildAttack a in made) stars += a.finished ? a.stars : 0;
+            entry["stars"] = stars;
+            entry["defence"] = attacks.FindAll(a => a.defender == m && a.finished).Count;
+            entry["defence_win"] = attacks.FindAll(a => a.defender == m && a.finished && a.stars == 0).Count;
             for (int i = 0; i < made.Count; i++)
             {
                 entry["target_id_" + (i + 1)] = int.Parse(made[i].defender.userId);
@@ -221,6 +253,7 @@ namespace GameServer
         public Player defender;
         public int deckId;
         public long startAt;
+        public long finishAt;
         public bool finished;
         public int stars;
         public int ratio;
