@@ -746,6 +746,20 @@ static class Placeholders
 			return viewable(view);
 		});
 		prefab("guildBattleIndividualLogItem", typeof(GuildBattleIndividualLogItem), typeof(UIListItemContainer));
+		// A ship's defence slot (the own ship's: its own monster, paid as the maker's defender) and guild slot (another
+		// member's: the player's monster lent): a slot for the monster and its status.
+		prefab("summonMonsterGuildDefense", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterGuildDefense", typeof(SummonMonsterGuildDefenseUI)), 1);
+			labelled(part(page.GetComponent<SummonMonsterGuildDefenseUI>(), "statusView_"), typeof(SummonMonsterItemStatusView));
+			return page;
+		});
+		prefab("summonMonsterGuildReinforcement", () =>
+		{
+			GameObject page = slotGroups(wired("summonMonsterGuildReinforcement", typeof(SummonMonsterGuildReinforce)), 1);
+			labelled(part(page.GetComponent<SummonMonsterGuildReinforce>(), "statusView_"), typeof(SummonMonsterItemStatusView));
+			return page;
+		});
 		prefab("guildTournamentTable", () => viewable(wired("guildTournamentTable", typeof(GuildTournamentTableRoot), typeof(UIPanel))));
 		prefab("gvgStatus", typeof(PackedSprite));
 		prefab("gvgPreBanner", typeof(UIButton));

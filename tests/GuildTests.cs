@@ -290,14 +290,22 @@ public class GuildTests
 
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
 	// the battle the stand-in keeps, in its stand-by, against the other guild. In the stand-by the player borrows a
-	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), opens the deck
-	// setting, and visits the enemy member's town from its ship.
+	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), sets its own
+	// monster in the ship's defence slot (the maker upgraded to grade 2 first), opens the deck setting, and visits the
+	// enemy member's town from its ship.
 	[Fact]
 	public void MatchedGuildsBattleTopLendsAFriendsMonsterAndVisitsTheEnemysTown()
 	{
 		using (Device device = new Device())
 		{
 			Assert.True(Device.BootToTown());
+			// The monster maker at grade 2, which lets its defender (and the ship's) be set.
+			PoliticBuilding maker = ServiceLocator<PoliticMap>.Instance.BuildingManager.MonsterMaker;
+			ServiceLocator<PoliticMap>.Instance.Edit.focus(maker, true);
+			Device.tapBuildingButton("Upgrade");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+			Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
+			Assert.True(EngineLoop.RunUntil(() => maker.CurGrade == 2 && !maker.IsWaitingWebApi, 60 * 40));
 			Device.createGuild("Night Owls");
 			Device.home();
 			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
@@ -336,6 +344,23 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => friend.guildSupports["guild_battle"].Exists(s => s.type == 2 && s.viewerId.ToString() == own.userId), 60 * 10));
 			Assert.Equal(mana - 100, own.mana);
 			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(friendSlot, "rein_").activeSelf, 60 * 10));
+			// Its defence slot opens the own monsters: one set there is paid as the maker's defender and shows on the ship.
+			SummonMonsterItemStatusViewGuidBattle defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "defenseMonsterStatus_");
+			Device.tap(Device.field<SummonMonsterScrollItemSlot>(defence, "slot_").GetComponent<UIButton>());
+			SummonMonsterGuildDefenseUI page = null;
+			Assert.True(EngineLoop.RunUntil(() => (page = Device.open<SummonMonsterGuildDefenseUI>()) != null && Device.field(Device.field(page, "decideButton_"), "inputDelegate") != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			object slot = ((System.Array)Device.field(page, "groups_")).GetValue(0);
+			Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+			Device.tap(Device.field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(3)).GetComponent<UIButton>());
+			Device.tap((UIButton)Device.field(Device.field(slot, "SlotMenu"), "button_"));
+			Device.tap(Device.field<UIButton>(page, "decideButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+			Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 3 && s.monsterId == 3) && UserDataHolder.Own.Status.WalletMana.Value == own.mana, 60 * 10));
+			Assert.Equal(mana - 150, own.mana);
+			Device.backKey();
+			defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "defenseMonsterStatus_");
+			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(defence, "rein_").activeSelf, 60 * 10));
 			Device.backKey();
 			// The deck setting opens with the friend's monster on the ship.
 			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "deckSetting_"));
