@@ -737,6 +737,7 @@ static class Placeholders
 				part(detail, panel[1]).transform.parent.parent = part(detail, panel[0]).transform;
 				if (panel[1] != "status_") set(part(part(detail, panel[1]).GetComponent<MonoBehaviour>(), "slider_").GetComponent<ScrollListSlider>(), "list_", part(part(detail, panel[1]).GetComponent<MonoBehaviour>(), "scrollList_").GetComponent<UIScrollList>());
 			}
+			foreach (string tab in new[] { "tab1_", "tab2_", "tab3_", "tab4_" }) part(detail, tab).GetComponent<UIPanelTab>().panelManager = part(detail, "panelManager_").GetComponent<UIPanelManager>();
 			GuildBattleStatus status = part(detail, "status_").GetComponent<GuildBattleStatus>();
 			part(status, "expStatus_").transform.parent.parent = parts(status, "statusPages_")[0].transform;
 			part(status, "battleStatus_").transform.parent.parent = parts(status, "statusPages_")[1].transform;

@@ -466,6 +466,7 @@ public class GuildTests
 			int own = guild.battle.attacks[0].stars;
 			Assert.Equal(new[] { "1", own > 0 ? "1" : "0", own + "", own == 3 ? "1" : "0", own == 2 ? "1" : "0", own == 1 ? "1" : "0", own > 0 ? "0" : "1" }, counts("ownObjects_"));
 			Device.tap(Device.field<UIPanelTab>(detail, "tab2_"));
+			Assert.False(Device.field<UIPanel>(detail, "statusPanel_").gameObject.activeSelf);
 			GuildBattleIndividualLogItem[] rows = null;
 			Assert.True(EngineLoop.RunUntil(() => (rows = Device.field<GuildBattleIndividualLogList>(detail, "log_").GetComponentsInChildren<GuildBattleIndividualLogItem>()).Length == 3, 60 * 10));
 			Assert.Equal(new[] { enemy.UserId, enemy.UserId, guild.battle.attacks[0].attacker.userId }, System.Array.ConvertAll(rows, r => ((GuildBattleIndividualLog)Device.field(r, "log_")).AtkUserId.ToString()));
