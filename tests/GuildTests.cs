@@ -290,14 +290,22 @@ public class GuildTests
 
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
 	// the battle the stand-in keeps, in its stand-by, against the other guild. In the stand-by the player borrows a
-	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), opens the deck
-	// setting, and visits the enemy member's town from its ship.
+	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), sets its own
+	// monster in the ship's defence slot (the maker upgraded to grade 2 first), opens the deck setting, and visits the
+	// enemy member's town from its ship.
 	[Fact]
 	public void MatchedGuildsBattleTopLendsAFriendsMonsterAndVisitsTheEnemysTown()
 	{
 		using (Device device = new Device())
 		{
 			Assert.True(Device.BootToTown());
+			// The monster maker at grade 2, which lets its defender (and the ship's) be set.
+			PoliticBuilding maker = ServiceLocator<PoliticMap>.Instance.BuildingManager.MonsterMaker;
+			ServiceLocator<PoliticMap>.Instance.Edit.focus(maker, true);
+			Device.tapBuildingButton("Upgrade");
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentPowerupBuilding>() != null, 60));
+			Device.tap(Device.open<commonWindow_ContentPowerupBuilding>(), "upgradeButton_");
+			Assert.True(EngineLoop.RunUntil(() => maker.CurGrade == 2 && !maker.IsWaitingWebApi, 60 * 40));
 			Device.createGuild("Night Owls");
 			Device.home();
 			GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.UserId);
@@ -336,6 +344,23 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => friend.guildSupports["guild_battle"].Exists(s => s.type == 2 && s.viewerId.ToString() == own.userId), 60 * 10));
 			Assert.Equal(mana - 100, own.mana);
 			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(friendSlot, "rein_").activeSelf, 60 * 10));
+			// Its defence slot opens the own monsters: one set there is paid as the maker's defender and shows on the ship.
+			SummonMonsterItemStatusViewGuidBattle defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "defenseMonsterStatus_");
+			Device.tap(Device.field<SummonMonsterScrollItemSlot>(defence, "slot_").GetComponent<UIButton>());
+			SummonMonsterGuildDefenseUI page = null;
+			Assert.True(EngineLoop.RunUntil(() => (page = Device.open<SummonMonsterGuildDefenseUI>()) != null && Device.field(Device.field(page, "decideButton_"), "inputDelegate") != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			object slot = ((System.Array)Device.field(page, "groups_")).GetValue(0);
+			Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+			Device.tap(Device.field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(3)).GetComponent<UIButton>());
+			Device.tap((UIButton)Device.field(Device.field(slot, "SlotMenu"), "button_"));
+			Device.tap(Device.field<UIButton>(page, "decideButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+			Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 3 && s.monsterId == 3) && UserDataHolder.Own.Status.WalletMana.Value == own.mana, 60 * 10));
+			Assert.Equal(mana - 150, own.mana);
+			Device.backKey();
+			defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "defenseMonsterStatus_");
+			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(defence, "rein_").activeSelf, 60 * 10));
 			Device.backKey();
 			// The deck setting opens with the friend's monster on the ship.
 			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "deckSetting_"));
@@ -358,10 +383,10 @@ public class GuildTests
 	// the two guilds, and the petition's battle button opens the battle top. Once the stand-by (guild_battle_time) is
 	// over, the player sets a guild deck of each of the two from the battle top, attacks the enemy's ship (its window,
 	// the attack's confirmation) with the monster a guild member lends, breaks a building and retreats; the enemy
-	// attacks the player and takes two stars.
-	// A member who joins later, on another device, sees both attacks on the battle top (each side's stars and attacks
-	// made, of one member each: the sides hold as many) and watches the player's attack from the enemy's ship: its
-	// replay shows the guild deck's monsters and breaks the same building.
+	// attacks the player twice (two stars, then one).
+	// A member who joins later, on another device, sees the attacks on the battle top (each side's stars and attacks
+	// made, of one member each: the sides hold as many) and in its detail, and watches the player's attack from the
+	// enemy's ship: its replay shows the guild deck's monsters and breaks the same building.
 	[Fact]
 	public void GuildBattleEnteredByMemberSelectIsFoughtAndWatched()
 	{
@@ -421,6 +446,9 @@ public class GuildTests
 			Hashtable target = enemy.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(UserDataHolder.Own.UserId));
 			enemy.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 1);
 			enemy.Call("guild_battle/user_battle_finish", "battle_key", target["battle_key"], "stars", 2, "result_ratio", 60, "replay", new byte[0]);
+			target = enemy.Call("guild_battle/user_battle_set_target_data", "enemy_id", int.Parse(UserDataHolder.Own.UserId));
+			enemy.Call("guild_battle/user_battle_start", "battle_key", target["battle_key"], "deck_id", 2);
+			enemy.Call("guild_battle/user_battle_finish", "battle_key", target["battle_key"], "stars", 1, "result_ratio", 30, "replay", new byte[0]);
 
 			string broken = weakest.UserBuildingId;
 			Assert.True(device.BootOtherDevice());
@@ -431,7 +459,29 @@ public class GuildTests
 			GuildBattleTopMain top = battleTop();
 			string[] shown = null;
 			Assert.True(EngineLoop.RunUntil(() => (shown = System.Array.ConvertAll(new[] { "memberGuildScore_", "memberGuildAttackTimes", "enemyGuildScore_", "enemyGuildAttackTimes" }, f => Device.field<SpriteText>(top, f).Text))[3].Length > 0 && shown[3][0] != '-', 60 * 10));
-			Assert.Equal(new[] { guild.battle.attacks[0].stars + "", "1/2", "2", "1/2" }, shown);
+			Assert.Equal(new[] { guild.battle.attacks[0].stars + "", "1/2", "2", "2/2" }, shown);
+			// The detail's status tab, turned to its attacks' page, shows each side's attacks, wins, best counts (the best
+			// attack on each member of the other side) and averages; its log lists the attacks newest first; back to the top.
+			Device.tap(Device.field<UIButton>(top, "detailed_"));
+			GuildBattleDetailView detail = null;
+			Assert.True(EngineLoop.RunUntil(() => (detail = Device.open<GuildBattleDetailView>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			GuildBattleStatus status = Device.field<GuildBattleStatus>(detail, "status_");
+			Device.tap(Device.field<UIButton>(Device.field<indexGauge>(status, "indexGauge_"), "rightArrow_"));
+			GuildBattleBattleStatus attacks = Device.field<GuildBattleBattleStatus>(status, "battleStatus_");
+			Assert.True(attacks.gameObject.activeInHierarchy);
+			System.Func<string, string[]> counts = side => System.Array.ConvertAll(new[] { "totalBattleCountText_", "winCountText_", "medalAverageText_", "star3Text_", "star2Text_", "star1Text_", "star0Text_" }, f => ((SpriteText)Device.field(Device.field(attacks, side), f)).Text);
+			Assert.Equal(new[] { "2", "2", "1.5", "0", "1", "0", "0" }, counts("enemyObjects_"));
+			int own = guild.battle.attacks[0].stars;
+			Assert.Equal(new[] { "1", own > 0 ? "1" : "0", own + "", own == 3 ? "1" : "0", own == 2 ? "1" : "0", own == 1 ? "1" : "0", own > 0 ? "0" : "1" }, counts("ownObjects_"));
+			Device.tap(Device.field<UIPanelTab>(detail, "tab2_"));
+			Assert.False(Device.field<UIPanel>(detail, "statusPanel_").gameObject.activeSelf);
+			GuildBattleIndividualLogItem[] rows = null;
+			Assert.True(EngineLoop.RunUntil(() => (rows = Device.field<GuildBattleIndividualLogList>(detail, "log_").GetComponentsInChildren<GuildBattleIndividualLogItem>()).Length == 3, 60 * 10));
+			Assert.Equal(new[] { enemy.UserId, enemy.UserId, guild.battle.attacks[0].attacker.userId }, System.Array.ConvertAll(rows, r => ((GuildBattleIndividualLog)Device.field(r, "log_")).AtkUserId.ToString()));
+			Device.tap(Device.field<UIPanelTab>(detail, "tab4_"));
+			Assert.Equal(enemy.UserId, Device.field<GuildBattleMemberList>(detail, "enemyGuildList_").GetComponentInChildren<GuildMemberObject>().Info.UserId.ToString());
+			Device.backKey();
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() == top && top.gameObject.activeInHierarchy && Device.field<UIButton>(top, "detailed_").gameObject.activeInHierarchy && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
 			map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && map.BuildingManager.getByUserBuildingId(broken) != null, 60 * 20));
