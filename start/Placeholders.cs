@@ -521,6 +521,45 @@ static class Placeholders
 		prefab("itemIcon", typeof(itemObject), typeof(SimpleSprite));
 		prefab("loginOneTimeWindow", typeof(LoginOneTimeWindow));
 		prefab("loginCampaignStampWindow", typeof(LoginCampaignStampWindow));
+		// A later town entry's reports (EditStateInit.report, rentalReport): the defence report (its confirm button, its
+		// score on the button of its title) and its rows (their time on the button of its title), the lent monsters' report
+		// (its OK on the button of its label, its inbox button), the resources' confirmation (its button) and the talking
+		// character they show, its animator under "Scale/Animation".
+		prefab("battleReport", () =>
+		{
+			GameObject window = wired("battleReport", typeof(BattleReport));
+			BattleReport report = window.GetComponent<BattleReport>();
+			part(report, "trophy_").transform.parent.gameObject.AddComponent<UIButton>();
+			invoking(part(report, "button_").GetComponent<UIButton>(), report, "onButton");
+			return window;
+		});
+		prefab("battleReportLog", () =>
+		{
+			GameObject row = wired("battleReportLog", typeof(BattleReportItem));
+			part(row.GetComponent<BattleReportItem>(), "time_").transform.parent.gameObject.AddComponent<UIButton>();
+			return row;
+		});
+		prefab("rentalReport", () =>
+		{
+			GameObject window = wired("rentalReport", typeof(RentalReport));
+			RentalReport report = window.GetComponent<RentalReport>();
+			invoking(collider(part(report, "btnLabel_").transform.parent.gameObject).AddComponent<UIButton>(), report, "toBackButton");
+			invoking(part(report, "inboxBtn_").GetComponent<UIButton>(), report, "toInbox");
+			return window;
+		});
+		prefab("rewardConfirmation", () =>
+		{
+			GameObject window = wired("rewardConfirmation", typeof(RewardConfirmation));
+			invoking(part(window.GetComponent<RewardConfirmation>(), "button_").GetComponent<UIButton>(), window.GetComponent<RewardConfirmation>(), "onButton");
+			return window;
+		});
+		prefab("talker_01", () =>
+		{
+			GameObject talker = Program.prefab("talker_01");
+			named(talker, "Scale");
+			child(talker.transform.Find("Scale").gameObject, "Animation", typeof(Animator), typeof(TalkerAnimEventCaller));
+			return talker;
+		});
 		// The town's stage bundle (PoliticStageBackground): ground, shadow, lawn texture and its mask.
 		bundle("map1_001", "map1_001_1", () => new GameObject("map1_001_1"));
 		bundle("map1_001", "map1_001_2", () => new GameObject("map1_001_2"));
@@ -1001,6 +1040,9 @@ static class Placeholders
 		});
 		prefab("profilePointPanel", typeof(ProfilePointPanel));
 		prefab("profilePvPPointPanel", typeof(ProfilePointPanel));
+		// The profile's achievements panel: a pair of rows, each an achievement reached.
+		prefab("miniMissionPair", typeof(miniMissionPair));
+		prefab("miniachievementItem", typeof(AchievementItem));
 
 		// The shop (HudPolitic.toShop): its top menu and category tiles, the category screen (ShopRoot).
 		prefab("shopTopMenu", typeof(ShopTopMenu));

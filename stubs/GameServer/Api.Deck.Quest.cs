@@ -64,11 +64,12 @@ namespace GameServer
             return new Dictionary<string, object> { { "result", 0 }, { "resources", player.Resources() } };
         }
 
-        // The helper's monster a battle starts with, when its helper (helperKey's id) is the one chosen; the choice is
-        // used up. Empty: none.
-        static Dictionary<string, object> takeHelper(Player player, Dictionary<string, object> param, string helperKey)
+        // The helper's monster a battle starts with, when its helper (helperKey's id) is the one chosen (its lend is told
+        // to the helper at its next town entry); the choice is used up. Empty: none.
+        Dictionary<string, object> takeHelper(Player player, Dictionary<string, object> param, string helperKey)
         {
             bool chosen = player.helperId != null && param.ContainsKey(helperKey) && Convert.ToString(param[helperKey]) == player.helperId;
+            if (chosen && FindPlayer(player.helperId) != null) FindPlayer(player.helperId).ReportLent();
             Dictionary<string, object> monster = chosen ? player.helperMonster : new Dictionary<string, object>();
             player.helperId = null;
             player.helperMonster = null;

@@ -58,12 +58,21 @@ namespace GameServer
         [Call("ranking/guild_score")]
         Dictionary<string, object> rankingGuildScore(Player player, Dictionary<string, object> param)
         {
-            // A guild's members (an applicant is none yet).
-            Func<Player, bool> member = p => p.HasGuild && p.guildAuthority != Player.GuildApplicant;
-            List<List<Player>> guilds = players_.Values.Where(member).GroupBy(p => p.guildId).Select(g => g.ToList())
+            string own = guildMember(player) ? player.guildId.ToString() : null;
+            return ranking(param, thisMonth(0), rankedGuilds(), own, guildRow);
+        }
+
+        // A guild's members (an applicant is none yet).
+        static bool guildMember(Player p)
+        {
+            return p.HasGuild && p.guildAuthority != Player.GuildApplicant;
+        }
+
+        // The guilds (each its members) ranked by their members' scores (ties by guild id).
+        List<List<Player>> rankedGuilds()
+        {
+            return players_.Values.Where(guildMember).GroupBy(p => p.guildId).Select(g => g.ToList())
                 .OrderByDescending(g => g.Sum(p => p.battleScore)).ThenBy(g => g[0].guildId).ToList();
-            string own = member(player) ? player.guildId.ToString() : null;
-            return ranking(param, thisMonth(0), guilds, own, guildRow);
         }
 
         [Call("ranking/guild_score_local")]

@@ -1,8 +1,9 @@
 // Stand-in for the game server: the profile calls of the user group: a player's profile as another player sees it
 // (user/get_profile) and as its own my page shows it (user/mypage), the self-introduction (user/set_introduction) and
 // the player's first name (user/set_name) and its rename (user/rename).
-// Rankings, achievements, decks and the hero are other groups' parts: a profile shows the player unranked, with no
-// achievement, no hero and its first deck empty (this server keeps no monsters in decks).
+// The profile's parts are read from the player's kept state: its guild with the guild's place in the guild ranking, its
+// first deck's monsters, its hero, the achievements it reached, its place in the player ranking and its row of the
+// league held now.
 using System;
 using System.Collections.Generic;
 
@@ -64,28 +65,47 @@ namespace GameServer
         }
 
         // The parts of a profile the profile screens read (ProfileWindow, MypageRoot).
-        static Dictionary<string, object> profilePage(Player player)
+        Dictionary<string, object> profilePage(Player player)
         {
             Dictionary<string, object> profile = player.Profile();
             profile["introduction"] = player.introduction;
             profile["renamed_count"] = player.renamedCount;
             profile["friend_count"] = player.friends.Count;
             profile["next_level_exp"] = Tables.Number("user_levelup", (player.level + 1).ToString(), "total_exp");
+            // Its guild (ProfileGuildPanel): the guild's level, members, policy and trophies, and its place in the guild
+            // ranking.
+            Guild guild = memberGuild(player);
+            Dictionary<string, object> guildInfo = new Dictionary<string, object>();
+            if (guild != null)
+            {
+                profile["guild_level"] = guild.level;
+                guildInfo = guild.Info();
+                guildInfo["ranking"] = rankedGuilds().FindIndex(g => g[0].guildId == guild.id) + 1;
+            }
+            // Its first deck (ProfileDeckPanel): each slot's monster by the slot's index.
+            Player.Deck deck = player.decks[1];
+            Dictionary<string, object> monsters = new Dictionary<string, object>();
+            for (int i = 0; i < deck.slots.Length; i++) if (player.monsters.ContainsKey(deck.slots[i])) monsters[i.ToString()] = player.monsters[deck.slots[i]].Fields();
+            // The achievements it reached (a level cleared or rewarded), as the achievement list sends them.
+            Dictionary<string, object> reached = new Dictionary<string, object>();
+            foreach (string id in achievementIds())
+            {
+                Player.Achievement a = player.FindAchievement(id);
+                if (a.level > 1 || achievementState(id, a) != achievementNone_g) reached[id] = achievementRow(id, a);
+            }
+            // Its row of the league held now, when it is a member.
+            int openId = leagueOpenId(now());
+            int leagueRankOf = leagueRank(openId, player);
             return new Dictionary<string, object>
             {
                 { "profile", profile },
-                { "guild_info", new Dictionary<string, object>() },
-                { "decks", new Dictionary<string, object> { { "1", new Dictionary<string, object> { { "name", string.Empty }, { "monsters", new Dictionary<string, object>() } } } } },
-                { "now_dragon_id", "0" },
-                { "achievements", new Dictionary<string, object>() },
-                { "personalRanking", new Dictionary<string, object>
-                    {
-                        { "myRank", new Dictionary<string, object> { { "rank", -1 }, { "id", int.Parse(player.userId) } } },
-                        { "rankers", new Dictionary<string, object>() },
-                        { "span", new Dictionary<string, object> { { "startDate", 0 }, { "endDate", 0 } } },
-                    }
-                },
-                { "miniRanking", new Dictionary<string, object>() },
+                { "guild_info", guildInfo },
+                { "decks", new Dictionary<string, object> { { "1", new Dictionary<string, object> { { "name", deck.name }, { "monsters", monsters } } } } },
+                { "now_dragon_id", player.nowDragonId },
+                { "achievements", new Dictionary<string, object> { { "user_achievements", reached } } },
+                // Its place in the player ranking of this month, with its first three.
+                { "personalRanking", ranking(new Dictionary<string, object> { { "offset", 0 }, { "limit", 3 } }, thisMonth(0), rankedPlayers(players_.Values), player.userId, playerRow) },
+                { "miniRanking", leagueRankOf > 0 ? leagueRow(openId, player, leagueRankOf, player) : new Dictionary<string, object>() },
                 { "masters_stage", new Dictionary<string, object>() },
             };
         }
