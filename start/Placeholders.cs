@@ -398,6 +398,8 @@ static class Placeholders
 		// Array parts the code fills one a button or entry.
 		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
 		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
+		// A deck's six slots on the profile.
+		Program.PartCounts["ProfileDeckPanel.deckEmptyIcons_"] = 6;
 		// A week of login stamps.
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
@@ -1036,6 +1038,13 @@ static class Placeholders
 			part(user, "userExp_").AddComponent<BTButton>();
 			Component guild = part(profile, "guildPanel_").GetComponent<ProfileGuildPanel>();
 			foreach (string label in new[] { "guildMemberNum_", "guildType_", "guildTrophy_", "guildRanking_" }) part(guild, label).transform.parent.gameObject.AddComponent<UIButton>();
+			// The deck panel's slots: each drawn, a button that opens its monster's detail.
+			foreach (GameObject slot in parts(part(profile, "deckPanel_").GetComponent<ProfileDeckPanel>(), "deckEmptyIcons_"))
+			{
+				slot.AddComponent<MeshRenderer>();
+				collider(slot).AddComponent<UIButton>();
+				slot.AddComponent<summonToDetailButton>();
+			}
 			return root;
 		});
 		prefab("profilePointPanel", typeof(ProfilePointPanel));

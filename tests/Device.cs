@@ -124,6 +124,9 @@ public sealed class Device : IDisposable
             if (open<LoginStampWindow>() != null && (stampPlayed == null || stampPlayed())) tap(open<LoginStampMain>(), "button_");
             if (open<LoginOneTimeWindow>() != null) tap(open<LoginOneTimeWindow>(), "okBtn_");
             if (open<MiniRankingWindow>() != null) closeLeagueWindow();
+            // The town entry's reports of what happened while away, closed by their masks.
+            if (open<BattleReport>() != null) tap(open<BattleReport>().transform.Find("mask(Clone)").GetComponent<UIButton>());
+            if (open<RentalReport>() != null) tap(open<RentalReport>().transform.Find("mask(Clone)").GetComponent<UIButton>());
             return campaignClosed() && infomationClosed() && InTown && hudIdle;
         }, 60 * 60);
     }

@@ -33,4 +33,24 @@ public class ProfileRenameTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // The own profile (the HUD's my-page button) shows the player's first deck's monsters, its hero and its place in the
+    // player ranking, as the server keeps them.
+    [Fact]
+    public void MyPageShowsTheDeckHeroAndRankKept()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.tap(HudMain.Instance.Politic, "myPageButton_");
+            ProfileDeckPanel deck = null;
+            Assert.True(EngineLoop.RunUntil(() => (deck = Device.open<ProfileDeckPanel>()) != null && Device.field<System.Collections.IList>(deck, "monsterIcons_") != null, 60 * 10));
+            // The first deck's two monsters and the hero in use.
+            Assert.Equal(3, Device.field<System.Collections.IList>(deck, "monsterIcons_").Count);
+            Assert.False(Device.field<GameObject>(deck, "heroEmptyIcon_").activeSelf);
+            ProfilePointPanel rank = Device.field<ProfilePointPanel>(Device.open<ProfilePvpPanel>(), "userRankingPanel_");
+            Assert.Contains(rank.GetComponentsInChildren<SpriteText>(true), t => t.Text == "0");
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }

@@ -101,4 +101,48 @@ public class SessionKeeperTests
             Assert.Empty(device.Exceptions);
         }
     }
+
+    // Another player's attack on the town that took loot (its search, start and finish through the server stand-in's API):
+    // the next launch's town entry shows the defence report once, its row the attacker's, then the mana taken; the launch
+    // after shows none.
+    [Fact]
+    public void AttackOnTheTownIsReportedOnceAtTheNextLaunch()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.Player attacker = new Device.Player(device.Server);
+            attacker.Call("user/set_name", "name", "Raider");
+            System.Collections.Hashtable found = attacker.Call("battle/pvp/get_target");
+            attacker.Call("battle/pvp/start", "battle_key", found["battle_key"]);
+            attacker.Call("battle/pvp/finish", "battle_key", found["battle_key"], "stars", 1, "result_ratio", 0.5, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 100 }, { "mana", 50 }, { "gran", 0 } }, "replay", null);
+
+            device.StartAgain();
+            BattleReport report = null;
+            Assert.True(EngineLoop.RunUntil(() => (report = Device.open<BattleReport>()) != null, 60 * 60));
+            Assert.True(EngineLoop.RunUntil(() => Device.open<BattleReportItem>() != null, 60));
+            Assert.Equal("Raider", Device.part<TextMesh>(Device.open<BattleReportItem>(), "name_").text);
+            Device.tap(report, "button_");
+            RewardConfirmation mana = null;
+            Assert.True(EngineLoop.RunUntil(() => (mana = Device.open<RewardConfirmation>()) != null, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => Device.field<System.Collections.IList>(mana, "itemIconCache_") != null && Device.field<System.Collections.IList>(mana, "itemIconCache_").Count == 1, 60));
+            Device.tap(mana, "button_");
+            Assert.True(EngineLoop.RunUntil(() =>
+            {
+                if (Device.open<MiniRankingWindow>() != null) Device.closeLeagueWindow();
+                return Device.campaignClosed() && Device.infomationClosed() && Device.InTown;
+            }, 60 * 60));
+
+            bool shown = false;
+            device.StartAgain();
+            Assert.True(EngineLoop.RunUntil(() =>
+            {
+                shown |= Device.open<BattleReport>() != null;
+                if (Device.open<MiniRankingWindow>() != null) Device.closeLeagueWindow();
+                return Device.campaignClosed() && Device.infomationClosed() && Device.InTown;
+            }, 60 * 60));
+            Assert.False(shown);
+            Assert.Empty(device.Exceptions);
+        }
+    }
 }
