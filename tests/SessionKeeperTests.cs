@@ -92,9 +92,11 @@ public class SessionKeeperTests
             attacker.Call("battle/pvp/finish", "battle_key", found["battle_key"], "stars", 0, "result_ratio", 0.0, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } }, "replay", null);
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentOneButton>() != null, 60 * 30));
             Device.confirm();
+            // The town entry then reports the attack (its defence report, closed by its mask).
             Assert.True(EngineLoop.RunUntil(() =>
             {
                 if (Device.open<MiniRankingWindow>() != null) Device.closeLeagueWindow();
+                if (Device.open<BattleReport>() != null) Device.tap(Device.open<BattleReport>().transform.Find("mask(Clone)").GetComponent<UIButton>());
                 return Device.campaignClosed() && Device.infomationClosed() && Device.InTown;
             }, 60 * 60));
             Assert.Equal(PoliticMap.MapMode.Edit, map.Mode);
