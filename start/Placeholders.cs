@@ -398,6 +398,8 @@ static class Placeholders
 		// Array parts the code fills one a button or entry.
 		Program.PartCounts["HudSideGrandMenu.btnParents_"] = 13;
 		Program.PartCounts["HudSideGrandMenu.newmarks_"] = 13;
+		// A deck's six slots on the profile.
+		Program.PartCounts["ProfileDeckPanel.deckEmptyIcons_"] = 6;
 		// A week of login stamps.
 		Program.PartCounts["LoginStampWindow.itemsPos_"] = 7;
 		// One bar a preset colour of the time gauge.
@@ -521,6 +523,45 @@ static class Placeholders
 		prefab("itemIcon", typeof(itemObject), typeof(SimpleSprite));
 		prefab("loginOneTimeWindow", typeof(LoginOneTimeWindow));
 		prefab("loginCampaignStampWindow", typeof(LoginCampaignStampWindow));
+		// A later town entry's reports (EditStateInit.report, rentalReport): the defence report (its confirm button, its
+		// score on the button of its title) and its rows (their time on the button of its title), the lent monsters' report
+		// (its OK on the button of its label, its inbox button), the resources' confirmation (its button) and the talking
+		// character they show, its animator under "Scale/Animation".
+		prefab("battleReport", () =>
+		{
+			GameObject window = wired("battleReport", typeof(BattleReport));
+			BattleReport report = window.GetComponent<BattleReport>();
+			part(report, "trophy_").transform.parent.gameObject.AddComponent<UIButton>();
+			invoking(part(report, "button_").GetComponent<UIButton>(), report, "onButton");
+			return window;
+		});
+		prefab("battleReportLog", () =>
+		{
+			GameObject row = wired("battleReportLog", typeof(BattleReportItem));
+			part(row.GetComponent<BattleReportItem>(), "time_").transform.parent.gameObject.AddComponent<UIButton>();
+			return row;
+		});
+		prefab("rentalReport", () =>
+		{
+			GameObject window = wired("rentalReport", typeof(RentalReport));
+			RentalReport report = window.GetComponent<RentalReport>();
+			invoking(collider(part(report, "btnLabel_").transform.parent.gameObject).AddComponent<UIButton>(), report, "toBackButton");
+			invoking(part(report, "inboxBtn_").GetComponent<UIButton>(), report, "toInbox");
+			return window;
+		});
+		prefab("rewardConfirmation", () =>
+		{
+			GameObject window = wired("rewardConfirmation", typeof(RewardConfirmation));
+			invoking(part(window.GetComponent<RewardConfirmation>(), "button_").GetComponent<UIButton>(), window.GetComponent<RewardConfirmation>(), "onButton");
+			return window;
+		});
+		prefab("talker_01", () =>
+		{
+			GameObject talker = Program.prefab("talker_01");
+			named(talker, "Scale");
+			child(talker.transform.Find("Scale").gameObject, "Animation", typeof(Animator), typeof(TalkerAnimEventCaller));
+			return talker;
+		});
 		// The town's stage bundle (PoliticStageBackground): ground, shadow, lawn texture and its mask.
 		bundle("map1_001", "map1_001_1", () => new GameObject("map1_001_1"));
 		bundle("map1_001", "map1_001_2", () => new GameObject("map1_001_2"));
@@ -1047,10 +1088,20 @@ static class Placeholders
 			part(user, "userExp_").AddComponent<BTButton>();
 			Component guild = part(profile, "guildPanel_").GetComponent<ProfileGuildPanel>();
 			foreach (string label in new[] { "guildMemberNum_", "guildType_", "guildTrophy_", "guildRanking_" }) part(guild, label).transform.parent.gameObject.AddComponent<UIButton>();
+			// The deck panel's slots: each drawn, a button that opens its monster's detail.
+			foreach (GameObject slot in parts(part(profile, "deckPanel_").GetComponent<ProfileDeckPanel>(), "deckEmptyIcons_"))
+			{
+				slot.AddComponent<MeshRenderer>();
+				collider(slot).AddComponent<UIButton>();
+				slot.AddComponent<summonToDetailButton>();
+			}
 			return root;
 		});
 		prefab("profilePointPanel", typeof(ProfilePointPanel));
 		prefab("profilePvPPointPanel", typeof(ProfilePointPanel));
+		// The profile's achievements panel: a pair of rows, each an achievement reached.
+		prefab("miniMissionPair", typeof(miniMissionPair));
+		prefab("miniachievementItem", typeof(AchievementItem));
 
 		// The shop (HudPolitic.toShop): its top menu and category tiles, the category screen (ShopRoot).
 		prefab("shopTopMenu", typeof(ShopTopMenu));
