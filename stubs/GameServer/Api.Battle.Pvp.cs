@@ -95,8 +95,8 @@ namespace GameServer
             }
             moveScores(player, target, log);
             keepLog(log);
-            // Told to the defender at its next town entry; its score change: none (the log's changed_battle_score).
-            if (target != null) target.ReportDefence(player.name, log, 0);
+            // Told to the defender at its next town entry, with its score change.
+            if (target != null) target.ReportDefence(player.name, log, log.defenderScoreChange);
             if (log.stars > 0) player.Played(Player.PlayPvp);
             // What was taken, as the result screen shows it.
             Dictionary<string, object> result = battleResult(player);
