@@ -91,7 +91,7 @@ namespace GameServer
                 foreach (string kind in new[] { "a", "p" })
                 {
                     Dictionary<string, object> slots = new Dictionary<string, object>();
-                    for (int slot = 1; slot <= dragonSlots(d.id, "a"); slot++) slots[slot.ToString()] = d.SkillIn(set, kind, slot);
+                    for (int slot = 1; slot <= dragonSlots(d.id, kind); slot++) slots[slot.ToString()] = d.SkillIn(set, kind, slot);
                     skills[kind] = slots;
                 }
                 sets[set.ToString()] = skills;
