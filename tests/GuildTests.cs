@@ -597,7 +597,7 @@ public class GuildTests
 
 	// A guild battle ended (its end and result moved back, as time would pass): the guild battle's button opens the
 	// petition screen again, whose log tab lists the battle with the stars each side took; the row's reward is taken
-	// into the present box, once.
+	// into the present box, once, and its detail opens the battle's top.
 	[Fact]
 	public void EndedGuildBattleIsListedInTheLogAndItsRewardTakenOnce()
 	{
@@ -628,6 +628,14 @@ public class GuildTests
 			Assert.Equal(1000, System.Linq.Enumerable.Last(own.inbox.Values).amount);
 			Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(row, "buttonGetReward_").controlState);
 			Assert.Equal(-2, new HashAccessor(Device.Call((client, done) => client.getGuildBattleReward(battle.id, done))).getInt("result"));
+
+			// The row's detail opens that battle's top, its sides as they fought (the stars the player's attack took).
+			Device.tap(Device.field<UIButton>(row, "buttonDetail_"));
+			GuildBattleTopMain top = null;
+			Assert.True(EngineLoop.RunUntil(() => (top = Device.open<GuildBattleTopMain>()) != null && Device.field<SpriteText>(top, "memberGuildScore_").Text == "2", 60 * 10));
+			Assert.Equal(battle.id, GuildBattleTopMain.guildBattleId);
+			Assert.Equal(1, GuildBattleTopMain.shipCnt);
+			Assert.Equal("Early Larks", Device.field<TextMesh>(top, "enemyGuildName_").text);
 			Assert.Empty(device.Exceptions);
 		}
 	}

@@ -2,7 +2,7 @@
 // (guild_battle/get_battle_log, get_reward; guild_tournament/get_battle_log, get_reward).
 // A guild battle ends when its result has been shown (the guild_battle_time row's result_seconds after its end): each
 // guild keeps it as a log row (the stars each side took, the enemy as it was, the members it entered) and is free to
-// enter again. The tournament's log rows are the ended matches of the player's guild, as the bracket holds them, of the
+// enter again; the battle stays kept with its sides and attacks, which the row's detail opens. The tournament's log rows are the ended matches of the player's guild, as the bracket holds them, of the
 // last tournament with one (the client takes the list's one tournament id for each row's reward). Each
 // member entered in a battle (or the guild's tournament members) takes its reward once, into the present box: the
 // winning side's gold (item03_0000101) 1000, the other's 500 (choices).
@@ -62,6 +62,7 @@ namespace GameServer
             }
             int upperStars = battle.Stars(battle.upper), lowerStars = battle.Stars(battle.lower);
             if (upperStars != lowerStars) bankGuildLoot((upperStars > lowerStars ? battle.upper : battle.lower).battleMembers);
+            battle.KeepSides();
             foreach (Guild g in new[] { battle.upper, battle.lower })
             {
                 if (g.battle != battle) continue;
@@ -116,7 +117,10 @@ namespace GameServer
                 if (r.own != guild) continue;
                 long taken;
                 long rewardAt = !r.memberIds.Contains(player.userId) ? battleLogRewardNone_g : r.rewarded.TryGetValue(player.userId, out taken) ? taken : 0;
-                rows.Insert(0, logRow(r.battleId, guild, r.enemyName, r.enemyFlagId, r.enemyLevel, r.stars, r.enemyStars, r.endAt, r.memberIds.Count, rewardAt));
+                Dictionary<string, object> row = logRow(r.battleId, guild, r.enemyName, r.enemyFlagId, r.enemyLevel, r.stars, r.enemyStars, r.endAt, r.memberIds.Count, rewardAt);
+                // Its detail: the battle kept, whose top get_guild_battle_detail_info answers by its id.
+                row["is_view_datail"] = guildBattles_.Exists(b => b.id == r.battleId);
+                rows.Insert(0, row);
             }
             return rows.Count == 0 ? new Dictionary<string, object>() : new Dictionary<string, object> { { "battle_log_list", rowsList(rows) } };
         }

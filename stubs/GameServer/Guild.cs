@@ -145,8 +145,17 @@ namespace GameServer
         // count: both sides hold as many (the client draws both with the own side's count, and reads both at a ship).
         public List<Player> Side(Guild guild, string group)
         {
+            if (sides_ != null) return sides_[guild];
             List<Player> side = Entered(guild, group);
             return side.GetRange(0, System.Math.Min(side.Count, Entered(guild == upper ? lower : upper, group).Count));
+        }
+
+        // The sides as they fought, kept when the battle ends (its guilds then enter anew), so that its log shows them.
+        Dictionary<Guild, List<Player>> sides_;
+
+        public void KeepSides()
+        {
+            sides_ = new Dictionary<Guild, List<Player>> { { upper, Side(upper, "guild_battle") }, { lower, Side(lower, "guild_battle") } };
         }
 
         public static List<Player> Entered(Guild guild, string group)
