@@ -227,6 +227,47 @@ public class SocialTests
         }
     }
 
+    // A replay posted to the guild chat (issue 71): a member of the player's guild attacks the player's town and shares
+    // the attack's replay while the player's guild chat is open (after the member's greeting shows); the chat reads the
+    // replays (chat/get_replays), marks the statement playable, and its button plays the attack back on the player's town.
+    [Fact]
+    public void ReplayPostedToTheGuildChatIsPlayedByAnotherMember()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+            GameServer.Guild guild = device.Server.FindGuild(device.Server.FindPlayer(other.UserId).guildId);
+            guild.members.Add(own);
+            own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
+            chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+
+            // The member's greeting, which the open chat shows first.
+            object chatSession = other.Call("chat/create_session")["chat_session_id"];
+            other.Call("chat/send", "chat_session_id", chatSession, "text", "hi", "from_index", 0);
+            row<ChatItemBase>(item => item.gameObject.activeInHierarchy && item.transform.Find("msg_Root/msg_").GetComponent<UnityEngine.UI.Text>().text == "hi");
+
+            // The member's attack, and its client's recording of it (a second in which it put nothing down).
+            PoliticBattleMonsterOperator recording = new PoliticBattleMonsterOperator();
+            recording.play();
+            for (int i = 0; i < 60; i++) recording.update();
+            object key = other.Call("battle/pvp/get_target")["battle_key"];
+            other.Call("battle/pvp/start", "battle_key", key);
+            other.Call("battle/pvp/finish", "battle_key", key, "stars", 0, "result_ratio", 0.0, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } }, "replay", recording.save());
+            int logId = new HashAccessor(other.Call("battle/pvp/get_battle_logs"))["offense"]["0"].getInt("id");
+            Assert.Equal(0, new HashAccessor(other.Call("battle/pvp/share_replay", "log_id", logId, "type", "offense", "text", "watch this")).getInt("result"));
+
+            ChatItem_ReplayObj shared = row<ChatItem_ReplayObj>(r => r.gameObject.activeInHierarchy && Device.field<ChatItemBase>(r, "baseItem_") != null && Device.field<ChatStatement>(Device.field<ChatItemBase>(r, "baseItem_"), "statement_").CanReplay);
+            Device.click(Device.field<UnityEngine.UI.Button>(shared, "replay_"));
+            PoliticMap map = ServiceLocator<PoliticMap>.Instance;
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.ReplayBattle && map.OwnerUser.UserId == own.userId && map.IsSetupFinished, 60 * 20));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // The raid lobby's matching chat (a raid called from the quest select, into its lobby) reads the player's phrase
     // dictionary (other/get_battlechat_dictionary); its greet picker lists the dictionary's greetings, and the one
     // picked shows in the chat's log.

@@ -156,11 +156,17 @@ namespace GameServer
         [Call("chat/get_replays")]
         Dictionary<string, object> chatGetReplays(Player player, Dictionary<string, object> param)
         {
-            Dictionary<string, object> reply = chatPart(player, "replays");
-            Dictionary<string, object> replays = (Dictionary<string, object>)reply["replays"];
+            Dictionary<string, object> reply = chatRevisions(player);
+            reply["replays"] = chatReplays(player);
+            return reply;
+        }
+
+        Dictionary<string, object> chatReplays(Player player)
+        {
+            Dictionary<string, object> replays = new Dictionary<string, object>();
             List<ChatEntry> chat;
             if (player.HasGuild && guildChats_.TryGetValue(player.guildId, out chat)) foreach (ChatEntry e in chat) if (e.replayLogId != 0) replays[replays.Count.ToString()] = e.id;
-            return reply;
+            return replays;
         }
 
         // A replay statement's battle, as the replay map loads it (under "replay").
@@ -241,13 +247,6 @@ namespace GameServer
             Dictionary<string, object> alert = emergencyAlert();
             Dictionary<string, object> reply = new Dictionary<string, object> { { "has_ea", alert != null } };
             if (alert != null) reply["alert"] = alert;
-            return reply;
-        }
-
-        Dictionary<string, object> chatPart(Player player, string part)
-        {
-            Dictionary<string, object> reply = chatRevisions(player);
-            reply[part] = new Dictionary<string, object>();
             return reply;
         }
 

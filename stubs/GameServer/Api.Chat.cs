@@ -28,13 +28,13 @@ namespace GameServer
             return newChatSession(player);
         }
 
-        // Every part of the guild chat: its statements, yells and battle calls (Api.Chat.Social.cs), the player's yells and
-        // friends' calls; replays none.
+        // Every part of the guild chat: its statements, replays, yells and battle calls (Api.Chat.Social.cs), the player's
+        // yells and friends' calls.
         [Call("chat/get_all")]
         Dictionary<string, object> chatGetAll(Player player, Dictionary<string, object> param)
         {
             Dictionary<string, object> reply = chatRevisions(player);
-            reply["replays"] = new Dictionary<string, object>();
+            reply["replays"] = chatReplays(player);
             reply["battle_calls"] = player.HasGuild ? chatEntries(guildBattleCalls(player.guildId), 0) : new Dictionary<string, object>();
             reply["coop_calls"] = friendCalls(player, 0, false);
             reply["raid_calls"] = friendCalls(player, 0, true);
@@ -67,15 +67,15 @@ namespace GameServer
             return new Dictionary<string, object> { { "chat_session_id", id } };
         }
 
-        // The revisions of the guild chat's parts and of the friends' calls (the statements' and the calls' follow their
-        // newest).
+        // The revisions of the guild chat's parts and of the friends' calls (the statements', replays' and calls' follow
+        // their count).
         Dictionary<string, object> chatRevisions(Player player)
         {
             int last = guildChatLast(player);
             int calls = player.HasGuild ? guildBattleCalls(player.guildId).Count : 0;
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
-                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", guildChatYells(player) }, { "replay", 0 }, { "battle_call", calls }, { "coop_friend_call", coopFriendCalls(player.userId).Count }, { "raid_friend_call", coopFriendCalls(player.userId).Count } } },
+                { "revisions", new Dictionary<string, object> { { "entry", last }, { "yell", guildChatYells(player) }, { "replay", chatReplays(player).Count }, { "battle_call", calls }, { "coop_friend_call", coopFriendCalls(player.userId).Count }, { "raid_friend_call", coopFriendCalls(player.userId).Count } } },
                 { "last_entry_index", last },
                 { "last_battle_call_index", calls },
                 { "im_count", player.instantMessages.Count },
