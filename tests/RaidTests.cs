@@ -346,6 +346,42 @@ public class RaidTests
         }
     }
 
+    // A yell (issue 71): the player, a point short (a raid took it; read at a later launch), asks its guild for yells by
+    // the chat's request button (the message typed and confirmed); a member's yell gives the player a battle point, and
+    // the chat shows its message (the town's bar) and reads the points again.
+    [Fact]
+    public void YellFromAGuildMemberGivesABattlePointAndShowsItsMessage()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            Device.Player other = new Device.Player(device.Server);
+            other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+            GameServer.Guild guild = device.Server.FindGuild(device.Server.FindPlayer(other.UserId).guildId);
+            guild.members.Add(own);
+            own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            own.battlePoints = GameServer.Player.maxBattlePoints_g - 1;
+            own.battlePointsRecoveredAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Assert.True(device.Relaunch());
+
+            Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
+            chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
+            Device.click(chat.Find("view_/guild_upper/sendRequestButton_Root/sendRequestButton_").GetComponent<UnityEngine.UI.Button>());
+            Device.type("yell for me");
+            object chatSession = other.Call("chat/create_session")["chat_session_id"];
+            System.Collections.Hashtable yells = null;
+            Assert.True(EngineLoop.RunUntil(() => (yells = (System.Collections.Hashtable)other.Call("chat/get_yells", "chat_session_id", chatSession)["yells"]).Count == 1, 60 * 10));
+            other.Call("chat/donate_yell", "chat_session_id", chatSession, "entry_index", int.Parse(new System.Collections.ArrayList(yells.Keys)[0].ToString()));
+
+            Assert.Equal(GameServer.Player.maxBattlePoints_g, own.battlePoints);
+            UserBattlePoint points = UserDataHolder.Own.Status.BattlePoint;
+            Assert.True(EngineLoop.RunUntil(() => points.Value == GameServer.Player.maxBattlePoints_g, 60 * 20));
+            Assert.NotNull(Device.field<PoliticHudInfobar>(HudMain.Instance.InfobarManager, "_timerInfoBar"));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // The global raid's announcement, once the quest select shows it, closed by its button.
     static void closeAnnouncement()
     {

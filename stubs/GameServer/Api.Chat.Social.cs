@@ -3,9 +3,10 @@
 // chat/translate gives a statement's text as it is (this server translates nothing: the plain answer). The guild chat
 // is each guild's own (by guild id): chat/send adds a statement, chat/get_entries lists those after an index;
 // chat/request_yell adds a yell request (a statement of type "yell" and its yell, which takes yellMaxBp_g yells, a
-// choice), chat/donate_yell gives one (this server keeps no battle points: it counts the yells). A replay is a statement
-// a battle log's share (battle/pvp/share_replay) adds: chat/get_replays lists them, chat/get_replay plays one. Battle
-// calls and friends' calls are posted by a co-op room's (Api.Coop.cs) or a raid's (Api.Raid.cs) calls to members.
+// choice), chat/donate_yell gives one (a battle point to the requester, Player.Raid.cs, and a message shown once). A
+// replay is a statement a battle log's share (battle/pvp/share_replay) adds: chat/get_replays lists them,
+// chat/get_replay plays one. Battle calls and friends' calls are posted by a co-op room's (Api.Coop.cs) or a raid's
+// (Api.Raid.cs) calls to members.
 using System;
 using System.Collections.Generic;
 
@@ -101,7 +102,9 @@ namespace GameServer
             return reply;
         }
 
-        // A yell to the request entry_index of the player's guild chat: once a player, while the request takes more.
+        // A yell to the request entry_index of the player's guild chat: once a player, while the request takes more. It
+        // gives the requester a battle point (over the most too, as the request's max_bp counts them) and the message
+        // ChatMsg_got_yell naming the giver.
         [Call("chat/donate_yell")]
         Dictionary<string, object> chatDonateYell(Player player, Dictionary<string, object> param)
         {
@@ -111,6 +114,9 @@ namespace GameServer
             {
                 request.yells.Add(player.userId);
                 player.yellDonated++;
+                Player requester = FindPlayer(request.userId);
+                requester.battlePoints = requester.RecoveredBattlePoints() + 1;
+                requester.instantMessages.Add(new Dictionary<string, object> { { "body", "ChatMsg_got_yell" }, { "options", new Dictionary<string, object> { { "0", player.name } } } });
             }
             return chatRevisions(player);
         }
