@@ -144,8 +144,11 @@ static class Placeholders
 		}
 		// The replay statement's button plays its replay (ChatItemBase.replay).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Replay].GetComponent<ChatItem_ReplayObj>(), "replay_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "replay");
-		// A yell request's gauge and its background are sized by their rect (ChatItem_RequestObj.setup).
-		foreach (string gauge in new[] { "progress_", "progressBg_" }) part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Request].GetComponent<ChatItem_RequestObj>(), gauge).AddComponent<RectTransform>();
+		// A yell request's gauge and its background are sized by their rect (ChatItem_RequestObj.setup); its yell button
+		// gives a yell (ChatItemBase.yell).
+		ChatItem_RequestObj request = itemBase.optionRoots_[(int)ChatStatement.ChatType.Request].GetComponent<ChatItem_RequestObj>();
+		foreach (string gauge in new[] { "progress_", "progressBg_" }) part(request, gauge).AddComponent<RectTransform>();
+		part(request, "yellButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "yell");
 		// A co-op call's button takes the player to its room (ChatItemBase.toCoopBattle).
 		part(itemBase.optionRoots_[(int)ChatStatement.ChatType.Coop].GetComponent<ChatItem_CoopObj>(), "battleButton_").GetComponent<UnityEngine.UI.Button>().onClick.AddPersistentListener(itemBase, "toCoopBattle");
 		// A raid call's button takes the player to the raid tab (ChatItemBase.toRaidBoss).
