@@ -852,6 +852,31 @@ static class Placeholders
 			return window;
 		});
 		prefab("touringWindow", typeof(TouringWindow));
+		// The story tours' list (the tour top's story button): four tabs (N, R, SR, SSR), each its list and the list's
+		// slider (the script sizes its arrays of four), the lists of the tabs not shown put aside off the screen; the
+		// list's row.
+		foreach (string four in new[] { "tabBtn_", "tabBtnText_", "scrollList_", "slider_" }) Program.PartCounts["StoryTourListWindow." + four] = 4;
+		prefab("storyTourListWindow", () =>
+		{
+			GameObject window = Program.prefab("storyTourListWindow", typeof(StoryTourListWindow));
+			StoryTourListWindow root = window.GetComponent<StoryTourListWindow>();
+			foreach (string four in new[] { "tabBtn_", "tabBtnText_", "scrollList_", "slider_" }) set(root, four, null);
+			Program.wire(root);
+			for (int i = 0; i < 4; i++) set(parts(root, "slider_")[i].GetComponent<ScrollListSlider>(), "list_", parts(root, "scrollList_")[i].GetComponent<UIScrollList>());
+			part(root, "disactivePos_").transform.localPosition = new Vector3(listArea_g.x * 4f, 0f, 0f);
+			return viewable(window);
+		});
+		prefab("storyTourMission", typeof(StoryTour), typeof(UIListItemContainer));
+		// The tours' reward detail (a story tour's reward button, the touring window's reward button): the story tour's four
+		// rank rewards; its OK's text sits on its button, which closes it.
+		foreach (string reward in new[] { "mask_", "storyTourRewardRankLabel_", "storyTourRewardItemIcon_", "storyTourRewardItemAmount_" }) Program.PartCounts["TourRewardDetailWindow." + reward] = 4;
+		prefab("tourRewardDetailWindow", () =>
+		{
+			GameObject window = wired("tourRewardDetailWindow", typeof(TourRewardDetailWindow));
+			TourRewardDetailWindow detail = window.GetComponent<TourRewardDetailWindow>();
+			invoking(part(detail, "okBtnText_").transform.parent.gameObject.AddComponent<UIButton>(), detail, "toOkButton");
+			return window;
+		});
 		// The tour's result (the receive button of a tour that has ended): a party of six with their levels, six resource
 		// rewards, the story tour's four; its labels sit on their buttons; the rank plate it loads, its four ranks and
 		// the S rank's light.
@@ -1363,6 +1388,8 @@ static class Placeholders
 			viewable(hud);
 			// The passive skills' list lists that kind.
 			set(part(hud.GetComponent<HeroHud>(), "passiveSkillWnd_").GetComponent<HeroSkillList>(), "skillType_", DragonDataContainer.Data.SettingSkillDataFrame.eType.PASSIVE);
+			// Its 3D button opens the hero's model view.
+			invokes(part(hud.GetComponent<HeroHud>(), "viewModelButton_"), hud.GetComponent<HeroHud>(), "viewModel");
 			HeroStatusView status = part(hud.GetComponent<HeroHud>(), "statusWnd_").GetComponent<HeroStatusView>();
 			nested(status, "paramObj_", typeof(BTProgressBar));
 			// Each status value sits below its title label.
@@ -1371,6 +1398,14 @@ static class Placeholders
 				if (value.transform.parent.name.EndsWith("SpriteTextRoot") && value.transform.parent.GetComponent<SpriteText>() == null) value.transform.parent.gameObject.AddComponent<SpriteText>();
 			}
 			return hud;
+		});
+		// The hero's model view (HeroHud's 3D button): the anima's model, playing its clip whose name ends with idle, and its
+		// close.
+		prefab("heroModelView", () =>
+		{
+			GameObject view = wired("heroModelView", typeof(HeroUnitView));
+			typeof(HeroModelViewObject).GetField("animEndWithNumbers_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(part(view.GetComponent<HeroUnitView>(), "viewObject_").GetComponent<HeroModelViewObject>(), new[] { "idle" });
+			return view;
 		});
 		// The anima's level-up (HeroHud's level-up button): its answers' texts each on its button (cancel, level up).
 		prefab("HeroPurchaseLevelWindow", () =>

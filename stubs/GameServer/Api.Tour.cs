@@ -22,6 +22,7 @@ namespace GameServer
         Dictionary<string, object> tourGetList(Player player, Dictionary<string, object> param)
         {
             int assort = Convert.ToInt32(param["assort"]);
+            if (assort == 1) return storyTourList(player);
             Dictionary<string, object> list = new Dictionary<string, object>();
             foreach (string id in Tables.Rows(tourTable(assort)).Keys)
             {
@@ -30,6 +31,28 @@ namespace GameServer
                 list[list.Count.ToString()] = new Dictionary<string, object> { { "mission_id", int.Parse(id) }, { "gold", gold }, { "mana", mana }, { "diff", 0 } };
             }
             return new Dictionary<string, object> { { "mission_list", list } };
+        }
+
+        // The story tours by their rows' rarity (the list's tabs, 1 to 4): each tab's count and the ones cleared, each
+        // mission with the best rank the player's tours of it reached (-1: not cleared).
+        static Dictionary<string, object> storyTourList(Player player)
+        {
+            Dictionary<string, object> achieve = new Dictionary<string, object>(), missions = new Dictionary<string, object>();
+            for (int rare = 1; rare <= 4; rare++)
+            {
+                Dictionary<string, object> tab = new Dictionary<string, object>();
+                int cleared = 0;
+                foreach (KeyValuePair<string, object> row in Tables.Rows(tourTable(1)).Where(r => Tables.Number(tourTable(1), r.Key, "rare") == rare))
+                {
+                    int rank;
+                    if (!player.storyTourRanks.TryGetValue(int.Parse(row.Key), out rank)) rank = -1;
+                    if (rank > 0) cleared++;
+                    tab[tab.Count.ToString()] = new Dictionary<string, object> { { "mission_id", int.Parse(row.Key) }, { "latest_result_rank", rank } };
+                }
+                achieve[rare.ToString()] = new Dictionary<string, object> { { "clear_count", cleared }, { "total_count", tab.Count } };
+                missions[rare.ToString()] = tab;
+            }
+            return new Dictionary<string, object> { { "achieve_list", achieve }, { "mission_list", missions } };
         }
 
         // Sends the monsters on the mission, when no tour of that kind is under way.
@@ -64,12 +87,34 @@ namespace GameServer
             {
                 { "gold", new Dictionary<string, object> { { "amount", tour.gold } } }, { "mana", new Dictionary<string, object> { { "amount", tour.mana } } },
             };
+            int rank = tourRank(player, assort, tour);
             Dictionary<string, object> reply = new Dictionary<string, object>
             {
-                { "rank", tourRank(player, assort, tour) }, { "reward", new Dictionary<string, object> { { "resource", resource } } }, { "resources", player.Resources() },
+                { "rank", rank }, { "reward", new Dictionary<string, object> { { "resource", resource } } }, { "resources", player.Resources() },
             };
+            if (assort == 1) storyTourRank(player, tour, rank, reply);
             player.tours[assort] = new Player.Tour();
             return reply;
+        }
+
+        // A story tour's rank: the best one reached before (latest_rank, 0: none) and, when this one is better, it is kept,
+        // each rank newly reached gives its reward (the row's rewardLotteryId1 to 4 for C to S: the reward01_tour row of
+        // that lottery, a present) and the reply names the mission's monster (its bestChara).
+        static void storyTourRank(Player player, Player.Tour tour, int rank, Dictionary<string, object> reply)
+        {
+            int latest;
+            player.storyTourRanks.TryGetValue(tour.missionId, out latest);
+            reply["latest_rank"] = latest;
+            if (rank <= latest) return;
+            player.storyTourRanks[tour.missionId] = rank;
+            string mission = tour.missionId.ToString();
+            for (int r = latest + 1; r <= rank; r++)
+            {
+                string reward = Tables.Rows("reward01_tour").Keys.First(k => Tables.Number("reward01_tour", k, "lotteryId") == Tables.Number(tourTable(1), mission, "rewardLotteryId" + r));
+                player.givePresent((string)Tables.Row("reward01_tour", reward)["itemId"], (int)Tables.Number("reward01_tour", reward, "count"), tourPresent_g);
+            }
+            int best = Convert.ToInt32(((List<object>)Tables.Row(tourTable(1), mission)["bestChara"])[0]);
+            reply["mission_monster_id"] = Tables.Rows("monster").Keys.First(k => (int)Tables.Number("monster", k, "id_num") == best);
         }
 
         // The rank the party reached, as the confirmation rates it (TourConfirmWindow): each monster's tourPoint times its

@@ -17,5 +17,8 @@ namespace GameServer
 
         // By the client's tourAssort: the resource tour ("daily"), the story tour ("chara").
         public readonly Tour[] tours = { new Tour(), new Tour() };
+
+        // The best rank (1 C to 4 S) the player's tours of each story mission reached, by mission.
+        public readonly System.Collections.Generic.Dictionary<int, int> storyTourRanks = new System.Collections.Generic.Dictionary<int, int>();
     }
 }
