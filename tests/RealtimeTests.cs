@@ -82,7 +82,7 @@ public class RealtimeTests
             NestPhotonManager photon = joinRaid(raidId, (hp, users) => { });
             bool damaged = false;
             photon.ResAddBossDamageDel_ = (frame, part, hp, damage, slain, weak, breaker, taken) => damaged = true;
-            photon.addBossDamage(0, 255, 500);
+            photon.addBossDamage(0, 255, 200);
             Assert.True(EngineLoop.RunUntil(() => damaged, 60 * 10));
 
             // The connection is lost: the battle's reconnect reads it as None, connects, and rejoins when connected and in
@@ -94,7 +94,7 @@ public class RealtimeTests
             Assert.Equal(JState.None, photon.JoinState);
             photon.joinRaidBoss(photon.CurrentRaidId, photon.CurrentLocalRoomId, true);
             Assert.True(EngineLoop.RunUntil(() => photon.JoinState == JState.Joined, 60 * 10));
-            Assert.Equal(device.Server.FindRaid(raidId).maxHp - 500, photon.LocalRoomData.BossHpL);
+            Assert.Equal(device.Server.FindRaid(raidId).maxHp - 200, photon.LocalRoomData.BossHpL);
         }
     }
 
