@@ -940,6 +940,9 @@ static class Placeholders
 		});
 		prefab("inboxObject", typeof(InboxObject), typeof(UIListItemContainer));
 		prefab("inboxDetail", typeof(InboxDetail));
+		// The inbox's category receive (ItemReceivePanel.showCategoryList): a button a category, in InboxReceiveCategory's order.
+		Program.PartCounts["inboxCategoryReceiveMenu.buttons"] = 6;
+		prefab("inboxCategoryReceiveMenu", typeof(inboxCategoryReceiveMenu));
 		prefab("mailObject", () =>
 		{
 			GameObject mail = wired("mailObject", typeof(MailObject), typeof(UIListItemContainer));
@@ -1079,6 +1082,20 @@ static class Placeholders
 		});
 		prefab("linkListItem", typeof(LinkListItem), typeof(UIListItemContainer));
 		prefab("webViewMenu", typeof(WebViewMenu));
+		// The SNS screen (the "other" menu's SNS button): its account register tab, chosen, and its panel, the first of the
+		// screen's panels (the facebook panels it loads are dismissed).
+		prefab("snsConnect", () =>
+		{
+			GameObject screen = wired("snsConnect", typeof(SnsConnect));
+			SnsConnect root = screen.GetComponent<SnsConnect>();
+			UIPanelTab tab = part(root, "accountRegister_").GetComponent<UIPanelTab>();
+			tab.panel = child(part(root, "panelsObject_"), "accountRegister", typeof(UIPanel), typeof(accountRegister)).GetComponent<UIPanel>();
+			part(root, "panelsObject_").AddComponent<UIPanelManager>().initialPanel = tab.panel;
+			tab.Value = true;
+			return viewable(screen);
+		});
+		prefab("facebookGear", typeof(UIPanel), typeof(FacebookGear));
+		prefab("facebookList", typeof(UIPanel), typeof(FacebookFriendList));
 		// The help window (a header's help button): its web page.
 		prefab("commonWindow_ContentWebView", typeof(commonWindow_ContentWebView));
 		// The player report (another's profile's warning button): its seven reasons, each a radio button with its label, and
