@@ -1146,6 +1146,9 @@ static class Placeholders
 			return viewable(screen);
 		});
 		prefab("EventCodeListObject", typeof(EventCodeListObject));
+		// The coin history (the "other" menu's coin button, CoinConfirm): its list, a HistoryObj row a gem log entry.
+		prefab("coinConfirm", () => viewable(wired("coinConfirm", typeof(CoinConfirm))));
+		prefab("historyObj", typeof(HistoryObj), typeof(UIListItemContainer));
 		// The data transfer (the "other" menu's transfer button): its set and enter tabs; the code box opens the keyboard
 		// through its entry, whose button enters the code.
 		prefab("dataTransfer", () =>

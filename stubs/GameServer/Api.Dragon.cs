@@ -155,7 +155,7 @@ namespace GameServer
             }
             int price = Math.Max(1, (int)Math.Floor(Math.Max(0, totalExp - d.exp) * Tables.Number("defines", "animaExpPrice", "value")));
             if (price > player.gem) return refused();
-            player.gem -= price;
+            player.spendGems(price);
             d.level += add;
             d.exp = Math.Max(d.exp, totalExp);
             foreach (KeyValuePair<string, object> skill in Tables.Rows("dragon_skill"))
@@ -211,7 +211,7 @@ namespace GameServer
             int gems = intParam(param, "use_gem");
             if (!player.dragons.TryGetValue(Convert.ToString(param.ContainsKey("dragon_id") ? param["dragon_id"] : ""), out d) || skill == null
                 || !d.skillUpgradeEnds.ContainsKey(skill) || gems > player.gem) return refused();
-            player.gem -= gems;
+            player.spendGems(gems);
             d.skillUpgradeEnds.Remove(skill);
             d.skillLevels[skill]++;
             return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) } };
@@ -223,7 +223,7 @@ namespace GameServer
         {
             int gems = intParam(param, "use_gem");
             if (gems > player.gem) return refused();
-            player.gem -= gems;
+            player.spendGems(gems);
             player.dragonRecoveryAt = 0;
             return new Dictionary<string, object> { { "user_dragons", userDragons(player) }, { "resources", wallets(player) }, { "rt", 0L } };
         }

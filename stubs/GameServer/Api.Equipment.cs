@@ -75,7 +75,7 @@ namespace GameServer
             {
                 if (c.Key == "gold") player.gold -= c.Value;
                 else if (c.Key == "mana") player.mana -= c.Value;
-                else if (c.Key == "gem") player.gem -= c.Value;
+                else if (c.Key == "gem") player.spendGems(c.Value);
                 else player.gran -= c.Value;
             }
             foreach (int id in ids)

@@ -124,7 +124,11 @@ namespace GameServer
             if (name == "gold") player.gold = Math.Min(player.GoldCapacity, player.gold + amount);
             else if (name == "mana") player.mana = Math.Min(player.ManaCapacity, player.mana + amount);
             else if (name == "gran") player.gran = Math.Min(player.GranCapacity, player.gran + amount);
-            else if (name.Contains("gem")) player.gem = Math.Min(Player.GemCapacity, player.gem + amount);
+            else if (name.Contains("gem"))
+            {
+                player.gem = Math.Min(Player.GemCapacity, player.gem + amount);
+                player.LogGems(Player.GemsGivenLog, amount);
+            }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace GameServer
             }
             else
             {
-                player.spendGems(price);
+                player.spendGems(price, "msg_gemlog_09", id);
                 player.shieldEndAt = Math.Max(player.shieldEndAt, at) + (long)(double)shield["time"];
                 player.shieldCooldowns[id] = at + (long)(double)shield["cooldown"];
             }

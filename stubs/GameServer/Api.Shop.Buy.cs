@@ -67,6 +67,7 @@ namespace GameServer
             IDictionary bought = param.ContainsKey("resources") ? param["resources"] as IDictionary : null;
             if (bought == null) return null;
             int gold = player.gold, mana = player.mana, gran = player.gran, gems = 0;
+            List<object[]> spent = new List<object[]>();
             foreach (DictionaryEntry e in bought)
             {
                 int amount = Convert.ToInt32(e.Value);
@@ -80,12 +81,13 @@ namespace GameServer
                 }
                 if (price < 0) return null;
                 gems += price;
+                spent.Add(new object[] { price, Convert.ToString(e.Key), amount });
             }
             if (player.gem < gems || player.GoldCapacity < gold || player.ManaCapacity < mana || player.GranCapacity < gran)
             {
                 return new Dictionary<string, object> { { "result", shopFailed_g }, { "resources", player.Wallets() } };
             }
-            player.spendGems(gems);
+            foreach (object[] s in spent) player.spendGems((int)s[0], "msg_gemlog_07", new Dictionary<string, object> { { "0", s[1] } }, new Dictionary<string, object> { { "0", s[2] } });
             player.gold = gold;
             player.mana = mana;
             player.gran = gran;
@@ -119,7 +121,7 @@ namespace GameServer
                 return new Dictionary<string, object> { { "result", shopFailed_g } };
             }
             player.pgem = player.PaidGems - price;
-            player.gem -= price;
+            player.spendGems(price);
             player.gold = gold;
             player.mana = mana;
             player.gran = gran;

@@ -28,7 +28,7 @@ namespace GameServer
                 price += (int)Tables.Number("item", itemId, "gem") * short_;
             }
             if (lacking.Count == 0 || price > player.gem) return refused();
-            player.gem -= price;
+            player.spendGems(price);
             foreach (KeyValuePair<string, int> item in lacking)
             {
                 int held;

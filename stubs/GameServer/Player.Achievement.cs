@@ -26,7 +26,7 @@ namespace GameServer
             {
             case "gold": gold = System.Math.Min(gold + amount, GoldCapacity); break;
             case "mana": mana = System.Math.Min(mana + amount, ManaCapacity); break;
-            case "gem": gem = System.Math.Min(gem + amount, GemCapacity); break;
+            case "gem": gem = System.Math.Min(gem + amount, GemCapacity); LogGems(GemsGivenLog, amount); break;
             case "gran": gran = System.Math.Min(gran + amount, GranCapacity); break;
             default:
                 int held;

@@ -78,6 +78,7 @@ namespace GameServer
         public bool Pay(string name, int amount)
         {
             if (Money(name) < amount) return false;
+            if (name == "gem") LogGems(amount < 0 ? GemsGivenLog : GemsSpentLog, Math.Abs(amount));
             SetMoney(name, Money(name) - amount);
             return true;
         }

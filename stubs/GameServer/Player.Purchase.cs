@@ -36,9 +36,10 @@ namespace GameServer
             return reply;
         }
 
-        // Spends gems, the free ones first.
-        public void spendGems(int amount)
+        // Spends gems, the free ones first, kept in the gem log under its row (params after the gems: Player.GemLog.cs).
+        public void spendGems(int amount, string logId = GemsSpentLog, params object[] logParams)
         {
+            LogGems(logId, amount, logParams);
             gem -= amount;
             pgem = PaidGems;
         }
