@@ -39,6 +39,31 @@ public class SocialTests
         }
     }
 
+    // The inbox's category receive: its gold button takes the gold presents alone (the day's login stamp's), the mana
+    // present (the login campaign's) waits still, and the menu closes.
+    [Fact]
+    public void CategoryReceiveTakesThatCategoryAlone()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            int gold = player.gold;
+            Device.tap(HudMain.Instance.Politic, "inboxBtn_");
+            row<InboxObject>(r => r.InboxItem != null);
+            Device.tap(Device.open<ItemReceivePanel>(), "categoryReceiveButton_");
+            inboxCategoryReceiveMenu menu = row<inboxCategoryReceiveMenu>(m => m.gameObject.activeInHierarchy);
+            Device.tap(Device.field<UIButton[]>(menu, "buttons")[(int)inboxCategoryReceiveMenu.InboxReceiveCategory.Gold]);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+
+            Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGold.Value == gold + 500, 60 * 10));
+            Assert.Equal("item03_0000201", Assert.Single(player.inbox.Values).itemId);
+            Assert.False(menu.gameObject.activeSelf);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // Mails from other players the server keeps show in the inbox's received mails; selecting the second reads it (the
     // server keeps it read); the reply the player types goes to its sender, whose mailbox then holds it.
     [Fact]
