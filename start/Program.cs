@@ -159,8 +159,8 @@ public static class Program
 	}
 
 	// What a new process of the program does not hold: the services, the player, the tables and singletons the last run
-	// made, the scenes and objects, Infomation's flag of a window shown in this process and the league's state (its login
-	// window's flag, kept by the process).
+	// made, the scenes and objects, Infomation's flag of a window shown in this process, the league's state (its login
+	// window's flag, kept by the process) and the guild battle top's next ship number (a screen left open counts on).
 	public static void NewProcess()
 	{
 		ServiceLocatorClassCollection.release();
@@ -169,6 +169,7 @@ public static class Program
 		EngineLoop.Reset();
 		Singleton<LeagueBattleCommonData>.clear();
 		typeof(Infomation).GetField("startInfo_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, false);
+		typeof(GuildBattleTopShipPanel).GetField("nextShipIndex_", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 0);
 	}
 
 	static int run(int maxFrames)
