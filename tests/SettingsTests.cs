@@ -121,6 +121,63 @@ public class SettingsTests
         }
     }
 
+    // The "other" menu's coin history lists the gem log the server keeps, newest first, with their times: the event
+    // code's gems received from the box (the category receive's gem button), then a shield bought with them; its back
+    // returns to the menu with the input free.
+    [Fact]
+    public void CoinHistoryListsTheGemsGivenAndSpentNewestFirst()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null, 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_3");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EventCodeInputScreen>() != null, 60 * 10));
+            TouchScreenKeyboard.Typed = "GEMS0001FREE0003";
+            Device.tap(Device.open<EventCodeInputScreen>().transform.Find("inputArea").GetComponent<UIButton>());
+            Device.tap(Device.open<EventCodeInputScreen>(), "entercodeBtn_");
+            Device.confirm();
+            Device.home();
+
+            // The gems are received (the loading panel gone) before the box is left.
+            Device.tap(HudMain.Instance.Politic, "inboxBtn_");
+            Assert.True(EngineLoop.RunUntil(() => System.Array.Exists(Object.FindObjectsOfType<InboxObject>(), r => r.InboxItem != null), 60 * 10));
+            Device.tap(Device.open<ItemReceivePanel>(), "categoryReceiveButton_");
+            inboxCategoryReceiveMenu menu = null;
+            Assert.True(EngineLoop.RunUntil(() => (menu = System.Array.Find(Object.FindObjectsOfType<inboxCategoryReceiveMenu>(), m => m.gameObject.activeInHierarchy)) != null, 60 * 10));
+            Device.tap(Device.field<UIButton[]>(menu, "buttons")[(int)inboxCategoryReceiveMenu.InboxReceiveCategory.Gem]);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+            Assert.True(EngineLoop.RunUntil(() => UserDataHolder.Own.Status.WalletGem.Value == 200 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            Device.home();
+
+            Device.tap(HudMain.Instance.Politic, "shieldButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<ShopItemObjRoot>() != null, 60 * 10));
+            Device.tap(Device.open<ShopItemObjRoot>().Button);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+            Device.tap(Device.part<SpriteText>(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_").transform.parent.GetComponent<UIButton>());
+            Device.confirm();
+            Device.home();
+
+            // The menu takes its buttons' taps once it has started (the side menu's start callback has run): the OK of
+            // the window just closed leaves its scene's input unlock pending, which frees the input earlier.
+            Device.menu("other");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<EtceteraTopMenu>() != null && !Device.field<bool>(Device.open<HudSideGrandMenu>(), "isOpenScene_"), 60 * 10));
+            Device.tap(Device.open<EtceteraTopMenu>(), "buttons_1");
+            HistoryObj[] rows = null;
+            Assert.True(EngineLoop.RunUntil(() => Device.open<CoinConfirm>() != null && (rows = Object.FindObjectsOfType<HistoryObj>()).Length == 2 && !UIManager.instance.blockInput, 60 * 10));
+            System.Array.Sort(rows, (x, y) => x.GetComponent<UIListItemContainer>().Index - y.GetComponent<UIListItemContainer>().Index);
+            Assert.Equal(new[] { "-100 ", "+200" }, System.Array.ConvertAll(rows, r => Device.part<SpriteText>(r, "infoText_").Text));
+            Assert.All(rows, r => Assert.NotEmpty(Device.part<SpriteText>(r, "timeText_").Text));
+            Assert.True(rows[0].History.time_ >= rows[1].History.time_);
+
+            Device.tap(HudMain.Instance.Generic, "backButton_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<CoinConfirm>() == null && Device.open<EtceteraTopMenu>() != null && !UIManager.instance.blockInput, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // The "other" menu's inquiry: its entries are checked; the one the player unchecks (the OS) is left out of the
     // inquiry page's address the yes button opens, the others are sent.
     [Fact]
