@@ -97,13 +97,7 @@ public class BuildingMenuTests
             Assert.True(EngineLoop.RunUntil(() => maker.CurGrade == 2 && !maker.IsWaitingWebApi, 60 * 40));
             int mana = player.mana;
             SummonMonsterDefenseUI page = openDefense();
-            object slot = ((System.Array)Device.field(page, "groups_")).GetValue(0);
-            Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
-            Device.tap(Device.field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(3)).GetComponent<UIButton>());
-            Device.tap((UIButton)Device.field(Device.field(slot, "SlotMenu"), "button_"));
-            Device.tap(Device.field<UIButton>(page, "decideButton_"));
-            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
-            Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+            Device.setDefenceMonster(page);
             Assert.True(EngineLoop.RunUntil(() => player.defenseMonsters.ContainsKey("my") && maker.MonsterMaker.DefenseMonster.MonsterStatus != null, 60 * 10));
             Assert.Equal(mana - 50, player.mana);
             Assert.Equal(player.mana, UserDataHolder.Own.Status.WalletMana.Value);

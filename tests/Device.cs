@@ -38,6 +38,19 @@ public sealed class Device : IDisposable
     // The server stand-in of this run (the players it keeps).
     public GameServer.Server Server { get { return server_; } }
 
+    // Another player, made beside the run, sets up a guild, and the run's player is put in it as a member (the server's
+    // state, as a join keeps it); that other player.
+    public Player JoinOthersGuild()
+    {
+        GameServer.Player own = server_.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+        Player other = new Player(server_);
+        other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+        GameServer.Guild guild = server_.FindGuild(server_.FindPlayer(other.UserId).guildId);
+        guild.members.Add(own);
+        own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+        return other;
+    }
+
     // A first launch from the login scene to the own town, the player's taps played as BootTests plays them: the
     // language window (its first choice, confirmed), then the download confirmation; then the new player's first town
     // entry: the first tutorial's message (a tap on the screen), its name entry when it shows (naming, else a name
@@ -266,6 +279,19 @@ public sealed class Device : IDisposable
         tap(createButton);
         Assert.True(EngineLoop.RunUntil(() => GuildDataHolder.Own.IsLeaderSelf && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
         return view;
+    }
+
+    // On a defence page (the maker's or a guild battle ship's): its first slot set to the own monster 3 (the slot, the
+    // monster, the slot menu's set), decided, and its price paid (the price window's yes).
+    public static void setDefenceMonster(MonoBehaviour page)
+    {
+        object slot = ((Array)field(page, "groups_")).GetValue(0);
+        tap(((SummonMonsterScrollItemSlot)((Array)field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+        tap(field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(3)).GetComponent<UIButton>());
+        tap((UIButton)field(field(slot, "SlotMenu"), "button_"));
+        tap(field<UIButton>(page, "decideButton_"));
+        Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
+        tap(((SpriteText)field(open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
     }
 
     // Back to the town from a screen of the side menu (its header's home button).

@@ -349,13 +349,7 @@ public class GuildTests
 			Device.tap(Device.field<SummonMonsterScrollItemSlot>(defence, "slot_").GetComponent<UIButton>());
 			SummonMonsterGuildDefenseUI page = null;
 			Assert.True(EngineLoop.RunUntil(() => (page = Device.open<SummonMonsterGuildDefenseUI>()) != null && Device.field(Device.field(page, "decideButton_"), "inputDelegate") != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-			object slot = ((System.Array)Device.field(page, "groups_")).GetValue(0);
-			Device.tap(((SummonMonsterScrollItemSlot)((System.Array)Device.field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
-			Device.tap(Device.field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(3)).GetComponent<UIButton>());
-			Device.tap((UIButton)Device.field(Device.field(slot, "SlotMenu"), "button_"));
-			Device.tap(Device.field<UIButton>(page, "decideButton_"));
-			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
-			Device.tap(((SpriteText)Device.field(Device.open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+			Device.setDefenceMonster(page);
 			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 3 && s.monsterId == 3) && UserDataHolder.Own.Status.WalletMana.Value == own.mana, 60 * 10));
 			Assert.Equal(mana - 150, own.mana);
 			Device.backKey();

@@ -356,11 +356,7 @@ public class RaidTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            Device.Player other = new Device.Player(device.Server);
-            other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
-            GameServer.Guild guild = device.Server.FindGuild(device.Server.FindPlayer(other.UserId).guildId);
-            guild.members.Add(own);
-            own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            Device.Player other = device.JoinOthersGuild();
             own.battlePoints = GameServer.Player.maxBattlePoints_g - 1;
             own.battlePointsRecoveredAt = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             Assert.True(device.Relaunch());

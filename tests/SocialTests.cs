@@ -262,11 +262,7 @@ public class SocialTests
         {
             Assert.True(Device.BootToTown());
             GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            Device.Player other = new Device.Player(device.Server);
-            other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
-            GameServer.Guild guild = device.Server.FindGuild(device.Server.FindPlayer(other.UserId).guildId);
-            guild.members.Add(own);
-            own.SetGuild(guild, GameServer.Player.GuildMember, DateTimeOffset.UtcNow.ToUnixTimeSeconds());
+            Device.Player other = device.JoinOthersGuild();
             Transform chat = HudMain.Instance.Politic.ChatViewObj.transform;
             chat.Find("openButton_").GetComponent<ChatOpenButton>().OnPointerClick(new UnityEngine.EventSystems.PointerEventData());
 
