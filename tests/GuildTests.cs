@@ -380,7 +380,8 @@ public class GuildTests
 	// attacks the player twice (two stars, then one).
 	// A member who joins later, on another device, sees the attacks on the battle top (each side's stars and attacks
 	// made, of one member each: the sides hold as many) and in its detail, and watches the player's attack from the
-	// enemy's ship: its replay shows the guild deck's monsters and breaks the same building.
+	// enemy's ship: its replay shows the guild deck's monsters and breaks the same building; from the replay's result
+	// back to the top, the detail's log row of that attack replays it again.
 	[Fact]
 	public void GuildBattleEnteredByMemberSelectIsFoughtAndWatched()
 	{
@@ -483,6 +484,18 @@ public class GuildTests
 			// The replay's cards are the guild deck's monsters the attack fought with.
 			BattleHudCommandList replayCards = Device.field<BattleHudCommandList>(HudMain.Instance.Battle, "commandList_");
 			Assert.True(EngineLoop.RunUntil(() => System.Linq.Enumerable.SequenceEqual(deck, replayCards.UserDeck.getMonsterIds()), 60 * 10));
+			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
+			// The replay's result leads back to the top, whose detail's log row plays the same attack again.
+			ReplayResultMain replayResult = null;
+			Assert.True(EngineLoop.RunUntil(() => (replayResult = Device.open<ReplayResultMain>()) != null, 60 * 60));
+			Device.tap(Device.field<UIButton>(replayResult, "toGuildBattleButton_"));
+			Assert.True(EngineLoop.RunUntil(() => (top = Device.open<GuildBattleTopMain>()) != null && Device.field(Device.field(top, "detailed_"), "inputDelegate") != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 20));
+			Device.tap(Device.field<UIButton>(top, "detailed_"));
+			Assert.True(EngineLoop.RunUntil(() => (detail = Device.open<GuildBattleDetailView>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.tap(Device.field<UIPanelTab>(detail, "tab2_"));
+			Assert.True(EngineLoop.RunUntil(() => (rows = Device.field<GuildBattleIndividualLogList>(detail, "log_").GetComponentsInChildren<GuildBattleIndividualLogItem>()).Length == 3, 60 * 10));
+			Device.tap(Device.field<UIButton>(rows[2], "replayButton_"));
+			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpReplay && (replayed = map.BuildingManager.getByUserBuildingId(broken)) != null && !replayed.IsDead, 60 * 20));
 			Assert.True(EngineLoop.RunUntil(() => replayed.IsDead, 60 * 30));
 			Assert.Empty(device.Exceptions);
 		}

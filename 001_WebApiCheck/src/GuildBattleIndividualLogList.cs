@@ -68,7 +68,16 @@ public class GuildBattleIndividualLogList : MonoBehaviour
 	{
 		PoliticPvpBattleReplayId replayId = PoliticPvpBattleReplayId.makeForGuildBattle(
 			log.AtkUserId, PoliticPvpBattleReplayId.Categories.GuildBattleLog, dataHolder_.GuildBattleId, log.AtkDeckId);
-		ServiceLocator<PoliticMapLoader>.Instance.loadFromReplayMap(replayId, null, null);
+		// As the ship window's replay: the scenes stacked over the town (this detail hid the top, which hid the town) are
+		// cleared once the fade has covered them.
+		ServiceLocator<PoliticMapLoader>.Instance.loadFromReplayMap(replayId, () =>
+		{
+			ServiceLocator<SceneManager>.Instance.removeAll();
+			HudMain.Instance.CallbackHolder.DefaultSceneEndCallback();
+			HudMain.Instance.BldgEventMenu.clearButtons();
+			HudMain.Instance.clearAndroidBackKeyAction();
+			HudMain.Instance.clearLayout();
+		});
 	}
 
 	public void destroyListItems()
