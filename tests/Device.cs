@@ -281,17 +281,24 @@ public sealed class Device : IDisposable
         return view;
     }
 
-    // On a defence page (the maker's or a guild battle ship's): its first slot set to the own monster 3 (the slot, the
-    // monster, the slot menu's set), decided, and its price paid (the price window's yes).
+    // On a defence page (the maker's or a guild battle ship's): its first slot set to the own monster 3, decided, and its
+    // price paid (the price window's yes).
     public static void setDefenceMonster(MonoBehaviour page)
     {
-        object slot = ((Array)field(page, "groups_")).GetValue(0);
-        tap(((SummonMonsterScrollItemSlot)((Array)field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
-        tap(field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(3)).GetComponent<UIButton>());
-        tap((UIButton)field(field(slot, "SlotMenu"), "button_"));
+        setSlotMonster(page, 3);
         tap(field<UIButton>(page, "decideButton_"));
         Assert.True(EngineLoop.RunUntil(() => open<commonWindow_ContentUseGemOrItem>() != null, 60 * 10));
         tap(((SpriteText)field(open<commonWindow_ContentUseGemOrItem>(), "buttonText2_")).transform.parent.GetComponent<UIButton>());
+    }
+
+    // On a monster page of slots (a defence page, a ship's guild slot's): its first slot set to the own monster of the id
+    // (the slot, the monster, the slot menu's set).
+    public static void setSlotMonster(MonoBehaviour page, int id)
+    {
+        object slot = ((Array)field(page, "groups_")).GetValue(0);
+        tap(((SummonMonsterScrollItemSlot)((Array)field(slot, "slots_")).GetValue(0)).MonsterItem.GetComponent<UIButton>());
+        tap(field<SummonMonsterScrollList>(page, "list_").getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(id)).GetComponent<UIButton>());
+        tap((UIButton)field(field(slot, "SlotMenu"), "button_"));
     }
 
     // Back to the town from a screen of the side menu (its header's home button).

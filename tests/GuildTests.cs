@@ -291,8 +291,8 @@ public class GuildTests
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
 	// the battle the stand-in keeps, in its stand-by, against the other guild. In the stand-by the player borrows a
 	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), sets its own
-	// monster in the ship's defence slot (the maker upgraded to grade 2 first), opens the deck setting, and visits the
-	// enemy member's town from its ship.
+	// monster in the ship's defence slot (the maker upgraded to grade 2 first), lends one to a member's ship (its guild
+	// slot), opens the deck setting, and visits the enemy member's town from its ship.
 	[Fact]
 	public void MatchedGuildsBattleTopLendsAFriendsMonsterAndVisitsTheEnemysTown()
 	{
@@ -318,9 +318,14 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null && UserDataHolder.Own.Status.FriendCount == 1, 60 * 10));
 			Device.home();
 			Device.Player other = new Device.Player(device.Server);
-			other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
-			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId) }, done));
-			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId) });
+			Hashtable larks = other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
+			// A member of each guild, entered with it (the sides hold as many), shown after the leaders (the members by their score).
+			Device.Player member = new Device.Player(device.Server), otherMember = new Device.Player(device.Server);
+			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
+			otherMember.Call("guild/join_in_guild", "guild_id", larks["guild_id"]);
+			own.battleScore = device.Server.FindPlayer(other.UserId).battleScore = 1;
+			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
+			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId), int.Parse(otherMember.UserId) });
 
 			// The stand-by (seconds long in the table, so that the battle's test reaches the battle) lasts while the player
 			// sets its ship: its end is moved on, as time would pass.
@@ -355,6 +360,20 @@ public class GuildTests
 			Device.backKey();
 			defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "defenseMonsterStatus_");
 			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(defence, "rein_").activeSelf, 60 * 10));
+			Device.backKey();
+			// The member's ship's guild slot opens the own monsters: one set there (the slot menu's set, the set button and
+			// its yes) is lent to the member and shows on its ship.
+			SummonMonsterItemStatusViewGuidBattle lent = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true, 1), "guildReforcementMonsterStatus_");
+			Device.tap(Device.field<SummonMonsterScrollItemSlot>(lent, "slot_").GetComponent<UIButton>());
+			SummonMonsterGuildReinforce reinforce = null;
+			Assert.True(EngineLoop.RunUntil(() => (reinforce = Device.open<SummonMonsterGuildReinforce>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+			Device.setSlotMonster(reinforce, 4);
+			Device.tap(Device.field<UIButton>(reinforce, "setButton_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
+			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 1 && s.viewerId.ToString() == member.UserId && s.monsterId == 4) && Device.open<SummonMonsterGuildReinforce>() == null, 60 * 10));
+			lent = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true, 1), "guildReforcementMonsterStatus_");
+			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(lent, "rein_").activeSelf && Device.field<SummonMonsterScrollItemSlot>(lent, "slot_").MonsterItem.Status.Id == 4, 60 * 10));
 			Device.backKey();
 			// The deck setting opens with the friend's monster on the ship.
 			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "deckSetting_"));
