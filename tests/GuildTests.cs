@@ -645,8 +645,8 @@ public class GuildTests
 
 	// The last tournament: two guilds' tournament (their final) is over and has shown its ranks for a stand-by's length;
 	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks,
-	// and its log tab the final, whose reward is taken once; a member who joins the guild later takes none, and the log
-	// keeps the members who fought.
+	// and its log tab the final, whose reward is taken once and whose detail opens its top; a member who joins the guild
+	// later takes none, and the log keeps the members who fought.
 	[Fact]
 	public void TournamentOverIsShownAsTheLastOnceTheNextIsHeld()
 	{
@@ -684,6 +684,9 @@ public class GuildTests
 			later.Call("guild/join_in_guild", "guild_id", own.guildId);
 			Assert.Equal(-2, new HashAccessor(later.Call("guild_tournament/get_reward", "tournament_id", 1, "round", 5)).getInt("result"));
 			Assert.Equal(1, new HashAccessor(later.Call("guild_tournament/get_battle_log")).getHashAccessor("battle_log_list").getHashAccessor("0").getInt("member_count"));
+			// The row's detail opens the match's top.
+			Device.tap(Device.field<UIButton>(row, "buttonDetail_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && Device.field<TextMesh>(Device.open<GuildBattleTopMain>(), "enemyGuildName_").text == "Early Larks", 60 * 10));
 			Assert.Empty(device.Exceptions);
 		}
 	}

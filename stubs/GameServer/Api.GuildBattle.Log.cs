@@ -154,6 +154,8 @@ namespace GameServer
                 Dictionary<string, object> row = logRow(m.number, guild, enemy.name, enemy.flagId, enemy.level, m.battle.Stars(guild), m.battle.Stars(enemy), m.battle.endAt, m.fighters[guild].Count, rewardAt);
                 row["round"] = m.round;
                 row["is_win"] = m.winner == guild;
+                // Its detail: the match kept, whose top get_detail_info answers by the tournament's id, its round and number.
+                row["is_view_datail"] = true;
                 rows.Insert(0, row);
             }
             Dictionary<string, object> reply = new Dictionary<string, object> { { "tournament_id", t != null ? t.id : 0 } };
