@@ -319,11 +319,10 @@ public class GuildTests
 			Device.home();
 			Device.Player other = new Device.Player(device.Server);
 			Hashtable larks = other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
-			// A member of each guild, entered with it (the sides hold as many), shown after the leaders (the members by their score).
+			// A member of each guild, entered with it (the sides hold as many), shown after the leaders (equal scores by user id).
 			Device.Player member = new Device.Player(device.Server), otherMember = new Device.Player(device.Server);
 			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
 			otherMember.Call("guild/join_in_guild", "guild_id", larks["guild_id"]);
-			own.battleScore = device.Server.FindPlayer(other.UserId).battleScore = 1;
 			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
 			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId), int.Parse(otherMember.UserId) });
 

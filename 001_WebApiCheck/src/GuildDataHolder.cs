@@ -119,12 +119,12 @@ public class GuildDataHolder
 		sortMemberByTrophy();
 	}
 
-	// Orders the members by trophies, highest first, and numbers their Rank from 1.
+	// Orders the members by trophies, highest first (equal trophies by user id), and numbers their Rank from 1.
 	public void sortMemberByTrophy()
 	{
 		List<GuildMemberInfo> sorted = new List<GuildMemberInfo>(MemberSortList);
 		MemberSortList.Clear();
-		MemberSortList.AddRange(System.Linq.Enumerable.OrderByDescending(sorted, member => member.Trophy));
+		MemberSortList.AddRange(System.Linq.Enumerable.ThenBy(System.Linq.Enumerable.OrderByDescending(sorted, member => member.Trophy), member => member.UserId));
 		for (int i = 0; i < MemberSortList.Count; i++) {
 			MemberSortList[i].Rank = i + 1;
 		}
