@@ -493,6 +493,8 @@ public class GuildTests
 			Assert.Equal(new[] { enemy.UserId, enemy.UserId, guild.battle.attacks[0].attacker.userId }, System.Array.ConvertAll(rows, r => ((GuildBattleIndividualLog)Device.field(r, "log_")).AtkUserId.ToString()));
 			Device.tap(Device.field<UIPanelTab>(detail, "tab4_"));
 			Assert.Equal(enemy.UserId, Device.field<GuildBattleMemberList>(detail, "enemyGuildList_").GetComponentInChildren<GuildMemberObject>().Info.UserId.ToString());
+			// Each side's guild info reads its guild's members.
+			Assert.Equal(new[] { guild.MemberCount + "/30", "1/30" }, System.Array.ConvertAll(new[] { "ownGuildList_", "enemyGuildList_" }, f => Device.field<SpriteText>(Device.field(Device.field(detail, f), "detailItem_"), "memberValueText_").Text));
 			Device.backKey();
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() == top && top.gameObject.activeInHierarchy && Device.field<UIButton>(top, "detailed_").gameObject.activeInHierarchy && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));

@@ -1,6 +1,6 @@
 // The guild battle being viewed: both guilds with their members' results, the battle's id and time limits, read from the battle-detail reply.
 // Reply layout read here: "guild_battle_id", "time" {"standby_end_at", "end_at"}, and "own_guild" / "enemy_guild", each holding the guild's
-// info fields plus "members", "exp_bonus", "attack_info", "best_count" and "average".
+// info fields (its "members" a count) plus "member_list", "exp_bonus", "attack_info", "best_count" and "average".
 using System.Collections;
 
 public class GuildBattleDataHolder
@@ -66,7 +66,7 @@ public class GuildBattleDataHolder
 		guild.setInfo(hash);
 
 		HashAccessor ha = new HashAccessor(hash);
-		Hashtable members = ha.getHash("members");
+		Hashtable members = ha.getHash("member_list");
 		if (members != null) {
 			foreach (object member in members.Values) {
 				guild.setMember(new GuildMemberInfo((Hashtable)member));

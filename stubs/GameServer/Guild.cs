@@ -145,7 +145,7 @@ namespace GameServer
                 entry["support"] = supports(m, supporters, group);
                 members[members.Count.ToString()] = entry;
             }
-            info["members"] = members;
+            info["member_list"] = members;
             info["stars"] = this.Stars(guild);
             List<GuildAttack> made = attacks.FindAll(a => a.finished && a.attacker.guildId == guild.id);
             int won = made.FindAll(a => a.stars > 0).Count;
