@@ -319,11 +319,10 @@ public class GuildTests
 			Device.home();
 			Device.Player other = new Device.Player(device.Server);
 			Hashtable larks = other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
-			// A member of each guild, entered with it (the sides hold as many), shown after the leaders (the members by their score).
+			// A member of each guild, entered with it (the sides hold as many), shown after the leaders (equal scores by user id).
 			Device.Player member = new Device.Player(device.Server), otherMember = new Device.Player(device.Server);
 			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
 			otherMember.Call("guild/join_in_guild", "guild_id", larks["guild_id"]);
-			own.battleScore = device.Server.FindPlayer(other.UserId).battleScore = 1;
 			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
 			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId), int.Parse(otherMember.UserId) });
 
@@ -494,6 +493,8 @@ public class GuildTests
 			Assert.Equal(new[] { enemy.UserId, enemy.UserId, guild.battle.attacks[0].attacker.userId }, System.Array.ConvertAll(rows, r => ((GuildBattleIndividualLog)Device.field(r, "log_")).AtkUserId.ToString()));
 			Device.tap(Device.field<UIPanelTab>(detail, "tab4_"));
 			Assert.Equal(enemy.UserId, Device.field<GuildBattleMemberList>(detail, "enemyGuildList_").GetComponentInChildren<GuildMemberObject>().Info.UserId.ToString());
+			// Each side's guild info reads its guild's members.
+			Assert.Equal(new[] { guild.MemberCount + "/30", "1/30" }, System.Array.ConvertAll(new[] { "ownGuildList_", "enemyGuildList_" }, f => Device.field<SpriteText>(Device.field(Device.field(detail, f), "detailItem_"), "memberValueText_").Text));
 			Device.backKey();
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() == top && top.gameObject.activeInHierarchy && Device.field<UIButton>(top, "detailed_").gameObject.activeInHierarchy && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
