@@ -45,7 +45,7 @@ namespace GameServer
             };
         }
 
-        // The trial begins (one of the day's), with the helper chosen for it; none left today is refused.
+        // The trial begins (one of the day's), with the helper and the deck chosen for it; none left today is refused.
         [Call("battle/pvp/start_demo")]
         Dictionary<string, object> battlePvpStartDemo(Player player, Dictionary<string, object> param)
         {
@@ -54,6 +54,7 @@ namespace GameServer
             if (battle == null || battle.key != Convert.ToString(param["battle_key"]) || demosToday(player, own) >= demosADay_g) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             battle.started = true;
             battle.assistMonster = takeHelper(player, param, "assistant_id");
+            battle.units = deckUnits(player, player.decks, number(param, "deck_id"));
             player.demoStarts.Add(new KeyValuePair<long, bool>(now(), own));
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
         }

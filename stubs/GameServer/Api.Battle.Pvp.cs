@@ -53,7 +53,7 @@ namespace GameServer
             if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             battle.started = true;
             battle.assistMonster = takeHelper(player, param, "a_id");
-            battle.units = deckUnits(player, number(param, "deck_id"));
+            battle.units = deckUnits(player, player.decks, number(param, "deck_id"));
             lockTown(battle);
             // Its room on the realtime server, where the defender watches it (Api.Battle.Pvp.Live.cs).
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() }, { "room_id", player.userId + ":" + battle.targetId } };

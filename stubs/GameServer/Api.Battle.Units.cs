@@ -1,7 +1,7 @@
 // Stand-in for the game server: the side an attack fights with (a PvP battle's, a guild battle's or a tournament's), as
 // its log, replay and live view show it (offense_data): the attacker, the monsters of the deck it started with
-// (battle/pvp/start's deck_id, a guild deck's number), the anima of that deck with the skills of its skill set, and its
-// helper's monster. They are taken at the attack's start.
+// (battle/pvp/start's deck_id, a trial's or a league attack's, a guild deck's number), the anima of that deck with the
+// skills of its skill set, and its helper's monster. They are taken at the attack's start.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -23,11 +23,12 @@ namespace GameServer
             };
         }
 
-        // The units of the player's deck of this number (a PvP attack's).
-        static Dictionary<string, object> deckUnits(Player player, int deckId)
+        // The units of the player's deck of this number among its decks of a kind (a PvP attack's or a trial's normal
+        // decks, a league attack's league decks).
+        static Dictionary<string, object> deckUnits(Player player, Dictionary<int, Player.Deck> decks, int deckId)
         {
             Player.Deck deck;
-            if (!player.decks.TryGetValue(deckId, out deck)) return null;
+            if (!decks.TryGetValue(deckId, out deck)) return null;
             Dictionary<string, object> slots = new Dictionary<string, object>();
             for (int i = 0; i < deck.slots.Length; i++) slots[i.ToString()] = deck.slots[i];
             return attackUnits(player, slots, deck.dragonId, deck.skillSetId);

@@ -217,6 +217,7 @@ namespace GameServer
             if (battle == null || battle.key != Convert.ToString(param["battle_key"])) return new Dictionary<string, object> { { "result", resultNoBattle_g } };
             battle.started = true;
             battle.assistMonster = takeHelper(player, param, "assistant_id");
+            battle.units = deckUnits(player, player.leagueDecks, number(param, "deck_id"));
             return new Dictionary<string, object> { { "result", 0 }, { "profile", player.Profile() } };
         }
 

@@ -1,11 +1,12 @@
 // Stand-in for the game server: the profile calls of the user group: a player's profile as another player sees it
 // (user/get_profile) and as its own my page shows it (user/mypage), the self-introduction (user/set_introduction) and
 // the player's first name (user/set_name) and its rename (user/rename).
-// The profile's parts are read from the player's kept state: its guild with the guild's place in the guild ranking, its
-// first deck's monsters, its hero, the achievements it reached, its place in the player ranking and its row of the
-// league held now.
+// The profile's parts are read from the player's kept state: its PvP record from its battle logs, its guild with the
+// guild's place in the guild ranking, its first deck's monsters, its hero, the achievements it reached, its place in
+// the player ranking and its row of the league held now.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GameServer
 {
@@ -72,6 +73,13 @@ namespace GameServer
             profile["renamed_count"] = player.renamedCount;
             profile["friend_count"] = player.friends.Count;
             profile["next_level_exp"] = Tables.Number("user_levelup", (player.level + 1).ToString(), "total_exp");
+            // Its PvP record (ProfilePvpPanel): the attacks it won (a star taken) and the defences it held (none taken)
+            // of its battle logs, its trials aside.
+            lock (battleLogs_)
+            {
+                profile["atk_win"] = battleLogs_.Count(l => !l.demo && l.attackerId == player.userId && l.stars > 0);
+                profile["def_win"] = battleLogs_.Count(l => !l.demo && l.defenderId == player.userId && l.stars == 0);
+            }
             // Its guild (ProfileGuildPanel): the guild's level, members, policy and trophies, and its place in the guild
             // ranking.
             Guild guild = memberGuild(player);
