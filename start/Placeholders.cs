@@ -1131,7 +1131,17 @@ static class Placeholders
 			return root;
 		});
 		prefab("profilePointPanel", typeof(ProfilePointPanel));
-		prefab("profilePvPPointPanel", typeof(ProfilePointPanel));
+		// The PvP record's five rows (ProfilePvpPanel): two on the left (the current and best points), three on the right.
+		prefab("profilePvPPointPanel", () =>
+		{
+			GameObject panel = wired("profilePvPPointPanel", typeof(ProfilePointPanel));
+			ProfilePointPanel record = panel.GetComponent<ProfilePointPanel>();
+			GameObject[] labels = parts(record, "leftLabel_"), values = parts(record, "leftValue_");
+			set(record, "leftLabel_", new[] { labels[0].GetComponent<BTButton>(), labels[1].GetComponent<BTButton>() });
+			set(record, "leftValue_", new[] { values[0].GetComponent<SpriteText>(), values[1].GetComponent<SpriteText>() });
+			foreach (GameObject third in new[] { labels[2], values[2] }) UnityEngine.Object.DestroyImmediate(third);
+			return panel;
+		});
 		// The profile's achievements panel: a pair of rows, each an achievement reached.
 		prefab("miniMissionPair", typeof(miniMissionPair));
 		prefab("miniachievementItem", typeof(AchievementItem));
