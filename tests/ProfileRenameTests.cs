@@ -35,13 +35,21 @@ public class ProfileRenameTests
     }
 
     // The own profile (the HUD's my-page button) shows the player's first deck's monsters, its hero and its place in the
-    // player ranking, as the server keeps them.
+    // player ranking, as the server keeps them, and its PvP record: another player's attack on the town held (no star)
+    // among the defences won, its trial on the town left aside.
     [Fact]
     public void MyPageShowsTheDeckHeroAndRankKept()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
+            Device.Player attacker = new Device.Player(device.Server);
+            object key = attacker.Call("battle/pvp/get_target")["battle_key"];
+            attacker.Call("battle/pvp/start", "battle_key", key);
+            attacker.Call("battle/pvp/finish", "battle_key", key, "stars", 0, "result_ratio", 0.0, "resources", new System.Collections.Generic.Dictionary<string, object> { { "gold", 0 }, { "mana", 0 }, { "gran", 0 } }, "replay", null);
+            int own = int.Parse(ServiceLocator<Configs>.Instance.UserId);
+            attacker.Call("battle/pvp/start_demo", "battle_key", attacker.Call("battle/pvp/get_target_demo", "target_id", own)["battle_key"]);
+            attacker.Call("battle/pvp/finish_demo", "target_id", own, "stars", 0, "result_ratio", 0.0, "replay", null);
             Device.tap(HudMain.Instance.Politic, "myPageButton_");
             ProfileDeckPanel deck = null;
             Assert.True(EngineLoop.RunUntil(() => (deck = Device.open<ProfileDeckPanel>()) != null && Device.field<System.Collections.IList>(deck, "monsterIcons_") != null, 60 * 10));
@@ -50,6 +58,9 @@ public class ProfileRenameTests
             Assert.False(Device.field<GameObject>(deck, "heroEmptyIcon_").activeSelf);
             ProfilePointPanel rank = Device.field<ProfilePointPanel>(Device.open<ProfilePvpPanel>(), "userRankingPanel_");
             Assert.Contains(rank.GetComponentsInChildren<SpriteText>(true), t => t.Text == "0");
+            // The record's right rows: the total points, the attacks won, the defences won.
+            SpriteText[] record = Device.field<SpriteText[]>(Device.field<ProfilePointPanel>(Device.open<ProfilePvpPanel>(), "matchingPanel_"), "rightValue_");
+            Assert.Equal(new[] { "0", "1" }, new[] { record[1].Text, record[2].Text });
             Assert.Empty(device.Exceptions);
         }
     }

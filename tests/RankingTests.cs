@@ -198,7 +198,7 @@ public class RankingTests
 
     // The league's log: after the player's attack on another member (ranked below it; a unit put down, then the retreat), back in the
     // league the log tab lists it as the player's attack; its replay button plays it back on the member's town
-    // (mini_ranking/get_battle_replay).
+    // (mini_ranking/get_battle_replay), with the cards of the league deck the attack started with and its anima.
     [Fact]
     public void LeagueLogListsTheAttackAndPlaysItsReplay()
     {
@@ -221,7 +221,10 @@ public class RankingTests
             MiniRankingObject_Replay replay = Device.field<MiniRankingObject_Replay>(rowAt(root, 0), "replayObject_");
             Assert.True(replay.gameObject.activeSelf);
             Device.tap(Device.field<UIButton>(replay, "replay_"));
-            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpReplay && map.OwnerUser.UserId == target.userId && map.IsSetupFinished, 60 * 20));
+            BattleHudCommandList cards = Device.field<BattleHudCommandList>(HudMain.Instance.Battle, "commandList_");
+            Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.MiniRankingPvpReplay && map.OwnerUser.UserId == target.userId && map.IsSetupFinished && cards.UserDeck.getMonsterIds().Count > 0, 60 * 20));
+            Assert.Equal(new[] { "chr1_003" }, cards.UserDeck.getMonsterIds());
+            Assert.Equal(GameServer.Player.StartDragonId, Device.field<BattleHudCommandCard>(cards.Anima, "charaCard_").CommandData.MonsterStatus.MonsterId);
             Assert.Empty(device.Exceptions);
         }
     }
