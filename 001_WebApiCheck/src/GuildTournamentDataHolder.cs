@@ -36,11 +36,11 @@ public class GuildTournamentDataHolder
 	// One tournament's bracket.
 	public class TableData
 	{
-		// Match number inside a round; in the final week the final and the match for third place.
+		// Match number inside a round (from 1); the final round's are the final and the match for third place.
 		public enum Match
 		{
-			Final = 1,
-			ThirdPlace = 2,
+			Final = 65500,
+			ThirdPlace = 65501,
 		}
 
 		private const int MinGuildCount = 2;

@@ -1,12 +1,13 @@
 // Stand-in for the game server: a guild tournament (its calls in Api.GuildTournament.cs) and a guild battle's result.
 // The tournament's bracket has 32 slots (two blocks of 16) and five rounds (the client's GuildTournamentDataHolder.Round,
 // the first to the final); round r's match m takes the guilds standing in the slots (m-1)*2^r to m*2^r-1: the winners
-// of round r-1's matches 2m-1 and 2m, or a guild left alone there, which goes through. The final's match 1 pairs the
-// two semi-finals' winners, its match 2 (third place) their losers. The guilds take the slots in the order they were
-// made so that they meet as late as possible (the n-th guild the slot of n's five bits reversed: the first two meet in
-// the final), so that the first round with a match is the first played: the rounds before it pass at once. Each round
-// played runs from the last one's end: a stand-by, then the battle, on the clock; at its end each match is won by
-// the guild that took more stars (then the higher destruction ratio, then the upper guild).
+// of round r-1's matches 2m-1 and 2m, or a guild left alone there, which goes through. The final round's match 65500
+// (the final, as the client numbers it) pairs the two semi-finals' winners, its match 65501 (third place) their losers.
+// The guilds take the slots in the order they were made so that they meet as late as possible (the n-th guild the slot
+// of n's five bits reversed: the first two meet in the final), so that the first round with a match is the first
+// played: the rounds before it pass at once. Each round played runs from the last one's end: a stand-by, then the
+// battle, on the clock; at its end each match is won by the guild that took more stars (then the higher destruction
+// ratio, then the upper guild).
 using System;
 using System.Collections.Generic;
 
@@ -16,6 +17,8 @@ namespace GameServer
     {
         public const int Rounds = 5;
         public const int Slots = 32;
+        // The final round's first match (the final), as the client numbers it; the next is the third place's.
+        public const int Final = 65500;
 
         public readonly int id;
         // The first round's start; its guilds are taken until its stand-by ends.
@@ -124,12 +127,12 @@ namespace GameServer
         {
             for (int block = 0; block < Slots >> round; block++)
             {
-                add(round, block + 1, standing(round - 1, block * 2), standing(round - 1, block * 2 + 1), start);
+                add(round, round == Rounds ? Final : block + 1, standing(round - 1, block * 2), standing(round - 1, block * 2 + 1), start);
             }
             if (round == Rounds)
             {
                 TournamentMatch upper = Match(Rounds - 1, 1), lower = Match(Rounds - 1, 2);
-                add(round, 2, upper != null ? upper.Loser : null, lower != null ? lower.Loser : null, start);
+                add(round, Final + 1, upper != null ? upper.Loser : null, lower != null ? lower.Loser : null, start);
             }
         }
 
@@ -143,7 +146,7 @@ namespace GameServer
         // the third place's match, if any.
         Guild[] finalRanks()
         {
-            TournamentMatch final = Match(Rounds, 1), third = Match(Rounds, 2);
+            TournamentMatch final = Match(Rounds, Final), third = Match(Rounds, Final + 1);
             Guild alone = null;
             if (third == null)
             {
