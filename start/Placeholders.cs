@@ -738,10 +738,12 @@ static class Placeholders
 		{
 			GameObject top = wired("GuildBattleTop", typeof(GuildBattleTopMain));
 			GuildBattleTopMain main = top.GetComponent<GuildBattleTopMain>();
-			// Its reward and detail buttons sit in function buttons.
-			foreach (string button in new[] { "rewardBox_", "detailed_" }) part(main, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
-			// Its setting and reward buttons are greyed with their icons.
-			foreach (string button in new[] { "homeSetting_", "deckSetting_", "rewardBox_" }) child(part(main, button), "funcIcon", typeof(PackedSprite));
+			// Its reward and detail buttons sit in function buttons (a watcher's top renames the reward one).
+			foreach (string button in new[] { "rewardBox_", "detailed_" }) set(part(main, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>(), "button_", part(main, button).GetComponent<UIButton>());
+			// Its setting, reward and detail buttons are greyed with their icons.
+			foreach (string button in new[] { "homeSetting_", "deckSetting_", "rewardBox_", "detailed_" }) child(part(main, button), "funcIcon", typeof(PackedSprite));
+			// The left upper text sits on its background button (a watcher's top sizes it).
+			part(main, "leftUpperText_").transform.parent = part(main, "leftUpperBg_").transform;
 			return top;
 		});
 		prefab("guildBattleTopCloud", typeof(GuildBattleTopCloud));
