@@ -1112,7 +1112,13 @@ static class Placeholders
 		});
 		prefab("commonWindow_ContentText", typeof(commonWindow_ContentBase));
 		prefab("mypageRoot", typeof(MypageRoot));
-		prefab("profileWindow", typeof(ProfileWindow));
+		// A profile's window: its full-screen panel closes it.
+		prefab("profileWindow", () =>
+		{
+			GameObject window = wired("profileWindow", typeof(ProfileWindow));
+			invokes(part(window.GetComponent<ProfileWindow>(), "panel_"), window.GetComponent<ProfileWindow>(), "onBackButton");
+			return window;
+		});
 		prefab("profile", () =>
 		{
 			GameObject root = wired("profile", typeof(Profile));
