@@ -738,10 +738,12 @@ static class Placeholders
 		{
 			GameObject top = wired("GuildBattleTop", typeof(GuildBattleTopMain));
 			GuildBattleTopMain main = top.GetComponent<GuildBattleTopMain>();
-			// Its reward and detail buttons sit in function buttons.
-			foreach (string button in new[] { "rewardBox_", "detailed_" }) part(main, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>();
-			// Its setting and reward buttons are greyed with their icons.
-			foreach (string button in new[] { "homeSetting_", "deckSetting_", "rewardBox_" }) child(part(main, button), "funcIcon", typeof(PackedSprite));
+			// Its reward and detail buttons sit in function buttons (a watcher's top renames the reward one).
+			foreach (string button in new[] { "rewardBox_", "detailed_" }) set(part(main, button).transform.parent.gameObject.AddComponent<PoliticHudFuncBtn>(), "button_", part(main, button).GetComponent<UIButton>());
+			// Its setting, reward and detail buttons are greyed with their icons.
+			foreach (string button in new[] { "homeSetting_", "deckSetting_", "rewardBox_", "detailed_" }) child(part(main, button), "funcIcon", typeof(PackedSprite));
+			// The left upper text sits on its background button (a watcher's top sizes it).
+			part(main, "leftUpperText_").transform.parent = part(main, "leftUpperBg_").transform;
 			return top;
 		});
 		prefab("guildBattleTopCloud", typeof(GuildBattleTopCloud));
@@ -1131,7 +1133,17 @@ static class Placeholders
 			return root;
 		});
 		prefab("profilePointPanel", typeof(ProfilePointPanel));
-		prefab("profilePvPPointPanel", typeof(ProfilePointPanel));
+		// The PvP record's five rows (ProfilePvpPanel): two on the left (the current and best points), three on the right.
+		prefab("profilePvPPointPanel", () =>
+		{
+			GameObject panel = wired("profilePvPPointPanel", typeof(ProfilePointPanel));
+			ProfilePointPanel record = panel.GetComponent<ProfilePointPanel>();
+			GameObject[] labels = parts(record, "leftLabel_"), values = parts(record, "leftValue_");
+			set(record, "leftLabel_", new[] { labels[0].GetComponent<BTButton>(), labels[1].GetComponent<BTButton>() });
+			set(record, "leftValue_", new[] { values[0].GetComponent<SpriteText>(), values[1].GetComponent<SpriteText>() });
+			foreach (GameObject third in new[] { labels[2], values[2] }) UnityEngine.Object.DestroyImmediate(third);
+			return panel;
+		});
 		// The profile's achievements panel: a pair of rows, each an achievement reached.
 		prefab("miniMissionPair", typeof(miniMissionPair));
 		prefab("miniachievementItem", typeof(AchievementItem));

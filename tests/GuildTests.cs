@@ -319,11 +319,10 @@ public class GuildTests
 			Device.home();
 			Device.Player other = new Device.Player(device.Server);
 			Hashtable larks = other.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
-			// A member of each guild, entered with it (the sides hold as many), shown after the leaders (the members by their score).
+			// A member of each guild, entered with it (the sides hold as many), shown after the leaders (equal scores by user id).
 			Device.Player member = new Device.Player(device.Server), otherMember = new Device.Player(device.Server);
 			member.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
 			otherMember.Call("guild/join_in_guild", "guild_id", larks["guild_id"]);
-			own.battleScore = device.Server.FindPlayer(other.UserId).battleScore = 1;
 			Device.Call((client, done) => client.setGuildBattleEntry(new ArrayList { int.Parse(UserDataHolder.Own.UserId), int.Parse(member.UserId) }, done));
 			other.Call("guild_battle/entry", "member_list", new[] { int.Parse(other.UserId), int.Parse(otherMember.UserId) });
 
@@ -494,6 +493,8 @@ public class GuildTests
 			Assert.Equal(new[] { enemy.UserId, enemy.UserId, guild.battle.attacks[0].attacker.userId }, System.Array.ConvertAll(rows, r => ((GuildBattleIndividualLog)Device.field(r, "log_")).AtkUserId.ToString()));
 			Device.tap(Device.field<UIPanelTab>(detail, "tab4_"));
 			Assert.Equal(enemy.UserId, Device.field<GuildBattleMemberList>(detail, "enemyGuildList_").GetComponentInChildren<GuildMemberObject>().Info.UserId.ToString());
+			// Each side's guild info reads its guild's members.
+			Assert.Equal(new[] { guild.MemberCount + "/30", "1/30" }, System.Array.ConvertAll(new[] { "ownGuildList_", "enemyGuildList_" }, f => Device.field<SpriteText>(Device.field(Device.field(detail, f), "detailItem_"), "memberValueText_").Text));
 			Device.backKey();
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() == top && top.gameObject.activeInHierarchy && Device.field<UIButton>(top, "detailed_").gameObject.activeInHierarchy && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
 			Device.tap(Device.field<UIButton>(enemyShipWindow(), "midBtn_"));
@@ -645,8 +646,8 @@ public class GuildTests
 
 	// The last tournament: two guilds' tournament (their final) is over and has shown its ranks for a stand-by's length;
 	// the next is held, and the tournament's screen shows the one over on its previous tournament's tab, with its ranks,
-	// and its log tab the final, whose reward is taken once; a member who joins the guild later takes none, and the log
-	// keeps the members who fought.
+	// and its log tab the final, whose reward is taken once and whose detail opens its top; a member who joins the guild
+	// later takes none, and the log keeps the members who fought.
 	[Fact]
 	public void TournamentOverIsShownAsTheLastOnceTheNextIsHeld()
 	{
@@ -684,6 +685,9 @@ public class GuildTests
 			later.Call("guild/join_in_guild", "guild_id", own.guildId);
 			Assert.Equal(-2, new HashAccessor(later.Call("guild_tournament/get_reward", "tournament_id", 1, "round", 5)).getInt("result"));
 			Assert.Equal(1, new HashAccessor(later.Call("guild_tournament/get_battle_log")).getHashAccessor("battle_log_list").getHashAccessor("0").getInt("member_count"));
+			// The row's detail opens the match's top.
+			Device.tap(Device.field<UIButton>(row, "buttonDetail_"));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMain>() != null && Device.field<TextMesh>(Device.open<GuildBattleTopMain>(), "enemyGuildName_").text == "Early Larks", 60 * 10));
 			Assert.Empty(device.Exceptions);
 		}
 	}
