@@ -356,8 +356,11 @@ public class GuildTests
 			Device.setDefenceMonster(page);
 			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 3 && s.monsterId == 3) && UserDataHolder.Own.Status.WalletMana.Value == own.mana, 60 * 10));
 			Assert.Equal(mana - 150, own.mana);
+			// The back key returns to the ship's window (no tap), which shows the monster set.
 			Device.backKey();
-			defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true), "defenseMonsterStatus_");
+			GuildBattleTopMiniWindow window = null;
+			Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterGuildDefenseUI>() == null && (window = Device.open<GuildBattleTopMiniWindow>()) != null, 60 * 10));
+			defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(window, "defenseMonsterStatus_");
 			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(defence, "rein_").activeSelf, 60 * 10));
 			Device.backKey();
 			// The member's ship's guild slot opens the own monsters: one set there (the slot menu's set, the set button and
@@ -554,11 +557,19 @@ public class GuildTests
 			PoliticMap map = ServiceLocator<PoliticMap>.Instance;
 			Assert.True(EngineLoop.RunUntil(() => map.Mode == PoliticMap.MapMode.GuildPvpView && map.OwnerUser.UserId == enemy.UserId && map.IsSetupFinished, 60 * 20));
 
-			// The battle top loaded again reads the decks set in the stand-by back from the server.
-			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+			// The battle top loaded again reads the decks set in the stand-by back from the server. Opened in the stand-by's
+			// last seconds, it stays open across its end, which closes the own ship's window open; the top goes on to the battle.
+			match.battle.standbyEndAt = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 20;
 			Device.home();
 			tournamentTop();
-			// Guilds of three members and two: both sides hold two, and each enemy ship opens its window.
+			shipWindow(true);
+			Assert.Equal((int)GuildBattleDataHolder.BattleState.StandBy, GuildBattleMain.Instance.State);
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() == null && GuildBattleMain.Instance.State == (int)GuildBattleDataHolder.BattleState.Battle, 60 * 40));
+			// A ship's tap opens its window again; the arrow turns the top to the enemy's ships.
+			shipWindow(true);
+			Device.backKey();
+			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "arrow"));
+			// Guilds of three members and two: both sides hold two, and each enemy ship's tap opens its window.
 			for (int i = 0; i < GuildBattleTopMain.shipCnt; i++)
 			{
 				TextMesh title = Device.field<TextMesh>(shipWindow(false, i), "titleText_");
