@@ -321,6 +321,9 @@ public static class Program
 				return true;
 			}
 			Console.WriteLine("start: no control \"" + line + "\" takes a tap now (waited " + tapWait_g / 60 + " seconds for it).");
+			// The frames it waited may have changed the screen: the list shown again is of the controls now.
+			waiting.Clear();
+			waiting.AddRange(tappable());
 		}
 	}
 
