@@ -291,8 +291,8 @@ public class GuildTests
 	// Two guilds entered for the guild battle are matched: the battle's button opens the battle top (GuildBattleTop) of
 	// the battle the stand-in keeps, in its stand-by, against the other guild. In the stand-by the player borrows a
 	// friend's monster from its own ship (the friend's slot, the friend list, the cost in mana confirmed), sets its own
-	// monster in the ship's defence slot (the maker upgraded to grade 2 first), lends one to a member's ship (its guild
-	// slot), opens the deck setting, and visits the enemy member's town from its ship.
+	// monster in the ship's defence slot (the maker upgraded to grade 2 first), lends one to a member's ship (the window's
+	// arrow, its guild slot), opens the deck setting, and visits the enemy member's town from its ship.
 	[Fact]
 	public void MatchedGuildsBattleTopLendsAFriendsMonsterAndVisitsTheEnemysTown()
 	{
@@ -362,10 +362,10 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterGuildDefenseUI>() == null && (window = Device.open<GuildBattleTopMiniWindow>()) != null, 60 * 10));
 			defence = Device.field<SummonMonsterItemStatusViewGuidBattle>(window, "defenseMonsterStatus_");
 			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(defence, "rein_").activeSelf, 60 * 10));
-			Device.backKey();
-			// The member's ship's guild slot opens the own monsters: one set there (the slot menu's set, the set button and
-			// its yes) is lent to the member and shows on its ship.
-			SummonMonsterItemStatusViewGuidBattle lent = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true, 1), "guildReforcementMonsterStatus_");
+			// Its arrow turns it to the member's ship, whose guild slot opens the own monsters: one set there (the slot menu's
+			// set, the set button and its yes) is lent to the member and shows on the window, back without a tap.
+			Device.tap(Device.field<UIButton>(window, "leftArrow_"));
+			SummonMonsterItemStatusViewGuidBattle lent = Device.field<SummonMonsterItemStatusViewGuidBattle>(window, "guildReforcementMonsterStatus_");
 			Device.tap(Device.field<SummonMonsterScrollItemSlot>(lent, "slot_").GetComponent<UIButton>());
 			SummonMonsterGuildReinforce reinforce = null;
 			Assert.True(EngineLoop.RunUntil(() => (reinforce = Device.open<SummonMonsterGuildReinforce>()) != null && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
@@ -374,8 +374,10 @@ public class GuildTests
 			Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
 			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
 			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 1 && s.viewerId.ToString() == member.UserId && s.monsterId == 4) && Device.open<SummonMonsterGuildReinforce>() == null, 60 * 10));
-			lent = Device.field<SummonMonsterItemStatusViewGuidBattle>(shipWindow(true, 1), "guildReforcementMonsterStatus_");
-			Assert.True(EngineLoop.RunUntil(() => Device.field<GameObject>(lent, "rein_").activeSelf && Device.field<SummonMonsterScrollItemSlot>(lent, "slot_").MonsterItem.Status.Id == 4, 60 * 10));
+			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() == window && Device.field<GameObject>(lent, "rein_").activeSelf && Device.field<SummonMonsterScrollItemSlot>(lent, "slot_").MonsterItem.Status.Id == 4, 60 * 10));
+			Device.backKey();
+			// The ship's tap opens its window again.
+			shipWindow(true, 1);
 			Device.backKey();
 			// The deck setting opens with the friend's monster on the ship.
 			Device.tap(Device.field<UIButton>(Device.open<GuildBattleTopMain>(), "deckSetting_"));
