@@ -295,8 +295,8 @@ public class GuildTournamentDataHolder
 	// Views the state of the latest battle again, moved on by its round's times (the stand-by's end, the battle's end).
 	public void UpdateLatestBattleState()
 	{
-		if (LatestTableData != null && LatestTableData.GetRoundTime((int)LatestTableData.LatestRound) != null) {
-			HashAccessor time = LatestTableData.GetRoundTime((int)LatestTableData.LatestRound);
+		HashAccessor time = LatestTableData != null ? LatestTableData.GetRoundTime((int)LatestTableData.LatestRound) : null;
+		if (time != null) {
 			long now = ServiceLocator<ClockTimer>.Instance.ServerSec;
 			if (latestBattleState_ == (int)GuildBattleDataHolder.BattleState.StandBy && now >= time.getLong("standby_end_at")) latestBattleState_ = (int)GuildBattleDataHolder.BattleState.Battle;
 			if (latestBattleState_ == (int)GuildBattleDataHolder.BattleState.Battle && now >= time.getLong("end_at")) latestBattleState_ = (int)GuildBattleDataHolder.BattleState.WaitJudge;
