@@ -268,8 +268,15 @@ public static class Program
 			GameObject balloon = GameObject.Find("presentBalloon(Clone)");
 			if (hero != null) Console.WriteLine("start: the village hero (\"map: hero\" taps it)" + (balloon != null && balloon.transform.localScale == Vector3.one ? ": its present balloon shows" : ""));
 			Console.WriteLine("start: the control to tap (or \"type: <text>\", \"back\", \"relaunch\", \"map: <building>\", \"release: <control>\")?");
+			System.Diagnostics.Stopwatch asked = System.Diagnostics.Stopwatch.StartNew();
 			string line = Console.In.ReadLine();
 			if (line == null) return false;
+			// The time the line took to come passes in the game too, as on a device (a countdown ends on time): its frames
+			// are played, unpaced, before the line is taken.
+			float until = Time.unscaledTime + (float)asked.Elapsed.TotalSeconds;
+			EngineLoop.Paced = false;
+			EngineLoop.RunUntil(() => Time.unscaledTime >= until, int.MaxValue);
+			EngineLoop.Paced = true;
 			line = line.Trim();
 			if (line.StartsWith("type:"))
 			{
