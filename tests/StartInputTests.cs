@@ -17,7 +17,7 @@ public class StartInputTests
         + "commonWindow_ContentFirstTime.rightArrow_\ncommonWindow.commonWindow_BackButton\nLoginCampaignStampWindow.ok_\nLoginStampMain.button_\nback\n";
 
     // The start run with the input given; its exit code and what it wrote. check runs before the run's engine is reset.
-    static string run(string lines, out int exit, Action check = null)
+    static string run(string lines, out int exit, Action check = null, TextReader typed = null)
     {
         ServiceLocatorClassCollection.release();
         Singleton<UserDataHolderRoot>.clear();
@@ -27,7 +27,7 @@ public class StartInputTests
         TextReader input = Console.In;
         StringWriter seen = new StringWriter();
         Console.SetOut(seen);
-        Console.SetIn(new StringReader(lines));
+        Console.SetIn(typed ?? new StringReader(lines));
         try
         {
             exit = Program.Main(new string[0]);
@@ -48,16 +48,26 @@ public class StartInputTests
         return seen.ToString();
     }
 
+    // An input whose lines come a while after the start asks for them, as a player's do.
+    class PlayerInput : StringReader
+    {
+        public PlayerInput(string lines) : base(lines) { }
+        public override string ReadLine() { System.Threading.Thread.Sleep(1500); return base.ReadLine(); }
+    }
+
     [Fact]
     public void TapsTheNamedControlAndEndsWaitingAtTheInputsEnd()
     {
         int exit;
-        string text = run("loadingFirstLanguageSettingWindow.noSuchButton_\nloadingFirstLanguageSettingWindow.button_\n", out exit);
+        float played = 0f;
+        string text = run(null, out exit, () => played = Time.unscaledTime, new PlayerInput("loadingFirstLanguageSettingWindow.noSuchButton_\nloadingFirstLanguageSettingWindow.button_\n"));
         Assert.Equal(0, exit);
         Assert.Contains("start: no control \"loadingFirstLanguageSettingWindow.noSuchButton_\" takes a tap now", text);
         Assert.Contains("start: tapped loadingFirstLanguageSettingWindow.button_", text);
         // The tap asked for the language's confirmation, where the input ended.
         Assert.Matches("start: the end of the input; in scene \"login\" .* LoadingYesNoWindow.yesButton_", text);
+        // The time each line took to come was played too (frames beyond the ones counted), as a device plays on.
+        Assert.True(played * 60f - int.Parse(System.Text.RegularExpressions.Regex.Match(text, "after (\\d+) frames").Groups[1].Value) >= 2 * 60);
     }
 
     // A story stage from the quest select, a unit put down by a map tap, a second (its card, then the map) while the first
