@@ -85,11 +85,14 @@ public class RankingTests
             Device.Player leader = new Device.Player(device.Server);
             leader.Call("guild/set_up", "name", "Early Larks", "policy", "policy_001", "admission_procedure", 0, "required_trophy", 0, "flag_id", "flag100_001", "description", string.Empty, "country_id", 0);
             Device.createGuild("Night Owls");
+            // The tournament starts at that making (the server's whole second); the ranking is open once the client's
+            // clock, carried on from an earlier whole second, has passed it.
+            long made = System.DateTimeOffset.UtcNow.ToUnixTimeSeconds();
             Device.home();
 
             Device.tap(HudMain.Instance.Politic, "rankingButton_");
             RankingRoot root = null;
-            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<RankingRoot>()) != null && scores().Count > 0, 60 * 10));
+            Assert.True(EngineLoop.RunUntil(() => (root = Device.open<RankingRoot>()) != null && scores().Count > 0 && ServiceLocator<ClockTimer>.Instance.ServerSec >= made, 60 * 10));
             Device.tap(root, "guildBattleTab_");
             Assert.True(EngineLoop.RunUntil(() => shown(row => Device.field<TextMesh>(row, "name_").text).Contains("Early Larks") && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
             Assert.Equal(new[] { "Early Larks", "Night Owls" }, shown(row => Device.field<TextMesh>(row, "name_").text).ToArray());
