@@ -306,9 +306,12 @@ public class MonstersTests
             // The level-up runs its time (its dragon_skill_levelup row's) on the server and on the hero screen's timer.
             GameServer.Player.Dragon anima = player(device).dragons[GameServer.Player.StartDragonId];
             Assert.True(EngineLoop.RunUntil(() => anima.skillUpgradeEnds.ContainsKey("dsk1_100_01"), 60 * 5));
+            long end = anima.skillUpgradeEnds["dsk1_100_01"];
             HeroSkillTimer timer = (HeroSkillTimer)Device.field(Device.open<HeroHud>(), "powerupTimer_");
             Assert.True(EngineLoop.RunUntil(() => timer.IsRunning, 60 * 5));
             Assert.True(EngineLoop.RunUntil(() => !timer.IsRunning, 60 * 10));
+            // The server's end counts from its call's second, which can be one past the tap's, from which the timer counts.
+            Assert.True(EngineLoop.RunUntil(() => System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() >= end, 60 * 5));
             DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
             bool read = false;
             animas.loadListWebApi(() => read = true);
