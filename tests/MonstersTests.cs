@@ -310,6 +310,8 @@ public class MonstersTests
             HeroSkillTimer timer = (HeroSkillTimer)Device.field(Device.open<HeroHud>(), "powerupTimer_");
             Assert.True(EngineLoop.RunUntil(() => timer.IsRunning, 60 * 5));
             Assert.True(EngineLoop.RunUntil(() => !timer.IsRunning, 60 * 10));
+            // The skill's item shows the end: no cancel (or cut) of it stays.
+            Assert.True(EngineLoop.RunUntil(() => !((Component)Device.field(skill, "cancelButton_")).gameObject.activeSelf, 60));
             // The server's end counts from its call's second, which can be one past the tap's, from which the timer counts.
             Assert.True(EngineLoop.RunUntil(() => System.DateTimeOffset.UtcNow.ToUnixTimeSeconds() >= end, 60 * 5));
             DragonDataContainer animas = Singleton<DragonDataContainer>.Instance;
