@@ -205,13 +205,15 @@ static class Placeholders
 		return objects;
 	}
 
-	// The tabs of a screen (a GameObject array field): each a tab control (a panel tab or radio button) taking taps.
+	// The tabs of a screen (a GameObject array field): each a tab control (a panel tab or radio button) taking taps, right
+	// below the screen's object, one group (as Program.newPart puts radio buttons).
 	static void tabs(Component script, string field, Type control)
 	{
 		foreach (GameObject tab in (GameObject[])script.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(script))
 		{
 			tab.AddComponent(control);
 			tab.AddComponent<BoxCollider>();
+			tab.transform.parent = script.transform;
 		}
 	}
 
@@ -889,6 +891,8 @@ static class Placeholders
 		{
 			GameObject root = wired("rankingRoot", typeof(RankingRoot));
 			rankingItem((RankingListItem)part(root.GetComponent<RankingRoot>(), "own_").GetComponent<RankingListItem>());
+			// Its around and top buttons are a radio group of their own (its tabs are the other).
+			foreach (string button in new[] { "aroundRankingButton_", "upperRankingButton_" }) part(root.GetComponent<RankingRoot>(), button).GetComponent<UIRadioBtn>().radioGroup = 1;
 			return viewable(root);
 		});
 		prefab("facebookGear", typeof(UIPanel), typeof(FacebookGear));
@@ -996,6 +1000,8 @@ static class Placeholders
 			GameObject root = wired("miniRankingRoot", typeof(MiniRankingRoot));
 			MiniRankingRoot script = root.GetComponent<MiniRankingRoot>();
 			set(part(script, "scrollListSlider_").GetComponent<ScrollListSlider>(), "list_", part(script, "scrollList_").GetComponent<UIScrollList>());
+			// The past ranking's two tabs, a radio group of their own, sit in its detail buttons' object.
+			foreach (string tab in new[] { "oldRank_", "oldReplay_" }) part(script, tab).transform.parent = part(script, "oldDetailButtons_").transform;
 			// The list's heights (with the own row inside the list or pinned above it): the screen's, as its other lists'.
 			foreach (string layout in new[] { "outTopObjectList_", "inTopObjectList_" })
 			{
@@ -1087,6 +1093,20 @@ static class Placeholders
 			GameObject root = wired("friendListRoot", typeof(FriendListRoot));
 			// The ID box opens the keyboard.
 			invoking(child(root, "idInputArea", typeof(UIButton)).GetComponent<UIButton>(), root.GetComponent<FriendListRoot>(), "idInput");
+			// Its tabs are panel tabs (in place of the radio buttons linked), each bringing in its list's panel, one at a time
+			// (the friends' first).
+			FriendListRoot script = root.GetComponent<FriendListRoot>();
+			UIPanelManager lists = child(root, "lists", typeof(UIPanelManager)).GetComponent<UIPanelManager>();
+			foreach (string[] tab in new[] { new[] { "friendButton_", "friendList_" }, new[] { "sendingButton_", "sendList_" }, new[] { "receivingButton_", "receivingList_" } })
+			{
+				UnityEngine.Object.DestroyImmediate(part(script, tab[0]));
+				UIPanelTab panelTab = child(root, tab[0], typeof(UIPanelTab)).GetComponent<UIPanelTab>();
+				set(script, tab[0], panelTab);
+				panelTab.panelManager = lists;
+				panelTab.panel = part(script, tab[1]).transform.parent.gameObject.AddComponent<UIPanel>();
+				panelTab.panel.transform.parent = lists.transform;
+			}
+			lists.initialPanel = part(script, "friendList_").transform.parent.GetComponent<UIPanel>();
 			return viewable(root);
 		});
 		prefab("friendPlayerListObject", typeof(PlayerListObject));
@@ -1590,6 +1610,8 @@ static class Placeholders
 		prefab("heroDressUp", () =>
 		{
 			GameObject screen = viewable(wired("heroDressUp", typeof(HeroDressUp)));
+			// Its avatar and battle tabs are a radio group of their own (its closet and shop tabs are the other).
+			foreach (string tab in new[] { "avatarButton_", "battleButton_" }) part(screen.GetComponent<HeroDressUp>(), tab).GetComponent<UIRadioBtn>().radioGroup = 1;
 			foreach (string parts in new[] { "clothesButton_", "eyepatchButton_", "helmButton_", "weaponButton_" }) nested(screen.GetComponent<HeroDressUp>(), parts);
 			foreach (string panel in new[] { "heroStatus_", "itemStatus_" }) statusTexts(part(screen.GetComponent<HeroDressUp>(), panel).GetComponent<HeroDressUpStatusTexts>());
 			// The model view plays the model's clips whose names end with these (its idle).
@@ -1696,7 +1718,7 @@ static class Placeholders
 		{
 			GameObject scene = wired("logHudScene", typeof(LogHudScene));
 			// Each tab is a panel tab of the log panels.
-			foreach (GameObject tab in (GameObject[])typeof(LogHudScene).GetField("tabs_", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(scene.GetComponent<LogHudScene>())) tab.AddComponent<UIPanelTab>();
+			tabs(scene.GetComponent<LogHudScene>(), "tabs_", typeof(UIPanelTab));
 			return viewable(scene);
 		});
 		// An entry's list container is the one the log's list adds (LogScrollList.setup), which it takes out again.

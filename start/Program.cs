@@ -506,7 +506,8 @@ public static class Program
 	// A blank prefab with the component and, for each of its serialized object or component fields left empty, an
 	// object (holding a blank component of that field's type, itself wired so), as the prefab's editor links them; an
 	// array or list of parts gets a few (partsInList_g). Each sits in a holder of its own below the root
-	// ("button_Root/button_"), as parts of a layout do: code that hides a part's parent hides that part alone.
+	// ("button_Root/button_"), as parts of a layout do: code that hides a part's parent hides that part alone (but a
+	// radio button, newPart).
 	public static GameObject wired(string name, Type component)
 	{
 		GameObject go = prefab(name, component);
@@ -594,11 +595,16 @@ public static class Program
 		}
 	}
 
-	// One part of c's: its own object in a holder below c's object, with a blank component of the part's type, wired.
+	// One part of c's: its own object in a holder below c's object, with a blank component of the part's type, wired; a
+	// radio button (a tab) right below c's object, beside c's others, as a prefab holds a screen's tabs: one group.
 	static object newPart(Component c, string name, Type part, int depth)
 	{
-		GameObject holder = new GameObject(name + "Root");
-		holder.transform.parent = c.transform;
+		GameObject holder = c.gameObject;
+		if (!typeof(UIRadioBtn).IsAssignableFrom(part))
+		{
+			holder = new GameObject(name + "Root");
+			holder.transform.parent = c.transform;
+		}
 		GameObject child = new GameObject(name);
 		child.transform.parent = holder.transform;
 		object value = part == typeof(GameObject) ? child : part == typeof(Transform) ? child.transform : (object)child.AddComponent(part);

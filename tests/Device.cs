@@ -191,7 +191,7 @@ public sealed class Device : IDisposable
     // A player's tap on the window's button, once the button takes taps.
     public static void tap(MonoBehaviour window, string button)
     {
-        tap(window.transform.Find(button + "Root/" + button).GetComponent<AutoSpriteControlBase>());
+        tap(part<AutoSpriteControlBase>(window, button));
     }
 
     // A player's tap on a control (a button, a tab), once it takes taps (within ten seconds: a screen may wait on the
@@ -216,10 +216,11 @@ public sealed class Device : IDisposable
         Assert.True(EngineLoop.RunUntil(() => control.Tap(), 60 * 10));
     }
 
-    // A wired part of a window (its field's object, "field_Root/field_"): a view, a panel, a control.
+    // A wired part of a window (its field's object, "field_Root/field_"; a radio button's right below the window's): a
+    // view, a panel, a control.
     public static T part<T>(Component window, string field) where T : Component
     {
-        return window.transform.Find(field + "Root/" + field).GetComponent<T>();
+        return (window.transform.Find(field + "Root/" + field) ?? window.transform.Find(field)).GetComponent<T>();
     }
 
     // The player types the text into the open input window (its keyboard) and confirms it.

@@ -100,7 +100,8 @@ public class SocialTests
     }
 
     // A friend request another player sends shows in the friend list's received requests (HUD side menu's friend
-    // button); confirming it from the row's menu and accepting makes both friends, as that player's list then shows.
+    // button), under that tab alone as the tabs switch back and forth; confirming it from the row's menu and accepting
+    // makes both friends, as that player's list then shows.
     [Fact]
     public void FriendRequestIsSentAndAccepted()
     {
@@ -113,8 +114,15 @@ public class SocialTests
 
             Device.menu("friend");
             Assert.True(EngineLoop.RunUntil(() => Device.open<FriendListRoot>() != null, 60 * 10));
-            Device.tap(Device.open<FriendListRoot>(), "receivingButton_");
-            Device.tap(row<PlayerListObject>(r => r.Info != null && r.Info.UserId == other.UserId), "button_");
+            FriendListRoot list = Device.open<FriendListRoot>();
+            Device.tap(list, "receivingButton_");
+            PlayerListObject request = row<PlayerListObject>(r => r.Info != null && r.Info.UserId == other.UserId);
+            foreach (string tab in new[] { "friendButton_", "sendingButton_", "receivingButton_", "friendButton_", "sendingButton_", "receivingButton_" })
+            {
+                Device.tap(list, tab);
+                Assert.Equal(tab == "receivingButton_", request.gameObject.activeInHierarchy);
+            }
+            Device.tap(request, "button_");
             // The row's menu: profile, visit, mail, then the request's confirmation.
             UIButton confirmation = Device.open<FriendMenu>().GetComponentInChildren<SubMenu>().getButton(3);
             Assert.True(EngineLoop.RunUntil(() => confirmation.Tap(), 60));
