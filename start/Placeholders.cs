@@ -2091,7 +2091,7 @@ static class Placeholders
 		{
 			GameObject select = wired("championLeagueLogUserSelect", typeof(ChampionLeagueLogUserSelect));
 			part(select.GetComponent<ChampionLeagueLogUserSelect>(), "rowTemplate_").AddComponent<UIListItemContainer>();
-			return select;
+			return viewable(select);
 		});
 		// Town jobs (issue 60, jobs 1-3): the main building's upgrade confirmation (its nest variant).
 		prefab("commonWindow_ContentUpgradeNest", typeof(commonWindow_ContentPowerupBuilding));
