@@ -10,8 +10,9 @@ namespace UnityEngine
     public static class Resources
     {
         static readonly Dictionary<string, Object> loaded_ = new Dictionary<string, Object>();
-        static readonly Dictionary<string, Func<Object>> builders_ = new Dictionary<string, Func<Object>>();
-        static readonly Dictionary<string, Object> built_ = new Dictionary<string, Object>();
+        // A path names an asset whatever its case, as in the engine.
+        static readonly Dictionary<string, Func<Object>> builders_ = new Dictionary<string, Func<Object>>(StringComparer.OrdinalIgnoreCase);
+        static readonly Dictionary<string, Object> built_ = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
 
         internal static void Register(string path, Func<Object> build) { builders_[path] = build; built_.Remove(path); }
         internal static void Reset() { builders_.Clear(); built_.Clear(); loaded_.Clear(); }
