@@ -264,14 +264,17 @@ public class RankingTests
     // The champion vote: once the league's period has ended, its final round (the server's league moved to its Ready)
     // offers the vote from the PvP tab's league panel; a vote cast for a member (its button then taken), changed to
     // another (the first's offered again), and once the round has started (moved past its matching) the vote screen
-    // shows each member's share of the votes, all the second's.
+    // shows each member's share of the votes, all the second's. Once the round has ended, the vote screen opened again
+    // lists on its log tab the battles of the first-ranked member (the first, who attacked the second and the player in
+    // the round), and its member select lists the three members; the second chosen, its battle.
     [Fact]
     public void ChampionVoteIsCastChangedAndItsShareShown()
     {
         using (Device device = new Device())
         {
             Assert.True(Device.BootToTown());
-            string first = new Device.Player(device.Server).UserId;
+            Device.Player attacker = new Device.Player(device.Server);
+            string first = attacker.UserId;
             string second = new Device.Player(device.Server).UserId;
             GameServer.Player own = device.Server.FindPlayer(UserDataHolder.Own.Status.UserId);
             device.Server.LeagueEpoch -= GameServer.Server.LeagueOpenSeconds + GameServer.Server.LeagueEndSeconds;
@@ -286,6 +289,27 @@ public class RankingTests
             Assert.Equal("100%", Device.field<SpriteText>(voteRow(root, second), "voteRateText_").Text);
             Assert.Equal("0%", Device.field<SpriteText>(voteRow(root, first), "voteRateText_").Text);
             Assert.False(Device.field<UIButton>(voteRow(root, second), "voteButton_").gameObject.activeSelf);
+            foreach (string target in new[] { second, own.userId })
+            {
+                object key = attacker.Call("mini_ranking/set_battle_data", "target_id", int.Parse(target))["battle_key"];
+                attacker.Call("mini_ranking/battle_start", "battle_key", key, "deck_id", 1);
+                attacker.Call("mini_ranking/battle_finish", "battle_key", key, "stars", 1, "result_ratio", 40.0, "replay", null);
+            }
+            device.Server.LeagueEpoch -= GameServer.Server.FinalOpenSeconds;
+            Device.home();
+            root = openChampVote();
+            Device.tap(root, "replayTab_");
+            ChampionLeagueVotePanel_Log log = Device.field<ChampionLeagueVotePanel_Log>(root, "logPanel_");
+            Assert.True(EngineLoop.RunUntil(() => Device.field<UIScrollList>(log, "scrollList_").Count == 2 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            Device.tap(Device.field<UIButton>(log, "changeUserBtn_"));
+            ChampionLeagueLogUserSelect select = Device.field<ChampionLeagueLogUserSelect>(log, "changeUserWnd_");
+            List<UIButton> users = Device.field<List<UIButton>>(select, "rows_");
+            List<int> ids = Device.field<List<int>>(select, "rowUserIds_");
+            Assert.Equal(3, users.Count);
+            Assert.False(users[ids.IndexOf(int.Parse(first))].controlIsEnabled);
+            Device.tap(users[ids.IndexOf(int.Parse(second))]);
+            Assert.True(EngineLoop.RunUntil(() => Device.field<UIScrollList>(log, "scrollList_").Count == 1 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            Assert.Equal(int.Parse(first), Device.field<MiniRankingListItem.UserData>(Device.field<UIScrollList>(log, "scrollList_").GetItem(0).gameObject.GetComponent<MiniRankingListItem>(), "replayUser_").userId_);
             Assert.Empty(device.Exceptions);
         }
     }

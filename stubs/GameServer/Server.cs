@@ -56,6 +56,7 @@ namespace GameServer
         public const long LeagueEndSeconds = Api.LeagueEndSeconds;
         public const long FinalReadySeconds = Api.FinalReadySeconds;
         public const long FinalMatchingSeconds = Api.FinalMatchingSeconds;
+        public const long FinalOpenSeconds = Api.FinalOpenSeconds;
         // When the emergency alert began to be held (Api.EmergencyAlertStart); a test moves it back to end the alert.
         public long EmergencyAlertStart { get { return api_.EmergencyAlertStart; } set { api_.EmergencyAlertStart = value; } }
         // The realtime server's stand-in, which the host list and the login name to the client (set before Start), stopped
