@@ -383,15 +383,15 @@ namespace GameServer
             return new Dictionary<string, object> { { "boss_info", new Dictionary<string, object> { { "local_room_id", int.Parse(player.userId) } } } };
         }
 
-        // A battle against a global raid the player entered, while it lives, for its battle points (refused when short of
-        // them, with no battle's data: the client reads it in any reply): its key (which its end gives back) and its start.
+        // A battle against a global raid the player entered, while it lives, for its battle points (refused once it has ended
+        // or when short of them, with no battle's data: the client reads it in any reply): its key (which its end gives back)
+        // and its start.
         [Call("global_raidboss/battle_start")]
         Dictionary<string, object> globalRaidStart(Player player, Dictionary<string, object> param)
         {
             Raid raid = FindRaid(Convert.ToInt32(param["raidboss_id"]));
             if (raid == null || !raid.isGlobal || !raid.members.Contains(player.userId)) return null;
-            if (raid.IsOver(now())) return new Dictionary<string, object> { { "result", resultRaidEscaped_g } };
-            if (!player.SpendBattlePoints(raid.useBp))
+            if (raid.IsOver(now()) || !player.SpendBattlePoints(raid.useBp))
             {
                 return new Dictionary<string, object> { { "result", resultBattleStartRefused_g }, { "boss_data", new Dictionary<string, object>() } };
             }
