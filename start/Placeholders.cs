@@ -766,14 +766,15 @@ static class Placeholders
 		// and 4; the number's colour for the first two and for the others).
 		Program.PartCounts["SummonMonsterScrollItem.deckNumberBgColor_"] = 5;
 		Program.PartCounts["SummonMonsterScrollItem.deckNumberColor_"] = 2;
-		// A ship's window (a member's or an enemy's: its visit, replay and attack); the level, unit and experience of
-		// each monster it lends sit on their labelled buttons.
+		// A ship's window (a member's or an enemy's: its visit, replay and attack); the name, level, unit and experience
+		// of each monster it lends sit on their labelled buttons, under the root its status shows with a monster set (rein_).
 		prefab("guildBattleTopMiniWindow", () =>
 		{
 			GameObject window = wired("guildBattleTopMiniWindow", typeof(GuildBattleTopMiniWindow));
 			foreach (string status in new[] { "guildReforcementMonsterStatus_", "friendReforcementMonsterStatus_", "defenseMonsterStatus_" })
 			{
 				labelled(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), typeof(SummonMonsterItemStatusView));
+				foreach (string text in new[] { "name_", "level_", "unit_", "exp_" }) part(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), text).transform.parent.parent = part(part(window.GetComponent<GuildBattleTopMiniWindow>(), status), "rein_").transform;
 				// Each status's slot takes taps (the monster to lend or borrow).
 				GameObject slot = part(part(window.GetComponent<GuildBattleTopMiniWindow>(), status).GetComponent<SummonMonsterItemStatusViewGuidBattle>(), "slot_");
 				slot.AddComponent<UIButton>();

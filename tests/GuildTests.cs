@@ -375,6 +375,10 @@ public class GuildTests
 			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
 			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 1 && s.viewerId.ToString() == member.UserId && s.monsterId == 4) && Device.open<SummonMonsterGuildReinforce>() == null, 60 * 10));
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() == window && Device.field<GameObject>(lent, "rein_").activeSelf && Device.field<SummonMonsterScrollItemSlot>(lent, "slot_").MonsterItem.Status.Id == 4, 60 * 10));
+			// Its arrow turns it to the player's ship, whose guild slot holds no monster: none shows.
+			Device.tap(Device.field<UIButton>(window, "leftArrow_"));
+			Assert.True(EngineLoop.RunUntil(() => !Device.field<GameObject>(lent, "rein_").activeSelf, 60 * 10));
+			Assert.False(Device.field<SpriteText>(lent, "level_").gameObject.activeInHierarchy);
 			Device.backKey();
 			// The ship's tap opens its window again.
 			shipWindow(true, 1);
