@@ -65,7 +65,8 @@ public class SocialTests
     }
 
     // Mails from other players the server keeps show in the inbox's received mails; selecting the second reads it (the
-    // server keeps it read); the reply the player types goes to its sender, whose mailbox then holds it.
+    // server keeps it read); the reply the player types goes to its sender, whose mailbox then holds it. The sent tab
+    // refreshed and a mail of several erased leave one row a mail.
     [Fact]
     public void MailSentToAnotherPlayerIsReadByThatPlayer()
     {
@@ -95,6 +96,29 @@ public class SocialTests
             HashAccessor reply = new HashAccessor((System.Collections.Hashtable)new System.Collections.ArrayList(received.Values)[0]);
             Assert.Equal("hi back", reply.getString("message"));
             Assert.Equal(player.userId, reply.getInt("from_id").ToString());
+
+            // The sent tab, tapped twice (the received tab between) once the reply is listed, lists it once; a received
+            // mail selected and erased from its detail (its yes, then the OK) leaves the other once, among the rows shown
+            // and in the list, its amount told.
+            Device.confirm();
+            InboxMailViewRoot inbox = Device.open<InboxMailViewRoot>();
+            SendMailPanel sent = Device.open<SendMailPanel>();
+            ReceivedMailPanel mails = mail.GetComponentInParent<ReceivedMailPanel>();
+            Assert.True(EngineLoop.RunUntil(() => sent.GetComponentsInChildren<MailObject>().Length == 1, 60 * 10));
+            foreach (string tab in new[] { "sendMailTab_", "receivedMailTab_", "sendMailTab_" })
+            {
+                Device.tap(inbox, tab);
+                Assert.True(EngineLoop.RunUntil(() => !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
+            }
+            Assert.Single(sent.GetComponentsInChildren<MailObject>());
+            Device.tap(row<MailObject>(r => r.gameObject.activeInHierarchy && r.GetComponentInParent<ReceivedMailPanel>() == mails), "bgButton_");
+            Device.tap(mails.GetComponentInChildren<MailDetail>(), "deleteBtn_");
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentYesNo>() != null, 60 * 10));
+            Device.tap(Device.open<commonWindow_ContentYesNo>(), "yesButton_");
+            Device.confirm();
+            Assert.Single(mails.GetComponentsInChildren<MailObject>());
+            Assert.Equal(1, Device.field<UIScrollListEx>(mails, "scrollList_").Count);
+            Assert.Equal("1 / 100", Device.field<SpriteText>(mails, "amountText_").Text);
             Assert.Empty(device.Exceptions);
         }
     }

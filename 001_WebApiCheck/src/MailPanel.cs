@@ -95,6 +95,7 @@ public class MailPanel : MonoBehaviour
 
         setText();
 
+        scrollList_.MaxObjCount = listItemCountMax_;
         createList();
     }
     virtual public void createList()
