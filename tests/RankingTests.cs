@@ -266,7 +266,8 @@ public class RankingTests
     // another (the first's offered again), and once the round has started (moved past its matching) the vote screen
     // shows each member's share of the votes, all the second's. Once the round has ended, the vote screen opened again
     // lists on its log tab the battles of the first-ranked member (the first, who attacked the second and the player in
-    // the round), and its member select lists the three members; the second chosen, its battle.
+    // the round), and its member select lists the three members; the second chosen, its battle (posted with no replay:
+    // its replay button disabled).
     [Fact]
     public void ChampionVoteIsCastChangedAndItsShareShown()
     {
@@ -309,7 +310,10 @@ public class RankingTests
             Assert.False(users[ids.IndexOf(int.Parse(first))].controlIsEnabled);
             Device.tap(users[ids.IndexOf(int.Parse(second))]);
             Assert.True(EngineLoop.RunUntil(() => Device.field<UIScrollList>(log, "scrollList_").Count == 1 && !ServiceLocator<ConnectingPanel>.Instance.IsShown, 60 * 10));
-            Assert.Equal(int.Parse(first), Device.field<MiniRankingListItem.UserData>(Device.field<UIScrollList>(log, "scrollList_").GetItem(0).gameObject.GetComponent<MiniRankingListItem>(), "replayUser_").userId_);
+            MiniRankingListItem row = Device.field<UIScrollList>(log, "scrollList_").GetItem(0).gameObject.GetComponent<MiniRankingListItem>();
+            Assert.Equal(int.Parse(first), Device.field<MiniRankingListItem.UserData>(row, "replayUser_").userId_);
+            // Posted with no replay: its replay button is disabled.
+            Assert.Equal(UIButton.CONTROL_STATE.DISABLED, Device.field<UIButton>(Device.field<MiniRankingObject_Replay>(row, "replayObject_"), "replay_").controlState);
             Assert.Empty(device.Exceptions);
         }
     }

@@ -154,7 +154,7 @@ namespace GameServer
                 bool own = a.attackerId == player.userId;
                 log[log.Count.ToString()] = new Dictionary<string, object>
                 {
-                    { "enemy_id", Convert.ToInt64(own ? a.defenderId : a.attackerId) }, { "is_owner_atk", own }, { "is_replay", true },
+                    { "enemy_id", Convert.ToInt64(own ? a.defenderId : a.attackerId) }, { "is_owner_atk", own }, { "is_replay", a.log.replay != null },
                     { "destroy_ratio", a.destroyRatio }, { "stars", a.stars }, { "start_time", a.at }, { "my_score", a.score },
                 };
             }
