@@ -237,7 +237,10 @@ public class AnimaLegendConfirmWindow : MonoBehaviour
     HeroUtil.startCureFlow(this, (bool res) => {
       if (res)
       {
-        updateAnimaObject(previewDeckData_);
+        if (previewDeckData_ != null)
+        {
+          updateAnimaObject(previewDeckData_, true);
+        }
         for (int ii = 0; ii < deckPackageList_.Count; ii++)
         {
           var packaga = deckPackageList_[ii];
@@ -497,7 +500,7 @@ public class AnimaLegendConfirmWindow : MonoBehaviour
           icon.IconColor = Color.white;
         }
         var button = iconPackage.button_;
-        if (button != null)
+        if (button != null && newStatus.MaxUnit == newStatus.Unit)
         {
           button.SetControlState(UIButton.CONTROL_STATE.DISABLED);
         }
