@@ -180,6 +180,9 @@ public class AnimaSelectInDeckWindow : MonoBehaviour {
 
 	private void decide()
 	{
+		if(isSaving_){
+			return;
+		}
 		selectingSkillSetId_ = animaSkillSetView_.GetViewingSkillSetId();
 		// Saving happens if anything changed, or if the default flag is on, so that confirming the
 		// same choice still clears the default flag.
@@ -195,6 +198,9 @@ public class AnimaSelectInDeckWindow : MonoBehaviour {
 
 	private void decideDefault()
 	{
+		if(isSaving_){
+			return;
+		}
 		// Default is already active, so there is nothing to save.
 		if(!IsActiveAnima_){
 			isSaving_ = true;
