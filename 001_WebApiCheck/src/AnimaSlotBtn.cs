@@ -82,6 +82,7 @@ public class AnimaSlotBtn : MonoBehaviour
 			{
 				setAnimaIcon(animaId);
 				setSkillSetName(skillSetId);
+				isActiveAnima = false;
 			}
 		}
 
@@ -141,6 +142,7 @@ public class AnimaSlotBtn : MonoBehaviour
 	{
 		if(skillSetName_ != null)
 		{
+			skillSetName_.gameObject.SetActive(true);
 			skillSetName_.Text = DeckDataWithAnima.GetSetName(skillSetId);
 		}
 		this.skillSetId = skillSetId;
