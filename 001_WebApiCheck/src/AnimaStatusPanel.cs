@@ -107,10 +107,14 @@ public class AnimaStatusPanel
             StringUtil.setTextToSpriteText(animaHPText_, val);
           animaHPGauge_.init(currentValue, maxValue, 0L);
 
-          // The heal button is disabled at full health. Nothing in this panel enables it again.
+          // The heal button is disabled at full health and enabled otherwise.
           if (currentValue == maxValue)
           {
             emptyIconButton_.SetControlState(UIButton.CONTROL_STATE.DISABLED);
+          }
+          else
+          {
+            emptyIconButton_.SetControlState(UIButton.CONTROL_STATE.NORMAL);
           }
         }
         else
@@ -150,6 +154,10 @@ public class AnimaStatusPanel
               skillIconList_[ii].gameObject.SetActive(false);
             }
           }
+        for (int ii = activeSkillList_.Count; ii < skillIconList_.Count; ii++)
+        {
+            skillIconList_[ii].gameObject.SetActive(false);
+        }
       skillBg_.Color = activeColor_;
       skillTitle_.Text = Singleton<MessageTableAccessor>.Instance.getMessage("SystemMsg_ActiveSkill2");
     }
@@ -181,6 +189,10 @@ public class AnimaStatusPanel
               skillIconList_[ii].gameObject.SetActive(false);
             }
           }
+        for (int ii = passiveSkillList_.Count; ii < skillIconList_.Count; ii++)
+        {
+            skillIconList_[ii].gameObject.SetActive(false);
+        }
       skillBg_.Color = passiveColor_;
       skillTitle_.Text = Singleton<MessageTableAccessor>.Instance.getMessage("SystemMsg_PassiveSkill2");
     }
