@@ -40,7 +40,7 @@ public class AnimationFader : MonoBehaviour
         transform.parent = attachCamera.transform;
         // Places the model cameraDistance_g units along the camera's forward axis, so it sits in
         // front of the view.
-        transform.localPosition = attachCamera.transform.forward * cameraDistance_g;
+        transform.localPosition = Vector3.forward * cameraDistance_g;
 
         fadeInModel_ = fadein;
         fadeOutModel_ = fadeout;
