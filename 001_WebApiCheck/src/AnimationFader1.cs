@@ -38,10 +38,10 @@ public class AnimationFader1 : MonoBehaviour
         model_.SetActive(false);
 
         Vector3 scale = Vector3.one;
-        float screenHeight = Camera.main.orthographicSize * 2.0f;
+        float screenHeight = attachCamera.orthographicSize * 2.0f;
         {
             // Uses the same scaling as AnimationFader, but on a 960x640 design size.
-            scale.x = screenHeight * Camera.main.aspect / baseScreenWidth_g;
+            scale.x = screenHeight * attachCamera.aspect / baseScreenWidth_g;
             scale.y = screenHeight / baseScreenHeight_g;
         }
         transform.localScale = scale;
