@@ -113,12 +113,9 @@ public class AssetCache : MonoBehaviour
             return false;
         }
 
-        // A hit found by scanning other groups is added under this group without raising its
+        // A hit found by scanning other groups is added under this group and raises its
         // count. This group then shares the entry and its count.
-        if (!isAllSearch)
-        {
-            cache.addRef();
-        }
+        cache.addRef();
 
         // just in case.
         string key2 = getKeyName(groupName, assetName);
@@ -276,6 +273,8 @@ public class AssetCache : MonoBehaviour
                 "name: " + item.Key +
                 " refCount: " + cache.RefCount.ToString());
         }
+
+        Debug.Log(str.ToString());
     }
 
     public AssetBundle getCache(string groupName, string assetName)
@@ -320,9 +319,8 @@ public class AssetCache : MonoBehaviour
                 // unknown.
                 continue;
             }
-            // Compared with assetName as given, not with keyName. A name with a directory
-            // therefore never matches in the scan.
-            if (results[1] != assetName)
+            // Compared with keyName, so a name with a directory also matches in the scan.
+            if (results[1] != keyName)
             { 
                 // assetName is differ.
                 continue;
