@@ -78,8 +78,16 @@ public class AssetInstaller : MonoBehaviour
 				yield return null;
 			}
 			
-			// The list is saved before it is parsed, so a version bump is recorded even if
-			// decoding then yields no table.
+			// The list is saved only when it decodes to a table, so a failed fetch is retried on
+			// the next check.
+			if(string.IsNullOrEmpty(jsonText) || null == (MiniJSON.JsonDecode(jsonText) as Hashtable))
+			{
+				if(null != callback)
+				{
+					callback(null);
+				}
+				yield break;
+			}
 			configs.setAssetVersion(version, jsonText);
 		}
 		Hashtable table = MiniJSON.JsonDecode(jsonText) as Hashtable;
