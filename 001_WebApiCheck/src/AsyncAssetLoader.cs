@@ -92,6 +92,10 @@ public class AsyncAssetLoader : MonoBehaviour
 		public void clear()
 		{
 			queueList_.Clear();
+			foreach(AsyncLoadAsset<T> asset in new List<AsyncLoadAsset<T> >(loadList_.Values))
+			{
+				asset.cancel();
+			}
 			loadList_.Clear();
 		}
 		public bool cancel(uint key)
