@@ -476,7 +476,8 @@ public class AvatarBuilder : MonoBehaviour
 			return;
 
 		// 表示部位を切り替える
-		this.Replace((GameObject)GameObject.Instantiate(partsAsset),col1,col2,col3);
+		GameObject partsObj = (GameObject)GameObject.Instantiate(partsAsset);
+		if (!this.Replace(partsObj,col1,col2,col3)) Destroy(partsObj);
 
 		SetTextureName(texName1);
 		SetTextureName(texName2);
