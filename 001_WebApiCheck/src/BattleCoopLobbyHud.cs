@@ -677,13 +677,17 @@ public class BattleCoopLobbyHud : MonoBehaviour
 				WebApiClient webApiClient = (WebApiClient)sender;
 				if (isOwner)
 				{
-					// If the delete fails (result not 0), the owner's lobby is neither closed nor
-					// destroyed, while isSessionOut stays true.
+					// The owner's lobby is closed and destroyed whatever the delete result is.
 					webApiClient.coopQuestDeleteRoom(roomData.roomID, delegate(object deleteRoomResult)
 					{
 						HashAccessor hashAccessor3 = new HashAccessor((Hashtable)deleteRoomResult);
 						int resultCode = hashAccessor3.getInt("result");
 						if (resultCode == 0)
+						{
+							endCallBack();
+							UnityEngine.Object.Destroy(base.gameObject);
+						}
+						else
 						{
 							endCallBack();
 							UnityEngine.Object.Destroy(base.gameObject);
@@ -1343,6 +1347,10 @@ public class BattleCoopLobbyHud : MonoBehaviour
 										cmnWnd = null;
 									}, -20f);
 								}
+								else
+								{
+									roomDataError(resultCode);
+								}
 							}
 						});
 					});
@@ -1744,7 +1752,7 @@ public class BattleCoopLobbyHud : MonoBehaviour
 				{
 					ownerKickTimerSet();
 				}
-				else if (hasOwnerScore || 0 < ownerScore)
+				else if (hasOwnerScore && 0 <= ownerScore)
 				{
 					ownerKickTimer.isActive = false;
 				}
@@ -2222,6 +2230,7 @@ public class BattleCoopLobbyHud : MonoBehaviour
 			NestPhotonManager nestPhotonManager = ServiceLocator<NestPhotonManager>.InstanceOrNull;
 			if (nestPhotonManager != null)
 			{
+				nestPhotonManager.clearDelegate();
 				nestPhotonManager.disconnect();
 				nestPhotonManager.ClearPhotonManagerWhenDisconnectedOrTimeout = Time.realtimeSinceStartup;
 			}
