@@ -138,6 +138,11 @@ public class BattleCoopLobbyMember : MonoBehaviour {
 			if( monsIDs[i] != "0" && monsIDs[i] != null && ( monsterID[i] != monsIDs[i] ) ) {
 				monsterID[i] = monsIDs[i];
 				cache = ServiceLocator<summonMonsterCache>.Instance;
+				if( monsIcon[i] != null ) {
+					monsIcon[i].transform.parent = null;
+					monsIcon[i].free();
+					cache.MonsterIconPool.free( monsIcon[i] );
+				}
 				monsIcon[i] = cache.MonsterIconPool.alloc();
 				// An empty ID still takes a pooled icon and parents it, but skips setup.
 				if( monsterID[i] != string.Empty ) {
