@@ -405,6 +405,8 @@ public class BattleCoopSelectHud : MonoBehaviour
 								panel.onDisable();
 								if (stageHA.Count <= 0)
 								{
+									selectPanel_.gameObject.SetActive(true);
+									if (parentScene.buttonRoot_ != null) { parentScene.buttonRoot_.gameObject.SetActive (true); }
 									return;
 								}
 
