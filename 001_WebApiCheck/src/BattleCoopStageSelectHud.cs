@@ -28,6 +28,8 @@ public class BattleCoopStageSelectHud : HudScenePrefab
     private Dictionary<string, BattleQuestSelectMarker> markerDic_ = new Dictionary<string, BattleQuestSelectMarker>();
     private BattleQuestSelectMarker curMarkerInst_ = null;
     private int roomSelAndroidBackKeyActID;
+    private PoliticQuestSettings questSetting_ = null;
+    private bool btnDelegateAdded_ = false;
 
 
     //=========================================================
@@ -83,11 +85,13 @@ public class BattleCoopStageSelectHud : HudScenePrefab
         // クエストデータ.
 
         PoliticQuestSettings questSetting = in_qusetSetting;
+        questSetting_ = questSetting;
 
         // クエスト背景画像を差し替え.
         bgSnapShotObj_.setDrawSpriteByImgName (in_mapImgIdName);
 
         // button.
+        if (!btnDelegateAdded_)
         btn_.AddInputDelegate(delegate(ref POINTER_INFO ptr)
         {
             if (ptr.evt == POINTER_INFO.INPUT_EVENT.TAP)
@@ -117,10 +121,11 @@ public class BattleCoopStageSelectHud : HudScenePrefab
                             }
                         });
 
-                        Quest_stage_listTableAccessor stageListTable = questSetting.StageListTable;
+                        Quest_stage_listTableAccessor stageListTable = questSetting_.StageListTable;
                         // The BP cost comes from the currently pushed marker. createAreaMarker
                         // always pushes one when the stage table is non-null, so curMarkerInst_ is
                         // set by the time of a tap.
+                        if (stageListTable != null && curMarkerInst_ != null)
                         battleCoopTestHud.useBp = stageListTable.getUseBp (curMarkerInst_.setupData.id);
                         battleCoopTestHud.setup(BattleCoopRoomSelectHud.Sequence.Select, areaID, stageID, string.Empty);
 
@@ -139,11 +144,15 @@ public class BattleCoopStageSelectHud : HudScenePrefab
                 }
             }
         });
+        btnDelegateAdded_ = true;
 
 
         //---------------------------------------------
         // マーカー.
 
+        foreach (BattleQuestSelectMarker marker in markerDic_.Values) {
+            BattleQuestSelectMarker.delete (marker);
+        }
         markerDic_.Clear();
         // Cleared before rebuilding so the tap handler never points at a marker from an earlier
         // setup.
