@@ -284,7 +284,7 @@ public class BattleHudBuff : MonoBehaviour
 
 					// In accumulated mode every item is treated as changed, so effects replay even
 					// when the rate is unchanged.
-					if(rateTargetOld != info.rateTarget_ || this.isAccumulated_)
+					if(rateTargetOld != info.rateTarget_ || accumulated)
 					{
 						if(!info.hasRate)
 						{
