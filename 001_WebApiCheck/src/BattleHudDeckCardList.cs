@@ -89,7 +89,7 @@ public class BattleHudDeckCardList : UnityEngine.MonoBehaviour {
 	}
 	
 	public void createReplayDeck( Hashtable monstersHash ) {
-		// setId is never incremented, so every replay card gets id 0.
+		// Each replay card gets its slot index as list id, as in createFromMonsters.
 		int setId = 0;
 		var deckHash = new HashAccessor( monstersHash );
 		for( int i = 0; i < summonMonsterCache.deckSlotMax; i++ ) {
@@ -101,7 +101,7 @@ public class BattleHudDeckCardList : UnityEngine.MonoBehaviour {
 				status.MonsterId = ha.getString( "monster_id" ); // id
 				status.Level     = ha.getInt(    "level" );
 				status.Unit     = ha.getInt(    "unit" );
-				card.setupReplayMonster( status, setId );
+				card.setupReplayMonster( status, i );
 			}else{
 				card.setEmpty( true );
 			}
