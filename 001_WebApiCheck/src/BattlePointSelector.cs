@@ -190,7 +190,7 @@ public class BattlePointSelector : MonoBehaviour
 		DateTime current = ServiceLocator<ClockTimer>.Instance.ServerDate;
 		TimeSpan remain = nextTime - current;
 
-		// Only minutes and seconds are shown; hours are dropped, so 1h05m03s reads "5:03".
-		time_.Text = StringUtil.format("{0}:{1:D2}", remain.Minutes, remain.Seconds);
+		// Only minutes and seconds are shown; hours are folded into minutes, so 1h05m03s reads "65:03".
+		time_.Text = StringUtil.format("{0}:{1:D2}", (int)remain.TotalMinutes, remain.Seconds);
 	}
 }
