@@ -59,7 +59,9 @@ public class BattleQuestBpInfo : MonoBehaviour
 		setBp();
 		isSetup_ = true;
 		bpTitle_.Text = msgTable_.getMessage("SystemMsg_Bp");
-		bpCure_.Text = msgTable_.getMessage("SystemMsg_Recovery");
+		if(bpCure_ != null){
+			bpCure_.Text = msgTable_.getMessage("SystemMsg_Recovery");
+		}
 	}
 
 	//---------------------------------------------------------------------------
