@@ -272,6 +272,7 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 						if(GUILayout.Button("Area-" + areaId))
 						{
 							curAreaId_ = areaId;
+							stages_ = null;
 							curPage_ = Page.StageList;
 							
 							//エリア以下のステージリストを取得
@@ -283,7 +284,10 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 										(object resultObj) =>
 										{
 											var box = new HashAccessor(resultObj as Hashtable);
-											stages_ = box["stages"];
+											if(curAreaId_ == areaId)
+											{
+												stages_ = box["stages"];
+											}
 										});
 								});		
 						}
