@@ -133,12 +133,6 @@ public class BattleQuestEventSelectListHud : MonoBehaviour
                             window_.manaNumberText.Text = in_questSetting.StageListTable.getMana(questIdName).ToString();
                         }
                         window_.questTitleText.Text = in_questSetting.StageListTable.getName(questIdName);
-                        // Pressing a quest also raises the scene change handler directly, without
-                        // the entry button.
-                        if (this.onChangeBattleScene_ != null)
-                        {
-                            this.onChangeBattleScene_(this, in_btnBaseInst.setupData.id, in_btnBaseInst.setupData.bNew);
-                        }
                     };
                     scrollList.AddItem(inst.gameObject);
                 }
