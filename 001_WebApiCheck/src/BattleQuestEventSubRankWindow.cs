@@ -39,6 +39,7 @@ public class BattleQuestEventSubRankWindow : MonoBehaviour
     private int bp_n = 0;
     private GameObject icon_;
     private monsterIcon monsterIcon_;
+    private Material bgMaterial_;
 
     public event Action<BattleQuestEventSubRankWindow, string> onChangeBattleScene
     {
@@ -69,6 +70,11 @@ public class BattleQuestEventSubRankWindow : MonoBehaviour
     {
         // A new material per window keeps the texture swap from changing the shared asset.
         Material material = new Material(Resources.Load<Material>("materials/unlitTransparent"));
+        if (bgMaterial_ != null)
+        {
+            Destroy(bgMaterial_);
+        }
+        bgMaterial_ = material;
         Texture texture = SceneResources.load<Texture>("campaignAssets.unity3d", bgFileName);
         if (texture == null)
         {
@@ -347,6 +353,12 @@ public class BattleQuestEventSubRankWindow : MonoBehaviour
         if (eventBg_.renderer.material != null)
         {
             eventBg_.renderer.material = null;
+        }
+
+        if (bgMaterial_ != null)
+        {
+            Destroy(bgMaterial_);
+            bgMaterial_ = null;
         }
     }
 }
