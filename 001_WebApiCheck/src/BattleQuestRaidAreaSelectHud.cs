@@ -885,6 +885,7 @@ public class BattleQuestRaidAreaSelectHud : MonoBehaviour
 										UserDataHolder.Own.Status.WalletGold.Value -= ammount;
 									}
 									else {
+										listActive(true);
 										String errorMessage = msgTable_.getMessage("WindowMsg_270_Body");
 										switch (resultCode) {
 										case 26009:
@@ -952,7 +953,7 @@ public class BattleQuestRaidAreaSelectHud : MonoBehaviour
 	public delegate void RaidBossIdCallback(int bossId, int resultCode);
 	public IEnumerator callRaidBoss( int bossId, int difficulty, RaidBossIdCallback callback ) {
 		// 0 means "no reply yet"; a failed call sets -1, so the loop ends on either a result or an
-		// error. A boss id of 0 or less makes no request and the callback is never called.
+		// error. A boss id of 0 or less makes no request and the callback receives -1.
 		int uniqueBossId = 0;
 		int resulutCode = 0;
 		if (0 < bossId) {
@@ -969,7 +970,7 @@ public class BattleQuestRaidAreaSelectHud : MonoBehaviour
 				});
 			} );
 		} else {
-			yield break;
+			uniqueBossId = ERROR_RAID_CALL_BOSS;
 		}
 		while( uniqueBossId == 0 ) {
 			yield return null;
