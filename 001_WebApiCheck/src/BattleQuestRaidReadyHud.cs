@@ -193,7 +193,7 @@ public class BattleQuestRaidReadyHud : MonoBehaviour
 
 	/// <summary>
 	/// Called on a successful room join, with the full member list. Every entry is added
-	/// unconditionally, so userIds must be empty here, because Dictionary.Add throws on a duplicate
+	/// unconditionally, so earlier entries are removed first, because Dictionary.Add throws on a duplicate
 	/// id. The local user's join line is passed true in the fourth argument of addMessage, and
 	/// others get false.
 	/// </summary>
@@ -203,6 +203,11 @@ public class BattleQuestRaidReadyHud : MonoBehaviour
 		this.bossInfo_.setHpL(hpL);
 		this.bossHpL = hpL;
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
+		foreach (UIListItemContainer oldItem in this.userIds.Values)
+		{
+			this.memberList_.RemoveItem(oldItem, true);
+		}
+		this.userIds.Clear();
 		this.joinMember = userdata.Count;
 		foreach (KeyValuePair<int, string> keyValuePair in userdata)
 		{
