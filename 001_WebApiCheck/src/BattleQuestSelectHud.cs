@@ -224,8 +224,10 @@ public class BattleQuestSelectHud : MonoBehaviour
 			// lineRender2 holds the previous segment, still waiting for its end point.
 			if (i < 2) {
 				if (i % 2 == 0) {
-					lineRender.SetPosition (0, pos);
-					lineRender2 = lineRender;
+					if (lineRender != null) {
+						lineRender.SetPosition (0, pos);
+						lineRender2 = lineRender;
+					}
 				} else {
 					lineRender2.SetPosition (1, pos);
 					if (lineRender != null) {
@@ -279,6 +281,7 @@ public class BattleQuestSelectHud : MonoBehaviour
 				window_.questTitleText.Text = table.getName(id);
 				window_.stageNoText.Text = table.getNo(id);
                 window_.bp.Text = string.Format(msgTable_.getMessage ("SystemMsg_BpNeeded"), table.getUseBp(id).ToString());
+				checkBpCapacity(table.getUseBp(id));
 
 				rewardMsg = table.getReward(id);
 				Hashtable m_reward = new Hashtable(){
@@ -329,8 +332,8 @@ public class BattleQuestSelectHud : MonoBehaviour
 		window_.stageNoText.Text = table.getNo(firstQuestId);
 		int bp = table.getUseBp(firstQuestId);
 		window_.bp.Text = string.Format(msgTable_.getMessage("SystemMsg_BpNeeded"), bp.ToString());
-		// Only the first focused stage checks the BP limit. Choosing another marker does not check
-		// it again.
+		// The first focused stage checks the BP limit. Choosing another marker checks it
+		// again.
 		checkBpCapacity(bp);
 
 
@@ -353,7 +356,8 @@ public class BattleQuestSelectHud : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Disables entry only when the cost is above both the capacity and the current total.
+	/// Disables entry only when the cost is above both the capacity and the current total, and
+	/// enables it otherwise.
 	/// </summary>
 	private void checkBpCapacity(int bp)
 	{
@@ -362,6 +366,11 @@ public class BattleQuestSelectHud : MonoBehaviour
 		{
 			window_.EntryBtn.SetControlState(UIButton.CONTROL_STATE.DISABLED);
 			window_.EntryBtn.Color = new Color(1.0f, 1.0f, 1.0f,  0.5f);
+		}
+		else
+		{
+			window_.EntryBtn.SetControlState(UIButton.CONTROL_STATE.NORMAL);
+			window_.EntryBtn.Color = new Color(1.0f, 1.0f, 1.0f,  1.0f);
 		}
 	}
 
