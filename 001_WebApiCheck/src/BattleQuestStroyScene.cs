@@ -401,9 +401,9 @@ public class BattleQuestStroyScene : HudScenePrefab
 			typeBtnDisableDisp(coopButton_);
 		}
 
-		// questType_ still holds its default here because setAreaHud has not run yet. This
-		// condition therefore reads that default, not the type chosen above.
-		if (initHash.ContainsKey(areaIdKey_g) && questType_ != PoliticQuestSettings.QuestType.Coop)
+		// The area id is taken only when the type chosen above is not coop, since the coop HUD
+		// reads its own init data.
+		if (initHash.ContainsKey(areaIdKey_g) && type != PoliticQuestSettings.QuestType.Coop)
 		{
 			areaId = (string)initHash[areaIdKey_g];
 		}
