@@ -264,6 +264,8 @@ public class BattleResultAnimaLvUpWindow : HudScenePrefab
 
 		// ウィンドウを閉じる
 		onDelete(initHash);
+		
+		if(onChangeBattleScene_ != null) onChangeBattleScene_(this);
 	}
 	
 	/// <summary>
