@@ -483,10 +483,12 @@ public class BattleResultAnimaLvUpWindowNew : HudScenePrefab
 		}
 
 		hpAdd_.gameObject.SetActive(true);
-		StartCoroutine(runNumberText(dataHolder_.hp, dataHolder_.hp_n, hp_));
+		Coroutine hpRun = StartCoroutine(runNumberText(dataHolder_.hp, dataHolder_.hp_n, hp_));
 
 		atkAdd_.gameObject.SetActive(true);
-		StartCoroutine(runNumberText(dataHolder_.attack, dataHolder_.attack_n, atk_));
+		Coroutine atkRun = StartCoroutine(runNumberText(dataHolder_.attack, dataHolder_.attack_n, atk_));
+		yield return hpRun;
+		yield return atkRun;
 
 
 		while (!runNumberFinish)
