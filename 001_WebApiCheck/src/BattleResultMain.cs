@@ -1210,7 +1210,7 @@ public class BattleResultMain : HudScenePrefab
 									break;
 								}
 								tagDic.Add(RecordManager.stageName, Singleton<PoliticQuestSettings>.Instance.StageName);
-								if (isCountinue_.Count == 0) {
+								if (isCountinue_ != null && isCountinue_.Count == 0) {
 									tagDic.Add(RecordManager.isContinue, msgTA_.getMessage("SystemMsg_NoContinue"));
 								}
 								if (dataHolder_.ClearRank == 3)
@@ -1460,7 +1460,7 @@ public class BattleResultMain : HudScenePrefab
 					},
 					buttonText1: msgTable.getMessage("WindowMsg_End"),
 					contentBodyText : msgTable.getMessage("SystemMsg_InboxLater"));
-			while(isFinish)
+			while(!isFinish)
 				yield return null;
 		}
 		else
