@@ -318,7 +318,7 @@ public class BattleResultDropCharacter : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns the pooled monster icon without clearing the field, so OnDestroy's iconFree can free
+    /// Returns the pooled monster icon and clears the field, so OnDestroy's iconFree does not free
     /// it a second time.
     /// </summary>
     public void freeObject()
@@ -335,6 +335,7 @@ public class BattleResultDropCharacter : MonoBehaviour
         {
             cache.MonsterIconPool.free(monsterIcon_);
         }
+        monsterIcon_ = null;
     }
 
     /// <summary>
@@ -391,7 +392,7 @@ public class BattleResultDropList : MonoBehaviour
 
         for (int i = 0; i < numMax; ++i)
         {
-            if (crystals[i].Rewards.Count == 0)
+            if (crystals[i].Rewards == null || crystals[i].Rewards.Count == 0)
             {
                 continue;
             }
