@@ -120,8 +120,7 @@ public class Boss0004Tornado : PoliticObject
 		speed_ = speed * speedParam;
 		target_ = boss.Position;
 		elapse = 0;
-		// Sets the pattern regardless; the pat argument of the other overload is not read there
-		// either.
+		// Always sets the Boss pattern; this overload takes no pattern argument.
 		pattern = Pattern.Boss;
 		currentSpeed_ = 0;
 		
@@ -143,7 +142,7 @@ public class Boss0004Tornado : PoliticObject
 		speed_ = speed * speedParam;
 		target_ = target;
 		elapse = 0;
-		pattern = Pattern.Target;
+		pattern = pat;
 		collisionHandle_ = map_.CollisionDetector.issue(this);
 		
 		doneList.Clear();
