@@ -25,6 +25,12 @@ public class BossAnimationCallback : MonoBehaviour
 	/// loops up to counter_ skip with ContainsKey.
 	/// </summary>
 	private int counter_;
+	/// <summary>
+	/// Id written into each clip event. It is shared by all components and never reused, so an
+	/// event left on a shared clip cannot reach a callback it was not added for.
+	/// </summary>
+	private static int eventCounter_g;
+	private Dictionary<int, int>        eventKey_        = new Dictionary<int, int>();
 	private Dictionary<int, string>     clipName_        = new Dictionary<int, string>();
 	private Dictionary<int, float>      callbackTime_    = new Dictionary<int, float>();
 	private Dictionary<int, AnimationEvent> clipEvent_ = new Dictionary<int, AnimationEvent>();
@@ -213,15 +219,16 @@ public class BossAnimationCallback : MonoBehaviour
 		AnimationEvent animationEvent = new AnimationEvent();
 		animationEvent.time                 = time;
 		animationEvent.functionName         = callbackFunctionName_g;
-		// The handle travels in intParameter, so onCallback can look up the delegate when the clip
+		// The event id travels in intParameter, so onCallback can map it to the handle when the clip
 		// event fires.
-		animationEvent.intParameter         = counter_;
+		animationEvent.intParameter         = eventCounter_g;
 		// DontRequireReceiver stops Unity from logging an error when the event reaches an object
 		// without this component.
 		animationEvent.messageOptions       = SendMessageOptions.DontRequireReceiver;
 		
 		animeClip.AddEvent( animationEvent );
 		
+		eventKey_.Add( eventCounter_g++, counter_ );
 		callbacks_.Add( counter_, callback );
 		
 		callbackTime_.Add( counter_, time );
@@ -254,11 +261,12 @@ public class BossAnimationCallback : MonoBehaviour
 		AnimationEvent animationEvent = new AnimationEvent();
 		animationEvent.time                 = time;
 		animationEvent.functionName         = oneShotCallbackFunctionName_g;
-		animationEvent.intParameter         = counter_;
+		animationEvent.intParameter         = eventCounter_g;
 		animationEvent.messageOptions       = SendMessageOptions.DontRequireReceiver;
 		
 		animeClip.AddEvent( animationEvent );
 		
+		eventKey_.Add( eventCounter_g++, counter_ );
 		oneShotCallback_.Add( counter_, callback );
 
 		callbackTime_.Add( counter_, time );
@@ -293,9 +301,10 @@ public class BossAnimationCallback : MonoBehaviour
 	// アニメーションから呼ばれる.デリケートな文字列なのでいじらないこと.
 	private void onCallback( int key )
 	{
-		if( callbacks_.ContainsKey( key ) )
+		int handle;
+		if( eventKey_.TryGetValue( key, out handle ) && callbacks_.ContainsKey( handle ) )
 		{
-			callbacks_[key]();
+			callbacks_[handle]();
 		}
 	}
 
@@ -303,14 +312,15 @@ public class BossAnimationCallback : MonoBehaviour
 	// アニメーションから呼ばれる.デリケートな文字列なのでいじらないこと.
 	private void onOneShotCallback( int key )
 	{
-		if( !oneShotCallback_.ContainsKey( key ) )
+		int handle;
+		if( !eventKey_.TryGetValue( key, out handle ) || !oneShotCallback_.ContainsKey( handle ) )
 		{
 			return ;
 		}
-		oneShotCallback_[key]();
+		oneShotCallback_[handle]();
 		
 		// The delegate is removed after it runs, so a callback that throws stays registered.
-		oneShotCallback_.Remove(key);
+		oneShotCallback_.Remove(handle);
 	}
 	//====================================================================================
 	/// 次のfixedDeltaTimeで呼ばれるときに数値がずれていても呼び出せるように細工
