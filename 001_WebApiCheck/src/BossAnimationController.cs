@@ -95,11 +95,11 @@ public class BossAnimationController {
             for (int i=0; i<actionWaitOptCnt_.Length; ++i) {
                 if (playCount_ < actionWaitOptCnt_[i]) {
                     // This returns the highest option index already passed, or -1 before the
-                    // first. If every threshold has been passed, it also returns -1.
+                    // first. If every threshold has been passed, it returns the last index.
                     return i - 1;
                 }
             }
-            return -1;
+            return actionWaitOptCnt_.Length - 1;
         }
     }
     public bool     isActionWaitOptDone_(int index) {
@@ -237,6 +237,9 @@ public class BossAnimationController {
 		if( animation != null ) {
 			animation.cullingType = AnimationCullingType.AlwaysAnimate;
 		}
+		else {
+			return ;
+		}
 		
 		timeScale_ = timeScale;
 
@@ -301,7 +304,7 @@ public class BossAnimationController {
 		if(actionWait==0)
 		{
 			// 未設定のときはアニメーションの長さを使用する
-			actionWait = animation[ animationName ].time;
+			actionWait = animation[ animationName ].length;
 		}
 		actionWaitCount_	= (int)(actionWait * FRAME_RATE);
 		
@@ -418,9 +421,9 @@ public class BossAnimationController {
     public void setPlayTimeScale( float scale )
     {
 		this.timeScale_ = scale;
-		// The Animation speed is set directly here, unlike play(), which keeps it at 0, so while
-		// this is nonzero Unity also advances the clip.
-		anim_[ motionName_ ].speed = scale;
+		// The Animation speed is kept at 0 here, as in play(), so Unity does not advance the clip
+		// on its own.
+		anim_[ motionName_ ].speed = 0.0f;
 		Speed = table_.getSpeed(PlayingAnimation) * timeScale_;
         playSpeed = table_.getAnimation_speed(PlayingAnimation) * timeScale_;
     }
@@ -493,7 +496,7 @@ public class BossAnimationController {
 		
 		if( !isPause ) {
 			playSpeed = table_.getAnimation_speed(animationName_) * timeScale_;
-			Speed = table_.getAnimation_speed(animationName_) * timeScale_;
+			Speed = table_.getSpeed(animationName_) * timeScale_;
 		}
 		else {
 			playSpeed = 0.0f;
@@ -504,9 +507,8 @@ public class BossAnimationController {
 		this.playSpeed = theAnimation[ motionName_ ].speed;
 		theAnimation[ motionName_ ].speed = 0.0f;
 		
-		// This is set true on both pause and resume, so it has to be cleared by play() before
-		// update() advances again.
-		isPause_ = true;
+		// This follows the requested state, so update() advances again after a resume.
+		isPause_ = isPause;
 	}
 
 	// アニメーションイベント処理部分.
