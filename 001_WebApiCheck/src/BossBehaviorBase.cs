@@ -58,7 +58,7 @@ public abstract class BossBehaviorBase
 			string folowChars = string.Empty;
 			if (splitter >= 0)
 			{
-				vironname = totalName.Substring(splitter + 1);
+				vironname = totalName.Substring(splitter + splitChar.Length);
 				folowChars = totalName.Substring(0, splitter);
 			}
 
@@ -989,7 +989,7 @@ public abstract class BossBehaviorBase
 
 		oriZoom = mapCache_.MapCamera.ZoomAmount;
 		bossBase_.zoomCnt = zoomCnt;
-		mapCache_.MapCamera.focusXZ(focusPos, zoom, true);
+		mapCache_.MapCamera.focusXZ(focusPos, zoom, isSmooth);
 	}
 
 	public void setCameraFocus(Vector3 pos)
@@ -1014,14 +1014,14 @@ public abstract class BossBehaviorBase
 
 	/// <summary>
 	/// Runs only when the current weak point or the behaviour has a broken motion. What plays is
-	/// always the behaviour's brokenMotion, even when only the node's motion is set.
+	/// the behaviour's brokenMotion, or the node's motion when the behaviour has none.
 	/// </summary>
 	public virtual IEnumerator onBrokenWeakPoint()
 	{
 		if ((nowWeak != null && nowWeak.brokenMotion_ != string.Empty) ||
 			(brokenMotion != string.Empty) )
 		{
-			e_ = onMotionWait(brokenMotion);
+			e_ = onMotionWait(brokenMotion != string.Empty ? brokenMotion : nowWeak.brokenMotion_);
 			while (e_.MoveNext())
 			{
 				yield return null;
@@ -1366,18 +1366,20 @@ public abstract class BossBehaviorBase
 		}
 
 		Vector3 center								=  Vector3.zero;
+		int liveCount								= 0;
 		for (int i = 0; i < monsters.Count; ++i)
 		{
 			if (!(monsters[i].IsDead))
 			{
 				center += (monsters[i].Position - bossBase_.Position);
+				liveCount++;
 			}
 		}
-		// Divides by the full list count, dead units included, so each dead unit pulls the result
-		// toward the boss. Example: two live units at offsets (10,0,0) and (0,0,10) plus one dead
-		// unit give (10,0,10)/3 ≈ (3.3,0,3.3) from the boss. A list of only dead units gives the
-		// boss's own position.
-		center                                      = center / monsters.Count;
+		// Divides by the live unit count, so dead units do not pull the result toward the boss.
+		// Example: two live units at offsets (10,0,0) and (0,0,10) plus one dead unit give
+		// (10,0,10)/2 = (5,0,5) from the boss. A list of only dead units gives the boss's own
+		// position.
+		center                                      = center / Mathf.Max(liveCount, 1);
 		center                                      += bossBase_.Position;
 
 		return politicMap.Field.MainGrid.getWorldToGridPosition(center);
@@ -1443,11 +1445,9 @@ public abstract class BossBehaviorBase
 		{
 			if (!(monsters[i].IsDead))
 			{
-				// Keeps the first live unit, or any unit whose offset from the boss is at least as
-				// long as the stored world position's length. The test compares p.magnitude, a
-				// distance from the world origin, with a distance from the boss, so the two
-				// lengths are measured differently.
-				if (!(p == Vector3.zero) && !(p.magnitude < (monsters[i].Position - bossBase_.Position).magnitude))
+				// Keeps the first live unit, or any unit farther from the boss than the stored
+				// unit. Both lengths are measured from the boss.
+				if (!(p == Vector3.zero) && !((p - bossBase_.Position).magnitude < (monsters[i].Position - bossBase_.Position).magnitude))
 				{
 				}
 				else
@@ -1479,9 +1479,9 @@ public abstract class BossBehaviorBase
 		for (int i = 0; i < monsters.Count; ++i)
 		{
 			// Skips dead units and units whose ShotFar is at most attackRange scaled by
-			// 30.173178f. Among the rest, the same mixed origin-length and boss-distance
-			// comparison as above picks one. With no candidate, p stays zero and the grid cell of
-			// the world origin is returned, not NullTarget.
+			// 30.173178f. Among the rest, a comparison of the stored position's origin length
+			// with the boss distance picks one. With no candidate, p stays zero and NullTarget
+			// is returned.
 			if(monsters[i].IsDead || monsters[i].attackAbility_.ShotFar <= attackRange * 30.173178f )
 			{
 				continue;
@@ -1491,6 +1491,11 @@ public abstract class BossBehaviorBase
 			{
 				p = monsters[i].Position;
 			}
+		}
+
+		if (p == Vector3.zero)
+		{
+			return NullTarget;
 		}
 
 		return politicMap.Field.MainGrid.getWorldToGridPosition(p);
