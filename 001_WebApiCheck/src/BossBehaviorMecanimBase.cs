@@ -963,7 +963,7 @@ public abstract class BossBehaviorMecanimBase : BossBehaviorBase
 								// entry.
 								nextWeakIndex = i - 1;
 								if(nextWeakIndex < 0) {
-									nextWeakIndex = masterWeakIndexMax [masterWeakRound] + 1;
+									nextWeakIndex = masterWeakIndexMax [masterWeakRound];
 								}
 								//次の弱点番号をセットする。
 								foreach(int bossIndex in weakRaidIdList.Keys) {
