@@ -984,7 +984,11 @@ public class BossBehavior_01_0001_core : BossBehaviorBase
             if (bossBase_.AnimationController.PlayingAnimation != "dead_broken")
             {
                 // ゲストはbrokenを抜ける前に立ち上がりモーションも入れる
-                onForceStand();
+                IEnumerator fs = onForceStand();
+                while (fs.MoveNext())
+                {
+                    yield return null;
+                }
             }
         }
 
@@ -1035,7 +1039,7 @@ public class BossBehavior_01_0001_core : BossBehaviorBase
 	{
 		bossBase_.IsSyncSlave_ = false;
 
-		Vector2 startPos = (Vector2)bossBase_.Position;
+		Vector2 startPos = map_.Field.MainGrid.getWorldToGridPosition(bossBase_.Position);
 		Vector3 startNodePos = bossBase_.TargetManager.TargetPoints[0].WorldPosition;
 		Vector2 startTarget = targetPosition_;
 
@@ -2043,9 +2047,13 @@ public class BossBehavior_01_0001_core : BossBehaviorBase
 			return null;
 		} 
 
-		// The list's first entry is the starting candidate; if it is dead and no live entry beats
-		// it, the result is null.
+		// The list's first live entry is the starting candidate; if no entry is alive, the result
+		// is null.
 		PoliticMonster target = targetList[0];
+		for (int i = 1; i < targetList.Count && target.IsDead; i++)
+		{
+			target = targetList[i];
+		}
 		switch (type)
 		{
 		case SearchType.Near:
