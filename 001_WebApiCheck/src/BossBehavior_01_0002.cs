@@ -1278,7 +1278,7 @@ public class BossBehavior_01_0002 : BossBehaviorBase {
 			dis = target.Position - bossBase_.Position;
 			if (dis.magnitude <= range) {
 				// Vector3.zero doubles as "no target found", and callers test against it.
-				if (pos == Vector3.zero || dis.magnitude < pos.magnitude) {
+				if (pos == Vector3.zero || dis.magnitude < (pos - bossBase_.Position).magnitude) {
 					pos = target.Position;
 				}
 			}
