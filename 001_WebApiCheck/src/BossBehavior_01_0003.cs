@@ -659,7 +659,7 @@ public class BossBehavior_01_0003 : BossBehaviorBase
         onFootGraundEffect(rFootNode_);
         onFootGraundEffect(lFootNode_);
         onFootGraundEffect(rFootNode_.position - rFootNode_.forward * 100f);
-        onFootGraundEffect(lFootNode_.position - rFootNode_.forward * 100f);
+        onFootGraundEffect(lFootNode_.position - lFootNode_.forward * 100f);
         soundPlayer_.sePlaySolo(landingSe_);
 
         onWingEffect();
@@ -1750,7 +1750,7 @@ public class BossBehavior_01_0003 : BossBehaviorBase
         {
             downtime = cordinateParam.DownTime;
             downtime -=
-                bossBase_.AnimationController.getAnimLength(animationName0) -
+                bossBase_.AnimationController.getAnimLength(animationName0) +
                 bossBase_.AnimationController.getAnimLength(animationName2);
         }
         e_ = onMotionWait(animationName0);
