@@ -2019,9 +2019,8 @@ public class BossBehavior_01_0004 : BossBehaviorBase
             v = monster.Position - bossBase_.Position;
             if (v.magnitude <= range)
             {
-                // This keeps the nearest living enemy within range. target.magnitude is measured
-                // from the world origin, not from the boss.
-                if (target == Vector3.zero || v.magnitude < target.magnitude)
+                // This keeps the nearest living enemy within range, measured from the boss.
+                if (target == Vector3.zero || v.magnitude < (target - bossBase_.Position).magnitude)
                 {
                     target = monster.Position;
                 }
@@ -2144,7 +2143,7 @@ public class BossBehavior_01_0004 : BossBehaviorBase
 
         if (bossBase_.HpL > checkHp) return false;
 
-        if (getAiParam(currentAction).action != lightning && getAiParam(currentAction).action != multitornado || getAiParam(currentAction).action != tornado) return true;
+        if (getAiParam(currentAction).action != lightning && getAiParam(currentAction).action != multitornado && getAiParam(currentAction).action != tornado) return true;
 
         // Frames since the lightning special last started, turned into seconds and compared
         // against the row's free value.
