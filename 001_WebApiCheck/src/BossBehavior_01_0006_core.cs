@@ -335,7 +335,7 @@ public class BossBehavior_01_0006_core : BossBehaviorBase
 	
 	/// <summary>
 	/// Returns null when there are no opposing monsters, or when the final pick is dead. The pick
-	/// can be dead because monsters[0] starts as the candidate without a liveness check.
+	/// is dead only when every opposing monster is dead.
 	/// </summary>
 	private PoliticMonster getTargetInfo(SearchType type)
 	{
@@ -352,7 +352,7 @@ public class BossBehavior_01_0006_core : BossBehaviorBase
 		case SearchType.Near:
 			for (int i=1; i<monsters.Count; ++i) {
 				if (monsters[i].IsDead == false) {
-					if ((result.Position - bossBase_.Position).magnitude > (monsters[i].Position - bossBase_.Position).magnitude) {
+					if (result.IsDead || (result.Position - bossBase_.Position).magnitude > (monsters[i].Position - bossBase_.Position).magnitude) {
 						result = monsters[i];
 					}
 				}
@@ -361,7 +361,7 @@ public class BossBehavior_01_0006_core : BossBehaviorBase
 		case SearchType.Middle:
 			for (int i=1; i<monsters.Count; ++i) {
 				if (monsters[i].IsDead == false) {
-					if ((result.Position - bossBase_.Position).magnitude > (monsters[i].Position - bossBase_.Position).magnitude) {
+					if (result.IsDead || (result.Position - bossBase_.Position).magnitude > (monsters[i].Position - bossBase_.Position).magnitude) {
 						result = monsters[i];
 					}
 				}
@@ -370,7 +370,7 @@ public class BossBehavior_01_0006_core : BossBehaviorBase
 		case SearchType.Far:
 			for (int i=1; i<monsters.Count; ++i) {
 				if (monsters[i].IsDead == false) {
-					if ((result.Position - bossBase_.Position).magnitude < (monsters[i].Position - bossBase_.Position).magnitude) {
+					if (result.IsDead || (result.Position - bossBase_.Position).magnitude < (monsters[i].Position - bossBase_.Position).magnitude) {
 						result = monsters[i];
 					}
 				}
