@@ -104,6 +104,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
     List<ActionParam> actionList;
     int actionIndex;
     int coreShadowIndex;
+    float[] ruinShadowScale_;
 
     /// <summary>
     /// 敵ソートタイプ
@@ -2430,7 +2431,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
 
         //邪魔なので元に戻す
         foreach(LannoriaModel sh in bossBase_.ShadowList){
-        	sh.ShadowScale = bossBase_.Model.ShadowScale;
+        	sh.ShadowScale = ruinShadowScale_[Array.IndexOf(bossBase_.ShadowList, sh)];
         }
         resetWeakPoint(ballParts_);
         isCharge_ = false;
@@ -2471,8 +2472,10 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
         bossBase_.slave_[0].ActivityController.play("onChangeRuins_Before", () => { });
 
         //YAC対応としてここであえて影を非表示にする(たまに本体とかぶることがあり，これが解消される)
+        ruinShadowScale_ = new float[bossBase_.ShadowList.Length];
         foreach(LannoriaModel sh in bossBase_.ShadowList){
-        	// Shadows are hidden during the ruin and put back to the model's scale on exit.
+        	// Shadows are hidden during the ruin and put back to their saved scales on exit.
+        	ruinShadowScale_[Array.IndexOf(bossBase_.ShadowList, sh)] = sh.ShadowScale;
         	sh.ShadowScale = 0;
         }
 
@@ -2599,7 +2602,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
             yield return null;
         }
         foreach(LannoriaModel sh in bossBase_.ShadowList){
-        	sh.ShadowScale = bossBase_.Model.ShadowScale;
+        	sh.ShadowScale = ruinShadowScale_[Array.IndexOf(bossBase_.ShadowList, sh)];
         }
 
         sendForceAction("onRuinsReset");
