@@ -796,9 +796,8 @@ public class BossBehavior_01_0019 : BossBehaviorBase
 		float rate = (dist * 2.0f) / burnAttackTime_;
 		float interval = 200.0f / rate;
 
-		// With the integer Range of brain_.Random, Range(0, 1) can only return 0, so offline the
-		// lanes always start at angle 0. In co-op the host's value is used instead, which can give
-		// a 45-degree offset.
+		// The integer Range of brain_.Random includes its max, so offline Range(0, 1) starts the
+		// lanes at angle 0 or at a 45-degree offset. In co-op the host's value is used instead.
 		int radialDist = bossBase_.brain_.Random.Range(0, 1);
 		if (questSetting.IsActiveSyncPhoton)
 		{
@@ -846,9 +845,8 @@ public class BossBehavior_01_0019 : BossBehaviorBase
 		effectAnimatorList_[EnumEffect.Charge].Play(chargeStartAnimName, -1, 0.0f);
 		if (!questSetting.IsActiveSyncPhoton)
 		{
-			// Offline the pattern is chosen here, and the last of the three patterns is never
-			// chosen because the bound is Count - 1. In co-op, currentLightNum is set from the
-			// synced value in onAttackSpecial.
+			// Offline the pattern is chosen here, from all three (the integer Range includes
+			// Count - 1). In co-op, currentLightNum is set from the synced value in onAttackSpecial.
 			currentLightNum = bossBase_.brain_.Random.Range(0, LightningPos.Count - 1);
 		}
 
@@ -1461,8 +1459,8 @@ public class BossBehavior_01_0019 : BossBehaviorBase
 					break;
 				}
 
-				// The upper bound is Count - 1, so with the integer Range of brain_.Random the
-				// last entry of currentPattern is never the first one drawn in a pass.
+				// The integer Range of brain_.Random includes its max, Count - 1, so any entry of
+				// currentPattern may be drawn first in a pass.
 				int idx = bossBase_.brain_.Random.Range(0, currentPattern.Count - 1);
 				int currentIdx = currentPattern[idx];
 				currentPattern.RemoveAt(idx);
@@ -1902,7 +1900,7 @@ public class BossBehavior_01_0019 : BossBehaviorBase
 		while (e_.MoveNext())
 		{
 			// The move ends early as soon as any monster comes within the current action's range.
-			Vector3 target = getTargetFromRange(aiParam[currentAction].range);
+			Vector3 target = getTargetFromRange(getAiParam(currentAction).range);
 			// 近くにターゲットが存在した場合は脱出する
 			if (target != Vector3.zero)
 			{
