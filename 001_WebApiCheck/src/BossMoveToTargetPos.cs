@@ -99,8 +99,7 @@ public class BossMoveToTargetPos : uScriptLogic
        bool logic_uScriptAct_SendSignal_Out_29 = true;
     uScriptAct_SendSignal logic_uScriptAct_SendSignal_uScriptAct_SendSignal_30 = new uScriptAct_SendSignal( );
        GameObject logic_uScriptAct_SendSignal_objectToSignal_30 = default(GameObject);
-       System.String logic_uScriptAct_SendSignal_signalName_30 = @"Move_End
-";
+       System.String logic_uScriptAct_SendSignal_signalName_30 = @"Move_End";
        bool logic_uScriptAct_SendSignal_Out_30 = true;
     uScriptAct_Delay logic_uScriptAct_Delay_uScriptAct_Delay_31 = new uScriptAct_Delay( );
        System.Single logic_uScriptAct_Delay_Duration_31 = (float)0;
