@@ -86,9 +86,9 @@ public class BossMovieSpace : MonoBehaviour
 		}
 
 		//マテリアルインスタンスを作成。  元がクエストのテクスチャ表示用のマテリアルです。
-		Material mate = SceneResources.load<Material>("insertEventSpriteMaterial");
-		// The loaded material asset is edited directly, so its colour, name and textures are
-		// shared by every user of that asset.
+		Material mate = new Material(SceneResources.load<Material>("insertEventSpriteMaterial"));
+		// A copy of the loaded material is edited, so its colour, name and textures belong to
+		// this sprite alone.
 		mate.SetColor("_Color", Color.white);
 		mate.name = texture_.name;
 		rend.material = mate;
@@ -136,6 +136,11 @@ public class BossMovieSpace : MonoBehaviour
 	{
 		if (bg_ != null)
 		{
+			MeshRenderer rend = bg_.GetComponent<MeshRenderer>();
+			if (rend != null)
+			{
+				Destroy(rend.sharedMaterial);
+			}
 			Destroy(bg_.gameObject);
 			bg_ = null;
 		}
