@@ -23,7 +23,7 @@ public class BossObject_01_0005_Bomb : BossObjectBase
 		bodyEffectBomb = Behavior.createEffect("eff_bo01_05_02", transform.position, transform.rotation);
 		ServiceLocator<SoundPlayer>.Instance.sePlay("nt_bat_122");
 		// One bounce is allowed; after it bounds becomes -1 and the landing sound plays once.
-		bounds = 1;
+		bounds = 0;
 	}
 
 	protected override void bossUpdate()
