@@ -279,6 +279,11 @@ public class BossObject_01_0018_Children : BossObjectBase
 		/// </summary>
 		public void stop()
 		{
+			if (body_ != null)
+			{
+				body_.stop();
+				body_ = null;
+			}
 			phase_ = Phase.Inactive;
 		}
 
