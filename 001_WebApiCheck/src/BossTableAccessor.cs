@@ -58,8 +58,8 @@ public class BossTableAccessor
 	}
 
 	/// <summary>
-	/// Adds one boss's tables at most once. The param table's key is the guard, so the four Add
-	/// calls stay in step. An id missing from the lookup, including the empty label from
+	/// Adds one boss's tables at most once. The param table's key is the guard, so the four tables
+	/// stay in step. An id missing from the lookup, including the empty label from
 	/// getLookUpLabel, adds nothing.
 	/// </summary>
 	private		void	createLookUpRow(string bossId)
@@ -69,9 +69,9 @@ public class BossTableAccessor
 			this.bossParamTable.Add(bossId, new Boss_param_TableAccessor(this.lookup.getParamTable(bossId)));
 			this.bossDropList.Add(bossId, new Boss_drop_rate_TableAccessor(this.lookup.getDropTable(bossId)));
 			this.bossStageList.Add(bossId, new Raidboss_stagelist_TableAccessor(this.lookup.getStageListTable(bossId)));
-			// Two bosses that share a colour table name make this Add throw, because the param
-			// guard does not cover the colour dictionary.
-			this.bossClrList.Add(this.lookup.getColorTable(bossId), new Boss_color_TableAccessor(this.lookup.getColorTable(bossId)));
+			// Two bosses may share a colour table name, so the colour table is added only once.
+			if (!this.bossClrList.ContainsKey(this.lookup.getColorTable(bossId)))
+				this.bossClrList.Add(this.lookup.getColorTable(bossId), new Boss_color_TableAccessor(this.lookup.getColorTable(bossId)));
 		}
 		return;
 	}
@@ -272,12 +272,12 @@ public class BossTableAccessor
 	}
 
 	/// <summary>
-	/// The label is chosen before createLookUpRow runs. So on the first call for a not-yet-loaded
-	/// boss this returns empty, and the caller's dictionary index throws, even though the row is
-	/// loaded just afterwards.
+	/// createLookUpRow runs before the label is chosen, so a not-yet-loaded boss is loaded first
+	/// and its label is returned.
 	/// </summary>
 	private		string	getParamLabel(string key)
 	{
+		this.createLookUpRow(this.getLookUpLabel(key));
 		string table_key = string.Empty;
 		foreach (string key2 in this.bossParamTable.Keys)
 		{
@@ -286,7 +286,6 @@ public class BossTableAccessor
 				table_key = key2;
 			}
 		}
-		this.createLookUpRow(this.getLookUpLabel(key));
 		return table_key;
 	}
 
