@@ -13,8 +13,8 @@ using UnityEngine;
 public class ChampionLeagueVotePanel_Log : MonoBehaviour
 {
     /// <summary>
-    /// A fixed pool of this many row objects is built once and reused, so a log with more entries
-    /// than this goes out of range at listItems_[ii].
+    /// A pool of this many row objects is built once and reused; a log with more entries than
+    /// this adds further rows to the pool.
     /// </summary>
     private const int maxListItemCount = 9;
     
@@ -114,9 +114,8 @@ public class ChampionLeagueVotePanel_Log : MonoBehaviour
 
         createList();
 
-        // The coroutine waits until the fetch callback runs. Because that callback fires only on a
-        // non-null result, a failed fetch leaves the coroutine waiting and the loading panel
-        // shown.
+        // The coroutine waits until the fetch callback runs, which happens whether or not the
+        // fetch succeeds.
         bool isWait = true;
 
         if (logHash_ == null)
@@ -154,9 +153,9 @@ public class ChampionLeagueVotePanel_Log : MonoBehaviour
                                                                                                                                           {
                                                                                                                                               hash      = new HashAccessor((Hashtable)result);
                                                                                                                                               logHash_  = hash;
-                                                                                                                                              if(callback != null){ callback(); }
-                                                                                                                                              panel.onDisable();
                                                                                                                                           }
+                                                                                                                                          if(callback != null){ callback(); }
+                                                                                                                                          panel.onDisable();
                                                                                                                                       }
                                                                );
                                                            }
@@ -211,7 +210,7 @@ public class ChampionLeagueVotePanel_Log : MonoBehaviour
                     HashAccessor      itemHash  = listHash.getHashAccessor(keyname);
                     
                     int               enemyId   = itemHash.getInt("enemy_id");
-                    MiniRankingListItem item    = listItems_[ii];
+                    MiniRankingListItem item    = (ii < listItems_.Count) ? listItems_[ii] : addListItem(ii);
                     
                     // data is null when the opponent is not in the entrant list.
                     MiniRankingListItem.UserData data = userDataList_.Find((MiniRankingListItem.UserData obj) => { return obj.userId_ == enemyId; });
@@ -229,6 +228,21 @@ public class ChampionLeagueVotePanel_Log : MonoBehaviour
         scrollList_.PositionItems();
         scrollList_.UpdateCamera();
         scrollListSlider_.calcSize();
+    }
+
+    private MiniRankingListItem addListItem(int ii)
+    {
+        GameObject prefab      = SceneResources.load<GameObject>("miniRankingObject");
+        GameObject obj         = GameObject.Instantiate(prefab);
+        obj.name               = "MiniRankingListItem_" + ii.ToString();
+
+        MiniRankingListItem    item      = obj.GetComponent<MiniRankingListItem>();
+        item.init(0, null, null, null, toReplay, null, null, openMenu);
+
+        listItems_.Add(item);
+
+        obj.transform.parent   = listItemsRoot_;
+        return item;
     }
 
     private void changeUser(int userId)
@@ -438,6 +452,10 @@ public class ChampionLeagueVotePanel_Vote : MonoBehaviour
                                                                                                     }
 
                                                                                                     votedId_ = userId;
+                                                                                                }
+                                                                                                else
+                                                                                                {
+                                                                                                    panel.onDisable();
                                                                                                 }
                                                                                             });
                                                            });
