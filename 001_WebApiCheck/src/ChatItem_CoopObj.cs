@@ -218,8 +218,8 @@ public class ChatItem_CoopObj : UIBehaviour
 	/// <param name="in_enable"></param>
 	private void setTapEventEnable( bool in_enable )
 	{
-		// Visibility is rechecked on every toggle. The in_enable value is ignored, and IsTapEnable
-		// is read through setLimitTime instead.
+		// Visibility is rechecked on every toggle. The in_enable value decides the interactable
+		// state after setLimitTime runs.
 		if ( statement_.UserId.ToString() != UserDataHolder.Own.Status.UserId )
 		{
 			battleButton_.gameObject.SetActive( true );
@@ -232,6 +232,7 @@ public class ChatItem_CoopObj : UIBehaviour
 		// baseItem_.IsTapEnable still holds the old value here, because the setter calls back
 		// before it stores the new one.
 		setLimitTime();
+		battleButton_.interactable = in_enable && !limitOut;
 	}
 	#endregion private メソッド
 }
