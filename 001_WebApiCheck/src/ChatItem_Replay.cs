@@ -32,11 +32,14 @@ public class ChatItem_Replay : ChatItem
 	[SerializeField] private utilityObject[] startObj_;
 	[SerializeField] private SpriteText trophyCount_;
 	
+	private bool canReplay_;
+	
 	
 	#region -- -- -- ChatItem -- -- --
 	public override void setup(ChatStatement statement)
 	{
 		base.setup(statement);
+		canReplay_ = statement.CanReplay;
 		setMessage(statement.Statement);
 		
 		var msgTable = Singleton<MessageTableAccessor>.Instance;
@@ -123,9 +126,9 @@ public class ChatItem_Replay : ChatItem
 	/// </summary>
 	public override void setTapEventEnable(bool in_enable)
 	{
-		// Re-enabling here sets the button to NORMAL even when CanReplay was false, so setup's
-		// disabled state is not kept.
-		if(in_enable)	replayButton_.SetControlState(UIButton.CONTROL_STATE.NORMAL);
+		// Re-enabling here sets the button to NORMAL only when CanReplay was true, so setup's
+		// disabled state is kept.
+		if(in_enable && canReplay_)	replayButton_.SetControlState(UIButton.CONTROL_STATE.NORMAL);
 		else			replayButton_.SetControlState(UIButton.CONTROL_STATE.DISABLED);
 		
 		base.setTapEventEnable(in_enable);
