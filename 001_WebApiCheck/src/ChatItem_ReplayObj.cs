@@ -142,9 +142,8 @@ public class ChatItem_ReplayObj : MonoBehaviour
 
 		// Replay needs both the statement to allow it and the parent to allow taps.
 		setTapEnabled( statement.CanReplay && baseItem.IsTapEnable );
-		// Later toggles pass only the tap state. They ignore CanReplay, so a non-replayable item
-		// can become enabled.
-		baseItem_.setChangeTapEnableCallback( setTapEnabled );
+		// Later toggles combine the tap state with CanReplay as well.
+		baseItem_.setChangeTapEnableCallback( isEnable => setTapEnabled( statement.CanReplay && isEnable ) );
 	}
 
 	#endregion public メソッド
