@@ -103,9 +103,8 @@ public class ChatItem_Request : ChatItem
 		{
 			sendYellCount_.Text	= string.Format(msgTable.getMessage("ChatMsg_send_yell_count"), sendCount);
 			
-			// Unlike setup, this reads YellData without a null check, so an item without yell data
-			// fails here.
-			if(!statement_.YellData.canDonateYell())	// 依頼が達成されている
+			// An item without yell data is treated like one that cannot receive cheers.
+			if(statement_.YellData == null || !statement_.YellData.canDonateYell())	// 依頼が達成されている
 			{
 				yellButton_.Text = msgTable.getMessage("ChatMsg_yell_cant_yell");
 				yellButton_.spriteText.transform.parent = this.transform;
