@@ -203,9 +203,10 @@ public class ChatScrollView: UIBehaviour
 	{
 		for(int i=0; i<items_.Count; ++i)
 		{
-			if (i < statement_.Count)
+			int index = statement_.Count <= items_.Count ? i : topIndex + (i - topItemIndex_ + items_.Count) % items_.Count;
+			if (index < statement_.Count)
 			{
-				items_ [i].updateYell ( statement_ [i] );
+				items_ [i].updateYell ( statement_ [index] );
 			}
 		}
 	}
