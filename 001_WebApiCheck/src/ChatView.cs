@@ -716,6 +716,8 @@ public class ChatView : MonoBehaviour
 		
 		// オフセットをずらしておく
 		subMenu_.transform.localPosition = new Vector3(addSubMenuPos_g.x, subMenu_.transform.localPosition.y, addSubMenuPos_g.z);
+		
+		openMenu_ = obj;
 	}
 	#endregion SubMenu系
 	
