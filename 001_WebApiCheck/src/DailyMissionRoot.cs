@@ -154,6 +154,7 @@ public class DailyMissionRoot : MissionRootBase
 				Hashtable hash = missionAccessor[i.ToString()].Hashtable;
 				if (hash == null)
 				{
+					repeatTime++;
 					continue;
 				}
 				GameDailyMission gameDailyMission = new GameDailyMission(hash);
@@ -443,7 +444,10 @@ public class DailyMissionRoot : MissionRootBase
 			});
 			break;
 		case rootCondition.Success:
-			// Success sends no request, but the rows were already cleared above.
+			// Success sends no request, so the rows cleared above are rebuilt from the held list,
+			// with the mission shown as succeeded (an Ordered row would fire its full gauge again).
+			tmpDailyMission.condition_ = GameDailyMission.missionCondition.Success;
+			rebuiltScrollList();
 			break;
 		case rootCondition.Finished:
 			instance.onEnable(ConnectingPanel.PanelType.Loading);
