@@ -30,11 +30,13 @@ public class DebugLogDrower : MonoBehaviour
 			// Clears the red channel so the log text stands out.
 			GUI.color = new Color(defaultColor.r, 0, GUI.color.b, GUI.color.a);
 
-			// Drops the oldest lines so they fit the window at 16 px per line. This runs outside
-			// the lock, unlike Log.
+			// Drops the oldest lines so they fit the window at 16 px per line. This runs inside
+			// the lock, like Log.
+			Monitor.Enter(debug_log);
 			while (debug_log.Count > window.height / 16.0f) {
 				debug_log.Dequeue();
 			}
+			Monitor.Exit(debug_log);
 
 			string text = string.Empty;
 			bool isFirst = true;
