@@ -203,11 +203,12 @@ public class DialogContentManager
 	/// </summary>
 	public void cleanContent()
 	{
+		instanceCacheDict_.Clear();
 		int count = instanceList_.Count;
 		for (int i = 0; i < count; i++)
 		{
-			// Every instance is parked, including ones already cached; a second call without reuse
-			// would add it to the cache again.
+			// Every instance is parked, including ones already cached; the cache is rebuilt so each
+			// instance appears in it only once.
 			DialogContentBase content = instanceList_[i];
 			setCacheContent(content);
 		}
