@@ -281,9 +281,9 @@ public class DragonDataContainer
 	}
 
 	public void hpTimerRefresh(Data data){
-		// This subscribes again on every call, so each refresh adds one more cutTimeCallback to
-		// the handler list.
+		// Any earlier subscription is removed first, so cutTimeCallback stays registered once.
 		if(cureTimeCharge_!=null){
+			cureTimeCharge_.EndChargeHandler -= cutTimeCallback;
 			cureTimeCharge_.EndChargeHandler += cutTimeCallback;
 		}
 
