@@ -95,8 +95,11 @@ public class EventBossPoster : MonoBehaviour
 
 			// ポスターの画像を拾う.
 			CampaignTopicPanel item = CampaignTopicPanel.create(path[i], CampaignTopicPanel.MaskType.Haze);
-			if (item.MainTexture == null)
+			if (item.MainTexture == null) {
+				item.free();
+				Destroy(item.gameObject);
 				continue;
+			}
 
 			item.gameObject.AddComponent<UIListItemContainer>();
 
@@ -204,7 +207,7 @@ public class EventBossPoster : MonoBehaviour
 	{
 		ServiceLocator<QuestUvCache>.clear();
 
-		for(int i = 0; i < scrollList_.Count; i++)
+		for(int i = scrollList_.Count - 1; i >= 0; i--)
 		{
 			scrollList_.RemoveItem(i, false);
 		}
