@@ -48,8 +48,12 @@ public class EventCodeHistoryScreen : MonoBehaviour
 
     public IEnumerator CreateList()
     {
-        // Waits until eventHash_ has been filled by the request.
+        // Waits until the request has finished; eventHash_ stays null if it failed.
         yield return StartCoroutine(GetHistory());
+        if (eventHash_ == null)
+        {
+            yield break;
+        }
 
         GameObject listItemPrefab = EventCodeListObject.CreatePrefab();
 
@@ -97,10 +101,10 @@ public class EventCodeHistoryScreen : MonoBehaviour
             client.getEventCodeList(
                 (result) =>
                 {
-                    // On a null result done is never set, so GetHistory keeps waiting one frame at
-                    // a time and the list is never built.
+                    // On a null result nothing is stored, but GetHistory still stops waiting.
                     if (result == null)
                     {
+                        done = true;
                         return;
                     }
                     eventHash_ = (Hashtable)result;
