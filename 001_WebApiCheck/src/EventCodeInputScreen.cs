@@ -203,12 +203,13 @@ public class EventCodeInputScreen : MonoBehaviour
 	}
 
 	/// <summary>
-	/// complete is set only for a non-null result, so a null result leaves the connecting panel up
-	/// and this loop running.
+	/// complete is set once the request returns; a null result hides the connecting panel and
+	/// allows a new attempt without showing a result window.
 	/// </summary>
 	private IEnumerator EventCodeRegStart()
 	{
 		bool complete = false;
+		bool received = false;
 		ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 		panel.onEnable(ConnectingPanel.PanelType.Connecting);
 		ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender)
@@ -221,8 +222,9 @@ public class EventCodeInputScreen : MonoBehaviour
 					Hashtable hashtable = (Hashtable)result;
 					this.resultCode_ = int.Parse(hashtable["result"].ToString());
 					this.itemHash_ = (Hashtable)hashtable["user_event_codes"];
-					complete = true;
+					received = true;
 				}
+				complete = true;
 			});
 		});
 		while (!complete)
@@ -230,6 +232,11 @@ public class EventCodeInputScreen : MonoBehaviour
 			yield return null;
 		}
 		panel.onDisable();
+		if (!received)
+		{
+			this.ResetFlow();
+			yield break;
+		}
 		// Shown only after the panel is hidden so the result window is not covered by it.
 		this.ResultWindow();
 		yield break;
