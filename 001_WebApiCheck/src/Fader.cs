@@ -94,8 +94,8 @@ public class Fader : MonoBehaviour
 			{
 	   	     	yield return new WaitForEndOfFrame();
 		        // Frame-based time advances one frame step per frame, with the rate clamped to 1
-		        // to 60; a target rate of -1 counts as 1 second per frame.
-		        startTime += 1.0f / Mathf.Clamp(Application.targetFrameRate, 1, 60);
+		        // to 60; an unset target rate (-1 or below) uses the unscaled frame time instead.
+		        startTime += (0 < Application.targetFrameRate) ? 1.0f / Mathf.Clamp(Application.targetFrameRate, 1, 60) : Time.unscaledDeltaTime;
                      percentFadeInOrOut_ = t = Mathf.Min(startTime / seconds, 1.0f);
 	        }
 			while (t < 1.0f);
@@ -128,6 +128,9 @@ public class Fader : MonoBehaviour
 			seconds = Mathf.Abs(seconds);
 		}
 		
+		// Any fade still running is replaced by this one.
+		StopAllCoroutines();
+		
 		// A change smaller than the threshold is applied at once, as is a zero duration.
 		bool unnecessary = (threshold_g > Mathf.Abs(targetAlpha - currentAlpha_));
 		if ((0 >= seconds) || unnecessary)
@@ -139,7 +142,8 @@ public class Fader : MonoBehaviour
 
 			fadeEnable(true);
 
-			// Instant changes return null and never run the callback.
+			// Instant changes return null and run the callback at once.
+			if (callback != null) callback();
 			return null;
 		}
 		

@@ -15,6 +15,7 @@ namespace UnityEngine
         public static float time { get { return inFixedStep_ ? fixedTime_ : time_; } }
         public static float deltaTime { get { return inFixedStep_ ? fixedDeltaTime_ : deltaTime_; } }
         public static float unscaledTime { get { return unscaledTime_; } }
+        public static float unscaledDeltaTime { get { return unscaledDeltaTime_; } }
         public static float fixedTime { get { return fixedTime_; } }
         public static float fixedDeltaTime { get { return fixedDeltaTime_; } set { fixedDeltaTime_ = Math.Max(value, 0.0001f); } }
         public static float timeScale { get { return timeScale_; } set { timeScale_ = Math.Max(value, 0f); } }
