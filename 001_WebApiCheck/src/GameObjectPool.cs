@@ -280,14 +280,14 @@ public class GameObjectPool<T> where T : Component
 	/// </summary>
 	public void freeAll(System.Action<T> onFree)
 	{
-		// Unlike free, this does not reparent objects, so they stay under "active" and remain
-		// visible until something moves them.
+		// Like free, this reparents each object under "free", so it is hidden.
 		for (int i = activeList_.Count - 1; 0 <= i; --i) {
 			var oldest = activeList_ [i];
 			if(onFree != null) {
 				onFree(oldest);
 			}
 			freeList_.Add (oldest);
+			oldest.gameObject.transform.parent = this.free_;
 		}
 		
 		activeList_.Clear ();
