@@ -61,7 +61,10 @@ public class GameRestarterDialog : MonoBehaviour
         }
 
         // UIManager.instance は起動直後でもNonNullなようだがnew UIManager()の影響かNullになることがある
-        UIManager.instance.AddCamera(camera_, camera_.cullingMask, camera_.depth, 0); // ダイアログ用カメラ登録
+        if (null != UIManager.instance)
+        {
+            UIManager.instance.AddCamera(camera_, camera_.cullingMask, camera_.depth, 0); // ダイアログ用カメラ登録
+        }
 
         System.Action onTappedCallback = () =>
         {
@@ -72,7 +75,10 @@ public class GameRestarterDialog : MonoBehaviour
 
             windowInstance_ = null;
 
-            UIManager.instance.RemoveCamera(0); // ダイアログ用カメラ登録解除
+            if (null != UIManager.instance)
+            {
+                UIManager.instance.RemoveCamera(0); // ダイアログ用カメラ登録解除
+            }
         };
 
         var window = createWindow(getWindowPrefab());
