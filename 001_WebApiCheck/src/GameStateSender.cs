@@ -236,7 +236,7 @@ public class GameStateSender
 				}
 				if (null != context)
 				{
-					stringBuilder.Append("context:").Append((bool)context).Append(text);
+					stringBuilder.Append("context:").Append(context).Append(text);
 				}
 				if (ex != null)
 				{
