@@ -122,7 +122,7 @@ public class GaugeController : MonoBehaviour {
 			} else {
 				// An inactive object can't run a coroutine, so the draw value jumps straight to
 				// its end state here.
-				drawValue_ = updateValuePerSec_ * value_ * 0.1f;
+				drawValue_ = value_;
 				if (this.Max <= drawValue_) {
 					drawValue_ = this.Max;
 					if (MaxEvent != null) {
@@ -149,11 +149,11 @@ public class GaugeController : MonoBehaviour {
 			if (gameObject.activeInHierarchy) {
 				StartCoroutine("updateMin");
 			} else {
-				drawValue_ = updateValuePerSec_ * value_ * 0.1f;
+				drawValue_ = value_;
 				if (this.Min >= drawValue_) {
 					drawValue_ = this.Min;
-					if (MaxEvent != null) {
-						MaxEvent();
+					if (MinEvent != null) {
+						MinEvent();
 					}
 				}
 				objUpdate();
