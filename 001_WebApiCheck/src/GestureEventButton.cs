@@ -116,13 +116,15 @@ public class GestureEventButton : MonoBehaviour
 
 		public void setup( Vector2 startPos )
 		{
+			clear();
 			StartPos = startPos;
 			// StartPos is set first so the first logged point and Start2Current begin from the
 			// press position.
 			CurrentPos = startPos;
-			// Resets OldPos after the CurrentPos setter copied the previous gesture's position
-			// into it.
+			// Resets OldPos and LastDirection after the CurrentPos setter copied the cleared
+			// position into OldPos.
 			OldPos = startPos;
+			lastDirection_ = Vector2.zero;
 		}
 
 		public void clear()
