@@ -300,6 +300,7 @@ public class GesturePanel : MonoBehaviour
 		if( 0 >= autoUpdateTime_ || checkComplete == null)
 		{
 			transform.localPosition = new Vector3( target, basePos.y, basePos.z );
+			CurState = ( target == openPosX_ ) ? State.OpenComplete : State.Close;
 			if( onComplete != null ) onComplete();
 			yield break;
 		}
