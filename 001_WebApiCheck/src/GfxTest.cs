@@ -27,9 +27,9 @@ public class GfxTest : MonoBehaviour
 		{
 			modelWorkArray_[i].x = Random.Range(0.25f, 1.0f);
 			modelWorkArray_[i].z = Random.Range(0.25f, 1.0f);
-			// Random.Range(0,1) on ints always returns 0, so the sign is never flipped here.
-			modelWorkArray_[i].y = Random.Range(0,1) != 0 ? -modelWorkArray_[i].x : modelWorkArray_[i].x;
-			modelWorkArray_[i].y = Random.Range(0,1) != 0 ? -modelWorkArray_[i].y : modelWorkArray_[i].y;
+			// Randomly flips the sign of each direction component.
+			modelWorkArray_[i].y = Random.Range(0,2) != 0 ? -modelWorkArray_[i].x : modelWorkArray_[i].x;
+			modelWorkArray_[i].x = Random.Range(0,2) != 0 ? -modelWorkArray_[i].x : modelWorkArray_[i].x;
 			// Z is cleared after being randomised, so the motion stays in the XY plane.
 			modelWorkArray_[i].z = 0;
 			rotateWorkArray_[i] = 0.01f;
@@ -81,6 +81,7 @@ public class GfxTest : MonoBehaviour
 			var m = actives[i];
 					
 			var p = m.Position;
+			p += modelWorkArray_[i];
 			m.Position = p;
 	
 			var screenWidth = 450f;
@@ -95,6 +96,7 @@ public class GfxTest : MonoBehaviour
 			
 			var r = m.Rotation;
 			r += rotateWorkArray_[i];
+			m.Rotation = r;
 			
 		}
 	}
