@@ -22,6 +22,14 @@ public class GfxTestDynamicMesh : MonoBehaviour {
 		GetComponent<Renderer>().enabled = false;
 		apply();
 	}
+	void OnDestroy()
+	{
+		if (mesh != null)
+		{
+			Destroy(mesh);
+			mesh = null;
+		}
+	}
 	public void apply()
 	{
 		// メッシュデータの初期化
