@@ -132,7 +132,7 @@ public class GlobalRaidResult : HudScenePrefab
 		this.chrGetMovie_.setup();
 		this.backKeyId_ = HudMain.Instance.pushAndroidBackKeyAction(delegate
 			{
-				this.onClose();
+				this.onDelete(null);
 			});
 		this.soundPlayer = ServiceLocator<SoundPlayer>.Instance;
 		this.onBack_ = ((!resultAccessor.hasKey("OnBack")) ? null : resultAccessor.get<Action<Action>>("OnBack"));
