@@ -104,7 +104,7 @@ public class GlobalRaidResultScoreTexts : MonoBehaviour
 
 		highDamageTitle_.Text = MessageAccessor.getMessage("SystemMsg_gRaid_TotalResult_text6");
 		getGoldNumTitle.Text = MessageAccessor.getMessage("SystemMsg_gRaid_TotalResult_text7");
-		getSilverNumTitle.text = MessageAccessor.getMessage("SystemMsg_gRaid_TotalResult_text8");
+		getSilverNumTitle.Text = MessageAccessor.getMessage("SystemMsg_gRaid_TotalResult_text8");
 		getBronzeNumTitle.Text = MessageAccessor.getMessage("SystemMsg_gRaid_TotalResult_text9");
 		totalBattleTitle_.Text = MessageAccessor.getMessage("SystemMsg_gRaid_TotalResult_text10");
 		totalBrokenPartsTitle_.Text = MessageAccessor.getMessage("SystemMsg_gRaid_TotalResult_text11");
@@ -124,7 +124,7 @@ public class GlobalRaidResultScoreTexts : MonoBehaviour
 		// user_clear_rank is keyed by the strings "0", "1", "2" for gold, silver and bronze, in
 		// that order.
 		getGoldNum_.Text = StringUtil.ToSeparatorString(ha.getHashAccessor("user_clear_rank").getInt("0"));
-		getSilverNum_.text = StringUtil.ToSeparatorString(ha.getHashAccessor("user_clear_rank").getInt("1"));
+		getSilverNum_.Text = StringUtil.ToSeparatorString(ha.getHashAccessor("user_clear_rank").getInt("1"));
 		getBronzeNum_.Text = StringUtil.ToSeparatorString(ha.getHashAccessor("user_clear_rank").getInt("2"));
 
 		totalBattle_.Text = StringUtil.ToSeparatorString(ha.getInt("total_battle"));
