@@ -168,7 +168,7 @@ public class GuildBattleTopShip : MonoBehaviour
                 shipIndex = memberGuildShipIndex;
                 // The plate is highlighted when this ship is the local player. int.Parse throws if
                 // the stored user id is not an integer.
-                if (memberInfoList[shipIndex].UserId == int.Parse(UserDataHolder.Own.Status.UserId))
+                if (memberInfoList != null && memberInfoList.Count > shipIndex && memberInfoList[shipIndex].UserId == int.Parse(UserDataHolder.Own.Status.UserId))
                 {
                     numPlate_.PlayAnim((int)GuildBattleDefine.BattleShipNumPlateColor.OwnTop);
                 }
@@ -320,7 +320,7 @@ public class GuildBattleTopShip : MonoBehaviour
         {
             condition_.transform.localRotation = Quaternion.Euler(0, 180, 0);
             shipIndex = memberGuildShipIndex;
-            if (memberInfoList[shipIndex].UserId == int.Parse(UserDataHolder.Own.Status.UserId))
+            if (memberInfoList != null && memberInfoList.Count > shipIndex && memberInfoList[shipIndex].UserId == int.Parse(UserDataHolder.Own.Status.UserId))
             {
                 numPlate_.PlayAnim((int)GuildBattleDefine.BattleShipNumPlateColor.OwnTop);
             }
