@@ -492,7 +492,7 @@ public class GuildCreateAndSetting : MonoBehaviour
     private void createGuild()
     {
         Guild_settingsTableAccessor gameguld = Singleton<Guild_settingsTableAccessor>.Instance;
-        // Gold is deducted locally before the request is sent and is not restored in this method
+        // Gold is deducted locally before the request is sent and is restored in this method
         // if the server result is negative.
         UserDataHolder.Own.Status.WalletGold.Value -= (int)gameguld.getSet_up_gold_cost();
 
@@ -521,6 +521,9 @@ public class GuildCreateAndSetting : MonoBehaviour
                     // Reset lets the parent view rebuild now that the user belongs to a guild as
                     // master.
                     callback_( GuildView.EventId.Reset, null );
+                }
+                else {
+                    UserDataHolder.Own.Status.WalletGold.Value += (int)gameguld.getSet_up_gold_cost();
                 }
 
             });
@@ -782,10 +785,8 @@ public class GuildCreateAndSetting : MonoBehaviour
     //***********************************************************
     private void consentEditBoxDel()
     {
-        // Cycles 0→1→2→3→0; the modulus is 4, so the value 3 is also reachable even though only
-        // three consent kinds are declared (ConsentVarietyCount is 3), and getConsentText receives
-        // 3 after two presses from 1.
-        data_.Consent = ++data_.Consent % 4;
+        // Cycles 0→1→2→0 through the three declared consent kinds (ConsentVarietyCount is 3).
+        data_.Consent = ++data_.Consent % ConsentVarietyCount;
 
         consentBox_.Text = GuildDataHolder.getConsentText(data_.Consent);
     }    
