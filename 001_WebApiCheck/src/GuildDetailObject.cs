@@ -186,6 +186,7 @@ public class GuildDetailObject : MonoBehaviour
 		// on what it needs. Calling this again with a new state leaves nothing from the previous
 		// one showing.
 		lightOrangeButton_.gameObject.SetActive(false);
+		lightOrangeButton_.SetControlState(UIButton.CONTROL_STATE.NORMAL);
 		darkOrangeButton_.gameObject.SetActive(false);
 		buttonText_.gameObject.SetActive(true);
 		consentText_.gameObject.SetActive(false);
