@@ -107,6 +107,7 @@ public class GuildMemberSimpleObject : MonoBehaviour
 			});
 		}
 		else {
+			 freeObject();
 			 emptyMonsterIcon_.gameObject.SetActive( true );
 		}
 
@@ -228,7 +229,7 @@ public class GuildMemberSimpleObject : MonoBehaviour
 
 	private void goDetail()
 	{
-		if( delOpenMonsterDetail_ == null )
+		if( delOpenMonsterDetail_ == null || info_ == null || info_.Monster == null )
 			return;
 
 		delOpenMonsterDetail_( info_.Monster );
