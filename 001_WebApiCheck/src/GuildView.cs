@@ -1108,7 +1108,9 @@ public class GuildView : HudScenePrefab
 
                 if (isOtherViewMode_)
                 {
-                    toBack(null);
+                    Hashtable h = new Hashtable();
+                    h.Add("result", "cansel");
+                    toBack(h);
                 }
                 else
                 {
