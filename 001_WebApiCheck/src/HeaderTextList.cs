@@ -128,9 +128,10 @@ public class HeaderTextList : MonoBehaviour
 		curText_.update(Texts_[curIndex]);
 		scrollList_.ScrollToItem(0, 0f);
 
-		// Routine_ is stepped by update() rather than started here, so this reset does not clear
-		// it or isMovingItem.
+		// Routine_ is stepped by update() rather than started here, so it is cleared by hand
+		// along with isMovingItem.
 		StopAllCoroutines();
+		routine_ = null;
 		isMovingItem = false;
 	}
 
