@@ -145,6 +145,7 @@ public class HeroDressUp : HudScenePrefab
 			KeyValuePair<PartsType, PartsButton> svp = kvp;
 			svp.Value.button_.onClick = (button) =>
 			{
+				if(soundPlayer_ == null)	return;
 				soundPlayer_.sePlay("nt_sys_000");
 				selectEquipType(svp.Value, svp.Key);
 			};
@@ -288,7 +289,7 @@ public class HeroDressUp : HudScenePrefab
 		
 		equipDic_ = null;
 		// Linked mode edits the battle set and uses it for both sets; unlinked mode opens on the
-		// appearance set with the battle tab visually selected.
+		// battle set with the battle tab selected.
 		if(isAvatarLink_)	// 連動有効
 		{
 			equipDic_ = paramEquip_;
@@ -297,7 +298,7 @@ public class HeroDressUp : HudScenePrefab
 		{
 			avatarButton_.Value = false;
 			battleButton_.Value = true;
-			equipDic_ = avatarEquip_;
+			equipDic_ = paramEquip_;
 		}
 		
 		// Puts the worn piece of each part at index 0 so the closet list always shows it first.
@@ -427,8 +428,8 @@ public class HeroDressUp : HudScenePrefab
 		// throws.
 		avatarBuilder_.setAvatarEquipment(new string[]{equipDic_[PartsType.Helm].EquipId, equipDic_[PartsType.Eyepatch].EquipId, equipDic_[PartsType.Clothes].EquipId, equipDic_[PartsType.Weapon].EquipId}, false);
 
-		// The sound player is assigned only here, after the model is set up; click handlers wired
-		// earlier would throw if fired before this line.
+		// The sound player is assigned only here, after the model is set up; part button handlers
+		// wired earlier do nothing until this line.
 		// SoundPlayer loads each sound effect from its bundle when it is first played.
 		soundPlayer_ = ServiceLocator<SoundPlayer>.Instance;
 		
@@ -831,7 +832,7 @@ public class HeroDressUp : HudScenePrefab
 		ServiceLocator<RpcQueue>.Instance.sequential((sender) =>
 			((WebApiClient)sender).buyClothes(new ArrayList(){int.Parse(selectItem_.ItemData.EquipId)}, buyItemHash, (result) => {
 				buyComplete = true;
-				res = new HashAccessor((Hashtable)result);
+				res = result == null ? null : new HashAccessor((Hashtable)result);
 			})
 		);
 		
