@@ -1154,6 +1154,7 @@ public class HeroHud : HudScenePrefab
 		}
 
 		Hashtable resultHash = null; // ResultHash
+		bool isResultEnd = false;
 		ServiceLocator<RpcQueue>.Instance.sequential(sender =>
 		{
 			WebApiClient webApi = (WebApiClient)sender;
@@ -1169,14 +1170,21 @@ public class HeroHud : HudScenePrefab
 					{
 						resultHash = (Hashtable)results;
 					}
+					isResultEnd = true;
 				}
 			);
 		});
 		
 		// 結果が帰ってくるのを待つ
-		while (resultHash == null)
+		while (isResultEnd == false)
 		{
 			yield return null;
+		}
+		if (resultHash == null)
+		{
+			changeStatePWbutton(false);
+			UIManager.instance.UnlockInput();
+			yield break;
 		}
 
 		// リソース量の更新
@@ -1285,7 +1293,7 @@ public class HeroHud : HudScenePrefab
 			conditionList_.ClearList(true);
 
 			List<string> conditionTexts = getUnlockConditionTexts(id);
-			foreach (string text in conditionTexts) {
+			foreach (string text in conditionTexts ?? new List<string>()) {
 				GameObject conditionObj = Instantiate(conditionObject_) as GameObject;
 				conditionObj.transform.localPosition = Vector3.zero;
 				UIListItemContainer conditionItem = conditionObj.GetComponent<UIListItemContainer>();
