@@ -101,8 +101,12 @@ public class HeroModelViewObject : MonoBehaviour {
 			modelHitSphereColider_.radius = dragonTable_.getModelTouchRadius(dragonId);
 		}
 
-		// Runs even when the model resource failed to load, so modelObj_ must be non-null by here
-		// or this line throws.
+		if (modelObj_ == null)
+		{
+			return;
+		}
+
+		// Reached only when a model object exists, so modelObj_ is non-null here.
 		AvatarBuilder builder_ = modelObj_.GetComponent<AvatarBuilder>();
 		if (builder_ != null) {
 			anim_ = builder_.SkeletonAnimation;
