@@ -24,6 +24,7 @@ public class HeroSkillBtn : MonoBehaviour
 	private AnimaSkillSetView.Mode viewMode_;
 	private Action<HeroSkillBtn> callback_;
 	private DragonSkillIcon skillIcon_;
+	private float? lockedTextBaseWidth_;
 
 	public void setup(DragonDataContainer.Data.SettingSkillDataFrame.eType type, string name, Action<HeroSkillBtn> buttonCallback, int skillSetId)
 	{
@@ -130,9 +131,9 @@ public class HeroSkillBtn : MonoBehaviour
 		this.baseButton_.controlIsEnabled = false;
 		if (ServiceLocator<Configs>.Instance.DispLanguage == "en")
 		{
-			// This widens the label by 1.2 on every call, so repeated locking in English keeps
-			// growing it.
-			lockedText_.maxWidth *= 1.2f;
+			// This widens the label to 1.2 times its original width.
+			if (!lockedTextBaseWidth_.HasValue) lockedTextBaseWidth_ = lockedText_.maxWidth;
+			lockedText_.maxWidth = lockedTextBaseWidth_.Value * 1.2f;
 		}
 		this.lockedText_.Text = msg;
 		this.unfocus();
