@@ -185,7 +185,7 @@ public class HeroSkillLevelUpWindow : HudScenePrefab {
 			skillRelationInfoLabel_.Text = StringUtil.format(msgTable.getMessage("WindowMsg_473_Body"), relationDragonName);
 		}
 
-		// The matching pop happens in toBack; the id is kept so that exact entry can be removed.
+		// The matching pop happens in toBack or in the power-up reply; the id is kept so that exact entry can be removed.
 		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction(toBack);
 
 		// End. ---
@@ -494,6 +494,7 @@ public class HeroSkillLevelUpWindow : HudScenePrefab {
 				// フラグを立ててウィンドウを閉じる
 				Hashtable hash = new Hashtable();
 				hash.Add(toPowerupKey_g, true);
+				HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
 				onDelete(hash);
 
 				UIManager.instance.UnlockInput();
