@@ -321,8 +321,11 @@ public class HeroStatusView : MonoBehaviour
 			StringUtil.ToSeparatorString(Math.Abs(num4)),
 			text
 		});
-		this.paramObj_.defNumSpriteText.Text = in_data.def_.ToString();
-		this.paramObj_.moveSpeedSpriteText.Text = in_data.mov_.ToString();
+		if (!in_data.bLock_)
+		{
+			this.paramObj_.defNumSpriteText.Text = in_data.def_.ToString();
+			this.paramObj_.moveSpeedSpriteText.Text = in_data.mov_.ToString();
+		}
 		this.paramObj_.moveTypeSpriteText.Text = monsterBaseStatusContainer.moveType_;
 		this.paramObj_.moveTypeSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_MoveType");
 		this.paramObj_.atkTypeSpriteText.Text = monsterBaseStatusContainer.atkType_;
