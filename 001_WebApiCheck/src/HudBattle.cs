@@ -3743,13 +3743,13 @@ public class HudBattle : SceneHudBase
     }
 
     /// <summary>
-    /// Shows the join notice for about 4 seconds, stepping by the fixed delta time once per frame,
+    /// Shows the join notice for about 4 seconds, stepping by the frame delta time once per frame,
     /// then restores the player count. If several joins overlap, the first one to finish ends the
     /// notice.
     /// </summary>
     private System.Collections.IEnumerator eventJoinUserWait(string name)
     {
-        for (float remainingTime = newJoinUserViewFinishTime_; 0.0f < remainingTime; remainingTime -= Time.fixedDeltaTime)
+        for (float remainingTime = newJoinUserViewFinishTime_; 0.0f < remainingTime; remainingTime -= Time.deltaTime)
         {
             yield return null;
         }
