@@ -31,6 +31,7 @@ public class HudBldgEventButton : MonoBehaviour
 	private bool			      isBtnEnable_		 = true;
 	private bool                  isSetup            = false;   ///< セットアップは完了しているか
 	private string                orgNameMsgId_      = string.Empty;
+	private bool                  isEnding_          = false;
 
 	private readonly string objNameFormat_ = "bldgEventButton_{0}";
 
@@ -600,7 +601,7 @@ public class HudBldgEventButton : MonoBehaviour
 	/// </summary>
 	IEnumerator completeAutoChargeEnd(PoliticBuilding building, UserAutoChargeService.ServiceId type, Action endCallback, bool changeBtnState=true)
 	{
-		while(true)
+		while(!isEnding_)
 		{
 			if( ! setupAutoChargeIcon(building, type, changeBtnState))
 			{
@@ -978,6 +979,7 @@ public class HudBldgEventButton : MonoBehaviour
 	{
 		float waitTime  = ( float )param[0];
 		Action callBack = (Action)param[1];
+		this.isEnding_ = true;
 		this.isCoroutineActive_ = true;
 		float updateFactor      = (1.0f / 0.075f ) * Time.deltaTime;
 
