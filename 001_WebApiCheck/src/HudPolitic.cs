@@ -604,6 +604,7 @@ public class HudPolitic : SceneHudBase {
 			battleBtnIcon_.gameObject.SetActive( true );
 			battleBtnIcon_.PlayAnim( 1 );
 			// Started by name so battleBtnTextCheckEnd can end it when the raid count drops.
+			StopCoroutine("battleButtonTextFadePingPong");
 			StartCoroutine("battleButtonTextFadePingPong");
 		}else {
 			battleBtnPanel_.PlayAnim( 0 );
@@ -688,8 +689,7 @@ public class HudPolitic : SceneHudBase {
 		// If either texture is missing, both loads are released and the icon keeps its new name
 		// but no new textures.
 		if( null == battleBtnIconTex || null == battleBtnIconMaskTex ){
-			Resources.UnloadAsset(battleBtnIconTex);
-			Resources.UnloadAsset(battleBtnIconMaskTex);
+			freeLoadedBattleBtnIcon();
 			return;
 		}
 
@@ -1636,8 +1636,8 @@ public class HudPolitic : SceneHudBase {
 			}else {
 				if(isPolLayout){
 					{
-						holder.startTextTime_ += Time.fixedDeltaTime;
-						holder.updateSelectAreasTime_ += Time.fixedDeltaTime;
+						holder.startTextTime_ += Time.deltaTime;
+						holder.updateSelectAreasTime_ += Time.deltaTime;
 					}
 
 					// 次表示時間を越えたら、次のテキストを用意する。
