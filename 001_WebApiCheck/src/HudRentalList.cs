@@ -226,7 +226,7 @@ public class HudRentalList : MonoBehaviour {
 	public void cleaning()
 	{
 		// Removal by index while the list shrinks.
-		for (int i = 0; i < scrollList_.Count; ++i)
+		for (int i = scrollList_.Count - 1; i >= 0; --i)
 		{
 			scrollList_.RemoveItem(i, false);
 		}
@@ -235,6 +235,7 @@ public class HudRentalList : MonoBehaviour {
 		{
 			Destroy(ob);
 		}
+		rentalTwoList_.Clear();
 
 		foreach(HudRentalListItem item in rentalItemList_)
 		{
@@ -384,19 +385,20 @@ public class HudRentalList : MonoBehaviour {
 			Hashtable limitedAssistant = outer.getHash("limited_assistant");
 
 			Dictionary<string, int> sortIdDict = new Dictionary<string, int>();
+			List<RentalUserInfo> limitedList = new List<RentalUserInfo>();
 
 			foreach(object item in limitedAssistant.Values)
 			{
 				HashAccessor accessor = new HashAccessor((Hashtable)item);
 				PlayerInfo info = new PlayerInfo(accessor);
 				RentalUserInfo rental = new RentalUserInfo(RentalUserInfo.Relationship.Limited, accessor.getInt("cost"), info);
-				assistantList.Add(rental);
+				limitedList.Add(rental);
 
-				// Add throws on a duplicate UserId. The sort then looks up every entry, so it
-				// throws if there are helpers from other categories that have no sortId here.
+				// Add throws on a duplicate UserId. Only limited entries are sorted, so each
+				// looked-up entry has a sortId here.
 				sortIdDict.Add(rental.Info.UserId, accessor.getInt("sortId"));
 			}
-			assistantList.Sort(delegate(RentalUserInfo x, RentalUserInfo y)
+			limitedList.Sort(delegate(RentalUserInfo x, RentalUserInfo y)
 			{
 				int xId = sortIdDict[x.Info.UserId];
 				int yId = sortIdDict[y.Info.UserId];
@@ -404,6 +406,7 @@ public class HudRentalList : MonoBehaviour {
 				// limits.
 				return xId - yId;
 			});
+			assistantList.AddRange(limitedList);
 		}
 
 		return assistantList;
