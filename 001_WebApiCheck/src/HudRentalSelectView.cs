@@ -157,11 +157,6 @@ public class HudRentalSelectView : MonoBehaviour
 					// Connecting 表示を消す
 					connectingPanel.onDisable();
 					
-					// The callback runs before the result is checked, so the battle start goes
-					// ahead even when the server reports an error.
-					if( null != callback )
-						callback.Invoke();
-					
 					// A null result means the request failed; the view destroys itself instead of
 					// staying on screen.
 					if(null == result)
@@ -183,6 +178,8 @@ public class HudRentalSelectView : MonoBehaviour
 					{
 						HashAccessor resourcesHash = responseHash.getHashAccessor("resources");
 						UserDataHolder.Own.Status.WalletMana.Value = resourcesHash.getInt("mana");
+						if( null != callback )
+							callback.Invoke();
 					}
 					else
 					{
@@ -390,7 +387,7 @@ public class HudRentalSelectView : MonoBehaviour
 		else
 		{
 			desc_.gameObject.SetActive(true);
-			desc_.gameObject.transform.localScale.Set(0.64f,0.64f,1f);
+			desc_.gameObject.transform.localScale = new Vector3(0.64f,0.64f,1f);
 			desc_.Color = rental_red;
 			desc_.Text = AssistantListManager.getLimitMessage(UserDataHolder.Own.HomeMap.NestGrade);
 		}
@@ -459,7 +456,7 @@ public class HudRentalSelectView : MonoBehaviour
 		timerRoot_.SetActive( false );
 
 		desc_.gameObject.SetActive(true);
-		desc_.gameObject.transform.localScale.Set(0.64f,0.64f,1f);
+		desc_.gameObject.transform.localScale = new Vector3(0.64f,0.64f,1f);
 		desc_.Color = rental_red;
 		desc_.Text = AssistantListManager.getLimitMessage(UserDataHolder.Own.HomeMap.NestGrade);
 	}
