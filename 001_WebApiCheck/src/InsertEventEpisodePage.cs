@@ -130,6 +130,7 @@ public class InsertEventEpisodePage : MonoBehaviour
         bossIcon_.SetMaterial(questUvCache.getMaterial(selectType, imgName));
         bossIcon_.SetSize(rec.width, rec.height);
         bossIcon_.SetUVsFromPixelCoords(rec);
+        isRunning_ = true;
         sequencer_.FrameTaskMng_.addRoutineTask(setSpriteCoro(this.bossIcon_, waitFrame));
     }
 
@@ -147,9 +148,9 @@ public class InsertEventEpisodePage : MonoBehaviour
 
         while (time <= iconWaitTime)
         {
-            img.Color = tmp;
             time += Time.deltaTime;
             tmp.a = tmp.a + Time.deltaTime / iconWaitTime;
+            img.Color = tmp;
             yield return null;
         }
 
