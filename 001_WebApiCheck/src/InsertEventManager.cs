@@ -1012,8 +1012,7 @@ public class InsertEventManager : MonoBehaviour
 
 		// キャラIDの取得
 		string monsterId = data.getStringCompleteParam (1);
-		// The level defaults to 0 and must match exactly, so an id-only check matches only level-0
-		// entries.
+		// The level must match exactly when given; an id-only check matches any level.
 		int level = 0;
 		if (data.ContainCompleteParam (2)) {
 			level = data.getIntCompleteParam (2);
@@ -1024,7 +1023,7 @@ public class InsertEventManager : MonoBehaviour
 		var monsterList = cache.MonstersList;
 		for (int i = 0; i < monsterList.Count; i++) {
 			var monster = monsterList [i];
-			if (monsterId == monster.MonsterId && level == monster.Level) {
+			if (monsterId == monster.MonsterId && (!data.ContainCompleteParam (2) || level == monster.Level)) {
 				// With isHave true the event skips once the character is owned; with false it
 				// skips while the character is missing.
 				return isHave ? ConditionActionType.SkipEvent : ConditionActionType.PlayEvent;
