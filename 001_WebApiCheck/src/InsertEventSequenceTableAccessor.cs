@@ -85,7 +85,7 @@ public class InsertEventSequenceTableAccessor : TableAccessorCore
         if (columnMap != null)
         {
             var value = columnMap[string.Format(valueColumnFormat_, id)];
-            if (typeof(System.Nullable) != value.GetType())
+            if (value != null && typeof(System.Nullable) != value.GetType())
             {
                 if (typeof(string) != value.GetType()) return true;
                 else if (string.Empty != (string)value) return true;
@@ -100,6 +100,7 @@ public class InsertEventSequenceTableAccessor : TableAccessorCore
     public void debugCheck(int key)
     {
         var columnMap = get(key.ToString());
+        if (columnMap == null) return;
         for (var i = 1; i <= 12; ++i)
         {
             string targetKey = "value" + i;
