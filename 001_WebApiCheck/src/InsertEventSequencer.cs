@@ -729,8 +729,8 @@ public class InsertEventSequencer
         if(HudMain.Instance != null)
         {
             HudMain.Instance.Generic.goHome();
+            HudMain.Instance.BldgEventMenu.clearButtons();
         }
-        HudMain.Instance.BldgEventMenu.clearButtons();
         
         if(map != null)
         {
@@ -2740,7 +2740,7 @@ public class InsertEventSequencer
         // forwardCommand. The first callCommand there runs the target row itself.
         string hierarchy = sequenceTA_.getStringValue(1, command.Phase, "");
         bool condition = sequenceTA_.getBoolValue(2, command.Phase, false);
-        int jumpPhase = sequenceTA_.getIntValue(1, command.Phase, 0);
+        int jumpPhase = sequenceTA_.getIntValue(3, command.Phase, 0);
 
         GameObject targetObj = GameObject.Find(hierarchy);
 
