@@ -214,8 +214,8 @@ public class InsertEventSpecialText : MonoBehaviour {
 	private System.Collections.IEnumerator allTextFadeOutRoutine() {
 		float alpha = 1.0f;
 		while(0.0f < alpha) {
-			// Unlike the fade-in, this divides by fadeTime_ without a zero check.
-			alpha = Mathf.Max(alpha - Time.deltaTime / fadeTime_, 0.0f);
+			// A zero or negative fade time hides the lines at once, as the fade-in shows them at once.
+			alpha = (0.0f < fadeTime_) ? Mathf.Max(alpha - Time.deltaTime / fadeTime_, 0.0f) : 0.0f;
 			setAllTextAlpha(alpha);
 			yield return null;
 		}
