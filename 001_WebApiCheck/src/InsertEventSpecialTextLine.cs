@@ -68,6 +68,7 @@ public class InsertEventSpecialTextLine : MonoBehaviour {
 				// Alpha.
 				tmp.a = 0.0f;
 			bg_.Color = tmp;
+			alpha_ = 0.0f;
 		} else {
 			textObj_.gameObject.SetActive(false);
 			bg_.gameObject.SetActive(false);
