@@ -83,7 +83,7 @@ public class Insert_event_listTableAccessor : TableAccessorCore
         if (columnMap != null)
         {
             var value = columnMap[string.Format(completeParamColumnFormat_, id)];
-            if (typeof(System.Nullable) != value.GetType())
+            if (value != null && typeof(System.Nullable) != value.GetType())
             {
                 if (typeof(string) != value.GetType()) return true;
                 else if (string.Empty != (string)value) return true;
