@@ -209,12 +209,17 @@ public class ItemReceivePanel : MonoBehaviour
 
 		//スライダーも再計算する
         scrollList_.slider.GetComponent<ScrollListSlider>().calcSize();
-        // An empty inbox leaves both bulk buttons disabled; nothing in this class sets them back
+        // An empty inbox leaves both bulk buttons disabled; a list with items sets them back
         // to normal.
         if (this.inboxItemList_ .Count == 0)
         {
             allReceiveButton_   .SetControlState(UIButton.CONTROL_STATE.DISABLED);
             categoryReceiveButton_.SetControlState(UIButton.CONTROL_STATE.DISABLED);
+        }
+        else
+        {
+            allReceiveButton_   .SetControlState(UIButton.CONTROL_STATE.NORMAL);
+            categoryReceiveButton_.SetControlState(UIButton.CONTROL_STATE.NORMAL);
         }
 
 		//スクロールリストが切り替わるときのイベント処理
@@ -420,9 +425,13 @@ public class ItemReceivePanel : MonoBehaviour
 		//選択していた項目なら、選択を解除する
         if (this.selectedId_ == index)
         {
-            // selectedId_ is compared by index only; a selection after the removed row keeps its
-            // old index and so moves to a different item.
+            // selectedId_ is compared by index only; a selection after the removed row is shifted
+            // down by one below so it stays on the same item.
             this.selectedId_ = -1;
+        }
+        else if (this.selectedId_ > index)
+        {
+            this.selectedId_--;
         }
 
 
