@@ -153,7 +153,7 @@ public class ItemReceiveRecordPanel : MonoBehaviour
         amountText_.gameObject.SetActive(true);
 
         DefinesTableAccessor    defaultTabel   = Singleton<DefinesTableAccessor> .Instance;
-        this.amountText_.Text = this.inboxItemList_.Count.ToString() + " / " + defaultTabel.getValue("inboxMax");
+        this.amountText_.Text = this.inboxItemList_.Count.ToString() + " / " + defaultTabel.getValue("inboxHistoryMax");
 
 
         this.scrollList_.switchItemCallback = this.switchItemCallback;
@@ -222,9 +222,9 @@ public class ItemReceiveRecordPanel : MonoBehaviour
         this.detailView_.GetComponent<InboxDetail>().clear();
         this.detailView_.GetComponent<InboxDetail>().setSelectText("SystemMsg_Empty_ItemHistorySelect");
 
-        // Requires inboxItemList_ to be non-null, which holds only after a list has been created
-        // at least once.
-        this.emptyText_.gameObject.SetActive(0 == this.inboxItemList_.Count);
+        // inboxItemList_ stays null until a list has been created at least once; null counts as
+        // empty.
+        this.emptyText_.gameObject.SetActive(null == this.inboxItemList_ || 0 == this.inboxItemList_.Count);
     }
 
 

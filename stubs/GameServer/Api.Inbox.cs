@@ -18,7 +18,7 @@ namespace GameServer
             return new Dictionary<string, object> { { "inbox", list } };
         }
 
-        // The received presents: {n: {item_id, amount, message, note, received_at}}.
+        // The received presents, the last inboxHistoryMax (defines) kept: {n: {item_id, amount, message, note, received_at}}.
         [Call("inbox/get_received")]
         Dictionary<string, object> inboxGetReceived(Player player, Dictionary<string, object> param)
         {
@@ -51,6 +51,7 @@ namespace GameServer
                 player.inbox.Remove(id);
                 p.receivedAt = now();
                 player.inboxReceived.Add(p);
+                if (player.inboxReceived.Count > (int)Tables.Number("defines", "inboxHistoryMax", "value")) player.inboxReceived.RemoveAt(0);
                 received[received.Count.ToString()] = id;
             }
             return new Dictionary<string, object> { { "received", received }, { "resources", wallets(player) }, { "items", items } };
