@@ -69,8 +69,12 @@ public class ItemViewDetail : MonoBehaviour
         lineObj1_.SetActive(false);
         lineObj2_.SetActive(false);
 
-        // A fresh icon is instantiated on every call and the earlier one is not destroyed here, so
-        // only the one created last is released by freeAll().
+        // A fresh icon is instantiated on every call after the earlier one is destroyed, so
+        // freeAll() releases the only remaining one.
+        if (iconObject_ != null)
+        {
+            GameObject.Destroy(iconObject_);
+        }
         iconObject_ = (GameObject)GameObject.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
         iconObject_.transform.parent = icon_;
         iconObject_.transform.localPosition = Vector3.zero;
@@ -257,6 +261,16 @@ public class ItemViewDetail : MonoBehaviour
             for (int i = 0; i < exchangeItemIcons_.Length; i++)
             {
                 this.exchangeItemIcons_[i].Hide(false);
+                if (this.afterItemIconObject_[i] != null)
+                {
+                    GameObject.Destroy(this.afterItemIconObject_[i]);
+                }
+                if (this.monsterIconObject_[i] != null)
+                {
+                    monsterIconObject_[i].gameObject.transform.parent = null;
+                    monsterIconObject_[i].free();
+                    ServiceLocator<summonMonsterCache>.Instance.MonsterIconPool.free(monsterIconObject_[i]);
+                }
                 this.afterItemIconObject_[i] = (GameObject)GameObject.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
                 this.afterItemIconObject_[i].GetComponent<SimpleSprite>().SetSize(94, 94);
                 this.afterItemIconObject_[i].transform.parent = this.exchangeItemIcons_[i].transform;
