@@ -37,9 +37,10 @@ public class ItemViewItemObj : MonoBehaviour
         };
         name_.transform.localScale = localizeTextScale.Instance.getScale(langScale, name_.transform);
 
-        // The icon is kept only as a local and not stored in itemIcon, so free() does not remove
-        // it.
+        // The icon is stored in itemIcon, so free() removes it; any previous icon is freed first.
+        free();
         GameObject itemIconTem = (GameObject)GameObject.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
+        itemIcon = itemIconTem;
         itemIconTem.GetComponent<itemObject>().setSprite(item.ItemId);
         itemIconTem.transform.parent = iconRoot_;
         itemIconTem.transform.localPosition = Vector3.zero;
