@@ -66,6 +66,7 @@ public sealed class ModelBinder
 			sb.Append( "[" );
 			for( int i = 0; i < activeList_.Count; ++i ) { sb.Append( activeList_[i] ).Append( "," ); }
 			sb.Append( "]" );
+			Debug.LogError( sb.ToString() );
 		}
 		activeList_.Clear();
 		freeList_.Clear();
