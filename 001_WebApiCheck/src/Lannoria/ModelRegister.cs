@@ -71,6 +71,7 @@ namespace Lannoria
             if ( isAllRemove_ ) {
                 AppPlugin.PluginFunction_removeAllModel();
                 isAllRemove_ = false;
+                removeList_.Clear();
             } else {
                 if ( 0 != removeList_.Count ) {
                     uint[] nameHAshes = removeList_.ToArray();
