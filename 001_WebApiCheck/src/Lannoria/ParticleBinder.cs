@@ -84,7 +84,7 @@ namespace Lannoria
         {
             // A slot queued by free() goes back to the free list only once its handle reads as
             // zero. Until then it stays active and is still sent to the plugin.
-            for ( int i = 0; i < clearList_.Count; ++i ) {
+            for ( int i = clearList_.Count - 1; i >= 0; --i ) {
                 int id = clearList_[i];
                 if ( ! particleArray_[id].IsValid ) {
                     clear(id);
