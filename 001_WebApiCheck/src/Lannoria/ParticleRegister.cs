@@ -123,6 +123,7 @@ public sealed class ParticleRegister
 
         // The plugin fills these structs in place through the element addresses passed as longs.
         ParticleDataInfo[] getList = new ParticleDataInfo[addIdList.Count];
+        GCHandle getListHandle = GCHandle.Alloc(getList, GCHandleType.Pinned);
         long[] getListIntPtr = new long[addIdList.Count];
         for (int count = 0; count < addIdList.Count; count++)
         {
@@ -130,11 +131,18 @@ public sealed class ParticleRegister
             getListIntPtr[count] = getpt.ToInt64();
         }
 
+        try
+        {
 		AppPlugin.PluginFunction_addParticleDatas(addIdList.ToArray(), 
                                                   addBinList.ToArray(), 
                                                   addBinSize.ToArray(),
                                                   getListIntPtr,
                                                   addIdList.Count);
+        }
+        finally
+        {
+            getListHandle.Free();
+        }
 
         for (int i = 0; i < addIdList.Count; i++)
         {
@@ -253,6 +261,7 @@ public sealed class ParticleRegister
         }
 
         var requestList = new RequestData[emitList_.Count];
+        GCHandle requestListHandle = GCHandle.Alloc(requestList, GCHandleType.Pinned);
         var intPtrList = new long[emitList_.Count];
         for (int i=0; i<emitList_.Count; ++i)
         {
@@ -265,16 +274,23 @@ public sealed class ParticleRegister
             }
             requestList[i] = request;
             
-            // Addresses are taken into a managed array that is not pinned here; they are used by
-            // the plugin call right below.
+            // Addresses are taken into a managed array that stays pinned until the plugin call
+            // right below returns.
             IntPtr pointer = Marshal.UnsafeAddrOfPinnedArrayElement(requestList, i);
             intPtrList[i] = pointer.ToInt64();
         }
         
+        try
+        {
         AppPlugin.PluginFunction_emitParticlesList(
             intPtrList,
             emitList_.Count
         );
+        }
+        finally
+        {
+            requestListHandle.Free();
+        }
 
         emitList_.Clear();
     }
