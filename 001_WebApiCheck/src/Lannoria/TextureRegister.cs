@@ -9,6 +9,8 @@ using UnityEngine;
 /// </summary>
 public sealed class TextureRegister
 {
+    private Action<uint[], uint[]> addAction_ = null;
+    private Action<uint[]>  removeAction_ = null;
     private Action          removeAllAction_ = null;
     private bool isAllRemove_ = false;
     private List<Texture2D> addList_ = new List<Texture2D>();
@@ -38,10 +40,12 @@ public sealed class TextureRegister
     }
 
     /// <summary>
-    /// Only the remove-all callback is stored; add and remove always go straight to the plugin.
+    /// Stores the add, remove and remove-all callbacks used when applying.
     /// </summary>
     private void setup(Action<uint[], uint[]> addAction, Action<uint[]> removeAction, Action removeAllAction)
     {
+        addAction_ = addAction;
+        removeAction_ = removeAction;
         removeAllAction_ = removeAllAction;
     }
 
@@ -93,19 +97,19 @@ public sealed class TextureRegister
             ids[i] = (uint)texture.GetNativeTextureID();
         }
 
-        AppPlugin.PluginFunction_addMaterial(hashs, ids, ids.Length);
+        addAction_(hashs, ids);
 
         addList_.Clear();
     }
 
     private void applyRemove()
     {
-        // A pending remove-all replaces this frame's individual removes, and those stay queued for
-        // the next apply.
+        // A pending remove-all replaces this frame's individual removes, and those are discarded.
         if (isAllRemove_)
         {
             removeAllAction_();
             isAllRemove_ = false;
+            removeList_.Clear();
             return;
         }
 
@@ -120,7 +124,7 @@ public sealed class TextureRegister
 
         removeList_.Clear();
 
-        AppPlugin.PluginFunction_removeMaterial(hashs, hashs.Length);
+        removeAction_(hashs);
     }
 }
 
