@@ -91,8 +91,8 @@ public class LannoriaModel
         Scale = Scale;
         Color = Color;
         AnimationId = AnimationId;
-        // Before setup the getter returns the cached time, so the stored value is reapplied.
-        AnimationTime = AnimationTime;
+        // The getter reads the binder once a slot is held, so the cached field is reapplied directly.
+        AnimationTime = animationFrameElapseTime_;
         IsAnimationLoop = IsAnimationLoop;
         Layer = Layer;
         ShadowId = ShadowId;
