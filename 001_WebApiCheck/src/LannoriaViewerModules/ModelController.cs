@@ -265,9 +265,9 @@ public class ModelController
 				addModel();
 				selecteLatestModel();
 			}
-			// The count is overwritten with the requested value, which keeps it at least 1 even
-			// when removal had nothing to remove.
-			modelCount_ = newModelCount;
+			// The count is taken from the active wrappers, so it matches the models that really
+			// exist even when nothing was added or removed.
+			modelCount_ = modelWrapperPool_.Actives.Count;
 		}
 
 		// 2つ以上のモデルが出来たら切替え対象にする
