@@ -56,11 +56,12 @@ public class LeadMissionAnnouncePanel : MonoBehaviour
 	void endAnimEvent()
 	{
 		isPlayAnim_ = false;
-		// The callback is cleared after it fires, so each show gets at most one end notice.
+		// The callback is cleared as it fires, so each show gets at most one end notice.
 		if (animEndCallback_ != null)
 		{
-			animEndCallback_();
+			Action callback = animEndCallback_;
 			animEndCallback_ = null;
+			callback();
 		}
 	}
 
