@@ -209,7 +209,7 @@ public class LeadMissionRoot : MissionRootBase
 		connectingPanel.onDisable();
 
 		// A negative result stops here without touching the list.
-		if( resultHa.getInt("result") < 0 )
+		if( resultHa == null || resultHa.getInt("result") < 0 )
 		{
 			yield break;
 		}
