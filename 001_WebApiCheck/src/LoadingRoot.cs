@@ -935,7 +935,7 @@ public class LoadingRoot : MonoBehaviour
 		// ゲージは共通.
 		if( null != this.gauge_ )
 		{
-			UnityEngine.Object.Destroy( this.gauge_ );
+			UnityEngine.Object.Destroy( this.gauge_.gameObject );
 			this.gauge_ = null;
 		}
 
@@ -1120,7 +1120,10 @@ public class LoadingRoot : MonoBehaviour
 					this.pageMarkRoot_.SetActive( true );
 					this.loadingPanel_.gameObject.SetActive( false );
 					this.loadingPanelParts_.gameObject.SetActive( false );
-					this.loadingPanelTitle_.SetActive( false );
+					if( null != this.loadingPanelTitle_ )
+					{
+						this.loadingPanelTitle_.SetActive( false );
+					}
 					// The idle timer starts from the moment the book appears, so the first
 					// automatic flip comes 10 seconds later.
 					this.lastTimeIdle_ = System.DateTime.Now.Ticks;
