@@ -268,7 +268,7 @@ public class LogHudScene : HudScenePrefab
 		{
 			yield return null;
 		}
-		// When the fetch returns null, the panels are left as initialised and input stays locked.
+		// When the fetch returns null, the panels are left as initialised.
 		if (allLogsHa != null)
 		{
 			LogData.eLogType logType = LogData.eLogType.BATTLE;
@@ -280,10 +280,10 @@ public class LogHudScene : HudScenePrefab
 			panel2_.setupList(allLogsHa.getHash("offense"), logType, LogData.eDataType.OFFENCE, listItemPrefab, in_listItemCallback, canShareReplay, -1);
 			panel3_.setupList(allLogsHa.getHash("demo_defense"), logType, LogData.eDataType.MOCK_DEFENCE, listItemPrefab, in_listItemCallback, canShareReplay, -1);
 			panel4_.setupList(allLogsHa.getHash("demo_offense"), logType, LogData.eDataType.MOCK_OFFENCE, listItemPrefab, in_listItemCallback, canShareReplay, -1);
-			if ((bool)UIManager.instance)
-			{
-				UIManager.instance.UnlockInput();
-			}
+		}
+		if ((bool)UIManager.instance)
+		{
+			UIManager.instance.UnlockInput();
 		}
 	}
 
@@ -347,7 +347,7 @@ public class LogHudScene : HudScenePrefab
 		{
 			panel2_.setupList(offLogsHa.getHash("logs"), logType, LogData.eDataType.OFFENCE, listItemPrefab, in_listItemCallback, canShareReplay, -1);
 		}
-		// Unlike the battle list, input is unlocked here even if one or both rental fetches
+		// As with the battle list, input is unlocked here even if one or both rental fetches
 		// returned nothing.
 		if ((bool)UIManager.instance)
 		{
@@ -526,6 +526,10 @@ public class LogHudScene : HudScenePrefab
 		yield return null;
 		connectingPanel.onDisable();
 		UIManager.instance.UnlockInput();
+		if (resultHa == null)
+		{
+			yield break;
+		}
 		MessageTableAccessor msgTa = Singleton<MessageTableAccessor>.Instance;
 		int resultCode = resultHa.getInt("result");
 		string titleMsgId = string.Empty;
@@ -653,6 +657,8 @@ public class LogHudScene : HudScenePrefab
 					// Rebuilds the whole screen from the original init hash so every list picks up
 					// the new share cool-down; the four panels are freed first so setupList starts
 					// from empty panels.
+					HudMain.Instance.popLayout();
+					HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
 					StartCoroutine(onStart(data_));
 				});
 			});
