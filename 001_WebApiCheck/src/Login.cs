@@ -862,6 +862,7 @@ public class Login : MonoBehaviour
 																{
 																	// キャンセル
 																	configs.changeDispLanguage(prevLang_, false);
+																	isContinu = true;
 																}
 															},
 															false,
