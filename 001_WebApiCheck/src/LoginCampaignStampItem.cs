@@ -134,7 +134,10 @@ public class LoginCampaignStampItem : MonoBehaviour
 		{
 			var cache = ServiceLocator< summonMonsterCache >.InstanceOrNull;
 			this.monsterIcon_.free();
-			cache.MonsterIconPool.free(this.monsterIcon_);
+			if (cache != null)
+			{
+				cache.MonsterIconPool.free(this.monsterIcon_);
+			}
 		}
 
 		if (this.utilGo_ != null)
