@@ -59,9 +59,9 @@ public class LoginCampaignStampWindow : MonoBehaviour
 		base.StartCoroutine("startAnim");
 		todayStamp_.gameObject.SetActive(false);
 
-		// today_ is always below 7, so times is always 0 and the reward keys are always day1 up to
-		// the number of slots.
-		int times =  today_ / 7;
+		// times is the zero based week index, so the reward keys start at day(times * 7 + 1) and
+		// cover the number of slots.
+		int times =  (data_.stampCount - 1) / 7;
 
 		HashAccessor rewardsHash = new HashAccessor(data_.rewards);
 		var itemPrefab = SceneResources.load< GameObject >("globalAssets.unity3d","loginCampaignStampItem");
