@@ -152,7 +152,10 @@ public class LoginStampItem : MonoBehaviour
 		{
 			var cache = ServiceLocator< summonMonsterCache >.InstanceOrNull;
 			this.monsterIcon_.free();
-			cache.MonsterIconPool.free(this.monsterIcon_);
+			if (cache != null)
+			{
+				cache.MonsterIconPool.free(this.monsterIcon_);
+			}
 		}
 
 		if (this.utilGo != null)
