@@ -88,8 +88,8 @@ public class LoginStampWindow : MonoBehaviour
 
 
 
-        // today_ is already below 7 here, so start is always 0 and keys begin at day1.
-        int start = today_ / 7;
+        // today_ is already below 7 here, so the week is taken from stampCount itself.
+        int start = (data_.stampCount - 1) / 7;
 
         HashAccessor SheetAccessor = new HashAccessor(data_.rewards);
 
@@ -349,7 +349,7 @@ public class LoginStampWindow : MonoBehaviour
             obj.transform.localPosition = Vector3.zero;
 
             LoginStampItem item = obj.GetComponent<LoginStampItem>();
-            item.setup(i + 1, ha.getString("anniversary"), rewardItem, i <= today_);
+            item.setup(i + 1, ha.getString("anniversary"), rewardItem, i <= today_ % 7);
 
 
             items_.Add(item);

@@ -22,16 +22,17 @@ namespace GameServer
             return loginStamp(player);
         }
 
-        // Takes today's stamp, when it may be taken: its day's item (the sheet's day the stamp window shows, the week's
-        // (count - 1) mod 7) is a present to the box (the window sets no wallet).
+        // Takes today's stamp, when it may be taken: its day's item (the sheet's day the stamp window shows; the count runs
+        // over the sheet's week again, as the window reads the sheet's day by the count) is a present to the box (the
+        // window sets no wallet).
         [Call("loginstamp/stamp")]
         Dictionary<string, object> loginStampStamp(Player player, Dictionary<string, object> param)
         {
             long time = now();
             if (player.nextStampTime <= time)
             {
-                player.stampCount++;
-                Dictionary<string, object> item = (Dictionary<string, object>)player.loginSheet["day" + ((player.stampCount - 1) % 7 + 1)];
+                player.stampCount = player.stampCount % 7 + 1;
+                Dictionary<string, object> item = (Dictionary<string, object>)player.loginSheet["day" + player.stampCount];
                 player.givePresent((string)item["item_id"], Convert.ToInt32(item["amount"]), loginStampPresent_g);
                 DateTime day = DateTimeOffset.FromUnixTimeSeconds(time).UtcDateTime.AddHours(-stampHour_g).Date;
                 player.nextStampTime = new DateTimeOffset(day.AddDays(1).AddHours(stampHour_g), TimeSpan.Zero).ToUnixTimeSeconds();

@@ -11,7 +11,8 @@ namespace GameServer
         const int sheetDays_g = 7;
         const int sheetAmount_g = 500;
 
-        // How many days the player has stamped, and when the next stamp may be taken (unix seconds; 0: now).
+        // The sheet's day the player stamped last (0: none yet; after day 7 the sheet starts again at day 1), and when the next
+        // stamp may be taken (unix seconds; 0: now).
         public int stampCount;
         public long nextStampTime;
         // The same of the login campaign's stamps (Api.LoginStamp.cs).
