@@ -278,6 +278,7 @@ public class MailBoxRoot : HudScenePrefab {
 				// Rows are removed only after the server confirms; a null response leaves the list
 				// unchanged.
 				list.RemoveItem( item.GetComponent<UIListItemContainer>(),false);
+				receiveItems_.Remove(item);
 				item.free();
 				Destroy(item.gameObject);
 				list.slider.GetComponent<ScrollListSlider>().calcSize();
@@ -331,6 +332,7 @@ public class MailBoxRoot : HudScenePrefab {
 		for( int i = 0; i < erase.Count; ++i)
 		{
 			list.RemoveItem( erase[i].GetComponent<UIListItemContainer>(),false);
+			receiveItems_.Remove(erase[i]);
 			erase[i].free();
 			Destroy(erase[i].gameObject);
 		}
