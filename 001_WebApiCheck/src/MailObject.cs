@@ -331,7 +331,7 @@ public class MailObject : MonoBehaviour
 
         // The material is cleared and the size zeroed so the pooled row shows no icon until it is
         // bound again.
-        if (icon_.GetComponent<Renderer>().material != null)
+        if (icon_.GetComponent<Renderer>().sharedMaterial != null)
         {
             icon_.GetComponent<Renderer>().material=null;
             icon_.SetSize(0.0f,0.0f);
