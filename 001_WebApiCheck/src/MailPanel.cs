@@ -144,8 +144,8 @@ public class MailPanel : MonoBehaviour
     }
 
     /// <summary>
-    /// Input is locked until deletion succeeds. If the result is null the callback returns early
-    /// and input stays locked.
+    /// Input is locked until the deletion request completes. If the result is null the callback
+    /// unlocks input and returns early.
     /// </summary>
     protected void eraseCall(UIScrollListEx list, MailItem item, string confimationTitle, string confimationText, bool isReceive)
     {
@@ -159,6 +159,7 @@ public class MailPanel : MonoBehaviour
             {
                 if (res == null)
                 {
+                    UIManager.instance.UnlockInput();
                     return;
                 }
                 List<MailItem> erase2 = new List<MailItem>();
@@ -195,6 +196,7 @@ public class MailPanel : MonoBehaviour
             {
                 if (res == null)
                 {
+                    UIManager.instance.UnlockInput();
                     return;
                 }
 
