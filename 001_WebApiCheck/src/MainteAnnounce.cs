@@ -114,6 +114,7 @@ public class MainteAnnounce
 	{
 		// Cleared on every call, so each response fully replaces the previous notice.
 		this.maintain_ = 0; //リセット
+		this.stopState_ = MainteState.None;
 
 		HashAccessor ha = new HashAccessor((Hashtable)result);
 
