@@ -35,6 +35,8 @@ public class MainteMessageWindow : MonoBehaviour {
 			var maskButton = mask.GetComponent<UIButton>();
 			maskButton.SetSize(hudRoot.ScreenWidthHalf * 2.0f, hudRoot.ScreenHeightHalf * 2.0f);
 			maskButton.CalcSize();
+		} else if (mask != null) {
+			Destroy(mask);
 		}
 
 		head_.Text = head;
