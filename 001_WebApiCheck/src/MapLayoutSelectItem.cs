@@ -647,10 +647,15 @@ public class MapLayoutSelectItem : MonoBehaviour
 
     private void OnDestroy()
     {
-        // Releases the texture this item owns.
+        // Releases the texture and the material copy this item owns.
         if (null != this.thumbnailTexture_)
         {
             Destroy(this.thumbnailTexture_);
+        }
+
+        if (null != this.cacheMaterial_)
+        {
+            Destroy(this.cacheMaterial_);
         }
     }
 
