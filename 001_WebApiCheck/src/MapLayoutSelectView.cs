@@ -225,7 +225,7 @@ public class MapLayoutSelectView : HudScenePrefab
 		if (initHa.getBool(MapLayoutSelectView.doScreenCaptureKey_g, false)) {
 			// The thumbnail is recaptured before the scene start callback, so the capture runs
 			// while the map scene is still ended.
-			yield return StartCoroutine(GetComponent<MapThumbnailUtil>().captureThumbnail(viewMapManageId, defaultTabType));
+			yield return StartCoroutine(GetComponent<MapThumbnailUtil>().captureThumbnail(viewMapManageId, this.getLayoutTypeByMapManageId(viewMapManageId)));
 		}
 
 		HudMain.Instance.CallbackHolder.SceneStartCallback();
@@ -1010,9 +1010,11 @@ public class MapLayoutSelectView : HudScenePrefab
 			yield return null;
 		}
 
-		// On a non-zero result the coroutine returns early, before the connecting panel is hidden
-		// and input is unlocked.
+		// On a non-zero result the connecting panel is hidden, input is unlocked and the coroutine
+		// returns early.
 		if (resultCode != 0) {
+			connectingPanel.onDisable();
+			UIManager.instance.UnlockInput();
 			yield break;
 		}
 
@@ -1059,6 +1061,8 @@ public class MapLayoutSelectView : HudScenePrefab
 		}
 		
 		if (resultCode != 0) {
+			connectingPanel.onDisable();
+			UIManager.instance.UnlockInput();
 			yield break;
 		}
 
