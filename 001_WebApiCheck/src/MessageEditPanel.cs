@@ -274,7 +274,7 @@ public class MessageEditPanel : MonoBehaviour
 		if ( whole )
 		{
 			startIndex = (int)STATE.INTRODUCTION;
-			endIndex = (int)STATE.WIN;
+			endIndex = (int)STATE.WIN + 1;
 		}
 		else
 		{
@@ -304,6 +304,7 @@ public class MessageEditPanel : MonoBehaviour
 				{
 					if ( result == null )
 					{
+						unsaved_ = false;
 						return;
 					}
 
