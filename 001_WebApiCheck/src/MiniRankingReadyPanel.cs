@@ -162,6 +162,8 @@ public class MiniRankingReadyPanel : MonoBehaviour
 	
 	private void getLeagueElementCallback(HashAccessor ha)
 	{
+		if(ha == null)
+			return;
 		PoliticMap politic = ServiceLocator<PoliticMap>.Instance;
 		HashAccessor hashVal;
 		HashAccessor listHash = ha["list"];
@@ -226,15 +228,18 @@ public class MiniRankingReadyPanel : MonoBehaviour
 		// マップ情報の取得
 		HashAccessor infoListHa = null;
 		bool isWait = true;
-		// A null result returns without clearing isWait, so the loop below keeps waiting and input
-		// stays locked.
+		// A null result clears isWait and leaves infoListHa null, so the loop below ends and input
+		// is unlocked.
 		ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender) {
 			WebApiClient client = (WebApiClient)sender;
 			client.getLayoutInfoAll(result =>
 			                        {
 				// serverAPIから情報取れなったら
 				if(result == null)
+				{
+					isWait = false;
 					return;
+				}
 				
 				HashAccessor ha =  new HashAccessor( (Hashtable)result );
 				infoList = ha.getHash( "info", new Hashtable() );
@@ -494,7 +499,7 @@ public class MiniRankingReadyPanel : MonoBehaviour
 				if(result == null)
 				{
 					// On failure the callback still gets null, so the caller's wait loop ends;
-					// getLeagueElementCallback then has no guard for null.
+					// getLeagueElementCallback then skips a null result.
 					callback(null);
 					return;
 				}
