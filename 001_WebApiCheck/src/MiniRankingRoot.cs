@@ -881,7 +881,6 @@ public class MiniRankingRoot : HudScenePrefab {
     }
     
     void openMenu(MiniRankingListItem item, MiniRankingListItem.UserData data) {
-        ServiceLocator<SoundPlayer>.Instance.sePlay( "nt_sys_000" );
         // While the current league is open, the menu also opens for the player's own row and
         // offers battle.
         if (isNowRanking_ && state_ == LeagueBattleCommonData.HoldState.Open) {
@@ -1115,7 +1114,7 @@ public class MiniRankingRoot : HudScenePrefab {
             listItems_[i].transform.parent = listItemsRoot_;
         }
 
-        var matchHash = ha["match"];
+        var matchHash = ha != null ? ha["match"] : null;
         // Without a match block, counts and times are reset and the league type falls back to
         // Normal.
         if (matchHash == null) {
@@ -1214,7 +1213,11 @@ public class MiniRankingRoot : HudScenePrefab {
                 if (result != null) {
                     hash = new HashAccessor((Hashtable)result);
                 }
-                // hash is null when the request failed, and this access then throws.
+                // A failed request closes the loading panel and keeps the current view.
+                if (hash == null) {
+                    ServiceLocator<ConnectingPanel>.Instance.onDisable();
+                    return;
+                }
                 var matchHash = hash["match"];
                 startTime_ = matchHash.getLong("start_at");
                 endTime_ = matchHash.getLong("end_at");
