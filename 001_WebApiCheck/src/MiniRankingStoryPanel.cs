@@ -14,6 +14,7 @@ public class MiniRankingStoryPanel : MonoBehaviour
     private Texture2D loadedMainTexture_;
     private Texture2D loadedMaskTexture_;
     private SimpleSprite illustSprite_;
+    private Material illustMaterial_;
 
     /// <summary>
     /// Header and body texts are optional on the prefab, so each is only set when wired; the title
@@ -51,6 +52,7 @@ public class MiniRankingStoryPanel : MonoBehaviour
         // The shared material is copied so that setting this panel's textures does not change
         // every other user of the loaded material.
         var newMaterial = Instantiate(material) as Material;
+        illustMaterial_ = newMaterial;
         newMaterial.SetTexture("_MainTex", loadedMainTexture_);
         newMaterial.SetTexture("_MaskTex", loadedMaskTexture_);
 
@@ -79,6 +81,11 @@ public class MiniRankingStoryPanel : MonoBehaviour
         if(illustSprite_ != null)
         {
             DestroyImmediate(illustSprite_.gameObject);
+        }
+
+        if(illustMaterial_ != null)
+        {
+            DestroyImmediate(illustMaterial_);
         }
 
         if(loadedMainTexture_ != null)
