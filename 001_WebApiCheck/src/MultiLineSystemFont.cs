@@ -53,8 +53,8 @@ public class MultiLineSystemFont : MonoBehaviour {
 		}
 		width_ = 0.0f;
 		height_ = 0.0f;
-		// "\r\n" splits into two breaks, so it leaves an empty line in between.
-		var splitText = text.Split(new string[] {"\n", "\r"}, System.StringSplitOptions.None);
+		// "\r\n" is listed first so it counts as a single break.
+		var splitText = text.Split(new string[] {"\r\n", "\n", "\r"}, System.StringSplitOptions.None);
 		// Loops over the larger count so the spare meshes from a longer earlier text are hidden.
 		for (int i = 0, end = Mathf.Max(splitText.Length, textMeshList_.Count); i < end; ++i) {
 			var word = getTextMesh(i);
