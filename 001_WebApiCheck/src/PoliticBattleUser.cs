@@ -172,7 +172,7 @@ public class PoliticBattleUser
 		HashAccessor ha2 = ((ha_ != null) ? ha_["dragon"] : null);
 		dragon_.loadByHash(ha2);
 		// Viewer loads record deck skills on the offense side, and normal loads record them on the
-		// defense side. If ha is null, loadLegendSkill throws.
+		// defense side. If ha is null, loadLegendSkill registers nothing.
 		loadLegendSkill(Side.Type.Offense, ha);
 	}
 
@@ -193,7 +193,7 @@ public class PoliticBattleUser
 	{
 		PoliticMonsterManager monsterManager = PoliticMap.Instance.MonsterManager;
 		// Deck monsters are registered only when a profile with a user_id is present.
-		if (!ha.hasKey("profile"))
+		if (ha == null || !ha.hasKey("profile"))
 		{
 			return;
 		}
