@@ -32,8 +32,8 @@ public class PoliticBuildingCannonMuzzleNodesNameCache
 		var regex = new Regex("pos_mzl_([0-9]*)", RegexOptions.IgnoreCase);
 		var mzlNameDictionary = new Dictionary<int, String>();
 
-		// 節点idの最大値
-		int maxNodeId = -1;
+		// 節点idの最大値 (0: a root without muzzle nodes keeps its first child at index 0)
+		int maxNodeId = 0;
 		foreach (Transform node in parent)
 		{
 			var match = regex.Match(node.name);
@@ -41,9 +41,13 @@ public class PoliticBuildingCannonMuzzleNodesNameCache
 			if (match.Success && 1 < match.Groups.Count)
 			{
 				Int32.TryParse(match.Groups[1].ToString(), out nodeId);
-				// pos_mzl_1 lands on index 0. pos_mzl_0, a missing number, or a name that does not
-				// match also land on 0.
+				// pos_mzl_1 lands on index 0. pos_mzl_0 or a missing number also land on 0; a name
+				// that does not match is skipped.
 				nodeId = Mathf.Max(0, (nodeId - 1));	// 0スタートの配列に節点idが 0..n に対応するようにマイナスしておく
+			}
+			else
+			{
+				continue;
 			}
 			maxNodeId = Mathf.Max(maxNodeId, nodeId);
 
