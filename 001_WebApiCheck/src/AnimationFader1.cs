@@ -29,7 +29,7 @@ public class AnimationFader1 : MonoBehaviour
         }
 
         transform.parent = attachCamera.transform;
-        transform.localPosition = attachCamera.transform.forward * cameraDistance_g;
+        transform.localPosition = Vector3.forward * cameraDistance_g;
 
         model_ = model;
         // This object now owns the passed model and destroys it in OnDestroy.
