@@ -2060,7 +2060,7 @@ public class InsertEventSequencer
             return;
         }
 
-        Material targetMaterial = insertEventMng_.getResource<Material>("insertEventSpriteMaterial");
+        Material targetMaterial = new Material(insertEventMng_.getResource<Material>("insertEventSpriteMaterial"));
         targetMaterial.SetColor("_Color", Color.white);
         targetMaterial.name = texture.name;
         renderer.material = targetMaterial;
