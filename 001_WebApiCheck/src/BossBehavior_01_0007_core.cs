@@ -2930,6 +2930,8 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
         if (monList.Count == 0)
             return null;
         PoliticMonster target = monList[0];
+        for (int i = 1; i < monList.Count && target.IsDead; i++)
+            target = monList[i];
         switch (type)
         {
             case SearchType.Near:
@@ -2937,7 +2939,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
                 {
                     if (monList[i].IsDead)
                         continue;
-                    Vector3 r = target.Position;
+                    Vector3 r = target.Position - bossBase_.Position;
                     if (r.magnitude > (monList[i].Position - bossBase_.Position).magnitude)
                         target = monList[i];
                 }
@@ -2947,7 +2949,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
                 {
                     if (monList[i].IsDead)
                         continue;
-                    Vector3 r = target.Position;
+                    Vector3 r = target.Position - bossBase_.Position;
                     if (r.magnitude > (monList[i].Position - bossBase_.Position).magnitude)
                         target = monList[i];
                 }
@@ -2957,7 +2959,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
                 {
                     if (monList[i].IsDead)
                         continue;
-                    Vector3 r = target.Position;
+                    Vector3 r = target.Position - bossBase_.Position;
                     if (r.magnitude < (monList[i].Position - bossBase_.Position).magnitude)
                         target = monList[i];
                 }
