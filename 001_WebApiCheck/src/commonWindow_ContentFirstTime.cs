@@ -166,7 +166,7 @@ public class commonWindow_ContentFirstTime : commonWindow_ContentBase
 		{
 			Resources.UnloadAsset(guideTex.GetComponent<Renderer>().material.GetTexture("_MaskTex"));
 		}
-		for (int i = 0; i < scrollList_.Count; i++)
+		for (int i = scrollList_.Count - 1; i >= 0; i--)
 		{
 			scrollList_.RemoveItem(i, false);
 		}
