@@ -35,7 +35,7 @@ public class HeroUnitView : MonoBehaviour
 	public void setHeroModel(DragonDataContainer.Data data, Action callback)
 	{
 		this.viewObject_.setHeroModel(data.id_);
-		AvatarBuilder component = this.viewObject_.ModelObject.GetComponent<AvatarBuilder>();
+		AvatarBuilder component = (this.viewObject_.ModelObject != null) ? this.viewObject_.ModelObject.GetComponent<AvatarBuilder>() : null;
 		if (component != null)
 		{
 			if (data.avatarEquipHash_ != null)
