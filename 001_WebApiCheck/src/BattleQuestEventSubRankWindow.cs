@@ -350,7 +350,7 @@ public class BattleQuestEventSubRankWindow : MonoBehaviour
     {
         iconFree();
 
-        if (eventBg_.renderer.material != null)
+        if (eventBg_.renderer.sharedMaterial != null)
         {
             eventBg_.renderer.material = null;
         }
