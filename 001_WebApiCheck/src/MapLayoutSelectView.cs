@@ -238,6 +238,7 @@ public class MapLayoutSelectView : HudScenePrefab
 				WebApiClient client = (WebApiClient)sender;
 				client.getLayoutInfoAll(delegate (object result) {
 					if(result == null){
+						isWait = false;
 						return;
   					}
 					
