@@ -203,6 +203,9 @@ public class RaidTests
             Assert.Equal(player.name, Device.field<TextMesh>(row, "userName_").text);
             Assert.Equal(raid.damages[player.userId].ToString("N0"), Device.field<SpriteText>(row, "userDamage_").Text);
             Assert.Equal(presents + 2, player.inbox.Count);
+            // The back key closes the closing result back to the raid list.
+            Device.backKey();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<GlobalRaidResult>() == null, 60 * 10));
             Assert.Empty(device.Exceptions);
         }
     }
