@@ -168,17 +168,7 @@ public class ChampionLeagueVotePanel_Log : MonoBehaviour
     {
         for (int ii = 0; ii < maxListItemCount; ii++)
         {
-            GameObject prefab      = SceneResources.load<GameObject>("miniRankingObject");
-            GameObject obj         = GameObject.Instantiate(prefab);
-            obj.name               = "MiniRankingListItem_" + ii.ToString();
-
-            MiniRankingListItem    item      = obj.GetComponent<MiniRankingListItem>();
-            // Rows only need the replay and menu callbacks here; the other handlers are left null.
-            item.init(0, null, null, null, toReplay, null, null, openMenu);
-
-            listItems_.Add(item);
-
-            obj.transform.parent   = listItemsRoot_;
+            addListItem(ii);
         }
     }
 
@@ -237,6 +227,7 @@ public class ChampionLeagueVotePanel_Log : MonoBehaviour
         obj.name               = "MiniRankingListItem_" + ii.ToString();
 
         MiniRankingListItem    item      = obj.GetComponent<MiniRankingListItem>();
+        // Rows only need the replay and menu callbacks here; the other handlers are left null.
         item.init(0, null, null, null, toReplay, null, null, openMenu);
 
         listItems_.Add(item);
