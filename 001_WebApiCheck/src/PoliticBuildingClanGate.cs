@@ -40,9 +40,8 @@ public class PoliticBuildingClanGate : PoliticBuildingComponent {
 		spawnGp = pg.getWorldToGridPositionSafe(spawnPos);
 		foreach (var offset in PoliticBattleMonsterOperator.RoundOffsetArray) {
 			Vector2 offPos = spawnGp + offset;
-			// The check uses spawnPos, not offPos, so the result is the same for every offset, and
-			// the first offset is taken whenever it passes.
-			bool isPassable = map.Field.PassingGrid.isPassable((Vector2)spawnPos);
+			// Each offset cell is checked in turn, and the first passable one is taken.
+			bool isPassable = map.Field.PassingGrid.isPassable(offPos);
 			if (isPassable) {
 				// 歩行可能なマスが一つでも見つかったら終了
 				spawnGp = offPos;
