@@ -82,7 +82,7 @@ public class PoliticBuildingDefenseMonster
         {
             var tmpGridPos = gridPos + PoliticBattleMonsterOperator.RoundOffsetArray[i];
 
-            if (pm.Field.PassingGrid.isPassable(pos))
+            if (pm.Field.PassingGrid.isPassable(tmpGridPos))
             {
                 gridPos = tmpGridPos;
                 break;
