@@ -70,7 +70,7 @@ public class PoliticBuildingExObstacle : PoliticBuildingComponent
         NextTime = -1;
         
         var msg = Singleton<MessageTableAccessor>.Instance;
-        var title = "WindowMsg_469_Title";
+        var title = msg.getMessage( "WindowMsg_469_Title" );
         var message = msg.getMessage( "WindowMsg_469_Body" );
 
         commonWindow.pushOneButtonWindow(title, message, msg.getMessage("WindowMsg_OK"), null, null, 0.0f, null);
