@@ -112,9 +112,9 @@ public class PoliticBuildingGainResourceEjector
 			{
 				ParticlePlayer particlePlayer = ServiceLocator<PoliticMap>.Instance.ParticlePlayer;
 				particlePlayer.play(gainResourceParticleName_, building_.Position, UnityEngine.Vector3.one, PoliticBuilding.defaultColor_g);
-				// Random.Range with ints excludes the upper bound, so only variants 01 and 02 are
-				// picked, not all three.
-				ServiceLocator<SoundPlayer>.Instance.sePlay(StringUtil.format(gainResourceSeName_, UnityEngine.Random.Range(1, 3)));
+				// Random.Range with ints excludes the upper bound, so the bound is the count plus one
+				// to pick all three variants.
+				ServiceLocator<SoundPlayer>.Instance.sePlay(StringUtil.format(gainResourceSeName_, UnityEngine.Random.Range(1, gainResourceSeCount_g + 1)));
 			}
 		}
 		// Updated on every call, even with no gain, so the throttle measures time since the last
@@ -142,7 +142,7 @@ public class PoliticBuildingGainResourceEjector
 			{
 				ParticlePlayer particlePlayer = ServiceLocator<PoliticMap>.Instance.ParticlePlayer;
 				particlePlayer.play(gainResourceParticleName_, building_.Position, UnityEngine.Vector3.one, PoliticBuilding.defaultColor_g);
-				ServiceLocator<SoundPlayer>.Instance.sePlay(StringUtil.format(gainResourceSeName_, UnityEngine.Random.Range(1, 3)));
+				ServiceLocator<SoundPlayer>.Instance.sePlay(StringUtil.format(gainResourceSeName_, UnityEngine.Random.Range(1, gainResourceSeCount_g + 1)));
 			}
 		}
 		gainResourceEffectLastTime_ = UnityEngine.Time.time;
