@@ -36,6 +36,10 @@ public class PoliticBuildingGhostCursor : MonoBehaviour
 		building_ = null;
 		if (lannoriaModelPool_ != null)
 		{
+			lannoriaModelPool_.freeAll(delegate(LannoriaModel lannoriaModel)
+			{
+				lannoriaModel.clear();
+			});
 			lannoriaModelPool_ = null;
 		}
 	}
