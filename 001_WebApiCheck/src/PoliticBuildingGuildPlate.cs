@@ -72,6 +72,8 @@ public class PoliticBuildingGuildPlate : MonoBehaviour
 		{
 			// Without a guild building the plate is not shown or moved, and flagId_ stays
 			// unchanged.
+			guildId_ = -1;
+			base.gameObject.SetActive(false);
 			return;
 		}
 		base.gameObject.SetActive(true);
