@@ -98,6 +98,7 @@ public class PoliticBuildingMagicMaker : PoliticBuildingComponent
             // later cannot reach this component.
             this.iconTimer_.TimeLevel.EndUpgradeHandler -= this.endSkillUpgrade;
             this.Building.OptionRoot.IconTimeGauge.free();
+            this.iconTimer_ = null;
         }
     }
 
@@ -275,7 +276,7 @@ public class PoliticBuildingMagicMaker : PoliticBuildingComponent
             this.TargetUserBuildingId = targetId;
 
             // 建築中ではないのにTargetが残っていたらターゲットを破棄する.
-            if (false == this.TargetBuilding.IsNowUpgrading) {
+            if (null == this.TargetBuilding || false == this.TargetBuilding.IsNowUpgrading) {
                 // ターゲットを破棄.
                 this.TargetUserBuildingId = string.Empty;
                 // The id is reset before the cache, because setting the id clears the cache again.
