@@ -53,8 +53,8 @@ public class PoliticBuildingMagicTimer : MonoBehaviour
 			d_icon_.lvText_.gameObject.layer = LayerMask.NameToLayer("DropedRayer");
 		}
 		d_icon_.attachSkillData = skillData;
-		// Reusing this component without calling free first leaves the earlier handler subscribed
-		// to the old time level.
+		// Reusing this component without calling free first removes the earlier handler from
+		// the old time level.
 		setTimeLevel(skillData.timeLevel_, addEvent);
 	}
 
@@ -78,6 +78,10 @@ public class PoliticBuildingMagicTimer : MonoBehaviour
 			createMonsterIcon();
 		}
 		m_icon_.setup(monsterId);
+		if (timeLevel_ != null && addEvent_ != null)
+		{
+			timeLevel_.EndUpgradeHandler -= addEvent_;
+		}
 		addEvent_ = null;
 		timeLevel_ = null;
 		timeRateFunc_ = timeRateFunc;
@@ -95,6 +99,10 @@ public class PoliticBuildingMagicTimer : MonoBehaviour
 
 	private void setTimeLevel(PoliticTimeLevel timeLevel, Action<PoliticTimeLevel.EndUpgradeEvent> addEvent)
 	{
+		if (timeLevel_ != null && addEvent_ != null)
+		{
+			timeLevel_.EndUpgradeHandler -= addEvent_;
+		}
 		addEvent_ = addEvent;
 		timeLevel_ = timeLevel;
 		// A null addEvent skips subscription; free only unsubscribes when both fields are set.
