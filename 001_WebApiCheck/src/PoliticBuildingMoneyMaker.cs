@@ -268,8 +268,8 @@ public class PoliticBuildingMoneyMaker :
 
         // リソース量確定しておく..
         DateTime fixedAt = startTime;
-        // fixValue commits the accrued amount using startTime but then resets StartAt to the
-        // server time; the boost runs BoostHours from that time.
+        // fixValue commits the accrued amount using startTime and resets StartAt to
+        // startTime; the boost runs BoostHours from that time.
         this.fixValue(ref fixedAt);
 
         // ブースト終了日時を設定.
@@ -341,9 +341,9 @@ public class PoliticBuildingMoneyMaker :
             // gives a negative remaining time here.
             TimeSpan boostRestSpan = this.BoostEndAt - this.Now;
             float boostRestSec = (float)boostRestSpan.TotalSeconds;
-            float boostSec = Mathf.Min(boostRestSec, allMakeSec);
-            // Example: BoostPercent 200 with 3600 s of boost removes 1800 s from the fill time.
-            float boostFactor = boostSec * 100.0f / this.BoostPercent;
+            float boostSec = Mathf.Min(boostRestSec, allMakeSec * 100.0f / this.BoostPercent);
+            // Example: BoostPercent 200 with 3600 s of boost left removes 3600 s from a long fill time.
+            float boostFactor = boostSec * (this.BoostPercent - 100) / 100.0f;
             allMakeSec = allMakeSec - boostFactor;
         }
 
@@ -406,7 +406,7 @@ public class PoliticBuildingMoneyMaker :
         this.tackedValue_ = 0;
 
         // 開始日時を更新しておく.
-        this.StartAt = this.Now;
+        this.StartAt = now;
     }
 
     #region 収集.
@@ -531,8 +531,11 @@ public class PoliticBuildingMoneyMaker :
     // 上限を割合で変更
     public void setRate(double ratio)
     {
-        // This scales the current cap, so repeated calls compound; the stored amount is scaled
-        // too, which drops the accrued part.
+        // This scales the current cap, so repeated calls compound; the stored amount, including
+        // what has accrued so far, is scaled too.
+        DateTime now = this.Now;
+        if (this.StartAt < now)
+            this.fixValue(ref now);
         this.ValueMax = (int)(this.ValueMax * ratio);
 
         // レートに対応して溜まっているリソースも変更
