@@ -139,12 +139,12 @@ public class PoliticBuildingMoneyTank : PoliticBuildingComponent, PoliticBuildin
             if(Building.SubModel.HasModel) 
             {
                 // Picks a frame in steps of fill. Example: 4 patterns at a 0.6 rate gives
-                // patterns[0] + 2; a full tank gives patterns[0] + 4.
-                Building.SubModel.FirstModel.AnimationId = patterns[0] + (int)(ValueRate * patterns.Length);
+                // patterns[0] + 2; a full tank gives patterns[0] + 3.
+                Building.SubModel.FirstModel.AnimationId = patterns[0] + Mathf.Min((int)(ValueRate * patterns.Length), patterns.Length - 1);
             }
             else 
             {
-                Building.Model.AnimationId = patterns[0] + (int)(ValueRate * patterns.Length);
+                Building.Model.AnimationId = patterns[0] + Mathf.Min((int)(ValueRate * patterns.Length), patterns.Length - 1);
             }
         }
     }
