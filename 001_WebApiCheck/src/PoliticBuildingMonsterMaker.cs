@@ -93,9 +93,10 @@ public class PoliticBuildingMonsterMaker : PoliticBuildingComponent {
 	 */
 	public void clearEffChara()
 	{
-		// Throws if no character was ever added, because the list is created lazily in addEffChara
+		// Skips the clear if no character was ever added, because the list is created lazily in addEffChara
 		// and dropped here.
-		this.effCharacters_.Clear();
+		if (this.effCharacters_ != null)
+			this.effCharacters_.Clear();
 		this.effCharacters_ = null;
 	}
 	/**
@@ -181,6 +182,7 @@ public class PoliticBuildingMonsterMaker : PoliticBuildingComponent {
 		if (this.timer_ != null) {
 			timer_.TimeLevel.EndUpgradeHandler -= this.endIncreaseUpgrade;
 			this.Building.OptionRoot.IconTimeGauge.free();
+			this.timer_ = null;
 		}
 		
 		state_ = PowerupMotionState.None;
@@ -238,6 +240,7 @@ public class PoliticBuildingMonsterMaker : PoliticBuildingComponent {
 		
 		if (null != this.Building && this.Building.Model != null) {
 			this.Building.Model.AnimationId = patternIds[(int)this.state_];
+			this.StopCoroutine("onCoverOpenCloseWait");
 			this.StartCoroutine("onCoverOpenCloseWait");
 		}
 	}
