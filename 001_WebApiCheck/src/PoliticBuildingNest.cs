@@ -46,7 +46,7 @@ public class PoliticBuildingNest : PoliticBuildingComponent {
 	/// </summary>
 	private void Update() {
 		PoliticMap politicMap = ServiceLocator<PoliticMap>.InstanceOrNull;
-		if (politicMap.IsModeBattle) return;
+		if (politicMap == null || politicMap.IsModeBattle) return;
 
 		// 不可視状態.
 		if (!Building.IsRender) {
@@ -99,7 +99,7 @@ public class PoliticBuildingNest : PoliticBuildingComponent {
 			Building.Handlers.EndUpgradeHandler -= onEndUpgrade;
 		}
 
-		if (this.Building.OptionRoot.Balloon.Instance != null) {
+		if (null != Building && this.Building.OptionRoot.Balloon.Instance != null) {
 			this.Building.OptionRoot.Balloon.free();
 		}
 		
