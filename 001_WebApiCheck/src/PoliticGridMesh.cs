@@ -173,14 +173,14 @@ public class PoliticGridMesh : MonoBehaviour {
 
 		int chartY = 0;
 		for (; cy < my; ++cy, ++chartY) {
-			if (cy < 0 || tiledMesh_.Height <= chartY) {
+			if (cy < 0 || tiledMesh_.Height <= cy) {
 				continue;
 			}
 			cx = x;
 
 			int chartX = 0;
 			for (; cx < mx; ++cx, ++chartX) {
-				if (cx < 0 || tiledMesh_.Width <= chartX) {
+				if (cx < 0 || tiledMesh_.Width <= cx) {
 					continue;
 				}
 
