@@ -45,6 +45,7 @@ public class PoliticHudBldgProductUpObj : MonoBehaviour
 		}
 
 		moving_ = true;
+		System.Action callback = callback_;
 
 		float startTime = Time.time;
 		Vector3 startPos = this.transform.localPosition;
@@ -54,10 +55,11 @@ public class PoliticHudBldgProductUpObj : MonoBehaviour
 		{
 			time = Time.time - startTime;
 			// time is in seconds and Lerp clamps it to 0..1, so the step reaches -downDistance_
-			// after one second. Translate adds this every frame, so the total drop grows with the
-			// frame count.
+			// after one second. The position is reset to the start before each Translate, so the
+			// total drop is downDistance_ whatever the frame count.
 			float pos_y = Mathf.Lerp( 0.0f, -downDistance_, time );
 
+			transform.localPosition = startPos;
 			transform.Translate( 0.0f, pos_y, 0.0f );
 			sprite_.Color = Color.Lerp( Color.white, Color.clear, time );
 
@@ -65,9 +67,9 @@ public class PoliticHudBldgProductUpObj : MonoBehaviour
 		}
 
 		//実際の表示とずらす分、スプライトのデータを>更新する前にコールバックを呼ぶようにする
-		if ( callback_ != null )
+		if ( callback != null )
 		{
-			callback_();
+			callback();
 		}
 
 		// Position and colour are restored only after the callback has run.
