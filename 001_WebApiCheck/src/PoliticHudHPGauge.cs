@@ -28,7 +28,7 @@ public class PoliticHudHPGauge : PoliticObject
 	//  static prop
 	static private Color greenColor_g = new Color (0.72f, 1.0f, 0.12f);
 	static private Color orangeColor_g = new Color (1.0f, 0.9f, 0.28f);
-	static private Color blueColor_g = new Color (0.83f, 1.0f, 0.28f);
+	static private Color blueColor_g = new Color (0.28f, 0.83f, 1.0f);
 	//
 
 	bool isOffence_;	//攻撃側:true防衛側:false
