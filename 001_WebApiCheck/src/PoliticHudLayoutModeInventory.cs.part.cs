@@ -306,6 +306,7 @@ public class PoliticHudLayoutModeInventory : MonoBehaviour
 		for(int i = 0; i < scrollItemObjects_.Count; ++i){
 			inventoryItemPool_.free(scrollItemObjects_[i]);
 		}
+		scrollItemObjects_.Clear();
 
 		buildingDic_.Clear();
 		scrollItemInfo_.Clear();
