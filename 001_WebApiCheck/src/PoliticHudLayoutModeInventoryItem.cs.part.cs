@@ -126,7 +126,7 @@ public class PoliticHudLayoutModeInventoryItem : MonoBehaviour {
 		float time = 0;
 		while ( time < animTime) {
 			// With a length of 0.1 the scale dips to 0.9 and returns within about 0.1 seconds.
-			float tmp = Mathf.PingPong(time / animTime, length);
+			float tmp = Mathf.PingPong(time / animTime * 2 * length, length);
 			transform.localScale = Vector3.one * (1 - tmp);
 			time += Time.deltaTime;
 			yield return null;
