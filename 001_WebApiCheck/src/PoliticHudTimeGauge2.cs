@@ -61,6 +61,7 @@ public class PoliticHudTimeGauge2 : TimeUpdateProcess
 		for (int idx = 0; idx < progressBars_.Length; ++idx) {
 			if (idx == (int)id) {
 				bar_ = progressBars_[idx];
+				bar_.gameObject.SetActive(true);
 				// presetColor_ has two entries, so progressBars_ must not hold more than two bars.
 				spriteText_.Color = presetColor_[idx];
 			}
