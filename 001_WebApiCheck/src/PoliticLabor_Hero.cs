@@ -2653,6 +2653,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 
 	public void commandMonster_ViewPoint(bool isPowerup = true)
 	{
+		this.isPowerup_ = isPowerup;
 		fsm_.transition(new FSMBase.State(stateIdling));
 		fsmSub_.transition(new FSMBase.State(state_monsterViewPointAnim));
 	}
