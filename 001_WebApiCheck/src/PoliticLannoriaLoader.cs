@@ -110,8 +110,11 @@ public class PoliticLannoriaLoader {
 		if (false == textureNameCache_.Contains(textureId)) {
 			Texture2D texture = Unity5Support.LoadU5S(assetBundle, textureName, typeof(Texture2D)) as Texture2D;
 			if (null == texture) {
-				// On a missing texture the callback is never called, so a batch waiting on this
-				// name never completes.
+				// On a missing texture the callback is still called, so a batch waiting on this
+				// name can complete.
+				if (null != callback) {
+					callback(modelName);
+				}
 				return;
 			}
 
@@ -121,13 +124,16 @@ public class PoliticLannoriaLoader {
 		}
 
 		// モデル登録
-		modelCache_.Add(modelId);
 		{
 			TextAsset textAsset = Unity5Support.LoadU5S(assetBundle, modelName, typeof(TextAsset)) as TextAsset;
 			if (null == textAsset) {
+				if (null != callback) {
+					callback(modelName);
+				}
 				return;
 			}
 			LannoriaRenderCore.Instance.addModel(textAsset);
+			modelCache_.Add(modelId);
 		}
 
 		if (null != callback) {
