@@ -96,8 +96,8 @@ public class PoliticMagicCutinPlayer : MonoBehaviour
 			{
 				for( int i = 0; i < PoliticMagicCutinPlayer.layerNames_g.Count; ++ i )
 				{
-					// A prefab that failed to load is still instantiated here; the loop above
-					// skips nothing.
+					// A prefab that failed to load is skipped here and leaves its layer empty.
+					if( null == prefabs[ i ] ) continue;
 					var inst = GameObject.Instantiate( prefabs[ i ] ) as GameObject;
 					inst.transform.parent        = root_.transform;
 					inst.transform.localPosition = Vector3.zero;
@@ -115,11 +115,11 @@ public class PoliticMagicCutinPlayer : MonoBehaviour
 			yield return new WaitForEndOfFrame();
 			
 			for( int i = 0; i < PoliticMagicCutinPlayer.layerNames_g.Count; ++ i )
-				layerEffects[ i ].SetActive( true );
+				if( null != layerEffects[ i ] ) layerEffects[ i ].SetActive( true );
 
 			// ElemParticle都合で、Destroy時間を利用
 			var waitSec = 1f;
-			var script = layerEffects[ 0 ].GetComponent<eff_Anima_Effect_Destroy>();
+			var script = null != layerEffects[ 0 ] ? layerEffects[ 0 ].GetComponent<eff_Anima_Effect_Destroy>() : null;
 			if( null != script )
 			{
 				waitSec = script.KillTime;
@@ -128,10 +128,10 @@ public class PoliticMagicCutinPlayer : MonoBehaviour
 			var scale = this.getScreenScale();
 			// The back layer stretches to fill the screen, while the front and chara layers use
 			// the Y scale on both axes to keep their aspect ratio.
-			layerEffects[ 2 ].transform.localScale = scale;
+			if( null != layerEffects[ 2 ] ) layerEffects[ 2 ].transform.localScale = scale;
 			scale.x = scale.y;
-			layerEffects[ 0 ].transform.localScale = scale;
-			layerEffects[ 1 ].transform.localScale = scale;
+			if( null != layerEffects[ 0 ] ) layerEffects[ 0 ].transform.localScale = scale;
+			if( null != layerEffects[ 1 ] ) layerEffects[ 1 ].transform.localScale = scale;
 			
 			// The wait uses the first layer's destroy time when it has one, otherwise 1 second.
 			yield return new WaitForSeconds( waitSec );
