@@ -106,7 +106,7 @@ public class PoliticMagicPlayer : MonoBehaviour
 		damage.event_.hitParticle_            = string.Empty;
 		damage.event_.hitCriticalParticle_    = string.Empty;
 		damage.event_.hitWeakElementParticle_ = string.Empty;
-		return PoliticCoroutine.SelfMoveNext( this.process
+		this.playCoroutine_ = this.process
 			(
 				position,
 				dragonId,
@@ -116,7 +116,8 @@ public class PoliticMagicPlayer : MonoBehaviour
 				level,
 				damage,
 				callback
-			) );
+			);
+		return PoliticCoroutine.SelfMoveNext( this.playCoroutine_ );
 	}
 	
 	public bool IsCutinRunning { get{ return this.isCutinRunning_; } }
@@ -178,6 +179,7 @@ public class PoliticMagicPlayer : MonoBehaviour
 			}
 		}
 
+		this.playCoroutine_ = null;
 		if( null != callback ) callback();
 	}
 }
