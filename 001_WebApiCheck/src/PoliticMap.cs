@@ -1346,9 +1346,13 @@ public class PoliticMap : MonoBehaviour
 						for (int n = 0; n < cnt; n++)
 						{
 							var tableId = bldid[n].ToString();
-							// The alloc result here is not checked for null, unlike the loops
-							// above.
+							// A null alloc means the pool is full, so no more large obstacles are
+							// placed.
 							var buildingLarge = this.buildingMgr_.alloc();
+							if (null == buildingLarge)
+							{
+								break;
+							}
 							buildingLarge.setup(editMapId,
 								tableId,
 								defTable.getBuildingId(tableId),
