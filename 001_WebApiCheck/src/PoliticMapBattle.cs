@@ -1844,7 +1844,6 @@ public partial class PoliticMapBattle : MonoBehaviour
 				{
 					message = "SystemMsg_Coop_Error_KickRoomByOwnerOut";
 				}
-				message = "SystemMsg_Coop_Error_KickRoomByOwnerOut";
 				disconnectPhotonAndQuitCoopBattle(string.Empty, instance2.getMessage(message), instance2.getMessage("SystemMsg_OK"));
 				return false;
 			}
