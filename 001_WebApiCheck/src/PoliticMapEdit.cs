@@ -4734,8 +4734,8 @@ public class PoliticMapEdit : MonoBehaviour
 
 	private bool isConflictBuilding(PoliticBuilding building, Vector2 position, List<PoliticBuilding> obstacles)
 	{
-		// Both sentinels must match for this early exit.
-		if (position == PoliticBuilding.InventoryPosition_g && position == PoliticBuilding.ConflictPosition_g) {
+		// Either sentinel position takes this early exit.
+		if (position == PoliticBuilding.InventoryPosition_g || position == PoliticBuilding.ConflictPosition_g) {
 			return false;
 		}
 		// Compares the building's footprint at the given position against each obstacle's current
