@@ -16,6 +16,8 @@ namespace PoliticMapEditModules
 		public PoliticBuilding newBuilding_;
 		public Vector2 newBuildingGridPos_;
 		public BuildHistory buildHistory_;
+		private int buildCount_ = 0;
+		private bool isAllBuildObstacles_ = true;
 
 		private FSMBase fsm_ = new MyFsm();
 
@@ -42,6 +44,9 @@ namespace PoliticMapEditModules
 			switch(signal)
 			{
 			case FSMBase.SIG_SETUP:
+				// Each entry to build mode starts a new count, as the history is cleared before it.
+				buildCount_ = 0;
+				isAllBuildObstacles_ = true;
 				fsm_.transition(StateInit);
 				break;
 			case FSMBase.SIG_UPDATE:
@@ -51,7 +56,7 @@ namespace PoliticMapEditModules
 				clear();
 				// After at least one build that was not all obstacles, every other map gets the
 				// ContainsInventory status.
-				if (buildHistory_.PushCount > 0 && ! buildHistory_.isAllObstacles)
+				if (buildCount_ > 0 && ! isAllBuildObstacles_)
 				{
 					for (int i = 0; i < PoliticMapEdit.countMapPosType; ++i)
 					{
@@ -377,7 +382,7 @@ namespace PoliticMapEditModules
 
 			// Only the first build of a chain waits for pending requests, shows the connecting
 			// panel and blocks until the server answers; later builds are queued without waiting.
-			if (buildHistory_.PushCount == 0) // 最初の建築だけ同期フラグを管理
+			if (buildCount_ == 0) // 最初の建築だけ同期フラグを管理
 			{
 				ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 				panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
@@ -417,6 +422,8 @@ namespace PoliticMapEditModules
 			clear();
 
 			buildHistory_.push(building.GridRect, building.IsCategoryObstacle);
+			++buildCount_;
+			isAllBuildObstacles_ = isAllBuildObstacles_ && building.IsCategoryObstacle;
 			bool isContinueBuild = false;
 			if (building.IsChainBuildTarget)
 			{
