@@ -172,9 +172,11 @@ namespace PoliticMapEditModules {
 				if ( insertEventParam.isPlaying == false ) {
 					mng.skipEventCheck( InsertEventManager.EventType.Login );
 					// This second Login play ("upgrade") calls finishInit itself when it
-					// completes, while the code below also reaches finishInit.
+					// completes, unless the code below has already reached finishInit.
 					mng.play( InsertEventManager.EventType.Login, "upgrade", ( int groupId ) => {
-						finishInit();
+						if ( isEndInit_ == false ) {
+							finishInit();
+						}
 					} );
 				}
 			}
@@ -462,7 +464,9 @@ namespace PoliticMapEditModules {
 			}
 			
 			// Reached on every path that does not return early through a yield break.
-			finishInit();
+			if ( isEndInit_ == false ) {
+				finishInit();
+			}
 		}
 
 		// 限定品の購入可能数と購入可能終了を更新する
