@@ -337,7 +337,7 @@ public class GroupFocus
 	{
 		var cursor = PoliticMap.Instance.BuildingCursor;
 		cursor.CursorStyle = PoliticBuildingCursor.CursorStyleEnum.Ghost;
-		cursor.setSize(gridSize_ * 5f);
+		cursor.setSize(gridSize_);
 		ghostCursor_.show(MainBuilding);
 	}
 	
