@@ -379,7 +379,7 @@ public class PoliticMapLoader : MonoBehaviour {
 		// The id is stored so loadFromLastReplayMap can load the same replay again.
 		lastReplayId_ = id;
 		onFadeOutStart += HudMain.Instance.Battle.onFadeInFinish;
-		StartCoroutine(fadeInOut(makeClearMapAnd(onFadeInEnd), _loadFromReplayMap(id), onFadeOutStart, true));
+		StartCoroutine(fadeInOut(makeClearMapAnd(onFadeInEnd), _loadFromReplayMap(id), onFadeOutStart, false));
 	}
 
 	public void recoveryAndLoadFromPlayer(string userId, System.Action onFadeInEnd, System.Action onFadeOutStart, PoliticMap.MapMode mapMode) {
