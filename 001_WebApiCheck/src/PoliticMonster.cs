@@ -2772,9 +2772,9 @@ public class PoliticMonster : PoliticCharacter, IPoliticTarget
 				}
 			}
 			
-			// This condition is grouped as (point not null and range mismatch) or dead or no
-			// watcher, so a null PurposeTargetPoint throws on IsDead.
-			if ((brain_.PurposeTargetPoint != null) && (((byte) brain_.PurposeTargetPoint.Range & (byte) AttackRange) == 0) 
+			// A missing point, a range mismatch, a dead point or no watcher sends the unit back
+			// to idling.
+			if ((brain_.PurposeTargetPoint == null) || (((byte) brain_.PurposeTargetPoint.Range & (byte) AttackRange) == 0) 
 				|| brain_.PurposeTargetPoint.IsDead || brain_.targetPointWatcher_.TargetPoint == null)
 			{
 				// 攻撃目標がもうない場合は，モンスターを再考させる
@@ -2819,7 +2819,7 @@ public class PoliticMonster : PoliticCharacter, IPoliticTarget
 				attackIntervalCounter_ = ope_.FrameCount + (int)( attackInterval_ / damageParameter_.base_.getBufRate(BuffCategory.ATK_SP) );
 				hitTimingCounter_ = ope_.FrameCount + (int)( hitTiming_ / damageParameter_.base_.getBufRate(BuffCategory.ATK_SP) );
 				
-				if ((brain_.PurposeTargetPoint != null) && (((byte) brain_.PurposeTargetPoint.Range & (byte) AttackRange) == 0) 
+				if ((brain_.PurposeTargetPoint == null) || (((byte) brain_.PurposeTargetPoint.Range & (byte) AttackRange) == 0) 
 					|| brain_.PurposeTargetPoint.IsDead || brain_.targetPointWatcher_.TargetPoint == null)
 				{
 					// 攻撃目標がもうない場合は，モンスターを再考させる
@@ -4958,7 +4958,7 @@ public class PoliticMonster : PoliticCharacter, IPoliticTarget
         get { return isHPGaugeRender_; }
         set {
         	if (HasHPGauge) {
-        		hpgauge_.gameObject.SetActive(true);
+        		hpgauge_.gameObject.SetActive(value);
         	}
         	isHPGaugeRender_ = value;
         }
@@ -4994,7 +4994,7 @@ public class PoliticMonster : PoliticCharacter, IPoliticTarget
         hpgauge_.setCoopTeam(side_, pmap.Battle.BattleHud.getCoopPlayerId(this.summonUserId_));
 
         Vector3 position = transform.position;
-        hpgauge_.transform.position.Set(position.x, position.y + hpGaugeOffsetY_g, position.z); // y位置だけ変更（他はいらないはず）.
+        hpgauge_.transform.position = new Vector3(position.x, position.y + hpGaugeOffsetY_g, position.z); // y位置だけ変更（他はいらないはず）.
 
         hpgauge_.resetDispFlag();
         hpgauge_.IsHero = false;
