@@ -39,11 +39,11 @@ public class PoliticMonsterFinder
     private static int compHpAsc(PoliticMonster lhsMonster, PoliticTargetPoint lhsTargetPoint, float lhsSqrDistance,
                                  PoliticMonster rhsMonster, PoliticTargetPoint rhsTargetPoint, float rhsSqrDistance)
     {
-        // Lower HP sorts first; the difference is narrowed to int only after the zero test, so
+        // Lower HP sorts first; only the sign of the difference is returned after the zero test, so
         // equal HP always falls through to distance.
         var cmp = (lhsTargetPoint.HpL - rhsTargetPoint.HpL);
 
-        if (cmp != 0) return (int)cmp;
+        if (cmp != 0) return cmp < 0 ? -1 : 1;
 
         //hpが同じならDistanceで比較
         return compDistanceAsc(lhsMonster, lhsTargetPoint, lhsSqrDistance, rhsMonster, rhsTargetPoint, rhsSqrDistance);
