@@ -3134,6 +3134,7 @@ public class PoliticMonsterManager : MonoBehaviour
         {
             free(tutorial_[i]);
         }
+        tutorial_.Clear();
         offense_.Clear();
         defense_.Clear();
         requestBoard_.clear();
@@ -3590,9 +3591,9 @@ public class PoliticMonsterManager : MonoBehaviour
                     var tapActs = getTapDictionaryOf(body.SideType);
                     if (tapActs != null && tapActs.ContainsKey(body.summonUserId_) && tapActs[body.summonUserId_].ContainsKey(monsterId))
                     {
-                        // slotId is used as an index here without a range check. A negative or too
-                        // large slotId throws when a tap skill is active for this unit.
-                        if (tapActs[body.summonUserId_][monsterId].isAllDefeated(defeatOwnSlots_[slotId]))
+                        // slotId is used as an index here only when it lies within the slot range.
+                        if (0 <= slotId && slotId < defeatOwnSlots_.Length
+                            && tapActs[body.summonUserId_][monsterId].isAllDefeated(defeatOwnSlots_[slotId]))
                         {
                             if ( body.monsterId_ == "chr1_274") { BattleShare.Map.BuildingManager.resetAdditionalCannonWait(); }
                         }
