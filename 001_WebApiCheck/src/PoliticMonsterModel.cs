@@ -225,7 +225,7 @@ public class PoliticMonsterModel : PoliticMonster
 		}
 
 		unionAlias = monsterUnion_.union.common;
-		subActionAlias = unionAlias.action;
+		subActionAlias = (unionAlias != null) ? unionAlias.action : null;
 
 		// Both FSMs are handed to the union so its action handlers drive the same state machines
 		// as this model.
@@ -1130,7 +1130,7 @@ public class PoliticMonsterModel : PoliticMonster
 			var isRotationMotion = animationController_.PlayingAnimation.Contains(motionName.rotation_);
 			if (isDragon && isRotationMotion)
 			{
-				rotateCenter_ = this.Position;
+				Position = rotateCenter_;
 			}
 
 			var isDrone = monsterMgr_.isDroneNow(this.summonUserId_) && brain_.IsNoticeGuide();
@@ -3227,7 +3227,7 @@ public class PoliticMonsterModel : PoliticMonster
 		hpgauge_.setCoopTeam(side_, map.Battle.BattleHud.getCoopPlayerId(summonUserId_));
 		
 		var pos = transform.position;
-		hpgauge_.transform.position.Set(pos.x, pos.y + 225f, pos.z);
+		hpgauge_.transform.position = new Vector3(pos.x, pos.y + 225f, pos.z);
 		hpgauge_.resetDispFlag();
 		hpgauge_.isAlwaysDisp = true;
 		hpgauge_.IsHero = true;
