@@ -578,7 +578,7 @@ public class PoliticMonsterTargetNode : PoliticTargetPoint, IPoliticTarget
     {
         if (true == isRaidBossDamage)
         {
-            if ((coreBoss_ != null) || (IsTransmitDamage_))
+            if ((coreBoss_ != null) && (IsTransmitDamage_))
             {
                 coreBoss_.addDamageL(damage);
                 addPhotonBossDamage(damage);
@@ -594,7 +594,7 @@ public class PoliticMonsterTargetNode : PoliticTargetPoint, IPoliticTarget
 
     public long addPartDamageL(int damage, ref Vector3 origin, float power)
     {
-        if (coreBoss_ != null || IsTransmitDamage_)
+        if (coreBoss_ != null && IsTransmitDamage_)
         {
             coreBoss_.addDamageL(damage);
             addPhotonBossDamage(damage);
@@ -720,7 +720,7 @@ public class PoliticMonsterTargetNode : PoliticTargetPoint, IPoliticTarget
         float elementBoneRatio = 1.0f;
         // The boss's extra rate applies when any bit of the attacker's target category matches;
         // the weak rate applies only while weak, e.g. 1.5 × 2.0 = 3.0.
-        if ((attacker.base_.attackTarget_ & this.coreBoss_.extraDamageCategory_) != 0)
+        if (this.coreBoss_ != null && (attacker.base_.attackTarget_ & this.coreBoss_.extraDamageCategory_) != 0)
         {
             elementBoneRatio = this.coreBoss_.extraDamageRate_;
         }
