@@ -138,6 +138,7 @@ public class PoliticMonsterUnion_Dragon : PoliticMonsterUnionBase, IMonsterUnion
                         if (this.common.body_.isHealable() && this.common.brain_.PurposeTargetPoint.IsHpFull)
                         {// チャンスが終わったら、、
                             this.common.fsm_.transition(this.common.body_.stateIdlingFunc_);
+                            break;
                         }
 
                         this.common.body_.nextRotate_ = this.common.body_.LookRotate_(this.common.brain_.PurposeTargetPoint.WorldPosition);
@@ -226,6 +227,7 @@ public class PoliticMonsterUnion_Dragon : PoliticMonsterUnionBase, IMonsterUnion
                         if (this.common.body_.isHealable() && this.common.brain_.PurposeTargetPoint.IsHpFull)
                         {// チャンスが終わったら、、
                             this.common.fsm_.transition(this.common.body_.stateIdlingFunc_);
+                            break;
                         }
 
                         this.common.body_.nextRotate_ = common.body_.LookRotate_(common.brain_.PurposeTargetPoint.WorldPosition);
