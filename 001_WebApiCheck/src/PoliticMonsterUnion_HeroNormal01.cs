@@ -292,7 +292,7 @@ public class PoliticMonsterUnion_HeroNormal01 : PoliticMonsterUnionBase, IMonste
 			//! タゲ当たり判定不正対策のため(距離がない状態で攻撃)
 			//! 	連続した攻撃終了後に岩やブロックなどの攻撃した場合が想定される
 			//! 以上なら どっか行け
-			if(common.brain_.PurposeTargetPoint != null && (common.brain_.PurposeTargetPoint.Range & common.body_.AttackRange) == 0 || (common.brain_.PurposeTargetPoint.IsDead || common.brain_.targetPointWatcher_.TargetPoint == null))
+			if(common.brain_.PurposeTargetPoint != null && (common.brain_.PurposeTargetPoint.Range & common.body_.AttackRange) == 0 || (common.brain_.PurposeTargetPoint == null || common.brain_.PurposeTargetPoint.IsDead || common.brain_.targetPointWatcher_.TargetPoint == null))
 			{
 			    	// 移動からだと、接触判定と攻撃判定がずれて急に止まることがあるため待ちを追加
 			    	if (common.body_.getNowPtn() == PoliticMonsterUnionCommon.PatternEnum.PE_ATTACK && !common.body_.AnimationController.isMotionEnd)
@@ -628,7 +628,7 @@ public class PoliticMonsterUnion_HeroNormal01 : PoliticMonsterUnionBase, IMonste
 			//! タゲ当たり判定不正対策のため(距離がない状態で攻撃)
 			//! 	連続した攻撃終了後に岩やブロックなどの攻撃した場合が想定される
 			//! 以上なら どっか行け
-			if(common.brain_.PurposeTargetPoint != null && (common.brain_.PurposeTargetPoint.Range & common.body_.AttackRange) == 0 || (common.brain_.PurposeTargetPoint.IsDead || common.brain_.targetPointWatcher_.TargetPoint == null))
+			if(common.brain_.PurposeTargetPoint != null && (common.brain_.PurposeTargetPoint.Range & common.body_.AttackRange) == 0 || (common.brain_.PurposeTargetPoint == null || common.brain_.PurposeTargetPoint.IsDead || common.brain_.targetPointWatcher_.TargetPoint == null))
 			{
 				// 移動からだと、接触判定と攻撃判定がずれて急に止まることがあるため待ちを追加
 				if (common.body_.getNowPtn() == PoliticMonsterUnionCommon.PatternEnum.PE_ATTACK && !common.body_.AnimationController.isMotionEnd)
