@@ -227,10 +227,11 @@ public class PoliticMonsterUnion_HeroNormal02 : PoliticMonsterUnionBase, IMonste
 					common.body_.attackIntervalCounter_ = common.body_.ope_.FrameCount + (int)(common.body_.attackInterval_ * common.body_.DamageParameter.accelParam_.attackWait_ / common.body_.DamageParameter.base_.getBufRate (BuffCategory.ATK_SP));
 					common.body_.hitTimingCounter_ = common.body_.ope_.FrameCount + (int)(common.body_.hitTiming_ / common.body_.DamageParameter.base_.getBufRate (BuffCategory.ATK_SP));
 
-					// This transition does not break, so rotation and the skill motion still run
+					// This transition breaks, so rotation and the skill motion do not run
 					// in the same frame.
 					if (common.body_.isHealable() == true && common.brain_.PurposeTargetPoint.IsHpFull == true) {
 						common.fsm_.transition(common.body_.stateIdlingFunc_);
+						break;
 					}
 
 					common.body_.nextRotate_ = common.body_.LookRotate_(common.brain_.PurposeTargetPoint.WorldPosition);
