@@ -137,12 +137,12 @@ public class PoliticPathFinder : PoliticPathFinderBase {
 						//Rはするが表面的なところしたとって処理しない。
 						int jointNum = building.Joint.JointCount;
 						if (jointNum > 2) {
-							// Walls with more than two joints cost wallCostRate times more; the
-							// byte cast wraps values above 255.
+							// Walls with more than two joints cost wallCostRate times more; values
+							// above 255 are held at 255.
 							cost *= wallCostRate;
 						}
 
-						originalGrid_ [i, j] = (byte)cost;
+						originalGrid_ [i, j] = (byte)Mathf.Min(cost, 255f);
 					} else {//modeMarginにする。もう一回処理するようになってる
 						originalGrid_ [i, j] = 1;
 					}
