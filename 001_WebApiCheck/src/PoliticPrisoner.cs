@@ -880,7 +880,7 @@ public class PoliticPrisoner : PoliticCharacter
 							= (distance+OBJECT_HEIGHT) / 2f / distance;
 						
 						landingPoint_ = direction * scale + last;
-						distanceToLandingPoint_ = (landingPoint_ - Position).magnitude;
+						distanceToLandingPoint_ = (landingPoint_ - new Vector3(Position.x, 0f, Position.z)).magnitude;
 						break;
 					}
 					
