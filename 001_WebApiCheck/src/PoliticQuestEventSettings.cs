@@ -110,6 +110,7 @@ public class PoliticQuestEventSettings
             PlayerPrefs.SetInt(pair.Key, pair.Value ? 1 : 0);
         }
         PlayerPrefs.Save();
+        collectCompleteFlag();
     }
 
     /**
