@@ -91,10 +91,11 @@ public class PoliticSettingWindow : HudScenePrefab
 				PoliticBuilding building = repair_.targets_[i];
 				PoliticMoney cost = building.Trap.CostForRepair;
 				if( repair_.costType_ != cost.moneyType_ ){
-					// If any used trap's repair cost is not gold, the whole start coroutine ends
-					// here, so the later rows, the deck load and the back-key action are never set
-					// up.
-					yield break;
+					// If any used trap's repair cost is not gold, the costs cannot be summed, so
+					// the row is built disabled with cost 0.
+					canRepair = false;
+					total = 0;
+					break;
 				}
 				total += cost.amount_;
 			}
@@ -116,9 +117,11 @@ public class PoliticSettingWindow : HudScenePrefab
 				PoliticBuilding building = reload_.targets_[i];
 				PoliticMoney cost = building.Cannon.getBulletReloadCost();
 				if( reload_.costType_ != cost.moneyType_ ){
-					// Same rule as for traps: one reload cost in a currency other than gold ends
-					// the whole start coroutine here.
-					yield break;
+					// Same rule as for traps: one reload cost in a currency other than gold builds
+					// the row disabled with cost 0.
+					canReload = false;
+					total = 0;
+					break;
 				}
 				total += cost.amount_;
 			}
