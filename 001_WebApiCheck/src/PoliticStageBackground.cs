@@ -225,7 +225,7 @@ public class PoliticStageBackground : MonoBehaviour
 				// the frame index can pick the matching shadow mask.
 				this.animationState_.speed = 0f;
 				this.animationState_.time = 0f;
-				Transform transform3 = transform2.transform.FindChild(this.shieldAnimatorName_g);
+				Transform transform3 = this.shadowModel_.transform.FindChild(this.shieldAnimatorName_g);
 				if (null != transform3)
 				{
 					this.shieldAnimator_ = transform3.GetComponent<Animator>();
