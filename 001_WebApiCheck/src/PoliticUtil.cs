@@ -32,7 +32,7 @@ public static class PoliticUtil
     public static Vector2 getDir4(Vector2 v, Vector2 defaultV)
     {
         float sm = Mathf.Abs(v.y) - Mathf.Abs(v.x);
-        if (0f >= sm) return new Vector2(Mathf.Sign(v.x), 0f);
+        if (0f > sm || (0f == sm && 0f != v.x)) return new Vector2(Mathf.Sign(v.x), 0f);
         if (0f < sm) return new Vector2(0f, Mathf.Sign(v.y));
         return defaultV;
     }
