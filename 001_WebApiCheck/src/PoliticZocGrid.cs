@@ -59,9 +59,9 @@ public class PoliticZocGrid : PoliticGrid<PoliticZocGrid.CellType>
 
     public bool hasZoc(Rect gridRect)
     {
-        for (int y = (int)gridRect.y, maxY = (int)gridRect.height; y < maxY; ++y)
+        for (int y = (int)gridRect.y, maxY = (int)gridRect.yMax; y < maxY; ++y)
         {
-            for (int x = (int)gridRect.x, maxX = (int)gridRect.width; x < maxX; ++x)
+            for (int x = (int)gridRect.x, maxX = (int)gridRect.xMax; x < maxX; ++x)
             {
                 if (get(x, y, PoliticZocGrid.CellType.Zoc) != PoliticZocGrid.CellType.None)
                     return true;
@@ -148,7 +148,8 @@ public class PoliticZocGrid : PoliticGrid<PoliticZocGrid.CellType>
                 if (false == isInside(xx, yy)) continue;
 
                 //ZOCを構築
-                cells_[yy, xx] = PoliticZocGrid.CellType.Zoc;
+                if (PoliticZocGrid.CellType.Building != cells_[yy, xx])
+                    cells_[yy, xx] = PoliticZocGrid.CellType.Zoc;
             }
         }
 
