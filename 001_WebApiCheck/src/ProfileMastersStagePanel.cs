@@ -28,15 +28,15 @@ public class ProfileMastersStagePanel : MonoBehaviour
 		totalMasterCrownTitle_.Text			= console.getMessage("SystemMsg_Mypage_TotalCrown");
 
 		var lastRank = mastersStageHA.getInt("last_rank");
-		// A last rank of 0 shows "----"; highest_rank gets no such check and is always formatted
-		// as an ordinal.
+		// A last rank of 0 shows "----"; highest_rank gets the same check.
 		if(0 != lastRank) {
 			lastRankNum_.Text = StringUtil.LocalOrdinalNumString(lastRank, "SystemMsg_Rank", string.Empty);
 		}
 		else {
 			lastRankNum_.Text = "----";
 		}
-		highestRankNum_.Text	= StringUtil.LocalOrdinalNumString(mastersStageHA.getInt("highest_rank"), "SystemMsg_Rank", string.Empty);
+		var highestRank = mastersStageHA.getInt("highest_rank");
+		highestRankNum_.Text	= (0 != highestRank) ? StringUtil.LocalOrdinalNumString(highestRank, "SystemMsg_Rank", string.Empty) : "----";
 
 		totalMasterCrownNum_.Text = StringUtil.ToSeparatorString(mastersStageHA.getInt("master_crown_total"));
 
