@@ -63,7 +63,7 @@ public class ProfileMiniAchievementPanel : MonoBehaviour
 		}
 
 		// アチーブメント達成情報全体の枠サイズ
-		bg_.SetSize(bg_.width, sizeAddAchieveItem + (achieveCount/2) * sizeInitial);
+		bg_.SetSize(bg_.width, sizeAddAchieveItem + ((achieveCount+1)/2) * sizeInitial);
 	}
 
 	public void SetActive(bool isActive)
