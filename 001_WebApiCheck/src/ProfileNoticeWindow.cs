@@ -30,7 +30,7 @@ public class ProfileNoticeWindow : HudScenePrefab
     private int guildId_;
     
     // ギルドIDを送る調整一覧のインデックス
-    private static readonly List<int> sendGuildIdIndexes_g = new List<int>();
+    private static readonly List<int> sendGuildIdIndexes_g = new List<int>() { 3, 4 };
 
     /// <summary>ラジオボタンとして表示するメッセージ</summary>
     private static readonly string[] radioNames_g = new string[]{
@@ -165,8 +165,8 @@ public class ProfileNoticeWindow : HudScenePrefab
             Singleton<MessageTableAccessor>.Instance;
 
         string body = string.Empty;
-        // sendGuildIdIndexes_g is never filled here, so isGuild stays false and the user ID is
-        // always sent.
+        // Reasons listed in sendGuildIdIndexes_g send the guild ID; all others send the user
+        // ID.
         bool isGuild = sendGuildIdIndexes_g.Contains(selectIndex_);
         body = StringUtil.format(
             msgTable.getMessage("WindowMsg_229_Body"), userId_, msgTable.getMessage(radioNames_g[selectIndex_]));
