@@ -103,7 +103,7 @@ public class PvPClassChangePage : MonoBehaviour
 		ParameterTable.Array drops = pcTable.getDrop(nowClass);
 		int drop = 0;
 		int maxDrop = 0;
-		for (int i = 0; i < drops.Count; ++i)
+		for (int i = 0; drops != null && i < drops.Count; ++i)
 		{
 			if (int.TryParse(drops[i].ToString(), out drop))
 			{
