@@ -361,10 +361,12 @@ public class QuestAreaDataHolder
                     case "daily":
                         long leftTimeBySec = timeNow % dayBySec;
                         long yesterdayBySec2 = timeNow - leftTimeBySec;
-                        // The daily repeat times are not stored, so a refresh will add the -1
-                        // defaults from init unless they are set elsewhere.
-                        startTime_ = yesterdayBySec2 + table.getRepeatStartTimeSec(key);
-                        endTime_ = yesterdayBySec2 + table.getRepeatEndTimeSec(key);
+                        // The daily repeat times are stored so that a refresh can recompute the
+                        // window for the current day.
+                        repeatStartTimeSec_ = table.getRepeatStartTimeSec(key);
+                        repeatEndTimeSec_ = table.getRepeatEndTimeSec(key);
+                        startTime_ = yesterdayBySec2 + repeatStartTimeSec_;
+                        endTime_ = yesterdayBySec2 + repeatEndTimeSec_;
                         timeType_ = repeatTimeType.Daily;
                         break;
                 }
@@ -376,11 +378,11 @@ public class QuestAreaDataHolder
         {
             long timeNow = ServiceLocator<ClockTimer>.Instance.ServerSec;
             long timeLimit = timeNow + timeFromNow;
-            // When the area ends within the next 3 h, the inner check is true whenever timeFromNow
-            // is positive, so an area whose end has already passed also returns true.
+            // When the area ends within the next 3 h, it counts as open only while its end has
+            // not yet passed.
             if (timeLimit > endTime_)
             {
-                if (timeNow < timeLimit)
+                if (timeNow < endTime_)
                 {
                     return true;
                 }
