@@ -323,9 +323,9 @@ public class QuestSelectCalledRaidListCtrl : QuestSelectExpandListCtrlBase
 					return globalA - globalB;
 				}	
 
-				// resultB - resultA puts IsResult (value 0) ahead of value 1, e.g. 1 - 0 = 1 sorts
+				// resultA - resultB puts IsResult (value 0) ahead of value 1, e.g. 1 - 0 = 1 sorts
 				// a non-result after a result.
-				return resultB - resultA;
+				return resultA - resultB;
 			}
 		});
 
