@@ -184,11 +184,11 @@ public class QuestSelectCoopMonsterItem
 		SkillTableAccessor skillTa = Singleton<SkillTableAccessor>.Instance;
 		StringSaver ss = Singleton<StringSaver>.Instance;
 
-		// Only the first skill is shown; an empty lookup leaves the panel in whatever state it was
-		// in before.
+		// Only the first skill is shown; an empty lookup hides the panel.
 		string skillId = ss.find( status.Skills[0].skillId__ );
 		if( string.IsNullOrEmpty( skillId ) )
 		{
+			skillPanel_.gameObject.SetActive( false );
 			return;
 		}
 
