@@ -191,9 +191,9 @@ public class QuestSelectDataHolder
 				}
 
 				int categoryId = areaData.CategoryId;
-				// A category of -1 (the AreaData default) means the area stands alone; zero or
-				// more puts it into a group keyed by that category id.
-				if(categoryId >= 0)
+				// A category of zero or less (the AreaData default is -1) means the area stands
+				// alone; a positive one puts it into a group keyed by that category id.
+				if(areaData.hasCategoryId())
 				{
 					AreaGroupData areaGroup = null;
 					if(areaIdToAreaGroupDict.ContainsKey(categoryId))
@@ -1090,8 +1090,7 @@ public class QuestSelectDataHolder
 
 		public bool hasCategoryId()
 		{
-			// Zero counts as no category here, though setAreaDataList groups any category of zero
-			// or more.
+			// Zero counts as no category here, as it does in setAreaDataList.
 			return 0 < CategoryId;
 		}
 
