@@ -45,6 +45,7 @@ public class QuestSelectEventDeckView : MonoBehaviour
 	private List< monsterIcon >          icons_;
 	public const float scaleTime_ = 0.1f;
 	private int                          androidBackKeyActionId_;
+	private Transform                    maskParent_;
 	
 	protected virtual void setupText()
 	{
@@ -253,7 +254,10 @@ public class QuestSelectEventDeckView : MonoBehaviour
 		float cameraSize = Camera.main.orthographicSize * 2f;
 		mask_.SetSize( cameraSize * Camera.main.aspect, cameraSize );
 		// マスクの親
-		Transform maskParent = mask_.gameObject.transform.parent;
+		if( null != mask_.gameObject.transform.parent )
+		{
+			maskParent_ = mask_.gameObject.transform.parent;
+		}
 		mask_.gameObject.transform.parent = null;
 		
 		transform.localScale = start * Vector3.one;
@@ -271,7 +275,7 @@ public class QuestSelectEventDeckView : MonoBehaviour
 		transform.localScale = end * Vector3.one;
 		
 		// マスクを復元
-		mask_.gameObject.transform.parent = maskParent;
+		mask_.gameObject.transform.parent = maskParent_;
 		mask_.gameObject.transform.localPosition = Vector3.zero;
 		
 		UIManager.instance.UnlockInput();
