@@ -14,6 +14,7 @@ public class QuestSelectRaidLobbyWrapView : HudScenePrefab {
 	// Field
 	private int bossManageId_;
 	private BattleQuestRaidReadyHud readyHud_;
+	private bool headerPushed_;
 
 	protected override IEnumerator onStart(Hashtable initHash) {
 		var initHa = new HashAccessor(initHash);
@@ -60,14 +61,18 @@ public class QuestSelectRaidLobbyWrapView : HudScenePrefab {
 			onHelp
 		);
 		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction(onBack);
+		headerPushed_ = true;
 	}
 
 	private void onBack() {
 		if (readyHud_ != null) {
 			readyHud_.destroy();
 		}
-		HudMain.Instance.popLayout();
-		HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
+		if (headerPushed_) {
+			headerPushed_ = false;
+			HudMain.Instance.popLayout();
+			HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
+		}
 		// The layout and back-key action are popped in reverse order of how they were pushed in
 		// onStart.
 		onDelete(null);
