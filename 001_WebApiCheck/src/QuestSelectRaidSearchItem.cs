@@ -18,6 +18,8 @@ public class QuestSelectRaidSearchItem : QuestSelectListItemBase
 
 	private bool isLimited_;
 
+	private bool isGlobal_;
+
 	/// <summary>
 	/// A positive EndAt marks the raid as time-limited; gray when it cannot be called takes
 	/// precedence over the limited yellow tint.
@@ -27,6 +29,7 @@ public class QuestSelectRaidSearchItem : QuestSelectListItemBase
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 		endAtTitlePanel_.Text = instance.getMessage("SystemMsg_Residue");
 		isLimited_ = 0L < data.EndAt;
+		isGlobal_ = false;
 		Color cOLOR = ColorTmp.White;
 		if (!data.CanCall)
 		{
@@ -46,13 +49,15 @@ public class QuestSelectRaidSearchItem : QuestSelectListItemBase
 	}
 
 	/// <summary>
-	/// Shared raids get their own panel color and description, and leave isLimited_ as the previous
-	/// setup left it.
+	/// Shared raids get their own panel color and description, and are never treated as
+	/// time-limited.
 	/// </summary>
 	public void setupGlobal(QuestSelectDataHolder.ListItemData data, Action<QuestSelectListItemBase> callback)
 	{
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 		endAtTitlePanel_.Text = instance.getMessage("SystemMsg_Residue");
+		isLimited_ = false;
+		isGlobal_ = true;
 		basePanel_.SetColor(ColorTmp.UnionSelectPanel);
 		choiceBasePanel_.SetColor(ColorTmp.UnionSelectPanel);
 		descText_.gameObject.SetActive(true);
@@ -62,8 +67,7 @@ public class QuestSelectRaidSearchItem : QuestSelectListItemBase
 
 	protected override void setName(string name)
 	{
-		float y = (!isLimited_) ? (-43f) : (-26f);
-		y = -47f;
+		float y = isGlobal_ ? (-47f) : ((!isLimited_) ? (-43f) : (-26f));
 		Vector3 localPosition = nameText_.transform.localPosition;
 		nameText_.transform.localPosition = new Vector3(localPosition.x, y, localPosition.z);
 		base.setName(name);
