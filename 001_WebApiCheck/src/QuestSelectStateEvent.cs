@@ -168,6 +168,8 @@ public class QuestSelectStateEvent : QuestSelectStateBase
                     }else
                     {
                         dataHolder_.PreOpenData.clear();
+                        // 続けて一覧インサートイベントが再生されないようにupdateへ移行
+                        transition( stateUpdate );
                         // QuestSelectManager.cs上でフェードインフェードアウト処理が発生しているためここでフェードインを実行しておく
                         objectHolder_.ViewRoot.fadeIn();
                     }
