@@ -403,10 +403,12 @@ public class QuestSelectStateMenu
 			raidButton_.IsOpen = d.IsOpen;
 			raidButton_.NewIconActive = d.IsNew;
 			
-			// The pulse is only set up while the button is open. A closed raid button keeps
-			// whatever handler was already subscribed.
+			// The pulse is only set up while the button is open. A closed raid button has its
+			// pulse handler removed.
 			if (d.IsOpen) {
 				setRaidButtonFadeAnim();
+			} else {
+				updateAction_ -= raidButton_.fadeAnim;
 			}
 		}
 		
@@ -420,6 +422,8 @@ public class QuestSelectStateMenu
 			// As with raid, the fade is only re-evaluated while coop is open.
 			if (d.IsOpen) {
 				setCoopButtonFadeAnim(d);
+			} else {
+				updateAction_ -= coopButton_.fadeAnim;
 			}
 		}
 	}
@@ -432,8 +436,8 @@ public class QuestSelectStateMenu
 		// The raid button pulses only while at least one raid boss exists. Otherwise the handler
 		// is removed and the color is restored to white.
 		if (0 < HudMain.Instance.Politic.RaidBossCount) {
-			// Delegate += does not deduplicate. Each viewUpdate with bosses present adds another
-			// subscription, and each one advances the fade again per frame.
+			// Delegate += does not deduplicate, so any earlier subscription is removed first.
+			updateAction_ -= raidButton_.fadeAnim;
 			updateAction_ += raidButton_.fadeAnim;
 
 		} else {
@@ -455,6 +459,7 @@ public class QuestSelectStateMenu
 		// excluded. At exactly TimedQuestEndAt the pulse stops.
 		if ((coopData.TimedQuestStartAt <= currentTime) &&
 			(currentTime < coopData.TimedQuestEndAt)) {
+			updateAction_ -= coopButton_.fadeAnim;
 			updateAction_ += coopButton_.fadeAnim;
 
 		} else {
