@@ -198,7 +198,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
                     this.dataHolder_.RaidData.setDataList(dataHa.getHashAccessor("basic"));
                     this.dataHolder_.RaidData.setGlobalDataList(dataHa.getHashAccessor("union"));
                 };
-                this.loadRaidList(loadCallback);
+                this.loadGlobalRaidList(loadCallback);
                 break;
             case Signal.Update:
                 if (this.apiManager_.isWaitingResponse)
@@ -729,7 +729,7 @@ public class QuestSelectStateRaid : QuestSelectStateBase
 
         // The boss id chosen from the global list is used with both global lookups.
         QuestSelectDataHolder.RaidbossData raidbossData =
-            this.dataHolder_.RaidData.getGlobalRaidbossData(this.currentChoiceRaidbossId_, false);
+            this.dataHolder_.RaidData.getGlobalRaidbossData(this.currentChoiceRaidbossId_, true);
 
         QuestSelectDataHolder.GlobalRaidbossData data =
             this.dataHolder_.RaidData.getGlobalRaidbossDataByDifficultyId(this.currentChoiceRaidbossId_, choiceDifficultId);

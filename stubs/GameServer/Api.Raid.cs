@@ -141,6 +141,13 @@ namespace GameServer
             };
         }
 
+        // The raid tab's list while a global raid is held: the same lists, its "union" part read as the global raids.
+        [Call("global_raidboss/get_list")]
+        Dictionary<string, object> globalRaidGetList(Player player, Dictionary<string, object> param)
+        {
+            return raidGetList(player, param);
+        }
+
         // The global raids as the raid list shows them: the damage dealt so far, whether the player has joined, and whether
         // its result waits for the player (ended, joined, its reward not taken).
         Dictionary<string, object> globalRaidList(Player player)
