@@ -148,18 +148,20 @@ public class QuestSelectStateStory : QuestSelectStateBase
 		{
 		case FSMBase.Event.ENTER:
 			
+			var requestAreaId = currentChoiceAreaId_;
 			System.Action<HashAccessor> callback = (stageListHa) =>
 			{
-				// Reads currentChoiceAreaId_ when the response arrives, so a different choice made
-				// during the wait decides which area gets these stages.
-				var areaData = dataHolder_.StoryData.getAreaData(currentChoiceAreaId_);
+				// Stores the stages into the area they were requested for; a response for an area
+				// that is no longer the current choice goes no further.
+				var areaData = dataHolder_.StoryData.getAreaData(requestAreaId);
 
 				areaData.setStageDataList(stageListHa);
+				if (requestAreaId != currentChoiceAreaId_) return;
 
 				var stageDataList = stageListHa.getHash("stages");
 
 				var politicQuestSettings = Singleton<PoliticQuestSettings>.Instance;
-				politicQuestSettings.setAreaId(currentChoiceAreaId_, stageDataList);
+				politicQuestSettings.setAreaId(requestAreaId, stageDataList);
 
 				transition(new FSMBase.State(stateOpenStageSelectMap));
 			};
