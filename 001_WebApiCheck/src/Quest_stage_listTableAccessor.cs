@@ -187,9 +187,9 @@ public class Quest_stage_listTableAccessor : TableAccessorCore
 	{
 		var row = get(key);
 		if ( row == null ){ return 0; }
-		// This cast unboxes straight to int without going through double, so it throws if the JSON
-		// parser boxed the value as double.
-		return (System.Int32)row["bossLv"];
+		// The JSON parser boxes numbers as double, so the value is unboxed as double and then
+		// truncated to int.
+		return (System.Int32)(double)row["bossLv"];
 	}
 
 
