@@ -21,6 +21,7 @@ public class RaidResultSubMenu : MonoBehaviour
 		// A second tap while open closes the menu instead of reopening it for another entry.
 		if(isOpen_)
 		{
+			subMenu_.close();
 			closeSubMenu();
 			return;
 		}
