@@ -298,7 +298,7 @@ public class RankigRoot : HudScenePrefab
 		{
 			nextButton_.gameObject.SetActive(false);
 		}
-		if (rankObjList_.Count == 0)
+		if (rankers.Count == 0)
 		{
 			emptyText_.Text = Singleton<MessageTableAccessor>.Instance.getMessage("SystemMsg_NoEntry_Ranking");
 			return;
