@@ -197,6 +197,7 @@ public class RankingListData
             this.GuildLevel = status.GuildLevel;
             this.Rank = hashAccessor.getInt("rank");
             this.Score = hashAccessor.getInt("score");
+            this.GuildId = this.Id;
         }
         else
         {
