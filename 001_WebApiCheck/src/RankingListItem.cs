@@ -276,6 +276,8 @@ public class RankingListItem : MonoBehaviour
         this.rankBg_.gameObject.SetActive(false);
         this.name_.gameObject.SetActive(false);
         this.rank_.Text = string.Empty;
+        this.data_ = null;
+        this.callback_ = null;
         if (this.emptyText_ != null)
         {
             this.emptyText_.gameObject.SetActive(true);
