@@ -743,7 +743,7 @@ public class RankingRoot : HudScenePrefab {
 			webViewObject_.SetVisibility(false);
 			// The reference is cleared, so setGuildBattleRankingWebView builds a new view the next
 			// time it is needed.
-			GameObject.Destroy(webViewObject_);
+			GameObject.Destroy(webViewObject_.gameObject);
 			webViewObject_ = null;
 		}
 	}
@@ -829,6 +829,7 @@ public class RankingRoot : HudScenePrefab {
 		if (!isOpen)
 		{
 			setNoOpen(isTopRanking, RankingStateMng.RankingCategory.Player);
+			return;
 		}
 		if (!isShowOwn)
 		{
