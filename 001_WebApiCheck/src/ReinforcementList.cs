@@ -928,6 +928,10 @@ public class ReinforcementList : HudScenePrefab
 
 	private void freeList()
 	{
+		if (listItems_ == null)
+		{
+			return;
+		}
 		for (int i = 0; i < listItems_.Count; i++)
 		{
 			listItems_[i].FreeObject();
