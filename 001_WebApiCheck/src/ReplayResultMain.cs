@@ -263,7 +263,7 @@ public class ReplayResultMain : HudScenePrefab
 				this.showButtons.Add( this.homeButton_);
 				this.toGuildBattleButton_.gameObject.SetActive( false);
 				this.itemLabel_.Text					= this.msgTA_.getMessage("GuildBattleMsg_LiveViewResult");
-				this.reward_.Text						= this.msgTA_.getMessage("GuildBattleMsg_LiveViewResult");
+				this.reward_.Text						= this.msgTA_.getMessage("GuildBattleMsg_LiveViewResult2");
 				// In LiveViewPvp the screen goes home by itself after 15 seconds in the Wait
 				// state.
 				this.autoNextTimer_						= ReplayResultMain.autoNextTimeLiveViewPvp;
@@ -453,8 +453,8 @@ public class ReplayResultMain : HudScenePrefab
 		this.goldGauge_.DrawValue			= this.resultDataHA_.getInt( ReplayResultMain.getGoldKey);
 		this.granGauge_.DrawValue			= this.resultDataHA_.getInt( ReplayResultMain.getGranKey);
 
-		// Bonuses stay 0 when there is no "crownReward" entry. Max is computed before the negative
-		// clamp below, so a negative bonus lowers the gauge maximum.
+		// Bonuses stay 0 when there is no "crownReward" entry. A negative bonus counts as 0 for the
+		// gauge maximum, matching the clamp below.
 		if ( this.resultDataHA_.hasKey( "crownReward"))
 		{
 			var	crownReward						= this.resultDataHA_.getHashAccessor( "crownReward");
@@ -463,9 +463,9 @@ public class ReplayResultMain : HudScenePrefab
 			this.bonusGran						= crownReward.getInt( ReplayResultMain.getBonusGran);
 		}
 		
-		this.manaGauge_.Max					= this.resultDataHA_.getInt( ReplayResultMain.getManaKey) + this.bonusMana;
-		this.goldGauge_.Max					= this.resultDataHA_.getInt( ReplayResultMain.getGoldKey) + this.bonusGold;
-		this.granGauge_.Max					= this.resultDataHA_.getInt( ReplayResultMain.getGranKey) + this.bonusGran;
+		this.manaGauge_.Max					= this.resultDataHA_.getInt( ReplayResultMain.getManaKey) + Mathf.Max( 0, this.bonusMana);
+		this.goldGauge_.Max					= this.resultDataHA_.getInt( ReplayResultMain.getGoldKey) + Mathf.Max( 0, this.bonusGold);
+		this.granGauge_.Max					= this.resultDataHA_.getInt( ReplayResultMain.getGranKey) + Mathf.Max( 0, this.bonusGran);
 
 		this.reaveValues_[0]					= this.resultDataHA_.getInt( ReplayResultMain.getManaKey);
 		this.reaveValues_[1]					= this.resultDataHA_.getInt( ReplayResultMain.getGoldKey);
