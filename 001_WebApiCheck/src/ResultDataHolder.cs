@@ -56,8 +56,9 @@ public struct ResultDataHolder
 		//----------------------------
 		// クラウン報酬
 		//----------------------------
-		if (hashAccessor.hasKey("crownReward")) {
-			// The reply only has to contain the key; the value is then read without a null check.
+		if (hashAccessor.hasKey("crownReward") &&
+		    hashAccessor.getHashAccessor("crownReward") != null) {
+			// The reply has to contain the key with a table value before it is read.
 			var crownReward = hashAccessor.getHashAccessor("crownReward");
 
 			CrownRewardGold = crownReward.getInt("gold");
