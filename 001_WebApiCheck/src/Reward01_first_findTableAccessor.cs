@@ -83,7 +83,7 @@ public class Reward01_first_findTableAccessor : TableAccessorCore
 				cacheId[bId].Add(Keys[i]);
 				cacheLv[bId].Add(level);
 			}else{
-				cacheId.Add(bId,new List<string>(){getId(Keys[i])});
+				cacheId.Add(bId,new List<string>(){Keys[i]});
 				cacheLv.Add(bId,new List<int>(){level});
 			}
 		}
