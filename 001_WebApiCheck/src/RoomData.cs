@@ -102,7 +102,7 @@ public class RoomData {
 	public void addUsers (int[] userIdList, string[] userNameList)
 	{
 		// userNameList must be at least as long as userIdList or this throws; ids already present
-		// keep their old name.
+		// keep their old name unless it is still the placeholder.
 		for (int i = 0; i < userIdList.Length; i++) {
 			int userId = userIdList [i];
 			string userName = userNameList [i];
@@ -228,9 +228,11 @@ public class RoomData {
 	/// <param name="name">User name.</param>
 	protected void addUser (int userId, string name)
 	{
-		// A duplicate id is ignored; the first name registered wins until the user is removed.
+		// A duplicate id is ignored unless it holds the placeholder name; otherwise the first name registered wins until the user is removed.
 		if (!UserDataDict.ContainsKey (userId)) {
 			UserDataDict.Add (userId, name);
+		} else if (UserDataDict [userId] == UnknownUserName) {
+			UserDataDict [userId] = name;
 		}
 	}
 	
