@@ -87,7 +87,7 @@ public class SceneManager : MonoBehaviour
 	/// </summary>
 	public void pushScenePrefab_invisiblePrev( GameObject original, Hashtable initTable = null, PrefabStartCallback startCall = null, PrefabEndCallback endCall = null )
 	{	
-		StartCoroutine( _pushScenePrefab(PrevSceneVisibilityType.AfterInvisible, original, initTable , startCall , endCall ) );
+		StartCoroutine( _pushScenePrefab(PrevSceneVisibilityType.BeforeInvisible, original, initTable , startCall , endCall ) );
 	}
 
 	/// <summary>
@@ -213,10 +213,16 @@ public class SceneManager : MonoBehaviour
 
 		var root = prefab.GetComponent<ScenePrefab>();
 
-		// A missing ScenePrefab component also returns, but after input was locked and the object
-		// instantiated, so input stays locked.
+		// A missing ScenePrefab component also returns, after releasing input and destroying the
+		// instantiated object (an object pushed as placed in the scene is left alone).
 		if ( null == root )
 		{
+			if ( isAddUI )
+			{
+				Destroy( prefab );
+			}
+			UIManager.instance.UnlockInput();
+			politicInput.InputEnable = true;
 			yield break;
 		}
 
