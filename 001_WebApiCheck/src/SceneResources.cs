@@ -235,11 +235,6 @@ public class SceneResources : MonoBehaviour
 			return;
 		}
 
-		if (null == localAsset_)
-		{
-			localAsset_ = getLocalAssetCache();
-		}
-
 		int assetFileLength = assetFileName_.Length;
 		int languageAssetLength = (null == languageAssetFileName_) ? 0 : languageAssetFileName_.Length;
 		string[] assetNameTable = new string[assetFileLength + languageAssetLength];
@@ -276,6 +271,11 @@ public class SceneResources : MonoBehaviour
 			voiceAssetNameTable.CopyTo(assetFileName_g, assetFileLength);
 		}
 
+		if (null == localAsset_)
+		{
+			localAsset_ = getLocalAssetCache();
+		}
+
 		gameObject.SetActive(true);
 		// A reused local asset runs the callback at once and skips loading and caching.
 		if (null == localAsset_)
@@ -291,9 +291,10 @@ public class SceneResources : MonoBehaviour
 		}
 
 		// The callback runs before the asset is cached.
-		localAsset_.load(assetGroupName_, assetFileName_g, delegate {
+		ResidentAsset loadingAsset = localAsset_;
+		loadingAsset.load(assetGroupName_, assetFileName_g, delegate {
 			callback();
-			addLocalAssetCache(localAsset_);
+			addLocalAssetCache(loadingAsset);
 		});
 	}
 
@@ -355,10 +356,10 @@ public class SceneResources : MonoBehaviour
 		}
 
 		// Only a new cache entry is moved under ServiceLocatorRoot and kept across scene loads.
-		DontDestroyOnLoad(localAsset_.gameObject);
+		DontDestroyOnLoad(cache.gameObject);
 		cache.transform.parent = ServiceLocator<ServiceLocatorRoot>.Instance.transform;
 		cache.gameObject.name = cacheKey + "Assets";
-		localAssetCache_.Add(cacheKey, localAsset_);
+		localAssetCache_.Add(cacheKey, cache);
 	}
 
 	private void releaseLocalAsset()
