@@ -144,7 +144,7 @@ public class ScoreObject : MonoBehaviour
 						mainBg_.Color = winBgColor_;
 						if(transParentBG_ != null)
 						{ 
-							transParentBG_.gameObject.SetActive(false);
+							transParentBG_.gameObject.SetActive(true);
 						}
 						banner_.PlayAnim("win");
 						message += data.resultRatio_.ToString();
