@@ -160,6 +160,7 @@ public static class StanderdLibrary {
 				yield return null; 
 			}
 			result = www.text;
+			www.Dispose();
 		}
 		else
 		{
@@ -176,6 +177,12 @@ public static class StanderdLibrary {
 				while(www.progress < 1)
 				{
 					yield return null; 
+				}
+				if(!string.IsNullOrEmpty(www.error))
+				{
+					Debug.LogError("error: load failed:" + filePath + " " + www.error);
+					Debug.Break();
+					yield break;
 				}
 				result = www.text;
 			}
