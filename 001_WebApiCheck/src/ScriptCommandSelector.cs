@@ -40,14 +40,14 @@ public class ScriptCommandSelector : MonoBehaviour {
 	//----------------------------------------------------------------------------------------------------
 	void Awake() {
 		//! タイトルノードを探す
+		buttonPrefab_ = SceneResources.load<GameObject>(bundleName_g, "selectButton");
+		
 		Transform titleNode = transform.FindChild(titleTextNodeName_g);
 		if(null == titleNode) {
 			return;
 		}
 		title_ = titleNode.gameObject.GetComponent<SpriteText>();
 		title_.gameObject.SetActive(false);
-		
-		buttonPrefab_ = SceneResources.load<GameObject>(bundleName_g, "selectButton");
 	}
 	
 	//! 表示開始
@@ -71,7 +71,7 @@ public class ScriptCommandSelector : MonoBehaviour {
 	//! 表示終わり
 	public void close() {
 		foreach(UIButton button in buttonList_) {
-			Destroy(button.gameObject);
+			Destroy(button.transform.parent.gameObject);
 		}
 		
 		//! タイトル
@@ -159,7 +159,7 @@ public class ScriptCommandSelector : MonoBehaviour {
 		float offset = (marginWidth + totalWidth) * 0.5f;
 		float startX = -offset + (buttonWidth*0.5f); //ｘ
 		
-		float buttonX = transform.localPosition.x + startX;
+		float buttonX = startX;
 		
 		//! ボタンの位置を調整する
 		foreach(UIButton buttonTmp in buttonList_) {
