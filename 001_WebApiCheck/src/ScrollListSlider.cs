@@ -72,8 +72,7 @@ public partial class ScrollListSlider : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs setup every frame while bManualCreate_ is true, since it is set to true again here
-	/// rather than cleared.
+	/// Runs setup once after a manual create, clearing bManualCreate_ so it does not run again.
 	/// </summary>
 	void Update()
 	{
@@ -81,7 +80,7 @@ public partial class ScrollListSlider : MonoBehaviour
 		{
 			return;
 		}
-		bManualCreate_ = true;
+		bManualCreate_ = false;
 		setup( list_ );
 	}
 
@@ -119,7 +118,7 @@ public partial class ScrollListSlider : MonoBehaviour
 				IUIListObject last = list_.GetItem ( list_.Count - 1 );
 				IUIListObject first = list_.GetItem ( 0 );
 				float right = Mathf.Abs ( last.BottomRightEdge.x );
-				float left = Mathf.Abs ( last.TopLeftEdge.x );
+				float left = Mathf.Abs ( first.TopLeftEdge.x );
 
 				contentExtents_ = last.transform.localPosition.x + right - ( first.transform.localPosition.x - left );
 				contentExtents_ = Mathf.Abs ( contentExtents_ );
