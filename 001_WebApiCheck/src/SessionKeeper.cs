@@ -844,7 +844,7 @@ public class SessionKeeper : MonoBehaviour
         PlayerPrefs.SetString("pvpStartKey", string.Empty);
         PlayerPrefs.SetString("clearrank", string.Empty);
         PlayerPrefs.SetString("destryratio", string.Empty);
-        PlayerPrefs.GetString("btl_start_at", string.Empty);
+        PlayerPrefs.SetString("btl_start_at", string.Empty);
 
         if (pauseFlug == "true")
         {
