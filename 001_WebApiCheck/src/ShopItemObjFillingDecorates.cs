@@ -116,7 +116,7 @@ public class ShopItemObjFillingDecorates : ShopItemObjFillingBase
 
 				if (textWidth > bgWidth) {
 					conditionBg_.SetSize(textWidth, conditionBg_.height);
-					float x = conditionObj_.transform.position.x;
+					float x = conditionObj_.transform.localPosition.x;
 					// Widening the background grows it on both sides, so the group is shifted
 					// right by half the extra width to keep its left edge in place.
 					float toX = x + (textWidth - bgWidth) / 2f;
