@@ -31,6 +31,7 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
   private string monsterId_;
   private Texture2D mainTexture_;
   private Texture2D maskTexture_;
+  private Material material_;
   /// <summary>
   /// Any end time at or after this moment is treated as having no end; the value is computed once
   /// per type.
@@ -184,7 +185,10 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
         Material original = SceneResources.load<Material>("insertEventSpriteMaterial");
         // A new material per entry, so each row can carry its own textures without changing the
         // shared material.
+        if ((UnityEngine.Object) this.material_ != (UnityEngine.Object) null)
+          UnityEngine.Object.Destroy((UnityEngine.Object) this.material_);
         Material mat1 = UnityEngine.Object.Instantiate<Material>(original);
+        this.material_ = mat1;
         mat1.mainTexture = (Texture) tex1;
         mat1.SetTexture("_MaskTex", (Texture) tex2);
         SimpleSprite component = ((Component) this.image_).gameObject.GetComponent<SimpleSprite>();
@@ -213,6 +217,11 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
   public override void free()
   {
     this.unloadTexture();
+    if ((UnityEngine.Object) this.material_ != (UnityEngine.Object) null)
+    {
+      UnityEngine.Object.Destroy((UnityEngine.Object) this.material_);
+      this.material_ = null;
+    }
     ((Component) this.image_).gameObject.SetActive(false);
   }
 
@@ -357,7 +366,7 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
     }
     isWndClose = false;
     // Input stays locked until the server responds. If the response is null, the wait flag is
-    // never set and this coroutine keeps waiting.
+    // set at once and the flow ends without a result window.
     UIManager.instance.LockInput();
     ServiceLocator<RpcQueue>.Instance.sequential((RpcQueue.Function) (sender =>
     {
@@ -366,7 +375,10 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
       {
         UIManager.instance.UnlockInput();
         if (result == null)
+        {
+          isWndClose = true;
           return;
+        }
         HashAccessor ha = new HashAccessor((Hashtable) result);
         int resultCode = ha.getInt("result");
         if (resultCode == 0)
