@@ -25,14 +25,16 @@ public class ShopPolicyBoard : MonoBehaviour
 		topName_.Text		= messageAccessor.getMessage ("SystemMsg_Aos_Title");
 		topButtonText_.Text	= messageAccessor.getMessage ("SystemMsg_Confirmation");
 		topContentsText_.Text = messageAccessor.getMessage ("SystemMsg_Aos_Info");
-		topContentsText_.transform.localScale = getContentsTextScale();
+		var topScale = getContentsTextScale();
+		topContentsText_.transform.localScale = new Vector3(topScale.x, topScale.y, topContentsText_.transform.localScale.z);
 
 		bottomName_.Text	= messageAccessor.getMessage ("SystemMsg_Asct_Title");
 		bottomButtonText_.Text	= messageAccessor.getMessage ("SystemMsg_Confirmation");
 		bottomContentsText_.Text = messageAccessor.getMessage ("SystemMsg_Asct_Info");
 		// By this point the top text may already be at 0.8, which is harmless because the
 		// reduction is absolute.
-		bottomContentsText_.transform.localScale = getContentsTextScale();
+		var bottomScale = getContentsTextScale();
+		bottomContentsText_.transform.localScale = new Vector3(bottomScale.x, bottomScale.y, bottomContentsText_.transform.localScale.z);
 		
 		// The page opens and the sound plays only on RELEASE, so a press or drag alone does
 		// nothing.
