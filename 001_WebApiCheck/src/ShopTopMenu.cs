@@ -237,7 +237,7 @@ public class ShopTopMenu : MultiMenuBase
 			if (category == ShopRoot.ShopCategory.Resource)
 			{
 				UserStatus us = UserDataHolder.Own.Status;
-				if (us.isBeginnerShopAvailable(false))
+				if (us.isBeginnerShopAvailable(false) && null == onSaleLimited_)
 				{
 					string languageAssetName2 = ServiceLocator<Configs>.Instance.getLanguageAssetName();
 					GameObject onSaleLimitedPrefab = SceneResources.load<GameObject>(languageAssetName2, "shopTopMenuOnSaleLimited");
