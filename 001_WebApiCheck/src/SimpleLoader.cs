@@ -18,15 +18,15 @@ public static class SimpleLoader
 	{
 		string url = path;
 		WWW www = new WWW(url);
-		// Blocks the calling thread, polling about every 16 ms, until the request reports full
-		// progress. Run on the main thread, this freezes the frame for the whole download, and an
-		// error does not end the wait early.
-		while (www.progress < 1.0f)
+		// Blocks the calling thread, polling about every 16 ms, until the request is done.
+		// Run on the main thread, this freezes the frame for the whole download; an
+		// error also ends the wait.
+		while (!www.isDone)
 		{
 			Thread.Sleep(16);
 		}
 		// Always returns the object even when the load failed; callers check for null, which never
-		// happens here, so a failed load yields empty text, bytes or texture rather than null.
+		// happens here, so they must also check its error to detect a failed load.
 		return www;
 	}
 	
@@ -84,6 +84,11 @@ public static class SimpleLoader
 		{
 			return null;
 		}
+		if (!string.IsNullOrEmpty(www.error))
+		{
+			www.Dispose();
+			return null;
+		}
 		string buffer = www.text;
 		// Read the result before disposing; the data is not available from the object afterwards.
 		www.Dispose();
@@ -104,6 +109,11 @@ public static class SimpleLoader
 		WWW www = loadWWW(path);
 		if (null == www)
 		{
+			return null;
+		}
+		if (!string.IsNullOrEmpty(www.error))
+		{
+			www.Dispose();
 			return null;
 		}
 		byte[] buffer = www.bytes;
