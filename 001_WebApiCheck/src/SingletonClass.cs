@@ -196,13 +196,14 @@ public static class SingletonClassCollection
 			if (null == propertyInfo) {
 				continue;
 			}
+			T singleton = null;
 			try {
-				T singleton = (T)propertyInfo.GetValue(null, null);
-				if (null != singleton) {
-					action.Invoke(singleton);
-				}
+				singleton = (T)propertyInfo.GetValue(null, null);
 			} catch {
 				//例外が発生した場合（ダウンキャストできない場合など）にはそのまま何もせずにスルーする
+			}
+			if (null != singleton) {
+				action.Invoke(singleton);
 			}
 		}
 	}
