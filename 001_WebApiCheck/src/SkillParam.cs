@@ -394,7 +394,7 @@ public partial class SkillParam
 				attackFar_                  += boost;
 			}
 
-			if (Mathf.Abs((int)((damageArea_ - 1) * 100)) > 1)
+			if (Mathf.Abs((int)((damageArea_) * 100)) > 1)
 			{
 				damageArea_                 += boost;
 			}
@@ -850,7 +850,7 @@ public partial class SkillParam
 
 		// Durations are in seconds and turned into fixed-update ticks: 10 s at a 0.02 s step gives
 		// 500 ticks. A buff whose amount is zero gets duration 0.
-		int durtime      =  (int)((duration_time_ + guildBoostDuration_ / 10000) / Time.fixedDeltaTime);
+		int durtime      =  (int)((duration_time_ + guildBoostDuration_ / 10000d) / Time.fixedDeltaTime);
 		pm.MonsterManager.addBuff(Side.getOpposite(skillSide_) ,BuffCategory.ATK    , nattack , nattack != 0 ? durtime : 0	);
 		pm.MonsterManager.addBuff(Side.getOpposite(skillSide_) ,BuffCategory.DEF    , ndef    , ndef    != 0 ? durtime : 0 	);
 		pm.MonsterManager.addBuff(Side.getOpposite(skillSide_) ,BuffCategory.ATK_SP , npoint  , npoint  != 0 ? durtime : 0 	);
