@@ -530,9 +530,8 @@ public class SkillTableAccessor : TableAccessorCore
 		string shotId = string.Empty;
 		if(row == null) return string.Empty;
 
-		// At lv 10 or more with shotId2 empty, shotId stays empty rather than falling back to
-		// shotId1.
-		if(lv < 10) shotId = GetString(key,"shotId1", 0);
+		// At lv 10 or more with shotId2 empty, shotId falls back to shotId1.
+		shotId = GetString(key,"shotId1", 0);
 		if(lv >= 10 && GetString(key,"shotId2", 0) != string.Empty) shotId = GetString(key,"shotId2", 0);
 		if(lv >= 20 && GetString(key,"shotId3", 0) != string.Empty) shotId = GetString(key,"shotId3", 0);
 		if(lv >= 30 && GetString(key,"shotId4", 0) != string.Empty) shotId = GetString(key,"shotId4", 0);
