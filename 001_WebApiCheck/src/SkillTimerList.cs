@@ -122,9 +122,13 @@ public class SkillTimerList {
 	public void addTimer(SkillParam skill, int count) {
 		for(int i = 0; i < this.timer_.Length; ++i) {
 			if(false == this.timer_[i].isCurrent()) {
+				// A slot that expired but was not yet gained is cancelled once the new timer runs,
+				// so the new skill's effect is not reset to the initial state.
+				SkillTimer expired = this.timer_[i];
 				this.timer_[i].init();
 				this.timer_[i].setCount(count);
 				this.timer_[i].setTimerSkill(skill);
+				expired.gainProc();
 				break;
 			}
 		}
