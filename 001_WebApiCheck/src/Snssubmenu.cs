@@ -49,6 +49,7 @@ public class SnsSubMenu : MonoBehaviour {
 	/// </summary>
 	public void openMenu(SnsSubMenu.SubMenuData data, PlayerInfo pi){
 		if (isOpen_) {
+			subMenu_.close();
 			closeSubMenu();
 			return;
 		}
