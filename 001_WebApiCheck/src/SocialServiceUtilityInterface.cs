@@ -151,11 +151,11 @@ public class SocialServiceUtilityInterface : MonoBehaviour
 		}
 		string strTime = PlayerPrefs.GetString( lastSocialLoginCancelTimeKey );
 		long t = 0;
-		if( long.TryParse( strTime, out t ) )
+		if( !long.TryParse( strTime, out t ) )
 		{
-			return false;
+			return true;
 		}
-		if( 0 < t )
+		if( 0 < t && curSec - t < loginCallSpan )
 		{
 			return false;
 		}
@@ -196,6 +196,8 @@ public class SocialServiceUtilityInterface : MonoBehaviour
         // The clock is kept from restarting while the platform sign-in UI holds focus and is
         // released again in the callback, on success and on failure alike.
         ServiceLocator<ClockTimer>.Instance.setRestartable(false);
+
+		IsRunning = true;
 
 		Social.localUser.Authenticate( ( bool success ) => {
             ClockTimer clock = ServiceLocator<ClockTimer>.Instance;
