@@ -199,9 +199,9 @@ public class SoundPlayer : MonoBehaviour
 		// BGMの再生待ち
 		if (isBgmPlaying_)
 		{
-			// Source 1 is restarted every frame while BGM is flagged as playing, even when it is
-			// not set to loop. Stopping BGM therefore requires clearing isBgmPlaying_.
-			if (BgmEnable == true && !bgmSource_[1].isPlaying)
+			// Source 1 is restarted every frame while BGM is flagged as playing and source 1 is set
+			// to loop. Stopping BGM therefore requires clearing isBgmPlaying_.
+			if (BgmEnable == true && bgmSource_[1].loop && !bgmSource_[1].isPlaying)
 			{	// BGMが設定で鳴らないようにしてるときはスキップ
 				bgmSource_[1].Play();
 			}
@@ -1083,12 +1083,16 @@ public class SoundPlayer : MonoBehaviour
 
 		// 新しく生成したaudio sourceの音量をフェードインしていく
 		float newAudioVolume = 0;
-		// Unlike bgmCrossFade, this loop does not check isBgmStop_. A stop during the fade is only
-		// honoured through StopCoroutine by name.
+		// Like bgmCrossFade, this loop exits when a stop has been requested or the new source has
+		// been released.
 		do
 		{
 			this.bgmFadeRatio_ = 1 - newAudioVolume;
 			yield return null;
+			if (this.isBgmStop_ == true || null == newAudioSource_)
+			{
+				yield break;
+			}
 			newAudioVolume = percentOut * (Time.realtimeSinceStartup - startTime);
 			newAudioSource_.volume = BGMVolume * newAudioVolume * targetBaseVolume;
 
@@ -1242,14 +1246,14 @@ public class SoundPlayer : MonoBehaviour
 			pointloopBgm [i] = SceneResources.load<AudioClip> (i + "_" + resourceName);
 		}
 	
-		// Both intro and loop are loaded as "0_" and "1_" followed by the name. The null check
-		// below tests the array, which is never null, not the clips.
+		// Both intro and loop are loaded as "0_" and "1_" followed by the name. The check below
+		// stops if either clip is missing.
 		if (callback != null)
 		{
 			callback();
 		}
 
-		if (pointloopBgm == null || this.isBgmStop_ == true) 
+		if (pointloopBgm[0] == null || pointloopBgm[1] == null || this.isBgmStop_ == true) 
 		{
 			bgmSource_[0].volume = 0;
 			bgmSource_[1].volume = 0;
@@ -1300,6 +1304,7 @@ public class SoundPlayer : MonoBehaviour
 				bgmSource_[1].volume = 0;
 				bgmSource_[1].Stop();
 				this.isBgmPlaying_ = false;
+				this.bgmId_ = string.Empty;
 				yield break;
 			}
 
@@ -1351,6 +1356,7 @@ public class SoundPlayer : MonoBehaviour
 				bgmSource_[track].volume = 0;
 				bgmSource_[track].Stop();
 				this.isBgmPlaying_ = false;
+				this.bgmId_ = string.Empty;
 				yield break;
 			}
 
@@ -1447,9 +1453,8 @@ public class SoundPlayer : MonoBehaviour
 	//-------------------------------------------------
 	IEnumerator stopBgm(float sec)
 	{
-		// If source 1 is not playing, this returns without stopping or clearing source 0. This
-		// holds even for an intro still playing on source 0.
-		if (!bgmSource_[1].isPlaying)
+		// If neither source is playing, there is nothing to fade and this returns at once.
+		if (!bgmSource_[1].isPlaying && !bgmSource_[0].isPlaying)
 		{
 			yield break;
 		}
@@ -1468,14 +1473,14 @@ public class SoundPlayer : MonoBehaviour
 
 		float percentOut = 1 / sec;
 		
-		float newAudioVolume = 0;
+		float newAudioVolume = 1;
 		float elapsedTime = 0f;
 		// The starting volume is captured once. The fade then scales it by BGMVolume again, so the
 		// volume drops a step on the first frame.
 		float targetBaseVolume = bgmSource_[1].volume;
 		do
 		{
-			bgmFadeRatio_ = 1 - newAudioVolume;
+			bgmFadeRatio_ = newAudioVolume;
 			yield return null;
 			newAudioVolume = Mathf.Clamp(1 - percentOut * elapsedTime, 0, 1);
 			bgmSource_[0].volume = BGMVolume * newAudioVolume * targetBaseVolume;
@@ -1488,10 +1493,9 @@ public class SoundPlayer : MonoBehaviour
 				yield return null;
 				yield break;
 			}
-			// Elapsed time advances by fixedDeltaTime per rendered frame rather than by real time,
-			// so the fade length depends on frame rate. For example at 60 fps with a 0.02 fixed
-			// step, a 1 s fade takes 50 frames, about 0.83 s.
-			elapsedTime += Time.fixedDeltaTime;
+			// Elapsed time advances by the real duration of each rendered frame, so the fade lasts
+			// the requested seconds whatever the frame rate.
+			elapsedTime += Time.unscaledDeltaTime;
 			
 		} while (newAudioVolume > 0);
 
@@ -1827,8 +1831,11 @@ public class SoundPlayer : MonoBehaviour
 			return this.voicePlayWithStream(voiceId);
 		}
 		
-		// Throws if setup has not built the SE table. The other SE entry points return null in
-		// that case instead.
+		// Returns null, like the other SE entry points, if setup has not built the SE table.
+		if (this.seTable_ == null)
+		{
+			return null;
+		}
 		SeParam seParam = this.seTable_.getByRandom(random_g, voiceId);
 		if (seParam == null)
 		{
@@ -1896,7 +1903,7 @@ public class SoundPlayer : MonoBehaviour
 
 		// Each SE source runs its own tween with the same handler, so the shared ratio is written
 		// several times per frame.
-		Hashtable hash = iTween.Hash("from", seFadeRatio_, "to", target, "time", sec, "onupdate", "seFadeUpdateHandler");
+		Hashtable hash = iTween.Hash("from", seFadeRatio_, "to", target, "time", sec, "onupdate", "seFadeUpdateHandler", "onupdatetarget", this.gameObject);
 		foreach (AudioSource source in seSource_)
 		{
 			iTween.ValueTo(source.gameObject, hash);
@@ -1961,7 +1968,7 @@ public class SoundPlayer : MonoBehaviour
 			return;
 		}
 		
-		Hashtable hash = iTween.Hash("from", voiceFadeRatio_, "to", target, "time", sec, "onupdate", "voiceFadeUpdateHandler");
+		Hashtable hash = iTween.Hash("from", voiceFadeRatio_, "to", target, "time", sec, "onupdate", "voiceFadeUpdateHandler", "onupdatetarget", this.gameObject);
 		iTween.ValueTo(voiceSource_[0].gameObject, hash);
 	}
 	//-------------------------------------------------
