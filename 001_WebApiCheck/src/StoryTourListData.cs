@@ -85,9 +85,10 @@ public class StoryTourListData
 						rareList.Add( add );
 					}
 					
-					// A missing rarity key adds no list, so later tabs shift down one index; the
-					// Count checks guard reads past the end.
+					// A missing rarity key adds an empty list, so every tab keeps its own index.
 					storyTourData.Add( rareList );
+				} else {
+					storyTourData.Add( new List<StoryTourData>() );
 				}
 			}
         }
