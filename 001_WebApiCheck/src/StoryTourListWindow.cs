@@ -82,7 +82,9 @@ public class StoryTourListWindow : HudScenePrefab
     {
         if(manager == null)
         {
-            onClose();
+            // Closes through onDelete, as SummonMonsterTour does, so onClose runs once and the
+            // scene leaves the stack.
+            onDelete(null);
         }
         else
         {
