@@ -213,9 +213,10 @@ public static class StringUtil
 				sb.Append(replaceChar);
 			}
 			//絵文字対応
-			else if( t > 0xFFFF )
+			else if( char.IsSurrogate(t) )
 			{
 				sb.Append(replaceChar);
+				if (char.IsHighSurrogate(t) && i + 1 < str.Length && char.IsLowSurrogate(str[i + 1])) ++i;
 			}
 			else
 			{
