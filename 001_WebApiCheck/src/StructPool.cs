@@ -59,6 +59,7 @@ public class StructPool< T >
 		{
 			// After clear, indices are pushed ascending, so issue hands out the highest index
 			// first.
+			this.holders_[ i ].handle = (-1);
 			this.freeList_.Add( i );
 		}
 		this.counter_ = 0;
