@@ -434,8 +434,8 @@ public class SubMenu : MonoBehaviour {
 							int result = retAccessor.getInt("result");
 							switch(result)
 							{
-							// In each case that shows a dialog, the callback runs once right after
-							// the switch and again when the dialog is dismissed.
+							// In each case that shows a dialog, the callback runs once, when the
+							// dialog is dismissed.
 							case (int)WebApiClient.CommonResult.Success:
 							{  // フレンド申請に成功
 								hash[response_g] = toCancel_g;
@@ -450,7 +450,7 @@ public class SubMenu : MonoBehaviour {
 											}
 									 	}, 0, null, true, false);
 								}
-							break;
+							return;
 								
 							case (int)WebApiClient.CommonResult.Failed:
 							{   // クライアントとサーバーの申請が重なったときの処理
@@ -465,7 +465,7 @@ public class SubMenu : MonoBehaviour {
 												}
 								        	}, 0, null, true, false);
 							}
-							break;
+							return;
 
 							case (int)WebApiClient.CommonResult.FriendRequestError:
 							{   // 間隔が短い場合の処理
@@ -480,7 +480,7 @@ public class SubMenu : MonoBehaviour {
 												}
 								        	}, 0, null, true, false);
 							}
-							break;
+							return;
 
 							case (int)WebApiClient.CommonResult.ParameterError:
 							{
@@ -495,7 +495,7 @@ public class SubMenu : MonoBehaviour {
 												}
 								        	}, 0, null, true, false);
 							}
-							break;
+							return;
 							
 							case (int)WebApiClient.CommonResult.Failed_AnteChallengeInterval:
 							{ // 先行挑戦不可能
@@ -511,7 +511,7 @@ public class SubMenu : MonoBehaviour {
 												}
 								        	}, 0, null, true, false);
 							}
-							break;
+							return;
 							
 							case (int)WebApiClient.CommonResult.NotYetStart:
 							{ // 報酬期間外
@@ -526,7 +526,7 @@ public class SubMenu : MonoBehaviour {
 												}
 								        	}, 0, null, true, false);
 							}
-							break;
+							return;
 
 							// An unknown result code reports None_g once and shows no dialog.
 							default:
@@ -682,12 +682,14 @@ public class SubMenu : MonoBehaviour {
 
 				HashAccessor retAccessor = new HashAccessor((Hashtable)result);
 				
+				hash[response_g] = None_g;
 				int gameResult = retAccessor.getInt("result");
 
 				switch(gameResult)
 				{
 				case (int)WebApiClient.CommonResult.Success:
 				{   // 操作成功
+					hash[response_g] = toRelease_g;
 					commonWindow.pushOneButtonWindow(msgTable_.getMessage("WindowMsg_034_Title")	// 警告画面
 					                         ,msgTable_.getMessage("WindowMsg_034_Body")			// フレンドに追加しました
 					                         ,msgTable_.getMessage("SystemMsg_Confirmation"),
@@ -735,9 +737,9 @@ public class SubMenu : MonoBehaviour {
 				break;
 				}
 
-				// Runs as soon as the dialog is pushed. The response key is written only when the
-				// dialog is dismissed, so when this runs the hash may still lack it. Unlisted
-				// result codes reach here with no dialog shown and no key set.
+				// Runs as soon as the dialog is pushed. The response key is written before the
+				// dialog is shown. Unlisted result codes reach here with no dialog shown and the
+				// key left as None_g.
 				callback(hash);
 			});
 		});
