@@ -63,7 +63,7 @@ public class SummonMonsterCoopDeck : SummonMonsterListPage {
             null );
         
         //Androidの戻るボタン
-        this.androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction( this.toBack );
+        this.androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction( () => { this.toDecide( this.toBack ); } );
         
         connectingPanel.onDisable();
     }
