@@ -154,11 +154,17 @@ public class SummonMonsterDeckConfigWindow : MonoBehaviour {
 	 * *******************/
 	private void decide(){
 		ServiceLocator<SoundPlayer>.Instance.sePlay("nt_sys_001");
-		// Confirming sends the colour index and the shown name, but leaves the back-key action and
-		// keyboard object in place.
+		// Confirming sends the colour index and the shown name, then releases the back-key action and
+		// keyboard object.
 		if ( callback_ != null ) callback_( nowColorId_, nameMesh_.text );
 		// 元の位置へ戻す
 		transform.localPosition = Vector3.forward*500.0f;
+
+		HudMain.Instance.popAndroidBackKeyAction( androidBackKeyActionId_ );
+		androidBackKeyActionId_ = -1;
+
+		// Keyboard入力用オブジェクトの削除
+		Destroy( keyboard_.gameObject );
 	}
 
 	/********************
