@@ -54,11 +54,11 @@ public class SummonMonsterDefenseDetail : MonoBehaviour {
             int atkNextValue = (int)(atk * paramRate / 100f);
             // A truncated attack of 0 is shown as 1, so a small positive attack never reads 0;
             // e.g. atk 1 at rate 50 gives 1.
-            if (atkNextValue == 0)
+            if (atkNextValue == 0 && atk > 0)
             {
                 atkNextValue = 1;
             }
-            if (atkNextValue > 0)
+            if (atk >= 0)
             {
                 this.atkLabel_.Text = this.atkLabelString_;
             }
