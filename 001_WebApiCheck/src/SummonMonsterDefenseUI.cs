@@ -23,7 +23,7 @@ public class SummonMonsterDefenseUI : SummonMonsterDefenseUIBase
             // label.
             useResourceLabel_.Text = StringUtil.ToSeparatorString(useResourceNum_);
 
-            if (baseItem_.MonsterItem.Status != null)
+            if (null != baseItem_ && baseItem_.MonsterItem.Status != null)
             {
                 updateUseResource(baseItem_.MonsterItem.Status);
             }
@@ -365,8 +365,22 @@ public class SummonMonsterDefenseUI : SummonMonsterDefenseUIBase
                     WebApiClient api = (WebApiClient)sender;
                     api.shopBuyAutoChargeFunction((int)serviceId, delegate (object result)
                     {
+                        if (null == result)
+                        {
+                            status.getWallet(buyMoney.moneyType_).Value += buyMoney.amount_;
+                            connectingPanel.onDisablePolitic();
+                            return;
+                        }
 
                         HashAccessor ha = new HashAccessor((Hashtable)result);
+                        int apiResultCode = ha.getInt("result", -1);
+                        if (apiResultCode != 0)
+                        {
+                            status.getWallet(buyMoney.moneyType_).Value += buyMoney.amount_;
+                            connectingPanel.onDisablePolitic();
+                            showErrorWindow(apiResultCode);
+                            return;
+                        }
 
                         // 資源量の更新
                         if (ha.hasKey("resources"))
