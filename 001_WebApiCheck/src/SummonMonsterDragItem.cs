@@ -67,7 +67,7 @@ public class SummonMonsterDragItem : MonoBehaviour
 
 		// GetPointer returning false is taken as the pointer having been released, which ends the
 		// drag with a null target.
-		if (UIManager.instance.GetPointer(button_, ref pointer)) return;
+		if (icon_ == null || UIManager.instance.GetPointer(button_, ref pointer)) return;
 
 		DroppedDel(null);
 		this.free();        
@@ -133,6 +133,7 @@ public class SummonMonsterDragItem : MonoBehaviour
 		icon_.free();
 
 		ServiceLocator< summonMonsterCache >.Instance.MonsterIconPool.free( icon_ );
+		icon_ = null;
 
 		Destroy(this.gameObject);
 		
