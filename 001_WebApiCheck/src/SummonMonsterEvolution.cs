@@ -249,9 +249,8 @@ public class SummonMonsterEvolution : SummonMonsterListPage
 					}
 
 				}
-				// Here the deck check is skipped, so a locked monster can show the ready marker on
-				// recycled items.
-				if(fullItem(item.Status))
+				// Locked monsters never show the ready marker on recycled items either.
+				if(fullItem(item.Status) && !deckMonsters_.ContainsKey(item.Status.Id))
 				{
 					item.evolMarker_.gameObject.SetActive(true);
 				}
@@ -795,7 +794,7 @@ public class SummonMonsterEvolution : SummonMonsterListPage
 				{
 					// When items were bought on the confirmation, the material slots are refreshed
 					// from the updated bag before spending them; if one is still empty the screen
-					// closes, but evolution() is still called after the loop.
+					// closes and evolution() is not called.
 					if((bool)hashTable[isBuyItemKey_g])
 					{
 						var materials = monsterTable_.getEvoMaterials(monsterId);
@@ -810,6 +809,7 @@ public class SummonMonsterEvolution : SummonMonsterListPage
 								if(itemRoots_[i].IsEmpty)
 								{
 									toBack();
+									return;
 								}
 							}
 							else
