@@ -92,6 +92,7 @@ public class SummonMonsterEvolutionMaterial : MonoBehaviour
 				amountText_.Text = StringUtil.getColorTag(defaultTextColor_)+"---";
 			}
 			isEmpty_ = true;
+			emptyAmount_ = 0;
 			return;
 		}
 		
