@@ -228,7 +228,7 @@ public class SummonMonsterGuildReinforce : SummonMonsterListPage
 
 				foreach(KeyValuePair<int, List<summonMonsterStatus>> pair in guildBattleDeck_) {
 					if(pair.Value.Contains(item.Status) == true) {
-						item.setInDeck(false, pair.Key);
+						setIndeckForGuildBattle(item, pair.Key - 1);
 					}
 				}
 
@@ -327,7 +327,7 @@ public class SummonMonsterGuildReinforce : SummonMonsterListPage
 
 				SummonMonsterScrollItem item = list_.getScrollItem(st);
 				if(item != null) {
-					item.setInDeck(false, pair.Key);
+					setIndeckForGuildBattle(item, pair.Key - 1);
 				}
 			}
 		}
