@@ -674,7 +674,7 @@ public class SummonMonsterIncrease : SummonMonsterListPage
 
 	private void increaseCall() {
 		// Input stays locked until the server replies. If the response is null the callback
-		// returns early, so the unlock call further down is skipped.
+		// unlocks input, re-enables the button and returns early.
 		UIManager.instance.LockInput();
 		ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender) {
 			WebApiClient webApi = (WebApiClient)sender;
@@ -682,6 +682,8 @@ public class SummonMonsterIncrease : SummonMonsterListPage
 			// The server numbers slots from 1, while nowIncreaseId counts from 0.
 			webApi.monsterIncreaseStart(slotItem.MonsterItem.Status.Id, nowIncreaseId + 1, delegate(object res) {
 				if (res == null) {
+					increaseButton_.controlIsEnabled = true;
+					UIManager.instance.UnlockInput();
 					return;
 				}
 				HashAccessor res2 = new HashAccessor((Hashtable)res);
@@ -817,7 +819,9 @@ public class SummonMonsterIncrease : SummonMonsterListPage
 		groups_[increaseId].slots_[0].remove();
 		list_.sortEnabled(true);
 		setCost(increaseId);
-		increaseButton_.controlIsEnabled = false;
+		if (increaseId == nowIncreaseId) {
+			increaseButton_.controlIsEnabled = false;
+		}
 	}
 
 	private void buttonControl(IncreaseBehavior behavior) {
@@ -988,7 +992,9 @@ public class SummonMonsterIncrease : SummonMonsterListPage
 			}
 			firstStatus_[increaseId] = null;
 			groups_[increaseId].setSlotInput(SummonMonsterScrollItem.DraggableDirection.Down);
-			buttonControl(IncreaseBehavior.None);
+			if (increaseId == nowIncreaseId) {
+				buttonControl(IncreaseBehavior.None);
+			}
 			editSlots_[increaseId].costIcon_.transform.parent.gameObject.SetActive(true);
 
 			removeIncreaseToId(increaseId);
