@@ -47,6 +47,7 @@ public class SummonMonsterLegendItem : MonoBehaviour {
 
     private Texture2D mainTexture_;
     private Texture2D maskTexture_;
+    private Material material_;
 
     protected bool hasMonster_;
     protected summonMonsterStatus haveMonsterStatus_;
@@ -162,7 +163,8 @@ public class SummonMonsterLegendItem : MonoBehaviour {
 
         // Reading .material gives this renderer its own material instance, so other entries keep
         // their images.
-        sprite_.GetComponent<Renderer>().material.mainTexture = arg1;
+        material_ = sprite_.GetComponent<Renderer>().material;
+        material_.mainTexture = arg1;
         if (sprite_.GetComponent<Renderer>().material.HasProperty("_MaskTex"))
         {
             sprite_.GetComponent<Renderer>().material.SetTexture("_MaskTex", arg2);
@@ -535,6 +537,11 @@ public class SummonMonsterLegendItem : MonoBehaviour {
     void OnDestroy()
     {
         destroy();
+        if (material_ != null)
+        {
+            Destroy(material_);
+            material_ = null;
+        }
     }
 
     public delegate void EvolutionDelegate(summonMonsterStatus st, bool isRental, List<string> itemIds, List<summonMonsterStatus> materials, Texture2D main, Texture2D mask);
