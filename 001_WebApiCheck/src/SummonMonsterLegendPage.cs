@@ -475,6 +475,7 @@ public class SummonMonsterLegendPage : HudScenePrefab
 								cache_.removeRentalMonsters(monster.Id);
 							}
 					
+							cache_.replaceStatus(newStatus);
 							callback.Invoke(newStatus);
 				  		});
 		            });
@@ -493,6 +494,8 @@ public class SummonMonsterLegendPage : HudScenePrefab
 					HudMain.Instance.popLayout(null);
 					// After the effect closes, the whole list is rebuilt so the new legend appears
 					// as owned; the new id is added to library_ first so its flag is set.
+					for(int i = 0; i < items_.Count; i++)
+						items_[i].freeTexture();
 					items_.Clear ();
 					legendList_.ClearList (true);
 					library_.Add(newStatus.MonsterId);
