@@ -36,10 +36,10 @@ public class SummonMonsterRareAnimSync {
 
     public bool IsAnimStart() {
 	    
-	    // Time.fixedTime stays the same across every Update in a frame unless a fixed step has
-	    // run, so all sprites calling in that span share one result and the timer advances once
+	    // Time.unscaledTime stays the same across every Update in a frame and changes each
+	    // frame, so all sprites calling in that span share one result and the timer advances once
 	    // per span rather than once per sprite.
-	    float time = Time.fixedTime;
+	    float time = Time.unscaledTime;
 	    if (fixTime == time) {
 	    	return isAnimStartTime;
 	    }
