@@ -90,11 +90,13 @@ public class SummonMonsterScrollContainer : MonoBehaviour
         int row = (items_.Count - 1) / Line + 1;
         for (int i = row; i < minLine; ++i)
         {
-            GameObject emptyBg = GameObject.Instantiate(emptyObj) as GameObject;
-            emptyBg.transform.parent = transform;
-            // Both offsets grow with i, so each filler is placed diagonally rather than straight
-            // down.
-            emptyBg.transform.localPosition = Vector3.down * i * itemDistance_H + Vector3.right * i * itemDistance_H;
+            for (int j = 0; j < Line; ++j)
+            {
+                GameObject emptyBg = GameObject.Instantiate(emptyObj) as GameObject;
+                emptyBg.transform.parent = transform;
+                // Each missing column i is filled top to bottom with Line fillers.
+                emptyBg.transform.localPosition = Vector3.down * j * itemDistance_H + Vector3.right * i * itemDistance_H;
+            }
         }
     }
 
@@ -141,6 +143,7 @@ public class SummonMonsterScrollContainer : MonoBehaviour
             }
         }
 
+        itemCount = statuses.Length;
         if(items_.Count > statuses.Length)
         {
             int disactiveNumber = items_.Count - statuses.Length;
@@ -148,9 +151,7 @@ public class SummonMonsterScrollContainer : MonoBehaviour
             {
                 items_[statuses.Length + i].gameObject.SetActive(false);
             }
-            // Subtracts from the running count, so a second call with fewer statuses lowers it
-            // again, but showing more never raises it.
-            itemCount -= disactiveNumber;
+
         }
     }
 
