@@ -571,8 +571,11 @@ public class SummonMonsterScrollItem : MonoBehaviour
                 setInBanned();
                 break;
         }
-        // The type is recorded even when ret is false.
-        unselectableType_ = type;
+        // The type is recorded only when ret is true.
+        if (ret)
+        {
+            unselectableType_ = type;
+        }
         return ret;
     }
 
