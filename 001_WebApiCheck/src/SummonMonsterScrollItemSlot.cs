@@ -116,6 +116,7 @@ public class SummonMonsterScrollItemSlot : MonoBehaviour
                 var bc = (BoxCollider)GetComponent<Collider>();
                 var size = bc.size;
                 size.Set(bc.size.x, bc.size.y, 0);
+                bc.size = size;
             }
         }
     }
@@ -126,7 +127,7 @@ public class SummonMonsterScrollItemSlot : MonoBehaviour
         if (monsterItem_!=null)
         {
             monsterItem_.free();
-            GameObject.Destroy(monsterItem_);
+            GameObject.Destroy(monsterItem_.gameObject);
             monsterItem_ = null;
 
             UIManager.instance.RemoveMouseTouchPtrListener(overLighting);
