@@ -481,7 +481,10 @@ public class SummonMonsterScrollList : MonoBehaviour
 		{
 			sortNameList.Add(msgTable_.getMessage(costSortFuncs[CostSortIndex].NameId));
 		}
-		setSortMenu(sortNameList, false);
+		if (sortMenu_ == null)
+		{
+			setSortMenu(sortNameList, false);
+		}
 		sortButton_.Text = msgTable_.getMessage(nowSortData_.NameId);
 		
 		HudUtil.setButtonDelegate(sortButton_, "nt_sys_000", () => 
@@ -789,7 +792,7 @@ public class SummonMonsterScrollList : MonoBehaviour
 			containerList_[i].setEmptyBg(emptyBg_, line_);
 		}
 		//余ったアイテムを削除
-		if (blankIndex > 0)
+		if (blankIndex >= 0)
 		{
 			int deleteNum = containerList_.Count - blankIndex;
 			for (int i = blankIndex; i < containerList_.Count; i++)
@@ -841,14 +844,14 @@ public class SummonMonsterScrollList : MonoBehaviour
 		if (GetComponent<UIScrollListEx>() != null)
 		{
 			// Only monsters in the currently built window have a container; index is then mapped
-			// onto the recycled container ring. For example, with maxItemNum 30 and line_ 2, index
+			// onto the recycled container ring. For example, with 15 containers and line_ 2, index
 			// 34 maps to 4, which is container 2, slot 0.
 			int topIndex = scrollList_.getTopItemIndex() * line_;
-			if (index < topIndex || index >= topIndex + maxItemNum)
+			if (index < topIndex || index >= topIndex + containerList_.Count * line_)
 			{
 				return;
 			}
-			index = index % maxItemNum;
+			index = index % (containerList_.Count * line_);
 		}
 
 		int setId = index / line_;
@@ -927,11 +930,11 @@ public class SummonMonsterScrollList : MonoBehaviour
         if (GetComponent<UIScrollListEx>() != null)
         {
             int topIndex = scrollList_.getTopItemIndex() * line_;
-            if (index < topIndex || index >= topIndex + maxItemNum)
+            if (index < topIndex || index >= topIndex + containerList_.Count * line_)
             {
                 return null;
             }
-            index = index % maxItemNum;
+            index = index % (containerList_.Count * line_);
         }
 
         int setId = index / line_;
@@ -958,11 +961,11 @@ public class SummonMonsterScrollList : MonoBehaviour
 		if (GetComponent<UIScrollListEx>() != null)
 		{
 			int topIndex = scrollList_.getTopItemIndex() * line_;
-			if (index < topIndex || index >= topIndex + maxItemNum)
+			if (index < topIndex || index >= topIndex + containerList_.Count * line_)
 			{
 				return null;
 			}
-			index = index % maxItemNum;
+			index = index % (containerList_.Count * line_);
 		}
 		
 		int setId = index / line_;
@@ -995,11 +998,11 @@ public class SummonMonsterScrollList : MonoBehaviour
 			if (GetComponent<UIScrollListEx>() != null)
 			{
 				int topIndex = scrollList_.getTopItemIndex() * line_;
-				if (index < topIndex || index >= topIndex + maxItemNum)
+				if (index < topIndex || index >= topIndex + containerList_.Count * line_)
 				{
 					continue;
 				}
-				index = index % maxItemNum;
+				index = index % (containerList_.Count * line_);
 			}
 
 			int setId = index / line_;
