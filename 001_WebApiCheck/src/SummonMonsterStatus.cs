@@ -428,7 +428,14 @@ public class summonMonsterStatus
 		{
 			damageParameter_ = DamageParameter.createFromLegendTable( MonsterId, Level );
 			LegendData = new LegendStatus(MaxUnit);
-			setLegendMaxLevel();
+			if( legendMonsterMakerGrade > 0 )
+			{
+				LegendData.setMaxLevel( legendMonsterMakerGrade );
+			}
+			else
+			{
+				setLegendMaxLevel();
+			}
 		}
 		else
 		{
@@ -507,7 +514,7 @@ public class summonMonsterStatus
 
 	public void setLegendDataFromServer( Hashtable ha, bool withMonsterData = true )
 	{
-		if( ha == null )
+		if( ha == null || LegendData == null )
 		{
 			return;
 		}
