@@ -109,6 +109,7 @@ public class SummonMonsterStatusView : MonoBehaviour {
 		if (text == null) {
 			return;
 		}
+		text.Color = Color.white;
 		if (str == null || str.Length == 0) {
 			text.Text = noneText;
 		} else {
@@ -224,11 +225,11 @@ public class SummonMonsterStatusView : MonoBehaviour {
 		setText(name_, monsterBaseStatusContainer.name_, null);
 		setText(rare_, msgTable_.getMessage("SystemMsg_Rare" + instance.getRare(status.MonsterId)), "SystemMsg_RareType");
 		setRaritySprite(instance.getRare(status.MonsterId));
-		setText(unit_, "SystemMsg_Unit", "WindowMsg_Level", new object[]
+		setText(unit_, "SystemMsg_Unit", "WindowMsg_Unit", new object[]
 		{
 			monsterBaseStatusContainer.unit_
 		});
-		setText(levl_, "SystemMsg_Level", "WindowMsg_Unit", new object[]
+		setText(levl_, "SystemMsg_Level", "WindowMsg_Level", new object[]
 		{
 			monsterBaseStatusContainer.getlvFormatText(status.Level)
 		});
@@ -534,7 +535,7 @@ public class SummonMonsterStatusView : MonoBehaviour {
 
 	/// <summary>
 	/// Turns orange every field whose underlying value differs between x and y. It never resets
-	/// colours itself; the format overload of setText resets to white.
+	/// colours itself; both setText overloads reset to white.
 	/// </summary>
 	public void changeColorComparisonState(summonMonsterStatus x, summonMonsterStatus y) {
 		if (x.attackType != y.attackType && atkType_ != null) {
