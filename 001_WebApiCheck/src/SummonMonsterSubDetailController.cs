@@ -23,6 +23,7 @@ public class SummonMonsterSubDetailController
 
 	// Androidの戻るボタン操作のアクションのId
 	private int androidBackKeyActionId_;
+	private bool isBackKeyActionPushed_ = false;
 
 
 	public enum Disp
@@ -151,6 +152,9 @@ public class SummonMonsterSubDetailController
 
 		// 召喚モンスターのステータスを生成
 		summonMonsterStatus summonsStatus = getChr282Info(status.MonsterId, status.Level);
+		if (summonsStatus == null) {
+			return;
+		}
 
 		// 文字列で取得できるステータス情報
 		MonsterBaseStatusContainer statusContainerMsg = MonsterBaseStatusContainer.createMonsterStatusTextContainer(summonsStatus);
@@ -390,12 +394,14 @@ public class SummonMonsterSubDetailController
 		frame_.gameObject.SetActive(true);
 		// Registers hide on the Android back key. The id is kept so that hide pops the same entry.
 		androidBackKeyActionId_ = HudMain.Instance.pushAndroidBackKeyAction(hide);
+		isBackKeyActionPushed_ = true;
 	}
 	public void hide() {
 		// hide pops the stored id, so calling it without a matching show pops whatever id is left
 		// over.
 		frame_.gameObject.SetActive(false);
 		HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
+		isBackKeyActionPushed_ = false;
 	}
 
 	// 親に制御させる場合はこの関数
@@ -406,6 +412,10 @@ public class SummonMonsterSubDetailController
 	}
 
 	public void destroy() {
+		if (isBackKeyActionPushed_) {
+			HudMain.Instance.popAndroidBackKeyAction(androidBackKeyActionId_);
+			isBackKeyActionPushed_ = false;
+		}
 		contentManager_.free();
 		GameObject.Destroy(frame_.gameObject);
 	}
