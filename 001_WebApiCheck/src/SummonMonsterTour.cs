@@ -466,6 +466,9 @@ public class SummonMonsterTour : SummonMonsterListPage
 				}
 
 				// スロットから削除
+				if (ownerRecommendUserMonsterIds.Contains (group_.SelectItem.Status.Id)) {
+					group_.slots_[i].MonsterItem.clearLowerRightIcon();
+				}
 				group_.slots_[i].MonsterItem.setMarker(null, -1, -1);
 				group_.slots_[i].remove();
 				// The party and the cache are both indexed by selectingDeckId_ - 1, while the
