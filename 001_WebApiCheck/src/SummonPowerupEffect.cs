@@ -219,17 +219,17 @@ public class SummonPowerupEffect : HudScenePrefab {
     progress.Rate = baseRatio;
 
     // Voice priority: level up, then unit up, then the rank-specific voice. "evolution" has no
-    // powerUpSuccess entry, so reaching the last branch with it throws.
+    // powerUpSuccess entry, so reaching the last branch with it plays no voice.
     var voiceId = string.Empty;
     if(levelUpCount > 0) {
       voiceId = levelUpVoice_g;
     } else if (unitUpCount > 0) {
       voiceId = unitUpVoice_g;
     } else {
-      voiceId = powerUpSuccess[rank_];
+      powerUpSuccess.TryGetValue(rank_, out voiceId);
     }
 
-    soundPlayer_.voicePlay(voiceId);
+    if(!string.IsNullOrEmpty(voiceId)) soundPlayer_.voicePlay(voiceId);
 
     //ここで演出物を移動する
     float moveTime = 0.0f;
@@ -278,7 +278,7 @@ public class SummonPowerupEffect : HudScenePrefab {
     // Final partial fill always runs at baseSpeed from zero, or from baseRatio when no level was
     // gained, up to newRatio.
     while(true) {
-      progress.Rate = ((Time.time - startTime)*baseSpeed);
+      progress.Rate = ((Time.time - startTime)*baseSpeed) + baseRatio;
 
       if(progress.Rate >= newRatio) {
         progress.Rate = newRatio;
