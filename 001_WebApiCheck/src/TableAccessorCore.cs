@@ -99,7 +99,7 @@ public class TableAccessorCore : ITableAccessorReleasable
             return 0UL;
         }
 	
-		return (char)v;
+		return (ulong)(long)v;
 	}
 
 	protected float GetFloat(string key, string id, int index = 0)
@@ -231,6 +231,8 @@ public class TableAccessorCore : ITableAccessorReleasable
 
     protected bool reset(Hashtable rootTable_) {
         table_ = rootTable_;
+        cache_ = null;
+        lastKey_ = null;
         return true;
     }
 
@@ -280,7 +282,7 @@ public class TableAccessorCore : ITableAccessorReleasable
 
 		ParameterTable.Map table = table_ as ParameterTable.Map;
         ParameterTable.Value v;
-        if (table.TryGetValue(key, out v)) {
+        if (table != null && table.TryGetValue(key, out v)) {
             ParameterTable.Map result = (ParameterTable.Map)v;
 			cache_ = result;
 			lastKey_ = key;
@@ -307,7 +309,7 @@ public class TableAccessorCore : ITableAccessorReleasable
 		}
 
 		ParameterTable.Map map = (table_ as ParameterTable.Map);
-        return map.ContainsKey(key);
+        return map != null && map.ContainsKey(key);
 	}
 #endregion
 }
