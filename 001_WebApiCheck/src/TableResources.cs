@@ -177,7 +177,9 @@ public class TableResources : MonoBehaviour
         {
             TextAsset textAsset = loadTextAssetFormTableAssets(name);
             // Unlike load, there is no resource fallback here; a file absent from the bundle
-            // throws on textAsset.
+            // gives null.
+            if (textAsset == null)
+                return null;
             bytes = textAsset.bytes;
         }
         return new ParameterTable.Handle( bytes );
