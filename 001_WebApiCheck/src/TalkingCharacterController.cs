@@ -309,6 +309,7 @@ public class TalkingCharacterController : InsertEventControllerBase {
 			FaceColorAnimId_ = -1;		//!< 0 ならば実行しない
 			SymbolAnimId_ = -1;		//!< 0 ならば実行しない
 			MessageId_ = null;
+			CharacterSize_ = 0;
 			VoiceId_ = null;
 		}
 	}
@@ -378,7 +379,7 @@ public class TalkingCharacterController : InsertEventControllerBase {
 			return;
 		}
 		ChrData chrData = chrDataDict_[values.Side_];
-		if ( null == values.CharacterId_ && null == chrData.CharacterId_ ){
+		if ( string.IsNullOrEmpty(values.CharacterId_) && null == chrData.CharacterId_ ){
 			sequencer_.LogError("InsertEvent Error : 'CharacterId' unknown");
 			return;
 		}
@@ -386,7 +387,7 @@ public class TalkingCharacterController : InsertEventControllerBase {
 		TalkingMecanimCharacter chr = null;
 		// Same swap rule as the other playAnime: reload when empty or when a different id is
 		// given.
-		if ( null == chrData.CharacterId_ || (values.CharacterId_ != chrData.CharacterId_ && null != values.CharacterId_) ){
+		if ( null == chrData.CharacterId_ || (values.CharacterId_ != chrData.CharacterId_ && ! string.IsNullOrEmpty(values.CharacterId_)) ){
 			// キャラの入れ替え
 			chrData.clear();
 			chrData.setCharacterData(values.CharacterId_);
@@ -464,12 +465,14 @@ public class TalkingCharacterController : InsertEventControllerBase {
 		ChrData chrData = getChrData(side);
 		if ( null != chrData ){
 			// onFinish is called only after a balloon's close animation finishes; with no balloon
-			// it is never called.
+			// it is called at once.
 			if ( null != chrData.balloon_ ){
 				chrData.balloon_.playEndAnim( (delBalloon) => {
 					sequencer_.TextBalloonCntl_.removeBalloon(delBalloon);
 					onFinish();
 				} );
+			} else {
+				onFinish();
 			}
 			// Voice and lip sync stop right away, without waiting for the balloon to close.
 			chrData.stopVoiceAndMouthAnim();
