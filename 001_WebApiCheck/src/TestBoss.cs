@@ -76,6 +76,7 @@ public class TestBoss : Game
 		// scene.
 		testHudRoot_ = ServiceLocator<HudRoot>.Instance.gameObject;
 		testHudRoot_.transform.parent = this.transform;
+		StartCoroutine(SetUp());
 	}
 
 	/// <summary>
