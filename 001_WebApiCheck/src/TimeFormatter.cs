@@ -160,15 +160,14 @@ public class TimeFormatter {
       }
     }
 		else {
-      // With seconds disallowed, anything under a minute is shown in minutes, using the plural
-      // form for 1 while passing ts.Minutes, which is 0 here.
+      // With seconds disallowed, anything under a minute is shown as one minute.
       if(allowedSec) {
         str = string.Format(this.tsFormatSeconds_, ts.Seconds);
       }
       else {
         string format = Singleton<MessageTableAccessor>.Instance.getLocalMessageFormat(
             "SystemMsg_Minutes", 1);
-        str = string.Format(format, ts.Minutes);
+        str = string.Format(format, 1);
       }
     }
 		return str;
