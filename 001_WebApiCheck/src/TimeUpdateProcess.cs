@@ -85,7 +85,7 @@ public class TimeUpdateProcess : MonoBehaviour {
 	protected virtual void Update()
 	{
 		// Start and end are turned into server-clock seconds once, on the next frame after either
-		// one changes. Until the first change timer_ is null, so Update fails before then.
+		// one changes. Until the first change timer_ is null, so Update does nothing before then.
 		if(isDirty_) {
 			timer_ = ServiceLocator<ClockTimer>.Instance;
 			var span = endTime_ - startTime_;
@@ -99,6 +99,8 @@ public class TimeUpdateProcess : MonoBehaviour {
 
 			isDirty_ = false;
 		}
+
+		if(timer_ == null) return;
 
 		float oldSec = remainingSec_;
 		// Remaining time stays within 0..interval, so a countdown that has not started shows the
