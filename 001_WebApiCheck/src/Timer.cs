@@ -48,8 +48,9 @@ public class Timer : MonoBehaviour {
     public bool step() {
         // The callback fires at most once; clearing it makes later steps return false.
         if(callback_ != null && IsFinish) {
-            callback_();
+            Callback callback = callback_;
             callback_ = null;
+            callback();
             return true;
         }
         return false;
