@@ -115,7 +115,7 @@ public class TouringWindow : MonoBehaviour
 				//1分を切ったら、毎秒更新する.
 				int secnod = (int)(restTime % SEC_PER_MIN);
 
-				if (secnod != displayLimitTimeSecond) {
+				if (secnod != displayLimitTimeSecond || secnod == 0) {
 					setDisplayTimeLimit(secnod, minutes, hour);
 
 					displayLimitTimeHour = hour;
@@ -357,11 +357,8 @@ public class TouringWindow : MonoBehaviour
 				if (monsterStatus != null) {
 					monsterIconObject[pCountForIcon].gameObject.SetActive(true);
 					monsterIconObject[pCountForIcon].setup(monsterStatus.MonsterId);
-					// Recommend marks are only switched on here, so old marks stay lit until
-					// REWARD clears them.
-					if (data.isRecommend[i] == true) {
-						recommendIcons_[pCountForIcon].gameObject.SetActive(true);
-					}
+					// Recommend marks are set on or off here for each shown slot.
+					recommendIcons_[pCountForIcon].gameObject.SetActive(data.isRecommend[i] == true);
 					pCountForIcon++;
 				}
 			}
@@ -371,6 +368,7 @@ public class TouringWindow : MonoBehaviour
 			if (monsterIconObject[i] != null) {
 				monsterIconObject[i].gameObject.SetActive(false);
 			}
+			recommendIcons_[i].gameObject.SetActive(false);
 		}
 	}
 
