@@ -47,9 +47,9 @@ public class UserBattlePoint
 	/// BP回復完了時間(Unix)	
 	/// </summary>
 	public long FullRecoveryTime {
-		// Completion time assumes every missing point takes one full recovery interval; e.g.
-		// capacity 10, value 7, interval 300 s gives LastRecoveryTime + 900.
-		get { return LastRecoveryTime + (Capacity - Value) * recoverUnixTimeSeconds_; }
+		// Completion time counts the intervals needed to cover the missing points at the per-interval
+		// recovery amount; e.g. capacity 10, value 7, one point per 300 s interval gives LastRecoveryTime + 900.
+		get { return LastRecoveryTime + ((Capacity - Value + onceRecoverPt_ - 1) / onceRecoverPt_) * recoverUnixTimeSeconds_; }
 	}
 
 	/// <summary>
@@ -58,9 +58,8 @@ public class UserBattlePoint
 	public long FullRecoveryTimeSec {
 		get {
 			long ret = 0;
-			// Returns zero only when value equals capacity exactly; a value above capacity gives a
-			// negative number.
-			if ( Capacity != Value ) {
+			// Returns zero when value is at or above capacity.
+			if ( Capacity > Value ) {
 				ret = FullRecoveryTime - ServiceLocator<ClockTimer>.Instance.ServerSec;
 			}
 			return ret;
