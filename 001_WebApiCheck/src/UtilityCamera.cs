@@ -95,8 +95,8 @@ public class UtilityCamera : MonoBehaviour {
 	{
 		unloadSkyboxMaterial();
 
-		// Resyncs the cache with the real camera, which may hold a width-adjusted value.
-		fieldOfViewCache_ = camera_.fieldOfView;
+		// Resyncs the cache with the real camera, which may hold a width-adjusted value; the adjustment is undone so the cache stays unscaled.
+		fieldOfViewCache_ = isFixedWidth_ ? camera_.fieldOfView / getFixWidthFieldOfView(1f) : camera_.fieldOfView;
 	}
 	
 	/// <summary>
