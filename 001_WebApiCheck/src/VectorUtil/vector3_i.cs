@@ -97,10 +97,9 @@ namespace VectorUtil
 		/// ベクター長の二乗値.
 		/// </summary>
 		public double sqrMagnitude(){
-			// Each term is divided by rate to lower the range before the final division. The int
-			// products x*x can overflow once a component passes about 46340, which is about 4.6
-			// units at rate 10000.
-			return (((x * x / rate)) + ((y * y / rate)) + ((z * z / rate))) / rate;
+			// Each term is divided by rate to lower the range before the final division. The
+			// products x*x are computed in double, so they do not overflow int.
+			return ((((double)x * x / rate)) + (((double)y * y / rate)) + (((double)z * z / rate))) / rate;
 		}
 		
 		/// <summary>
