@@ -451,7 +451,7 @@ namespace WebApiCheck
 			// default.
 			int diff = client - server;
 			string message = StringUtil.format( "{3} diff: client( {0} ) - server( {1} ) = {2}", client, server, diff, debugLabel );
-			if( diff != 0 && margin <= UnityEngine.Mathf.Abs( diff ) )
+			if( diff != 0 && margin < UnityEngine.Mathf.Abs( diff ) )
 				throw new CheckerException( errorCode, StringUtil.format( "out of range. {0}", message ) );
 		}
 
