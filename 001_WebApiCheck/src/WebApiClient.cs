@@ -259,6 +259,7 @@ public partial class WebApiClient : MonoBehaviour
 			if (!isRetry) {
 				yield break;
 			}
+			httpCallCount_++;
 
 			yield return new WaitForSeconds(0.5f);
 		}
@@ -315,13 +316,16 @@ public partial class WebApiClient : MonoBehaviour
 				if (configs.IsEncryption) {
 					Hashtable packData = new Hashtable();
 					// 暗号化対象外 のデータがあるか
+					// They are left out of a copy, so a resend of the same parameters still has them.
+					Hashtable encryptParam = param.parameter_;
 					if (param.parameter_.ContainsKey ("throughEncrypt")) {
+						encryptParam = (Hashtable)param.parameter_.Clone ();
 						foreach (DictionaryEntry devideData in ((Hashtable)param.parameter_ ["throughEncrypt"])) {
 							packData.Add (devideData.Value, param.parameter_[devideData.Value]);
-							param.parameter_.Remove (devideData.Key);
+							encryptParam.Remove (devideData.Value);
 						}
 					}
-					string sendData = MiniJSON.JsonEncode (param.parameter_);
+					string sendData = MiniJSON.JsonEncode (encryptParam);
 					string hash = Cryptographer.ComputeHash ("/" + param.api_ + sendData);
 					sendData = encodeDataAes256 (sendData);
 					packData.Add ("input", sendData);
@@ -436,7 +440,9 @@ public partial class WebApiClient : MonoBehaviour
 					// 再リトライ処理
 					if (retryCount <= 0) {
 						param.clearRequest();
-						www = null;
+						if (isTimeout || IsTimeoutString(wwwError)) {
+							www = null;
+						}
 						sequentialResponse = null;
 						break;
 					}
@@ -661,6 +667,9 @@ public partial class WebApiClient : MonoBehaviour
 			force_logout_time_until = ha.getInt("fltu", 0);
 
 			if (this.retransmissionFilter_(result)) {
+				if (sequentialResponse != null) {
+					responses.Remove(sequentialResponse);
+				}
 				gameStateSender.saveState();
 				httpCallCount_--;
 				param.clearRequest();
@@ -714,6 +723,9 @@ public partial class WebApiClient : MonoBehaviour
 					}
 				}
 				catch (Exception e) {
+					if (sequentialResponse != null) {
+						responses.Remove(sequentialResponse);
+					}
 					if ((param.noteType_ & WebApiClient.NoteType_BattleMask) != 0) {
 						gameStateSender.insertError(GameStateSender.Error.Receive, clockTimer.ServerSec, battleUniqueId_,
 													param.api_, param.noteType_, param.parameter_, null, isInBattle);
@@ -777,7 +789,13 @@ public partial class WebApiClient : MonoBehaviour
 		if (ServiceLocator<Configs>.Instance.IsEncryption) { // 暗号化している場合
 			Hashtable targetData = (Hashtable)msgPacker_.UnpackHashtable(param);
 			string encData = (string)targetData["output"];
-			string decData = decodeDataAes256 (encData);
+			string decData;
+			try {
+				decData = decodeDataAes256 (encData);
+			}
+			catch (Exception) {
+				return null;
+			}
 			Hashtable noEncData = (Hashtable)MiniJSON.JsonDecode (decData);
 
 			targetData.Remove ("output");
@@ -797,7 +815,12 @@ public partial class WebApiClient : MonoBehaviour
 	{
 		if (param == null || (string.Empty == param)) return null;
 		if (ServiceLocator<Configs>.Instance.IsEncryption) {
-			param = decodeDataAes256 (param);
+			try {
+				param = decodeDataAes256 (param);
+			}
+			catch (Exception) {
+				return null;
+			}
 		}
 		return MiniJSON.JsonDecode (param);
 	}
