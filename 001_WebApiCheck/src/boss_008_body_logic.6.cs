@@ -343,7 +343,7 @@ logic_uScriptCon_ManualSwitch_uScriptCon_ManualSwitch_308.Output6 -= new uScript
       local_Lhand_atk2_loop_wait_System_Single = logic_boss_008_level_param_Lhand_atk2_loop_wait_47;
       local_spatk_action_wait_System_Single = logic_boss_008_level_param_spatk_action_wait_47;
       local_Lhand_atk1_action_wait_System_Single = logic_boss_008_level_param_Lhand_atk1_action_wait_47;
-      local_Rhand_atk2_action_wait_System_Single = logic_boss_008_level_param_Lhand_atk2_action_wait_47;
+      local_Lhand_atk2_action_wait_System_Single = logic_boss_008_level_param_Lhand_atk2_action_wait_47;
       // The relay must stay last. Moving it above the copies would run the flow with the previous
       // level's values.
       Relay_Out_47();
