@@ -247,12 +247,23 @@ public partial class boss_013_logic : uScriptLogic
 	}
 
 	/// <summary>
-	/// This log call passes its target array unchanged. Nothing is written into it first, unlike
-	/// the other log steps.
+	/// This log call writes atk1_cnt into its target array first, like the other log steps.
 	/// </summary>
 	private void
 	Relay_In_311()
 	{
+
+
+		{
+			int index = 0;
+			if ((index) >= logic_uScriptAct_Log_Target_311.Length)
+			{
+				System.Array.Resize<
+				System.Object
+				>(ref logic_uScriptAct_Log_Target_311, index + 1);
+			}
+			logic_uScriptAct_Log_Target_311[ index++ ] = (System.Object)(local_atk1_cnt_System_Int32);
+		}
 		logic_uScriptAct_Log_uScriptAct_Log_311.In(logic_uScriptAct_Log_Prefix_311, logic_uScriptAct_Log_Target_311, logic_uScriptAct_Log_Postfix_311);
 		//uScriptAct_Log_Target_311 here is a parameter
 
