@@ -477,8 +477,7 @@ public partial class boss_014_logic : uScriptLogic
 	uScriptCon_CompareString logic_uScriptCon_CompareString_uScriptCon_CompareString_153 = new uScriptCon_CompareString( );
 	string logic_uScriptCon_CompareString_A_153 = string.Empty;
 	/// <summary>
-	/// "L_fronthand_cannon" is also queried by weak-activity nodes 781 and 1084, and it is the
-	/// nodeName of bomb 341.
+	/// "L_fronthand_cannon" is also queried by weak-activity nodes 781 and 1084.
 	/// </summary>
 	string logic_uScriptCon_CompareString_B_153 = "L_fronthand_cannon";
 	bool logic_uScriptCon_CompareString_Same_153 = true;
@@ -875,10 +874,10 @@ public partial class boss_014_logic : uScriptLogic
 	bool logic_uScript_BossBase014CreateBomb_Out_339 = true;
 	uScript_BossBase014CreateBomb logic_uScript_BossBase014CreateBomb_uScript_BossBase014CreateBomb_341 = new uScript_BossBase014CreateBomb( );
 	/// <summary>
-	/// This bomb names "L_fronthand_cannon", where the other front-hand bombs name the "_mzr" node.
-	/// Its string is also one of the weak-part names compared and queried elsewhere in this class.
+	/// This bomb names "L_fronthand_cannon_mzr", the same muzzle node as the other front-hand bombs.
+	/// Its string differs from the weak-part name compared and queried elsewhere in this class.
 	/// </summary>
-	string logic_uScript_BossBase014CreateBomb_nodeName_341 = "L_fronthand_cannon";
+	string logic_uScript_BossBase014CreateBomb_nodeName_341 = "L_fronthand_cannon_mzr";
 	float logic_uScript_BossBase014CreateBomb_speed_341 = (float)20;
 	float logic_uScript_BossBase014CreateBomb_delayBomb_341 = (float)1;
 	bool logic_uScript_BossBase014CreateBomb_Out_341 = true;
