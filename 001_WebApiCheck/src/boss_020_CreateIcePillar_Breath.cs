@@ -69,7 +69,7 @@ public class boss_020_CreateIcePillar_Breath : uScriptLogic
     private bool logic_uScriptCon_CompareBool_True_21 = true;
     private bool logic_uScriptCon_CompareBool_False_21 = true;
     private BossBase logic_uScript_BossBaseCreateEffect_bossBase_25;
-    private string logic_uScript_BossBaseCreateEffect_name_25 = "eff_bo01_20_07\r";
+    private string logic_uScript_BossBaseCreateEffect_name_25 = "eff_bo01_20_07";
     private Vector3 logic_uScript_BossBaseCreateEffect_position_25 = new Vector3( );
     private BossEffectBody logic_uScript_BossBaseCreateEffect_effectBody_25;
     private uScript_BossBaseCreateEffect logic_uScript_BossBaseCreateEffect_uScript_BossBaseCreateEffect_25 = new uScript_BossBaseCreateEffect( );
