@@ -474,6 +474,8 @@ bool logic_uScript_BossBaseFindTargetCircle_NotFound_77 = (bool) true;
       external_21 = atkID;
       external_45 = TargetPos;
       Relay_In_23();
+      atkID = external_21;
+      TargetPos = external_45;
    }
 
    private void Relay_In_0()
