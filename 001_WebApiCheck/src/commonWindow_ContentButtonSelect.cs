@@ -121,12 +121,14 @@ public class commonWindow_ContentButtonSelect : commonWindow_ContentBase
 	{
 
 		// Items are detached without destroying them and are then destroyed through ItemList_.
-		for (int i = 0; i < scrollList_.Count; i ++) {
+		for (int i = scrollList_.Count - 1; i >= 0; i --) {
 			scrollList_.RemoveItem (i ,false);
 		}
 
-		foreach (GameObject Item in ItemList_) {
-			GameObject.Destroy (Item.gameObject);
+		if (ItemList_ != null) {
+			foreach (GameObject Item in ItemList_) {
+				GameObject.Destroy (Item.gameObject);
+			}
 		}
 
 		ItemList_ = null;
