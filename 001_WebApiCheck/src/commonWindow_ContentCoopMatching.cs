@@ -106,13 +106,18 @@ public class commonWindow_ContentCoopMatching : commonWindow_ContentBase
 			searchCrownNum.Add (int.Parse (crwn.Keys [i]));
 		}
 
-		// The strings and the numbers are sorted separately, so a picked index lines up only if
-		// both sort to the same order; message ids sort as text, so for example "10" comes before
-		// "9".
-		searchLvString.Sort ();
-		searchCrownString.Sort ();
-		searchCrownNum.Sort ();
-		searchLvNum.Sort ();
+		// The strings are sorted together with their numbers, by number, so a picked index
+		// always maps to its own value.
+		int[] lvKeys = searchLvNum.ToArray ();
+		string[] lvStrs = searchLvString.ToArray ();
+		Array.Sort (lvKeys, lvStrs);
+		searchLvNum = new List<int> (lvKeys);
+		searchLvString = new List<string> (lvStrs);
+		int[] crownKeys = searchCrownNum.ToArray ();
+		string[] crownStrs = searchCrownString.ToArray ();
+		Array.Sort (crownKeys, crownStrs);
+		searchCrownNum = new List<int> (crownKeys);
+		searchCrownString = new List<string> (crownStrs);
 
 		
 		// The defaults are the smallest values; an empty table throws here.
