@@ -20,6 +20,7 @@ public class commonWindow_ContentEffectReward : commonWindow_ContentBase {
 
 	private List<LogData.RewardData> reward = null;
 	private int playIndex_ = 0;
+	private int playCharIndex_ = 0;
 	private bool isSkip_ = false;
 	private List<BattleResultDropCharacter> dropCharacter_ = null;
 	private bool canBack_ = false;
@@ -104,7 +105,7 @@ public class commonWindow_ContentEffectReward : commonWindow_ContentBase {
 	/// </summary>
 	private void Update() {
 		// 全キャラクターの演出が終わっていないかアニメーション中ならリターン
-		if( true == ( playIndex_ >= reward.Count ) || !isPlayEnd_ ) {
+		if( reward == null || true == ( playIndex_ >= reward.Count ) || !isPlayEnd_ ) {
 			return;
 		}
 
@@ -114,12 +115,14 @@ public class commonWindow_ContentEffectReward : commonWindow_ContentBase {
 
 			// アイテムだったらなにもしない
 			if(reward[playIndex_].reward_ != null) {
+				BattleResultDropCharacter dropChr = dropCharacter_[dropCharacter_.Count - 1 - playCharIndex_];
+				playCharIndex_++;
 
 				if(isSkip_ == false) {
-					StartCoroutine(animationRoutine(dropCharacter_[playIndex_]));
+					StartCoroutine(animationRoutine(dropChr));
 				} else {
 					// When skipping, the character is opened directly with no movie.
-					dropCharacter_[playIndex_].open(true);
+					dropChr.open(true);
 				}
 			}
 
