@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 /// <summary>
 /// 이벤트 클리어 보상을 보여주는 contents
@@ -30,6 +31,7 @@ public class commonWindow_ContentEventClear : commonWindow_ContentBase
 	string		message_ = string.Empty;	// 문장
 	private GameObject icon_ = null; // アイコン
 	private monsterIcon monsterIcon_ = null; // モンスターアイコン
+	private List<monsterIcon> monsterIcons_ = new List<monsterIcon>(); // プールから取得したモンスターアイコン
 	eventType	type_;					// 종류
 
 	#region event
@@ -112,6 +114,7 @@ public class commonWindow_ContentEventClear : commonWindow_ContentBase
 
 			if( category_ == "monster"){		// モンスターの場合
 				monsterIcon = ServiceLocator<summonMonsterCache>.Instance.MonsterIconPool.alloc();
+				monsterIcons_.Add(monsterIcon);
 				monsterIcon.transform.parent = rewardRoot_;
 				// Icons are centred on rewardRoot_ 100 units apart; with 3 rewards, x is -100, 0
 				// and 100.
@@ -188,8 +191,8 @@ public class commonWindow_ContentEventClear : commonWindow_ContentBase
 
 	private void OnDestroy()
 	{
-		// monsterIcon_ and icon_ are only ever null here, because setIcon keeps its icons in
-		// locals.
+		// monsterIcon_ and icon_ are only ever null here; setIcon records the pooled monster icons
+		// in monsterIcons_.
 		if( monsterIcon_ != null )					// モンスターアイコンの解放
 		{
 			monsterIcon_.transform.parent = null;
@@ -197,6 +200,21 @@ public class commonWindow_ContentEventClear : commonWindow_ContentBase
 		}
 
 		summonMonsterCache instance = ServiceLocator<summonMonsterCache>.InstanceOrNull;
+
+		foreach (monsterIcon pooledIcon in monsterIcons_)
+		{
+			if (pooledIcon == null)
+			{
+				continue;
+			}
+			pooledIcon.transform.parent = null;
+			pooledIcon.free();
+			if (instance != null)
+			{
+				instance.MonsterIconPool.free(pooledIcon);
+			}
+		}
+		monsterIcons_.Clear();
 
 		if (instance != null)
 		{
