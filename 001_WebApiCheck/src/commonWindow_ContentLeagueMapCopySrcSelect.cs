@@ -25,6 +25,8 @@ public class commonWindow_ContentLeagueMapCopySrcSelect : commonWindow_ContentBa
 
 	int scrollLayer;
 
+	bool scrollCameraInstalled = false;
+
 	int selectedMapManageId = 0;
 
 	/// <summary>
@@ -156,6 +158,7 @@ public class commonWindow_ContentLeagueMapCopySrcSelect : commonWindow_ContentBa
 		NestUtil.setLayerWithChildren(list.transform, scrollLayer);
 
 		UIManager.instance.ReplaceCamera(0, scrollCamera);
+		scrollCameraInstalled = true;
 	}
 
 	/// <summary>
@@ -163,7 +166,7 @@ public class commonWindow_ContentLeagueMapCopySrcSelect : commonWindow_ContentBa
 	/// </summary>
 	void OnDestroy()
 	{
-		if(UIManager.instance != null)UIManager.instance.RemoveCamera(0);
+		if(scrollCameraInstalled && UIManager.instance != null)UIManager.instance.RemoveCamera(0);
 		Camera.main.cullingMask |= 1 << (scrollLayer & 0x1F);
 
 		clearScrollList();
