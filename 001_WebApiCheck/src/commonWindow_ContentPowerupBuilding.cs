@@ -1425,13 +1425,13 @@ public class commonWindow_ContentPowerupBuilding : commonWindow_ContentBase
         postfix = postfix[0].ToString().ToUpper() + postfix.Substring(1);
 
         // ギルド再計算
-        if (building_.Guild.Level != UserDataHolder.Own.Status.GuildLevel)
+        if (null != building_ && building_.Guild.Level != UserDataHolder.Own.Status.GuildLevel)
         {
             building_.Guild.changedGuildLevel(UserDataHolder.Own.Status.GuildLevel);
         }
 
         // アップ倍率
-        var upRatio = building_.Guild.getAddCapRatio();
+        var upRatio = null != building_ ? building_.Guild.getAddCapRatio() : 0;
 
         // 計算処理 & タイプ取得
         LookUpString func = null;
@@ -1893,6 +1893,11 @@ public class commonWindow_ContentPowerupBuilding : commonWindow_ContentBase
             icon.gameObject.SetActive(true);
 
             icon.setup(item_accessor.getParameterId(itemId));
+            if (monsterIcons_ == null)
+            {
+                monsterIcons_ = new List<monsterIcon>();
+            }
+            monsterIcons_.Add(icon);
         }
         else
         {
@@ -2279,7 +2284,7 @@ public class commonWindow_ContentPowerupBuilding : commonWindow_ContentBase
 
     public override void close()
     {
-        // Monster icons were taken from the shared pool by the legend list. They are reset and
+        // Monster icons were taken from the shared pool by the legend list or the reward. They are reset and
         // given back here, then the list is cleared so a second close does not free them twice.
         if (monsterIcons_ != null ) {
             var monsterCache = ServiceLocator<summonMonsterCache>.Instance;
