@@ -148,9 +148,8 @@ public class PoliticPathFinderEx : PoliticPathFinderBase {
 							cost *= wallCostRate;
 						}
 		
-						// The byte cast wraps any cost above 255, so breakCost_ times wallCostRate
-						// should stay within 1..255.
-						grid_ [i + j * width_] = originalGrid_ [i + j * width_] = (byte)cost;
+						// Costs above 255 are held at 255.
+						grid_ [i + j * width_] = originalGrid_ [i + j * width_] = (byte)Mathf.Min(cost, 255f);
 					} else {//modeMarginにする。もう一回処理するようになってる
 						grid_ [i + j * width_] = originalGrid_ [i + j * width_] = 1;
 					}
