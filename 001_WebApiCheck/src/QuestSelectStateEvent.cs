@@ -199,15 +199,19 @@ public class QuestSelectStateEvent : QuestSelectStateBase
         switch( signal )
         {
             case (int)Signal.Enter:
+                string requestAreaId = currentChoiceAreaId_;
                 System.Action<HashAccessor>	cb = (stageListHa) => {
                     // ステージ 全リストの取得
-                    QuestSelectDataHolder.AreaData  areaData = dataHolder_.EventData.getAreaData( currentChoiceAreaId_ );
+                    // Stored into the area they were requested for; a response for an area that
+                    // is no longer the current choice goes no further.
+                    QuestSelectDataHolder.AreaData  areaData = dataHolder_.EventData.getAreaData( requestAreaId );
                     areaData.setStageDataList( stageListHa );
+                    if( requestAreaId != currentChoiceAreaId_ ) return;
 
                     Hashtable  stagesHashtable	= stageListHa.getHash( "stages" );
                     // The doubled semicolon is an empty statement and has no effect.
                     PoliticQuestSettings    settings    = Singleton<PoliticQuestSettings>.Instance;;
-                    settings.setAreaId( currentChoiceAreaId_, stagesHashtable );
+                    settings.setAreaId( requestAreaId, stagesHashtable );
 
                     // イベントクォートの終了時間算出
                     settings.EventEscapeTime    = areaData.EndAt;
