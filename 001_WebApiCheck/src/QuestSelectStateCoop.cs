@@ -120,11 +120,15 @@ public class QuestSelectStateCoop : QuestSelectStateBase
 		switch (signal)
 		{
 		case FSMBase.Event.ENTER:
+			var requestAreaId = currentChoiceAreaId_;
 			apiManager_.getCoopStageList(currentChoiceAreaId_, (stageListHa) =>
 			{
-				var areaData = dataHolder_.CoopData.getAreaData(currentChoiceAreaId_);
+				// Stored into the area they were requested for; a response for an area that is no
+				// longer the current choice goes no further.
+				var areaData = dataHolder_.CoopData.getAreaData(requestAreaId);
 				areaData.setStageDataListForCoop(stageListHa);
-				Singleton<PoliticQuestSettings>.Instance.setAreaId(currentChoiceAreaId_, stageListHa.getHash("stages"));
+				if (requestAreaId != currentChoiceAreaId_) return;
+				Singleton<PoliticQuestSettings>.Instance.setAreaId(requestAreaId, stageListHa.getHash("stages"));
 				transition(new FSMBase.State(stateOpenStageSelectMap));
 			});
 			break;
