@@ -39,6 +39,7 @@ public class ShopItemObjFillingPackage : ShopItemObjFillingBase
   private string optionMsgId_;
   private Texture2D mainTexture_;
   private Texture2D maskTexture_;
+  private Material material_;
   /// <summary>
   /// End times at or after this threshold count as unlimited, and the countdown text is hidden for
   /// them.
@@ -178,7 +179,10 @@ public class ShopItemObjFillingPackage : ShopItemObjFillingBase
       if ((UnityEngine.Object) this.image_ != (UnityEngine.Object) null)
       {
         Material original = SceneResources.load<Material>("insertEventSpriteMaterial");
+        if ((UnityEngine.Object) this.material_ != (UnityEngine.Object) null)
+          UnityEngine.Object.Destroy((UnityEngine.Object) this.material_);
         Material mat1 = UnityEngine.Object.Instantiate<Material>(original);
+        this.material_ = mat1;
         mat1.mainTexture = (Texture) tex1;
         mat1.SetTexture("_MaskTex", (Texture) tex2);
         SimpleSprite component = ((Component) this.image_).gameObject.GetComponent<SimpleSprite>();
@@ -204,6 +208,11 @@ public class ShopItemObjFillingPackage : ShopItemObjFillingBase
   public override void free()
   {
     this.unloadTexture();
+    if ((UnityEngine.Object) this.material_ != (UnityEngine.Object) null)
+    {
+      UnityEngine.Object.Destroy((UnityEngine.Object) this.material_);
+      this.material_ = null;
+    }
     ((Component) this.image_).gameObject.SetActive(false);
   }
 
