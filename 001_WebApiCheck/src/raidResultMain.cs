@@ -617,7 +617,7 @@ public class raidResultMain : HudScenePrefab {
 		if (slider_ != null) {
 			slider_.IsScrolling = false;
 
-			for (int i = 0; i < slider_.Count; i++) {
+			for (int i = slider_.Count - 1; i >= 0; i--) {
 				slider_.RemoveItem (i, false);
 			}
 		}
