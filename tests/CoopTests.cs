@@ -102,7 +102,8 @@ public class CoopTests
     }
 
     // The co-op deck's edit: its first slot takes the monster (its slot, the monster, the slot menu's set), and the header's
-    // button (back, or home where no screen is behind) saves the deck and leaves the edit.
+    // button (back, or home where no screen is behind; the device's back key when none is given) saves the deck and
+    // leaves the edit.
     static void editDeck(int monster, UIButton leave)
     {
         SummonMonsterCoopDeck deck = null;
@@ -112,7 +113,7 @@ public class CoopTests
         SummonMonsterScrollList list = Device.field<SummonMonsterScrollList>(deck, "list_");
         Device.tap(list.getScrollItem(ServiceLocator<summonMonsterCache>.Instance.getMonsterStatus(monster)).GetComponent<UIButton>());
         Device.tap((UIButton)Device.field(Device.field(slots, "SlotMenu"), "button_"));
-        Device.tap(leave);
+        if (leave != null) Device.tap(leave); else Device.backKey();
         Assert.True(EngineLoop.RunUntil(() => Device.open<SummonMonsterCoopDeck>() == null, 60 * 10));
     }
 
@@ -214,6 +215,24 @@ public class CoopTests
             BattleCoopLobbyHud lobby = lobbyInRoom();
             Assert.True(EngineLoop.RunUntil(() => Device.field<SpriteText>(lobby, "menberListHederText_").Text == "2/4", 60 * 10));
             Assert.Equal(room.getInt("room_id"), own.coopRoom.id);
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
+    // The lobby's deck button: the co-op deck's first slot takes a monster, and the device's back key leaves the edit as
+    // the header's back does: the deck is saved, and the lobby shows again.
+    [Fact]
+    public void CoopDeckEditedAndLeftByTheBackKeyIsSavedAsByTheHeadersBack()
+    {
+        using (Device device = new Device())
+        {
+            Assert.True(Device.BootToTown());
+            GameServer.Player own = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
+            BattleCoopLobbyHud lobby = openNewRoom();
+            Device.tap(Device.field<UIButton>(lobby, "deckBtn_"));
+            editDeck(1, null);
+            Assert.Equal(1, own.coopDeck.slots[0]);
+            Assert.Same(lobby, Device.open<BattleCoopLobbyHud>());
             Assert.Empty(device.Exceptions);
         }
     }
