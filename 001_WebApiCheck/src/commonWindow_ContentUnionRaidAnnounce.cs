@@ -78,7 +78,7 @@ public class commonWindow_ContentUnionRaidAnnounce : commonWindow_ContentBase
 		// Back is hidden until the last page has been reached, which shows the whole announcement
 		// before it can be closed.
 		Transform backButton = transform.parent.FindChild("commonWindow_BackButton");
-		backButton.gameObject.SetActive(false);
+		backButton.gameObject.SetActive(textures.Count == 1);
 		
 		if(textures.Count > 1)
 		{
