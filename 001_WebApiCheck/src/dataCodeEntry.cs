@@ -58,8 +58,7 @@ public class dataCodeEntry : MonoBehaviour
 		UIManager.instance.LockInput();
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 		headerLabel_.Text = instance.getMessage("SystemMsg_DataAssumption_InputTitle");
-		// The message is formatted with 3, but setupWindow shows the same message without
-		// formatting.
+		// The message is formatted with 3, as in setupWindow.
 		explanationText_.Text = StringUtil.format(instance.getMessage("SystemMsg_DataAssumption_InputInfo"), 3);
 		buttonLabel_.Text = instance.getMessage("SystemMsg_DataAssumption_InputBtn");
 		codeBoxHeader_.Text = instance.getMessage("SystemMsg_DataAssumption_InputCodeTop");
@@ -81,7 +80,7 @@ public class dataCodeEntry : MonoBehaviour
 		commonWindowParent_ = commonWindowParent;
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 		headerLabel_.Text = instance.getMessage("SystemMsg_DataAssumption_InputTitle");
-		explanationText_.Text = instance.getMessage("SystemMsg_DataAssumption_InputInfo");
+		explanationText_.Text = StringUtil.format(instance.getMessage("SystemMsg_DataAssumption_InputInfo"), 3);
 		codeBoxHeader_.Text = instance.getMessage("SystemMsg_DataAssumption_InputCodeTop");
 		startHikiTsugiTitle_ = instance.getMessage("SystemMsg_DataTransferHeader");
 		startHikiTsugiText_ = instance.getMessage("WindowMsg_212_Body");
