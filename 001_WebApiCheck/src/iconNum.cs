@@ -42,7 +42,7 @@ public class iconNum : MonoBehaviour
 			monsterIcon_.transform.localPosition = Vector3.back;
 			monsterIcon_.gameObject.SetActive (true);
 			monsterIcon_.setup(parameterId);
-			monsterIcon_.SetNumText("x"+num);
+			monsterIcon_.SetNumText(string.Empty);
 			if(1 < num)
 			{
 				monsterIcon_.SetNumText("x"+num);
