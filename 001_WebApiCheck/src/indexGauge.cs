@@ -23,6 +23,7 @@ public class indexGauge : MonoBehaviour
 		List<GameObject> indexes_ = null;	//!< インデックス
 		int nowIndex_ = -1;	//!< 現在インデックス
 		bool hideArrow_ = false; //!< 一番端で矢印を消す
+		bool isEmpty_ = false;	//!< setEmptyMode: the markers and the text stay hidden through setupIndexes
 		
 		Action<int> changePageCallback_ = null;	//!< ページ変更時のコールバック
 		Action<int> buttonChangeCallback_ = null;	//!< 矢印押した時のページ処理
@@ -93,6 +94,7 @@ public class indexGauge : MonoBehaviour
 						
 						// テキスト非表示
 						this.indexText_.gameObject.SetActive( false );
+						this.markerRoot_.gameObject.SetActive( !this.isEmpty_ );
 						
 						// マーカー
 						if(null == this.indexes_){ this.indexes_ = new List<GameObject>(); }
@@ -101,6 +103,7 @@ public class indexGauge : MonoBehaviour
 						for(int i=0; i<this.indexes_.Count; i++)
 						{
 								this.indexes_[i].gameObject.SetActive( false );
+								this.indexes_[i].transform.localRotation = Quaternion.identity;
 						}
 						
 						// ゲージ準備
@@ -172,6 +175,7 @@ public class indexGauge : MonoBehaviour
 
 						// マーカー表示を隠す
 						this.markerRoot_.gameObject.SetActive (false);
+						this.indexText_.gameObject.SetActive (!this.isEmpty_);
 						
 						// 初期値
 						this.setIndexView_Font (0);
@@ -226,6 +230,7 @@ public class indexGauge : MonoBehaviour
 
 		public void setEmptyMode(bool isEmpty)
 		{
+				this.isEmpty_ = isEmpty;
 				this.indexText_.gameObject.SetActive(!isEmpty);
 				this.markerRoot_.gameObject.SetActive(!isEmpty);
 		}
