@@ -82,6 +82,9 @@ public class raidBattleResultDropCharacter : MonoBehaviour
 		// Releases the icon from any earlier setup first, so the same holder can be set up again
 		// without leaking a pooled monster icon or a duplicate item card.
 		iconFree();
+		if( dropIcon_ != null ){
+			Destroy( dropIcon_.gameObject );
+		}
 		this.crystalId_ = crystalId;
 		this.reward_ = reward;
 		go = UnityEngine.Object.Instantiate(go_) as GameObject;
