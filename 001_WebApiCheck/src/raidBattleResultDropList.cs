@@ -95,7 +95,7 @@ public class raidBattleResultDropList : MonoBehaviour
 			count = totalDropCount;
 		}
 		
-		int wHave = 0;
+		int wHave = count;
 		// Up to 18 rewards keep the full cushion grid, with wHave of them filled; for example 5
 		// rewards on type 1 fill 5 of 9 cushions.
 		if (count <= RewardLineNum*2) {
@@ -106,9 +106,9 @@ public class raidBattleResultDropList : MonoBehaviour
 		int n = 0;
 		for(int i=0;i<(count-1)/RewardLineNum+1;i++){
 			int num = 0;
-			// Every row holds the same number of cushions: for example a count of 20 gives 3 rows
-			// of 2, since 20 % 9 is 2.
-			if(count % RewardLineNum == 0){
+			// Full rows hold 9 cushions and the last row holds the rest: for example a count of 20
+			// gives rows of 9, 9 and 2, since 20 % 9 is 2.
+			if(count % RewardLineNum == 0 || i < (count-1)/RewardLineNum){
 				num = RewardLineNum;
 			}else{
 				num = count%RewardLineNum;
