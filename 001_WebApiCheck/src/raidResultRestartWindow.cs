@@ -139,8 +139,8 @@ public class raidResultRestartWindow : HudScenePrefab {
 		}
 		userBpLabel_.Text = msgTable.getMessage ("SystemMsg_Bp");
 
-		// ToString runs before the null check, so a missing "hintMsg" key throws here.
-		string orgHintMsg = initHash["hintMsg"].ToString();
+		// A missing "hintMsg" key gives null, and the hint text is then left as it is.
+		string orgHintMsg = initHash["hintMsg"] != null ? initHash["hintMsg"].ToString() : null;
 		if(orgHintMsg != null) {
 			hintText_.Text = orgHintMsg;
 		}
