@@ -397,7 +397,7 @@ public class setBirthdayWindow : HudScenePrefab
 	{
 		while (true)
 		{
-			if (keyBoard.done)
+			if (keyBoard.done && !keyBoard.wasCanceled)
 			{
 				msg_ = keyBoard.text;
 				yield break;
