@@ -178,8 +178,10 @@ public class summonMonsterDetailPrefab : HudScenePrefab
 	{
 		// The textures are set by the image load callback; if the screen closes before that
 		// callback runs, these fields are still null.
-		Resources.UnloadAsset(mainTexture_);
-		Resources.UnloadAsset(maskTexture_);
+		if(mainTexture_ != null)
+			Resources.UnloadAsset(mainTexture_);
+		if(maskTexture_ != null)
+			Resources.UnloadAsset(maskTexture_);
 
 		Destroy(maskObj_);
 		maskObj_ = null;
@@ -415,7 +417,13 @@ public class summonMonsterDetailPrefab : HudScenePrefab
 		{
 			// The load can finish after the screen has closed and destroyed this object.
 			if(sprite == null)
+			{
+				if(arg1 != null)
+					Resources.UnloadAsset(arg1);
+				if(arg2 != null)
+					Resources.UnloadAsset(arg2);
 				return;
+			}
 
 			mainTexture_ = arg1;
 			maskTexture_ = arg2;
