@@ -46,8 +46,9 @@ public abstract class uScriptInterruptionAccepter : uScriptLogic {
     /// 通知を飛ばす先を設定する
     /// </summary>
     public virtual void SetParent(GameObject parent) {
-        // Changing the parent does not clear a cached hub, so signals keep going to the old one.
+        // Changing the parent clears the cached hub, so the new parent's hub is looked up.
         parentGameObject = parent;
+        interruptionHub = null;
     }
 
     /// <summary>
