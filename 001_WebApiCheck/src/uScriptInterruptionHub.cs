@@ -60,7 +60,8 @@ public class uScriptInterruptionHub : MonoBehaviour {
     /// signalを受け付けるよう登録されている全ての通知口に対して、中断型割り込みをかける。
     /// </summary>
     public void rise(string signal) {
-        // The list is reused between calls to avoid allocating each time.
+        // The list is reused between calls; the targets are notified from a copy, so a handler that
+        // raises again and refills the list does not break the loop below.
         interrutionTargetList.Clear();
 
         // 割り込みを行う口を見つけて、机にでも上げておく。
@@ -75,7 +76,7 @@ public class uScriptInterruptionHub : MonoBehaviour {
         }
 
         // 机に上げておいたものに、割り込みをかけていく
-        foreach (var accepter in interrutionTargetList) {
+        foreach (var accepter in interrutionTargetList.ToArray()) {
             accepter.Rise(signal);
         }
     }
