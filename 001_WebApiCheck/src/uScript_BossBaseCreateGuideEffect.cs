@@ -23,8 +23,8 @@ public class uScript_BossBaseCreateGuideEffect : uScriptLogic
 		{
 			start = bossBase.Position;
 		}
-		// Direction and count come from the boss transform to the target, not from start.
-		Vector3 d = target - t.position;
+		// Direction and count come from start to the target.
+		Vector3 d = target - start;
 		Vector3 n = d.normalized * 600f;
 		Vector3 p = start;
 		List<BossEffectBody> effects = new List<BossEffectBody>();
