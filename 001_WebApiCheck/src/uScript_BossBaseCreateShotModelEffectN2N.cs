@@ -26,7 +26,7 @@ public class uScript_BossBaseCreateShotModelEffectN2N : uScriptLogic
 		// Travel time is the number of fixed steps times the step length, since move is applied
 		// once per fixed step. Example: 10 units at speed 0.5 is 20 steps, or 0.4 s at 0.02 s per
 		// step.
-		endTime = distance.magnitude / move.magnitude * Time.fixedDeltaTime;
+		endTime = distance.sqrMagnitude > 0f ? distance.magnitude / move.magnitude * Time.fixedDeltaTime : 0f;
 		
 		// 飛ぶモデルを登場させるなら設定.
 		GameObject shotObject = behavior.createModelEffect(modelname, startPosition, Quaternion.identity);
