@@ -27,9 +27,8 @@ public class uScript_BossBaseFindEnemyPositionByRange : uScriptLogic
 		foreach (PoliticMonster monster in list) {
 			float distance = (monster.Position - point).magnitude;
 			if (!monster.IsDead) {
-				// Keeps the last living monster that is within range. The first living one is
-				// always taken, even out of range, so it is not the nearest.
-				if (pos == Vector3.zero || range > distance)
+				// Keeps the last living monster that is within range, so it is not the nearest.
+				if (range > distance)
 				{
 					pos = monster.Position;
 				}
