@@ -10,8 +10,5 @@ public class uScript_BossBaseGetRotateDegree : uScriptLogic
 		// 角度を求める.
 		Vector3 distance = to0 - bossBase.Position;
 		degree = Mathf.Atan2(distance.x, distance.z) * Mathf.Rad2Deg;
-		// The sign is dropped, so targets to the left and right give the same degree. Example: -90
-		// becomes 90.
-		degree = Mathf.Abs(degree);
 	}
 }
