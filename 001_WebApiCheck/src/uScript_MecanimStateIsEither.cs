@@ -19,7 +19,8 @@ public class uScript_MecanimStateIsEither
 	{
 		if ( !hostOnly || PoliticMap.Instance.Battle.IsHostDevice ) {
 			// Stops at the first matching name. With an empty array the loop does not run and Yes
-			// is not assigned.
+			// stays false.
+			Yes = false;
 			foreach ( string name in names ) {
 				Yes = (hash == Animator.StringToHash( name ));
 				if ( Yes ) {
