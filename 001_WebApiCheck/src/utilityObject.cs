@@ -72,8 +72,8 @@ public class utilityObject : MonoBehaviour
 		}
 		else if(type_ == UtilityType.BackButton)
 		{
-			// Button and header types spawn nothing, so sprite_ stays null; setting AnimName on
-			// these then fails inside setAnim.
+			// Button and header types spawn nothing, so sprite_ stays null; setAnim then does
+			// nothing for these.
 			return;
 		}
 		else if(type_ == UtilityType.HomeButton)
@@ -141,6 +141,11 @@ public class utilityObject : MonoBehaviour
 
 	private void setAnim()
 	{
+		if(sprite_ == null)
+		{
+			return;
+		}
+
 		// A null or empty name hides the sprite in place of playing an animation.
 		if(animName_ != null && animName_.Length > 0)
 		{
