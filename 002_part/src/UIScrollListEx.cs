@@ -147,7 +147,7 @@ public class UIScrollListEx : UIScrollList
         // Moves the cached end to its neighbour so reuseItemObject does not keep working from a
         // removed row.
         if (item == topItem) {
-            IUIListObject tmp = GetItem(topItem.Index + 1);
+            IUIListObject tmp = GetItem(0);
             topItem = tmp;
         } else if (item == bottomItem) {
             IUIListObject tmp = GetItem(bottomItem.Index - 1);
@@ -974,7 +974,7 @@ public class UIScrollListEx : UIScrollList
             topEdgeBot = (viewableAreaActual.y * -reuseAreaRatioBottom) - moverY;
             tmpY = topItem.transform.localPosition.y;
             bool isJump = false;
-            while (maxItemNum - 1 > bottomItem.Index && topItem.TopLeftEdge.y + tmpY > topEdgeTop) {
+            while (maxItemNum - 1 > bottomItem.Index && topItem.BottomRightEdge.y + tmpY > topEdgeTop) {
                 IUIListObject bt = items[items.Count - 1];
                 topItem.Index = bt.Index + 1;
                 // Places the row below the last one. For rows 40 high centred on their pivot with
@@ -1059,7 +1059,7 @@ public class UIScrollListEx : UIScrollList
             else {
                 IUIListObject b4 = items[0];
                 bottomItem.Index = b4.Index - 1;
-                bottomItem.transform.localPosition = new Vector3(b4.transform.localPosition.x, b4.transform.localPosition.y - b4.BottomRightEdge.y - itemSpacingActual + bottomItem.TopLeftEdge.y, b4.transform.localPosition.z);
+                bottomItem.transform.localPosition = new Vector3(b4.transform.localPosition.x, b4.transform.localPosition.y + b4.TopLeftEdge.y - bottomItem.BottomRightEdge.y + itemSpacingActual, b4.transform.localPosition.z);
                 bottomItem.Hide(true);
                 bottomItem.ClippingRect = new Rect3D();
                 bottomItem.Clipped = false;
