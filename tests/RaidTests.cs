@@ -310,6 +310,26 @@ public class RaidTests
         }
     }
 
+    // The global raid's one-page announcement (the stand-in's row has one image) closed by the back key, its last page
+    // being shown at once.
+    [Fact]
+    public void OnePageGlobalRaidAnnouncementClosesByTheBackKey()
+    {
+        using (Device device = new Device())
+        {
+            device.Server.AnnounceGlobalRaids = true;
+            Assert.True(Device.BootToTown());
+            UIButton union = null;
+            Assert.True(EngineLoop.RunUntil(() => (union = UnityEngine.Object.FindObjectsOfType<HeaderTextListItem>().Select(i => Device.field<UIButton[]>(i, "buttons_")[1])
+                .FirstOrDefault(b => b.gameObject.activeInHierarchy && !b.IsHidden())) != null, 60 * 30));
+            Device.tap(union);
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUnionRaidAnnounce>() != null, 60 * 10));
+            Device.backKey();
+            Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUnionRaidAnnounce>() == null, 60 * 10));
+            Assert.Empty(device.Exceptions);
+        }
+    }
+
     // A raid called to the chat (issue 55): another player, a guild member and friend of the player's, calls a raid boss
     // and calls the guild's members and its friends to it: both calls show in the player's guild chat with the raid's
     // escape time, and the guild call's battle button takes the player to the raid tab, which lists the raid; once the
