@@ -152,7 +152,6 @@ public class raidResultMain : HudScenePrefab {
 			if((int)(double)initHash["result"] != 0)
 			{
 				int errorCode = (int)(double)initHash["result"];
-				errorCode = (int)RESULT_CODE.NINJA_RAID_RESULT_CLEAR_REWARD_ALREADY_RECEIVED;
 
 				switch(errorCode)
 				{
@@ -768,7 +767,7 @@ public class raidResultMain : HudScenePrefab {
 		string hintKey = keyList [randindex];
 		string hintMsg = msgTA.getMessage (hintKey);
 
-		Hashtable addHash = null;
+		Hashtable addHash = new Hashtable ();
 
 		if (clearCondition == ClearCondition.Lose || clearCondition == ClearCondition.LoseRetreat) {
 			addHash = new Hashtable ();
@@ -1161,6 +1160,7 @@ public class raidResultMain : HudScenePrefab {
 		if (isFirstRun_) {
 			if(animaTable == null || animaTable.Count == 0)
 			{//みんな限界突破してる場合はアニマ画面はスキップ
+				resultIcon_.transform.position += Vector3.forward * 2;
 				return State.FriendRequest;
 			}
 
