@@ -32,7 +32,7 @@ public class KeyBoardInput : MonoBehaviour
 		{
 			// Polled once per frame until done, cancelled or hidden; hiding the keyboard keeps the
 			// typed text like done does.
-			if( keyBoard.done )
+			if( keyBoard.done && !keyBoard.wasCanceled )
 			{
 				//完了ボタンが押されたら入力完了
 				text_ = keyBoard.text;
