@@ -22,7 +22,7 @@ public class uScript_BossBaseCreateShotModelEffectP2N : uScriptLogic
 		Vector3 move = distance.normalized * speed;
 		// Travel time is the number of fixed steps times the step length. Example: 6 units at
 		// speed 0.3 is 20 steps, or 0.4 s at 0.02 s per step.
-		endTime = distance.magnitude / move.magnitude * Time.fixedDeltaTime;
+		endTime = distance.sqrMagnitude > 0f ? distance.magnitude / move.magnitude * Time.fixedDeltaTime : 0f;
 		
 		// 飛ぶモデルを登場させるなら設定.
 		GameObject shotObject = behavior.createModelEffect(modelname, startPosition, Quaternion.identity);
