@@ -34,7 +34,7 @@ public class uScript_BossBaseCreateShotModelEffect : uScriptLogic
 		Vector3 velocity = d.normalized * speed;
 		// Distance over speed gives fixed steps, times fixedDeltaTime gives seconds. For example,
 		// 1200 units at speed 60 is 20 steps, or 0.4 s at a 0.02 s step.
-		endTime = (d.magnitude / velocity.magnitude) * Time.fixedDeltaTime;
+		endTime = d.sqrMagnitude > 0f ? (d.magnitude / velocity.magnitude) * Time.fixedDeltaTime : 0f;
 		GameObject go = mecanim.createModelEffect(modelname, startPosition, Quaternion.identity);
 		var shot = go.AddComponent<BossObject_01_ShotModelEffect>();
 		shot.initialize(bossBase);
