@@ -1230,7 +1230,7 @@ public class uScript_BossBaseSetShotModelEffectN2N : uScriptLogic
         var speedVec = dir.normalized * speed;
         // Speed is distance per tick, so ticks to arrive times the fixed step gives seconds; e.g.
         // 10 units at speed 0.5 is 20 ticks, 0.4 s at 0.02 s. A zero speed divides by zero.
-        endTime = dir.magnitude / speedVec.magnitude * Time.fixedDeltaTime;
+        endTime = dir.sqrMagnitude > 0f ? dir.magnitude / speedVec.magnitude * Time.fixedDeltaTime : 0f;
         var modelGameObject = modelEffect.BodyTransform.gameObject;
         // A new component is added on every call, so reusing the same model effect stacks
         // components.
