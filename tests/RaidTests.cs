@@ -289,10 +289,7 @@ public class RaidTests
             device.Server.AnnounceGlobalRaids = true;
             Assert.True(Device.BootToTown());
             GameServer.Player player = device.Server.FindPlayer(ServiceLocator<Configs>.Instance.UserId);
-            UIButton union = null;
-            Assert.True(EngineLoop.RunUntil(() => (union = UnityEngine.Object.FindObjectsOfType<HeaderTextListItem>().Select(i => Device.field<UIButton[]>(i, "buttons_")[1])
-                .FirstOrDefault(b => b.gameObject.activeInHierarchy && !b.IsHidden())) != null, 60 * 30));
-            Device.tap(union);
+            tapUnionRaidRow();
             closeAnnouncement();
             GameServer.Raid raid = enterGlobalRaid(device, Device.open<QuestSelectView>());
             IntGaugeController gauge = Device.field<BattleHudBossGauge>(HudMain.Instance.Battle, "bossGauge_").HpGauge;
@@ -319,10 +316,7 @@ public class RaidTests
         {
             device.Server.AnnounceGlobalRaids = true;
             Assert.True(Device.BootToTown());
-            UIButton union = null;
-            Assert.True(EngineLoop.RunUntil(() => (union = UnityEngine.Object.FindObjectsOfType<HeaderTextListItem>().Select(i => Device.field<UIButton[]>(i, "buttons_")[1])
-                .FirstOrDefault(b => b.gameObject.activeInHierarchy && !b.IsHidden())) != null, 60 * 30));
-            Device.tap(union);
+            tapUnionRaidRow();
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUnionRaidAnnounce>() != null, 60 * 10));
             Device.backKey();
             Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUnionRaidAnnounce>() == null, 60 * 10));
@@ -402,6 +396,15 @@ public class RaidTests
     }
 
     // The global raid's announcement, once the quest select shows it, closed by its button.
+    // The town's info window's union raid row, tapped once its button shows.
+    static void tapUnionRaidRow()
+    {
+        UIButton union = null;
+        Assert.True(EngineLoop.RunUntil(() => (union = UnityEngine.Object.FindObjectsOfType<HeaderTextListItem>().Select(i => Device.field<UIButton[]>(i, "buttons_")[1])
+            .FirstOrDefault(b => b.gameObject.activeInHierarchy && !b.IsHidden())) != null, 60 * 30));
+        Device.tap(union);
+    }
+
     static void closeAnnouncement()
     {
         Assert.True(EngineLoop.RunUntil(() => Device.open<commonWindow_ContentUnionRaidAnnounce>() != null, 60 * 10));
