@@ -27,7 +27,6 @@ public class Install : MonoBehaviour
 		private ProgressBuncher	progressBuncher_ = null;
 		private bool isEnableProgress_ = false;
 
-		// task5703
 	public static string nextSceneName_g = "game";
 
 	IEnumerator Start ()
@@ -37,7 +36,6 @@ public class Install : MonoBehaviour
 
 				AudioClip	sysOkclip	= (AudioClip)Resources.Load( ServiceLocator<Configs>.Instance.Language + "/object/audio/nt_sys_000" );
 
-				//task6016
 				LoadingRoot loadingRoot = ServiceLocator<LoadingRoot>.Instance;
 				loadingRoot.addUiCameraToUiManager();
 				// On a storage access error, startup stops here: after the user confirms, the game
@@ -59,7 +57,7 @@ public class Install : MonoBehaviour
 				yield return StartCoroutine( this.checkBan() );
 
 			
-				//task5391 初回起動時にチュートリアルの進行状態をサーバから取得する処理追加
+				// 初回起動時にチュートリアルの進行状態をサーバから取得する処理追加
 				int	assetVer = configs.LoginAssetVersion;
 				tableVersion_ = configs.LoginTbaleVersion;
 								
@@ -155,7 +153,6 @@ public class Install : MonoBehaviour
 						yield break;
 				}
 				
-			//task6016
 			loadingRoot.createBook();
 
 
@@ -284,7 +281,7 @@ public class Install : MonoBehaviour
 				installer.newList = null;
 
 		//===================================================================================
-		//	task5360 テーブルJSONのデータ整合性をURLから取得したハッシュで確認する
+		//	テーブルJSONのデータ整合性をURLから取得したハッシュで確認する
 		//===================================================================================
 				uint	hash = 0;
 
@@ -342,7 +339,6 @@ public class Install : MonoBehaviour
 
 						var objects = MiniJSON.JsonDecode( jsonText ) as System.Collections.Hashtable;
 						
-						// task5360
 			        //  "tableLocal_Core.unity3d"のMD5ハッシュ計算で名前解決
 			        var subObject = (System.Collections.Hashtable)objects[ MD5.Compute( TableResources.TableFileId ) ];
 						
@@ -459,8 +455,8 @@ public class Install : MonoBehaviour
 		}
 	
 		 /// <summary>
-		// task5391 起動時にチュートリアルの進行状態をサーバから取得する処理追加
-		// task5068非常に重くなっている、処理が終わるまで幕を下げることで乗り切る
+		// 起動時にチュートリアルの進行状態をサーバから取得する処理追加
+		// 非常に重くなっている、処理が終わるまで幕を下げることで乗り切る
 		/// </summary>
 		IEnumerator loadUnreadEventFromServer()
 		{
