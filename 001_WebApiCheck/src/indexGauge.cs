@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// task4272: インデックス表示ゲージ管理
+/// インデックス表示ゲージ管理
 /// </summary>
 public class indexGauge : MonoBehaviour
 {
@@ -52,7 +52,7 @@ public class indexGauge : MonoBehaviour
 		/// </summary>
 		public void setup(Action<int> buttonChangeCallback, bool hiddenArrow = false, bool isTapOnly = false)
 		{
-				// task5543:インデックス表示ゲージは1ページのものが多すぎなので非表示に
+				// インデックス表示ゲージは1ページのものが多すぎなので非表示に
 				if(this.maxPage_ <= 1)
 				{
 						gameObject.SetActive(false);
@@ -201,7 +201,7 @@ public class indexGauge : MonoBehaviour
 						this.indexes_[ this.nowIndex_ ].transform.localRotation = Quaternion.identity;
 				}
 
-				// task5543 & task5560 One Page Game 情報画面の矢印が引っかかってしまう->ページの一番始めと終わりに行ったら消える様に
+				// One Page Game 情報画面の矢印が引っかかってしまう->ページの一番始めと終わりに行ったら消える様に
 				if (this.hideArrow_ && leftArrow_ != null && rightArrow_ != null)
 				{
 						if ( index == 0 )
@@ -246,7 +246,6 @@ public class indexGauge : MonoBehaviour
 				this.indexText_.Text = ( this.nowIndex_ + 1 ).ToString() + "/" + this.maxPage_.ToString();
 		}
 
-		// task5543
 		void pushLeftButton()
 		{
 				// The left arrow wraps from the first page to the last one.
