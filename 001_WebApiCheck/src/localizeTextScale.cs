@@ -42,7 +42,6 @@ public class localizeTextScale
 
 	public Vector2 getScale(LangScale[] langList, Transform trans)
 	{
-		// task5574
 		Vector2 scale = trans.localScale;
 		string currentLang = ServiceLocator<Configs>.Instance.DispLanguage;
 		
