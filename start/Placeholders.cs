@@ -1760,7 +1760,7 @@ static class Placeholders
 		Program.PartCounts["BattleHudDeckItem.unitCountPanels_"] = 6;
 		Program.PartCounts["BattleHudDeckCardList.cards_"] = 6;
 
-		// Boss battles and raids (issue 21): a boss stage's marker on its area's stage map.
+		// Boss battles and raids: a boss stage's marker on its area's stage map.
 		prefab("battleQuestSelectBossMarker", typeof(BattleQuestSelectMarker));
 		// Boss 001's models (its boss_color_01 rows' modelAsset): the core and the body it stands on, each with the clips of
 		// its animation table's motions (a frame long: a motion's end is counted in its frames) under a "Scale", the nodes
@@ -1831,10 +1831,10 @@ static class Placeholders
 			return marker;
 		});
 
-		// The town's charm, trap and cannon (issue 32): their pictures in the shop.
+		// The town's charm, trap and cannon: their pictures in the shop.
 		foreach (string grade in new[] { "bld1_013_01", "bld1_024_01", "bld1_043_01" }) resource("object/texture/buildingImages/" + grade, () => new Texture2D(2, 2));
 
-		// Co-op quests (issue 34): a co-op area's stage select (BattleCoopStageSelectHud) on its area's map picture, and
+		// Co-op quests: a co-op area's stage select (BattleCoopStageSelectHud) on its area's map picture, and
 		// its room select.
 		prefab("battleCoopStageSelect", typeof(BattleCoopStageSelectHud));
 		resource("object/texture/area_maps/area01_001_01", () => new Texture2D(2, 2));
@@ -2047,7 +2047,7 @@ static class Placeholders
 			return entry;
 		});
 
-		// Global raids (issue 55): a battle's finish screen (its retry and home buttons).
+		// Global raids: a battle's finish screen (its retry and home buttons).
 		prefab("GlobalRaidFinish", typeof(GlobalRaidFinish));
 		// Its closing result after its end (the ranking's rows are the raid result's, raidResultRank; the sliders size the
 		// ranking and the scores, and the lower scores' texts are GlobalRaidResultScoreTexts).
@@ -2116,14 +2116,14 @@ static class Placeholders
 			part(select.GetComponent<ChampionLeagueLogUserSelect>(), "rowTemplate_").AddComponent<UIListItemContainer>();
 			return viewable(select);
 		});
-		// Town jobs (issue 60, jobs 1-3): the main building's upgrade confirmation (its nest variant).
+		// Town jobs: the main building's upgrade confirmation (its nest variant).
 		prefab("commonWindow_ContentUpgradeNest", typeof(commonWindow_ContentPowerupBuilding));
 		// A building the next nest grade unlocks, a row of its list.
 		prefab("commonWindow_BuildingImgObj", typeof(commonWindow_BuildingImgObj), typeof(UIListItemContainer));
-		// Town jobs (issue 60): the first tutorial's name entry (its input area and text; its decide button is the window's
+		// Town jobs: the first tutorial's name entry (its input area and text; its decide button is the window's
 		// own common button).
 		prefab("commonWindow_ContentNameEdit", typeof(commonWindow_ContentNameEdit));
-		// Issue 57: the login campaign's sheet (a week of stamps), its items and its header's banner.
+		// The login campaign's sheet (a week of stamps), its items and its header's banner.
 		Program.PartCounts["LoginCampaignStampWindow.itemsPos_"] = 7;
 		prefab("loginCampaignStampItem", typeof(LoginCampaignStampItem));
 		prefab("loginStampCmHeader", typeof(PackedSprite));
@@ -2140,7 +2140,7 @@ static class Placeholders
 			invoking(part(window.GetComponent<ShopPackageDetailWindow>(), "noBtn_").GetComponent<UIButton>(), window.GetComponent<ShopPackageDetailWindow>(), "onBuyCancelBtn");
 			return window;
 		});
-		// Issue 60, job 5: the report of an attack on the own town at login (SessionKeeper.checkLockStatus) and its picture.
+		// The report of an attack on the own town at login (SessionKeeper.checkLockStatus) and its picture.
 		prefab("underAttackReport", typeof(UnderAttackReport));
 		foreach (string picture in new[] { "attack_01_001", "attack_01_001_mask" }) bundle("primaryAssets", picture, () => new Texture2D(2, 2));
 	}
