@@ -4,7 +4,7 @@ using Xunit;
 using State = NestPhotonPeerListener.State;
 using JState = NestPhotonPeerListener.JState;
 
-// Boss battles and raids from the start (issue 21): a story stage with boss 001 runs the boss's actions until a unit
+// Boss battles and raids from the start: a story stage with boss 001 runs the boss's actions until a unit
 // put down brings it down, to the result; a raid the player calls is fought from its lobby on the raid's own map, the
 // unit's hits taken off the raid's HP by its realtime room until the boss falls, and ends with the raid's result, which
 // leaves for the town; a connection lost in that battle is the battle's own reconnect into the room.

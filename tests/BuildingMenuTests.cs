@@ -5,8 +5,8 @@ using Xunit;
 // The town's building menus (round 2): the friend building's defender, lent by a friend, set from its menu's list and
 // shown set when the list is opened again, then removed; a cannon's auto-element service bought with gems from its
 // menu, an element set from its menu for free while it runs, then taken off from the main building's settings window;
-// the information window of each building of a new player's town and of each the shop sells (issue 49); the
-// monster maker's own defender (issue 60).
+// the information window of each building of a new player's town and of each the shop sells; the
+// monster maker's own defender.
 [Collection("engine")]
 public class BuildingMenuTests
 {

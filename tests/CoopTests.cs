@@ -4,7 +4,7 @@ using ExitGames.Client.Photon;
 using UnityEngine;
 using Xunit;
 
-// Co-op quests from the town (issue 34): the quest select's co-op area opens its stage select, whose room opens the
+// Co-op quests from the town: the quest select's co-op area opens its stage select, whose room opens the
 // lobby in the room's realtime room; a second member (another player's device) joins by the room's number and gets
 // ready, and the quest is played in step with the room (its announced start, the host's broken buildings) to its result.
 // A room another player made is joined by its number typed on the room select's keypad, or from its calls in the chat.

@@ -3,10 +3,10 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Quest select and map battles from the start (issue 20): the town HUD's battle button opens the quest select screen,
+// Quest select and map battles from the start: the town HUD's battle button opens the quest select screen,
 // whose tabs list what the server stand-in gives; a story stage chosen on its area's stage map and a PvP attack on
 // another player's town run to their result screens with units the player put down by tapping the map, and home from
-// there (issue 33); the attack's replay, saved with its finish, plays back from the battle log and, shared, from the
+// there; the attack's replay, saved with its finish, plays back from the battle log and, shared, from the
 // guild chat; a revenge from the log; an attack with another player's monster borrowed as a helper.
 [Collection("engine")]
 public class QuestTests
@@ -241,7 +241,7 @@ public class QuestTests
         }
     }
 
-    // The battle score and class a PvP battle moves (issue 71): the attack's HUD shows what the search tells a win gains
+    // The battle score and class a PvP battle moves: the attack's HUD shows what the search tells a win gains
     // and a loss loses; a retreat with no star loses that from the player's score (110, class 1) to the defender's, the
     // result shows the loss and, the score falling below the first class's crowns (pvp_class 1: 100), the class change
     // page, once.

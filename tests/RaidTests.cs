@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 using JState = NestPhotonPeerListener.JState;
 
-// Raids from the town's taps (issue 34): the quest select's raid tab calls a raid boss, whose invite window invites the
+// Raids from the town's taps: the quest select's raid tab calls a raid boss, whose invite window invites the
 // player's friends and recommended players and closes into the raid's lobby; a raid short of battle points buys them
 // back with gems, takes one, and its retreated result leaves through the restart window to the town, where the points
 // come back with time.
@@ -151,7 +151,7 @@ public class RaidTests
         }
     }
 
-    // The global raid (issue 55): the town points to it and the raid tab lists it before the player's own; the player
+    // The global raid: the town points to it and the raid tab lists it before the player's own; the player
     // enters it (its battle point taken), deals damage that reaches its first clear rank, whose reward the finish screen
     // gives once, fights it again from the finish screen's retry, and after its end takes its closing result once.
     [Fact]
@@ -210,7 +210,7 @@ public class RaidTests
         }
     }
 
-    // The global raid fought with the last battle point (issue 64): its finish screen still counts the point the battle
+    // The global raid fought with the last battle point: its finish screen still counts the point the battle
     // took, so its retry goes on to the battle, whose start the server refuses for want of points; the refusal's window
     // sends the player to the own town (not to the title).
     [Fact]
@@ -278,7 +278,7 @@ public class RaidTests
         return raid;
     }
 
-    // The global raid from the town's info window (issue 55): its union raid row's button opens the quest select, which
+    // The global raid from the town's info window: its union raid row's button opens the quest select, which
     // announces the living global raid; entered, its union HUD's gauge towards the first clear rank and its HP left follow
     // the damage the raid's room tells (the player's own to the raid and the raid's by all).
     [Fact]
@@ -324,7 +324,7 @@ public class RaidTests
         }
     }
 
-    // A raid called to the chat (issue 55): another player, a guild member and friend of the player's, calls a raid boss
+    // A raid called to the chat: another player, a guild member and friend of the player's, calls a raid boss
     // and calls the guild's members and its friends to it: both calls show in the player's guild chat with the raid's
     // escape time, and the guild call's battle button takes the player to the raid tab, which lists the raid; once the
     // raid has escaped, the calls' buttons are off (as read at a later launch: a call's time is judged when it shows).
@@ -363,7 +363,7 @@ public class RaidTests
         }
     }
 
-    // A yell (issue 71): the player, a point short (a raid took it; read at a later launch), asks its guild for yells by
+    // A yell: the player, a point short (a raid took it; read at a later launch), asks its guild for yells by
     // the chat's request button (the message typed and confirmed); a member's yell gives the player a battle point, and
     // the chat shows its message (the town's bar) and reads the points again.
     [Fact]

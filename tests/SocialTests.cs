@@ -284,7 +284,7 @@ public class SocialTests
         }
     }
 
-    // A replay posted to the guild chat (issue 71): a member of the player's guild attacks the player's town and shares
+    // A replay posted to the guild chat: a member of the player's guild attacks the player's town and shares
     // the attack's replay while the player's guild chat is open (after the member's greeting shows); the chat reads the
     // replays (chat/get_replays), marks the statement playable, and its button plays the attack back on the player's town.
     [Fact]

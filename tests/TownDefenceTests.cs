@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The town's charm, trap and cannon from the start (issue 32): each is bought in the shop (the HUD's shop button, its
+// The town's charm, trap and cannon from the start: each is bought in the shop (the HUD's shop button, its
 // category, the building's row) and placed; the charm is sold from its building menu for the price its window shows;
 // a trap and a cannon that fired in another player's attack on the town (played on another device) are repaired and
 // charged from their menus, each paid as its window shows, and the next launch shows them so; a cannon bought before

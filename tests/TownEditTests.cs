@@ -2,7 +2,7 @@ using System.Collections;
 using UnityEngine;
 using Xunit;
 
-// Editing the own town from the start (issue 19): a building bought in the shop is placed, moved, upgraded with a
+// Editing the own town from the start: a building bought in the shop is placed, moved, upgraded with a
 // labor and finished early with gems, and the next town load shows it finished; a cancelled upgrade pays back and frees
 // its labor; an obstacle the town grew is removed
 // by a labor and what it yields is credited; a full maker is harvested by its balloon; each reply passes its tamper
@@ -206,7 +206,7 @@ public class TownEditTests
         }
     }
 
-    // Issue 60 job 1: the main building is upgraded to grade 2 (paid, by a labor, finished by its time), which raises
+    // The main building is upgraded to grade 2 (paid, by a labor, finished by its time), which raises
     // the nest grade; its grade reward's balloon then shows and its tap takes the reward once, into the present box.
     [Fact]
     public void MainBuildingReachesGradeTwoAndItsGradeRewardIsTakenOnce()
@@ -245,7 +245,7 @@ public class TownEditTests
         }
     }
 
-    // Issue 60 job 3: the seasonal obstacle the tables hold in its period stands on the field once the tutorial is done
+    // The seasonal obstacle the tables hold in its period stands on the field once the tutorial is done
     // (the next town load); its reward, due, is taken by a tap on it, credited once, and not again until its interval.
     [Fact]
     public void SeasonalObstacleYieldsItsRewardOnceWhenDue()

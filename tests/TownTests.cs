@@ -39,7 +39,7 @@ public class TownTests
         }
     }
 
-    // Issue 58: the village hero of the magic maker brings its present (the server stand-in's noahPresent rows, gold and
+    // The village hero of the magic maker brings its present (the server stand-in's noahPresent rows, gold and
     // mana) half a minute after the player started: its balloon shows, a tap on the hero takes it into the wallet the
     // server keeps (a tap while it walks does nothing, as the client's hero takes a tap only while it stands), and the next is a day
     // off, so a later tap gives nothing.
