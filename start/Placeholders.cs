@@ -1854,7 +1854,7 @@ static class Placeholders
 			return lobby;
 		});
 
-		// Other calls (round 2): the own profile's rename: the new name's confirmation and its one-button notice (each
+		// Other calls: the own profile's rename: the new name's confirmation and its one-button notice (each
 		// answer's text on its button, no then yes, as the question's).
 		prefab("commonWindow_ContentNameEditConfirm", () =>
 		{
@@ -1887,7 +1887,7 @@ static class Placeholders
 			return window;
 		});
 
-		// The items screen (round 2): its list of the items held (rows "itemViewItemObj") and the selected item's detail,
+		// The items screen: its list of the items held (rows "itemViewItemObj") and the selected item's detail,
 		// its four exchange targets' buttons; the exchange (its buttons "exchangeBtn"; its close button) and its finish
 		// (its OK button).
 		Program.PartCounts["ItemViewDetail.exchangeItemIcons_"] = 4;
@@ -1936,7 +1936,7 @@ static class Placeholders
 		// A layout's picture (its thumbnail, taken of the town) is drawn with this material.
 		resource("object/material/layoutThumbnailMaterial", () => new Material((Shader)null));
 
-		// Co-op rooms joined by their number (round 2): the room select's keypad (BattleCoopSelectTenky): ten number keys,
+		// Co-op rooms joined by their number: the room select's keypad (BattleCoopSelectTenky): ten number keys,
 		// each typing its own digit, and the five places of the number shown.
 		Program.PartCounts["BattleCoopSelectTenky.numKey_"] = 10;
 		Program.PartCounts["BattleCoopSelectTenky.disp_"] = 5;
@@ -1947,7 +1947,7 @@ static class Placeholders
 			return pad;
 		});
 
-		// The visits (round 2: a friend's town from the friend list, a guild battle member's from its ship): the HUD of a
+		// The visits (a friend's town from the friend list, a guild battle member's from its ship): the HUD of a
 		// town visited (HudView) and its guild battle panel of the best attack taken, hidden as the HUD's layouts keep it
 		// (no layout row of the tables shows it).
 		prefab("viewHud", () =>
@@ -1957,7 +1957,7 @@ static class Placeholders
 			return hud;
 		});
 
-		// The building menus (round 2): the friend and guild buildings' defenders (ReinforcementList: its decide, remove
+		// The building menus: the friend and guild buildings' defenders (ReinforcementList: its decide, remove
 		// and close buttons call it; its list of players, two a pair), each player's row with its monster's detail
 		// button.
 		prefab("reinforcelWindow", () =>
@@ -2033,7 +2033,7 @@ static class Placeholders
 			return viewable(window);
 		});
 
-		// The battle side's jobs (round 2): a continue's effect on its card.
+		// The battle side's jobs: a continue's effect on its card.
 		prefab("continue_efc_01_001", () => new GameObject("continue_efc_01_001"));
 		// A defence log's reward (the log's defence entry) and the window that shows it taken, each reward on a background.
 		prefab("logHudListRewardItem", typeof(LogHudListRewardItem));
