@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The town's building menus (round 2): the friend building's defender, lent by a friend, set from its menu's list and
+// The town's building menus: the friend building's defender, lent by a friend, set from its menu's list and
 // shown set when the list is opened again, then removed; a cannon's auto-element service bought with gems from its
 // menu, an element set from its menu for free while it runs, then taken off from the main building's settings window;
 // the information window of each building of a new player's town and of each the shop sells; the
