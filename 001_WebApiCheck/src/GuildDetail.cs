@@ -160,8 +160,8 @@ public class GuildDetail : MonoBehaviour
 		}
 		this.emblem_.setup(dataHolder.Info.FlagId, dataHolder.Info.Level, false);
 		// The consent row is hidden when ConsentId is 0.
-		bool flag = 0 != this.dataHolder_.Info.ConsentId;
-		this.consentObjRoot_.gameObject.SetActive(flag);
+		bool hasConsent = 0 != this.dataHolder_.Info.ConsentId;
+		this.consentObjRoot_.gameObject.SetActive(hasConsent);
 		// The tabs, announcements, ranking and help request are only available to members of their
 		// own guild. A pending applicant is treated like an outsider.
 		if (dataHolder.IsOwn && !dataHolder.IsApplySelf)
@@ -202,11 +202,11 @@ public class GuildDetail : MonoBehaviour
 				this.setDescView(GuildDetail.DescType.Policy);
 			}, false);
 			this.announceButton_.gameObject.SetActive(true);
-			string @string = PlayerPrefs.GetString("guildAnnounceLastWatchUpdateTime", "0");
+			string lastWatchTimeText = PlayerPrefs.GetString("guildAnnounceLastWatchUpdateTime", "0");
 			// long.Parse throws on a stored value that is not a number. The default "0" marks any
 			// announcement with a positive update time as new.
-			long num = long.Parse(@string);
-			bool isNew = this.dataHolder_.Info.AnnounceUpdateTime > num;
+			long lastWatchTime = long.Parse(lastWatchTimeText);
+			bool isNew = this.dataHolder_.Info.AnnounceUpdateTime > lastWatchTime;
 			this.setupAnnounceButton(isNew);
 			HudUtil.setButtonDelegate(this.announceButton_, "nt_sys_000", delegate
 			{
@@ -219,10 +219,10 @@ public class GuildDetail : MonoBehaviour
 				commonWindow.pushGuildAnnounceWindow(message, message2, this.dataHolder_.Info.Announce, this.dataHolder_.Info.AnnounceUpdateTime, null, delegate(Hashtable resultHash)
 				{
 					HashAccessor hashAccessor = new HashAccessor(resultHash);
-					string @string2 = hashAccessor.getString("announceText", string.Empty);
-					long long2 = hashAccessor.getLong("announceUpdateTime", 0L);
-					this.dataHolder_.Info.Announce = @string2;
-					this.dataHolder_.Info.AnnounceUpdateTime = long2;
+					string savedAnnounce = hashAccessor.getString("announceText", string.Empty);
+					long savedUpdateTime = hashAccessor.getLong("announceUpdateTime", 0L);
+					this.dataHolder_.Info.Announce = savedAnnounce;
+					this.dataHolder_.Info.AnnounceUpdateTime = savedUpdateTime;
 					this.setupAnnounceButton(false);
 				}, -450f, base.transform);
 			}, false);
@@ -279,9 +279,9 @@ public class GuildDetail : MonoBehaviour
 	private void setDescView(GuildDetail.DescType type)
 	{
 		this.curDescType_ = type;
-		string text = string.Empty;
+		string displayText = string.Empty;
 		float a = 1f;
-		string text2 = string.Empty;
+		string desc = string.Empty;
 		switch (type)
 		{
 		case GuildDetail.DescType.Info:
@@ -290,21 +290,21 @@ public class GuildDetail : MonoBehaviour
 			this.descActivateButton_.spriteText.SetColor(ColorTmp.Black_);
 			this.policyDescActivateButton_.SetControlState(UIButton.CONTROL_STATE.NORMAL);
 			this.policyDescActivateButton_.spriteText.SetColor(ColorTmp.LightRedGray_);
-			text2 = this.dataHolder_.Info.Desc;
+			desc = this.dataHolder_.Info.Desc;
 			a = 1f;
-			if (string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(desc))
 			{
 				if (this.dataHolder_.IsLeaderSelf)
 				{
-					text2 = this.msgTA_.getMessage("SystemMsg_GuildDescComment");
+					desc = this.msgTA_.getMessage("SystemMsg_GuildDescComment");
 				}
 				else
 				{
-					text2 = this.msgTA_.getMessage("SystemMsg_NoneMessage");
+					desc = this.msgTA_.getMessage("SystemMsg_NoneMessage");
 				}
 				a = 0.5f;
 			}
-			text = text2;
+			displayText = desc;
 			break;
 		}
 		case GuildDetail.DescType.Policy:
@@ -313,25 +313,25 @@ public class GuildDetail : MonoBehaviour
 			this.descActivateButton_.spriteText.SetColor(ColorTmp.LightRedGray_);
 			this.policyDescActivateButton_.SetControlState(UIButton.CONTROL_STATE.DISABLED);
 			this.policyDescActivateButton_.spriteText.SetColor(ColorTmp.Black_);
-			text2 = this.dataHolder_.Info.PolicyDesc;
+			desc = this.dataHolder_.Info.PolicyDesc;
 			a = 1f;
-			if (string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(desc))
 			{
 				if (this.dataHolder_.IsLeaderSelf)
 				{
-					text2 = this.msgTA_.getMessage("SystemMsg_GuildPolicyDescComment");
+					desc = this.msgTA_.getMessage("SystemMsg_GuildPolicyDescComment");
 				}
 				else
 				{
-					text2 = this.msgTA_.getMessage("SystemMsg_NoneMessage");
+					desc = this.msgTA_.getMessage("SystemMsg_NoneMessage");
 				}
 				a = 0.5f;
 			}
-			text = text2;
+			displayText = desc;
 			break;
 		}
 		}
-		this.descText_.text = text;
+		this.descText_.text = displayText;
 		// Only alpha changes here; the colour set on the text component is kept.
 		this.descText_.color = new Color(this.descText_.color.r, this.descText_.color.g, this.descText_.color.b, a);
 	}
@@ -340,8 +340,8 @@ public class GuildDetail : MonoBehaviour
 	{
 		MessageTableAccessor msgTable = Singleton<MessageTableAccessor>.Instance;
 		Guild_settingsTableAccessor setting = Singleton<Guild_settingsTableAccessor>.Instance;
-		int num = 0;
-		int num2 = 0;
+		int maxLength = 0;
+		int maxLines = 0;
 		string text = string.Empty;
 		string title = string.Empty;
 		string body = string.Empty;
@@ -350,8 +350,8 @@ public class GuildDetail : MonoBehaviour
 		{
 		case GuildDetail.DescType.Info:
 		{
-			num = (int)setting.getMax_description_length();
-			num2 = (int)setting.getMax_description_lines();
+			maxLength = (int)setting.getMax_description_length();
+			maxLines = (int)setting.getMax_description_lines();
 			text = this.dataHolder_.Info.Desc;
 			title = msgTable.getMessage("WindowMsg_077_Title");
 			body = msgTable.getMessage("WindowMsg_077_Body");
@@ -360,8 +360,8 @@ public class GuildDetail : MonoBehaviour
 		}
 		case GuildDetail.DescType.Policy:
 		{
-			num = (int)setting.getMax_policy_desc_length();
-			num2 = (int)setting.getMax_policy_desc_lines();
+			maxLength = (int)setting.getMax_policy_desc_length();
+			maxLines = (int)setting.getMax_policy_desc_lines();
 			text = this.dataHolder_.Info.PolicyDesc;
 			title = msgTable.getMessage("WindowMsg_326_Title");
 			body = msgTable.getMessage("WindowMsg_326_Body");
@@ -378,8 +378,8 @@ public class GuildDetail : MonoBehaviour
 		// Characters per line for the input window, derived from the table limits: a 200-character
 		// limit over 4 lines gives 50. Integer division drops any remainder, and a line limit of 0
 		// would throw DivideByZeroException before the window opens.
-		int appendBlankChar = num / num2;
-		commonWindow.pushInputWindow(title, body, text, num2, appendBlankChar, null, delegate(Hashtable hash)
+		int appendBlankChar = maxLength / maxLines;
+		commonWindow.pushInputWindow(title, body, text, maxLines, appendBlankChar, null, delegate(Hashtable hash)
 		{
 			// A null result means the window was closed without an answer, so nothing is sent.
 			if (hash == null)
@@ -499,12 +499,12 @@ public class GuildDetail : MonoBehaviour
 	{
 		PoliticBuildingManager mgr = ServiceLocator<PoliticMap>.Instance.BuildingManager;
 		PoliticBuilding building = mgr.Guild;
-		bool flag = null == building || building.IsCurGradeZero;
+		bool noGuildBuilding = null == building || building.IsCurGradeZero;
 		Guild_settingsTableAccessor setting = Singleton<Guild_settingsTableAccessor>.Instance;
 		// Joining is refused when the player has no guild building or its grade is zero, already
 		// belongs to a guild, the guild has reached the member cap, or the player's BattleScore is
 		// below RequiredTrophy. The member count is compared as float against the table's maximum.
-		if (flag || UserDataHolder.Own.Status.GuildId != 0 || (float)setting.getMax_members() <= (float)this.dataHolder_.Info.MemberCount || UserDataHolder.Own.Status.BattleScore < this.dataHolder_.Info.RequiredTrophy)
+		if (noGuildBuilding || UserDataHolder.Own.Status.GuildId != 0 || (float)setting.getMax_members() <= (float)this.dataHolder_.Info.MemberCount || UserDataHolder.Own.Status.BattleScore < this.dataHolder_.Info.RequiredTrophy)
 		{
 			return false;
 		}
@@ -541,19 +541,19 @@ public class GuildDetail : MonoBehaviour
 		string iconName = "join";
 		string nameMsgId = string.Empty;
 		Color color = ColorTmp.White;
-		bool flag = true;
+		bool isActive = true;
 		switch (this.State)
 		{
 		case GuildDetail.ButtonState.None:
 		{
 			nameMsgId = string.Empty;
-			flag = false;
+			isActive = false;
 			break;
 		}
 		case GuildDetail.ButtonState.Join:
 		{
 			nameMsgId = "SystemMsg_Join";
-			flag = this.canJoin();
+			isActive = this.canJoin();
 			break;
 		}
 		case GuildDetail.ButtonState.Leave:
@@ -564,7 +564,7 @@ public class GuildDetail : MonoBehaviour
 		case GuildDetail.ButtonState.Apply:
 		{
 			nameMsgId = "SystemMsg_Apply";
-			flag = this.canJoin();
+			isActive = this.canJoin();
 			break;
 		}
 		case GuildDetail.ButtonState.ApplyCansel:
@@ -575,20 +575,20 @@ public class GuildDetail : MonoBehaviour
 		case GuildDetail.ButtonState.Dismiss:
 		{
 			nameMsgId = "SystemMsg_Dismiss";
-			flag = !this.dataHolder_.HasMember;
+			isActive = !this.dataHolder_.HasMember;
 			break;
 		}
 		case GuildDetail.ButtonState.Invite:
 		{
 			nameMsgId = "SystemMsg_Join";
-			flag = (this.canJoin() && this.acceptInvitation_);
+			isActive = (this.canJoin() && this.acceptInvitation_);
 			break;
 		}
 		case GuildDetail.ButtonState.MergerApply:
 		{
 			iconName = "merger";
 			nameMsgId = "SystemMsg_GuildMergerApply";
-			flag = this.canMerger();
+			isActive = this.canMerger();
 			break;
 		}
 		case GuildDetail.ButtonState.MergerAccept:
@@ -601,14 +601,14 @@ public class GuildDetail : MonoBehaviour
 		default:
 		{
 			nameMsgId = string.Empty;
-			flag = false;
+			isActive = false;
 			break;
 		}
 		}
 		this.contractButton_.IconAnimName = iconName;
 		this.contractButton_.NameMsgId = nameMsgId;
 		this.contractButton_.setButtonColor(color);
-		this.contractButton_.setActiveTypeAlpha(flag);
+		this.contractButton_.setActiveTypeAlpha(isActive);
 	}
 
 	/// <summary>
@@ -620,20 +620,20 @@ public class GuildDetail : MonoBehaviour
 		string iconName = string.Empty;
 		string nameMsgId = string.Empty;
 		Color color = ColorTmp.White;
-		bool flag = true;
+		bool isActive = true;
 		switch (this.subState_)
 		{
 		case GuildDetail.SubButtonState.None:
 		{
 			nameMsgId = string.Empty;
-			flag = false;
+			isActive = false;
 			break;
 		}
 		case GuildDetail.SubButtonState.Setting:
 		{
 			iconName = "setting";
 			nameMsgId = "SystemMsg_GuildSetting";
-			flag = this.dataHolder_.IsLeaderSelf;
+			isActive = this.dataHolder_.IsLeaderSelf;
 			break;
 		}
 		case GuildDetail.SubButtonState.Designation:
@@ -646,14 +646,14 @@ public class GuildDetail : MonoBehaviour
 		default:
 		{
 			nameMsgId = string.Empty;
-			flag = false;
+			isActive = false;
 			break;
 		}
 		}
 		this.multiActionButton_.IconAnimName = iconName;
 		this.multiActionButton_.NameMsgId = nameMsgId;
 		this.multiActionButton_.setButtonColor(color);
-		this.multiActionButton_.setActiveTypeAlpha(flag);
+		this.multiActionButton_.setActiveTypeAlpha(isActive);
 	}
 
 	/// <summary>
@@ -1075,19 +1075,19 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
+				int resultCode = hashAccessor.getInt("result");
 				Hashtable callbackHash = new Hashtable();
-				if (0 <= num)
+				if (0 <= resultCode)
 				{
 					string title = "WindowMsg_087_Title";
 					string body = "WindowMsg_087_Body";
 					GuildView.EventId eventId = GuildView.EventId.Join;
-					int num2 = hashAccessor.getInt("action_take", 0);
+					int actionTake = hashAccessor.getInt("action_take", 0);
 					// guildJoin can resolve to an application instead of a join. When
 					// "action_take" equals applyActionTakeId_ (2), the apply message is shown and
 					// the Apply event is raised, so user data is stored with the apply value
 					// rather than the join value.
-					if (this.applyActionTakeId_ == num2)
+					if (this.applyActionTakeId_ == actionTake)
 					{
 						title = "WindowMsg_278_Title";
 						body = "WindowMsg_278_Body";
@@ -1103,8 +1103,8 @@ public class GuildDetail : MonoBehaviour
 				{
 					string title2 = "WindowMsg_092_Title";
 					string body2 = "WindowMsg_092_Body";
-					int num3 = num;
-					switch (num3)
+					int errorCode = resultCode;
+					switch (errorCode)
 					{
 					case -90:
 					{
@@ -1188,17 +1188,17 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					string title = "WindowMsg_088_Title";
 					string body = "WindowMsg_088_Body";
 					GuildView.EventId eventId = GuildView.EventId.Leave;
-					int num2 = hashAccessor.getInt("action_take", 0);
+					int actionTake = hashAccessor.getInt("action_take", 0);
 					// The server reports through "action_take" what it actually did. If it matches
 					// dismissActionTakeId_ (3), the dismissal message is shown, but the event
 					// stays Leave either way.
-					if (this.dismissActionTakeId_ == num2)
+					if (this.dismissActionTakeId_ == actionTake)
 					{
 						title = "WindowMsg_280_Title";
 						body = "WindowMsg_280_Body";
@@ -1212,30 +1212,30 @@ public class GuildDetail : MonoBehaviour
 				}
 				else
 				{
-					int num3 = 0;
-					int num4 = num;
-					if (num4 != -90)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					if (errorCode != -90)
 					{
-						if (num4 != -44)
+						if (errorCode != -44)
 						{
-							num3 = 107;
+							windowMsgNo = 107;
 						}
 						else
 						{
-							num3 = 551;
+							windowMsgNo = 551;
 						}
 					}
 					else
 					{
-						num3 = 527;
+						windowMsgNo = 527;
 					}
 					string title2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 					{
-						num3
+						windowMsgNo
 					}));
 					string body2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 					{
-						num3
+						windowMsgNo
 					}));
 					string okName = this.msgTA_.getMessage("SystemMsg_Confirmation");
 					commonWindow.pushOneButtonWindow(title2, body2, okName, null, delegate(Hashtable hash)
@@ -1270,18 +1270,18 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
+				int resultCode = hashAccessor.getInt("result");
 				Hashtable callbackHash = new Hashtable();
-				if (0 <= num)
+				if (0 <= resultCode)
 				{
 					string title = "WindowMsg_089_Title";
 					string body = "WindowMsg_089_Body";
 					GuildView.EventId eventId = GuildView.EventId.Apply;
-					int num2 = hashAccessor.getInt("action_take", 0);
+					int actionTake = hashAccessor.getInt("action_take", 0);
 					// applyRoutine calls the same guildJoin endpoint as joinRoutine. When the
 					// server answers with joinActionTakeId_ (1), the player joined directly, so
 					// the join message and Join event are used instead of Apply.
-					if (this.joinActionTakeId_ == num2)
+					if (this.joinActionTakeId_ == actionTake)
 					{
 						title = "WindowMsg_279_Title";
 						body = "WindowMsg_279_Body";
@@ -1297,8 +1297,8 @@ public class GuildDetail : MonoBehaviour
 				{
 					string title2 = "WindowMsg_093_Title";
 					string body2 = "WindowMsg_093_Body";
-					int num3 = num;
-					switch (num3)
+					int errorCode = resultCode;
+					switch (errorCode)
 					{
 					case -44:
 					{
@@ -1374,24 +1374,24 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					string title = "WindowMsg_090_Title";
 					string body = "WindowMsg_090_Body";
 					GuildView.EventId eventId = GuildView.EventId.ApplyCancel;
-					int num2 = hashAccessor.getInt("action_take", 0);
+					int actionTake = hashAccessor.getInt("action_take", 0);
 					// Cancelling an application goes through guildLeave. The "action_take" value
 					// tells the client whether it left a guild it had joined (1) or the guild was
 					// dismissed (3); both cases raise Leave, and any other value keeps
 					// ApplyCancel.
-					if (this.leaveActionTakeId_ == num2)
+					if (this.leaveActionTakeId_ == actionTake)
 					{
 						title = "WindowMsg_281_Title";
 						body = "WindowMsg_281_Body";
 						eventId = GuildView.EventId.Leave;
 					}
-					else if (this.dismissActionTakeId_ == num2)
+					else if (this.dismissActionTakeId_ == actionTake)
 					{
 						title = "WindowMsg_280_Title";
 						body = "WindowMsg_280_Body";
@@ -1405,31 +1405,31 @@ public class GuildDetail : MonoBehaviour
 				}
 				else
 				{
-					int num3 = 0;
-					int num4 = num;
-					if (num4 != -90)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					if (errorCode != -90)
 					{
-						if (num4 != -44)
+						if (errorCode != -44)
 						{
-							num3 = 106;
+							windowMsgNo = 106;
 						}
 						else
 						{
-							num3 = 551;
+							windowMsgNo = 551;
 						}
 					}
 					else
 					{
 						// Code -90 shows the same window as the default case.
-						num3 = 106;
+						windowMsgNo = 106;
 					}
 					string title2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 					{
-						num3
+						windowMsgNo
 					}));
 					string body2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 					{
-						num3
+						windowMsgNo
 					}));
 					string okName = this.msgTA_.getMessage("SystemMsg_Confirmation");
 					commonWindow.pushOneButtonWindow(title2, body2, okName, null, delegate(Hashtable hash)
@@ -1462,8 +1462,8 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					commonWindow.pushOneButtonWindow(this.msgTA_.getMessage("WindowMsg_091_Title"), this.msgTA_.getMessage("WindowMsg_091_Body"), this.msgTA_.getMessage("SystemMsg_Confirmation"), null, delegate(Hashtable hash)
 					{
@@ -1473,30 +1473,30 @@ public class GuildDetail : MonoBehaviour
 				}
 				else
 				{
-					int num2 = 0;
-					int num3 = num;
-					if (num3 != -90)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					if (errorCode != -90)
 					{
-						if (num3 != -44)
+						if (errorCode != -44)
 						{
-							num2 = 108;
+							windowMsgNo = 108;
 						}
 						else
 						{
-							num2 = 551;
+							windowMsgNo = 551;
 						}
 					}
 					else
 					{
-						num2 = 528;
+						windowMsgNo = 528;
 					}
 					string title = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 					{
-						num2
+						windowMsgNo
 					}));
 					string body = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 					{
-						num2
+						windowMsgNo
 					}));
 					string okName = this.msgTA_.getMessage("SystemMsg_Confirmation");
 					commonWindow.pushOneButtonWindow(title, body, okName, null, delegate(Hashtable hash)
@@ -1529,8 +1529,8 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					string title = this.msgTA_.getMessage("WindowMsg_476_Title");
 					string body = this.msgTA_.getMessage("WindowMsg_476_Body");
@@ -1547,99 +1547,99 @@ public class GuildDetail : MonoBehaviour
 				{
 					string title2 = string.Empty;
 					string body2 = string.Empty;
-					int num2 = 0;
-					int num3 = num;
-					switch (num3)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					switch (errorCode)
 					{
 					case -44:
 					{
-						num2 = 551;
+						windowMsgNo = 551;
 						break;
 					}
 					case -38:
 					{
-						num2 = 496;
+						windowMsgNo = 496;
 						break;
 					}
 					case -37:
 					{
-						num2 = 495;
+						windowMsgNo = 495;
 						break;
 					}
 					case -36:
 					{
-						num2 = 526;
+						windowMsgNo = 526;
 						break;
 					}
 					case -35:
 					{
-						num2 = 525;
+						windowMsgNo = 525;
 						break;
 					}
 					case -34:
 					{
-						num2 = 494;
+						windowMsgNo = 494;
 						break;
 					}
 					case -33:
 					{
-						num2 = 493;
+						windowMsgNo = 493;
 						break;
 					}
 					case -31:
 					{
-						num2 = 492;
+						windowMsgNo = 492;
 						break;
 					}
 					case -30:
 					{
-						num2 = 491;
+						windowMsgNo = 491;
 						break;
 					}
 					case -20:
 					{
-						num2 = 490;
+						windowMsgNo = 490;
 						break;
 					}
 					case -12:
 					{
-						num2 = 489;
+						windowMsgNo = 489;
 						break;
 					}
 					case -4:
 					{
-						num2 = 488;
+						windowMsgNo = 488;
 						break;
 					}
 					case -3:
 					{
-						num2 = 487;
+						windowMsgNo = 487;
 						break;
 					}
 					default:
 					{
-						num2 = 0;
+						windowMsgNo = 0;
 						title2 = this.msgTA_.getMessage("WindowMsg_486_Title");
 						string format = this.msgTA_.getMessage("WindowMsg_486_Body");
 						body2 = StringUtil.format(format, new object[]
 						{
-							num
+							resultCode
 						});
 						break;
 					}
 					}
 					// Known error codes map to a window id whose title and body are looked up.
 					// Unknown codes use a generic window whose body is formatted with the raw
-					// code, so num2 stays 0 to skip the lookup.
-					if (0 < num2)
+					// code, so windowMsgNo stays 0 to skip the lookup.
+					if (0 < windowMsgNo)
 					{
 						title2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 						body2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 					}
 					string okName2 = this.msgTA_.getMessage("SystemMsg_Confirmation");
@@ -1672,8 +1672,8 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					string title = this.msgTA_.getMessage("WindowMsg_477_Title");
 					string body = this.msgTA_.getMessage("WindowMsg_477_Body");
@@ -1693,73 +1693,73 @@ public class GuildDetail : MonoBehaviour
 				{
 					string title2 = string.Empty;
 					string body2 = string.Empty;
-					int num2 = 0;
-					int num3 = num;
-					if (num3 != -90)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					if (errorCode != -90)
 					{
-						if (num3 != -44)
+						if (errorCode != -44)
 						{
-							if (num3 != -36)
+							if (errorCode != -36)
 							{
-								if (num3 != -35)
+								if (errorCode != -35)
 								{
-									if (num3 != -32)
+									if (errorCode != -32)
 									{
-										if (num3 != -20)
+										if (errorCode != -20)
 										{
-											if (num3 != -12)
+											if (errorCode != -12)
 											{
-												num2 = 0;
+												windowMsgNo = 0;
 												title2 = this.msgTA_.getMessage("WindowMsg_497_Title");
 												string format = this.msgTA_.getMessage("WindowMsg_497_Body");
 												body2 = StringUtil.format(format, new object[]
 												{
-													num
+													resultCode
 												});
 											}
 											else
 											{
-												num2 = 498;
+												windowMsgNo = 498;
 											}
 										}
 										else
 										{
-											num2 = 499;
+											windowMsgNo = 499;
 										}
 									}
 									else
 									{
-										num2 = 500;
+										windowMsgNo = 500;
 									}
 								}
 								else
 								{
-									num2 = 501;
+									windowMsgNo = 501;
 								}
 							}
 							else
 							{
-								num2 = 502;
+								windowMsgNo = 502;
 							}
 						}
 						else
 						{
-							num2 = 551;
+							windowMsgNo = 551;
 						}
 					}
 					else
 					{
-						num2 = 522;
+						windowMsgNo = 522;
 					}
-					if (0 < num2)
+					if (0 < windowMsgNo)
 					{
 						title2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 						body2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 					}
 					string okName2 = this.msgTA_.getMessage("SystemMsg_Confirmation");
@@ -1792,8 +1792,8 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					string title = this.msgTA_.getMessage("WindowMsg_478_Title");
 					string body = this.msgTA_.getMessage("WindowMsg_478_Body");
@@ -1809,38 +1809,38 @@ public class GuildDetail : MonoBehaviour
 				{
 					string title2 = string.Empty;
 					string body2 = string.Empty;
-					int num2 = 0;
-					int num3 = num;
-					if (num3 != -20)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					if (errorCode != -20)
 					{
-						if (num3 != -12)
+						if (errorCode != -12)
 						{
-							num2 = 0;
+							windowMsgNo = 0;
 							title2 = this.msgTA_.getMessage("WindowMsg_503_Title");
 							string format = this.msgTA_.getMessage("WindowMsg_503_Body");
 							body2 = StringUtil.format(format, new object[]
 							{
-								num
+								resultCode
 							});
 						}
 						else
 						{
-							num2 = 504;
+							windowMsgNo = 504;
 						}
 					}
 					else
 					{
-						num2 = 505;
+						windowMsgNo = 505;
 					}
-					if (0 < num2)
+					if (0 < windowMsgNo)
 					{
 						title2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 						body2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 					}
 					string okName2 = this.msgTA_.getMessage("SystemMsg_Confirmation");
@@ -1877,8 +1877,8 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					string title = this.msgTA_.getMessage("WindowMsg_484_Title");
 					string body = this.msgTA_.getMessage("WindowMsg_484_Body");
@@ -1897,52 +1897,52 @@ public class GuildDetail : MonoBehaviour
 				{
 					string title2 = string.Empty;
 					string body2 = string.Empty;
-					int num2 = 0;
-					int num3 = num;
-					if (num3 != -43)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					if (errorCode != -43)
 					{
-						if (num3 != -42)
+						if (errorCode != -42)
 						{
-							if (num3 != -41)
+							if (errorCode != -41)
 							{
-								if (num3 != -20)
+								if (errorCode != -20)
 								{
-									num2 = 0;
+									windowMsgNo = 0;
 									title2 = this.msgTA_.getMessage("WindowMsg_511_Title");
 									string format = this.msgTA_.getMessage("WindowMsg_511_Body");
 									body2 = StringUtil.format(format, new object[]
 									{
-										num
+										resultCode
 									});
 								}
 								else
 								{
-									num2 = 512;
+									windowMsgNo = 512;
 								}
 							}
 							else
 							{
-								num2 = 513;
+								windowMsgNo = 513;
 							}
 						}
 						else
 						{
-							num2 = 514;
+							windowMsgNo = 514;
 						}
 					}
 					else
 					{
-						num2 = 515;
+						windowMsgNo = 515;
 					}
-					if (0 < num2)
+					if (0 < windowMsgNo)
 					{
 						title2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 						body2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 					}
 					string okName2 = this.msgTA_.getMessage("SystemMsg_Confirmation");
@@ -1977,8 +1977,8 @@ public class GuildDetail : MonoBehaviour
 				connectingPanel.onDisable();
 				UIManager.instance.UnlockInput();
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-				int num = hashAccessor.getInt("result");
-				if (0 <= num)
+				int resultCode = hashAccessor.getInt("result");
+				if (0 <= resultCode)
 				{
 					string title = this.msgTA_.getMessage("WindowMsg_485_Title");
 					string body = this.msgTA_.getMessage("WindowMsg_485_Body");
@@ -1994,38 +1994,38 @@ public class GuildDetail : MonoBehaviour
 				{
 					string title2 = string.Empty;
 					string body2 = string.Empty;
-					int num2 = 0;
-					int num3 = num;
-					if (num3 != -43)
+					int windowMsgNo = 0;
+					int errorCode = resultCode;
+					if (errorCode != -43)
 					{
-						if (num3 != -20)
+						if (errorCode != -20)
 						{
-							num2 = 0;
+							windowMsgNo = 0;
 							title2 = this.msgTA_.getMessage("WindowMsg_516_Title");
 							string format = this.msgTA_.getMessage("WindowMsg_516_Body");
 							body2 = StringUtil.format(format, new object[]
 							{
-								num
+								resultCode
 							});
 						}
 						else
 						{
-							num2 = 517;
+							windowMsgNo = 517;
 						}
 					}
 					else
 					{
-						num2 = 518;
+						windowMsgNo = 518;
 					}
-					if (0 < num2)
+					if (0 < windowMsgNo)
 					{
 						title2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Title", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 						body2 = this.msgTA_.getMessage(StringUtil.format("WindowMsg_{0}_Body", new object[]
 						{
-							num2
+							windowMsgNo
 						}));
 					}
 					string okName2 = this.msgTA_.getMessage("SystemMsg_Confirmation");
