@@ -732,10 +732,10 @@ public abstract class BossBehaviorBase
 			// so the table must keep its body-node rows contiguous from row 0.
 			if (materialName != string.Empty)
 			{
-				ParameterTable.Array array2 = nodeTable.getNodeName(i.ToString());
+				ParameterTable.Array nodeNames = nodeTable.getNodeName(i.ToString());
 				PoliticRange range = (PoliticRange)(int)nodeTable.getActivityRange(i.ToString());
 
-				if (array2 == null)
+				if (nodeNames == null)
 				{
 					// Same rule: a row with a material but no node names also ends the scan.
 					break;
@@ -743,9 +743,9 @@ public abstract class BossBehaviorBase
 
 				bool isSetPoint = false;
 				// ノードネームの関連付け
-				for (int j = 0; j < array2.Count; j++)
+				for (int j = 0; j < nodeNames.Count; j++)
 				{
-					string nodeName = array2[j].ToString();
+					string nodeName = nodeNames[j].ToString();
 					
 					// Only names that exist on the model become target points. A row whose names
 					// are all missing registers no weak entry.
@@ -872,13 +872,13 @@ public abstract class BossBehaviorBase
 					{
 						if( material[k].name.Contains(materialName))
 						{
-							ParameterTable.Array array2	= nodeTable.getNodeName(i.ToString());
-							if (array2 == null)
+							ParameterTable.Array nodeNames	= nodeTable.getNodeName(i.ToString());
+							if (nodeNames == null)
 							{
 								break;
 							}
 
-							object ao					= array2.ToArray(typeof(string));
+							object ao					= nodeNames.ToArray(typeof(string));
 							connectTargetNode(material[k], (string[])ao);
 	
 							string paramName			= nodeTable.getCenterNodeName(i.ToString());	// 中心となるパラメータ
