@@ -38,13 +38,13 @@ namespace LannoriaViewerModules
 			dataRowCount_ = data_.Length / dataColCount_;
 			dataLabels_ = new List<string>();
 			int i = 0;
-			for (int num = dataRowCount_; i < num; i++)
+			for (int rowCount = dataRowCount_; i < rowCount; i++)
 			{
-				int num2 = i * dataColCount_;
-				string text = data_[num2];
-				string text2 = data_[num2 + 1];
-				string text3 = data_[num2 + 2];
-				dataLabels_.Add(i + " - " + text + " - " + text2 + " - " + text3);
+				int rowStart = i * dataColCount_;
+				string lannoriaName = data_[rowStart];
+				string abName = data_[rowStart + 1];
+				string label = data_[rowStart + 2];
+				dataLabels_.Add(i + " - " + lannoriaName + " - " + abName + " - " + label);
 			}
 			modelController_ = modelController;
 		}
@@ -67,9 +67,9 @@ namespace LannoriaViewerModules
 				LannoriaModel model_ = modelWrapper.model_;
 				// The row comes from the controller's selected index, and the index argument is
 				// ignored.
-				int num = modelController_.selectedDataIndex_ * dataColCount_;
-				string lannoriaName = data_[num];
-				string abName = data_[num + 1];
+				int rowStart = modelController_.selectedDataIndex_ * dataColCount_;
+				string lannoriaName = data_[rowStart];
+				string abName = data_[rowStart + 1];
 				model_.clear();
 				modelController_.setupModel(model_, lannoriaName, abName);
 				model_.Layer = 1;
@@ -89,10 +89,10 @@ namespace LannoriaViewerModules
 			if (modelController.SelectedModel != null)
 			{
 				// Row 2 starts at element 6, because the index is multiplied by the column count.
-				int num = modelController_.selectedDataIndex_ * dataColCount_;
-				string text = data_[num];
-				string text2 = data_[num + 1];
-				GUILayout.Label("選択中\nlannoria: " + text + "\nimage: " + text2 + string.Empty);
+				int rowStart = modelController_.selectedDataIndex_ * dataColCount_;
+				string lannoriaName = data_[rowStart];
+				string abName = data_[rowStart + 1];
+				GUILayout.Label("選択中\nlannoria: " + lannoriaName + "\nimage: " + abName + string.Empty);
 			}
 		}
 	}
