@@ -401,9 +401,9 @@ public class HeroSkillList : MonoBehaviour
 			}
 
 			// 同じ制限フラグのスキルがセットされている数を数える
-			int num = 0;
+			int sameFlagCount = 0;
 			// The edited frame is skipped because its current skill is about to be replaced. With
-			// a limit of 2 and two other frames already holding skills with the same flag, num is
+			// a limit of 2 and two other frames already holding skills with the same flag, sameFlagCount is
 			// 2 and the notice window is shown instead.
 			for (int i = 0; i < allFrame_.Count; ++i)
 			{
@@ -419,14 +419,14 @@ if (null != idName)
 	int limitedSkillFlag2 = dragonSkillTable.getLimited_flag(idName);
 	if (limitedSkillFlag2 == limitedSkillFlag)
 	{
-		num++;
+		sameFlagCount++;
 	}
 }
 
 
 			}
 
-			if (limitedSkillFlagCount_g <= num)
+			if (limitedSkillFlagCount_g <= sameFlagCount)
 			{
 				var messageTable = Singleton<MessageTableAccessor>.Instance;
 
