@@ -121,8 +121,8 @@ public class StoryTourListWindow : HudScenePrefab
         // stay 0 to 3 in the same order as the buttons.
         int tabNumber = (int)tab;
         TourManager tm = tourManager.GetComponent<TourManager>();
-        int num = tm.getStoryTourDataLength(tab);
-        for (int i = 0; i < num; i++)
+        int elementCount = tm.getStoryTourDataLength(tab);
+        for (int i = 0; i < elementCount; i++)
         {
             GameObject oj = Object.Instantiate<GameObject>(elementPrefab);
             // Each element receives its index and tab, and these are handed back through the
@@ -181,11 +181,11 @@ public class StoryTourListWindow : HudScenePrefab
                             }
                         };
                     }
-                    int num;
+                    int languageMark;
                     // A value of 0 marks a language whose footer puts the count on its own line.
                     // These are the same three languages whose footer text is scaled to 0.7 in
                     // onStart.
-                    if (lineBreakLanguages.TryGetValue(dispLanguage, out num) && num == 0)
+                    if (lineBreakLanguages.TryGetValue(dispLanguage, out languageMark) && languageMark == 0)
                     {
                         lineBreak = "\n";
                     }
@@ -238,18 +238,18 @@ public class StoryTourListWindow : HudScenePrefab
         storyTourTab storyTourTab = tm.getSelectedStoryTourTab();
         changeTab(storyTourTab);
         float selectIndex = tm.getSelectedTourIndex();
-        float num = tm.getMissionNumPerTab(storyTourTab);
-        float num2 = 0f;
+        float missionCount = tm.getMissionNumPerTab(storyTourTab);
+        float scrollFraction = 0f;
         // Scroll fraction is index over the last index, e.g. index 3 of 7 missions gives 3/6 =
         // 0.5. Index 0, an out-of-range index or an empty tab leaves it at 0, the top. With one
         // mission no index passes the test, so there is no division by zero.
-        if (num > 0f && selectIndex > 0f && selectIndex <= num - 1f)
+        if (missionCount > 0f && selectIndex > 0f && selectIndex <= missionCount - 1f)
         {
-            num2 = selectIndex / (num - 1f);
+            scrollFraction = selectIndex / (missionCount - 1f);
         }
         // This runs after changeTab, so a list emptied by clearScrollList has been rebuilt before
         // it is scrolled.
-        scrollList_[(int)storyTourTab].ScrollListTo(num2);
+        scrollList_[(int)storyTourTab].ScrollListTo(scrollFraction);
     }
 
     private void toBack()
