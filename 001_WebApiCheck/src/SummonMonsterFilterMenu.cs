@@ -59,9 +59,9 @@ public class SummonMonsterFilterMenu : MonoBehaviour
 						// Tapping "all" clears every bit, which IsSelectedAllRare treats as all.
 						filterData.SetRare(SummonMonsterFilterData.Rare.NonSet);
 						setSelectedBtn(0, false, rareBtn_);
-						for (int num3 = 1; num3 < rareBtn_.Count; num3++)
+						for (int btnIndex = 1; btnIndex < rareBtn_.Count; btnIndex++)
 						{
-							setNonSelectedBtn(num3, true, rareBtn_);
+							setNonSelectedBtn(btnIndex, true, rareBtn_);
 						}
 						// A value of -1 is passed to selectCallback_ on every change in this menu.
 						selectCallback_(-1);
@@ -126,9 +126,9 @@ public class SummonMonsterFilterMenu : MonoBehaviour
 					{
 						filterData.SetLevel(SummonMonsterFilterData.Level.NonSet);
 						setSelectedBtn(0, false, levelBtn_);
-						for (int num3 = 1; num3 < levelBtn_.Count; num3++)
+						for (int btnIndex = 1; btnIndex < levelBtn_.Count; btnIndex++)
 						{
-							setNonSelectedBtn(num3, true, levelBtn_);
+							setNonSelectedBtn(btnIndex, true, levelBtn_);
 						}
 						selectCallback_(-1);
 					}
@@ -185,9 +185,9 @@ public class SummonMonsterFilterMenu : MonoBehaviour
 					{
 						filterData.SetAilement(SummonMonsterFilterData.Ailement.NonSet);
 						setSelectedBtn(0, false, ailementBtn_);
-						for (int num3 = 1; num3 < ailementBtn_.Count; num3++)
+						for (int btnIndex = 1; btnIndex < ailementBtn_.Count; btnIndex++)
 						{
-							setNonSelectedBtn(num3, true, ailementBtn_);
+							setNonSelectedBtn(btnIndex, true, ailementBtn_);
 						}
 						selectCallback_(-1);
 					}
@@ -244,9 +244,9 @@ public class SummonMonsterFilterMenu : MonoBehaviour
 					{
 						filterData.SetPot(SummonMonsterFilterData.Pot.NonSet);
 						setSelectedBtn(0, false, potBtn_);
-						for (int num3 = 1; num3 < potBtn_.Count; num3++)
+						for (int btnIndex = 1; btnIndex < potBtn_.Count; btnIndex++)
 						{
-							setNonSelectedBtn(num3, true, potBtn_);
+							setNonSelectedBtn(btnIndex, true, potBtn_);
 						}
 						selectCallback_(-1);
 					}
@@ -281,15 +281,15 @@ public class SummonMonsterFilterMenu : MonoBehaviour
 							setNonSelectedBtn(0, true, potBtn_);
 							// Pot options are kept mutually exclusive. Choosing one turns off any
 							// other bit, so both bits are never set from a tap.
-							for (int num3 = 1; num3 < potBtn_.Count; num3++)
+							for (int btnIndex = 1; btnIndex < potBtn_.Count; btnIndex++)
 							{
-								if (num3 != index)
+								if (btnIndex != index)
 								{
-									SummonMonsterFilterData.Pot targetPot2 = (SummonMonsterFilterData.Pot)(1 << num3 - 1);
+									SummonMonsterFilterData.Pot targetPot2 = (SummonMonsterFilterData.Pot)(1 << btnIndex - 1);
 									if (filterData.IsStandingBit(targetPot2))
 									{
 										filterData.SetPot(targetPot2);
-										setNonSelectedBtn(num3, true, potBtn_);
+										setNonSelectedBtn(btnIndex, true, potBtn_);
 									}
 								}
 							}
