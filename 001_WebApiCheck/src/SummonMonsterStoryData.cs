@@ -65,13 +65,13 @@ public class SummonMonsterStoryData
         string text = instance2.getMessage(messageId);
         if (HudUtil.isAutoNewLineForMonsterDetail(ServiceLocator<Configs>.Instance.DispLanguage))
         {
-            int num = Singleton<DefinesTableAccessor>.Instance.getValueInt("StoryFlavorWrapLength");
+            int wrapLength = Singleton<DefinesTableAccessor>.Instance.getValueInt("StoryFlavorWrapLength");
             // A zero or negative configured wrap length falls back to 40 bytes.
-            if (num <= 0)
+            if (wrapLength <= 0)
             {
-                num = 40;
+                wrapLength = 40;
             }
-            text = StringUtil.GetWraptextByByte(text, num, -1);
+            text = StringUtil.GetWraptextByByte(text, wrapLength, -1);
         }
         return text;
     }
@@ -118,14 +118,14 @@ public class SummonMonsterStoryData
         string[] array = message.Split(separator, StringSplitOptions.RemoveEmptyEntries);
         if (HudUtil.isAutoNewLineForMonsterDetail(ServiceLocator<Configs>.Instance.DispLanguage))
         {
-            int num = Singleton<DefinesTableAccessor>.Instance.getValueInt("StoryWrapLength");
-            if (num <= 0)
+            int wrapLength = Singleton<DefinesTableAccessor>.Instance.getValueInt("StoryWrapLength");
+            if (wrapLength <= 0)
             {
-                num = 40;
+                wrapLength = 40;
             }
             for (int i = 0; i < array.Length; i++)
             {
-                array[i] = StringUtil.GetWraptextByByte(array[i], num, -1);
+                array[i] = StringUtil.GetWraptextByByte(array[i], wrapLength, -1);
             }
         }
         return new List<string>(array);
