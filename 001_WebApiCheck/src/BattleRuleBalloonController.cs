@@ -227,20 +227,20 @@ public class BattleRuleBalloonController {
 		DialogContentBase inCont = null;
 
 		inCont = contentManager_.createContent( DialogContentManager.ContentType.Text );
-		DialogContentText text = (DialogContentText)inCont;
-		text.setAnchor( SpriteText.Anchor_Pos.Middle_Center );
-		text.setAlignment( SpriteText.Alignment_Type.Center );
-		text.setScale( 0.64f );
-		text.setText( reward.BalloonHeaderMsg );
+		DialogContentText headerContent = (DialogContentText)inCont;
+		headerContent.setAnchor( SpriteText.Anchor_Pos.Middle_Center );
+		headerContent.setAlignment( SpriteText.Alignment_Type.Center );
+		headerContent.setScale( 0.64f );
+		headerContent.setText( reward.BalloonHeaderMsg );
 
 		inCont = contentManager_.createContent( DialogContentManager.ContentType.Text );
-		DialogContentText text2 = (DialogContentText)inCont;
-		text2.setAnchor( SpriteText.Anchor_Pos.Middle_Center );
-		text2.setAlignment( SpriteText.Alignment_Type.Center );
-		text2.setScale( 0.64f );
-		text2.setText( reward.getBalloonMsg() );
+		DialogContentText messageContent = (DialogContentText)inCont;
+		messageContent.setAnchor( SpriteText.Anchor_Pos.Middle_Center );
+		messageContent.setAlignment( SpriteText.Alignment_Type.Center );
+		messageContent.setScale( 0.64f );
+		messageContent.setText( reward.getBalloonMsg() );
 		// Only the second line gets a fixed height of 50.
-		text2.setBaseSize( 0, 50 );
+		messageContent.setBaseSize( 0, 50 );
 
 
 	}
