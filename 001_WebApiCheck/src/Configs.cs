@@ -1186,9 +1186,9 @@ public class Configs : MonoBehaviour
 				string[] elm = renderer.Split( ' ' );
 				if ( ( 1 <= elm.Length ) && ( elm[ 0 ] == "adreno" ) )
 				{
-					string num = elm[ elm.Length - 1 ];
+					string adrenoModel = elm[ elm.Length - 1 ];
 					int version_number = 0;
-					if ( int.TryParse( num, out version_number  ) )
+					if ( int.TryParse( adrenoModel, out version_number  ) )
 					{
 						if ( version_number < 300 )
 						{
