@@ -111,17 +111,17 @@ public class EventCodeListObject : MonoBehaviour
 		HashAccessor hashAccessor = new HashAccessor(hash);
 		string eventId = hashAccessor.getString("event_id");
 		this.name_.Text = nest_eventcodeTableAccessor.getNameId(eventId);
-		string text = hashAccessor.getString("serial_code");
+		string serialCode = hashAccessor.getString("serial_code");
 		// Each index counts the dashes already inserted: a 16-character serial "ABCDEFGHIJKLMNOP"
 		// becomes "ABCD-EFGH-IJKL-MNOP". A serial shorter than 14 characters throws.
-		text = text.Insert(4, "-");
-		text = text.Insert(9, "-");
-		text = text.Insert(14, "-");
-		this.info_.Text = text;
+		serialCode = serialCode.Insert(4, "-");
+		serialCode = serialCode.Insert(9, "-");
+		serialCode = serialCode.Insert(14, "-");
+		this.info_.Text = serialCode;
 		this.ID_ = hashAccessor.getString("event_id");
-		string text2 = hashAccessor.getString("update_time");
+		string updateTime = hashAccessor.getString("update_time");
 		// Must match this exact format; any other form throws FormatException.
-		this.recievedDateTime_ = DateTime.ParseExact(text2, "yyyy-MM-dd HH:mm:ss", null);
+		this.recievedDateTime_ = DateTime.ParseExact(updateTime, "yyyy-MM-dd HH:mm:ss", null);
 		long unixTime = ClockTimer.getUnixTime(this.recievedDateTime_);
 		this.date_.Text = TimeFormatter.Instance.formatTimeAgo(unixTime);
 		this.enteredDate_ = TimeFormatter.Instance.formatDateTime_MDHM(this.recievedDateTime_, false);
@@ -172,11 +172,11 @@ public class EventCodeListObject : MonoBehaviour
 		else
 		{
 			this.texId_ = rewards[0].ToString();
-			GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
-			gameObject2.transform.parent = this.iconRoot_.transform;
+			GameObject itemIconObject = UnityEngine.Object.Instantiate<GameObject>(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
+			itemIconObject.transform.parent = this.iconRoot_.transform;
 			// Vector3.back puts the item icon one unit toward the camera, in front of the row.
-			gameObject2.transform.localPosition = Vector3.back;
-			gameObject2.GetComponent<itemObject>().setSprite(this.texId_, -1, -1);
+			itemIconObject.transform.localPosition = Vector3.back;
+			itemIconObject.GetComponent<itemObject>().setSprite(this.texId_, -1, -1);
 		}
 	}
 
