@@ -62,20 +62,20 @@ public class FacebookFriendList : MonoBehaviour
 		// Counts as an invite unless the result is not JSON or "cancelled" equals "true" in any
 		// letter case.
 		Hashtable hashtable = MiniJSON.JsonDecode(result.RawResult) as Hashtable;
-		bool flag = false;
+		bool isInvited = false;
 		if (hashtable != null)
 		{
-			flag = true;
+			isInvited = true;
 			if (hashtable.ContainsKey("cancelled"))
 			{
 				string cancelled = hashtable["cancelled"].ToString().ToLower();
 				if (cancelled == "true")
 				{
-					flag = false;
+					isInvited = false;
 				}
 			}
 		}
-		if (flag)
+		if (isInvited)
 		{
 			ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender)
 			{
@@ -163,19 +163,19 @@ public class FacebookFriendList : MonoBehaviour
 					WebApiClient webApiClient = (WebApiClient)sender;
 					webApiClient.facebookGetUserData(fbIDs, delegate(object apiResult)
 					{
-						HashAccessor hashAccessor2 = new HashAccessor((Hashtable)apiResult);
-						Hashtable hash = hashAccessor2.getHash("user_list");
+						HashAccessor resultAccessor = new HashAccessor((Hashtable)apiResult);
+						Hashtable hash = resultAccessor.getHash("user_list");
 						if (hash != null)
 						{
-							List<string> keyList = hashAccessor2.getHashAccessor("user_list").getKeyList();
+							List<string> keyList = resultAccessor.getHashAccessor("user_list").getKeyList();
 							this.scrollList_.ClearList(true);
 							keyList.Sort(delegate(string x, string y)
 							{
-								HashAccessor hashAccessor3 = new HashAccessor((Hashtable)hash[x]);
-								HashAccessor hashAccessor4 = new HashAccessor((Hashtable)hash[y]);
+								HashAccessor xAccessor = new HashAccessor((Hashtable)hash[x]);
+								HashAccessor yAccessor = new HashAccessor((Hashtable)hash[y]);
 								// Sorts by battle_score descending; subtraction can overflow on
 								// extreme scores.
-								return hashAccessor4.getInt("battle_score") - hashAccessor3.getInt("battle_score");
+								return yAccessor.getInt("battle_score") - xAccessor.getInt("battle_score");
 							});
 							for (int j = 0; j < keyList.Count; j++)
 							{
@@ -223,11 +223,11 @@ public class FacebookFriendList : MonoBehaviour
 								}
 								else
 								{
-									Hashtable hashtable2 = new Hashtable();
-									hashtable2.Add("id", ha.getString("social_viewer_id"));
-									hashtable2.Add("listObj", facebookFriendListObject);
-									hashtable2.Add("texDic", this.friendTextureDic);
-									Hashtable data2 = hashtable2;
+									Hashtable loadParams = new Hashtable();
+									loadParams.Add("id", ha.getString("social_viewer_id"));
+									loadParams.Add("listObj", facebookFriendListObject);
+									loadParams.Add("texDic", this.friendTextureDic);
+									Hashtable data2 = loadParams;
 									imgLoadObj.startWebImgLoad(data2);
 								}
 								this.scrollList_.AddItem(facebookFriendListObject.gameObject);
