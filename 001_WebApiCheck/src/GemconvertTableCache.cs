@@ -27,8 +27,8 @@ public class GemconvertTableCache
 	public int toGem(GemconvertTableCache.TargetTypeIds typeId, double value)
 	{
 		GemconvertTableCache.Record record = this.getRecord(typeId, value);
-		int num = (int)Math.Ceiling((value - (double)record.valueMin_) / record.d_ + (double)record.gemMin_);
-		return num;
+		int gem = (int)Math.Ceiling((value - (double)record.valueMin_) / record.d_ + (double)record.gemMin_);
+		return gem;
 	}
 
 	/// <summary>
@@ -61,17 +61,17 @@ public class GemconvertTableCache
 		{
 			GemconvertTableCache.Record record = new GemconvertTableCache.Record();
 			record.load(key);
-			List<GemconvertTableCache.Record> list;
-			if (!dictionary.TryGetValue(record.targetTypeId_, out list))
+			List<GemconvertTableCache.Record> recordsOfType;
+			if (!dictionary.TryGetValue(record.targetTypeId_, out recordsOfType))
 			{
-				list = new List<GemconvertTableCache.Record>();
-				dictionary[record.targetTypeId_] = list;
+				recordsOfType = new List<GemconvertTableCache.Record>();
+				dictionary[record.targetTypeId_] = recordsOfType;
 			}
-			list.Add(record);
+			recordsOfType.Add(record);
 		}
-		foreach (List<GemconvertTableCache.Record> list2 in dictionary.Values)
+		foreach (List<GemconvertTableCache.Record> records in dictionary.Values)
 		{
-			list2.Sort(new Comparison<GemconvertTableCache.Record>(GemconvertTableCache.compareRecord));
+			records.Sort(new Comparison<GemconvertTableCache.Record>(GemconvertTableCache.compareRecord));
 		}
 		this.dict_ = dictionary;
 	}
