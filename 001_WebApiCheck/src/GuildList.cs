@@ -158,8 +158,8 @@ public class GuildList : MonoBehaviour
 	public void clear()
 	{
 		//scrollListから全部削除して非アクティブオブジェクトルートへ
-		var num=scrollList_.Count;
-		for(var i=0;i<num;i++)
+		var itemCount=scrollList_.Count;
+		for(var i=0;i<itemCount;i++)
 		{
 			// Index 0 is removed each time because every removal shifts the remaining items
 			// forward.
