@@ -302,8 +302,8 @@ public class LogHudScene : HudScenePrefab
 		// before any panel is filled.
 		ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender)
 		{
-			WebApiClient webApiClient2 = (WebApiClient)sender;
-			webApiClient2.getAssistantDefenseLogs(delegate(object result)
+			WebApiClient defenseLogClient = (WebApiClient)sender;
+			defenseLogClient.getAssistantDefenseLogs(delegate(object result)
 			{
 				if (result == null)
 				{
@@ -435,8 +435,8 @@ public class LogHudScene : HudScenePrefab
 			// The input window allows a comment of 3 to 20 characters.
 			commonWindow.pushInputWindow(msgTable.getMessage("WindowMsg_130_Title"), msgTable.getMessage("WindowMsg_130_Body"), string.Empty, 3, 20, null, delegate(Hashtable chkWndResult)
 			{
-				bool flag = commonWindow_ContentYesNo.isResultYes(chkWndResult);
-				if (flag)
+				bool isYes = commonWindow_ContentYesNo.isResultYes(chkWndResult);
+				if (isYes)
 				{
 					string text = chkWndResult[commonWindow.messageKey_g].ToString();
 					// A blank or whitespace-only comment is refused with a message, and nothing is
