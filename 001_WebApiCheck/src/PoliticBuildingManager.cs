@@ -222,7 +222,7 @@ public class PoliticBuildingManager : MonoBehaviour
 			if (freeLabors.Count <= 0) return null;
 			
 			string ubid = freeLabors[0].UserBuildingId;
-			for(int i=1, num=freeLabors.Count; i<num; ++i)
+			for(int i=1, laborCount=freeLabors.Count; i<laborCount; ++i)
 			{
 				PoliticBuilding bld = freeLabors[i];
 				string ubidCur = bld.UserBuildingId;
