@@ -16,10 +16,10 @@ public static class PoliticBuildingMotion
 	private static Dictionary<PoliticBuildingJointFlags, Dictionary<int, int[]>> makeWallGroups(int offset)
 	{
 		Dictionary<PoliticBuildingJointFlags, Dictionary<int, int[]>> groups = new Dictionary<PoliticBuildingJointFlags, Dictionary<int, int[]>>();
-		for (int flag = 0; flag < 16; flag++)
+		for (int jointShape = 0; jointShape < 16; jointShape++)
 		{
-			int id = offset + flag;
-			groups[(PoliticBuildingJointFlags)flag] = new Dictionary<int, int[]> { { 0, new[] { id } }, { 1, new[] { id } } };
+			int id = offset + jointShape;
+			groups[(PoliticBuildingJointFlags)jointShape] = new Dictionary<int, int[]> { { 0, new[] { id } }, { 1, new[] { id } } };
 		}
 		return groups;
 	}
