@@ -235,7 +235,7 @@ public class PoliticHudLayoutModeInventory : MonoBehaviour
 				obj = item.GetComponent<IUIListObject>();
 			}
 
-			bool flag = inventory_.RemoveItem(obj, false, index, buildingDic_.Count);
+			bool needsScroll = inventory_.RemoveItem(obj, false, index, buildingDic_.Count);
 			
 			// Only objects taken from the pool are returned to it; above 14 grades the object
 			// belongs to reuse.
@@ -253,7 +253,7 @@ public class PoliticHudLayoutModeInventory : MonoBehaviour
 			// The item total must shrink before forceScroll, so the list does not scroll past the
 			// new end.
 			inventory_.setMaxItemNum(buildingDic_.Count, false);
-			if ( flag ) {
+			if ( needsScroll ) {
 				inventory_.forceScroll();
 			}
 
