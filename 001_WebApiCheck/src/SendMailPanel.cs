@@ -72,9 +72,9 @@ public class SendMailPanel : MailPanel
         // switchItemCallback.
         for (int i = 0; i < Math.Min(this.mailItemList_.Count, 5); i++)
         {
-            MailObject obj2 = this.mailObjectPool_.alloc();
-            obj2.setSendItem(this.mailItemList_[i], new Action<UIButton, MailItem, MailObject>(this.selectItem), false);
-            this.items_.Add(obj2);
+            MailObject mailObject = this.mailObjectPool_.alloc();
+            mailObject.setSendItem(this.mailItemList_[i], new Action<UIButton, MailItem, MailObject>(this.selectItem), false);
+            this.items_.Add(mailObject);
             this.scrollList_.AddItem(this.items_[i].gameObject);
             this.items_[i].textEnbleChangerChangeList(this.scrollList_);
         }
