@@ -976,9 +976,9 @@ public partial class CommonMonster : MonsterBase
 					if (i == 6)
 					{
 						synergiedMaxHp_ = maxHpL_ * (DamageParameter.getSynergyBuffScale((BuffCategory)i) / synergyBuffScale);
-						long num = (long)synergiedMaxHp_;
-						hpL_ += num - maxHpL_;
-						maxHpL_ = num;
+						long buffedMaxHp = (long)synergiedMaxHp_;
+						hpL_ += buffedMaxHp - maxHpL_;
+						maxHpL_ = buffedMaxHp;
 						targetManager_.setHp(hpL_, maxHpL_);
 					}
 				}
@@ -1009,8 +1009,8 @@ public partial class CommonMonster : MonsterBase
 				if (i == 6)
 				{
 					double synergyBuffScale = DamageParameter.getSynergyBuffScale((BuffCategory)i);
-					double num = (synergyBuffScale - (double)synergy.getBuffRate((BuffCategory)i) / 100.0) / synergyBuffScale;
-					synergiedMaxHp_ *= num;
+					double hpScale = (synergyBuffScale - (double)synergy.getBuffRate((BuffCategory)i) / 100.0) / synergyBuffScale;
+					synergiedMaxHp_ *= hpScale;
 					maxHpL_ = (long)synergiedMaxHp_;
 					if (hpL_ > maxHpL_)
 					{
@@ -1245,22 +1245,22 @@ public partial class CommonMonster : MonsterBase
 	/// </summary>
 	public void destructionEffect()
 	{
-		bool flag = false;
+		bool ownsReviveLog = false;
 		if (SideType == Side.Type.Defense)
 		{
 			switch (getLogNetworkMode())
 			{
 			case PoliticMonster.LogNetworkMode.Standalone:
 			case PoliticMonster.LogNetworkMode.NetworkHost:
-				flag = true;
+				ownsReviveLog = true;
 				break;
 			}
 		}
 		if (SideType == Side.Type.Offense && summonUserId_ == int.Parse(BattleShare.Map.Battle.battleUserBag_.offense_.udh_.UserId))
 		{
-			flag = true;
+			ownsReviveLog = true;
 		}
-		if (flag)
+		if (ownsReviveLog)
 		{
 			string text = MonsterParameter.getString("reviveId");
 			if (text != null && text != string.Empty)
@@ -1272,7 +1272,7 @@ public partial class CommonMonster : MonsterBase
 				string monster_id = monster_reviveTableAccessor.getMonster_id(key);
 				int level = (int)monster_reviveTableAccessor.getLevel(key);
 				int distance = (int)monster_reviveTableAccessor.getDistance(key);
-				int num = (int)monster_reviveTableAccessor.getNum(key);
+				int reviveCount = (int)monster_reviveTableAccessor.getNum(key);
 				string dead_eff = monster_reviveTableAccessor.getDead_eff(key);
 				string revive_eff = monster_reviveTableAccessor.getRevive_eff(key);
 				MonsterTableAccessor singleton = Singleton<MonsterTableAccessor>.Instance;
@@ -1285,16 +1285,16 @@ public partial class CommonMonster : MonsterBase
 				bool moveAir = singleton.getMoveAir(monster_id);
 				// Spawns are spread evenly on a circle around the corpse from a random start
 				// angle. For example, 3 spawns are placed 120 degrees apart.
-				float num2 = AILogic.Random.Range(-(float)global::System.Math.PI, (float)global::System.Math.PI);
-				float num3 = (float)distance * PoliticField.passingCellSizeBin_g;
+				float spawnAngle = AILogic.Random.Range(-(float)global::System.Math.PI, (float)global::System.Math.PI);
+				float spawnRadius = (float)distance * PoliticField.passingCellSizeBin_g;
 				global::UnityEngine.Vector3 zero = global::UnityEngine.Vector3.zero;
-				int num4 = num;
-				while (--num4 >= 0)
+				int spawnsLeft = reviveCount;
+				while (--spawnsLeft >= 0)
 				{
 					global::UnityEngine.Vector3 position = Position;
-					position.x += global::UnityEngine.Mathf.Cos(num2) * num3;
-					position.z += global::UnityEngine.Mathf.Sin(num2) * num3;
-					num2 += (float)global::System.Math.PI * 2f / (float)num;
+					position.x += global::UnityEngine.Mathf.Cos(spawnAngle) * spawnRadius;
+					position.z += global::UnityEngine.Mathf.Sin(spawnAngle) * spawnRadius;
+					spawnAngle += (float)global::System.Math.PI * 2f / (float)reviveCount;
 					global::UnityEngine.Vector2 v;
 					global::UnityEngine.Vector2 worldToGridPosition = BattleShare.Map.Field.PassingGrid.getWorldToGridPosition(position);
 					global::UnityEngine.Vector2 gridPosition = global::UnityEngine.Vector2.zero;
@@ -1302,7 +1302,7 @@ public partial class CommonMonster : MonsterBase
 					// to be clamped also have their world position moved.
 					gridPosition.x = global::UnityEngine.Mathf.Clamp(worldToGridPosition.x, 0f, BattleShare.Map.Field.PassingGrid.CellNumX - 1);
 					gridPosition.y = global::UnityEngine.Mathf.Clamp(worldToGridPosition.y, 0f, BattleShare.Map.Field.PassingGrid.CellNumY - 1);
-					bool flag2 = false;
+					bool skipSpawn = false;
 					if (moveAir)
 					{
 						worldToGridPosition = gridPosition;
@@ -1320,10 +1320,10 @@ public partial class CommonMonster : MonsterBase
 						{
 							if (politicBuilding.IsCategoryWall)
 							{
-								global::UnityEngine.Vector3 vector = CommonAILogic.keepAwayFromWall(position);
-								if (vector != position)
+								global::UnityEngine.Vector3 awayFromWall = CommonAILogic.keepAwayFromWall(position);
+								if (awayFromWall != position)
 								{
-									position = vector;
+									position = awayFromWall;
 									worldToGridPosition = BattleShare.Map.Field.PassingGrid.getWorldToGridPosition(position);
 								}
 								else
@@ -1331,54 +1331,54 @@ public partial class CommonMonster : MonsterBase
 									// Wall with no clear spot nearby: the eight neighbouring cells
 									// are tried from a random start. If none is free of a living
 									// wall, this spawn is skipped.
-									flag2 = true;
-									int num5 = AILogic.Random.Range(0, 7);
+									skipSpawn = true;
+									int startNeighbour = AILogic.Random.Range(0, 7);
 									for (int i = 0; i < 8; i++)
 									{
-										global::UnityEngine.Vector2 vector2 = v;
-										switch ((num5 + i) % 8)
+										global::UnityEngine.Vector2 neighbourCell = v;
+										switch ((startNeighbour + i) % 8)
 										{
 										case 0:
-											vector2.x -= 1f;
-											vector2.y -= 1f;
+											neighbourCell.x -= 1f;
+											neighbourCell.y -= 1f;
 											break;
 										case 1:
-											vector2.y -= 1f;
+											neighbourCell.y -= 1f;
 											break;
 										case 2:
-											vector2.x += 1f;
-											vector2.y -= 1f;
+											neighbourCell.x += 1f;
+											neighbourCell.y -= 1f;
 											break;
 										case 3:
-											vector2.x += 1f;
+											neighbourCell.x += 1f;
 											break;
 										case 4:
-											vector2.x += 1f;
-											vector2.y += 1f;
+											neighbourCell.x += 1f;
+											neighbourCell.y += 1f;
 											break;
 										case 5:
-											vector2.y += 1f;
+											neighbourCell.y += 1f;
 											break;
 										case 6:
-											vector2.x -= 1f;
-											vector2.y += 1f;
+											neighbourCell.x -= 1f;
+											neighbourCell.y += 1f;
 											break;
 										case 7:
-											vector2.x -= 1f;
+											neighbourCell.x -= 1f;
 											break;
 										}
-										if (vector2.x < 0f || vector2.x >= (float)BattleShare.Map.Field.MainGrid.CellNumX || vector2.y < 0f || vector2.y >= (float)BattleShare.Map.Field.MainGrid.CellNumY)
+										if (neighbourCell.x < 0f || neighbourCell.x >= (float)BattleShare.Map.Field.MainGrid.CellNumX || neighbourCell.y < 0f || neighbourCell.y >= (float)BattleShare.Map.Field.MainGrid.CellNumY)
 										{
 											continue;
 										}
-										politicBuilding = BattleShare.Map.Field.MainGrid.get(vector2);
+										politicBuilding = BattleShare.Map.Field.MainGrid.get(neighbourCell);
 										if (!(politicBuilding != null) || politicBuilding.IsDead || !politicBuilding.IsCategoryWall)
 										{
-											position = BattleShare.Map.Field.MainGrid.getGridToWorldPosition(vector2);
+											position = BattleShare.Map.Field.MainGrid.getGridToWorldPosition(neighbourCell);
 											position.x += 45.25977f;
 											position.z -= 45.25977f;
 											worldToGridPosition = BattleShare.Map.Field.PassingGrid.getWorldToGridPosition(position);
-											flag2 = false;
+											skipSpawn = false;
 											break;
 										}
 									}
@@ -1386,16 +1386,16 @@ public partial class CommonMonster : MonsterBase
 							}
 							else if (CommonAttackState.detectOuterRange(position, politicBuilding.WorldNoPassRectXZ) == 0)
 							{
-								global::UnityEngine.Vector3 vector3 = position - politicBuilding.Position;
-								vector3.y = 0f;
-								float num6 = global::UnityEngine.Mathf.Abs(vector3.x);
-								float num7 = global::UnityEngine.Mathf.Abs(vector3.z);
-								position = ((!(num6 > num7)) ? (politicBuilding.Position + vector3 * (1.01f * politicBuilding.WorldNoPassRectXZ.height * 0.5f) / num7) : (politicBuilding.Position + vector3 * (1.01f * politicBuilding.WorldNoPassRectXZ.width * 0.5f) / num6));
+								global::UnityEngine.Vector3 fromBuilding = position - politicBuilding.Position;
+								fromBuilding.y = 0f;
+								float absX = global::UnityEngine.Mathf.Abs(fromBuilding.x);
+								float absZ = global::UnityEngine.Mathf.Abs(fromBuilding.z);
+								position = ((!(absX > absZ)) ? (politicBuilding.Position + fromBuilding * (1.01f * politicBuilding.WorldNoPassRectXZ.height * 0.5f) / absZ) : (politicBuilding.Position + fromBuilding * (1.01f * politicBuilding.WorldNoPassRectXZ.width * 0.5f) / absX));
 								worldToGridPosition = BattleShare.Map.Field.PassingGrid.getWorldToGridPosition(position);
 							}
 						}
 					}
-					if (flag2)
+					if (skipSpawn)
 					{
 						continue;
 					}
@@ -1512,47 +1512,47 @@ public partial class CommonMonster : MonsterBase
 		{
 			return;
 		}
-		bool flag = false;
+		bool applied = false;
 		DamageParameter.AilmentParam ailmentParam = attacker.attack_.statusAilmentStruct_[0];
-		bool flag2 = ope_.SyncMonsterStateByLog;
+		bool syncByLog = ope_.SyncMonsterStateByLog;
 		switch (ailment)
 		{
 		case DamageParameter.StatusAilmentType.Burn:
-			if (flag2)
+			if (syncByLog)
 			{
 				recordAilment(PoliticBattleReplayLog.CommandType.alimentBurn, ailmentParam.time_, ailmentParam.interval_, (int)ailmentParam.value_);
 			}
 			else
 			{
 				Ailments.register(new FireAilmentCondition(this, ailmentParam.time_, ailmentParam.interval_, (int)ailmentParam.value_));
-				flag = true;
+				applied = true;
 			}
 			break;
 		case DamageParameter.StatusAilmentType.Ice:
-			if (flag2)
+			if (syncByLog)
 			{
 				recordAilment(PoliticBattleReplayLog.CommandType.alimentIce, ailmentParam.time_, 0f, ailmentParam.value_);
 			}
 			else
 			{
 				Ailments.register(new IceAilmentCondition(this, IceAilmentData, ailmentParam.time_, ailmentParam.value_));
-				flag = true;
+				applied = true;
 			}
 			break;
 		case DamageParameter.StatusAilmentType.Blow:
-			if (flag2)
+			if (syncByLog)
 			{
 				recordAilment(PoliticBattleReplayLog.CommandType.alimentWind, 0f, 0f, ailmentParam.value_);
 			}
 			else
 			{
 				Ailments.register(new WindAilmentCondition(this, WindAilmentData, ailmentParam.value_));
-				flag = true;
+				applied = true;
 			}
 			break;
 		case DamageParameter.StatusAilmentType.Poison:
 			Ailments.register(new PoisonAilmentCondition(this, attacker.attack_.statusAilmentStruct_));
-			flag = true;
+			applied = true;
 			break;
 		case DamageParameter.StatusAilmentType.NastyBress:
 			// The ice for NastyBress uses the second ailment entry when there is one.
@@ -1561,39 +1561,39 @@ public partial class CommonMonster : MonsterBase
 				ailmentParam = attacker.attack_.statusAilmentStruct_[1];
 			}
 			Ailments.register(new IceAilmentCondition(this, IceAilmentData, ailmentParam.time_, ailmentParam.value_));
-			flag = true;
+			applied = true;
 			break;
 		case DamageParameter.StatusAilmentType.Slow:
-			if (flag2)
+			if (syncByLog)
 			{
 				// Slow with a second entry also records a damage command. Its interval travels in
 				// the y slot, and acceptAilment compares that value with the condition count.
 				if (attacker.attack_.statusAilmentStruct_.Count > 1)
 				{
-					DamageParameter.AilmentParam ailmentParam2 = attacker.attack_.statusAilmentStruct_[1];
-					recordAilment(PoliticBattleReplayLog.CommandType.alimentDamage, ailmentParam.time_, ailmentParam2.interval_, ailmentParam2.value_);
+					DamageParameter.AilmentParam secondAilmentParam = attacker.attack_.statusAilmentStruct_[1];
+					recordAilment(PoliticBattleReplayLog.CommandType.alimentDamage, ailmentParam.time_, secondAilmentParam.interval_, secondAilmentParam.value_);
 				}
 				recordAilment(PoliticBattleReplayLog.CommandType.alimentSlow, ailmentParam.time_, 0f, ailmentParam.value_);
 			}
 			else
 			{
 				Ailments.register(new SlowAilmentCondition(this, SlowAilmentData, ailmentParam.time_, ailmentParam.value_));
-				flag = true;
+				applied = true;
 			}
 			break;
 		case DamageParameter.StatusAilmentType.Barrier:
-			if (flag2)
+			if (syncByLog)
 			{
 				recordAilment(PoliticBattleReplayLog.CommandType.alimentBarrier, ailmentParam.time_, 0f, 0f);
 			}
 			else
 			{
 				Ailments.register(new AilBarrierCondition(this, ailmentParam.time_));
-				flag = true;
+				applied = true;
 			}
 			break;
 		}
-		if (flag)
+		if (applied)
 		{
 			curStatusAilmentType_ = attacker.attack_.statusAilmentType_;
 		}
@@ -1602,11 +1602,11 @@ public partial class CommonMonster : MonsterBase
 	private void recordAilment(PoliticBattleReplayLog.CommandType command, float time, float interval, float value)
 	{
 		willAil_ = true;
-		int num = global::Rounder.ToInt(value * valueClampRate_g, float.Epsilon);
+		int scaledValue = global::Rounder.ToInt(value * valueClampRate_g, float.Epsilon);
 		global::UnityEngine.Vector2 zero = global::UnityEngine.Vector2.zero;
 		zero.x = time * valueClampShortRate_g;
 		zero.y = interval * valueClampShortRate_g;
-		ope_.addMonsterBehaviorLog(command, this, num, ref zero);
+		ope_.addMonsterBehaviorLog(command, this, scaledValue, ref zero);
 	}
 
 	/// <summary>
@@ -1617,30 +1617,30 @@ public partial class CommonMonster : MonsterBase
 	{
 		PoliticBattleReplayLog.CommandType commandType = (PoliticBattleReplayLog.CommandType)log.commandType_;
 		float time = log.position_.x / valueClampShortRate_g;
-		float num = log.position_.y / valueClampShortRate_g;
-		float num2 = log.value_ / valueClampRate_g;
+		float ailmentInterval = log.position_.y / valueClampShortRate_g;
+		float ailmentValue = log.value_ / valueClampRate_g;
 		switch (commandType)
 		{
 		case PoliticBattleReplayLog.CommandType.alimentBurn:
-			Ailments.register(new FireAilmentCondition(this, time, num, (int)num2));
+			Ailments.register(new FireAilmentCondition(this, time, ailmentInterval, (int)ailmentValue));
 			curStatusAilmentType_ = DamageParameter.StatusAilmentType.Burn;
 			break;
 		case PoliticBattleReplayLog.CommandType.alimentIce:
-			Ailments.register(new IceAilmentCondition(this, IceAilmentData, time, num2));
+			Ailments.register(new IceAilmentCondition(this, IceAilmentData, time, ailmentValue));
 			curStatusAilmentType_ = DamageParameter.StatusAilmentType.Ice;
 			break;
 		case PoliticBattleReplayLog.CommandType.alimentWind:
-			Ailments.register(new WindAilmentCondition(this, WindAilmentData, num2));
+			Ailments.register(new WindAilmentCondition(this, WindAilmentData, ailmentValue));
 			curStatusAilmentType_ = DamageParameter.StatusAilmentType.Blow;
 			break;
 		case PoliticBattleReplayLog.CommandType.alimentSlow:
-			Ailments.register(new SlowAilmentCondition(this, SlowAilmentData, time, num2));
+			Ailments.register(new SlowAilmentCondition(this, SlowAilmentData, time, ailmentValue));
 			curStatusAilmentType_ = DamageParameter.StatusAilmentType.Slow;
 			break;
 		case PoliticBattleReplayLog.CommandType.alimentDamage:
-			if (Ailments.getCount() <= num)
+			if (Ailments.getCount() <= ailmentInterval)
 			{
-				addBurnDamage((int)num2);
+				addBurnDamage((int)ailmentValue);
 			}
 			break;
 		case PoliticBattleReplayLog.CommandType.alimentBarrier:
@@ -1671,20 +1671,20 @@ public partial class CommonMonster : MonsterBase
 	/// </summary>
 	public override void addBurnDamage(int damage)
 	{
-		bool flag = false;
-		int num = damage;
+		bool lethal = false;
+		int shownDamage = damage;
 		if (HpL <= damage)
 		{
 			if (getLogNetworkMode() != PoliticMonster.LogNetworkMode.NetworkClient)
 			{
 				damage = (int)HpL - 1;
-				num = (int)HpL;
+				shownDamage = (int)HpL;
 			}
-			WillBeDie = (flag = true);
+			WillBeDie = (lethal = true);
 		}
 		base.addBurnDamage(damage);
-		BattleShare.Map.MonsterManager.emitDamageValue(num, Position, Side.Type.Defense, statusAilmentHitParam_, targetManager_.TargetPoints[0].Radius, true);
-		if (flag)
+		BattleShare.Map.MonsterManager.emitDamageValue(shownDamage, Position, Side.Type.Defense, statusAilmentHitParam_, targetManager_.TargetPoints[0].Radius, true);
+		if (lethal)
 		{
 			die();
 		}
@@ -1705,8 +1705,8 @@ public partial class CommonMonster : MonsterBase
 		{
 			damage = 0;
 		}
-		bool flag = false;
-		int num = damage;
+		bool lethal = false;
+		int shownDamage = damage;
 		// For example, hp 50 with damage 80 gives 0 before the death rule, and 1 after it, with 50
 		// shown.
 		long val = global::System.Math.Min(global::System.Math.Max(hpL_ - damage, 0L), maxHpL_);
@@ -1719,10 +1719,10 @@ public partial class CommonMonster : MonsterBase
 			else
 			{
 				damage = (int)(hpL_ - 1);
-				num = (int)hpL_;
+				shownDamage = (int)hpL_;
 				val = 1L;
 			}
-			WillBeDie = (flag = true);
+			WillBeDie = (lethal = true);
 		}
 		if (val > 0)
 		{
@@ -1746,7 +1746,7 @@ public partial class CommonMonster : MonsterBase
 		{
 			extendedAction_.damage();
 		}
-		long result = targetManager_.addDamageL(id, num, ref force);
+		long result = targetManager_.addDamageL(id, shownDamage, ref force);
 		// Knock-back uses the hit stored in damageHit_, which the DamageParameter overload fills
 		// in before it calls this method.
 		if (isEnabledKnockBack() && damageHit_.isNockback_)
@@ -1756,7 +1756,7 @@ public partial class CommonMonster : MonsterBase
 			dynamics.setPosition(DynamicsHandle, Position);
 			changeBlownState();
 		}
-		if (flag)
+		if (lethal)
 		{
 			die();
 		}
@@ -1826,8 +1826,8 @@ public partial class CommonMonster : MonsterBase
 		{
 			damage = 0;
 		}
-		bool flag = false;
-		int num = damage;
+		bool lethal = false;
+		int shownDamage = damage;
 		long val = global::System.Math.Min(global::System.Math.Max(hpL_ - damage, 0L), maxHpL_);
 		if (val == 0L)
 		{
@@ -1838,10 +1838,10 @@ public partial class CommonMonster : MonsterBase
 			else
 			{
 				damage = (int)(hpL_ - 1);
-				num = (int)hpL_;
+				shownDamage = (int)hpL_;
 				val = 1L;
 			}
-			WillBeDie = (flag = true);
+			WillBeDie = (lethal = true);
 		}
 		if (val > 0)
 		{
@@ -1865,7 +1865,7 @@ public partial class CommonMonster : MonsterBase
 		{
 			extendedAction_.damage();
 		}
-		long result = targetManager_.addExplosionDamageL(id, num, ref origin, power);
+		long result = targetManager_.addExplosionDamageL(id, shownDamage, ref origin, power);
 		if (isEnabledKnockBack() && damageHit_.isNockback_ && power > 0f)
 		{
 			global::UnityEngine.Vector3 vector = origin;
@@ -1887,7 +1887,7 @@ public partial class CommonMonster : MonsterBase
 			dynamics.setPosition(DynamicsHandle, Position);
 			changeBlownState();
 		}
-		if (flag)
+		if (lethal)
 		{
 			die();
 		}
@@ -1906,14 +1906,14 @@ public partial class CommonMonster : MonsterBase
 		{
 			return 0L;
 		}
-		int num = (int)range_;
+		int rangeBits = (int)range_;
 		// While a doppelganger is active, the hit is checked against the default range, not the
 		// current one.
 		if (DoppelgangerData.isAvailable())
 		{
-			num = (int)DefaultRange;
+			rangeBits = (int)DefaultRange;
 		}
-		if ((attacker.base_.AttackRange & num) == 0)
+		if ((attacker.base_.AttackRange & rangeBits) == 0)
 		{
 			return 0L;
 		}
@@ -2163,10 +2163,10 @@ public partial class CommonMonster : MonsterBase
 		DamageParameter.event_.hitSound_ = Decoration.getSound(PoliticDecoration.Purpose.Hit);
 		DamageParameter.event_.hitPosition_ = Position;
 		DamageParameter.setAttackObject(this, MapMonsterId);
-		PoliticBuilding politicBuilding2 = target as PoliticBuilding;
-		if (IsTrapBreaker && politicBuilding2 != null && politicBuilding2.IsCategoryTrap)
+		PoliticBuilding targetBuilding = target as PoliticBuilding;
+		if (IsTrapBreaker && targetBuilding != null && targetBuilding.IsCategoryTrap)
 		{
-			politicBuilding2.Trap.cancelFire();
+			targetBuilding.Trap.cancelFire();
 		}
 		else
 		{
