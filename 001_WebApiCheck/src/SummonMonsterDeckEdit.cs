@@ -163,7 +163,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       this.deckSlotCount_ = (int) this.deckTableAccessor_.getDeck_slot(PoliticMap.Instance.BuildingManager.getGradeMaxByBuildingId("bld1_016").CurGrade.ToString());
     else
       this.deckSlotCount_ = this.option_.getSlotCnt(this.cache_);
-    GameObject gameObject1 = SceneResources.load<GameObject>("globalAssets.unity3d", "summonMonsterDeckEditSlots");
+    GameObject slotGroupPrefab = SceneResources.load<GameObject>("globalAssets.unity3d", "summonMonsterDeckEditSlots");
     GameObject animaSlotPrefab = this.getAnimaSlotPrefab();
     this.movePositionForDeckAnima();
     // One slot group is made per deck, and groups_[i] belongs to deck id i + 1. Many later steps
@@ -171,19 +171,19 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     this.groups_ = new SummonMonsterListPage.SlotGroup[this.option_.DeckCount];
     for (int id = 0; id < this.option_.DeckCount; ++id)
     {
-      GameObject gameObject2 = Object.Instantiate<GameObject>(gameObject1);
-      gameObject2.name = StringUtil.replaceClone(gameObject2.name) + "_" + (object) id;
+      GameObject slotGroupObj = Object.Instantiate<GameObject>(slotGroupPrefab);
+      slotGroupObj.name = StringUtil.replaceClone(slotGroupObj.name) + "_" + (object) id;
       SummonMonsterListPage.SlotGroup slotGroup = new SummonMonsterListPage.SlotGroup();
       slotGroup.id_ = id;
-      slotGroup.slots_ = (SummonMonsterScrollItemSlot[]) gameObject2.GetComponentsInChildren<SummonMonsterScrollItemSlot>();
-      slotGroup.dropMaskObj_ = ((Component) gameObject2.transform.FindChild("deckSlotMask")).gameObject;
+      slotGroup.slots_ = (SummonMonsterScrollItemSlot[]) slotGroupObj.GetComponentsInChildren<SummonMonsterScrollItemSlot>();
+      slotGroup.dropMaskObj_ = ((Component) slotGroupObj.transform.FindChild("deckSlotMask")).gameObject;
       if (this.option_.CanSetAnima)
       {
-        GameObject gameObject3 = Object.Instantiate<GameObject>(animaSlotPrefab);
-        gameObject3.transform.parent = ((Component) gameObject2.transform.FindChild("animaSlotPos")).gameObject.transform;
-        gameObject3.transform.localPosition = Vector3.zero;
-        gameObject3.name = StringUtil.replaceClone(gameObject3.name);
-        slotGroup.animaSlot_ = gameObject3.GetComponent<AnimaSlotBtn>();
+        GameObject animaSlotObj = Object.Instantiate<GameObject>(animaSlotPrefab);
+        animaSlotObj.transform.parent = ((Component) slotGroupObj.transform.FindChild("animaSlotPos")).gameObject.transform;
+        animaSlotObj.transform.localPosition = Vector3.zero;
+        animaSlotObj.name = StringUtil.replaceClone(animaSlotObj.name);
+        slotGroup.animaSlot_ = animaSlotObj.GetComponent<AnimaSlotBtn>();
         // With a companion slot, the drop mask widens by 96 and every monster slot moves 48 left.
         // The slots stay centred and the companion slot gets room on the right;
         // movePositionForDeckAnima widens the scroll view by the same 96.
@@ -205,7 +205,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       }), -1);
       slotGroup.setSlotInput(SummonMonsterScrollItem.DraggableDirection.Down);
       this.groups_[id] = slotGroup;
-      UIListItemContainer component = gameObject2.GetComponent<UIListItemContainer>();
+      UIListItemContainer component = slotGroupObj.GetComponent<UIListItemContainer>();
       this.scrollList_.AddItem((IUIListObject) component);
     }
     this.setupListPage(true, this.option_.CostSortIndex);
@@ -216,19 +216,19 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     {
       while (enumerator.MoveNext())
       {
-        KeyValuePair<summonMonsterCache.UnSelectableType, List<int>> current1 = enumerator.Current;
-        using (List<int>.Enumerator enumerator2 = current1.Value.GetEnumerator())
+        KeyValuePair<summonMonsterCache.UnSelectableType, List<int>> unselectableEntry = enumerator.Current;
+        using (List<int>.Enumerator monsterIdEnumerator = unselectableEntry.Value.GetEnumerator())
         {
-          while (enumerator2.MoveNext())
+          while (monsterIdEnumerator.MoveNext())
           {
-            int current2 = enumerator2.Current;
-            if (!this.dontSelectListIcon_.ContainsKey(current2))
+            int monsterId = monsterIdEnumerator.Current;
+            if (!this.dontSelectListIcon_.ContainsKey(monsterId))
             {
-              summonMonsterStatus monsterStatus = this.cache_.getMonsterStatus(current2);
-              this.dontSelectListIcon_.Add(current2, monsterStatus);
+              summonMonsterStatus monsterStatus = this.cache_.getMonsterStatus(monsterId);
+              this.dontSelectListIcon_.Add(monsterId, monsterStatus);
               SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(monsterStatus);
               if ((Object) scrollItem != (Object) null)
-                scrollItem.setUnselectable(current1.Key, null);
+                scrollItem.setUnselectable(unselectableEntry.Key, null);
             }
           }
         }
@@ -326,10 +326,10 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     // in-deck and unselectable, are applied again from the current deck state.
     System.Action<IUIListObject, int> action = (System.Action<IUIListObject, int>) ((obj, id) =>
     {
-      SummonMonsterScrollContainer component1 = obj.gameObject.GetComponent<SummonMonsterScrollContainer>();
-      for (int index1 = 0; index1 < component1.ScrollItems.Count; ++index1)
+      SummonMonsterScrollContainer scrollContainer = obj.gameObject.GetComponent<SummonMonsterScrollContainer>();
+      for (int index1 = 0; index1 < scrollContainer.ScrollItems.Count; ++index1)
       {
-        SummonMonsterScrollItem scrollItem = component1.ScrollItems[index1];
+        SummonMonsterScrollItem scrollItem = scrollContainer.ScrollItems[index1];
         if (this.option_.ContainOtherDeck)
         {
           List<summonMonsterStatus> parties = this.parties_[this.selectingDeckId_ - 1];
@@ -417,7 +417,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
   {
     if (this.option_.isMask(this.cache_, this.selectingDeckId_ - 1, this.guildBattleId_))
       return;
-    int num = 0;
+    int unlockGrade = 0;
     // Finds the first table key whose slot count equals index + 1. For the slot with index 3 that
     // is the grade giving 4 slots, and that key parsed as an int is the grade shown. If no key
     // matches, the message shows 0, and a key that is not numeric makes int.Parse throw.
@@ -425,21 +425,21 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     {
       if ((int) this.deckTableAccessor_.getDeck_slot(key) == index + 1)
       {
-        num = int.Parse(key);
+        unlockGrade = int.Parse(key);
         break;
       }
     }
     this.soundPlayer_.sePlay("nt_sys_000");
     commonWindow.pushOneButtonWindow(this.msgTable_.getMessage("WindowMsg_142_Title"), StringUtil.format(this.msgTable_.getMessage("WindowMsg_142_Body"), new object[1]
     {
-      (object) num
+      (object) unlockGrade
     }), this.msgTable_.getMessage("WindowMsg_OK"), null, null, 0.0f, null, true, false);
   }
 
   private void setDeckMonster(int index)
   {
     List<summonMonsterStatus> party = this.parties_[index];
-    bool flag = this.option_.isMask(this.cache_, index, this.guildBattleId_);
+    bool masked = this.option_.isMask(this.cache_, index, this.guildBattleId_);
     // Expects each party to hold at least deckSlotCount_ entries, since party[index1] is read
     // unchecked.
     for (int index1 = 0; index1 < this.deckSlotCount_; ++index1)
@@ -464,7 +464,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
           this.groups_[index].slots_[index1].set(party[index1], this.list_.ParamviewType, true);
         // For a masked deck the slot colliders are turned off, so its monsters cannot be tapped or
         // dragged.
-        if (flag)
+        if (masked)
           this.groups_[index].slots_[index1].MonsterItem.GetComponent<Collider>().enabled = false;
       }
     }
@@ -474,16 +474,16 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
   {
     if (!this.option_.ShowCost)
       return;
-    int num = 0;
+    int totalCost = 0;
     MonsterTableAccessor instance = Singleton<MonsterTableAccessor>.Instance;
     // The cost is summed over the visible group's slots only, so it always reflects the selected
     // deck.
     for (int index = 0; index < this.group_.slots_.Length; ++index)
     {
       if ((Object) this.group_.slots_[index].MonsterItem != (Object) null && this.group_.slots_[index].MonsterItem.Status != null)
-        num += this.option_.getCost(instance, this.group_.slots_[index].MonsterItem.Status.MonsterId);
+        totalCost += this.option_.getCost(instance, this.group_.slots_[index].MonsterItem.Status.MonsterId);
     }
-    this.nowCost_ = num;
+    this.nowCost_ = totalCost;
     Color color = Color.white;
     string str = string.Empty;
     UIButton uiButton = (UIButton) null;
@@ -498,15 +498,15 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
           color = Color.white;
           str = StringUtil.format(this.msgTable_.getMessage("SystemMsg_DeckEditConfirmCost"), new object[2]
           {
-            (object) num,
+            (object) totalCost,
             (object) this.msgTable_.getMessage("MiniRankingMsg_Unlimit")
           });
           break;
         }
-        color = this.maxCost_ >= num ? Color.white : Color.red;
+        color = this.maxCost_ >= totalCost ? Color.white : Color.red;
         str = StringUtil.format(this.msgTable_.getMessage("SystemMsg_DeckEditConfirmCost"), new object[2]
         {
-          (object) num,
+          (object) totalCost,
           (object) this.maxCost_
         });
         break;
@@ -514,8 +514,8 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
         uiButton = this.costButton_;
         // In the info button, green shows the cost is above 0 and below the limit. An empty deck,
         // or one at or over the limit, is grey.
-        color = num == 0 || this.maxCost_ <= num ? SummonMonsterDeckEdit.cost_grey : SummonMonsterDeckEdit.cost_green;
-        str = StringUtil.format("{0}/{1}", (object) num, (object) this.maxCost_);
+        color = totalCost == 0 || this.maxCost_ <= totalCost ? SummonMonsterDeckEdit.cost_grey : SummonMonsterDeckEdit.cost_green;
+        str = StringUtil.format("{0}/{1}", (object) totalCost, (object) this.maxCost_);
         break;
     }
     if (!((Object) uiButton != (Object) null))
@@ -615,17 +615,17 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
         }
       }
     }
-    using (Dictionary<summonMonsterCache.UnSelectableType, List<int>>.Enumerator enumerator1 = this.dontSelectItem_.GetEnumerator())
+    using (Dictionary<summonMonsterCache.UnSelectableType, List<int>>.Enumerator unselectableEnumerator = this.dontSelectItem_.GetEnumerator())
     {
-      while (enumerator1.MoveNext())
+      while (unselectableEnumerator.MoveNext())
       {
-        KeyValuePair<summonMonsterCache.UnSelectableType, List<int>> current = enumerator1.Current;
-        using (List<int>.Enumerator enumerator2 = current.Value.GetEnumerator())
+        KeyValuePair<summonMonsterCache.UnSelectableType, List<int>> current = unselectableEnumerator.Current;
+        using (List<int>.Enumerator monsterIdEnumerator = current.Value.GetEnumerator())
         {
-          while (enumerator2.MoveNext())
+          while (monsterIdEnumerator.MoveNext())
           {
-            int current1 = enumerator2.Current;
-            SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(this.cache_.getMonsterStatus(current1));
+            int monsterId = monsterIdEnumerator.Current;
+            SummonMonsterScrollItem scrollItem = this.list_.getScrollItem(this.cache_.getMonsterStatus(monsterId));
             if ((Object) scrollItem != (Object) null)
               scrollItem.setUnselectable(current.Key, null);
           }
@@ -759,11 +759,11 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       this.soundPlayer_.sePlay("nt_sys_000");
       this.ListSelectItem = dropObject.GetComponent<SummonMonsterScrollItem>();
       // A drop onto a slot of the same deck swaps or moves the monster within the deck.
-      int num = this.group_.slotsIndex(this.ListSelectItem);
-      if (num >= 0)
+      int droppedSlotIndex = this.group_.slotsIndex(this.ListSelectItem);
+      if (droppedSlotIndex >= 0)
       {
         this.group_.SelectItem = item;
-        this.changeDeckItem(num);
+        this.changeDeckItem(droppedSlotIndex);
       }
       else
       {
@@ -872,14 +872,14 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     }
     else
     {
-      summonMonsterStatus status1 = this.group_.slots_[gropDroppedIndex].MonsterItem.Status;
-      summonMonsterStatus status2 = this.group_.slots_[index].MonsterItem.Status;
-      this.group_.slots_[index].set(status1, this.list_.ParamviewType, true);
-      this.group_.slots_[gropDroppedIndex].set(status2, this.list_.ParamviewType, true);
-      this.parties_[this.selectingDeckId_ - 1][index] = status1;
-      this.parties_[this.selectingDeckId_ - 1][gropDroppedIndex] = status2;
-      this.option_.setDeck(this.cache_, this.selectingDeckId_ - 1, index, status1.Id);
-      this.option_.setDeck(this.cache_, this.selectingDeckId_ - 1, gropDroppedIndex, status2.Id);
+      summonMonsterStatus droppedSlotStatus = this.group_.slots_[gropDroppedIndex].MonsterItem.Status;
+      summonMonsterStatus selectedSlotStatus = this.group_.slots_[index].MonsterItem.Status;
+      this.group_.slots_[index].set(droppedSlotStatus, this.list_.ParamviewType, true);
+      this.group_.slots_[gropDroppedIndex].set(selectedSlotStatus, this.list_.ParamviewType, true);
+      this.parties_[this.selectingDeckId_ - 1][index] = droppedSlotStatus;
+      this.parties_[this.selectingDeckId_ - 1][gropDroppedIndex] = selectedSlotStatus;
+      this.option_.setDeck(this.cache_, this.selectingDeckId_ - 1, index, droppedSlotStatus.Id);
+      this.option_.setDeck(this.cache_, this.selectingDeckId_ - 1, gropDroppedIndex, selectedSlotStatus.Id);
     }
     this.group_.SelectItem = (SummonMonsterScrollItem) null;
     this.ListSelectItem = (SummonMonsterScrollItem) null;
@@ -943,17 +943,17 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
 
   private void openCostInfoWindow()
   {
-    int num1 = 100;
+    int bonusPercent = 100;
     // The bonus is 100 percent unless some cost is used and it is below the limit. Then it is
     // max/now × rate, floored after ×100 and capped. For example, max 30, now 20, rate 1.0 gives
     // 150, and a cap of 130 leaves 130.
     if (this.nowCost_ != 0 && this.maxCost_ > this.nowCost_)
     {
-      float num2 = (float) this.maxCost_ / (float) this.nowCost_ * this.option_.CostBonusRate;
-      float num3 = Mathf.Floor(num2 * 100f);
-      num1 = (int) Mathf.Min(num3, this.option_.CostBonusLimit);
+      float bonusRate = (float) this.maxCost_ / (float) this.nowCost_ * this.option_.CostBonusRate;
+      float flooredPercent = Mathf.Floor(bonusRate * 100f);
+      bonusPercent = (int) Mathf.Min(flooredPercent, this.option_.CostBonusLimit);
     }
-    commonWindow.pushOneButtonWindow(this.msgTable_.getMessage(this.option_.CostOverWindowTitle), StringUtil.format(this.msgTable_.getMessage(this.option_.CostOverWindowBody), new object[2]{ (object) num1, (object) num1 }), this.msgTable_.getMessage("WindowMsg_OK"), null, null, 0.0f, null, true, false);
+    commonWindow.pushOneButtonWindow(this.msgTable_.getMessage(this.option_.CostOverWindowTitle), StringUtil.format(this.msgTable_.getMessage(this.option_.CostOverWindowBody), new object[2]{ (object) bonusPercent, (object) bonusPercent }), this.msgTable_.getMessage("WindowMsg_OK"), null, null, 0.0f, null, true, false);
   }
 
   private void toBack()
@@ -1036,13 +1036,13 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     this.scrollList_.viewableArea.x += 96f;
     this.indexGauge_.moveArrowsCollision(40);
     BoxCollider[] components = this.disableScrollArea_.GetComponents<BoxCollider>();
-    int num = 45;
+    int colliderShift = 45;
     for (int index = 0; index < components.Length; ++index)
     {
       if ((double) components[index].center.x < 0.0)
-        components[index].center += Vector3.left * (float) num;
+        components[index].center += Vector3.left * (float) colliderShift;
       else
-        components[index].center += Vector3.right * (float) num;
+        components[index].center += Vector3.right * (float) colliderShift;
     }
   }
 
@@ -1052,16 +1052,16 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
   /// </summary>
   private Hashtable getHashAnimaInDecks()
   {
-    Hashtable hashtable1 = new Hashtable();
+    Hashtable animaInDecks = new Hashtable();
     if (!this.option_.CanSetAnima)
-      return hashtable1;
+      return animaInDecks;
     for (int index = 0; index < this.decks_.Count; ++index)
     {
       Hashtable animaInfo = this.groups_[index].animaSlot_.GetChangedAnimaInfo();
       if (animaInfo != null && animaInfo.Count > 0)
-        hashtable1.Add((object) (index + 1), (object) animaInfo);
+        animaInDecks.Add((object) (index + 1), (object) animaInfo);
     }
-    return hashtable1;
+    return animaInDecks;
   }
 
   public enum DeckType
