@@ -1370,7 +1370,7 @@ public class BossBehavior_01_0004 : BossBehaviorBase
 
     private void onMultiTornadoStart()
     {
-        int num = 0;
+        int tornadoIndex = 0;
         int repNum = bossBase_.brain_.Random.Range(0, tornadoPattern - 1);
 
         // In sync play the pattern comes from the host so that all clients spawn the same layout.
@@ -1390,12 +1390,12 @@ public class BossBehavior_01_0004 : BossBehaviorBase
         foreach (Boss0004Tornado i in tornadoList_)
         {
             // Tornadoes beyond the layout's point count are left as they are.
-            if (num >= TornadoPos[repNum].Count)
+            if (tornadoIndex >= TornadoPos[repNum].Count)
             {
                 break;
             }
-            i.setup(TornadoPos[repNum][num], 0.02f);
-            num++;
+            i.setup(TornadoPos[repNum][tornadoIndex], 0.02f);
+            tornadoIndex++;
         }
     }
 
@@ -3380,7 +3380,7 @@ public class BossBehavior_01_0004 : BossBehaviorBase
     private void checkDestroyTotemForWeak()
     {
         int cnt = 0;
-        int num = 0;
+        int deadTotemCount = 0;
 
         if (!map_.Battle.isStartBattle())
         {
@@ -3436,11 +3436,11 @@ public class BossBehavior_01_0004 : BossBehaviorBase
                     totemParticle_[bld.UserBuildingId].forceStop();
                 }
 
-                num++;
+                deadTotemCount++;
 
                 // When every totem is dead outside a down, the next weak point is set and the down
                 // starts. nowWeak is set again once the down is underway.
-                if (num >= WeakBuildingList.Count && !isBroken_)
+                if (deadTotemCount >= WeakBuildingList.Count && !isBroken_)
                 {
                     setNextWeakPoint();
                     bossBase_.playWeakMotion("in", 0);
@@ -3638,10 +3638,10 @@ public class BossBehavior_01_0004 : BossBehaviorBase
 
     private void startRecoverBuild(float sec, int recoverNum = 0)
     {
-        int num = 0;
+        int totemIndex = 0;
         // Rebuilding starts at a random totem and wraps around. With 4 totems, a start of 2 and 3
         // to rebuild, totems 2, 3 and 0 are rebuilt.
-        num = bossBase_.brain_.Random.Range(0, WeakBuildingList.Count - 1);
+        totemIndex = bossBase_.brain_.Random.Range(0, WeakBuildingList.Count - 1);
         // A recoverNum of 0 means every totem.
         if (recoverNum == 0)
         {
@@ -3673,16 +3673,16 @@ public class BossBehavior_01_0004 : BossBehaviorBase
         {
             for (int i = 0; i < recoverNum; i++)
             {
-                WeakBuildingList[num].Recover.startRecover(0, sec);
-                totemWeakObj_[WeakBuildingList[num].UserBuildingId].transform.localPosition = new Vector3(0, 0, 0);
-                totemWeakAnim_[WeakBuildingList[num].UserBuildingId].state = "in_init";
-                PoliticUtil.playAnimation(totemWeakAnim_[WeakBuildingList[num].UserBuildingId].anim, "in_init", WrapMode.ClampForever);
-                currentWeakTotem.Add(WeakBuildingList[num].UserBuildingId);
-                num++;
+                WeakBuildingList[totemIndex].Recover.startRecover(0, sec);
+                totemWeakObj_[WeakBuildingList[totemIndex].UserBuildingId].transform.localPosition = new Vector3(0, 0, 0);
+                totemWeakAnim_[WeakBuildingList[totemIndex].UserBuildingId].state = "in_init";
+                PoliticUtil.playAnimation(totemWeakAnim_[WeakBuildingList[totemIndex].UserBuildingId].anim, "in_init", WrapMode.ClampForever);
+                currentWeakTotem.Add(WeakBuildingList[totemIndex].UserBuildingId);
+                totemIndex++;
 
-                if (num >= WeakBuildingList.Count)
+                if (totemIndex >= WeakBuildingList.Count)
                 {
-                    num = 0;
+                    totemIndex = 0;
                 }
             }
         }
