@@ -10,43 +10,43 @@ public class GuildAmenityObject : MonoBehaviour
 	/// </summary>
 	public bool setup(string amenityId, List<int> valueList, int guildLevel)
 	{
-		int num = valueList[guildLevel - 1];
-		int num2 = guildLevel;
-		bool flag = true;
+		int shownValue = valueList[guildLevel - 1];
+		int shownLevel = guildLevel;
+		bool atMaxLevel = true;
 		// Loop index i is level i + 1, so it starts at the next level. Example: values [5,5,8],
 		// level 1 finds 8 at level 3.
 		for (int i = guildLevel; i < valueList.Count; i++)
 		{
-			int num3 = valueList[i];
-			if (num3 != num)
+			int levelValue = valueList[i];
+			if (levelValue != shownValue)
 			{
-				num = num3;
-				num2 = i + 1;
-				flag = false;
+				shownValue = levelValue;
+				shownLevel = i + 1;
+				atMaxLevel = false;
 				break;
 			}
 		}
-		string text = (!flag) ? num2.ToString() : this.maximumLevelText_;
+		string levelText = (!atMaxLevel) ? shownLevel.ToString() : this.maximumLevelText_;
 		// Next-level perks get a highlight colour; this also decides the return value.
-		bool flag2 = num2 - guildLevel == 1;
-		Color color = (!flag2) ? ColorTmp.LightOrangeGray_ : ColorTmp.PaleYellow_;
+		bool nextLevelPerk = shownLevel - guildLevel == 1;
+		Color color = (!nextLevelPerk) ? ColorTmp.LightOrangeGray_ : ColorTmp.PaleYellow_;
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		Guild_amenityTableAccessor instance2 = Singleton<Guild_amenityTableAccessor>.Instance;
+		Guild_amenityTableAccessor amenityTable = Singleton<Guild_amenityTableAccessor>.Instance;
 		float arg = 0f;
 		string format = string.Empty;
-		string valueType = instance2.getValueType(amenityId);
+		string valueType = amenityTable.getValueType(amenityId);
 		switch (valueType)
 		{
 		case "per":
 			format = instance.getMessage("SystemMsg_DestructionRatio");
-			arg = (float)num / 100f;
+			arg = (float)shownValue / 100f;
 			break;
 		case "lv":
 			format = instance.getMessage("SystemMsg_LevelValue");
-			arg = (float)num;
+			arg = (float)shownValue;
 			break;
 		case "sec":
-			arg = (float)num / 10000f;
+			arg = (float)shownValue / 10000f;
 			format = instance.getLocalMessageFormat("SystemMsg_Seconds", (int)arg);
 			break;
 		}
@@ -55,27 +55,27 @@ public class GuildAmenityObject : MonoBehaviour
 			amenityId
 		}));
 		// Line breaks in the perk name are removed so name and value fit on one line.
-		string text2 = message.Replace("\n", string.Empty);
-		string arg2 = StringUtil.format(format, new object[]
+		string perkName = message.Replace("\n", string.Empty);
+		string valueText = StringUtil.format(format, new object[]
 		{
 			arg
 		});
-		string arg3 = StringUtil.format("{0} {1}", new object[]
+		string nameLine = StringUtil.format("{0} {1}", new object[]
 		{
-			text2,
-			arg2
+			perkName,
+			valueText
 		});
-		string message2 = instance.getMessage(StringUtil.format(this.amenityDescFormat_, new object[]
+		string description = instance.getMessage(StringUtil.format(this.amenityDescFormat_, new object[]
 		{
 			amenityId
 		}));
-		this.nameText_.Text = arg3;
-		this.descText_.Text = message2;
+		this.nameText_.Text = nameLine;
+		this.descText_.Text = description;
 		this.levelTitleText_.Text = instance.getMessage("GuildBattleMsg_AmenityGetLevel");
-		this.levelValueText_.Text = text;
+		this.levelValueText_.Text = levelText;
 		this.levelPanel_.SetColor(color);
 		localizeTextScale.Instance.scalingTextToButton(this.levelPanel_, this.nameText_, 0f);
-		return flag2;
+		return nextLevelPerk;
 	}
 
 	[SerializeField]
