@@ -1131,9 +1131,9 @@ public class PoliticMonsterManager : MonoBehaviour
             if (guideEffect_ != null)
             {
                 guideEffect_.transform.position = guideEffectTarget_.WorldPosition;
-                Vector3 pos2 = guideEffect_.transform.position;
-                pos2.y = 0;
-                guideEffectBg_.transform.position = pos2;
+                Vector3 groundPosition = guideEffect_.transform.position;
+                groundPosition.y = 0;
+                guideEffectBg_.transform.position = groundPosition;
             }
             // Keeps the dummy position target at the followed point every frame.
             // guideEffectTarget_ must be set whenever the drone is active, otherwise this throws.
@@ -1844,7 +1844,7 @@ public class PoliticMonsterManager : MonoBehaviour
         if ( definesTableAccessor.ContainsKey("CheatMonsterHPBorder") ) { cheatMonsterHPBorder_g = definesTableAccessor.getValueInt("CheatMonsterHPBorder"); }
         if ( definesTableAccessor.ContainsKey("CheatDragonHPBorder") ) { cheatDragonHPBorder_g = definesTableAccessor.getValueInt("CheatDragonHPBorder"); }
 
-        float num = 1.0f;
+        float damageValuePoolSize = 1.0f;
         {
             // The pool size shrinks with CPU level. Example: with maxDamageDispNum 40, level 3
             // gives 20, level 2 gives 10, level 1 gives 5 and level 0 gives 2 (integer division).
@@ -1852,17 +1852,17 @@ public class PoliticMonsterManager : MonoBehaviour
             int maxDamageDispNum = UnityEngine.Mathf.Max( 1 , (int)Singleton<DefinesTableAccessor>.Instance.getValue("maxDamageDispNum") );
             switch( Configs.CpuLevel )
             {
-            case 3: num = (float)( maxDamageDispNum / 2 ); break;
-            case 2: num = (float)( maxDamageDispNum / 4 ); break;
-            case 1: num = (float)( maxDamageDispNum / 8 ); break;
-            case 0: num = (float)( maxDamageDispNum / 16 ); break;
+            case 3: damageValuePoolSize = (float)( maxDamageDispNum / 2 ); break;
+            case 2: damageValuePoolSize = (float)( maxDamageDispNum / 4 ); break;
+            case 1: damageValuePoolSize = (float)( maxDamageDispNum / 8 ); break;
+            case 0: damageValuePoolSize = (float)( maxDamageDispNum / 16 ); break;
             }
         }
         // Integer division can give 0 on low CPU levels, so the pool is floored at one instance.
-        if (num < 1.0f){num = 1.0f;}
+        if (damageValuePoolSize < 1.0f){damageValuePoolSize = 1.0f;}
 
         GameObject prefab = SceneResources.load<GameObject>( "politicAssets.unity3d" , "damageValue" );
-        for (int i = 0; i < (int)num; i++)
+        for (int i = 0; i < (int)damageValuePoolSize; i++)
         {
             GameObject inst = GameObject.Instantiate(prefab) as GameObject;
             inst.transform.parent = climonstermanager.transform;
