@@ -94,31 +94,31 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 	public void setup(string bossId, string goldRewardId, string silverRewardId, int lv, string bossName, string bossMasterId)
 	{
 		Reward01_raidboss_winTableAccessor instance = Singleton<Reward01_raidboss_winTableAccessor>.Instance;
-		MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
 		string mostValueableItem = instance.getMostValueableItem(goldRewardId);
-		string mostValueableItem2 = instance.getMostValueableItem(silverRewardId);
-		PoliticQuestSettings instance3 = Singleton<PoliticQuestSettings>.Instance;
-		HashAccessor raidFindReward = instance3.RaidFindReward;
-		rewardInfoText1_.Text = instance2.getMessage("SystemMsg_RaidReward_1");
-		rewardInfoText2_.Text = instance2.getMessage("SystemMsg_RaidReward_2");
-		titleBgText_.Text = instance2.getMessage("SystemMsg_RewardView");
+		string silverMostValueableItem = instance.getMostValueableItem(silverRewardId);
+		PoliticQuestSettings questSettings = Singleton<PoliticQuestSettings>.Instance;
+		HashAccessor raidFindReward = questSettings.RaidFindReward;
+		rewardInfoText1_.Text = messageTable.getMessage("SystemMsg_RaidReward_1");
+		rewardInfoText2_.Text = messageTable.getMessage("SystemMsg_RaidReward_2");
+		titleBgText_.Text = messageTable.getMessage("SystemMsg_RewardView");
 		List<int> list = new List<int>();
 		List<int> list2 = new List<int>();
-		int num = 0;
-		int num2 = 0;
+		int raidStartLevel = 0;
+		int raidEndLevel = 0;
 		if (!Singleton<PoliticQuestSettings>.Instance.IsRaidbossOwn)
 		{
-			rewardInfoText3_.Text = instance2.getMessage("SystemMsg_RaidReward_Desc");
+			rewardInfoText3_.Text = messageTable.getMessage("SystemMsg_RaidReward_Desc");
 			reward_.gameObject.SetActive(false);
 			rewardInfoText3_.gameObject.SetActive(true);
-			setIcon(mostValueableItem, mostValueableItem2);
+			setIcon(mostValueableItem, silverMostValueableItem);
 		}
 		else
 		{
-			// num and num2 stay 0 when the boss is not owned, so the level range is used only
+			// raidStartLevel and raidEndLevel stay 0 when the boss is not owned, so the level range is used only
 			// inside this branch.
-			num = Singleton<PoliticQuestSettings>.Instance.RaidStartLevel;
-			num2 = Singleton<PoliticQuestSettings>.Instance.RaidEndLevel;
+			raidStartLevel = Singleton<PoliticQuestSettings>.Instance.RaidStartLevel;
+			raidEndLevel = Singleton<PoliticQuestSettings>.Instance.RaidEndLevel;
 			if (raidFindReward != null)
 			{
 				// RaidFindReward is read by keys "0", "1", ... up to Count-1. list2 keeps every
@@ -128,15 +128,15 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 				for (int i = 0; i < raidFindReward.Count; i++)
 				{
 					list2.Add(raidFindReward.getInt(i.ToString()));
-					if (raidFindReward.getInt(i.ToString()) >= num && raidFindReward.getInt(i.ToString()) <= num2)
+					if (raidFindReward.getInt(i.ToString()) >= raidStartLevel && raidFindReward.getInt(i.ToString()) <= raidEndLevel)
 					{
 						list.Add(raidFindReward.getInt(i.ToString()));
 					}
 				}
 			}
-			MessageTableAccessor instance4 = Singleton<MessageTableAccessor>.Instance;
-			string title = instance4.getMessage("SystemMsg_RewardFirstFindList");
-			string id = instance4.getMessage("SystemMsg_RewardFirstFindBody");
+			MessageTableAccessor listMessageTable = Singleton<MessageTableAccessor>.Instance;
+			string title = listMessageTable.getMessage("SystemMsg_RewardFirstFindList");
+			string id = listMessageTable.getMessage("SystemMsg_RewardFirstFindBody");
 			// The closure captures list2 and bossId, so the popup shows the levels as they were at
 			// this setup call.
 			rewardList_.SetInputDelegate(delegate(ref POINTER_INFO ptr)
@@ -146,38 +146,38 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 					commonWindow.pushRaidRewardList(title, id, null, null, int.Parse(bossId), list2);
 				}
 			});
-			rewardDetailText_.Text = instance2.getMessage("SystemMsg_RaidRewardDetailed");
-			Reward01_first_findTableAccessor instance5 = Singleton<Reward01_first_findTableAccessor>.Instance;
-			int nextLevelSub = instance5.getNextLevelSub(list, num, num2, int.Parse(bossId));
+			rewardDetailText_.Text = messageTable.getMessage("SystemMsg_RaidRewardDetailed");
+			Reward01_first_findTableAccessor firstFindTable = Singleton<Reward01_first_findTableAccessor>.Instance;
+			int nextLevelSub = firstFindTable.getNextLevelSub(list, raidStartLevel, raidEndLevel, int.Parse(bossId));
 			// A level already in the in-range list gets no bonus icon here, only the title and, if
 			// getNextLevelSub is nonzero, a second line showing that value.
 			if (list.Contains(lv))
 			{
-				setIcon(mostValueableItem, mostValueableItem2);
+				setIcon(mostValueableItem, silverMostValueableItem);
 				if (nextLevelSub == 0)
 				{
-					rewardFindText_.Text = instance2.getMessage("SystemMsg_RewardFirstFindTitle");
+					rewardFindText_.Text = messageTable.getMessage("SystemMsg_RewardFirstFindTitle");
 				}
 				else
 				{
-					rewardFindText_.Text = instance2.getMessage("SystemMsg_RewardFirstFindTitle") + Environment.NewLine + StringUtil.format(instance2.getMessage("SystemMsg_RewardFirstFindCommentSub"), nextLevelSub);
+					rewardFindText_.Text = messageTable.getMessage("SystemMsg_RewardFirstFindTitle") + Environment.NewLine + StringUtil.format(messageTable.getMessage("SystemMsg_RewardFirstFindCommentSub"), nextLevelSub);
 				}
 			}
-			else if (Singleton<PoliticQuestSettings>.Instance.IsRaidbossOwn && instance5.isNextLevel(lv, int.Parse(bossId)))
+			else if (Singleton<PoliticQuestSettings>.Instance.IsRaidbossOwn && firstFindTable.isNextLevel(lv, int.Parse(bossId)))
 			{
-				setIcon(mostValueableItem, mostValueableItem2, instance.getItemId1(instance5.getRewardId(bossMasterId)));
-				rewardFindText_.Text = "RGBA(0.31,0.24,0.24,1)" + instance2.getMessage(bossName) + "Lv" + lv.ToString() + Environment.NewLine + instance2.getMessage("SystemMsg_RewardFirstFindComment");
+				setIcon(mostValueableItem, silverMostValueableItem, instance.getItemId1(firstFindTable.getRewardId(bossMasterId)));
+				rewardFindText_.Text = "RGBA(0.31,0.24,0.24,1)" + messageTable.getMessage(bossName) + "Lv" + lv.ToString() + Environment.NewLine + messageTable.getMessage("SystemMsg_RewardFirstFindComment");
 			}
 			else
 			{
-				setIcon(mostValueableItem, mostValueableItem2);
+				setIcon(mostValueableItem, silverMostValueableItem);
 				if (nextLevelSub == 0)
 				{
-					rewardFindText_.Text = instance2.getMessage("SystemMsg_RewardFirstFindTitle");
+					rewardFindText_.Text = messageTable.getMessage("SystemMsg_RewardFirstFindTitle");
 				}
 				else
 				{
-					rewardFindText_.Text = instance2.getMessage("SystemMsg_RewardFirstFindTitle") + Environment.NewLine + StringUtil.format(instance2.getMessage("SystemMsg_RewardFirstFindCommentSub"), nextLevelSub);
+					rewardFindText_.Text = messageTable.getMessage("SystemMsg_RewardFirstFindTitle") + Environment.NewLine + StringUtil.format(messageTable.getMessage("SystemMsg_RewardFirstFindCommentSub"), nextLevelSub);
 				}
 			}
 		}
@@ -238,8 +238,8 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			icon_.transform.localPosition = new Vector3(40f, 0f, -1f);
 			icon_.transform.localScale = localScale;
 			icon_.SetActive(true);
-			SimpleSprite component2 = icon_.GetComponent<SimpleSprite>();
-			component2.SetSize(30f, 30f);
+			SimpleSprite silverIconSprite = icon_.GetComponent<SimpleSprite>();
+			silverIconSprite.SetSize(30f, 30f);
 			icon_.GetComponent<itemObject>().setSprite(silver, -1, -1);
 		}
 		if (reward == string.Empty)
@@ -266,8 +266,8 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			icon_.transform.localPosition = new Vector3(40f, 0f, -1f);
 			icon_.transform.localScale = localScale;
 			icon_.SetActive(true);
-			SimpleSprite component3 = icon_.GetComponent<SimpleSprite>();
-			component3.SetSize(30f, 30f);
+			SimpleSprite rewardIconSprite = icon_.GetComponent<SimpleSprite>();
+			rewardIconSprite.SetSize(30f, 30f);
 			icon_.GetComponent<itemObject>().setSprite(reward, -1, -1);
 		}
 	}
