@@ -82,7 +82,7 @@ public class BattleHudCommandCard : BattleHudCommandBase
         monsterIcon_.setup(status.MonsterId);
         setIconSprite(iconObj, msObj);
 
-        int num = 0;
+        int unitCount = 0;
 
         if (status.isLegend())
         {
@@ -91,18 +91,18 @@ public class BattleHudCommandCard : BattleHudCommandBase
             if (battleType == HudBattle.BattleType.Mock)
             {
                 // モック戦闘では、最大数まで
-                num = status.MaxUnit;
+                unitCount = status.MaxUnit;
             }
             else
             {
-                num = status.Unit;
+                unitCount = status.Unit;
             }
             // A legendary monster's maximum is always MaxUnit. Only the current count differs
             // between mock battles and other battles.
-            setupUseNum(num , status.MaxUnit);
+            setupUseNum(unitCount , status.MaxUnit);
 
             // レジェンドモンスターは使用可能回数0でドラッグ不可
-            if (0 >= num)
+            if (0 >= unitCount)
             {
                 // A legendary card with no uses left starts in the continue state rather than as
                 // active.
@@ -111,14 +111,14 @@ public class BattleHudCommandCard : BattleHudCommandBase
         }
         else
         {
-            num = status.Unit;
+            unitCount = status.Unit;
             // Non-legendary cards use their current unit count as both the current and maximum
             // value.
             setupUseNum(status.Unit, status.Unit);
         }
         // UseNum must be set here, before setupMonsterActiveSkillData, because that method passes
         // UseNum on to the manager and the skill widget.
-        setUnitNum(num);
+        setUnitNum(unitCount);
 
         if (selectCB != null)
         {
