@@ -19,7 +19,7 @@ public class DialogContentText : DialogContentBase
 		float y = component.bounds.size.y;
 		setSize(x, y);
 		Vector2 vector = getSize();
-		float num = 0f;
+		float offsetX = 0f;
 		// The text is offset by half its size against the anchor so its box ends up centred on the
 		// content origin; e.g. a left anchor with width 200 moves it to x = -100.
 		switch (text_.anchor)
@@ -27,41 +27,41 @@ public class DialogContentText : DialogContentBase
 		case SpriteText.Anchor_Pos.Upper_Left:
 		case SpriteText.Anchor_Pos.Middle_Left:
 		case SpriteText.Anchor_Pos.Lower_Left:
-			num = (0f - vector.x) / 2f;
+			offsetX = (0f - vector.x) / 2f;
 			break;
 		case SpriteText.Anchor_Pos.Upper_Center:
 		case SpriteText.Anchor_Pos.Middle_Center:
 		case SpriteText.Anchor_Pos.Lower_Center:
-			num = 0f;
+			offsetX = 0f;
 			break;
 		case SpriteText.Anchor_Pos.Upper_Right:
 		case SpriteText.Anchor_Pos.Middle_Right:
 		case SpriteText.Anchor_Pos.Lower_Right:
-			num = vector.x / 2f;
+			offsetX = vector.x / 2f;
 			break;
 		}
-		float num2 = 0f;
+		float offsetY = 0f;
 		// Same correction vertically: upper anchors move up by half the height, lower ones down.
 		switch (text_.anchor)
 		{
 		case SpriteText.Anchor_Pos.Upper_Left:
 		case SpriteText.Anchor_Pos.Upper_Center:
 		case SpriteText.Anchor_Pos.Upper_Right:
-			num2 = vector.y / 2f;
+			offsetY = vector.y / 2f;
 			break;
 		case SpriteText.Anchor_Pos.Middle_Left:
 		case SpriteText.Anchor_Pos.Middle_Center:
 		case SpriteText.Anchor_Pos.Middle_Right:
-			num2 = 0f;
+			offsetY = 0f;
 			break;
 		case SpriteText.Anchor_Pos.Lower_Left:
 		case SpriteText.Anchor_Pos.Lower_Center:
 		case SpriteText.Anchor_Pos.Lower_Right:
-			num2 = (0f - vector.y) / 2f;
+			offsetY = (0f - vector.y) / 2f;
 			break;
 		}
-		text_.transform.SetLocalPosX(num);
-		text_.transform.SetLocalPosY(num2);
+		text_.transform.SetLocalPosX(offsetX);
+		text_.transform.SetLocalPosY(offsetY);
 	}
 
 	public override void free()
