@@ -61,8 +61,8 @@ public class SummonMonsterStoryPageIndex : SummonMonsterStoryPageBase {
 		base.setAlphaRate(rate);
 		storyIndexObj_.setAlphaRate(rate);
 
-		var num = specialStoryIndexObjs_.Length;
-		for (var i=0;i<num;++i) {
+		var specialIndexCount = specialStoryIndexObjs_.Length;
+		for (var i=0;i<specialIndexCount;++i) {
 			specialStoryIndexObjs_[i].setAlphaRate(rate);
 		}
 
@@ -77,24 +77,24 @@ public class SummonMonsterStoryPageIndex : SummonMonsterStoryPageBase {
 	/// </summary>
 	public override void show() {
 		base.show();
-		var num = specialStoryIndexObjs_.Length;
-		for (var i=0;i<num;++i) {
+		var specialIndexCount = specialStoryIndexObjs_.Length;
+		for (var i=0;i<specialIndexCount;++i) {
 			specialStoryIndexObjs_[i].setButtonActive(true);
 		}
 	}
 
 	public override void hide() {
 		base.hide();
-		var num = specialStoryIndexObjs_.Length;
-		for (var i=0;i<num;++i) {
+		var specialIndexCount = specialStoryIndexObjs_.Length;
+		for (var i=0;i<specialIndexCount;++i) {
 			specialStoryIndexObjs_[i].setButtonActive(false);
 		}
 	}
 
 	public override void forceHide() {
 		base.forceHide();
-		var num = specialStoryIndexObjs_.Length;
-		for (var i=0;i<num;++i) {
+		var specialIndexCount = specialStoryIndexObjs_.Length;
+		for (var i=0;i<specialIndexCount;++i) {
 			specialStoryIndexObjs_[i].setButtonActive(false);
 		}
 	}
