@@ -256,18 +256,18 @@ public class EventCodeInputScreen : MonoBehaviour
 		{
 			RewardHash = new HashAccessor((Hashtable)item.Value);
 		}
-		string text = string.Empty;
+		string bodyText = string.Empty;
 		switch (this.resultCode_)
 		{
 		case 0:
 		{
-			string text2 = RewardHash.getString("event_id");
-			string arg = Singleton<Nest_eventcodeTableAccessor>.Instance.getNameId(text2);
-			text = StringUtil.format(mta.getMessage("WindowMsg_207_Body"), new object[]
+			string eventId = RewardHash.getString("event_id");
+			string arg = Singleton<Nest_eventcodeTableAccessor>.Instance.getNameId(eventId);
+			bodyText = StringUtil.format(mta.getMessage("WindowMsg_207_Body"), new object[]
 			{
 				arg
 			});
-			commonWindow.pushOneButtonWindow(mta.getMessage("WindowMsg_207_Title"), text, mta.getMessage("SystemMsg_OK"), null, delegate(Hashtable hash)
+			commonWindow.pushOneButtonWindow(mta.getMessage("WindowMsg_207_Title"), bodyText, mta.getMessage("SystemMsg_OK"), null, delegate(Hashtable hash)
 			{
 				this.ResetFlow();
 			}, 0f, null, true, false);
@@ -298,11 +298,11 @@ public class EventCodeInputScreen : MonoBehaviour
 			break;
 		case -13:
 			// Fills in the lockout hours computed in onStart.
-			text = StringUtil.format(mta.getMessage("WindowMsg_204_Body"), new object[]
+			bodyText = StringUtil.format(mta.getMessage("WindowMsg_204_Body"), new object[]
 			{
 				this.disableTime_
 			});
-			commonWindow.pushOneButtonWindow(mta.getMessage("WindowMsg_204_Title"), text, mta.getMessage("SystemMsg_OK"), null, delegate(Hashtable hash)
+			commonWindow.pushOneButtonWindow(mta.getMessage("WindowMsg_204_Title"), bodyText, mta.getMessage("SystemMsg_OK"), null, delegate(Hashtable hash)
 			{
 				this.ResetFlow();
 			}, 0f, null, true, false);
