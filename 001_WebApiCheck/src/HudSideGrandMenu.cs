@@ -155,11 +155,11 @@ public class HudSideGrandMenu : MonoBehaviour
 			this.clock_.stop();
 		};
 		this.createButtons();
-		HudRoot instance2 = ServiceLocator<HudRoot>.Instance;
+		HudRoot hudRoot = ServiceLocator<HudRoot>.Instance;
 		// ScreenHeightHalf * 2 gives the full screen height, e.g. 320 becomes 640.
-		this.bg_.SetSize(this.bg_.width, instance2.ScreenHeightHalf * 2f);
+		this.bg_.SetSize(this.bg_.width, hudRoot.ScreenHeightHalf * 2f);
 		this.bg_.CalcSize();
-		this.sideBar_.SetSize(this.sideBar_.width, instance2.ScreenHeightHalf * 2f);
+		this.sideBar_.SetSize(this.sideBar_.width, hudRoot.ScreenHeightHalf * 2f);
 		this.sideBar_.CalcSize();
 		this.isOpenScene_ = false;
 		this.clock_.setup();
@@ -284,8 +284,8 @@ public class HudSideGrandMenu : MonoBehaviour
 		PoliticBuildingManager buildingManager = ServiceLocator<PoliticMap>.Instance.BuildingManager;
 		PoliticBuilding guild = buildingManager.Guild;
 		// The guild button is dimmed while there is no guild or its grade is zero.
-		bool flag = null != guild && !guild.IsCurGradeZero;
-		this.funcButtonDict_["guild"].setActiveTypeAlpha(flag);
+		bool hasGuild = null != guild && !guild.IsCurGradeZero;
+		this.funcButtonDict_["guild"].setActiveTypeAlpha(hasGuild);
 	}
 
 	public void onBattle()
@@ -500,8 +500,8 @@ public class HudSideGrandMenu : MonoBehaviour
 	public bool checkParty(Action callback = null, bool fromOtherShip = false)
 	{
 		summonMonsterCache cache_ = ServiceLocator<summonMonsterCache>.Instance;
-		bool flag = cache_.isEmptyInNormalDecks();
-		if (flag)
+		bool decksEmpty = cache_.isEmptyInNormalDecks();
+		if (decksEmpty)
 		{
 			// Input stays locked until the dialog has been created, so no second tap lands before
 			// it appears.
@@ -526,12 +526,12 @@ public class HudSideGrandMenu : MonoBehaviour
 							return;
 						}
 						GameObject original = SceneResources.load<GameObject>("globalAssets.unity3d", "charaTopMenu");
-						Hashtable hashtable2 = new Hashtable();
-						hashtable2.Add("toEdit", true);
-						hashtable2.Add("fromOtherShip", fromOtherShip);
-						Hashtable hashtable3 = hashtable2;
+						Hashtable charaTopParams = new Hashtable();
+						charaTopParams.Add("toEdit", true);
+						charaTopParams.Add("fromOtherShip", fromOtherShip);
+						Hashtable charaTopHash = charaTopParams;
 						HudMain.MultiTouchEnable = false;
-						ServiceLocator<SceneManager>.Instance.createScenePrefab(original, hashtable3, delegate(GameObject go)
+						ServiceLocator<SceneManager>.Instance.createScenePrefab(original, charaTopHash, delegate(GameObject go)
 						{
 							HudMain.Instance.CallbackHolder.SceneStartCallback();
 							HudMain.MultiTouchEnable = false;
@@ -628,18 +628,18 @@ public class HudSideGrandMenu : MonoBehaviour
 		// Sell and power-up are disabled during monster maintenance, adding space during shop
 		// maintenance.
 		bool enable = !Singleton<MainteAnnounce>.Instance.isMaintenannce(MainteAnnounce.MainteType.Monster);
-		bool enable2 = !Singleton<MainteAnnounce>.Instance.isMaintenannce(MainteAnnounce.MainteType.Shop);
+		bool canAddSpace = !Singleton<MainteAnnounce>.Instance.isMaintenannce(MainteAnnounce.MainteType.Shop);
 		ArrayList arrayList = new ArrayList
 		{
 			new CommonWndBtnData("blue", msgTable.getMessage("SystemMsg_Sell"), "sell", enable),
-			new CommonWndBtnData("red", msgTable.getMessage("SystemMsg_AddSpace"), "addSpace", enable2),
+			new CommonWndBtnData("red", msgTable.getMessage("SystemMsg_AddSpace"), "addSpace", canAddSpace),
 			new CommonWndBtnData("blue", msgTable.getMessage("SystemMsg_PowerUp"), "powerUp", enable)
 		};
 		string title = msgTable.getMessage("SystemMsg_Possession");
-		string title2 = msgTable.getMessage("WindowMsg_025_Title");
+		string windowTitle = msgTable.getMessage("WindowMsg_025_Title");
 		string message = msgTable.getMessage("WindowMsg_025_Body");
-		string message2 = msgTable.getMessage("WindowMsg_025_Body2");
-		string message3 = StringUtil.format(message2, new object[]
+		string countFormat = msgTable.getMessage("WindowMsg_025_Body2");
+		string countMessage = StringUtil.format(countFormat, new object[]
 		{
 			UserDataHolder.Own.Status.MonsterCount,
 			UserDataHolder.Own.Status.MonsterCapacity
@@ -647,7 +647,7 @@ public class HudSideGrandMenu : MonoBehaviour
 		// Multi-touch stays off until a branch finishes; every path, including cancel and an
 		// unknown answer, turns it back on.
 		HudMain.MultiTouchEnable = false;
-		commonWindow.pushUmptyButton(title2, message, title, true, message3, arrayList, null, delegate(Hashtable hash)
+		commonWindow.pushUmptyButton(windowTitle, message, title, true, countMessage, arrayList, null, delegate(Hashtable hash)
 		{
 			if (hash != null)
 			{
@@ -668,7 +668,7 @@ public class HudSideGrandMenu : MonoBehaviour
 					HudMain.Instance.pushLayout("none", delegate(HudLayoutSwitcher.LayoutEndEvent obj)
 					{
 						GameObject original = SceneResources.load<GameObject>("globalAssets.unity3d", "summonMonsterPowerup");
-						Hashtable hash3 = new Hashtable
+						Hashtable powerupParams = new Hashtable
 						{
 							{
 								"fromOtherWindow",
@@ -676,7 +676,7 @@ public class HudSideGrandMenu : MonoBehaviour
 							}
 						};
 						HudMain.Instance.CallbackHolder.SceneStartCallback();
-						ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(original, hash3, null, delegate(Hashtable powerupHash)
+						ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(original, powerupParams, null, delegate(Hashtable powerupHash)
 						{
 							HudMain.Instance.popLayout(null);
 							HudMain.Instance.CallbackHolder.DefaultSceneEndCallback();
