@@ -199,16 +199,16 @@ public class PoliticBuildingGuild : PoliticBuildingComponent {
 			if(GuildBattleReward == null || GuildBattleReward.Count == 0) {
 				return false;			
 			}
-			var num = 0;
+			var blockedTypeCount = 0;
 			foreach(var moneyType in GuildBattleReward.Keys) {
 				var wallet = UserDataHolder.Own.Status.getWallet(moneyType);
 				// A type counts as blocked when its wallet is full or its reward is zero;
 				// collecting is possible only if some type is not blocked.
 				if(wallet.IsCapacityOver || (GuildBattleReward[moneyType] == 0)) {
-					num++;
+					blockedTypeCount++;
 				}
 			}
-			if(num == GuildBattleReward.Count) {
+			if(blockedTypeCount == GuildBattleReward.Count) {
 				return false;
 			}
 			return true;
