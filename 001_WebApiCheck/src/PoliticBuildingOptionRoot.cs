@@ -84,12 +84,12 @@ public class PoliticBuildingOptionRoot : MonoBehaviour
         public virtual Vector3 getInitLocalPosition()
         {
             ParameterTable.Array optionsY = Singleton<Building_gradeTableAccessor>.Instance.getOptionsY(this.parent_.Building.BuildingGradeId);
-            int num = (int)this.OptionType;
-            if (num < 0 || optionsY.Count <= num)
+            int optionIndex = (int)this.OptionType;
+            if (optionIndex < 0 || optionsY.Count <= optionIndex)
             {
                 return Vector3.zero;
             }
-            float y = (float)((double)optionsY[num]);
+            float y = (float)((double)optionsY[optionIndex]);
             return PoliticUtil.screenToWorldPos(new Vector2(0f, y));
         }
 
@@ -867,116 +867,116 @@ public class PoliticBuildingOptionRoot : MonoBehaviour
     /// <summary>
     /// Each array is one visibility row, indexed by OptionTypes. Any index not set, such as 10
     /// (IconTimeGauge2) everywhere, stays false. The row order below follows RenderTypes, not the
-    /// variable names: value is Natural, value3 Normal, value4 Layout, value2 Drag, value5 Battle,
-    /// value7 Episode, value8 View and value6 None.
+    /// variable names: naturalRow is Natural, normalRow Normal, layoutRow Layout, dragRow Drag, battleRow Battle,
+    /// episodeRow Episode, viewRow View and noneRow None.
     /// </summary>
     static PoliticBuildingOptionRoot()
     {
-        bool[] value = new bool[12];
-        value[0] = false;
-        value[1] = false;
-        value[2] = false;
-        value[4] = false;
-        value[3] = false;
-        value[5] = true;
-        value[8] = true;
-        value[6] = true;
-        value[9] = false;
-        value[11] = false;
-        value[7] = false;
-        bool[] value2 = new bool[12];
-        value2[0] = false;
-        value2[1] = false;
-        value2[2] = false;
-        value2[4] = true;
-        value2[3] = false;
-        value2[5] = true;
-        value2[8] = true;
-        value2[6] = false;
-        value2[9] = false;
-        value2[11] = false;
-        value2[7] = false;
-        bool[] value3 = new bool[12];
-        value3[0] = true;
-        value3[1] = true;
-        value3[2] = true;
-        value3[4] = true;
-        value3[3] = false;
-        value3[5] = true;
-        value3[8] = true;
-        value3[6] = true;
-        value3[9] = true;
-        value3[11] = true;
-        value3[7] = false;
-        bool[] value4 = new bool[12];
-        value4[0] = false;
-        value4[1] = false;
-        value4[2] = true;
-        value4[4] = true;
-        value4[3] = false;
-        value4[5] = true;
-        value4[8] = false;
-        value4[6] = false;
-        value4[11] = false;
-        value4[7] = false;
-        bool[] value5 = new bool[12];
-        value5[0] = false;
-        value5[1] = false;
-        value5[2] = false;
-        value5[4] = true;
-        value5[3] = true;
-        value5[5] = true;
-        value5[8] = false;
-        value5[6] = false;
-        value5[9] = false;
-        value5[11] = true;
-        value5[7] = false;
-        bool[] value6 = new bool[12];
-        value6[0] = false;
-        value6[1] = false;
-        value6[2] = false;
-        value6[4] = false;
-        value6[3] = false;
-        value6[5] = false;
-        value6[8] = false;
-        value6[6] = false;
-        value6[9] = false;
-        value6[11] = false;
-        value6[7] = false;
-        bool[] value7 = new bool[12];
-        value7[0] = false;
-        value7[1] = false;
-        value7[2] = false;
-        value7[4] = false;
-        value7[3] = false;
-        value7[5] = true;
-        value7[8] = false;
-        value7[6] = false;
-        value7[9] = false;
-        value7[11] = false;
-        value7[7] = false;
-        bool[] value8 = new bool[12];
-        value8[0] = false;
-        value8[1] = false;
-        value8[2] = true;
-        value8[4] = true;
-        value8[3] = false;
-        value8[5] = true;
-        value8[8] = false;
-        value8[6] = false;
-        value8[9] = false;
-        value8[11] = true;
-        value8[7] = false;
+        bool[] naturalRow = new bool[12];
+        naturalRow[0] = false;
+        naturalRow[1] = false;
+        naturalRow[2] = false;
+        naturalRow[4] = false;
+        naturalRow[3] = false;
+        naturalRow[5] = true;
+        naturalRow[8] = true;
+        naturalRow[6] = true;
+        naturalRow[9] = false;
+        naturalRow[11] = false;
+        naturalRow[7] = false;
+        bool[] dragRow = new bool[12];
+        dragRow[0] = false;
+        dragRow[1] = false;
+        dragRow[2] = false;
+        dragRow[4] = true;
+        dragRow[3] = false;
+        dragRow[5] = true;
+        dragRow[8] = true;
+        dragRow[6] = false;
+        dragRow[9] = false;
+        dragRow[11] = false;
+        dragRow[7] = false;
+        bool[] normalRow = new bool[12];
+        normalRow[0] = true;
+        normalRow[1] = true;
+        normalRow[2] = true;
+        normalRow[4] = true;
+        normalRow[3] = false;
+        normalRow[5] = true;
+        normalRow[8] = true;
+        normalRow[6] = true;
+        normalRow[9] = true;
+        normalRow[11] = true;
+        normalRow[7] = false;
+        bool[] layoutRow = new bool[12];
+        layoutRow[0] = false;
+        layoutRow[1] = false;
+        layoutRow[2] = true;
+        layoutRow[4] = true;
+        layoutRow[3] = false;
+        layoutRow[5] = true;
+        layoutRow[8] = false;
+        layoutRow[6] = false;
+        layoutRow[11] = false;
+        layoutRow[7] = false;
+        bool[] battleRow = new bool[12];
+        battleRow[0] = false;
+        battleRow[1] = false;
+        battleRow[2] = false;
+        battleRow[4] = true;
+        battleRow[3] = true;
+        battleRow[5] = true;
+        battleRow[8] = false;
+        battleRow[6] = false;
+        battleRow[9] = false;
+        battleRow[11] = true;
+        battleRow[7] = false;
+        bool[] noneRow = new bool[12];
+        noneRow[0] = false;
+        noneRow[1] = false;
+        noneRow[2] = false;
+        noneRow[4] = false;
+        noneRow[3] = false;
+        noneRow[5] = false;
+        noneRow[8] = false;
+        noneRow[6] = false;
+        noneRow[9] = false;
+        noneRow[11] = false;
+        noneRow[7] = false;
+        bool[] episodeRow = new bool[12];
+        episodeRow[0] = false;
+        episodeRow[1] = false;
+        episodeRow[2] = false;
+        episodeRow[4] = false;
+        episodeRow[3] = false;
+        episodeRow[5] = true;
+        episodeRow[8] = false;
+        episodeRow[6] = false;
+        episodeRow[9] = false;
+        episodeRow[11] = false;
+        episodeRow[7] = false;
+        bool[] viewRow = new bool[12];
+        viewRow[0] = false;
+        viewRow[1] = false;
+        viewRow[2] = true;
+        viewRow[4] = true;
+        viewRow[3] = false;
+        viewRow[5] = true;
+        viewRow[8] = false;
+        viewRow[6] = false;
+        viewRow[9] = false;
+        viewRow[11] = true;
+        viewRow[7] = false;
         PoliticBuildingOptionRoot.isOptionRender_g = new bool[][]
         {
-            value,
-            value3,
-            value4,
-            value2,
-            value5,
-            value7,
-            value8,
-            value6
+            naturalRow,
+            normalRow,
+            layoutRow,
+            dragRow,
+            battleRow,
+            episodeRow,
+            viewRow,
+            noneRow
         };
     }
 
