@@ -2297,19 +2297,19 @@ public class PoliticMonsterModel : PoliticMonster
 				break;
 			}
 			case (int)FSMBase.Signal.Update:
-				bool flag = true;
+				bool dieAllowed = true;
 
 				switch(this.getLogNetworkMode()){
 						case LogNetworkMode.Standalone:
 						case LogNetworkMode.NetworkClient:
 							// In standalone and client modes death waits for the host's
 							// permission. Other modes proceed at once.
-							flag = (hostDieAllowed_ != 0); //hostから指示があったらtrueの1、なかったら0
+							dieAllowed = (hostDieAllowed_ != 0); //hostから指示があったらtrueの1、なかったら0
 							break;
 						default:
 							break;
 				}
-				if(flag){
+				if(dieAllowed){
 					fsm_.transition(new FSMBase.State(stateDie_DeadHero_hostAllowed));
 				}else {
 					//hostの指示を待つ
