@@ -25,16 +25,16 @@ public struct PvPClassData
 	{
 		// Mode.None returns here, leaving both classes at their default 0 rather than -1.
 		this = new PvPClassData();
-		bool flag = true;
+		bool shouldStore = true;
 		switch (mode)
 		{
 			case PvPClassData.Mode.Login:
 				// Login only updates the stored class when it already equals the new class; Result
 				// only when it equals the old one; DebugResult always updates.
-				flag = (now == UserDataHolder.Own.Status.PvpClass);
+				shouldStore = (now == UserDataHolder.Own.Status.PvpClass);
 				break;
 			case PvPClassData.Mode.Result:
-				flag = (last == UserDataHolder.Own.Status.PvpClass);
+				shouldStore = (last == UserDataHolder.Own.Status.PvpClass);
 				break;
 			case PvPClassData.Mode.DebugResult:
 				break;
@@ -45,7 +45,7 @@ public struct PvPClassData
 		this.lastPvPClass = this.getPvpClass(last, mode);
 		this.nowPvPClass = this.getPvpClass(now, mode);
 		// The stored class is written only on an actual change.
-		if (flag && this.lastPvPClass != this.nowPvPClass)
+		if (shouldStore && this.lastPvPClass != this.nowPvPClass)
 		{
 			UserDataHolder.Own.Status.PvpClass = now;
 		}
@@ -66,12 +66,12 @@ public struct PvPClassData
 	public PvPClassData.ClassEvent getClassEvent()
 	{
 		// A higher number means a higher class, e.g. last 3 and now 5 give -2, which is Up.
-		int num = this.lastPvPClass - this.nowPvPClass;
-		if (num == 0)
+		int classDiff = this.lastPvPClass - this.nowPvPClass;
+		if (classDiff == 0)
 		{
 			return PvPClassData.ClassEvent.Remain;
 		}
-		if (num <= 0)
+		if (classDiff <= 0)
 		{
 			return PvPClassData.ClassEvent.Up;
 		}
