@@ -698,9 +698,9 @@ public class ReplayResultMain : HudScenePrefab
 		{
 			// A result of 0 stars counts as a loss and shows the static lose icon. Otherwise the
 			// medal animation index is stars minus one, so 1 to 3 stars map to 0 to 2.
-			var flag							= ( result > 0);
-			BattleResultBgmPlay.Instance.ResultBgmPlay( flag, String.Empty, String.Empty, String.Empty);
-			if( flag)
+			var won							= ( result > 0);
+			BattleResultBgmPlay.Instance.ResultBgmPlay( won, String.Empty, String.Empty, String.Empty);
+			if( won)
 			{
 				this.medalInst					= BattleMedalAnimation.create( result - 1);
 				this.medalInst.transform.parent	= this.transform;
