@@ -187,12 +187,12 @@ public class ShopItemObjFillingMasterCrown : ShopItemObjFillingBase
         // shared material.
         if ((UnityEngine.Object) this.material_ != (UnityEngine.Object) null)
           UnityEngine.Object.Destroy((UnityEngine.Object) this.material_);
-        Material mat1 = UnityEngine.Object.Instantiate<Material>(original);
-        this.material_ = mat1;
-        mat1.mainTexture = (Texture) tex1;
-        mat1.SetTexture("_MaskTex", (Texture) tex2);
+        Material rowMaterial = UnityEngine.Object.Instantiate<Material>(original);
+        this.material_ = rowMaterial;
+        rowMaterial.mainTexture = (Texture) tex1;
+        rowMaterial.SetTexture("_MaskTex", (Texture) tex2);
         SimpleSprite component = ((Component) this.image_).gameObject.GetComponent<SimpleSprite>();
-        ((SpriteRoot) component).SetMaterial(mat1);
+        ((SpriteRoot) component).SetMaterial(rowMaterial);
         ((SpriteRoot) component).SetSize(256f, 256f);
         ((SpriteRoot) component).SetUVs(new Rect(0.0f, 0.0f, 1f, 1f));
         ((SpriteRoot) component).Clipped = ((Component) this.rootObj_).GetComponent<UIListItemContainer>().Clipped;
