@@ -388,8 +388,8 @@ public class raidResultMain : HudScenePrefab {
 		float heightScale = hudRoot.ScreenHeightHalf / (Configs.baseScreenHeight_g * 0.5f);
 		
 		//背景
-		var hudRoot2 = ServiceLocator<HudRoot>.Instance;
-		bgButton_.SetSize(hudRoot2.ScreenWidthHalf * 2, hudRoot2.ScreenHeightHalf * 2);
+		var bgHudRoot = ServiceLocator<HudRoot>.Instance;
+		bgButton_.SetSize(bgHudRoot.ScreenWidthHalf * 2, bgHudRoot.ScreenHeightHalf * 2);
 		bgButton_.CalcSize();
 		
 		//座標
@@ -398,7 +398,7 @@ public class raidResultMain : HudScenePrefab {
 
 		var panelPos = panel_.transform.localPosition;
 
-		panel_.SetSize(hudRoot2.ScreenWidthHalf * 2, hudRoot2.ScreenHeightHalf * 2);
+		panel_.SetSize(bgHudRoot.ScreenWidthHalf * 2, bgHudRoot.ScreenHeightHalf * 2);
 		panel_.CalcSize();
 
 		panel_.transform.localPosition = new Vector3(panelPos.x * widthScale, panelPos.y * heightScale, panelPos.z);
@@ -893,9 +893,9 @@ public class raidResultMain : HudScenePrefab {
 		raidResultRank panel = null;
 		// Ranking entries are keyed "1" to Count and listed 60 units apart. For example, the third
 		// entry sits at y = -120.
-		for (int num = 1; num <= hashAccessor.Count; num++) {
+		for (int rank = 1; rank <= hashAccessor.Count; rank++) {
 
-			HashAccessor moveon = hashAccessor.getHashAccessor (num.ToString ());
+			HashAccessor moveon = hashAccessor.getHashAccessor (rank.ToString ());
 
 			panel = null;
 			panel = raidResultRank.create (moveon,rankingItemCallback,false);
