@@ -61,11 +61,11 @@ public class BattleHudDeckCardList : UnityEngine.MonoBehaviour {
 	}
 	
 	public void createFromMonsters( List<summonMonsterStatus> monsters, System.Action<BattleHudCommandBase> selectCB ) {
-		var num = monsters.Count;
+		var monsterCount = monsters.Count;
 		var first = true;
 		int set_num = 0;// 表示したデッキ内のモンスター数
 		// Indexes cards_ by monster position, so there must be no more monsters than cards.
-		for( int i = 0; i < num; i++ ) {
+		for( int i = 0; i < monsterCount; i++ ) {
 			var card   = cards_[ i ];
 			var status = monsters[ i ];
 			
