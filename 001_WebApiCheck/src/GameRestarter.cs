@@ -252,9 +252,9 @@ public class GameRestarter : Notifications
 		string recordData = MiniJSON.JsonEncode(hash);
 		var accessor = Singleton<ErrorMessageTableAccessor>.Instance;
 	
-		var head2 = accessor.getMessage("ErrorMsg_ErrorTitle");
+		var errorTitle = accessor.getMessage("ErrorMsg_ErrorTitle");
 
-		notify(head2, msg, error, recordData, errorType, hasConnection);
+		notify(errorTitle, msg, error, recordData, errorType, hasConnection);
 	}
 
 	private void notify(string head, string msg, string error, string recordData, ErrorType errorType, bool hasConnection, string time = "", string type = "no")
