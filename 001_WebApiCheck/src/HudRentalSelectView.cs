@@ -259,8 +259,8 @@ public class HudRentalSelectView : MonoBehaviour
 		{
 			// Buys only the shortfall, e.g. cost 500 with 320 held buys 180; the Max guards
 			// against a negative amount.
-			int num = Mathf.Max( amount - userStatus.WalletMana.Value, 0 );
-			StartCoroutine( PoliticMapEditModules.BuyResourceFlow.waitBuyResourceFlow( DataModel.MoneyType.Mana, num, false,
+			int shortfall = Mathf.Max( amount - userStatus.WalletMana.Value, 0 );
+			StartCoroutine( PoliticMapEditModules.BuyResourceFlow.waitBuyResourceFlow( DataModel.MoneyType.Mana, shortfall, false,
 			                                                  delegate( bool complete )
 			{
 				isComplete = complete;
