@@ -191,8 +191,8 @@ public class SummonMonsterFilterData
 	/// </summary>
 	public bool IsContainRare(int rareInt)
 	{
-		int num = rareInt;
-		switch (num)
+		int rareIndex = rareInt;
+		switch (rareIndex)
 		{
 		case 1:
 			return (rare & Rare.N) == Rare.N;
