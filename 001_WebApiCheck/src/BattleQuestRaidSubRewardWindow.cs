@@ -91,9 +91,9 @@ public class BattleQuestRaidSubRewardWindow : MonoBehaviour
 			// Keys are sorted numerically in descending order, so the highest group that contains
 			// lv wins. If none matches, start and end stay 0.
 			fromGroup.Sort((string obj0,string obj1)=>{
-				int num0 = int.Parse(obj0);
-				int num1 = int.Parse(obj1);
-				return num1 - num0;
+				int leftKey = int.Parse(obj0);
+				int rightKey = int.Parse(obj1);
+				return rightKey - leftKey;
 			});
 			foreach (string keyGroup in fromGroup)
 			{
@@ -221,8 +221,8 @@ public class BattleQuestRaidSubRewardWindow : MonoBehaviour
 			this.icon_.transform.localPosition = new Vector3(40f,0f,-1f);
 			this.icon_.transform.localScale = iconScale;
 			this.icon_.SetActive(true);
-			SimpleSprite	sprite1		= this.icon_.GetComponent< SimpleSprite >();
-			sprite1.SetSize(30f, 30f);			
+			SimpleSprite	silverIconSprite		= this.icon_.GetComponent< SimpleSprite >();
+			silverIconSprite.SetSize(30f, 30f);			
 			this.icon_.GetComponent<itemObject>().setSprite(silver);
 		}
 
@@ -251,8 +251,8 @@ public class BattleQuestRaidSubRewardWindow : MonoBehaviour
 				this.icon_.transform.localPosition = new Vector3(40f,0f,-1f);
 				this.icon_.transform.localScale = iconScale;
 				this.icon_.SetActive(true);
-				SimpleSprite	sprite2		= this.icon_.GetComponent< SimpleSprite >();
-				sprite2.SetSize(30f, 30f);
+				SimpleSprite	rewardIconSprite		= this.icon_.GetComponent< SimpleSprite >();
+				rewardIconSprite.SetSize(30f, 30f);
 				this.icon_.GetComponent<itemObject>().setSprite(reward);
 			}
 		}
