@@ -218,8 +218,8 @@ public class GuildBattleResultWindow : HudScenePrefab
 		float half_query = (posList.Count - 1) * query / 2f;
 		for (int i = 0; i < posList.Count; ++i)
 		{
-			float query2 = query * (float)i - half_query;
-			posList[i].localPosition = Vector3.right * query2;
+			float offsetX = query * (float)i - half_query;
+			posList[i].localPosition = Vector3.right * offsetX;
 		}
 		return ;
 	}
