@@ -146,31 +146,31 @@ public class HeroStatusView : MonoBehaviour
 		packedSprite.gameObject.SetActive(false);
 		this.pageSprites_.Add(packedSprite);
 		HashAccessor hashAccessor = data.normalAnimaBoost.naHash_["effects"];
-		List<string> list = new List<string>();
+		List<string> effectLevels = new List<string>();
 		List<string> keyList = hashAccessor.getKeyList();
 		foreach (string current in keyList)
 		{
 			// Each level value from the current effects hash is stored as a string, so
 			// HeroSuppinEffectText can compare it against state table keys.
 			string value = hashAccessor.getInt(current).ToString();
-			list.Add(value);
+			effectLevels.Add(value);
 		}
-		List<string> list2 = new List<string>(this.dragonStateTable_.Keys);
+		List<string> stateKeys = new List<string>(this.dragonStateTable_.Keys);
 		this.suppinEffects_ = new List<HeroSuppinEffectText>();
-		List<string> list3 = new List<string>(dataContainer.dataDic.Keys);
+		List<string> heroIds = new List<string>(dataContainer.dataDic.Keys);
 		// Keys are sorted so the order of pages, and so the indicator index i + 3, stays stable
 		// whatever order the dictionary uses.
-		list3.Sort();
-		foreach (string current2 in list3)
+		heroIds.Sort();
+		foreach (string current2 in heroIds)
 		{
 			if (!DragonDataContainer.IsSuppin(current2))
 			{
-				DragonDataContainer.Data data2 = dataContainer.dataDic[current2];
-				string drgMonsterId = data2.id_;
+				DragonDataContainer.Data heroData = dataContainer.dataDic[current2];
+				string drgMonsterId = heroData.id_;
 				HeroSuppinEffectText heroSuppinEffectText = UnityEngine.Object.Instantiate<HeroSuppinEffectText>(this.suppinEffectStateObject_);
 				// This passes every state table row whose dragon id is this hero, kept in table
 				// key order.
-				heroSuppinEffectText.setText(current2, drgMonsterId, list2.FindAll((string obj) => this.dragonStateTable_.getDragonID(obj) == current2), list);
+				heroSuppinEffectText.setText(current2, drgMonsterId, stateKeys.FindAll((string obj) => this.dragonStateTable_.getDragonID(obj) == current2), effectLevels);
 				// The page is parked under this view and kept inactive until updateData moves it
 				// into the scroll list.
 				heroSuppinEffectText.transform.parent = base.transform;
@@ -242,14 +242,14 @@ public class HeroStatusView : MonoBehaviour
 		// Total exp needed for the next level. If the next level has no row (for example at max
 		// level), the name is null.
 		string dragonLvTableIdNaem = HeroStatusView.getDragonLvTableIdNaem(lv + 1, in_data);
-		int num = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(dragonLvTableIdNaem);
+		int nextLevelTotalExp = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(dragonLvTableIdNaem);
 		string dragonLvTableIdNaem2 = HeroStatusView.getDragonLvTableIdNaem(lv, in_data);
-		int num2 = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(dragonLvTableIdNaem2);
+		int levelStartExp = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(dragonLvTableIdNaem2);
 		// This is exp gained inside the current level, clamped at 0. For example, exp 1200 at a
 		// level that starts at 1000 gives 200.
-		int num3 = Mathf.Max(0, in_data.exp_ - num2);
+		int expInLevel = Mathf.Max(0, in_data.exp_ - levelStartExp);
 		this.paramObj_.nameSpriteText.Text = monsterBaseStatusContainer.name_;
-		this.paramObj_.exNumSpriteText.Text = this.getDispCurrentExp(num3, lv, levelMax_);
+		this.paramObj_.exNumSpriteText.Text = this.getDispCurrentExp(expInLevel, lv, levelMax_);
 		this.paramObj_.exNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Exp");
 		this.paramObj_.lvNumSpriteText.Text = StringUtil.format("{0}/{1}", new object[]
 		{
@@ -261,19 +261,19 @@ public class HeroStatusView : MonoBehaviour
 		this.paramObj_.atkNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Atk");
 		this.paramObj_.defNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Def");
 		this.paramObj_.moveSpeedSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Speed");
-		int num4 = 0;
+		int attack = 0;
 		if (in_data.bLock_)
 		{
 			Dragon_levelupTableAccessor instance3 = Singleton<Dragon_levelupTableAccessor>.Instance;
-			int num5 = (int)instance3.getHp(dragonLvTableIdNaem2);
+			int tableHp = (int)instance3.getHp(dragonLvTableIdNaem2);
 			// A locked hero has no current HP, so the table HP fills both the current and the
 			// maximum slot.
 			this.paramObj_.hpNumSpriteText.Text = StringUtil.format(instance2.getMessage("SystemMsg_AnimaHP"), new object[]
 			{
-				StringUtil.ToSeparatorString(num5),
-				StringUtil.ToSeparatorString(num5)
+				StringUtil.ToSeparatorString(tableHp),
+				StringUtil.ToSeparatorString(tableHp)
 			});
-			num4 = (int)instance3.getAtk(dragonLvTableIdNaem2);
+			attack = (int)instance3.getAtk(dragonLvTableIdNaem2);
 			this.paramObj_.defNumSpriteText.Text = instance3.getDef(dragonLvTableIdNaem2).ToString();
 			this.paramObj_.moveSpeedSpriteText.Text = instance3.getMov(dragonLvTableIdNaem2).ToString();
 		}
@@ -295,11 +295,11 @@ public class HeroStatusView : MonoBehaviour
 					StringUtil.ToSeparatorString(this.data_.hp_)
 				});
 			}
-			num4 = in_data.atk_;
+			attack = in_data.atk_;
 		}
 		// A negative attack marks a healer. The label changes to Heal and the number is shown as
 		// its absolute value.
-		if (0 > num4)
+		if (0 > attack)
 		{
 			this.paramObj_.atkNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Heal");
 		}
@@ -318,7 +318,7 @@ public class HeroStatusView : MonoBehaviour
 		// from tinting the tag.
 		this.paramObj_.atkNumSpriteText.Text = StringUtil.format("RGBA(0.30,0.24,0.24,1){0}{1}", new object[]
 		{
-			StringUtil.ToSeparatorString(Math.Abs(num4)),
+			StringUtil.ToSeparatorString(Math.Abs(attack)),
 			text
 		});
 		if (!in_data.bLock_)
@@ -356,14 +356,14 @@ public class HeroStatusView : MonoBehaviour
 		}
 		this.paramObj_.exProgressBar.Rate = 0f;
 		// Only the current level's row name is checked here. If the next level's row is missing,
-		// num is taken as 0, so num6 goes negative and the bar stays at 0.
+		// nextLevelTotalExp is taken as 0, so levelExpSpan goes negative and the bar stays at 0.
 		if (null != dragonLvTableIdNaem2)
 		{
-			int num6 = num - num2;
-			if (0 < num3 && 0 < num6)
+			int levelExpSpan = nextLevelTotalExp - levelStartExp;
+			if (0 < expInLevel && 0 < levelExpSpan)
 			{
 				// The rate is capped at 1. For example, 200 of 500 gives 0.4.
-				this.paramObj_.exProgressBar.Rate = Mathf.Min(1f, (float)num3 / (float)num6);
+				this.paramObj_.exProgressBar.Rate = Mathf.Min(1f, (float)expInLevel / (float)levelExpSpan);
 			}
 		}
 		this.paramObj_.commentSpriteText.Text = monsterBaseStatusContainer.flavor_;
