@@ -427,15 +427,15 @@ public class HudGeneric : SceneHudBase
 		{
 			float x = headerTitle_.GetComponent<Renderer>().bounds.size.x;
 			float width = HelpButton.width;
-			float num = 10f;
+			float gap = 10f;
 			// Title and help button are spaced 10 units apart and the pair stays centred: the
 			// title moves left by half the button width plus the gap, the button right by half the
 			// title width plus the gap. With title 100 and button 40, the title sits at -25 and
 			// the button at +55.
-			float num2 = (width + num) / 2f;
-			float num3 = (x + num) / 2f;
-			headerTitle_.transform.localPosition = Vector3.left * num2;
-			HelpButton.transform.localPosition = Vector3.right * num3;
+			float titleOffset = (width + gap) / 2f;
+			float buttonOffset = (x + gap) / 2f;
+			headerTitle_.transform.localPosition = Vector3.left * titleOffset;
+			HelpButton.transform.localPosition = Vector3.right * buttonOffset;
 		}
 		else
 		{
@@ -459,11 +459,11 @@ public class HudGeneric : SceneHudBase
 		{
 			headerDataStack_ = new List<HeaderData>();
 		}
-		// num is how many more layouts are stacked than header states. When it is zero or negative
+		// extraLayoutCount is how many more layouts are stacked than header states. When it is zero or negative
 		// and a header exists, the current layout already owns the top entry, which is
 		// overwritten; otherwise a new entry is pushed, so the two stacks stay in step.
-		int num = hudMain_.LayoutSwitcher.LayoutStack.Count - headerDataStack_.Count;
-		if (0 < headerDataStack_.Count && 0 >= num)
+		int extraLayoutCount = hudMain_.LayoutSwitcher.LayoutStack.Count - headerDataStack_.Count;
+		if (0 < headerDataStack_.Count && 0 >= extraLayoutCount)
 		{
 			int count = headerDataStack_.Count;
 			headerDataStack_[count - 1].setData(title, backDel, homeDel, helpDel);
@@ -478,16 +478,16 @@ public class HudGeneric : SceneHudBase
 	{
 		if (headerDataStack_ != null)
 		{
-			int num = headerDataStack_.Count;
-			if (0 < num)
+			int headerCount = headerDataStack_.Count;
+			if (0 < headerCount)
 			{
-				headerDataStack_.RemoveAt(num - 1);
-				num--;
+				headerDataStack_.RemoveAt(headerCount - 1);
+				headerCount--;
 				// After a pop the new top is reapplied to the header; popping the last entry
 				// leaves the header as it was.
-				if (0 < num)
+				if (0 < headerCount)
 				{
-					HeaderData data = headerDataStack_[num - 1];
+					HeaderData data = headerDataStack_[headerCount - 1];
 					setupHeader(data);
 				}
 			}
@@ -655,22 +655,22 @@ public class HudGeneric : SceneHudBase
 				MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
 				// Hours left are rounded up by whole hours plus one: 3599 s gives 1, 3600 s gives
 				// 2.
-				int num = (int)(beginnerShopFinishTime - serverSec) / 3600 + 1;
+				int hoursLeft = (int)(beginnerShopFinishTime - serverSec) / 3600 + 1;
 				string format = instance2.getMessage("SystemMsg_BeginnerShopNotice");
-				beginnerShopNoticeText_.Text = StringUtil.format(format, StringUtil.format(instance2.getLocalMessageFormat("SystemMsg_Hours", num), num));
+				beginnerShopNoticeText_.Text = StringUtil.format(format, StringUtil.format(instance2.getLocalMessageFormat("SystemMsg_Hours", hoursLeft), hoursLeft));
 				// The left piece only ever widens, by the shortfall, while the text plus 24 units
 				// of padding is wider than the three pieces together. Shifting the piece and the
 				// text left by half that amount keeps them centred.
-				float num2 = beginnerShopBgLeft_.width + beginnerShopBgCenter_.width + beginnerShopBgRight_.width;
+				float backgroundWidth = beginnerShopBgLeft_.width + beginnerShopBgCenter_.width + beginnerShopBgRight_.width;
 				float totalWidth = beginnerShopNoticeText_.TotalWidth;
 				Vector3 localScale = beginnerShopNoticeText_.transform.localScale;
-				float num3 = totalWidth * localScale.x + 24f;
-				if (num2 < num3)
+				float neededWidth = totalWidth * localScale.x + 24f;
+				if (backgroundWidth < neededWidth)
 				{
-					float num4 = num3 - num2;
-					beginnerShopBgLeft_.SetSize(beginnerShopBgLeft_.width + num4, beginnerShopBgLeft_.height);
-					beginnerShopBgLeft_.transform.AddLocalPosX((0f - num4) / 2f);
-					beginnerShopNoticeText_.transform.AddLocalPosX((0f - num4) / 2f);
+					float shortfall = neededWidth - backgroundWidth;
+					beginnerShopBgLeft_.SetSize(beginnerShopBgLeft_.width + shortfall, beginnerShopBgLeft_.height);
+					beginnerShopBgLeft_.transform.AddLocalPosX((0f - shortfall) / 2f);
+					beginnerShopNoticeText_.transform.AddLocalPosX((0f - shortfall) / 2f);
 				}
 			}
 			else
