@@ -61,11 +61,11 @@ public class PoliticBattleUser
 			PoliticMap politicMap = PoliticMap.Instance;
 			nowHp_ = ha_.getInt("now_hp");
 			level_ = ha_.getInt("level");
-			long num = ha_.getLong("hp");
+			long maxHp = ha_.getLong("hp");
 			// This throws if UserId is not numeric. All monster-manager registrations are keyed by
 			// this id.
 			int userId = int.Parse(user_.udh_.UserId);
-			politicMap.MonsterManager.registerDragonHp(userId, nowHp_, (int)num);
+			politicMap.MonsterManager.registerDragonHp(userId, nowHp_, (int)maxHp);
 			// The equipment boost is reset before the equipment is registered, so a previous load
 			// does not add to this one.
 			politicMap.MonsterManager.resetDragonEquipBoost(userId);
@@ -73,7 +73,7 @@ public class PoliticBattleUser
 			politicMap.MonsterManager.registerNormalAnimaBoost(userId, ha_);
 			damageParameter_ = DamageParameter.createFromMonster(dragonId_);
 			// The stats reported by the server overwrite the stats in the monster table.
-			damageParameter_.base_.hitPointL_ = num;
+			damageParameter_.base_.hitPointL_ = maxHp;
 			damageParameter_.attack_.attack_ = ha_.getInt("atk");
 			damageParameter_.defense_.defense_ = ha_.getInt("def");
 			List<DragonDataContainer.Data.EquipmentData> equipPartsList = politicMap.MonsterManager.getEquipPartsList(userId);
@@ -95,52 +95,52 @@ public class PoliticBattleUser
 				skills_ = politicMap.MonsterManager.BlankSkill;
 				return;
 			}
-			int num2 = 0;
+			int slotIndex = 0;
 			SkillTableAccessor instance = Singleton<SkillTableAccessor>.Instance;
 			Dragon_skillTableAccessor instance2 = Singleton<Dragon_skillTableAccessor>.Instance;
 			foreach (DictionaryEntry item in hash)
 			{
 				HashAccessor ha2 = new HashAccessor((Hashtable)item.Value);
-				skills_[num2] = politicMap.MonsterManager.BlankSkill[0];
+				skills_[slotIndex] = politicMap.MonsterManager.BlankSkill[0];
 				if (ha2.getInt("is_lock") == 0)
 				{
-					string text = ha2.getString("s");
+					string skillNameA = ha2.getString("s");
 					// Only unlocked slots with a skill name are filled. Other slots keep the blank
 					// skill.
-					if (text != string.Empty)
+					if (skillNameA != string.Empty)
 					{
-						int id_num = instance.getId_num(text);
+						int id_num = instance.getId_num(skillNameA);
 						// An id of 0 means the skill is not in the general table, so the dragon
 						// skill table is tried next.
 						if (id_num == 0)
 						{
-							id_num = (int)instance2.getId_num(text);
+							id_num = (int)instance2.getId_num(skillNameA);
 						}
-						skills_[num2].skillId__ = id_num;
-						skills_[num2].level_ = ha2.getInt("l");
+						skills_[slotIndex].skillId__ = id_num;
+						skills_[slotIndex].level_ = ha2.getInt("l");
 					}
 				}
-				num2++;
+				slotIndex++;
 			}
 			foreach (DictionaryEntry item2 in hash2)
 			{
 				HashAccessor ha3 = new HashAccessor((Hashtable)item2.Value);
-				skills_[num2] = politicMap.MonsterManager.BlankSkill[0];
+				skills_[slotIndex] = politicMap.MonsterManager.BlankSkill[0];
 				if (ha3.getInt("is_lock") == 0)
 				{
-					string text2 = ha3.getString("s");
-					if (text2 != string.Empty)
+					string skillNameP = ha3.getString("s");
+					if (skillNameP != string.Empty)
 					{
-						int id_num2 = instance.getId_num(text2);
+						int id_num2 = instance.getId_num(skillNameP);
 						if (id_num2 == 0)
 						{
-							id_num2 = (int)instance2.getId_num(text2);
+							id_num2 = (int)instance2.getId_num(skillNameP);
 						}
-						skills_[num2].skillId__ = id_num2;
-						skills_[num2].level_ = ha3.getInt("l");
+						skills_[slotIndex].skillId__ = id_num2;
+						skills_[slotIndex].level_ = ha3.getInt("l");
 					}
 				}
-				num2++;
+				slotIndex++;
 			}
 		}
 	}
@@ -202,7 +202,7 @@ public class PoliticBattleUser
 		{
 			return;
 		}
-		int num = hashAccessor.getInt("user_id");
+		int deckUserId = hashAccessor.getInt("user_id");
 		Hashtable hash = ha.getHash("deck_monsters");
 		if (hash == null)
 		{
@@ -210,11 +210,11 @@ public class PoliticBattleUser
 		}
 		foreach (DictionaryEntry item in hash)
 		{
-			HashAccessor hashAccessor2 = new HashAccessor((Hashtable)item.Value);
-			string monsterId = hashAccessor2.getString("monster_id");
-			int level = hashAccessor2.getInt("level");
-			int max = hashAccessor2.getInt("max_unit");
-			monsterManager.addActiveAct(side, num, monsterId, level, max);
+			HashAccessor deckMonster = new HashAccessor((Hashtable)item.Value);
+			string monsterId = deckMonster.getString("monster_id");
+			int level = deckMonster.getInt("level");
+			int max = deckMonster.getInt("max_unit");
+			monsterManager.addActiveAct(side, deckUserId, monsterId, level, max);
 		}
 	}
 }
