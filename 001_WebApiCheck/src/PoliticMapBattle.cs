@@ -381,9 +381,9 @@ public partial class PoliticMapBattle : MonoBehaviour
 			{
 				// The window length is 1 plus however late this check runs past the scheduled
 				// time.
-				float num = 1f + realtimeSinceStartup - startTimeForCheck_;
-				float num2 = num / fixedDeltaTime;
-				if ((float)sampledFrameCount_ >= num2 * 0.5f)
+				float windowSeconds = 1f + realtimeSinceStartup - startTimeForCheck_;
+				float fullRateTicks = windowSeconds / fixedDeltaTime;
+				if ((float)sampledFrameCount_ >= fullRateTicks * 0.5f)
 				{
 					if (CurrentStepSpeed < targetStepSpeed_)
 					{
@@ -574,8 +574,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 		set
 		{
-			int num = ((!value) ? (-1) : 1);
-			isDestroyNestSymbol_.Value = num;
+			int storedValue = ((!value) ? (-1) : 1);
+			isDestroyNestSymbol_.Value = storedValue;
 		}
 	}
 
@@ -746,12 +746,12 @@ public partial class PoliticMapBattle : MonoBehaviour
 	/// </summary>
 	private int calcCoopFrame(NestPhotonManager photonManager)
 	{
-		int num = photonManager.LatestCoopGameFrame;
-		if (0 <= num)
+		int coopFrame = photonManager.LatestCoopGameFrame;
+		if (0 <= coopFrame)
 		{
-			num = ((MonsterOperator != null) ? NestPhotonManager.clientFrameCountToServerGameFrame(MonsterOperator.FrameCount) : 0);
+			coopFrame = ((MonsterOperator != null) ? NestPhotonManager.clientFrameCountToServerGameFrame(MonsterOperator.FrameCount) : 0);
 		}
-		return num;
+		return coopFrame;
 	}
 
 	/// <summary>
@@ -907,11 +907,11 @@ public partial class PoliticMapBattle : MonoBehaviour
 			Dictionary<string, int> dictionary = objectPacker.Unpack<Dictionary<string, int>>(bin);
 			// Damage is shown only when it is positive and the player's setting allows damage
 			// numbers.
-			int num2 = dictionary["skill_damage"];
-			if (0 < num2 && IsVisibleDamage)
+			int skillDamage = dictionary["skill_damage"];
+			if (0 < skillDamage && IsVisibleDamage)
 			{
 				PoliticMap instance3 = ServiceLocator<PoliticMap>.Instance;
-				instance3.MonsterManager.dispSkillDamage(userName, num2);
+				instance3.MonsterManager.dispSkillDamage(userName, skillDamage);
 			}
 			break;
 		}
@@ -1148,11 +1148,11 @@ public partial class PoliticMapBattle : MonoBehaviour
 				}
 				DragonTableAccessor instance5 = Singleton<DragonTableAccessor>.Instance;
 				string[] keys = instance5.Keys;
-				foreach (string text in keys)
+				foreach (string tableDragonId in keys)
 				{
-					if (text == coopMember.dragonId)
+					if (tableDragonId == coopMember.dragonId)
 					{
-						string monstart_id = instance5.getMonstart_id(text);
+						string monstart_id = instance5.getMonstart_id(tableDragonId);
 						monsterManager.addDragonCache(coopMember.userId, monstart_id);
 						break;
 					}
@@ -1163,10 +1163,10 @@ public partial class PoliticMapBattle : MonoBehaviour
 		{
 			if (battleUserBag_.offense_.HasDragon)
 			{
-				int num = int.Parse(battleUserBag_.offense_.udh_.UserId);
-				monsterManager.addDragonCache(num, battleUserBag_.offense_.dragon_.dragonId_);
-				GameObject dragonCache2 = monsterManager.getDragonCache(num);
-				monsterManager.dressAvatarEquipment(dragonCache2, battleUserBag_.offense_.dragon_.dragonId_, num);
+				int offenseUserId = int.Parse(battleUserBag_.offense_.udh_.UserId);
+				monsterManager.addDragonCache(offenseUserId, battleUserBag_.offense_.dragon_.dragonId_);
+				GameObject dragonCache2 = monsterManager.getDragonCache(offenseUserId);
+				monsterManager.dressAvatarEquipment(dragonCache2, battleUserBag_.offense_.dragon_.dragonId_, offenseUserId);
 			}
 		}
 		// Defender dragon models are cached for PvP-style and live view modes. The dragon id is
@@ -1183,21 +1183,21 @@ public partial class PoliticMapBattle : MonoBehaviour
 		case PoliticMap.MapMode.RevengeBattle:
 		{
 			PoliticBattleUser.Dragon dragon_ = instance.Battle.battleUserBag_.defense_.dragon_;
-			string text2 = dragon_.dragonId_;
+			string defenseModelId = dragon_.dragonId_;
 			DragonTableAccessor instance6 = Singleton<DragonTableAccessor>.Instance;
 			string[] keys2 = instance6.Keys;
-			foreach (string text3 in keys2)
+			foreach (string defenseTableDragonId in keys2)
 			{
-				if (text3 == dragon_.dragonId_)
+				if (defenseTableDragonId == dragon_.dragonId_)
 				{
-					text2 = instance6.getMonstart_id(text3);
+					defenseModelId = instance6.getMonstart_id(defenseTableDragonId);
 					break;
 				}
 			}
 			int id_num = int.Parse(battleUserBag_.defense_.udh_.UserId);
-			monsterManager.addDragonCache(id_num, text2);
+			monsterManager.addDragonCache(id_num, defenseModelId);
 			GameObject dragonCache = monsterManager.getDragonCache(id_num);
-			monsterManager.dressAvatarEquipment(dragonCache, text2, id_num);
+			monsterManager.dressAvatarEquipment(dragonCache, defenseModelId, id_num);
 			break;
 		}
 		// Replays cache models from the log itself. Only entries with command type 0 and an id of
@@ -1283,12 +1283,12 @@ public partial class PoliticMapBattle : MonoBehaviour
 		politicBattleUser.sideType_ = Side.Type.Defense;
 		politicBattleUser.belong_ = PoliticMonster.Belong.Own;
 		battleUserBag_.addUser(politicBattleUser);
-		PoliticBattleUser politicBattleUser2 = new PoliticBattleUser();
-		politicBattleUser2.udh_ = instance.ViewerUser;
-		politicBattleUser2.sideType_ = Side.Type.Offense;
-		politicBattleUser2.belong_ = PoliticMonster.Belong.Own;
-		politicBattleUser2.loadByHashForViewer(new HashAccessor(offenseData));
-		battleUserBag_.addUser(politicBattleUser2);
+		PoliticBattleUser offenseUser = new PoliticBattleUser();
+		offenseUser.udh_ = instance.ViewerUser;
+		offenseUser.sideType_ = Side.Type.Offense;
+		offenseUser.belong_ = PoliticMonster.Belong.Own;
+		offenseUser.loadByHashForViewer(new HashAccessor(offenseData));
+		battleUserBag_.addUser(offenseUser);
 		PoliticBattleResourceDistributeProcessor politicBattleResourceDistributeProcessor = new PoliticBattleResourceDistributeProcessor();
 		politicBattleResourceDistributeProcessor.processQuest(goldRatio, manaRatio, granRatio);
 		battleInformation_.goldMakerResourceCount_ = politicBattleResourceDistributeProcessor.GoldMakerResourceCount;
@@ -1330,26 +1330,26 @@ public partial class PoliticMapBattle : MonoBehaviour
 		politicBattleUser.sideType_ = Side.Type.Offense;
 		politicBattleUser.belong_ = PoliticMonster.Belong.Own;
 		politicBattleUser.loadByHashForViewer(new HashAccessor(offenseData));
-		int num = int.Parse(politicBattleUser.udh_.UserId);
-		HashAccessor hashAccessor2 = new HashAccessor(defenseData);
-		int int2 = hashAccessor2.getInt("user_id");
-		PoliticBattleUser politicBattleUser2 = new PoliticBattleUser();
-		politicBattleUser2.udh_ = instance.OwnerUser;
-		politicBattleUser2.sideType_ = Side.Type.Defense;
-		politicBattleUser2.belong_ = PoliticMonster.Belong.Own;
-		politicBattleUser2.udh_.UserId = int2.ToString();
+		int offenseUserId = int.Parse(politicBattleUser.udh_.UserId);
+		HashAccessor defenseHash = new HashAccessor(defenseData);
+		int defenseUserId = defenseHash.getInt("user_id");
+		PoliticBattleUser defenseUser = new PoliticBattleUser();
+		defenseUser.udh_ = instance.OwnerUser;
+		defenseUser.sideType_ = Side.Type.Defense;
+		defenseUser.belong_ = PoliticMonster.Belong.Own;
+		defenseUser.udh_.UserId = defenseUserId.ToString();
 		// If the attacker and defender ids match, the defender id is replaced with 999999 so the
 		// two sides stay distinct. onStartBattle looks for 999999 and also registers user 0 for
 		// map monsters.
-		if (num == int.Parse(politicBattleUser2.udh_.UserId))
+		if (offenseUserId == int.Parse(defenseUser.udh_.UserId))
 		{
-			int num2 = 999999;
-			politicBattleUser2.udh_.UserId = num2.ToString();
+			int substituteDefenseUserId = 999999;
+			defenseUser.udh_.UserId = substituteDefenseUserId.ToString();
 		}
-		politicBattleUser2.loadByHash(new HashAccessor(defenseData));
-		battleUserBag_.addUser(politicBattleUser2);
-		int int3 = hashAccessor2.getInt("get_score");
-		int int4 = hashAccessor2.getInt("lose_score");
+		defenseUser.loadByHash(new HashAccessor(defenseData));
+		battleUserBag_.addUser(defenseUser);
+		int gainTrophy = defenseHash.getInt("get_score");
+		int loseTrophy = defenseHash.getInt("lose_score");
 		// The defender is added first and the attacker second.
 		battleUserBag_.addUser(politicBattleUser);
 		PoliticBattleResourceDistributeProcessor politicBattleResourceDistributeProcessor = new PoliticBattleResourceDistributeProcessor();
@@ -1360,12 +1360,12 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 		else
 		{
-			HashAccessor hashAccessor3 = new HashAccessor(offenseData);
-			HashAccessor hashAccessor4 = hashAccessor3.getHashAccessor("profile");
+			HashAccessor offenseHash = new HashAccessor(offenseData);
+			HashAccessor offenseProfile = offenseHash.getHashAccessor("profile");
 			int originScore = 0;
-			if (hashAccessor4 != null)
+			if (offenseProfile != null)
 			{
-				originScore = hashAccessor4.getInt("battle_score");
+				originScore = offenseProfile.getInt("battle_score");
 			}
 			politicBattleResourceDistributeProcessor.processPvp(originScore, resourceRate);
 		}
@@ -1383,8 +1383,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 		battleInformation_.granTankResourceCountMax_ = politicBattleResourceDistributeProcessor.GranTankResourceCount;
 		battleInformation_.bonusRatio_ = bonus;
 		battleInformation_.bonusRes = bonusRes;
-		battleInformation_.trophy_ = int3;
-		battleInformation_.loseTrophy_ = int4;
+		battleInformation_.trophy_ = gainTrophy;
+		battleInformation_.loseTrophy_ = loseTrophy;
 		MonsterOperator = new PoliticBattleMonsterOperator();
 		if (!isLiveView)
 		{
@@ -1398,8 +1398,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 		setupBattle();
 		if (mapMode_ == PoliticMap.MapMode.MiniRankingPvpBattle)
 		{
-			HashAccessor hashAccessor5 = new HashAccessor(defenseData);
-			BattleHud.initMiniRankingReward(hashAccessor5["event_reward"]);
+			HashAccessor defenseRewardHash = new HashAccessor(defenseData);
+			BattleHud.initMiniRankingReward(defenseRewardHash["event_reward"]);
 		}
 	}
 
@@ -1420,14 +1420,14 @@ public partial class PoliticMapBattle : MonoBehaviour
 		politicBattleUser.udh_.UserId = @int.ToString();
 		politicBattleUser.loadByHash(new HashAccessor(defenseData));
 		battleUserBag_.addUser(politicBattleUser);
-		HashAccessor hashAccessor2 = new HashAccessor(offenseData["profile"] as Hashtable);
-		int @int2 = hashAccessor2.getInt("user_id");
-		PoliticBattleUser politicBattleUser2 = new PoliticBattleUser();
-		politicBattleUser2.udh_ = new UserDataHolder(@int2.ToString());
-		politicBattleUser2.sideType_ = Side.Type.Offense;
-		politicBattleUser2.belong_ = PoliticMonster.Belong.Own;
-		politicBattleUser2.loadByHashForViewer(new HashAccessor(offenseData));
-		battleUserBag_.addUser(politicBattleUser2);
+		HashAccessor offenseProfileHash = new HashAccessor(offenseData["profile"] as Hashtable);
+		int offenseUserId = offenseProfileHash.getInt("user_id");
+		PoliticBattleUser offenseUser = new PoliticBattleUser();
+		offenseUser.udh_ = new UserDataHolder(offenseUserId.ToString());
+		offenseUser.sideType_ = Side.Type.Offense;
+		offenseUser.belong_ = PoliticMonster.Belong.Own;
+		offenseUser.loadByHashForViewer(new HashAccessor(offenseData));
+		battleUserBag_.addUser(offenseUser);
 		PoliticBattleResourceDistributeProcessor politicBattleResourceDistributeProcessor = new PoliticBattleResourceDistributeProcessor();
 		if (mapMode_ == PoliticMap.MapMode.MiniRankingPvpBattle || mapMode_ == PoliticMap.MapMode.MiniRankingPvpReplay || mapMode_ == PoliticMap.MapMode.ChampLeaguePvpReplay)
 		{
@@ -1435,12 +1435,12 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 		else
 		{
-			HashAccessor hashAccessor3 = new HashAccessor(offenseData);
-			HashAccessor hashAccessor4 = hashAccessor3.getHashAccessor("profile");
+			HashAccessor offenseHash = new HashAccessor(offenseData);
+			HashAccessor scoreProfile = offenseHash.getHashAccessor("profile");
 			int originScore = 0;
-			if (hashAccessor4 != null)
+			if (scoreProfile != null)
 			{
-				originScore = hashAccessor4.getInt("battle_score");
+				originScore = scoreProfile.getInt("battle_score");
 			}
 			politicBattleResourceDistributeProcessor.processPvp(originScore, 1.0);
 		}
@@ -1470,8 +1470,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 		{
 			// The server sends max_crystal as a double. The int form of Random.Range excludes the
 			// upper bound, so the gain falls between 1 and max_crystal - 1.
-			int num2 = (battleInformation_.maxCrystal_ = (int)(double)param["max_crystal"]);
-			battleInformation_.gainCrystalCount_ = UnityEngine.Random.Range(1, num2);
+			int maxCrystal = (battleInformation_.maxCrystal_ = (int)(double)param["max_crystal"]);
+			battleInformation_.gainCrystalCount_ = UnityEngine.Random.Range(1, maxCrystal);
 		}
 		if (param != null && param.ContainsKey("profile"))
 		{
@@ -1711,12 +1711,12 @@ public partial class PoliticMapBattle : MonoBehaviour
 	/// </summary>
 	private bool liveViewPhotonDisconnectCheckWithHud(NestPhotonManager photonManager)
 	{
-		string text = string.Empty;
-		string text2 = string.Empty;
+		string bodyMessageId = string.Empty;
+		string titleMessageId = string.Empty;
 		if (photonManager.ConnectState == NestPhotonPeerListener.State.None)
 		{
-			text = "WindowMsg_378_Body";
-			text2 = "WindowMsg_378_Title";
+			bodyMessageId = "WindowMsg_378_Body";
+			titleMessageId = "WindowMsg_378_Title";
 		}
 		else
 		{
@@ -1724,11 +1724,11 @@ public partial class PoliticMapBattle : MonoBehaviour
 			{
 				return false;
 			}
-			text = "WindowMsg_373_Body";
-			text2 = "WindowMsg_373_Title";
+			bodyMessageId = "WindowMsg_373_Body";
+			titleMessageId = "WindowMsg_373_Title";
 		}
 		MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-		showDisconnectPhotonAndQuitBattle(messageTableAccessor.getMessage(text2), messageTableAccessor.getMessage(text), messageTableAccessor.getMessage("SystemMsg_OK"));
+		showDisconnectPhotonAndQuitBattle(messageTableAccessor.getMessage(titleMessageId), messageTableAccessor.getMessage(bodyMessageId), messageTableAccessor.getMessage("SystemMsg_OK"));
 		return true;
 	}
 
@@ -2047,13 +2047,13 @@ public partial class PoliticMapBattle : MonoBehaviour
 						HashAccessor hashAccessor = new HashAccessor(battleParam);
 						if (hashAccessor.hasKey("result"))
 						{
-							int @int3 = hashAccessor.getInt("result");
+							int pvpStartResult = hashAccessor.getInt("result");
 							photonRoomId = hashAccessor.getString("room_id");
 							// A negative result is a start error. Setting isBattleStartError makes
 							// the wait loop below exit and stop the countdown.
-							if (0 > @int3)
+							if (0 > pvpStartResult)
 							{
-								hud.openErrorBattleStartWindow(@int3);
+								hud.openErrorBattleStartWindow(pvpStartResult);
 								battleParam = null;
 								isBattleStartError = true;
 							}
@@ -2075,14 +2075,14 @@ public partial class PoliticMapBattle : MonoBehaviour
 					webApi.startGuildPvpBattle(battleKey_, BattleHud.AssistantId, BattleHud.AssistantMonsterId, BattleHud.SelectedDeckId, delegate(object result)
 					{
 						battleParam = (Hashtable)result;
-						HashAccessor hashAccessor2 = new HashAccessor(battleParam);
-						if (hashAccessor2.hasKey("result"))
+						HashAccessor guildReply = new HashAccessor(battleParam);
+						if (guildReply.hasKey("result"))
 						{
-							int int7 = hashAccessor2.getInt("result");
-							photonRoomId = hashAccessor2.getString("room_id");
-							if (0 > int7)
+							int guildStartResult = guildReply.getInt("result");
+							photonRoomId = guildReply.getString("room_id");
+							if (0 > guildStartResult)
 							{
-								hud.openErrorGuildBattleStartWindow(int7);
+								hud.openErrorGuildBattleStartWindow(guildStartResult);
 								battleParam = null;
 								isBattleStartError = true;
 							}
@@ -2099,13 +2099,13 @@ public partial class PoliticMapBattle : MonoBehaviour
 					webApi.startMiniRankingPvpBattle(battleKey_, BattleHud.AssistantId, BattleHud.AssistantMonsterId, BattleHud.SelectedDeckId, delegate(object result)
 					{
 						battleParam = (Hashtable)result;
-						HashAccessor hashAccessor3 = new HashAccessor(battleParam);
-						if (hashAccessor3.hasKey("result"))
+						HashAccessor miniRankingReply = new HashAccessor(battleParam);
+						if (miniRankingReply.hasKey("result"))
 						{
-							int int5 = hashAccessor3.getInt("result");
-							if (0 > int5)
+							int miniRankingStartResult = miniRankingReply.getInt("result");
+							if (0 > miniRankingStartResult)
 							{
-								hud.openErrorBattleStartWindow(int5);
+								hud.openErrorBattleStartWindow(miniRankingStartResult);
 								battleParam = null;
 								isBattleStartError = true;
 							}
@@ -2117,13 +2117,13 @@ public partial class PoliticMapBattle : MonoBehaviour
 					webApi.startMockBattle(battleKey_, BattleHud.AssistantId, BattleHud.AssistantMonsterId, BattleHud.SelectedDeckId, delegate(object result)
 					{
 						battleParam = (Hashtable)result;
-						HashAccessor hashAccessor4 = new HashAccessor(battleParam);
-						if (hashAccessor4.hasKey("result"))
+						HashAccessor mockReply = new HashAccessor(battleParam);
+						if (mockReply.hasKey("result"))
 						{
-							int int6 = hashAccessor4.getInt("result");
-							if (0 > int6)
+							int mockStartResult = mockReply.getInt("result");
+							if (0 > mockStartResult)
 							{
-								hud.openErrorBattleStartWindow(int6);
+								hud.openErrorBattleStartWindow(mockStartResult);
 								battleParam = null;
 								isBattleStartError = true;
 							}
@@ -2153,8 +2153,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 								battleParam = (Hashtable)result;
 								HashAccessor hashAccessor = new HashAccessor(battleParam);
 								raidHashKey = hashAccessor.getString("grhash");
-								HashAccessor hashAccessor2 = hashAccessor.getHashAccessor("boss_data");
-								int @int = hashAccessor2.getInt("btl_start_at");
+								HashAccessor bossData = hashAccessor.getHashAccessor("boss_data");
+								int @int = bossData.getInt("btl_start_at");
 								btl_start_at = @int.ToString();
 							});
 						}
@@ -2458,20 +2458,20 @@ public partial class PoliticMapBattle : MonoBehaviour
 		PoliticMonsterManager monsterManager = PoliticMap.Instance.MonsterManager;
 		if (data != null)
 		{
-			int num = int.Parse(user.udh_.UserId);
-			monsterManager.registerDragonHp(num, nowHp, data.hp_);
-			monsterManager.resetDragonEquipBoost(num);
+			int userId = int.Parse(user.udh_.UserId);
+			monsterManager.registerDragonHp(userId, nowHp, data.hp_);
+			monsterManager.resetDragonEquipBoost(userId);
 			if (data.battleEquipList_ != null && DragonDataContainer.IsSuppin(data.id_))
 			{
 				for (int i = 0; i < data.battleEquipList_.Count; i++)
 				{
 					DragonDataContainer.Data.EquipmentData equipmentData = data.battleEquipList_[i];
-					monsterManager.registerDragonSkillBoost(num, equipmentData.targetSkillId_, equipmentData.addTargetSkillRatio_);
+					monsterManager.registerDragonSkillBoost(userId, equipmentData.targetSkillId_, equipmentData.addTargetSkillRatio_);
 				}
 			}
-			monsterManager.registerDressEquip(num, data.avatarEquipHash_);
-			monsterManager.registerNormalAnimaBoost(num, data.normalAnimaBoost.naHash_);
-			monsterManager.registerEquipRevisionData(num, data.battleEquipList_);
+			monsterManager.registerDressEquip(userId, data.avatarEquipHash_);
+			monsterManager.registerNormalAnimaBoost(userId, data.normalAnimaBoost.naHash_);
+			monsterManager.registerEquipRevisionData(userId, data.battleEquipList_);
 		}
 	}
 
@@ -2480,9 +2480,9 @@ public partial class PoliticMapBattle : MonoBehaviour
 		PoliticMonsterManager monsterManager = PoliticMap.Instance.MonsterManager;
 		if (data != null)
 		{
-			int num = int.Parse(user.udh_.UserId);
+			int userId = int.Parse(user.udh_.UserId);
 			GameObject prefab = monsterManager.addDragonPrefabCache(data.id_);
-			monsterManager.dressAvatarEquipment(prefab, data.id_, num);
+			monsterManager.dressAvatarEquipment(prefab, data.id_, userId);
 		}
 	}
 
@@ -3068,20 +3068,20 @@ public partial class PoliticMapBattle : MonoBehaviour
 			}
 			else
 			{
-				HashAccessor hashAccessor2 = hashAccessor["resources"];
-				HashAccessor hashAccessor3 = hashAccessor["max_resources"];
-				if (hashAccessor2 != null)
+				HashAccessor walletResources = hashAccessor["resources"];
+				HashAccessor walletCapacities = hashAccessor["max_resources"];
+				if (walletResources != null)
 				{
 					// The wallet capacity is set before its value, for each money type the server
 					// returns. max_resources must contain every key found in resources.
-					foreach (string key in hashAccessor2.Keys)
+					foreach (string key in walletResources.Keys)
 					{
 						DataModel.MoneyType byName = DataModel.MoneyType.getByName(key);
-						int int2 = hashAccessor2.getInt(key);
-						int int3 = hashAccessor3.getInt(key);
+						int resourceValue = walletResources.getInt(key);
+						int resourceCapacity = walletCapacities.getInt(key);
 						UserStatus.Wallet wallet = UserDataHolder.Own.Status.getWallet(byName);
-						wallet.Capacity = int3;
-						wallet.Value = int2;
+						wallet.Capacity = resourceCapacity;
+						wallet.Value = resourceValue;
 					}
 				}
 				if (mapMode_ == PoliticMap.MapMode.GuildPvpBattle)
@@ -3192,18 +3192,18 @@ public partial class PoliticMapBattle : MonoBehaviour
 				{
 					ClockTimer clockTimer = ServiceLocator<ClockTimer>.Instance;
 					long serverSec = clockTimer.ServerSec;
-					int num2 = (instance.RaidIsOverTime ? 1 : 0);
+					int overTimeState = (instance.RaidIsOverTime ? 1 : 0);
 					// The flag bits are: 1 = retreated, 2 = photon disconnected.
-					int num3 = 0;
-					num3 |= (BattleHud.IsRetreated ? 1 : 0);
-					num3 |= (isPhotonDisconect_ ? 2 : 0);
+					int retreatFlags = 0;
+					retreatFlags |= (BattleHud.IsRetreated ? 1 : 0);
+					retreatFlags |= (isPhotonDisconect_ ? 2 : 0);
 					if (instance.IsGlobalRaid)
 					{
 						webApiClient.globalRaidFinish(instance.RaidBossId, battleInformation_.nowDragonHp_.Value, raidHashKey, useUnitLog, serverSec, response);
 					}
 					else
 					{
-						webApiClient.raidFinish(instance.RaidBossId, instance.RaidBossOwnDamage, battleInformation_.nowDragonHp_.Value, questBrokenIds, battleInformation_.continue_, battleLog, useUnitLog, serverSec, response, num2, num3);
+						webApiClient.raidFinish(instance.RaidBossId, instance.RaidBossOwnDamage, battleInformation_.nowDragonHp_.Value, questBrokenIds, battleInformation_.continue_, battleLog, useUnitLog, serverSec, response, overTimeState, retreatFlags);
 					}
 					break;
 				}
@@ -3399,45 +3399,45 @@ public partial class PoliticMapBattle : MonoBehaviour
 			break;
 		default:
 		{
-			bool flag = is_force;
+			bool shouldSync = is_force;
 			PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
 			PoliticMonsterManager monsterManager = instance.MonsterManager;
 			PoliticMonsterModel dragonThis = monsterManager.getDragonThis();
-			long num = ((!(dragonThis != null)) ? 0 : dragonThis.HpL);
+			long currentHp = ((!(dragonThis != null)) ? 0 : dragonThis.HpL);
 			DateTime now = DateTime.Now;
-			if (!flag)
+			if (!shouldSync)
 			{
 				if (!last_sync_battling_status_time_.HasValue)
 				{
 					last_sync_battling_status_time_ = now;
 				}
-				flag = flag || (now - last_sync_battling_status_time_.Value).TotalSeconds > 15.0;
+				shouldSync = shouldSync || (now - last_sync_battling_status_time_.Value).TotalSeconds > 15.0;
 			}
-			if (!flag && dragonThis != null && !dragonThis.IsDead)
+			if (!shouldSync && dragonThis != null && !dragonThis.IsDead)
 			{
-				double num2 = dragonThis.HpL;
-				num2 /= (double)dragonThis.MaxHpL;
+				double hpRatio = dragonThis.HpL;
+				hpRatio /= (double)dragonThis.MaxHpL;
 				if (last_sync_hp_l_ <= 0)
 				{
 					last_sync_hp_l_ = dragonThis.HpL;
 				}
-				double num3 = last_sync_hp_l_;
-				num3 /= (double)dragonThis.MaxHpL;
-				if (num3 > num2 && num3 - num2 >= 0.1)
+				double lastSyncHpRatio = last_sync_hp_l_;
+				lastSyncHpRatio /= (double)dragonThis.MaxHpL;
+				if (lastSyncHpRatio > hpRatio && lastSyncHpRatio - hpRatio >= 0.1)
 				{
-					flag = true;
+					shouldSync = true;
 				}
 			}
-			if (flag)
+			if (shouldSync)
 			{
 				ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender)
 				{
 					// HP is sent as -1 when there is no dragon, or when the dragon is dead and the
 					// sync is not forced. Global raids report their quest type as UnionRaid.
-					long num6 = -1L;
+					long sentHp = -1L;
 					if (dragonThis != null && (is_force || !dragonThis.IsDead))
 					{
-						num6 = dragonThis.HpL;
+						sentHp = dragonThis.HpL;
 					}
 					PoliticQuestSettings.QuestType questType = Singleton<PoliticQuestSettings>.Instance.QType;
 					if (Singleton<PoliticQuestSettings>.Instance.IsGlobalRaid)
@@ -3445,11 +3445,11 @@ public partial class PoliticMapBattle : MonoBehaviour
 						questType = PoliticQuestSettings.QuestType.UnionRaid;
 					}
 					WebApiClient obj = (WebApiClient)sender;
-					obj.syncBattlingStatus((int)num6, MonsterOperator.makeUseUnitLogHashtable(), questType, delegate
+					obj.syncBattlingStatus((int)sentHp, MonsterOperator.makeUseUnitLogHashtable(), questType, delegate
 					{
 					});
 				});
-				last_sync_hp_l_ = num;
+				last_sync_hp_l_ = currentHp;
 				last_sync_battling_status_time_ = now;
 			}
 			break;
@@ -3606,25 +3606,25 @@ public partial class PoliticMapBattle : MonoBehaviour
 	/// </summary>
 	private void OnApplicationPause(bool pause)
 	{
-		bool flag = true;
-		bool flag2 = false;
+		bool ignorePause = true;
+		bool isGlobalRaidBattle = false;
 		switch (mapMode_)
 		{
 		case PoliticMap.MapMode.PvpBattle:
 		case PoliticMap.MapMode.GuildPvpBattle:
 		case PoliticMap.MapMode.MiniRankingPvpBattle:
 		case PoliticMap.MapMode.RevengeBattle:
-			flag = false;
+			ignorePause = false;
 			break;
 		case PoliticMap.MapMode.QuestBattle:
 			if (Singleton<PoliticQuestSettings>.Instance.IsGlobalRaid)
 			{
-				flag2 = true;
-				flag = false;
+				isGlobalRaidBattle = true;
+				ignorePause = false;
 			}
 			break;
 		}
-		if (flag)
+		if (ignorePause)
 		{
 			return;
 		}
@@ -3633,7 +3633,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 			PlayerPrefs.SetString("pauseflug", "true");
 			int clearRank = BattleHud.getClearRank();
 			float destroyRatio = BattleHud.DestroyRatio;
-			if (!flag2)
+			if (!isGlobalRaidBattle)
 			{
 				PlayerPrefs.SetString("destryratio", destroyRatio.ToString());
 				PlayerPrefs.SetString("clearrank", clearRank.ToString());
