@@ -32,30 +32,30 @@ public class ProfileGuildPanel : MonoBehaviour
 	public void Setup(int userID, HashAccessor profileHA, HashAccessor guildInfoHA)
 	{
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		string text = instance.getMessage("SystemMsg_GuildUnbelonged");
-		string text2 = string.Empty;
-		int num = 0;
-		int num2 = profileHA.getInt("guild_member_authority");
-		bool flag;
+		string guildName = instance.getMessage("SystemMsg_GuildUnbelonged");
+		string guildFlagId = string.Empty;
+		int guildLevel = 0;
+		int memberAuthority = profileHA.getInt("guild_member_authority");
+		bool canInvite;
 		// An authority of 9 is handled the same as having no guild id.
-		if (profileHA.getInt("guild_id") != 0 && num2 != 9)
+		if (profileHA.getInt("guild_id") != 0 && memberAuthority != 9)
 		{
-			text = profileHA.getString("guild_name");
+			guildName = profileHA.getString("guild_name");
 			this.guildMemberNum_.text = StringUtil.format(instance.getMessage("SystemMsg_ShopPossessionNumber"), new object[]
 			{
 				guildInfoHA.getInt("members"),
 				Singleton<DefinesTableAccessor>.Instance.getValue("maxGuildMember")
 			});
-			text2 = profileHA.getString("guild_flag_id");
-			num = profileHA.getInt("guild_level");
+			guildFlagId = profileHA.getString("guild_flag_id");
+			guildLevel = profileHA.getInt("guild_level");
 			this.guildType_.Text = instance.getMessage(Singleton<Guild_policyTableAccessor>.Instance.getMsg_id(guildInfoHA.getString("policy")));
 			// Negative totals show as 0.
-			int num3 = Mathf.Max(guildInfoHA.getInt("total_trophy"), 0);
-			this.guildTrophy_.Text = StringUtil.ToSeparatorString(num3);
-			int num4 = guildInfoHA.getInt("ranking");
-			string rankString = StringUtil.LocalOrdinalNumString(num4, "SystemMsg_Rank", string.Empty);
+			int totalTrophy = Mathf.Max(guildInfoHA.getInt("total_trophy"), 0);
+			this.guildTrophy_.Text = StringUtil.ToSeparatorString(totalTrophy);
+			int guildRanking = guildInfoHA.getInt("ranking");
+			string rankString = StringUtil.LocalOrdinalNumString(guildRanking, "SystemMsg_Rank", string.Empty);
 			// A rank of 0 or less shows "----" instead of an ordinal.
-			this.guildRanking_.Text = ((num4 <= 0) ? "----" : rankString);
+			this.guildRanking_.Text = ((guildRanking <= 0) ? "----" : rankString);
 			this.guildInviteText_.gameObject.SetActive(false);
 			this.guildInviteButton_.gameObject.SetActive(false);
 		}
@@ -81,43 +81,43 @@ public class ProfileGuildPanel : MonoBehaviour
 			}, false);
 			int guildId = UserDataHolder.Own.Status.GuildId;
 			int guildAdmissionProcedure = UserDataHolder.Own.Status.GuildAdmissionProcedure;
-			flag = true;
-			string text3 = string.Empty;
+			canInvite = true;
+			string inviteMessage = string.Empty;
 			// Inviting needs the viewer in a guild, the profile's authority not 9 and the viewer's
 			// admission procedure not 2. Each refusal has its own message.
 			if (0 < guildId)
 			{
-				if (num2 == 9)
+				if (memberAuthority == 9)
 				{
-					flag = false;
-					text3 = instance.getMessage("SystemMsg_ProfileGuildCanNotInvite_2");
+					canInvite = false;
+					inviteMessage = instance.getMessage("SystemMsg_ProfileGuildCanNotInvite_2");
 				}
 				else if (guildAdmissionProcedure == 2)
 				{
-					flag = false;
-					text3 = instance.getMessage("SystemMsg_ProfileGuildCanNotInvite_3");
+					canInvite = false;
+					inviteMessage = instance.getMessage("SystemMsg_ProfileGuildCanNotInvite_3");
 				}
 				else
 				{
-					flag = true;
-					text3 = instance.getMessage("SystemMsg_ProfileGuildCanInvite");
+					canInvite = true;
+					inviteMessage = instance.getMessage("SystemMsg_ProfileGuildCanInvite");
 				}
 			}
 			else
 			{
-				flag = false;
-				text3 = instance.getMessage("SystemMsg_ProfileGuildCanNotInvite_1");
+				canInvite = false;
+				inviteMessage = instance.getMessage("SystemMsg_ProfileGuildCanNotInvite_1");
 			}
 			// The click delegate is set either way; only the disabled state keeps a refused invite
 			// from opening.
-			if (!flag)
+			if (!canInvite)
 			{
 				this.guildInviteButton_.SetControlState(UIButton.CONTROL_STATE.DISABLED);
 			}
-			this.guildInviteText_.Text = text3;
+			this.guildInviteText_.Text = inviteMessage;
 		}
-		this.guildName_.text = text;
-		this.setGuildFlag(text2, num);
+		this.guildName_.text = guildName;
+		this.setGuildFlag(guildFlagId, guildLevel);
 		// These labels are set in every branch, including for panels hidden above.
 		this.guildMemberNum_.transform.parent.GetComponent<UIButton>().Text = instance.getMessage("SystemMsg_Member");
 		this.guildType_.transform.parent.GetComponent<UIButton>().Text = instance.getMessage("SystemMsg_Policy");
