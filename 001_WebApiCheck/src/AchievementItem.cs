@@ -93,10 +93,10 @@ public class AchievementItem : MonoBehaviour
 		// A cleared-but-unclaimed achievement lights one star fewer than its level; only after the
 		// reward is received does the current level count. Level 3 in Clear lights two stars,
 		// level 3 in ReceiveReward lights three.
-		int num = ((achievement_.Status != GameAchievement.State.ReceiveReward) ? (achievement_.Level - 1) : achievement_.Level);
+		int litStarCount = ((achievement_.Status != GameAchievement.State.ReceiveReward) ? (achievement_.Level - 1) : achievement_.Level);
 		for (int i = 0; i < stars_.Length; i++)
 		{
-			if (num > i)
+			if (litStarCount > i)
 			{
 				stars_[i].PlayAnim("on");
 			}
@@ -167,17 +167,17 @@ public class AchievementItem : MonoBehaviour
 	{
 		Vector3 localScale = btnLabel_.transform.localScale;
 		string dispLanguage = ServiceLocator<Configs>.Instance.DispLanguage;
-		float num = -1f;
+		float labelScale = -1f;
 		switch (dispLanguage)
 		{
 		case "de":
-			num = 0.7f;
+			labelScale = 0.7f;
 			break;
 		}
-		if (num > 0f)
+		if (labelScale > 0f)
 		{
-			localScale.x = num;
-			localScale.y = num;
+			localScale.x = labelScale;
+			localScale.y = labelScale;
 		}
 		return localScale;
 	}
@@ -195,10 +195,10 @@ public class AchievementItem : MonoBehaviour
 		float targetValue = instance.getTargetValue(achievementTableId);
 		name_.Text = instance2.getMessage(instance.getName(achievementTableId));
 		desc_.Text = StringUtil.format(instance2.getMessage(instance.getDesc(achievementTableId)), (int)targetValue);
-		int num = ((achievement_.Status != GameAchievement.State.ReceiveReward) ? (achievement_.Level - 1) : achievement_.Level);
+		int litStarCount = ((achievement_.Status != GameAchievement.State.ReceiveReward) ? (achievement_.Level - 1) : achievement_.Level);
 		for (int i = 0; i < stars_.Length; i++)
 		{
-			if (num > i)
+			if (litStarCount > i)
 			{
 				stars_[i].PlayAnim("on");
 			}
@@ -216,12 +216,12 @@ public class AchievementItem : MonoBehaviour
 		{
 			// The width check uses the rendered width, so text already scaled down is not shrunk
 			// again. For example, 300 wide against a 240 limit scales the name by 0.8.
-			float num2 = name_.TotalWidth * name_.transform.localScale.x;
+			float nameWidth = name_.TotalWidth * name_.transform.localScale.x;
 			float width = nameWidthMax_.width;
-			if (num2 > width && num2 > 0f)
+			if (nameWidth > width && nameWidth > 0f)
 			{
-				float num3 = width / num2;
-				name_.transform.localScale = name_.transform.localScale * num3;
+				float shrinkRatio = width / nameWidth;
+				name_.transform.localScale = name_.transform.localScale * shrinkRatio;
 			}
 			// The sizing button only serves as a width template and is destroyed after one
 			// measurement; later calls skip this block because the reference then reads as null.
