@@ -217,8 +217,8 @@ public class BattleHudCommandDrogon : BattleHudCommandBase
 			}
 
 			for (int i = 0; i < skillCards_.Length; i++) {
-				bool flag = (i < skillFrames.Count);
-				skillCards_[i].gameObject.SetActive(flag);
+				bool isShown = (i < skillFrames.Count);
+				skillCards_[i].gameObject.SetActive(isShown);
 				Transform tra = skillCards_[i].gameObject.transform;
 				// Replay cards use a 64-unit spacing, not the 78 used in live setup.
 				float dot = i * 64.0f;
@@ -252,15 +252,15 @@ public class BattleHudCommandDrogon : BattleHudCommandBase
 		string dupId = stageListTable.isLimitedAnima(questId);
 		string dragonId = animaTable.getDragonID(dupId);
 		int level = animaTable.getLevel(dupId);
-		bool flag = true;
+		bool canSetupCard = true;
 		
 		//一旦初期化
 		for (int i = 0; i < skillCards_.Length; i++) {
 			skillCards_[i].freeObject();
 			skillCards_[i].setEmpty(false);
 		}
-		// flag is always true here, so only an empty dragon id takes this exit.
-		if (!flag || string.Empty == dragonId) {
+		// canSetupCard is always true here, so only an empty dragon id takes this exit.
+		if (!canSetupCard || string.Empty == dragonId) {
 			charaCard_.setEmpty(false);
 			return;
 		}
