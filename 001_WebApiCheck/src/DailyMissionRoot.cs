@@ -312,9 +312,9 @@ public class DailyMissionRoot : MissionRootBase
 			instance.onEnable(ConnectingPanel.PanelType.Loading);
 			ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender)
 			{
-				WebApiClient obj = (WebApiClient)sender;
+				WebApiClient cancelClient = (WebApiClient)sender;
 				UIManager.instance.LockInput();
-				obj.cancelDailyMission(delegate(object result)
+				cancelClient.cancelDailyMission(delegate(object result)
 				{
 					UIManager.instance.UnlockInput();
 					instance.onDisable();
@@ -361,11 +361,11 @@ public class DailyMissionRoot : MissionRootBase
 								for (int i = 0; i < missionCnt; i++)
 								{
 									dailyMissionList_[i].id_ = i;
-									GameDailyMission gameDailyMission2 = dailyMissionList_[i];
-									gameDailyMission2.condition_ = GameDailyMission.missionCondition.Normal;
+									GameDailyMission listedMission = dailyMissionList_[i];
+									listedMission.condition_ = GameDailyMission.missionCondition.Normal;
 									GameObject go = UnityEngine.Object.Instantiate(dailyMissionItem_);
 									dailyMissionUI_ = go.GetComponent<DailyMissionUI>();
-									dailyMissionUI_.setup(gameDailyMission2, changeCondition);
+									dailyMissionUI_.setup(listedMission, changeCondition);
 									addItem_(go);
 								}
 								calSize_();
@@ -383,17 +383,17 @@ public class DailyMissionRoot : MissionRootBase
 			instance.onEnable(ConnectingPanel.PanelType.Loading);
 			ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender)
 			{
-				WebApiClient obj3 = (WebApiClient)sender;
+				WebApiClient orderClient = (WebApiClient)sender;
 				UIManager.instance.LockInput();
-				obj3.orderDailyMission(tmpDailyMission.orderId_, delegate(object result)
+				orderClient.orderDailyMission(tmpDailyMission.orderId_, delegate(object result)
 				{
 					UIManager.instance.UnlockInput();
 					instance.onDisable();
 					if (result != null)
 					{
-						HashAccessor hashAccessor2 = new HashAccessor((Hashtable)result);
-						int int2 = hashAccessor2.getInt("result");
-						if (int2 == 0)
+						HashAccessor orderReply = new HashAccessor((Hashtable)result);
+						int orderResult = orderReply.getInt("result");
+						if (orderResult == 0)
 						{
 							lastCondition_ = rootCondition.Ordered;
 							setNowCondition();
@@ -415,29 +415,29 @@ public class DailyMissionRoot : MissionRootBase
 							for (int j = 0; j < missionCnt; j++)
 							{
 								dailyMissionList_[j].id_ = j;
-								GameDailyMission gameDailyMission3 = dailyMissionList_[j];
-								if (gameDailyMission3.sort_ == 10000)
+								GameDailyMission reorderedMission = dailyMissionList_[j];
+								if (reorderedMission.sort_ == 10000)
 								{
-									gameDailyMission3.condition_ = GameDailyMission.missionCondition.Ordered;
+									reorderedMission.condition_ = GameDailyMission.missionCondition.Ordered;
 								}
 								else
 								{
-									gameDailyMission3.condition_ = GameDailyMission.missionCondition.NotOrdered;
+									reorderedMission.condition_ = GameDailyMission.missionCondition.NotOrdered;
 								}
 								GameObject go2 = UnityEngine.Object.Instantiate(dailyMissionItem_);
 								dailyMissionUI_ = go2.GetComponent<DailyMissionUI>();
-								dailyMissionUI_.setup(gameDailyMission3, changeCondition);
+								dailyMissionUI_.setup(reorderedMission, changeCondition);
 								addItem_(go2);
 							}
 							calSize_();
 						}
-						else if (int2 == -1)
+						else if (orderResult == -1)
 						{
 							StartCoroutine(startApi());
 						}
 						else
 						{
-							startErrorWindow(int2);
+							startErrorWindow(orderResult);
 						}
 					}
 				});
@@ -453,59 +453,59 @@ public class DailyMissionRoot : MissionRootBase
 			instance.onEnable(ConnectingPanel.PanelType.Loading);
 			ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender)
 			{
-				WebApiClient obj2 = (WebApiClient)sender;
+				WebApiClient rewardClient = (WebApiClient)sender;
 				UIManager.instance.LockInput();
-				obj2.getDailyMissionReward(delegate(object result)
+				rewardClient.getDailyMissionReward(delegate(object result)
 				{
 					UIManager.instance.UnlockInput();
 					instance.onDisable();
 					if (result != null)
 					{
-						HashAccessor hashAccessor3 = new HashAccessor((Hashtable)result);
-						int int3 = hashAccessor3.getInt("result");
-						if (int3 == 0)
+						HashAccessor rewardReply = new HashAccessor((Hashtable)result);
+						int rewardResult = rewardReply.getInt("result");
+						if (rewardResult == 0)
 						{
 							lastCondition_ = rootCondition.Finished;
 							setNowCondition();
-							long long2 = hashAccessor3.getLong("last_create_at");
-							if (hashAccessor3.hasKey("rest_clear_count"))
+							long lastCreateAt = rewardReply.getLong("last_create_at");
+							if (rewardReply.hasKey("rest_clear_count"))
 							{
-								restClearCout_ = hashAccessor3.getInt("rest_clear_count");
+								restClearCout_ = rewardReply.getInt("rest_clear_count");
 							}
 							string emptyText = string.Empty;
-							if (hashAccessor3.hasKey("extra_reward"))
+							if (rewardReply.hasKey("extra_reward"))
 							{
-								HashAccessor tmpAccessor = hashAccessor3.getHashAccessor("extra_reward");
+								HashAccessor tmpAccessor = rewardReply.getHashAccessor("extra_reward");
 								foreach (string key in tmpAccessor.Keys)
 								{
 									emptyText = emptyText + Singleton<MessageTableAccessor>.Instance.getLocalMessageFormat(Singleton<ItemTableAccessor>.Instance.getNameId(tmpAccessor[key].getString("itemId")), 1) + " x " + tmpAccessor[key].getInt("amount");
 								}
 							}
-							if (hashAccessor3.hasKey("reward_list"))
+							if (rewardReply.hasKey("reward_list"))
 							{
-								if (hashAccessor3.getHashAccessor("reward_list").hasKey("extra"))
+								if (rewardReply.getHashAccessor("reward_list").hasKey("extra"))
 								{
-									sevenRewardHash = hashAccessor3.getHashAccessor("reward_list").getHashAccessor("extra").Hashtable;
+									sevenRewardHash = rewardReply.getHashAccessor("reward_list").getHashAccessor("extra").Hashtable;
 								}
 								else
 								{
 									sevenRewardHash = null;
 								}
-								if (hashAccessor3.getHashAccessor("reward_list").hasKey("normal"))
+								if (rewardReply.getHashAccessor("reward_list").hasKey("normal"))
 								{
-									dailyMissionList_[Id].rewardHash = hashAccessor3.getHashAccessor("reward_list").getHashAccessor("normal").Hashtable;
+									dailyMissionList_[Id].rewardHash = rewardReply.getHashAccessor("reward_list").getHashAccessor("normal").Hashtable;
 								}
 							}
 							// Uses the mission's stored rewardHash when the reply has no "normal"
 							// entry.
 							getRewards(dailyMissionList_[Id].rewardHash, sevenRewardHash);
-							if (long2 - lastCreatTime > 0)
+							if (lastCreateAt - lastCreatTime > 0)
 							{
 								StartCoroutine(startApi());
 							}
 							else
 							{
-								if (tmpDailyMission.start_at_ < long2)
+								if (tmpDailyMission.start_at_ < lastCreateAt)
 								{
 									dailyMissionList_.Remove(tmpDailyMission);
 									missionCnt = dailyMissionList_.Count;
@@ -541,7 +541,7 @@ public class DailyMissionRoot : MissionRootBase
 						}
 						else
 						{
-							startErrorWindow(int3);
+							startErrorWindow(rewardResult);
 						}
 					}
 				});
