@@ -149,20 +149,20 @@ public class HeroSkillItem : MonoBehaviour
 		Dragon_skillTableAccessor instance = Singleton<Dragon_skillTableAccessor>.Instance;
 		SkillTableAccessor instance2 = Singleton<SkillTableAccessor>.Instance;
 		string skillId = instance.getSkillId(skillData.idName_);
-		string text = string.Empty;
+		string skillName = string.Empty;
 		string nameId = instance2.getNameId(skillId);
 		if (!string.IsNullOrEmpty(nameId))
 		{
-			text = msgTable_.getMessage(nameId);
+			skillName = msgTable_.getMessage(nameId);
 		}
-		name_.Text = text;
-		string text2 = string.Empty;
+		name_.Text = skillName;
+		string skillExplanation = string.Empty;
 		string explainId = instance2.getExplainId(skillId);
 		if (!string.IsNullOrEmpty(explainId))
 		{
-			text2 = msgTable_.getMessage(explainId);
+			skillExplanation = msgTable_.getMessage(explainId);
 		}
-		desc_.Text = text2;
+		desc_.Text = skillExplanation;
 		switch (state)
 		{
 		case eSTATE.eLock:
