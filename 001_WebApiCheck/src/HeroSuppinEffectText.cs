@@ -30,7 +30,7 @@ public class HeroSuppinEffectText : MonoBehaviour
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 		Dragon_levelup_stateTableAccessor stateTable = Singleton<Dragon_levelup_stateTableAccessor>.Instance;
 		this.effDrgName_.Text = instance.getMessage(Singleton<MonsterTableAccessor>.Instance.getNameId(drgMonsterId)) + instance.getMessage("EquipmentMsg_HerolevelBonus");
-		bool flag = false;
+		bool wasReached = false;
 		string colorTag = StringUtil.getColorTag(ColorTmp.Black_);
 		string colorTag2 = StringUtil.getColorTag(ColorTmp.LightRedGray_);
 		// Finds which entry of the current effect list belongs to this hero. If there is none,
@@ -44,12 +44,12 @@ public class HeroSuppinEffectText : MonoBehaviour
 		for (int i = 0; i < drgEffect.Count; i++)
 		{
 			string text = drgEffect[i];
-			bool flag2 = i <= lastCheckDrgIndex;
-			if (flag2 && !flag)
+			bool isReached = i <= lastCheckDrgIndex;
+			if (isReached && !wasReached)
 			{
 				stringBuilder.Append(colorTag);
 			}
-			else if (!flag2 && flag)
+			else if (!isReached && wasReached)
 			{
 				stringBuilder.Append(colorTag2);
 			}
@@ -57,7 +57,7 @@ public class HeroSuppinEffectText : MonoBehaviour
 			{
 				stringBuilder.Append(colorTag2);
 			}
-			flag = flag2;
+			wasReached = isReached;
 			stringBuilder.AppendFormat(this.effectInfoFormat, stateTable.getLevel(text), instance.getMessage(stateTable.getMessageId(text)));
 			if (i < drgEffect.Count - 1)
 			{
