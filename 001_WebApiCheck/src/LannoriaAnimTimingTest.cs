@@ -47,13 +47,13 @@ public class LannoriaAnimTimingTest : MonoBehaviour
 				TextAsset lannoria = assetPool_.getLannoria(name);
 				lannoriaModel.setup(binder_, lannoria.name);
 				lannoriaModel.AnimationId = 7;
-				int num = i % 3 * 100;
-				int num2 = i / 3 * 100;
-				int num3 = 0;
+				int gridX = i % 3 * 100;
+				int gridY = i / 3 * 100;
+				int gridZ = 0;
 				Vector3 position = default(Vector3);
-				position.x = num;
-				position.y = num2;
-				position.z = num3;
+				position.x = gridX;
+				position.y = gridY;
+				position.z = gridZ;
 			}
 			// Start times are staggered over two frames: the first three models get theirs on
 			// frame 0, the other three on frame 1.
@@ -77,7 +77,7 @@ public class LannoriaAnimTimingTest : MonoBehaviour
 			break;
 		}
 		}
-		for (int num4 = modelPool_.Actives.Count - 1; num4 >= 0; num4--)
+		for (int activeIndex = modelPool_.Actives.Count - 1; activeIndex >= 0; activeIndex--)
 		{
 		}
 		LannoriaRenderCore instance = LannoriaRenderCore.Instance;
