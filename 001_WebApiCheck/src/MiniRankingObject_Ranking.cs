@@ -70,20 +70,20 @@ public class MiniRankingObject_Ranking : MonoBehaviour
 		toDeckEditCallback_ = toDeckEditCallback;
 		needBp_ = bp;
 		// German, French and Spanish win-count texts are shrunk to 0.58 scale to fit the label.
-		localizeTextScale.LangScale[] array = new localizeTextScale.LangScale[3]
+		localizeTextScale.LangScale[] atkVictoryScales = new localizeTextScale.LangScale[3]
 		{
 			new localizeTextScale.LangScale("de".ToString(), 0.58f),
 			new localizeTextScale.LangScale("fr".ToString(), 0.58f),
 			new localizeTextScale.LangScale("es".ToString(), 0.58f)
 		};
-		atkVictoryText_.transform.localScale = localizeTextScale.Instance.getScale(array, atkVictoryText_.transform);
-		localizeTextScale.LangScale[] array2 = new localizeTextScale.LangScale[3]
+		atkVictoryText_.transform.localScale = localizeTextScale.Instance.getScale(atkVictoryScales, atkVictoryText_.transform);
+		localizeTextScale.LangScale[] defVictoryScales = new localizeTextScale.LangScale[3]
 		{
 			new localizeTextScale.LangScale("de".ToString(), 0.58f),
 			new localizeTextScale.LangScale("fr".ToString(), 0.58f),
 			new localizeTextScale.LangScale("es".ToString(), 0.58f)
 		};
-		defVictoryText_.transform.localScale = localizeTextScale.Instance.getScale(array2, defVictoryText_.transform);
+		defVictoryText_.transform.localScale = localizeTextScale.Instance.getScale(defVictoryScales, defVictoryText_.transform);
 		if (point_ != null)
 		{
 			localizeTextScale.Instance.scalingTextToButton(point_, 8f);
@@ -181,16 +181,16 @@ public class MiniRankingObject_Ranking : MonoBehaviour
 			attackButton_.Color = Color.clear;
 			attackButton_.Text = msgTable_.getMessage("MiniRankingMsg_AttackAlready");
 			bp_.gameObject.SetActive(false);
-			int int2 = ha.getInt("my_score");
+			int myScore = ha.getInt("my_score");
 			// Positive gains get an explicit "+", zero or negative values use the number's own
 			// sign, e.g. "+30", "0", "-10".
-			if (int2 > 0)
+			if (myScore > 0)
 			{
-				pointAfterAttack_.Text = StringUtil.format(msgTable_.getMessage("MiniRankingMsg_GetPointCount"), "+", int2);
+				pointAfterAttack_.Text = StringUtil.format(msgTable_.getMessage("MiniRankingMsg_GetPointCount"), "+", myScore);
 			}
 			else
 			{
-				pointAfterAttack_.Text = StringUtil.format(msgTable_.getMessage("MiniRankingMsg_GetPointCount"), string.Empty, int2);
+				pointAfterAttack_.Text = StringUtil.format(msgTable_.getMessage("MiniRankingMsg_GetPointCount"), string.Empty, myScore);
 			}
 		}
 		else
