@@ -96,19 +96,19 @@ public class PoliticBuildingGainResourceEjector
 		// Target stock scales with remaining HP: e.g. ValueMax 1000, HpL 300, max HP 1000 gives
 		// 300, so a tank holding 800 releases 500. The ulong product avoids int overflow before
 		// dividing.
-		ulong num = (ulong)(tankInterface.ValueMax * building_.HpL) / (ulong)building_.DamageParameter.base_.hitPointL_;
-		int num2 = (int)num;
-		num2 = tankInterface.Value - num2;
+		ulong targetStock = (ulong)(tankInterface.ValueMax * building_.HpL) / (ulong)building_.DamageParameter.base_.hitPointL_;
+		int gainAmount = (int)targetStock;
+		gainAmount = tankInterface.Value - gainAmount;
 		// Only a positive difference is collected; a tank already at or below the HP-scaled level
 		// gives nothing.
-		if (0 < num2)
+		if (0 < gainAmount)
 		{
-			tankInterface.Value -= num2;
-			gainResourceCallback_(building_.UserBuildingId, num2);
-			float num3 = UnityEngine.Time.time - gainResourceEffectLastTime_;
+			tankInterface.Value -= gainAmount;
+			gainResourceCallback_(building_.UserBuildingId, gainAmount);
+			float sinceLastGain = UnityEngine.Time.time - gainResourceEffectLastTime_;
 			// Effects and sound are throttled to one burst per 0.3 seconds of continuous
 			// collection.
-			if (0.3f < num3)
+			if (0.3f < sinceLastGain)
 			{
 				ParticlePlayer particlePlayer = ServiceLocator<PoliticMap>.Instance.ParticlePlayer;
 				particlePlayer.play(gainResourceParticleName_, building_.Position, UnityEngine.Vector3.one, PoliticBuilding.defaultColor_g);
@@ -137,8 +137,8 @@ public class PoliticBuildingGainResourceEjector
 		{
 			tankInterface.Value -= value;
 			gainResourceCallback_(building_.UserBuildingId, value);
-			float num = UnityEngine.Time.time - gainResourceEffectLastTime_;
-			if (0.3f < num)
+			float sinceLastGain = UnityEngine.Time.time - gainResourceEffectLastTime_;
+			if (0.3f < sinceLastGain)
 			{
 				ParticlePlayer particlePlayer = ServiceLocator<PoliticMap>.Instance.ParticlePlayer;
 				particlePlayer.play(gainResourceParticleName_, building_.Position, UnityEngine.Vector3.one, PoliticBuilding.defaultColor_g);
