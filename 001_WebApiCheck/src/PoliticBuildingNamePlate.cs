@@ -63,13 +63,13 @@ public class PoliticBuildingNamePlate : MonoBehaviour
             });
         }
         this.name_.CalcSize();
-        float num = this.name_.TotalWidth;
+        float plateWidth = this.name_.TotalWidth;
         // The width is the scaled text width plus 64 of padding, never less than 96 (minWidth_g).
         // Example: text 40 wide at scale 1 gives 104; at 20 it gives 84, which is raised to 96.
-        num = num * this.name_.transform.localScale.x + 64f;
-        if (num > 96f)
+        plateWidth = plateWidth * this.name_.transform.localScale.x + 64f;
+        if (plateWidth > 96f)
         {
-            this.bg_.SetSize(num, this.bg_.height);
+            this.bg_.SetSize(plateWidth, this.bg_.height);
         }
         else
         {
