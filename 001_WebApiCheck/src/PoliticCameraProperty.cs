@@ -38,8 +38,8 @@ public class PoliticCameraProperty : MonoBehaviour
 
     public float GetMaxZoomAmountSizeByAspect(Camera in_cam)
     {
-        float num = in_cam.aspect;
-        if (num <= this.baseAspect_)
+        float cameraAspect = in_cam.aspect;
+        if (cameraAspect <= this.baseAspect_)
         {
             return this.data_.maxZoomAmountSize;
         }
