@@ -703,21 +703,21 @@ public class PoliticMonster : PoliticCharacter, IPoliticTarget
     		string commonKey = attackTable.getFavorite_id(tableKey);
     		// Each attack-target row sets its own bit, so the row id must stay below 64 for a
     		// UInt64.
-    		UInt64 flag = (UInt64)1 << (Int32)attackTable.getRow_id(tableKey);
+    		UInt64 rowBit = (UInt64)1 << (Int32)attackTable.getRow_id(tableKey);
     		Int32 rate = tableAccessor.getRateValue(ref hash, commonKey);
     		// A zero rate is skipped, so its bit is left out of targetFlag. A later row with the
     		// same bit overwrites the earlier rate.
     		if (0 != rate)
     		{
-    			if (!rateDic.ContainsKey(flag))
+    			if (!rateDic.ContainsKey(rowBit))
     			{
-    				rateDic.Add(flag, rate);
+    				rateDic.Add(rowBit, rate);
     			}
     			else
     			{
-    				rateDic[flag] = rate;
+    				rateDic[rowBit] = rate;
     			}    			
-    			flags |= flag;
+    			flags |= rowBit;
     		}
     	}
     	
