@@ -80,18 +80,18 @@ public class PvPClassEmblem : MonoBehaviour
 			return;
 		}
 		// Stars below the count play frame 1, the rest frame 0; a count of 0 hides every star.
-		int num = (int)this.pvpClassTable_.getStar(type.ToString());
+		int starCount = (int)this.pvpClassTable_.getStar(type.ToString());
 		for (int i = 0; i < this.star_.Length; i++)
 		{
 			this.star_[i].StopAnim();
-			if (num == 0)
+			if (starCount == 0)
 			{
 				this.star_[i].gameObject.SetActive(false);
 			}
 			else
 			{
 				this.star_[i].gameObject.SetActive(true);
-				if (num > i)
+				if (starCount > i)
 				{
 					this.star_[i].PlayAnim(1);
 				}
