@@ -303,11 +303,11 @@ public class QuestSelectEventDeckView : MonoBehaviour
 	
 	protected virtual void free()
 	{
-		int num = icons_.Count;
+		int iconCount = icons_.Count;
 		
 		summonMonsterCache cache = ServiceLocator<summonMonsterCache>.Instance;
 		
-		for( int i = 0; i < num; ++i )
+		for( int i = 0; i < iconCount; ++i )
 		{
 			icons_[ i ].free();
 			cache.MonsterIconPool.free( icons_[ i ] );
