@@ -378,12 +378,12 @@ public class QuestSelectSafeChecker
 	/// </summary>
 	public static void checkHasArea(QuestSelectDataHolder.QuestStateData questStateData, string areaId, Action<bool> resultCallback)
 	{
-		bool flag = false;
+		bool hasArea = false;
 		if (questStateData.HasArea(areaId))
 		{
-			flag = true;
+			hasArea = true;
 		}
-		if (!flag)
+		if (!hasArea)
 		{
 			MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 			string title = instance.getMessage("SystemMsg_Coop_Room");
@@ -393,7 +393,7 @@ public class QuestSelectSafeChecker
 		}
 		if (resultCallback != null)
 		{
-			resultCallback(flag);
+			resultCallback(hasArea);
 		}
 	}
 
