@@ -86,8 +86,8 @@ public class SummonMonsterStoryBook : MonoBehaviour {
 
 			// Must match the four title and release-rank message ids and the four special story
 			// index objects.
-			var num = 4;
-			for (var i=0;i<num;++i ) {
+			var specialStoryCount = 4;
+			for (var i=0;i<specialStoryCount;++i ) {
 				var msg = string.Empty;
 				var alpha = 0f;
 				var isClear = false;
@@ -122,9 +122,9 @@ public class SummonMonsterStoryBook : MonoBehaviour {
 		var msgTable = MessageTableAccessor.Instance;
 
 		// Four side stories, one head spread each in storyHeadSpreadList_.
-		var num = 4;
+		var specialStoryCount = 4;
 		pageDataList_ = new List<PageData>();
-	    storyHeadSpreadList_ = new int[num];
+	    storyHeadSpreadList_ = new int[specialStoryCount];
 		int pageNum = 0;
 		//目次
 		var data = new PageData(PageData.PageType.Index, ++pageNum);
@@ -139,7 +139,7 @@ public class SummonMonsterStoryBook : MonoBehaviour {
 
 		//外伝
 		if (!data_.isNoneStory()) {
-			for (var i=0;i<num;++i) {
+			for (var i=0;i<specialStoryCount;++i) {
 				// Count/2 is the spread the next page lands on; with contents and preface already
 				// added, the first story starts at spread 1.
 				var indexNum = pageDataList_.Count/2;
