@@ -23,7 +23,7 @@ public static class SummonMonsterUtil
         // This cost only fills the window's first display; the window refreshes it through
         // updateWindowValues, and the purchase recomputes it from the remaining time when Yes is
         // chosen.
-        int num = DataModel.MoneyType.secToGran(context.status.LegendData.RecoverRemainTime);
+        int recoveryCost = DataModel.MoneyType.secToGran(context.status.LegendData.RecoverRemainTime);
         System.Collections.Hashtable content = new System.Collections.Hashtable
         {
             {
@@ -36,7 +36,7 @@ public static class SummonMonsterUtil
             },
             {
                 "cost",
-                num
+                recoveryCost
             },
             {
                 "time",
@@ -214,12 +214,12 @@ public static class SummonMonsterUtil
                         summonMonsterStatus summonMonsterStatus = new summonMonsterStatus(hashAccessor.getHash("result_monster"));
                         // Legend data is keyed in the reply by the monster id as a string.
                         summonMonsterStatus.setLegendDataFromServer(hashAccessor["legend"].getHash(summonMonsterStatus.Id.ToString()), true);
-                        HashAccessor hashAccessor2 = hashAccessor["resources"];
+                        HashAccessor walletResources = hashAccessor["resources"];
                         UserStatus status = UserDataHolder.Own.Status;
-                        status.WalletGold.Value = hashAccessor2.getInt(DataModel.MoneyType.Gold.Name);
-                        status.WalletMana.Value = hashAccessor2.getInt(DataModel.MoneyType.Mana.Name);
-                        status.WalletGran.Value = hashAccessor2.getInt(DataModel.MoneyType.Gran.Name);
-                        status.WalletGem.Value = hashAccessor2.getInt(DataModel.MoneyType.Gem.Name);
+                        status.WalletGold.Value = walletResources.getInt(DataModel.MoneyType.Gold.Name);
+                        status.WalletMana.Value = walletResources.getInt(DataModel.MoneyType.Mana.Name);
+                        status.WalletGran.Value = walletResources.getInt(DataModel.MoneyType.Gran.Name);
+                        status.WalletGem.Value = walletResources.getInt(DataModel.MoneyType.Gem.Name);
                         callback(summonMonsterStatus);
                     }
                 }
