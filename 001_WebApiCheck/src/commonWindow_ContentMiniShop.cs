@@ -32,12 +32,12 @@ public class commonWindow_ContentMiniShop : commonWindow_ContentBase
 			string shopType = spl[1] + "_" + spl[2];
 			// The gem count shown is the sum of both gem kinds from the purchase table for this
 			// shop type.
-			int num = (int)purchaseItemTable.getPgem(shopType) + (int)purchaseItemTable.getFgem(shopType);
+			int gemAmount = (int)purchaseItemTable.getPgem(shopType) + (int)purchaseItemTable.getFgem(shopType);
 			GameObject obj = Instantiate(prefab) as GameObject;
 			commonWindow_MiniShopButton button = obj.GetComponent<commonWindow_MiniShopButton>();
 			var amount = int.Parse (spl [3]);
 			var pid = BuyResourceFlow.getPurchaseProductId (shopType);
-			button.setup(shopType, pid, num, amount, appBilling);
+			button.setup(shopType, pid, gemAmount, amount, appBilling);
 			list_.AddItem(obj);
 		}
 
@@ -120,12 +120,12 @@ public class commonWindow_ContentMiniShop : commonWindow_ContentBase
 				if (limitedItem.hasKey (packageId)) {
                     if (!limitedItemList_.ContainsKey(shopType))
                     {
-                        var num = (int)purchaseItemTable.getPgem(shopType) + (int)purchaseItemTable.getFgem(shopType);
+                        var gemAmount = (int)purchaseItemTable.getPgem(shopType) + (int)purchaseItemTable.getFgem(shopType);
                         GameObject obj = Instantiate(prefab) as GameObject;
                         commonWindow_MiniShopButton button = obj.GetComponent<commonWindow_MiniShopButton>();
                         var amount = int.Parse(spl[3]);
                         var pid = BuyResourceFlow.getPurchaseProductId(shopType);
-                        button.setup(shopType, pid, num, amount, appBilling);
+                        button.setup(shopType, pid, gemAmount, amount, appBilling);
                         button.setData(limitedItem[packageId]);
                         list_.AddItem(obj);
                         limitedItemList_.Add(shopType, button);
