@@ -143,8 +143,8 @@ public class inboxItem
 
                 case "INBOX_MSG_008":
                     {
-                        object obj3 = this.options_.Hashtable["1"];
-                        str4 = StringUtil.format(str2, this.options_.getString("0"), obj3);
+                        object secondOption = this.options_.Hashtable["1"];
+                        str4 = StringUtil.format(str2, this.options_.getString("0"), secondOption);
                         break;
                     }
                 case "INBOX_MSG_010":
@@ -170,11 +170,11 @@ public class inboxItem
                     {
                         // Options 0 and 1 are Unix times shown as start and end dates; option 2 is
                         // shown as a number.
-                        long num = this.options_.getLong("0");
-                        long num2 = this.options_.getLong("1");
-                        int num3 = this.options_.getInt("2");
+                        long startUnixTime = this.options_.getLong("0");
+                        long endUnixTime = this.options_.getLong("1");
+                        int thirdOption = this.options_.getInt("2");
                         TimeFormatter formatter = Singleton<TimeFormatter>.Instance;
-                        object[] args = new object[] { formatter.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(num)), formatter.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(num2)), num3 };
+                        object[] args = new object[] { formatter.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(startUnixTime)), formatter.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(endUnixTime)), thirdOption };
                         str4 = StringUtil.format(str2, args);
                         break;
                     }
@@ -235,7 +235,7 @@ public class inboxItem
         // With no options, level 1 and the monster's base unit are used; otherwise option 0 is
         // level and option 1 is unit.
         int @int = options.Count <= 0 ? 1 : (int)(double)options[0];
-        int num2 = options.Count <= 0 ? monsterTable.getBaseUnit(parameterId) : (int)(double)options[1];
+        int unitCount = options.Count <= 0 ? monsterTable.getBaseUnit(parameterId) : (int)(double)options[1];
         int maxUnit = monsterTable.getMaxUnit(parameterId);
         StringBuilder sb = new StringBuilder(string.Empty);
         if (note.Length > 0)
@@ -243,7 +243,7 @@ public class inboxItem
             sb.Append(note);
             sb.AppendLine();
         }
-        sb.Append(StringUtil.format(message, @int, num2, maxUnit));
+        sb.Append(StringUtil.format(message, @int, unitCount, maxUnit));
         return sb.ToString();
     }
 
@@ -269,13 +269,13 @@ public class inboxItem
 
     public int sellPrice()
     {
-        int num = 0;
+        int unitPrice = 0;
         summonMonsterStatus status = this.monsterData();
         summonMonsterCache cache = ServiceLocator<summonMonsterCache>.Instance;
         // For a non-monster item status is null and is passed to calcPrice as is.
-        num = cache.calcPrice(status);
+        unitPrice = cache.calcPrice(status);
         // Per-unit price times amount, e.g. 150 each with amount 4 gives 600; large values can
         // overflow int.
-        return (num * this.amount_);
+        return (unitPrice * this.amount_);
     }
 }
