@@ -35,8 +35,8 @@ public class miniAnnounceObject : AnnounceObject
 		}
 		base.typeBg_.gameObject.SetActive(true);
 		HudNewMarkerManager announceMarker = Singleton<HudNewMarkerManager>.Instance;
-		bool flag = announceMarker.getnewsBeSeen(item.Id) == "false";
-		if (flag)
+		bool isUnseen = announceMarker.getnewsBeSeen(item.Id) == "false";
+		if (isUnseen)
 		{
 			base.bgButton_.SetColor(new Color(1f, 0.94f, 0.78f, 1f));
 		}
