@@ -78,10 +78,10 @@ public class raidBattleResultDropList : MonoBehaviour
 		if (((result != raidResultMain.ClearCondition.Retreat && result != raidResultMain.ClearCondition.LoseRetreat) && max == 0) ||
 		   max == 0 && totalDropCount == 0 || onlyCushions){
 			for(int i=0;i<(amountWhiteDrop-1)/RewardLineNum+1;i++){
-				for(int num=0;num<RewardLineNum;num++){
+				for(int column=0;column<RewardLineNum;column++){
 					this.white = UnityEngine.Object.Instantiate( white_ ) as GameObject;
 					this.white.transform.parent = transform;
-					float x = scale_w * (num - 4);
+					float x = scale_w * (column - 4);
 					this.white.transform.localPosition = new Vector3(x, sett, -1);
 					this.white = null;
 				}
@@ -105,15 +105,15 @@ public class raidBattleResultDropList : MonoBehaviour
 		
 		int n = 0;
 		for(int i=0;i<(count-1)/RewardLineNum+1;i++){
-			int num = 0;
+			int cushionsInRow = 0;
 			// Full rows hold 9 cushions and the last row holds the rest: for example a count of 20
 			// gives rows of 9, 9 and 2, since 20 % 9 is 2.
 			if(count % RewardLineNum == 0 || i < (count-1)/RewardLineNum){
-				num = RewardLineNum;
+				cushionsInRow = RewardLineNum;
 			}else{
-				num = count%RewardLineNum;
+				cushionsInRow = count%RewardLineNum;
 			}
-			for(int j=0;j<num;j++){
+			for(int j=0;j<cushionsInRow;j++){
 							raidBattleResultDropCharacter chara = null;
 							HashAccessor ha3=null;
 					if(ha2 != null){
@@ -122,7 +122,7 @@ public class raidBattleResultDropList : MonoBehaviour
 					this.white = UnityEngine.Object.Instantiate( white_ ) as GameObject;
 					this.white.transform.parent = transform;
 					// Centres each row: with 9 cushions x runs from -320 to 320 in steps of 80.
-					float x = scale_w * (j - (num-1)*0.5f);
+					float x = scale_w * (j - (cushionsInRow-1)*0.5f);
 					this.white.transform.localPosition = new Vector3(x, sett, -1);
 					if(wHave > i*RewardLineNum+j){
 							chara = white.GetComponent<raidResultBonus>().Chara;
