@@ -173,11 +173,11 @@ public class PoliticStageBackground : MonoBehaviour
 	/// </summary>
 	private void loadBase(PoliticMap map, string stageName, AsyncAssetLoader.ObjectArray objectArray, Action callback)
 	{
-		string text = StringUtil.format("{0}_1", new object[]
+		string groundName = StringUtil.format("{0}_1", new object[]
 		{
 			stageName
 		});
-		string text2 = StringUtil.format("{0}_2", new object[]
+		string shadowName = StringUtil.format("{0}_2", new object[]
 		{
 			stageName
 		});
@@ -189,14 +189,14 @@ public class PoliticStageBackground : MonoBehaviour
 		{
 			stageName
 		});
-		GameObject original = objectArray.find<GameObject>(text);
-		GameObject original2 = objectArray.find<GameObject>(text2);
+		GameObject original = objectArray.find<GameObject>(groundName);
+		GameObject original2 = objectArray.find<GameObject>(shadowName);
 		Texture2D texture2D = objectArray.find<Texture2D>(name);
-		Texture2D texture2D2 = objectArray.find<Texture2D>(name2);
+		Texture2D lawnMaskTexture = objectArray.find<Texture2D>(name2);
 		// The lawn texture is applied only when both it and its mask are present.
-		if (null != texture2D && null != texture2D2)
+		if (null != texture2D && null != lawnMaskTexture)
 		{
-			map.Field.setupLawnGridMeshTexture(texture2D, texture2D2);
+			map.Field.setupLawnGridMeshTexture(texture2D, lawnMaskTexture);
 		}
 		this.graundModel_ = (GameObject)UnityEngine.Object.Instantiate(original);
 		this.shadowModel_ = (GameObject)UnityEngine.Object.Instantiate(original2);
@@ -214,10 +214,10 @@ public class PoliticStageBackground : MonoBehaviour
 		this.baseColor_ = Color.white;
 		if (null != this.shadowModel_)
 		{
-			Transform transform2 = this.shadowModel_.transform.FindChild(this.shadowModelRootName_g);
-			if (null != transform2 && null != transform2.gameObject.GetComponent<Animation>())
+			Transform shadowRoot = this.shadowModel_.transform.FindChild(this.shadowModelRootName_g);
+			if (null != shadowRoot && null != shadowRoot.gameObject.GetComponent<Animation>())
 			{
-				Animation component = transform2.gameObject.GetComponent<Animation>();
+				Animation component = shadowRoot.gameObject.GetComponent<Animation>();
 				this.animationClip_ = component.clip;
 				this.animationClip_.wrapMode = WrapMode.Loop;
 				this.animationState_ = component[this.animationClip_.name];
@@ -225,21 +225,21 @@ public class PoliticStageBackground : MonoBehaviour
 				// the frame index can pick the matching shadow mask.
 				this.animationState_.speed = 0f;
 				this.animationState_.time = 0f;
-				Transform transform3 = this.shadowModel_.transform.FindChild(this.shieldAnimatorName_g);
-				if (null != transform3)
+				Transform shieldTransform = this.shadowModel_.transform.FindChild(this.shieldAnimatorName_g);
+				if (null != shieldTransform)
 				{
-					this.shieldAnimator_ = transform3.GetComponent<Animator>();
+					this.shieldAnimator_ = shieldTransform.GetComponent<Animator>();
 				}
 			}
 			ParameterTable.Array shadowColor = Singleton<Map_settingTableAccessor>.Instance.getShadowColor(stageName);
 			// Shadow colour entries 0 to 2 are RGB and entry 3 is the lightness in shade. Lit
 			// lightness takes the red channel.
-			float num = (float)(double)shadowColor[3];
+			float shadeLightness = (float)(double)shadowColor[3];
 			this.baseColor_.r = (float)(double)shadowColor[0];
 			this.baseColor_.g = (float)(double)shadowColor[1];
 			this.baseColor_.b = (float)(double)shadowColor[2];
 			this.baseColor_.a = 1f;
-			this.LightnessMinLevel = num;
+			this.LightnessMinLevel = shadeLightness;
 			this.LightnessMaxLevel = this.baseColor_.r;
 		}
 		if (callback != null)
@@ -255,8 +255,8 @@ public class PoliticStageBackground : MonoBehaviour
 	/// </summary>
 	private void sortGraundPriority(GameObject shadowObject)
 	{
-		List<KeyValuePair<int, Transform>> list = new List<KeyValuePair<int, Transform>>();
-		List<Transform> list2 = new List<Transform>();
+		List<KeyValuePair<int, Transform>> numberedChildren = new List<KeyValuePair<int, Transform>>();
+		List<Transform> unnumberedChildren = new List<Transform>();
 		Regex regex = new Regex(".*_p([0-9]+)", RegexOptions.IgnoreCase);
 		foreach (Transform transform in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
 		{
@@ -265,19 +265,19 @@ public class PoliticStageBackground : MonoBehaviour
 			{
 				string value = match.Groups[1].ToString();
 				int key = int.Parse(value);
-				list.Add(new KeyValuePair<int, Transform>(key, transform));
+				numberedChildren.Add(new KeyValuePair<int, Transform>(key, transform));
 			}
 			else
 			{
-				list2.Add(transform);
+				unnumberedChildren.Add(transform);
 			}
 		}
 		// Ascending order by N; equal numbers keep no guaranteed order because List.Sort is
 		// unstable.
-		list.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
-		for (int j = 0; j < list.Count; j++)
+		numberedChildren.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
+		for (int j = 0; j < numberedChildren.Count; j++)
 		{
-			Transform value2 = list[j].Value;
+			Transform value2 = numberedChildren[j].Value;
 			Vector3 position = value2.position;
 			Vector3 renderPriorityUpper = PoliticUtil.getRenderPriorityUpper(position.y);
 			value2.position = position + renderPriorityUpper + PoliticUtil.getRenderPriorityUpper((float)((j + 1) * -460));
@@ -291,8 +291,8 @@ public class PoliticStageBackground : MonoBehaviour
 	/// </summary>
 	private void sortShadowPriority(GameObject shadowObject)
 	{
-		List<KeyValuePair<int, Transform>> list = new List<KeyValuePair<int, Transform>>();
-		List<Transform> list2 = new List<Transform>();
+		List<KeyValuePair<int, Transform>> numberedChildren = new List<KeyValuePair<int, Transform>>();
+		List<Transform> unnumberedChildren = new List<Transform>();
 		Regex regex = new Regex(".*_p([0-9]+)", RegexOptions.IgnoreCase);
 		foreach (Transform transform in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
 		{
@@ -301,24 +301,24 @@ public class PoliticStageBackground : MonoBehaviour
 			{
 				string value = match.Groups[1].ToString();
 				int key = int.Parse(value);
-				list.Add(new KeyValuePair<int, Transform>(key, transform));
+				numberedChildren.Add(new KeyValuePair<int, Transform>(key, transform));
 			}
 			else
 			{
-				list2.Add(transform);
+				unnumberedChildren.Add(transform);
 			}
 		}
-		list.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
-		for (int j = 0; j < list2.Count; j++)
+		numberedChildren.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
+		for (int j = 0; j < unnumberedChildren.Count; j++)
 		{
-			Transform transform2 = list2[j];
-			Vector3 position = transform2.position;
+			Transform unnumberedChild = unnumberedChildren[j];
+			Vector3 position = unnumberedChild.position;
 			Vector3 renderPriorityUpper = PoliticUtil.getRenderPriorityUpper(position.y);
-			transform2.position = position - renderPriorityUpper;
+			unnumberedChild.position = position - renderPriorityUpper;
 		}
-		for (int k = 0; k < list.Count; k++)
+		for (int k = 0; k < numberedChildren.Count; k++)
 		{
-			Transform value2 = list[k].Value;
+			Transform value2 = numberedChildren[k].Value;
 			Vector3 position2 = value2.position;
 			Vector3 renderPriorityUpper2 = PoliticUtil.getRenderPriorityUpper(position2.y);
 			value2.position = position2 - renderPriorityUpper2 + PoliticUtil.getRenderPriorityUpper((float)((k + 1) * 500)) - PoliticUtil.getRenderPriorityUpper(500f);
@@ -357,16 +357,16 @@ public class PoliticStageBackground : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
+		int frameIndex = 0;
 		if (null != this.animationClip_)
 		{
 			// Wraps time into the clip length. The frame is time times frameRate, capped at the
 			// last mask so a clip longer than the mask list reuses the final mask.
-			float num2 = (this.animationState_.time + Time.deltaTime) % this.animationClip_.length;
-			this.animationState_.time = num2;
-			num = Mathf.Min(this.shadowCollisions_.Count - 1, (int)(num2 * this.animationClip_.frameRate));
+			float clipTime = (this.animationState_.time + Time.deltaTime) % this.animationClip_.length;
+			this.animationState_.time = clipTime;
+			frameIndex = Mathf.Min(this.shadowCollisions_.Count - 1, (int)(clipTime * this.animationClip_.frameRate));
 		}
-		this.currentCollision_ = this.shadowCollisions_[num];
+		this.currentCollision_ = this.shadowCollisions_[frameIndex];
 	}
 
 	public float LightnessMinLevel { get; set; }
@@ -396,29 +396,29 @@ public class PoliticStageBackground : MonoBehaviour
 	/// </summary>
 	public float getAmbientColor(int x, int y, int w, int h, int limitW, int limitH)
 	{
-		int num = Mathf.Clamp(x, 0, limitW);
-		int num2 = Mathf.Clamp(y, 0, limitH);
-		int num3 = Mathf.Clamp(x + w, 0, limitW);
-		int num4 = Mathf.Clamp(y + h, 0, limitH);
-		float num5 = 1f / (float)limitW;
-		float num6 = 1f / (float)limitH;
-		int num7 = 0;
-		float num8 = 0f;
-		for (int i = num2; i < num4; i++)
+		int startX = Mathf.Clamp(x, 0, limitW);
+		int startY = Mathf.Clamp(y, 0, limitH);
+		int endX = Mathf.Clamp(x + w, 0, limitW);
+		int endY = Mathf.Clamp(y + h, 0, limitH);
+		float uStep = 1f / (float)limitW;
+		float vStep = 1f / (float)limitH;
+		int sampleCount = 0;
+		float totalLightness = 0f;
+		for (int i = startY; i < endY; i++)
 		{
-			float v = (float)i * num6;
-			for (int j = num; j < num3; j++)
+			float v = (float)i * vStep;
+			for (int j = startX; j < endX; j++)
 			{
-				float u = (float)j * num5;
-				num8 += this[u, v];
-				num7++;
+				float u = (float)j * uStep;
+				totalLightness += this[u, v];
+				sampleCount++;
 			}
 		}
-		if (num7 == 0)
+		if (sampleCount == 0)
 		{
 			return this.LightnessMaxLevel;
 		}
-		num8 /= (float)num7;
-		return num8;
+		totalLightness /= (float)sampleCount;
+		return totalLightness;
 	}
 }
