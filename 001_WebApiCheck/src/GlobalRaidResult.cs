@@ -203,17 +203,17 @@ public class GlobalRaidResult : HudScenePrefab
 		// These are scale factors from the base layout to the current screen. For example, a
 		// half-width of 640 against a base width of 960 gives 640 / 480 ≈ 1.33; the saved
 		// positions of bgButton_ and panel_ are multiplied by them.
-		float num = instance.ScreenWidthHalf / (Configs.baseScreenWidth_g * 0.5f);
-		float num2 = instance.ScreenHeightHalf / (Configs.baseScreenHeight_g * 0.5f);
+		float widthScale = instance.ScreenWidthHalf / (Configs.baseScreenWidth_g * 0.5f);
+		float heightScale = instance.ScreenHeightHalf / (Configs.baseScreenHeight_g * 0.5f);
 		HudRoot instance2 = ServiceLocator<HudRoot>.Instance;
 		this.bgButton_.SetSize(instance2.ScreenWidthHalf * 2f, instance2.ScreenHeightHalf * 2f);
 		this.bgButton_.CalcSize();
 		Vector3 localPosition = this.bgButton_.transform.localPosition;
-		this.bgButton_.transform.localPosition = new Vector3(localPosition.x * num, localPosition.y * num2, localPosition.z);
+		this.bgButton_.transform.localPosition = new Vector3(localPosition.x * widthScale, localPosition.y * heightScale, localPosition.z);
 		Vector3 localPosition2 = this.panel_.transform.localPosition;
 		this.panel_.SetSize(instance2.ScreenWidthHalf * 2f, instance2.ScreenHeightHalf * 2f);
 		this.panel_.CalcSize();
-		this.panel_.transform.localPosition = new Vector3(localPosition2.x * num, localPosition2.y * num2, localPosition2.z);
+		this.panel_.transform.localPosition = new Vector3(localPosition2.x * widthScale, localPosition2.y * heightScale, localPosition2.z);
 		HudUtil.setButtonDelegate(this.panel_, null, delegate
 			{
 				// The panel hides itself after a tap; the next setupStateAction call shows it
@@ -224,59 +224,59 @@ public class GlobalRaidResult : HudScenePrefab
 		this.rentalInfo_ = (RentalUserInfo)resultAccessor.Hashtable["RentalUserInfo"];
 		this.damageText_.Text = StringUtil.format(this.msgTA.getMessage("SystemMsg_RaidUserDamage"), new object[0]);
 		HashAccessor hashAccessor = resultAccessor.getHashAccessor("ranking");
-		int num3 = 0;
+		int ownRank = 0;
 		this.userDamage_.Text = StringUtil.ToSeparatorString(resultAccessor.getInt("high_damage"));
 		if (hashAccessor != null)
 		{
 			foreach (string key in hashAccessor.Keys)
 			{
-				HashAccessor hashAccessor2 = hashAccessor.getHashAccessor(key);
+				HashAccessor rankingEntry = hashAccessor.getHashAccessor(key);
 				// Only the entry whose viewer_id matches the own user id sets the rank. int.Parse
 				// throws if UserId is not numeric.
-				if (hashAccessor2 != null && hashAccessor2.getInt("viewer_id") == int.Parse(UserDataHolder.Own.UserId))
+				if (rankingEntry != null && rankingEntry.getInt("viewer_id") == int.Parse(UserDataHolder.Own.UserId))
 				{
-					num3 = hashAccessor2.getInt("rank");
+					ownRank = rankingEntry.getInt("rank");
 				}
 			}
 		}
 		// A rank of 0 means the own entry was not in the ranking, so no rank is shown.
-		if (num3 == 0)
+		if (ownRank == 0)
 		{
 			this.userRank_.Text = string.Empty;
 		}
 		else
 		{
-			this.userRank_.Text = StringUtil.LocalOrdinalNumString(num3, "SystemMsg_Rank", string.Empty);
+			this.userRank_.Text = StringUtil.LocalOrdinalNumString(ownRank, "SystemMsg_Rank", string.Empty);
 		}
-		HashAccessor hashAccessor3 = resultAccessor.getHashAccessor("profile");
-		if (hashAccessor3 != null)
+		HashAccessor profileHash = resultAccessor.getHashAccessor("profile");
+		if (profileHash != null)
 		{
-			int num4 = hashAccessor3.getInt("level");
+			int profileLevel = profileHash.getInt("level");
 			// Profile values only overwrite the status when positive; zero or a missing key keeps
 			// the current value.
-			if (0 < num4)
+			if (0 < profileLevel)
 			{
-				UserDataHolder.Own.Status.Level = num4;
+				UserDataHolder.Own.Status.Level = profileLevel;
 			}
-			int num5 = hashAccessor3.getInt("exp");
-			if (0 < num5)
+			int profileExp = profileHash.getInt("exp");
+			if (0 < profileExp)
 			{
-				UserDataHolder.Own.Status.Exp = num5;
+				UserDataHolder.Own.Status.Exp = profileExp;
 			}
-			int num6 = hashAccessor3.getInt("bp");
-			if (0 < num6)
+			int profileBattlePoint = profileHash.getInt("bp");
+			if (0 < profileBattlePoint)
 			{
-				UserDataHolder.Own.Status.BattlePoint.Value = num6;
+				UserDataHolder.Own.Status.BattlePoint.Value = profileBattlePoint;
 			}
 		}
 		// clear_at is read as an int and then widened.
-		long num7 = (long)resultAccessor.getInt("clear_at");
+		long clearAt = (long)resultAccessor.getInt("clear_at");
 		BossTableAccessor instance3 = Singleton<BossTableAccessor>.Instance;
 		instance3.addBossRow(this.bossMasterId);
 		long hpL = instance3.getHpL(this.bossMasterId);
-		long num8 = resultAccessor.getLong("total_damage");
+		long totalDamage = resultAccessor.getLong("total_damage");
 		// Total damage at or above the boss HP selects text1, anything lower selects text23.
-		if (num8 >= hpL)
+		if (totalDamage >= hpL)
 		{
 			this.resultText_.Text = this.msgTA.getMessage("SystemMsg_gRaid_TotalResult_text1");
 		}
@@ -284,7 +284,7 @@ public class GlobalRaidResult : HudScenePrefab
 		{
 			this.resultText_.Text = this.msgTA.getMessage("SystemMsg_gRaid_TotalResult_text23");
 		}
-		this.totalDamageNum_.Text = StringUtil.ToSeparatorString(num8);
+		this.totalDamageNum_.Text = StringUtil.ToSeparatorString(totalDamage);
 		this.totalDamageText_.Text = this.msgTA.getMessage("SystemMsg_RaidUserDamage");
 		// A separated number over 11 characters needs a wider background. "999,999,999" is exactly
 		// 11 characters and fits, while "1,000,000,000" does not, so the background grows to
@@ -303,11 +303,11 @@ public class GlobalRaidResult : HudScenePrefab
 		this.callRankings(hashAccessor);
 		if (resultAccessor.hasKey("reward"))
 		{
-			HashAccessor hashAccessor4 = resultAccessor.getHashAccessor("reward");
+			HashAccessor rewardHash = resultAccessor.getHashAccessor("reward");
 			// When the result code equals hasAlreadyRecivedRewards, the reveal runs through the
 			// skip path in stateDrop.
 			this.isSkipAnimation = (resultAccessor.getInt("result") == 26036);
-			this.dropItem_.create(hashAccessor4, 10f, this.dropItem_.gameObject);
+			this.dropItem_.create(rewardHash, 10f, this.dropItem_.gameObject);
 			this.cantGetMask_.gameObject.SetActive(false);
 		}
 		else
@@ -327,9 +327,9 @@ public class GlobalRaidResult : HudScenePrefab
 		this.joinText_.Text = StringUtil.ToSeparatorString(resultAccessor.getInt("user_count"));
 		TimeFormatter instance4 = Singleton<TimeFormatter>.Instance;
 		// A zero or missing clear_at leaves the date blank instead of showing the epoch.
-		if (num7 > 0L)
+		if (clearAt > 0L)
 		{
-			DateTime dateTimeByUnixTime = ClockTimer.getDateTimeByUnixTime(num7);
+			DateTime dateTimeByUnixTime = ClockTimer.getDateTimeByUnixTime(clearAt);
 			string text = instance4.formatDateTime_YMD_diagonal(dateTimeByUnixTime);
 			this.dateText_.Text = text;
 		}
@@ -421,8 +421,8 @@ public class GlobalRaidResult : HudScenePrefab
 	{
 		// Tapping your own row never opens the invite menu; other rows open it only when GuildView
 		// allows invites.
-		int num = int.Parse(UserDataHolder.Own.Status.UserId);
-		if (num != userId && GuildView.canInvite())
+		int ownUserId = int.Parse(UserDataHolder.Own.Status.UserId);
+		if (ownUserId != userId && GuildView.canInvite())
 		{
 			this.subMenu_.openMenu(targetObj, name, userId);
 		}
@@ -434,18 +434,18 @@ public class GlobalRaidResult : HudScenePrefab
 		{
 			return;
 		}
-		int num = 0;
-		int num2 = 0;
+		int rowY = 0;
+		int rowIndex = 0;
 		raidResultRank raidResultRank = null;
 		for (int i = 0; i < hashAccessor.Count; i++)
 		{
 			// Ranking entries are read by the keys "0" to Count-1 in that order.
-			HashAccessor hashAccessor2 = hashAccessor.getHashAccessor(i.ToString());
-			raidResultRank = raidResultRank.create(hashAccessor2, new Action<GameObject, string, int>(this.rankingItemCallback), true);
+			HashAccessor rankingEntry = hashAccessor.getHashAccessor(i.ToString());
+			raidResultRank = raidResultRank.create(rankingEntry, new Action<GameObject, string, int>(this.rankingItemCallback), true);
 			// Rows are 60 units apart: row 0 sits at y 0 and row 2 at y -120.
-			num = 60 * num2;
-			num2++;
-			raidResultRank.transform.localPosition = new Vector3(-8f, (float)(-(float)num), 10f);
+			rowY = 60 * rowIndex;
+			rowIndex++;
+			raidResultRank.transform.localPosition = new Vector3(-8f, (float)(-(float)rowY), 10f);
 			this.slider_.AddItem(raidResultRank.gameObject);
 			this.rankingItemList_.Add(raidResultRank.gameObject);
 		}
