@@ -206,24 +206,24 @@ public class BookController : MonoBehaviour
     /// </summary>
     private bool animManualUpdateFlipRtoL(Vector3 origPos, Vector3 curPos)
     {
-        float num = curPos.x - origPos.x;
-        num = Mathf.Min(num, 0f);
-        num = Mathf.Abs(num);
-        float num2 = num / this.inputButton_.width;
-        num2 = Mathf.Clamp01(num2);
-        this.bookAnimation_["resource_dl_1_anim"].normalizedTime = num2;
+        float dragX = curPos.x - origPos.x;
+        dragX = Mathf.Min(dragX, 0f);
+        dragX = Mathf.Abs(dragX);
+        float progress = dragX / this.inputButton_.width;
+        progress = Mathf.Clamp01(progress);
+        this.bookAnimation_["resource_dl_1_anim"].normalizedTime = progress;
         // True once the drag covers the full button width, meaning the page has fully turned.
-        return num2 >= 1f;
+        return progress >= 1f;
     }
 
     private bool animManualUpdateFlipLtoR(Vector3 origPos, Vector3 curPos)
     {
-        float num = curPos.x - origPos.x;
-        num = Mathf.Max(num, 0f);
-        float num2 = num / this.inputButton_.width;
-        num2 = Mathf.Clamp01(num2);
-        this.bookAnimation_["resource_dl_2_anim"].normalizedTime = num2;
-        return num2 >= 1f;
+        float dragX = curPos.x - origPos.x;
+        dragX = Mathf.Max(dragX, 0f);
+        float progress = dragX / this.inputButton_.width;
+        progress = Mathf.Clamp01(progress);
+        this.bookAnimation_["resource_dl_2_anim"].normalizedTime = progress;
+        return progress >= 1f;
     }
 
     private bool isPosRight(Vector3 devicePos)
@@ -239,16 +239,16 @@ public class BookController : MonoBehaviour
 
     private bool isFlickRtoL()
     {
-        float num = this.curPos_.x - this.origPos_.x;
-        float num2 = Mathf.Abs(num);
-        return num < 0f && num2 >= 30f && this.pressHoldTime_ <= 0.5f;
+        float deltaX = this.curPos_.x - this.origPos_.x;
+        float distance = Mathf.Abs(deltaX);
+        return deltaX < 0f && distance >= 30f && this.pressHoldTime_ <= 0.5f;
     }
 
     private bool isFlickLtoR()
     {
-        float num = this.curPos_.x - this.origPos_.x;
-        float num2 = Mathf.Abs(num);
-        return num > 0f && num2 >= 30f && this.pressHoldTime_ <= 0.5f;
+        float deltaX = this.curPos_.x - this.origPos_.x;
+        float distance = Mathf.Abs(deltaX);
+        return deltaX > 0f && distance >= 30f && this.pressHoldTime_ <= 0.5f;
     }
 
     private bool isFinishCurAnim()
@@ -260,11 +260,11 @@ public class BookController : MonoBehaviour
     {
         HudRoot instance = ServiceLocator<HudRoot>.Instance;
         // Scales device pixels to HUD units and moves the origin to the screen centre.
-        float num = instance.ScreenWidthHalf * 2f / (float)Screen.width;
-        float num2 = instance.ScreenHeightHalf * 2f / (float)Screen.height;
+        float scaleX = instance.ScreenWidthHalf * 2f / (float)Screen.width;
+        float scaleY = instance.ScreenHeightHalf * 2f / (float)Screen.height;
         Vector3 result = devicePos;
-        result.x = result.x * num - instance.ScreenWidthHalf;
-        result.y = result.y * num2 - instance.ScreenHeightHalf;
+        result.x = result.x * scaleX - instance.ScreenWidthHalf;
+        result.y = result.y * scaleY - instance.ScreenHeightHalf;
         return result;
     }
 
@@ -410,10 +410,10 @@ public class BookController : MonoBehaviour
 
     private void releaseEvent()
     {
-        bool flag = this.isPosRight(this.origPos_);
+        bool pressedRight = this.isPosRight(this.origPos_);
         // A turn commits on a flick in the page's direction, or when release is on the opposite
         // half from the press; otherwise the page rewinds.
-        if ((this.isFlickRtoL() && flag) || (this.isFlickLtoR() && !flag) || flag != this.isPosRight(this.curPos_))
+        if ((this.isFlickRtoL() && pressedRight) || (this.isFlickLtoR() && !pressedRight) || pressedRight != this.isPosRight(this.curPos_))
         {
             this.fsm_.transition(new FSMBase.State(this.stateWaitAnimFinish));
         }
@@ -427,17 +427,17 @@ public class BookController : MonoBehaviour
     {
         // Accumulates only while dragging; the flick test compares it with flickTime_g.
         this.pressHoldTime_ += Time.deltaTime;
-        bool flag = false;
+        bool pageTurned = false;
         if (this.isPosRight(this.origPos_))
         {
-            flag = this.animManualUpdateFlipRtoL(this.origPos_, this.curPos_);
+            pageTurned = this.animManualUpdateFlipRtoL(this.origPos_, this.curPos_);
         }
         else
         {
-            flag = this.animManualUpdateFlipLtoR(this.origPos_, this.curPos_);
+            pageTurned = this.animManualUpdateFlipLtoR(this.origPos_, this.curPos_);
         }
         // A full-width drag completes the turn at once, skipping the release check.
-        if (flag)
+        if (pageTurned)
         {
             if (this.onAnimFinish_ != null)
             {
