@@ -175,10 +175,10 @@ public class BattleHudCommandBase : MonoBehaviour
 			}
 			int continueCostGem = getContinueCostGem();
 			int maxContinue = getMaxContinue();
-			int num = Mathf.Max(maxContinue - continueCount_, 0);
-			bool flag = BattleHudContinueManager.Instance.isHaveLeewayGem(continueCostGem);
-			bool flag2 = num > 0;
-			return flag && flag2;
+			int continuesLeft = Mathf.Max(maxContinue - continueCount_, 0);
+			bool hasGemLeeway = BattleHudContinueManager.Instance.isHaveLeewayGem(continueCostGem);
+			bool hasContinuesLeft = continuesLeft > 0;
+			return hasGemLeeway && hasContinuesLeft;
 		}
 	}
 
@@ -279,23 +279,23 @@ public class BattleHudCommandBase : MonoBehaviour
 	private bool canSetupContinue()
 	{
 		int maxContinue = getMaxContinue();
-		int num = Mathf.Max(maxContinue - continueCount_, 0);
+		int continuesLeft = Mathf.Max(maxContinue - continueCount_, 0);
 		bool isTutorialMode = Singleton<InsertEventParameter>.Instance.isTutorialMode;
 		bool continueOption = UserDataHolder.Own.Setting.paymentOptions_.ContinueOption;
 		HudBattle.BattleType battleType = HudMain.Instance.Battle.getBattleType();
-		bool flag;
+		bool battleTypeAllows;
 		switch (battleType)
 		{
 		default:
-			flag = (battleType != HudBattle.BattleType.GuildPvp && battleType != HudBattle.BattleType.MiniRanking);
+			battleTypeAllows = (battleType != HudBattle.BattleType.GuildPvp && battleType != HudBattle.BattleType.MiniRanking);
 			break;
 		case HudBattle.BattleType.Pvp:
 		case HudBattle.BattleType.Mock:
-			flag = false;
+			battleTypeAllows = false;
 			break;
 		}
-		bool flag2 = flag;
-		return continueOption && !isTutorialMode && flag2 && 0 < num;
+		bool continueAllowed = battleTypeAllows;
+		return continueOption && !isTutorialMode && continueAllowed && 0 < continuesLeft;
 	}
 
 	/// <summary>
@@ -360,11 +360,11 @@ public class BattleHudCommandBase : MonoBehaviour
 		int continueCostGem = getContinueCostGem();
 		setTopText(continueCostGem.ToString());
 		int maxContinue = getMaxContinue();
-		int num = Mathf.Max(maxContinue - continueCount_, 0);
-		setBottomText(StringUtil.format("({0}/{1})", num, maxContinue));
-		bool flag = BattleHudContinueManager.Instance.isHaveLeewayGem(continueCostGem);
-		bool flag2 = num > 0;
-		if (flag && flag2)
+		int continuesLeft = Mathf.Max(maxContinue - continueCount_, 0);
+		setBottomText(StringUtil.format("({0}/{1})", continuesLeft, maxContinue));
+		bool hasGemLeeway = BattleHudContinueManager.Instance.isHaveLeewayGem(continueCostGem);
+		bool hasContinuesLeft = continuesLeft > 0;
+		if (hasGemLeeway && hasContinuesLeft)
 		{
 			topText_.Color = Color.white;
 			bottomText_.Color = Color.white;
@@ -599,9 +599,9 @@ public class BattleHudCommandBase : MonoBehaviour
 		Vector3 localPosition = topText_.transform.localPosition;
 		float width = topText_.GetWidth(text);
 		Vector2 imageSize = costIcon_.SpriteObject.GetComponent<PackedSprite>().ImageSize;
-		float num = imageSize.x * costIcon_.transform.localScale.x;
-		costIcon_.transform.localPosition = new Vector3((0f - width) / 2f + (0f - num) / 4f, localPosition.y, localPosition.z);
-		localPosition.x = num / 4f;
+		float iconWidth = imageSize.x * costIcon_.transform.localScale.x;
+		costIcon_.transform.localPosition = new Vector3((0f - width) / 2f + (0f - iconWidth) / 4f, localPosition.y, localPosition.z);
+		localPosition.x = iconWidth / 4f;
 		topText_.Text = text;
 		topText_.transform.localPosition = localPosition;
 	}
@@ -681,10 +681,10 @@ public class BattleHudCommandBase : MonoBehaviour
 		// one animation; replaying the current animation is avoided.
 		if (active && cursor_.animations.Length > 1)
 		{
-			int num = changeAnimation ? 1 : 0;
-			if (cursor_.CurAnimIndex != num)
+			int animIndex = changeAnimation ? 1 : 0;
+			if (cursor_.CurAnimIndex != animIndex)
 			{
-				cursor_.PlayAnim(num);
+				cursor_.PlayAnim(animIndex);
 			}
 		}
 	}
