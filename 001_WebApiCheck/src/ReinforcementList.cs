@@ -239,18 +239,18 @@ public class ReinforcementList : HudScenePrefab
 		{
 			KeyValuePair<int, PlayerInfo> keyValuePair = playerList_.ElementAt(i);
 			ReinforcementListItem reinforcementListItem = CreateAndSetupItem(component, keyValuePair);
-			ReinforcementListItem reinforcementListItem2 = null;
+			ReinforcementListItem secondItem = null;
 			listItems_.Add(reinforcementListItem);
 			if (i + 1 < count)
 			{
 				keyValuePair = playerList_.ElementAt(i + 1);
-				reinforcementListItem2 = CreateAndSetupItem(component, keyValuePair);
-				listItems_.Add(reinforcementListItem2);
+				secondItem = CreateAndSetupItem(component, keyValuePair);
+				listItems_.Add(secondItem);
 			}
 			GameObject original = SceneResources.load<GameObject>("globalAssets.unity3d", "reinforcePair");
-			reinforcePair component2 = UnityEngine.Object.Instantiate(original).GetComponent<reinforcePair>();
-			component2.Setup(reinforcementListItem, reinforcementListItem2);
-			rentalList_.AddItem(component2.gameObject);
+			reinforcePair itemPair = UnityEngine.Object.Instantiate(original).GetComponent<reinforcePair>();
+			itemPair.Setup(reinforcementListItem, secondItem);
+			rentalList_.AddItem(itemPair.gameObject);
 		}
 		slider_.setup(rentalList_);
 	}
@@ -286,10 +286,10 @@ public class ReinforcementList : HudScenePrefab
 		selectItem_.SelectItem(select: true);
 		// Selecting the placed item offers Remove instead of Decide, and costs nothing; an active
 		// auto-renewal also makes rental free.
-		bool flag = settingItem_ == selectItem_;
-		removeBtn_.gameObject.SetActive(flag);
-		decideButton_.gameObject.SetActive(!flag);
-		if (flag || autoSetActive_)
+		bool placedItemSelected = settingItem_ == selectItem_;
+		removeBtn_.gameObject.SetActive(placedItemSelected);
+		decideButton_.gameObject.SetActive(!placedItemSelected);
+		if (placedItemSelected || autoSetActive_)
 		{
 			rentalCost_ = 0;
 		}
@@ -372,8 +372,8 @@ public class ReinforcementList : HudScenePrefab
 					int count = hashAccessor.Count;
 					for (int i = 0; i < count; i++)
 					{
-						HashAccessor hashAccessor2 = hashAccessor[i.ToString()];
-						int @int = hashAccessor2.getInt("user_id");
+						HashAccessor memberHash = hashAccessor[i.ToString()];
+						int @int = memberHash.getInt("user_id");
 						// The player's own entry is skipped; its absence means the player is no
 						// longer in the guild.
 						if (@int == int.Parse(UserDataHolder.Own.Status.UserId))
@@ -381,11 +381,11 @@ public class ReinforcementList : HudScenePrefab
 							containsOwn_ = true;
 							continue;
 						}
-						int int2 = hashAccessor2.getInt("authority");
+						int authority = memberHash.getInt("authority");
 						// Members with authority 9 are never offered as candidates.
-						if (int2 != 9)
+						if (authority != 9)
 						{
-							PlayerInfo playerInfo = new PlayerInfo(@int.ToString(), status.GuildName, status.GuildFlagId, int2, hashAccessor2);
+							PlayerInfo playerInfo = new PlayerInfo(@int.ToString(), status.GuildName, status.GuildFlagId, authority, memberHash);
 							if (playerInfo.RentalMonster != null)
 							{
 								playerInfo.RentalMonster.Id = @int;
@@ -456,7 +456,7 @@ public class ReinforcementList : HudScenePrefab
 		{
 			return;
 		}
-		int num = -1;
+		int defenseUserId = -1;
 		Hashtable hashtable = (Hashtable)result;
 		HashAccessor hashAccessor = new HashAccessor(hashtable);
 		if (!hashAccessor.hasKey(defenseMonsterKey))
@@ -464,23 +464,23 @@ public class ReinforcementList : HudScenePrefab
 			return;
 		}
 		hashAccessor = hashAccessor[defenseMonsterKey];
-		num = hashAccessor.getInt("user_id");
-		if (num < 0)
+		defenseUserId = hashAccessor.getInt("user_id");
+		if (defenseUserId < 0)
 		{
 			return;
 		}
 		funcs_[type_].defenceMonster_.loadByHash(hashAccessor);
 		remainUnit_ = funcs_[type_].defenceMonster_.RemainUnitCount;
-		HashAccessor hashAccessor2 = hashAccessor["monster_data"];
-		remainStatus_ = new summonMonsterStatus(hashAccessor2.Hashtable);
-		if (playerList_.ContainsKey(num))
+		HashAccessor monsterDataHash = hashAccessor["monster_data"];
+		remainStatus_ = new summonMonsterStatus(monsterDataHash.Hashtable);
+		if (playerList_.ContainsKey(defenseUserId))
 		{
-			settingUserId_ = num;
+			settingUserId_ = defenseUserId;
 			return;
 		}
 		outOfMemberSelect_ = true;
 		HashAccessor ha = hashAccessor["profile"];
-		PlayerInfo playerInfo = new PlayerInfo(ha, hashAccessor2);
+		PlayerInfo playerInfo = new PlayerInfo(ha, monsterDataHash);
 		settingUserId_ = int.Parse(playerInfo.UserId);
 		playerList_.Add(settingUserId_, playerInfo);
 	}
@@ -491,7 +491,7 @@ public class ReinforcementList : HudScenePrefab
 		{
 			return;
 		}
-		int num = -1;
+		int defenseUserId = -1;
 		Hashtable hashtable = (Hashtable)result;
 		HashAccessor hashAccessor = new HashAccessor(hashtable);
 		if (!hashAccessor.hasKey(defenseMonsterKey))
@@ -499,11 +499,11 @@ public class ReinforcementList : HudScenePrefab
 			return;
 		}
 		hashAccessor = hashAccessor[defenseMonsterKey];
-		num = hashAccessor.getInt("user_id");
+		defenseUserId = hashAccessor.getInt("user_id");
 		// A monster already placed as the other reinforcement type cannot be chosen here too.
-		if (num >= 0 && playerList_.ContainsKey(num))
+		if (defenseUserId >= 0 && playerList_.ContainsKey(defenseUserId))
 		{
-			playerList_.Remove(num);
+			playerList_.Remove(defenseUserId);
 		}
 	}
 
@@ -710,11 +710,11 @@ public class ReinforcementList : HudScenePrefab
 				HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
 				if (hashAccessor.hasKey("resources"))
 				{
-					HashAccessor hashAccessor2 = hashAccessor["resources"];
-					foreach (string key in hashAccessor2.Keys)
+					HashAccessor resourcesHash = hashAccessor["resources"];
+					foreach (string key in resourcesHash.Keys)
 					{
-						UserStatus.Wallet wallet2 = UserDataHolder.Own.Status.getWallet(DataModel.MoneyType.getByName(key));
-						wallet2.Value = hashAccessor2.getInt(key);
+						UserStatus.Wallet resourceWallet = UserDataHolder.Own.Status.getWallet(DataModel.MoneyType.getByName(key));
+						resourceWallet.Value = resourcesHash.getInt(key);
 					}
 				}
 				if (hashAccessor.hasKey("func"))
@@ -753,11 +753,11 @@ public class ReinforcementList : HudScenePrefab
 	{
 		if (result)
 		{
-			bool flag = false;
+			bool needsRebuild = false;
 			if (outOfMemberSelect_)
 			{
 				outOfMemberSelect_ = false;
-				flag = true;
+				needsRebuild = true;
 			}
 			else if (settingItem_ != null)
 			{
@@ -776,7 +776,7 @@ public class ReinforcementList : HudScenePrefab
 					// the list has to be rebuilt.
 					if (settingItem_.Info.RentalMonster == null)
 					{
-						flag = true;
+						needsRebuild = true;
 					}
 					else
 					{
@@ -793,7 +793,7 @@ public class ReinforcementList : HudScenePrefab
 				{
 					if (settingItem_.Info.RentalMonster == null)
 					{
-						flag = true;
+						needsRebuild = true;
 					}
 					else
 					{
@@ -811,7 +811,7 @@ public class ReinforcementList : HudScenePrefab
 			{
 				funcs_[type_].defenceMonster_.loadByHash(monsterHash);
 			}
-			if (flag)
+			if (needsRebuild)
 			{
 				freeList();
 				StartCoroutine(setup());
@@ -893,14 +893,14 @@ public class ReinforcementList : HudScenePrefab
 	{
 		if (ha.hasKey("result"))
 		{
-			int num = ha.getInt("result");
-			if (num == 0)
+			int resultCode = ha.getInt("result");
+			if (resultCode == 0)
 			{
 				endAction(obj: true);
 			}
 			else
 			{
-				errorWindow(num, endAction);
+				errorWindow(resultCode, endAction);
 			}
 		}
 		else
