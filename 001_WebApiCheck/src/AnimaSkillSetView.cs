@@ -255,11 +255,11 @@ public class AnimaSkillSetView : MonoBehaviour
 				change(item.Index);
 				if (setChangeSkillSet_ != null)
 				{
-					int num = viewData_.getSkillSetId();
-					if (num != item.Index)
+					int previousSetId = viewData_.getSkillSetId();
+					if (previousSetId != item.Index)
 					{
 						setChangeSkillSet_();
-						updateAllFocusActiveOff(num);
+						updateAllFocusActiveOff(previousSetId);
 					}
 				}
 				viewData_.SetLastViewSkillSetId(item.Index);
@@ -292,41 +292,41 @@ public class AnimaSkillSetView : MonoBehaviour
 
 	private void changeSkillSet(TurningSkillSet changeSkillSet)
 	{
-		int num = viewData_.getSkillSetId();
-		int num2;
+		int currentSetId = viewData_.getSkillSetId();
+		int newSetId;
 		switch (changeSkillSet)
 		{
 			// Wraps at both ends. With 5 sets, Next from 4 gives 0 and Prev from 0 gives 4.
 			case TurningSkillSet.Next:
-				num2 = num + 1;
-				if (num2 >= skillSetCnt)
+				newSetId = currentSetId + 1;
+				if (newSetId >= skillSetCnt)
 				{
-					num2 = 0;
+					newSetId = 0;
 				}
 				break;
 			case TurningSkillSet.Prev:
-				num2 = num - 1;
-				if (num - 1 < 0)
+				newSetId = currentSetId - 1;
+				if (currentSetId - 1 < 0)
 				{
-					num2 = skillSetCnt - 1;
+					newSetId = skillSetCnt - 1;
 				}
 				break;
 			default:
-				num2 = 0;
+				newSetId = 0;
 				break;
 		}
-		change(num2);
+		change(newSetId);
 		if (setChangeSkillSet_ != null)
 		{
 			setChangeSkillSet_();
-			if (num != num2)
+			if (currentSetId != newSetId)
 			{
-				updateAllFocusActiveOff(num);
+				updateAllFocusActiveOff(currentSetId);
 			}
 		}
 		// A zero-time jump, so the list lands on the new set without animating through the others.
-		skillScrollList_.ScrollToItem(num2, 0f);
-		viewData_.SetLastViewSkillSetId(num2);
+		skillScrollList_.ScrollToItem(newSetId, 0f);
+		viewData_.SetLastViewSkillSetId(newSetId);
 	}
 
 	private void createSkillSetIcons()
@@ -367,15 +367,15 @@ public class AnimaSkillSetView : MonoBehaviour
 		// The slot count per set depends on the anima, while the eachSkillMax field holds the
 		// largest count.
 		int eachSkillMax = DeckDataWithAnima.GetEachSkillMax(viewData_.GetAnimaId());
-		bool flag = true;
+		bool slotCountsMatch = true;
 		for (int i = 0; i < skillSetCnt; i++)
 		{
 			// The list is rebuilt only when some slot is not already showing this slot count.
 			// Otherwise only the button data is refreshed.
-			flag &= skillSetSlots_[i].IsEqualViewSlotCnt(eachSkillMax);
+			slotCountsMatch &= skillSetSlots_[i].IsEqualViewSlotCnt(eachSkillMax);
 			skillSetSlots_[i].SetupDataInHeroSkillBtn(aSkillDataFrameList_, eachSkillMax, viewData_.AnimaData.skillSetDatas[i]);
 		}
-		if (!flag)
+		if (!slotCountsMatch)
 		{
 			// The kind labels are shown only when the anima uses fewer slots than the maximum.
 			setSkillKindLabel(eachSkillMax != this.eachSkillMax);
