@@ -397,25 +397,25 @@ namespace PoliticMapEditModules {
 					}
 				}
 				if(labors_ != null){
-					// The flag reports what is still visible. It is 2 when nothing before the
+					// visibleGroup reports what is still visible. It is 2 when nothing before the
 					// result is visible, 1 when only the base (index 0) is, and 0 when any source
 					// creature is. The result creature is hidden at this point, so it never
-					// affects the flag.
-					int flag = 2;
+					// affects visibleGroup.
+					int visibleGroup = 2;
 					for(int i = 0; i < labors_.Count; i++){
 						if(labors_[i].IsRender){
 							if(i == 0){
-								flag = 1;
+								visibleGroup = 1;
 							}else{
-								flag = 0;
+								visibleGroup = 0;
 							}		
 						}
 					}
-					if(flag == 0) break;
+					if(visibleGroup == 0) break;
 					// Once only the base remains, the hero's current loop count is stored. It is
 					// taken only once, because motionLoopCount_ stays negative only until this
 					// assignment.
-					if(flag == 1 && motionLoopCount_ < 0){
+					if(visibleGroup == 1 && motionLoopCount_ < 0){
 						motionLoopCount_ = hero_.AnimationController.loopTimes;
 						allMonsterin_ = true;
 						break;
@@ -425,7 +425,7 @@ namespace PoliticMapEditModules {
 					}
 					// Every creature has now vanished into the maker, so the shadow that followed
 					// the base is hidden before the spell state starts.
-					if(flag == 2){
+					if(visibleGroup == 2){
 						platformOverShadowModel_.IsRender = false;
 						allMonsterin_ = false;
 						fsm_.transition(new FSMBase.State(heroMagic));
@@ -465,13 +465,13 @@ namespace PoliticMapEditModules {
 				// Evolution sends only the base in. Sources are counted too, but the loop stops
 				// before the result index so that the hidden result creature cannot block the
 				// transition.
-				bool flag = true;
+				bool allHidden = true;
 				if(labors_ != null){
 					for(int i = 0; i < resultMonsterIndex_; i++){
-						if(labors_[i].IsRender)flag =false;
+						if(labors_[i].IsRender)allHidden =false;
 					}
 				}
-				if(!flag){
+				if(!allHidden){
 					if(!labors_[0].IsEmptyState){
 						platformOverShadowModel_.Position = labors_[0].Model.ShadowPosition + PoliticUtil.getRenderPriorityUpper(500);
 					}
@@ -741,8 +741,8 @@ namespace PoliticMapEditModules {
 				// This centers the row of items on the midpoint between the hands. Three items get
 				// offsets -1, 0 and 1, and two get -0.5 and 0.5, each multiplied by itemSize_g
 				// (94).
-				float num = (itemIds.Count - 1) / -2.0f + i;
-				item.transform.position = nextPos + Vector3.left * (itemSize_g * num);
+				float slotOffset = (itemIds.Count - 1) / -2.0f + i;
+				item.transform.position = nextPos + Vector3.left * (itemSize_g * slotOffset);
 				item.transform.parent = itemRoot_.transform;
 				item.gameObject.layer = LayerMask.NameToLayer("DropedRayer");
 			}
