@@ -124,29 +124,29 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 		DefinesTableAccessor instance2 = Singleton<DefinesTableAccessor>.Instance;
 		int valueInt = instance2.getValueInt("miniRankingNeedCrown");
-		string text = string.Empty;
-		string text2 = string.Empty;
+		string detailMessageKey = string.Empty;
+		string endAtMessageKey = string.Empty;
 		if (commonData.Champion.IsNonSurviveInChampionsLeague())
 		{
-			text = "SystemMsg_MiniRanking_Q_CanNotEntry";
-			text2 = "SystemMsg_MiniRanking_Q_CanNotEntry_Desc";
+			detailMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry";
+			endAtMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry_Desc";
 		}
 		else if (UserDataHolder.Own.Status.BattleScore < valueInt)
 		{
-			text = "SystemMsg_MiniRanking_Q_CanNotEntry";
-			text2 = "SystemMsg_MiniRanking_Q_CanNotEntry_Desc";
+			detailMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry";
+			endAtMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry_Desc";
 		}
 		else
 		{
 			switch (commonData.State)
 			{
 			case LeagueBattleCommonData.HoldState.NoOpen:
-				text = "SystemMsg_MiniRanking_Q_NoOpen";
-				text2 = "SystemMsg_MiniRanking_Q_NoOpen_Desc";
+				detailMessageKey = "SystemMsg_MiniRanking_Q_NoOpen";
+				endAtMessageKey = "SystemMsg_MiniRanking_Q_NoOpen_Desc";
 				break;
 			case LeagueBattleCommonData.HoldState.ResultTotaling:
-				text = "SystemMsg_MiniRanking_Q_ResultTotaling";
-				text2 = "SystemMsg_MiniRanking_Q_ResultTotaling_Desc";
+				detailMessageKey = "SystemMsg_MiniRanking_Q_ResultTotaling";
+				endAtMessageKey = "SystemMsg_MiniRanking_Q_ResultTotaling_Desc";
 				break;
 			// These states leave both keys empty, so getMessage is called with an empty key; the
 			// texts depend on what the table returns for it.
@@ -155,13 +155,13 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 			case LeagueBattleCommonData.HoldState.Matching:
 				break;
 			default:
-				text = "SystemMsg_MiniRanking_Q_NoEntry";
-				text2 = "SystemMsg_MiniRanking_Q_NoEntry_Desc";
+				detailMessageKey = "SystemMsg_MiniRanking_Q_NoEntry";
+				endAtMessageKey = "SystemMsg_MiniRanking_Q_NoEntry_Desc";
 				break;
 			}
 		}
-		setDetailText(instance.getMessage(text));
-		endAtText_.Text = instance.getMessage(text2);
+		setDetailText(instance.getMessage(detailMessageKey));
+		endAtText_.Text = instance.getMessage(endAtMessageKey);
 		toMiniRankingButton_.Text = instance.getMessage("SystemMsg_MiniRanking_Q_Check");
 		// The no-entry view never shows the story panel, only the default background.
 		setupDefaultBg(data, commonData);
@@ -215,9 +215,9 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 		detailText_.Text = msg;
 		// Renderer bounds are read right after the text is set, so the width reflects the new
 		// message.
-		float num = detailText_.GetComponent<Renderer>().bounds.size.x + 40f;
-		float num2 = Mathf.Max(num, toMiniRankingButton_.width);
-		detailBgPanel_.SetSize(num2, detailBgPanel_.height);
+		float paddedTextWidth = detailText_.GetComponent<Renderer>().bounds.size.x + 40f;
+		float bgWidth = Mathf.Max(paddedTextWidth, toMiniRankingButton_.width);
+		detailBgPanel_.SetSize(bgWidth, detailBgPanel_.height);
 	}
 
 	public void setToMiniRankingCallback(Action callback)
@@ -238,16 +238,16 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 	{
 		storyPanel_.gameObject.SetActive(false);
 		defaultBgPanel_.gameObject.SetActive(true);
-		int num = 0;
+		int animIndex = 0;
 		if (!commonData.Champion.IsHeld())
 		{
-			num = (int)data.Type;
+			animIndex = (int)data.Type;
 		}
 		else
 		{
-			num = 2;
+			animIndex = 2;
 		}
-		defaultBgPanel_.GetComponent<PackedSprite>().PlayAnim(num);
+		defaultBgPanel_.GetComponent<PackedSprite>().PlayAnim(animIndex);
 	}
 
 	/// <summary>
