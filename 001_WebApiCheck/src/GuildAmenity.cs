@@ -31,37 +31,37 @@ public class GuildAmenity : MonoBehaviour
 		if (null == this.statusPanel_)
 		{
 			GameObject gameObject = SceneResources.load<GameObject>("guildStatusPanel");
-			GameObject gameObject2 = UnityEngine.Object.Instantiate<GameObject>(gameObject);
-			gameObject2.transform.parent = this.statusPanelRoot_;
-			gameObject2.transform.localPosition = Vector3.zero;
-			this.statusPanel_ = gameObject2.GetComponent<GuildStatusPanel>();
+			GameObject statusPanelObject = UnityEngine.Object.Instantiate<GameObject>(gameObject);
+			statusPanelObject.transform.parent = this.statusPanelRoot_;
+			statusPanelObject.transform.localPosition = Vector3.zero;
+			this.statusPanel_ = statusPanelObject.GetComponent<GuildStatusPanel>();
 		}
 		this.statusPanel_.setup(dataHolder.Info);
 		// Each entry holds one value per guild level, index 0 being level 1.
 		Dictionary<string, List<int>> amenityDict = this.getAmenityDict();
 		GameObject original = SceneResources.load<GameObject>("guildAmenityObject");
 		int level = dataHolder.Info.Level;
-		int num = 0;
+		int amenityIndex = 0;
 		foreach (string text in amenityDict.Keys)
 		{
 			List<int> list = amenityDict[text];
 			// Level must be at least 1 and no higher than the level table's row count.
-			int num2 = list[level - 1];
-			int num3 = list[list.Count - 1];
+			int currentValue = list[level - 1];
+			int maxValue = list[list.Count - 1];
 			// Assumes amenityTexts_ has at least one slot per perk, in sort order.
-			GuildAmenity.AmenityText amenityText = this.amenityTexts_[num];
-			this.setAmenityText(amenityText, text, num2, num2 == num3);
-			GameObject gameObject3 = UnityEngine.Object.Instantiate<GameObject>(original);
-			GuildAmenityObject component = gameObject3.GetComponent<GuildAmenityObject>();
+			GuildAmenity.AmenityText amenityText = this.amenityTexts_[amenityIndex];
+			this.setAmenityText(amenityText, text, currentValue, currentValue == maxValue);
+			GameObject amenityObject = UnityEngine.Object.Instantiate<GameObject>(original);
+			GuildAmenityObject component = amenityObject.GetComponent<GuildAmenityObject>();
 			// True only when the perk's value changes at exactly the next level.
-			bool flag = component.setup(text, list, level);
-			UIListItemContainer component2 = gameObject3.GetComponent<UIListItemContainer>();
-			this.allAmenityObjectList_.Add(component2);
-			if (flag)
+			bool changesAtNextLevel = component.setup(text, list, level);
+			UIListItemContainer listItem = amenityObject.GetComponent<UIListItemContainer>();
+			this.allAmenityObjectList_.Add(listItem);
+			if (changesAtNextLevel)
 			{
-				this.nextAmenityObjectList_.Add(component2);
+				this.nextAmenityObjectList_.Add(listItem);
 			}
-			num++;
+			amenityIndex++;
 		}
 		HudUtil.setButtonDelegate(this.allListActivateButton_, "nt_sys_000", delegate()
 		{
@@ -82,8 +82,8 @@ public class GuildAmenity : MonoBehaviour
 	{
 		Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>();
 		Guild_amenityTableAccessor amenityTa = Singleton<Guild_amenityTableAccessor>.Instance;
-		List<string> list = new List<string>(amenityTa.Keys);
-		list.Sort(delegate(string x, string y)
+		List<string> sortedAmenityIds = new List<string>(amenityTa.Keys);
+		sortedAmenityIds.Sort(delegate(string x, string y)
 		{
 			int sortId = (int)amenityTa.getSortId(x);
 			int sortId2 = (int)amenityTa.getSortId(y);
@@ -92,18 +92,18 @@ public class GuildAmenity : MonoBehaviour
 		Guild_levelupTableAccessor instance = Singleton<Guild_levelupTableAccessor>.Instance;
 		for (int i = 0; i < instance.Count; i++)
 		{
-			int num = i + 1;
-			ParameterTable.Map map = instance.get(num.ToString());
-			for (int j = 0; j < list.Count; j++)
+			int levelNumber = i + 1;
+			ParameterTable.Map map = instance.get(levelNumber.ToString());
+			for (int j = 0; j < sortedAmenityIds.Count; j++)
 			{
-				string text = list[j];
-				int num2 = (int)((double)map[text]);
+				string text = sortedAmenityIds[j];
+				int levelValue = (int)((double)map[text]);
 				if (!dictionary.ContainsKey(text))
 				{
 					dictionary.Add(text, new List<int>());
 				}
-				List<int> list2 = dictionary[text];
-				list2.Add(num2);
+				List<int> valuesByLevel = dictionary[text];
+				valuesByLevel.Add(levelValue);
 			}
 		}
 		return dictionary;
