@@ -50,12 +50,12 @@ public class PoliticBuildingGhostCursor : MonoBehaviour
 		building_ = bld;
 		PoliticMap instance = PoliticMap.Instance;
 		Rect gridRect = bld.GridRect;
-		// Allocation order must match ghostPoses_g indices, because relayout reads Actives[num] by
+		// Allocation order must match ghostPoses_g indices, because relayout reads Actives[ghostIndex] by
 		// the same index.
-		for (int num = ghostPoses_g.Length - 1; 0 <= num; num--)
+		for (int ghostIndex = ghostPoses_g.Length - 1; 0 <= ghostIndex; ghostIndex--)
 		{
 			Rect value = gridRect;
-			Vector2 vector = ghostPoses_g[num];
+			Vector2 vector = ghostPoses_g[ghostIndex];
 			value.x += vector.x;
 			value.y += vector.y;
 			LannoriaModel item = lannoriaModelPool_.alloc();
@@ -98,14 +98,14 @@ public class PoliticBuildingGhostCursor : MonoBehaviour
 		gridRect_ = rect;
 		PoliticMap instance = PoliticMap.Instance;
 		PoliticBuildingGrid mainGrid = instance.Field.MainGrid;
-		for (int num = ghostPoses_g.Length - 1; 0 <= num; num--)
+		for (int ghostIndex = ghostPoses_g.Length - 1; 0 <= ghostIndex; ghostIndex--)
 		{
 			Rect p_rect = rect;
-			Vector2 vector = ghostPoses_g[num];
+			Vector2 vector = ghostPoses_g[ghostIndex];
 			p_rect.x += vector.x;
 			p_rect.y += vector.y;
 			Rect gridToWorldRectXZ = mainGrid.getGridToWorldRectXZ(p_rect);
-			LannoriaModel lannoriaModel = lannoriaModelPool_.Actives[num];
+			LannoriaModel lannoriaModel = lannoriaModelPool_.Actives[ghostIndex];
 			lannoriaModel.Position = PoliticUtil.vectorXZ_to_XYZ(gridToWorldRectXZ.center);
 			// Ghosts are drawn only where the offset rect is free and inside the town area.
 			lannoriaModel.IsRender = mainGrid.isEmpty(p_rect);
@@ -120,15 +120,15 @@ public class PoliticBuildingGhostCursor : MonoBehaviour
 		{
 			return;
 		}
-		float num = 0.5f;
+		float halfCycleSeconds = 0.5f;
 		Color32 color = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, (byte)175);
-		Color32 color2 = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, (byte)64);
+		Color32 fadedColor = new Color32(byte.MaxValue, byte.MaxValue, byte.MaxValue, (byte)64);
 		// Alpha ping-pongs between 175 and 64 over a 0.5-second half cycle.
-		Color32 color3 = Color32.Lerp(color, color2, Mathf.PingPong(Time.fixedTime, num) / num);
-		for (int num2 = actives.Count - 1; 0 <= num2; num2--)
+		Color32 ghostColor = Color32.Lerp(color, fadedColor, Mathf.PingPong(Time.fixedTime, halfCycleSeconds) / halfCycleSeconds);
+		for (int modelIndex = actives.Count - 1; 0 <= modelIndex; modelIndex--)
 		{
-			LannoriaModel lannoriaModel = actives[num2];
-			lannoriaModel.Color = color3;
+			LannoriaModel lannoriaModel = actives[modelIndex];
+			lannoriaModel.Color = ghostColor;
 		}
 	}
 
@@ -143,10 +143,10 @@ public class PoliticBuildingGhostCursor : MonoBehaviour
 			return false;
 		}
 		Rect gridRect = politicBuilding.GridRect;
-		for (int num = ghostPoses_g.Length - 1; 0 <= num; num--)
+		for (int ghostIndex = ghostPoses_g.Length - 1; 0 <= ghostIndex; ghostIndex--)
 		{
 			Rect value = gridRect;
-			Vector2 vector = ghostPoses_g[num];
+			Vector2 vector = ghostPoses_g[ghostIndex];
 			value.x += vector.x;
 			value.y += vector.y;
 			if (value.Contains(gridPos))
