@@ -680,8 +680,8 @@ public class BattleCoopLobbyHud : MonoBehaviour
 					// The owner's lobby is closed and destroyed whatever the delete result is.
 					webApiClient.coopQuestDeleteRoom(roomData.roomID, delegate(object deleteRoomResult)
 					{
-						HashAccessor hashAccessor3 = new HashAccessor((Hashtable)deleteRoomResult);
-						int resultCode = hashAccessor3.getInt("result");
+						HashAccessor deleteRoomHash = new HashAccessor((Hashtable)deleteRoomResult);
+						int resultCode = deleteRoomHash.getInt("result");
 						if (resultCode == 0)
 						{
 							endCallBack();
@@ -1588,10 +1588,10 @@ public class BattleCoopLobbyHud : MonoBehaviour
 	/// </summary>
 	private void photoRoomReadyEvent(int frame, int in_userID, string in_msg, ref byte[] localBinaryg)
 	{
-		bool flag = userIdListFromPhotonIsReady.ContainsKey(in_userID);
+		bool alreadyBuffered = userIdListFromPhotonIsReady.ContainsKey(in_userID);
 		if (in_msg == "coopReady")
 		{
-			if (flag)
+			if (alreadyBuffered)
 			{
 				userIdListFromPhotonIsReady[in_userID] = true;
 			}
@@ -1606,7 +1606,7 @@ public class BattleCoopLobbyHud : MonoBehaviour
 		}
 		else if (in_msg == "coopNotReady")
 		{
-			if (flag)
+			if (alreadyBuffered)
 			{
 				userIdListFromPhotonIsReady[in_userID] = false;
 			}
@@ -1956,22 +1956,22 @@ public class BattleCoopLobbyHud : MonoBehaviour
 					UIManager.instance.LockInput();
 					ServiceLocator<RpcQueue>.Instance.sequential(delegate(object sender2)
 					{
-						WebApiClient webApiClient2 = (WebApiClient)sender2;
-						webApiClient2.coopQuestAreaStageList(roomData.areaID, delegate(object stgListRes)
+						WebApiClient stageListClient = (WebApiClient)sender2;
+						stageListClient.coopQuestAreaStageList(roomData.areaID, delegate(object stgListRes)
 						{
 							UIManager.instance.UnlockInput();
-							HashAccessor hashAccessor2 = new HashAccessor((Hashtable)stgListRes);
-							Hashtable hash = hashAccessor2.getHash("stages");
+							HashAccessor stageListHash = new HashAccessor((Hashtable)stgListRes);
+							Hashtable hash = stageListHash.getHash("stages");
 							if (hash.ContainsKey(roomData.stageID))
 							{
-								HashAccessor hashAccessor3 = new HashAccessor(hash);
+								HashAccessor stagesHash = new HashAccessor(hash);
 								for (int i = 0; i < medalList_.Count; i++)
 								{
 									// Medals are shown up to the best star count, and 3 stars mark
 									// the reward as already cleared.
-									medalList_[i].SetActive(i < hashAccessor3[roomData.stageID].getInt("max_star"));
+									medalList_[i].SetActive(i < stagesHash[roomData.stageID].getInt("max_star"));
 								}
-								if (3 <= hashAccessor3[roomData.stageID].getInt("max_star"))
+								if (3 <= stagesHash[roomData.stageID].getInt("max_star"))
 								{
 									rewardIconGrayout();
 								}
