@@ -64,15 +64,15 @@ public class SummonMonsterEffFont : MonoBehaviour
 
 	/// <summary>
 	/// Shows only two digits. For example, 47 plays 4 on numbers_[1] and 7 on numbers_[0]; values
-	/// of 100 or more show num/10 through frame index num2, and negative values are not handled.
+	/// of 100 or more show num/10 through frame index tensDigit, and negative values are not handled.
 	/// </summary>
 	public void setNumber ( int num )
 	{
-		int num1 = num%10;
-		int num2 = (int)( num/10 );
+		int onesDigit = num%10;
+		int tensDigit = (int)( num/10 );
 		
 		// 10^1の位が0なら空目にする
-		if( num2 == 0 )
+		if( tensDigit == 0 )
 		{
 			numbers_[2].gameObject.SetActive( false );
 			// Frame 10 is used for the tens digit when the value is below 10, together with hiding
@@ -80,11 +80,11 @@ public class SummonMonsterEffFont : MonoBehaviour
 			numbers_[1].PlayAnim( 0, 10 );
 		}else{
 			numbers_[2].gameObject.SetActive( true );
-			numbers_[1].PlayAnim( 0, num2 );
+			numbers_[1].PlayAnim( 0, tensDigit );
 		}
 		
 		// 10^0の位は必ず表示する
-		numbers_[0].PlayAnim( 0, num1 );
+		numbers_[0].PlayAnim( 0, onesDigit );
 		
 	}
 	
