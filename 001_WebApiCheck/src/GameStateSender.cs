@@ -58,13 +58,13 @@ public class GameStateSender
 		{
 			// Ids are stored as double to match MiniJSON's number type, so they are cast back
 			// through double here.
-			long num = (long)((double)battleHash_["battleUniqueId"]);
-			if (num == battleUniqueId)
+			long storedBattleId = (long)((double)battleHash_["battleUniqueId"]);
+			if (storedBattleId == battleUniqueId)
 			{
-				int num2 = 0;
+				int continueCount = 0;
 				if (battleHash_.Contains("continueCount"))
 				{
-					num2 = (int)battleHash_["continueCount"];
+					continueCount = (int)battleHash_["continueCount"];
 				}
 				Hashtable value = new Hashtable
 				{
@@ -85,8 +85,8 @@ public class GameStateSender
 						parameter["deck_id"]
 					}
 				};
-				battleHash_[GameStateSender.getBattleHashContinueKey(num2)] = value;
-				battleHash_["continueCount"] = ++num2;
+				battleHash_[GameStateSender.getBattleHashContinueKey(continueCount)] = value;
+				battleHash_["continueCount"] = ++continueCount;
 			}
 			else
 			{
