@@ -79,12 +79,12 @@ public class PoliticQuestEventSettings
             // キー整形
             string playerPrefsKey = key + dataFileName_;
 
-            bool flag = PlayerPrefs.GetInt(playerPrefsKey, 0) != 0;
+            bool isComplete = PlayerPrefs.GetInt(playerPrefsKey, 0) != 0;
             // 追加
-            complateFlags_.Add(playerPrefsKey, flag);
+            complateFlags_.Add(playerPrefsKey, isComplete);
 
             //完了の時はカウントに編入
-            if (flag)
+            if (isComplete)
             {
                 CompleteCount++;
             }
