@@ -938,8 +938,8 @@ public class GuildCreateAndSetting : MonoBehaviour
             this.searchRegionStrings = new List<string>();
             var noneString = this.msgTable.getMessage(this.regionTable.getMsg("0"));
 
-            var num = this.regionTable.Count;
-            for (var i = 0; i < num; i++)
+            var regionCount = this.regionTable.Count;
+            for (var i = 0; i < regionCount; i++)
             {
                 var jaString = this.msgTable.getMessage(this.regionTable.getMsg(i.ToString()));
                 // Entry 0 is still looked up but skipped here; it is added separately after
