@@ -517,19 +517,19 @@ public class AvatarBuilder : MonoBehaviour
 			}
 		}
 
-		foreach ( KeyValuePair<int, int> flag in hide_flag )
+		foreach ( KeyValuePair<int, int> hideEntry in hide_flag )
 		{
 			bool switchHelm = true;
 			string hideCategory = string.Empty;
 
-			switch ((HeroDressUp.PartsType)flag.Key)
+			switch ((HeroDressUp.PartsType)hideEntry.Key)
 			{
 				case HeroDressUp.PartsType.Helm:
 					hideCategory = "epch";
 
 					// A non-zero interfere flag on the helm hides the "epch" parts and their
 					// options; otherwise they are shown again.
-					if( flag.Value == 1 )
+					if( hideEntry.Value == 1 )
 					{
 						switchHelm = false;
 					}
