@@ -62,7 +62,7 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 		string text = "itemId";
 		foreach (string item in list)
 		{
-			int num = (int)instance.getPickupReward(item);
+			int pickupCount = (int)instance.getPickupReward(item);
 			for (int i = 1; i <= 10; i++)
 			{
 				string key = text + i;
@@ -76,7 +76,7 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 					dropList_.Add(value);
 				}
 				// The first getPickupReward(row) columns of each row are highlighted.
-				if (i <= num && !highlightList_.Contains(value))
+				if (i <= pickupCount && !highlightList_.Contains(value))
 				{
 					highlightList_.Add(value);
 				}
@@ -111,8 +111,8 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 			{
 				return 1;
 			}
-			int num2 = monsTable.getRare(parameterId) - monsTable.getRare(parameterId2);
-			return (num2 != 0) ? num2 : ((int)itemTable.getSortId(x) - (int)itemTable.getSortId(y));
+			int rareDiff = monsTable.getRare(parameterId) - monsTable.getRare(parameterId2);
+			return (rareDiff != 0) ? rareDiff : ((int)itemTable.getSortId(x) - (int)itemTable.getSortId(y));
 		});
 	}
 
@@ -143,8 +143,8 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 			monsterIcon.transform.localScale = Vector3.one;
 			monsterIcons_.Add(monsterIcon);
 		}
-		GameObject gameObject2 = SceneResources.load<GameObject>("globalAssets.unity3d", "monsterListContainerPvpDrop");
-		GameObject gameObject3 = SceneResources.load<GameObject>("globalAssets.unity3d", "summonMonsterEmptyBg");
+		GameObject containerPrefab = SceneResources.load<GameObject>("globalAssets.unity3d", "monsterListContainerPvpDrop");
+		GameObject emptyBgPrefab = SceneResources.load<GameObject>("globalAssets.unity3d", "summonMonsterEmptyBg");
 		SummonMonsterScrollContainer summonMonsterScrollContainer = null;
 		for (int j = 0; j < dropList_.Count; j++)
 		{
@@ -156,33 +156,33 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 				{
 					list_.AddItem(summonMonsterScrollContainer.gameObject);
 				}
-				summonMonsterScrollContainer = UnityEngine.Object.Instantiate(gameObject2).GetComponent<SummonMonsterScrollContainer>();
-				summonMonsterScrollContainer.setEmptyBg(gameObject3, 2);
+				summonMonsterScrollContainer = UnityEngine.Object.Instantiate(containerPrefab).GetComponent<SummonMonsterScrollContainer>();
+				summonMonsterScrollContainer.setEmptyBg(emptyBgPrefab, 2);
 			}
 			// Walks dropList_ from the end, so the list shows the sort order reversed.
 			int index = dropList_.Count - j - 1;
 			string parameterId2 = instance2.getParameterId(dropList_[index]);
 			if (parameterId2 == text)
 			{
-				GameObject gameObject4 = UnityEngine.Object.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
-				gameObject4.GetComponent<itemObject>().setSprite(dropList_[index], -1, -1);
-				gameObject4.GetComponent<SimpleSprite>().SetSize(94f, 94f);
-				gameObject4.transform.parent = summonMonsterScrollContainer.transform;
+				GameObject itemIconObject = UnityEngine.Object.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
+				itemIconObject.GetComponent<itemObject>().setSprite(dropList_[index], -1, -1);
+				itemIconObject.GetComponent<SimpleSprite>().SetSize(94f, 94f);
+				itemIconObject.transform.parent = summonMonsterScrollContainer.transform;
 				// The second icon of a pair sits DistanceH lower than the first.
-				gameObject4.transform.localPosition = Vector3.down * summonMonsterScrollContainer.DistanceH * (j % 2) + Vector3.back;
-				gameObject4.transform.localScale = Vector3.one;
-				summonMonsterScrollContainer.GetComponent<UIListItemContainer>().AddChild(gameObject4.gameObject);
+				itemIconObject.transform.localPosition = Vector3.down * summonMonsterScrollContainer.DistanceH * (j % 2) + Vector3.back;
+				itemIconObject.transform.localScale = Vector3.one;
+				summonMonsterScrollContainer.GetComponent<UIListItemContainer>().AddChild(itemIconObject.gameObject);
 			}
 			else
 			{
-				monsterIcon monsterIcon2 = instance.MonsterIconPool.alloc();
-				monsterIcon2.setup(parameterId2);
-				monsterIcon2.SetSize(94f, 94f);
-				monsterIcon2.transform.parent = summonMonsterScrollContainer.transform;
-				monsterIcon2.transform.localPosition = Vector3.down * summonMonsterScrollContainer.DistanceH * (j % 2) + Vector3.back;
-				monsterIcon2.transform.localScale = Vector3.one;
-				monsterIcons_.Add(monsterIcon2);
-				summonMonsterScrollContainer.GetComponent<UIListItemContainer>().AddChild(monsterIcon2.gameObject);
+				monsterIcon dropMonsterIcon = instance.MonsterIconPool.alloc();
+				dropMonsterIcon.setup(parameterId2);
+				dropMonsterIcon.SetSize(94f, 94f);
+				dropMonsterIcon.transform.parent = summonMonsterScrollContainer.transform;
+				dropMonsterIcon.transform.localPosition = Vector3.down * summonMonsterScrollContainer.DistanceH * (j % 2) + Vector3.back;
+				dropMonsterIcon.transform.localScale = Vector3.one;
+				monsterIcons_.Add(dropMonsterIcon);
+				summonMonsterScrollContainer.GetComponent<UIListItemContainer>().AddChild(dropMonsterIcon.gameObject);
 			}
 		}
 		if (summonMonsterScrollContainer != null)
