@@ -1325,10 +1325,10 @@ public class PoliticMap : MonoBehaviour
 				{
 					var expTopObsTimeTable = Singleton<ExobstacletimeTableAccessor>.Instance;
 					var keys = expTopObsTimeTable.Keys;
-					int num = keys.Length;
+					int exobstacleCount = keys.Length;
 					var nowTime = ServiceLocator<ClockTimer>.Instance.ServerSec;
 					
-					for (int i = 0; i < num; i++)
+					for (int i = 0; i < exobstacleCount; i++)
 					{
 						var key = keys[ i ];
 						long startAt = expTopObsTimeTable.getStartAt( key );
@@ -2000,9 +2000,9 @@ public class PoliticMap : MonoBehaviour
 		float max_radian = min_radian + 1.0f;
 
 		float distance = 60.0f;
-		float num = distance * max_radian;
+		float offsetReach = distance * max_radian;
 		int div = 1;
-		float division = num / div;
+		float division = offsetReach / div;
 		float add = division;
 		for (int i = 0; i < div; ++i)
 		{
