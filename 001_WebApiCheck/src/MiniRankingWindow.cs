@@ -466,7 +466,7 @@ public class MiniRankingWindow : HudScenePrefab
         // The detail is keyed "0", "1", ... in arrival order, not by rank, so ranks are sorted
         // separately below.
         var rankingDetail = ha["detail"];
-        var num = rankingDetail.Count;
+        var detailCount = rankingDetail.Count;
 
         var go = SceneResources.load<GameObject>("miniRankingWindowObject");
         int ownUserIndex = -1;
@@ -474,7 +474,7 @@ public class MiniRankingWindow : HudScenePrefab
         // Listアイテム作成
         var dic = new Dictionary<int, MiniRankingListItem>();
         var rankList = new List<int>();
-        for (int i = 0; i < num; ++i)
+        for (int i = 0; i < detailCount; ++i)
         {
             var itemGo = GameObject.Instantiate(go) as GameObject;
             var listItem = itemGo.GetComponent<MiniRankingListItem>();
