@@ -28,10 +28,10 @@ public class uScript_BossBaseCreateGuideEffect : uScriptLogic
 		Vector3 n = d.normalized * 600f;
 		Vector3 p = start;
 		List<BossEffectBody> effects = new List<BossEffectBody>();
-		// Markers sit every 600 units, counting both ends. A distance of 1500 gives num 2 and
+		// Markers sit every 600 units, counting both ends. A distance of 1500 gives markerSteps 2 and
 		// markers at 0, 600 and 1200.
-		int num = (int)(d.magnitude/n.magnitude);
-		for(int i = 0 ; i <= num ; i++)
+		int markerSteps = (int)(d.magnitude/n.magnitude);
+		for(int i = 0 ; i <= markerSteps ; i++)
 		{
 			effects.Add(new BossEffectBody(mecanim.createEffect("eff_bo01_08_18", p, Quaternion.identity)));
 			p += n;
