@@ -224,16 +224,16 @@ public class ShopTopMenu : MultiMenuBase
 			{
 				ids = ShopitemTable.getItemIds(tableKey);
 			}
-			int num = 0;
+			int newItemCount = 0;
 			for (int i = 0; i < ids.Count; i++)
 			{
 				string id = ids[i].ToString();
 				if (newIds.Contains(id))
 				{
-					num++;
+					newItemCount++;
 				}
 			}
-			item.setNewIcon(num);
+			item.setNewIcon(newItemCount);
 			if (category == ShopRoot.ShopCategory.Resource)
 			{
 				UserStatus us = UserDataHolder.Own.Status;
