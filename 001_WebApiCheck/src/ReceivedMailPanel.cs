@@ -87,9 +87,9 @@ public class ReceivedMailPanel : MailPanel
         // index while scrolling.
         for (int i = 0; i < Math.Min(this.mailItemList_.Count, 5); i++)
         {
-            MailObject obj2 = this.mailObjectPool_.alloc();
-            obj2.setReceiveItem(this.mailItemList_[i], new Action<UIButton, MailItem, MailObject>(this.selectItem), false);
-            this.items_.Add(obj2);
+            MailObject mailRow = this.mailObjectPool_.alloc();
+            mailRow.setReceiveItem(this.mailItemList_[i], new Action<UIButton, MailItem, MailObject>(this.selectItem), false);
+            this.items_.Add(mailRow);
             this.scrollList_.AddItem(this.items_[i].gameObject);
             this.items_[i].textEnbleChangerChangeList(this.scrollList_);
         }
