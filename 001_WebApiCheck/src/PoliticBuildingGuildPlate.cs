@@ -81,16 +81,16 @@ public class PoliticBuildingGuildPlate : MonoBehaviour
 		ParameterTable.Array optionsY = Singleton<Building_gradeTableAccessor>.Instance.getOptionsY(guild.BuildingGradeId);
 		// Height comes from index 6 of the grade's Y options, a third of it converted from screen
 		// units.
-		float num = (float)(double)optionsY[6];
-		base.transform.localPosition = PoliticUtil.screenToWorldPos(new Vector2(0f, num / 3f));
+		float plateHeight = (float)(double)optionsY[6];
+		base.transform.localPosition = PoliticUtil.screenToWorldPos(new Vector2(0f, plateHeight / 3f));
 		PoliticUtil.billBoard(base.transform);
 		base.transform.localPosition += PoliticUtil.getRenderPriorityUpper(64f);
 		setName(guildName);
 		guildEmblem_.setup(guildFlagId, guildLevel, false);
 		utilityObject[] componentsInChildren = guildEmblem_.transform.GetComponentsInChildren<utilityObject>();
-		foreach (utilityObject utilityObject2 in componentsInChildren)
+		foreach (utilityObject emblemPart in componentsInChildren)
 		{
-			utilityObject2.SpriteObject.layer = LayerMask.NameToLayer("DropedRayer");
+			emblemPart.SpriteObject.layer = LayerMask.NameToLayer("DropedRayer");
 		}
 		flagId_ = guildFlagId;
 	}
