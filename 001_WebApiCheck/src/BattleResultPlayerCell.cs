@@ -387,7 +387,7 @@ public class BattleResultDropList : MonoBehaviour
     {
         dropList_ = new System.Collections.Generic.List<BattleResultDropCharacter>();
 
-        int num = 0;
+        int createdDropCount = 0;
         int numMax = crystals.Count;
 
         for (int i = 0; i < numMax; ++i)
@@ -411,7 +411,7 @@ public class BattleResultDropList : MonoBehaviour
             drop.setup(rewardData, 82, true);
             dropList_.Add(drop);
 
-            ++num;
+            ++createdDropCount;
 
             go = null;
         }
