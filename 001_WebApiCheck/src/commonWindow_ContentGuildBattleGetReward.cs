@@ -48,10 +48,10 @@ public class commonWindow_ContentGuildBattleGetReward : commonWindow_ContentBase
         for (int j = 0; j < 2; j++)
         {
             // 配置位置を求める
-            int num = 10;
+            int layoutSlotCount = 10;
             // The layout is always sized for 10 icons; with size 72 and spacing 4: (720 + 36) / -2
             // + 36 = -342.
-            int startPos = (num * iconSize + Mathf.Max((num - 1) * iconSpace, 0)) / (-2) + (iconSize / 2);
+            int startPos = (layoutSlotCount * iconSize + Mathf.Max((layoutSlotCount - 1) * iconSpace, 0)) / (-2) + (iconSize / 2);
 
             // Pass 0 places the user rewards and pass 1 places the guild rewards, each under its
             // own anchor.
