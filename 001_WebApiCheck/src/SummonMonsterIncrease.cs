@@ -161,8 +161,8 @@ public class SummonMonsterIncrease : SummonMonsterListPage
 					int buildingMax = PoliticBuildingManager.getUnlimitedBuildingGradeMax("bld1_016");
 					Deck_building_gradeTableAccessor accessor = Singleton<Deck_building_gradeTableAccessor>.Instance;
 					for (int j = 1; j < buildingMax; j++) {
-						int num = (int)accessor.getMax_increase_num(j.ToString());
-						if (num > i) {
+						int gradeIncreaseMax = (int)accessor.getMax_increase_num(j.ToString());
+						if (gradeIncreaseMax > i) {
 							unlockLevel = j;
 							break;
 						}
