@@ -179,12 +179,12 @@ public class GuildBattleMain
 				{
 					addGuildResourceBankCallback_(acs[GuildBattleMain.addGuildResourceKey_g]);
 				}
-				HashAccessor hashAccessor2 = acs.getHashAccessor("raid_cnt");
-				if (hashAccessor2 != null)
+				HashAccessor raidCountHash = acs.getHashAccessor("raid_cnt");
+				if (raidCountHash != null)
 				{
-					int value = hashAccessor2.getInt("count", -1);
-					int value2 = hashAccessor2.getInt("local_count", -1);
-					int value3 = hashAccessor2.getInt("type", 0);
+					int value = raidCountHash.getInt("count", -1);
+					int value2 = raidCountHash.getInt("local_count", -1);
+					int value3 = raidCountHash.getInt("type", 0);
 					// A value of -1 means the server sent no count, so raid data is pushed only
 					// when at least one count is present.
 					if (value >= 0 || value2 >= 0)
@@ -218,16 +218,16 @@ public class GuildBattleMain
 				if (this.fullApiEnable_ && result != null)
 				{
 					this.fullApiEnable_ = false;
-					HashAccessor hashAccessor2 = new HashAccessor((Hashtable)result);
-					this.guildBattleState_ = (GuildBattleDataHolder.BattleState)hashAccessor2.getInt("result");
-					Singleton<GuildBattleDataHolder>.Instance.RewardVersion = hashAccessor2.getInt("reward_version");
+					HashAccessor fullStateHash = new HashAccessor((Hashtable)result);
+					this.guildBattleState_ = (GuildBattleDataHolder.BattleState)fullStateHash.getInt("result");
+					Singleton<GuildBattleDataHolder>.Instance.RewardVersion = fullStateHash.getInt("reward_version");
 					if (this.stateChangeCallback_ != null)
 					{
 						this.stateChangeCallback_((int)this.guildBattleState_);
 					}
-					if (hashAccessor2.hasKey(GuildBattleMain.addGuildResourceKey_g) && this.addGuildResourceBankCallback_ != null)
+					if (fullStateHash.hasKey(GuildBattleMain.addGuildResourceKey_g) && this.addGuildResourceBankCallback_ != null)
 					{
-						this.addGuildResourceBankCallback_(hashAccessor2[GuildBattleMain.addGuildResourceKey_g]);
+						this.addGuildResourceBankCallback_(fullStateHash[GuildBattleMain.addGuildResourceKey_g]);
 					}
 				}
 			});
@@ -240,21 +240,21 @@ public class GuildBattleMain
 			// The tournament holder is cleared before the request so the screen never reads data
 			// left from an earlier load.
 			Singleton<GuildTournamentDataHolder>.clear();
-			WebApiClient.Responder responder2 = new WebApiClient.Responder(delegate(object result)
+			WebApiClient.Responder tournamentResponder = new WebApiClient.Responder(delegate(object result)
 			{
 				if (this.tournamentApiEnable_ && result != null)
 				{
 					this.tournamentApiEnable_ = false;
 					this.tournamentDataHolder_ = Singleton<GuildTournamentDataHolder>.Instance;
 					this.tournamentDataHolder_.SetData((Hashtable)result);
-					HashAccessor hashAccessor2 = new HashAccessor((Hashtable)result);
-					if (hashAccessor2.hasKey(GuildBattleMain.addGuildResourceKey_g) && this.addGuildResourceBankCallback_ != null)
+					HashAccessor tournamentHash = new HashAccessor((Hashtable)result);
+					if (tournamentHash.hasKey(GuildBattleMain.addGuildResourceKey_g) && this.addGuildResourceBankCallback_ != null)
 					{
-						this.addGuildResourceBankCallback_(hashAccessor2[GuildBattleMain.addGuildResourceKey_g]);
+						this.addGuildResourceBankCallback_(tournamentHash[GuildBattleMain.addGuildResourceKey_g]);
 					}
 				}
 			});
-			this.loadState(false, responder2, false);
+			this.loadState(false, tournamentResponder, false);
 			break;
 		}
 		}
@@ -816,8 +816,8 @@ public class GuildBattleMain
 		}
 
 	
-		summonMonsterCache summonMonsterCache2 = ServiceLocator<summonMonsterCache>.Instance;
-		if (!summonMonsterCache2.IsDeckCanUseBattle(deck))
+		summonMonsterCache monsterCache = ServiceLocator<summonMonsterCache>.Instance;
+		if (!monsterCache.IsDeckCanUseBattle(deck))
 		{
 			if (ignoreStates == null || !ignoreStates.Contains(DeckUseState.OnlyZeroLegend))
 			{
