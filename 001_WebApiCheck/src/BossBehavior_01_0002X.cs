@@ -856,13 +856,13 @@ public class BossBehavior_01_0002X : BossBehaviorBase
 
 		// Both points go into viewport space. Their screen y is moved into z, so the direction
 		// lies in the XZ plane, and the effect is turned from up toward that direction on screen.
-		var screenTargetPos = map_.MapCamera.camera.WorldToViewportPoint(tailPos);
-		var sk2 = map_.MapCamera.camera.WorldToViewportPoint(targetPos);
+		var screenTailPos = map_.MapCamera.camera.WorldToViewportPoint(tailPos);
+		var screenTargetPos = map_.MapCamera.camera.WorldToViewportPoint(targetPos);
+		screenTailPos.z = screenTailPos.y;
+		screenTailPos.y = 0;
 		screenTargetPos.z = screenTargetPos.y;
 		screenTargetPos.y = 0;
-		sk2.z = sk2.y;
-		sk2.y = 0;
-		Vector3 dir = (sk2 - screenTargetPos).normalized;
+		Vector3 dir = (screenTargetPos - screenTailPos).normalized;
 		var effectRotation = Quaternion.FromToRotation(Vector3.up, dir);
 
 		// ダメージ削除　直接ダメージに変更
