@@ -866,9 +866,8 @@ public class PoliticBuildingOptionRoot : MonoBehaviour
 
     /// <summary>
     /// Each array is one visibility row, indexed by OptionTypes. Any index not set, such as 10
-    /// (IconTimeGauge2) everywhere, stays false. The row order below follows RenderTypes, not the
-    /// variable names: naturalRow is Natural, normalRow Normal, layoutRow Layout, dragRow Drag, battleRow Battle,
-    /// episodeRow Episode, viewRow View and noneRow None.
+    /// (IconTimeGauge2) everywhere, stays false. Each row is named after the RenderTypes member it
+    /// serves.
     /// </summary>
     static PoliticBuildingOptionRoot()
     {
