@@ -118,14 +118,14 @@ public class AssetCache : MonoBehaviour
         cache.addRef();
 
         // just in case.
-        string key2 = getKeyName(groupName, assetName);
-        if (cache_.ContainsKey(key2))
+        string groupKey = getKeyName(groupName, assetName);
+        if (cache_.ContainsKey(groupKey))
         {
-            cache_[key2] = cache;
+            cache_[groupKey] = cache;
         }
         else
         {
-            cache_.Add(key2, cache);
+            cache_.Add(groupKey, cache);
         }
 
         return true;
