@@ -858,8 +858,8 @@ public class BattleCoopLobbyHud : MonoBehaviour
 		// allReady is recomputed over every panel, including empty ones, so the result depends on
 		// what isReadOff returns for a cleared panel.
 		allReady = true;
-		int count = memberList_.Count;
-		for (int j = 0; j < count; j++)
+		int panelCount = memberList_.Count;
+		for (int j = 0; j < panelCount; j++)
 		{
 			// Your own guest icon follows the local isReady flag rather than waiting for your own
 			// broadcast to come back.
@@ -908,9 +908,9 @@ public class BattleCoopLobbyHud : MonoBehaviour
 				checkCanStart();
 			}
 			int readyCount = 0;
-			foreach (KeyValuePair<int, MemberState> item in memberStateList_)
+			foreach (KeyValuePair<int, MemberState> readyCheckEntry in memberStateList_)
 			{
-				if (item.Value == MemberState.Ready)
+				if (readyCheckEntry.Value == MemberState.Ready)
 				{
 					readyCount++;
 				}
@@ -959,18 +959,18 @@ public class BattleCoopLobbyHud : MonoBehaviour
 		if (memberStateList_ != null && 0 < memberStateList_.Count)
 		{
 			List<int> list = new List<int>();
-			foreach (KeyValuePair<int, MemberState> item2 in memberStateList_)
+			foreach (KeyValuePair<int, MemberState> leaveCheckEntry in memberStateList_)
 			{
-				if (item2.Value == MemberState.Leave)
+				if (leaveCheckEntry.Value == MemberState.Leave)
 				{
-					list.Add(item2.Key);
+					list.Add(leaveCheckEntry.Key);
 					// The leave sound plays once for each departed member, and the Leave entry is
 					// then dropped so it does not repeat.
 					ServiceLocator<SoundPlayer>.Instance.sePlay("nt_sys_007");
 				}
 			}
-			int count2 = list.Count;
-			for (int k = 0; k < count2; k++)
+			int leftCount = list.Count;
+			for (int k = 0; k < leftCount; k++)
 			{
 				memberStateList_.Remove(list[k]);
 			}
@@ -1961,10 +1961,10 @@ public class BattleCoopLobbyHud : MonoBehaviour
 						{
 							UIManager.instance.UnlockInput();
 							HashAccessor stageListHash = new HashAccessor((Hashtable)stgListRes);
-							Hashtable hash = stageListHash.getHash("stages");
-							if (hash.ContainsKey(roomData.stageID))
+							Hashtable stagesTable = stageListHash.getHash("stages");
+							if (stagesTable.ContainsKey(roomData.stageID))
 							{
-								HashAccessor stagesHash = new HashAccessor(hash);
+								HashAccessor stagesHash = new HashAccessor(stagesTable);
 								for (int i = 0; i < medalList_.Count; i++)
 								{
 									// Medals are shown up to the best star count, and 3 stars mark
@@ -2077,8 +2077,8 @@ public class BattleCoopLobbyHud : MonoBehaviour
 					deleteRoom();
 					UnityEngine.Object.Destroy(base.gameObject);
 					endCallBack();
-					MessageTableAccessor msgTable = Singleton<MessageTableAccessor>.Instance;
-					commonWindow.pushOneButtonWindow(msgTable.getMessage("WindowMsg_347_Title"), msgTable.getMessage("WindowMsg_347_Body"), msgTable.getMessage("SystemMsg_OK"));
+					MessageTableAccessor expiredMsgTable = Singleton<MessageTableAccessor>.Instance;
+					commonWindow.pushOneButtonWindow(expiredMsgTable.getMessage("WindowMsg_347_Title"), expiredMsgTable.getMessage("WindowMsg_347_Body"), expiredMsgTable.getMessage("SystemMsg_OK"));
 					return;
 				}
 			}
@@ -2088,8 +2088,8 @@ public class BattleCoopLobbyHud : MonoBehaviour
 				deleteRoom();
 				UnityEngine.Object.Destroy(base.gameObject);
 				endCallBack();
-				MessageTableAccessor msgTable2 = Singleton<MessageTableAccessor>.Instance;
-				commonWindow.pushOneButtonWindow(msgTable2.getMessage("WindowMsg_347_Title"), msgTable2.getMessage("WindowMsg_347_Body"), msgTable2.getMessage("SystemMsg_OK"));
+				MessageTableAccessor ownerExpiredMsgTable = Singleton<MessageTableAccessor>.Instance;
+				commonWindow.pushOneButtonWindow(ownerExpiredMsgTable.getMessage("WindowMsg_347_Title"), ownerExpiredMsgTable.getMessage("WindowMsg_347_Body"), ownerExpiredMsgTable.getMessage("SystemMsg_OK"));
 				return;
 			}
 			// After the init timeout fires, the lobby waits for the timeout dialog to close it.
@@ -2286,31 +2286,31 @@ public class BattleCoopLobbyHud : MonoBehaviour
 						summonMonsterStatus monsterStatus2 = cache_.getMonsterStatus(cache_.CoopDeckData.MonsterIds[1]);
 						// ownDeckNum is set only when setRoomDispData finds the local user, and is
 						// 0 otherwise.
-						monsterIcon icon = memberList_[ownDeckNum].ownMonsters[0];
-						monsterIcon icon2 = memberList_[ownDeckNum].ownMonsters[1];
+						monsterIcon firstIcon = memberList_[ownDeckNum].ownMonsters[0];
+						monsterIcon secondIcon = memberList_[ownDeckNum].ownMonsters[1];
 						if (monsterStatus1 != null)
 						{
-							if (icon != null)
+							if (firstIcon != null)
 							{
-								icon.setup(monsterStatus1.MonsterId);
-								icon.gameObject.SetActive(true);
+								firstIcon.setup(monsterStatus1.MonsterId);
+								firstIcon.gameObject.SetActive(true);
 							}
 						}
-						else if (icon != null)
+						else if (firstIcon != null)
 						{
-							icon.gameObject.SetActive(false);
+							firstIcon.gameObject.SetActive(false);
 						}
 						if (monsterStatus2 != null)
 						{
-							if (icon2 != null)
+							if (secondIcon != null)
 							{
-								icon2.setup(monsterStatus2.MonsterId);
-								icon2.gameObject.SetActive(true);
+								secondIcon.setup(monsterStatus2.MonsterId);
+								secondIcon.gameObject.SetActive(true);
 							}
 						}
-						else if (icon2 != null)
+						else if (secondIcon != null)
 						{
-							icon2.gameObject.SetActive(false);
+							secondIcon.gameObject.SetActive(false);
 						}
 						setHeader();
 						NestPhotonManager nestPhotonManager = ServiceLocator<NestPhotonManager>.InstanceOrNull;
