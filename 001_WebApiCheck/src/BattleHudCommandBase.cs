@@ -387,26 +387,26 @@ public class BattleHudCommandBase : MonoBehaviour
 		bool useGemOption = UserDataHolder.Own.Setting.paymentOptions_.UseGemOption;
 		if (useGemOption)
 		{
-			MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
+			MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
 			int continueCostGem = getContinueCostGem();
-			string empty = string.Empty;
-			string empty2 = string.Empty;
+			string body = string.Empty;
+			string title = string.Empty;
 			if (CommandData.Type == BattleCmdData.CommandType.Dragon)
 			{
-				empty = StringUtil.format(instance.getMessage("WindowMsg_116_Body"), continueCostGem);
-				empty2 = instance.getMessage("WindowMsg_116_Title");
+				body = StringUtil.format(messageTable.getMessage("WindowMsg_116_Body"), continueCostGem);
+				title = messageTable.getMessage("WindowMsg_116_Title");
 			}
 			else
 			{
-				empty = StringUtil.format(instance.getMessage("WindowMsg_115_Body"), continueCostGem);
-				empty2 = instance.getMessage("WindowMsg_115_Title");
+				body = StringUtil.format(messageTable.getMessage("WindowMsg_115_Body"), continueCostGem);
+				title = messageTable.getMessage("WindowMsg_115_Title");
 			}
 			// Only one confirmation window is open at a time across all slots; a tap while another
 			// is open is ignored. The flag is cleared on any close, confirmed or not.
 			if (!BattleHudContinueManager.Instance.IsOpenWindow)
 			{
 				BattleHudContinueManager.Instance.IsOpenWindow = true;
-				commonWindow.pushUseResourceWindow(empty2, empty, DataModel.MoneyType.Gem, continueCostGem, null, delegate(Hashtable hash)
+				commonWindow.pushUseResourceWindow(title, body, DataModel.MoneyType.Gem, continueCostGem, null, delegate(Hashtable hash)
 				{
 					HashAccessor hashAccessor = new HashAccessor(hash);
 					if (hash != null && 0 <= hashAccessor.getInt("result"))
@@ -532,14 +532,14 @@ public class BattleHudCommandBase : MonoBehaviour
 		{
 		case BattleCmdData.CommandType.Monster:
 		{
-			MonsterTableAccessor instance2 = Singleton<MonsterTableAccessor>.Instance;
-			result = instance2.getContinueInterval(CommandData.MonsterStatus.MonsterId);
+			MonsterTableAccessor monsterTable = Singleton<MonsterTableAccessor>.Instance;
+			result = monsterTable.getContinueInterval(CommandData.MonsterStatus.MonsterId);
 			break;
 		}
 		case BattleCmdData.CommandType.Dragon:
 		{
-			DragonTableAccessor instance = Singleton<DragonTableAccessor>.Instance;
-			result = instance.getContinueInterval(CommandData.MonsterStatus.MonsterId);
+			DragonTableAccessor dragonTable = Singleton<DragonTableAccessor>.Instance;
+			result = dragonTable.getContinueInterval(CommandData.MonsterStatus.MonsterId);
 			break;
 		}
 		}
@@ -557,14 +557,14 @@ public class BattleHudCommandBase : MonoBehaviour
 		{
 		case BattleCmdData.CommandType.Monster:
 		{
-			MonsterTableAccessor instance2 = Singleton<MonsterTableAccessor>.Instance;
-			result = instance2.getMaxContinue(CommandData.MonsterStatus.MonsterId);
+			MonsterTableAccessor monsterTable = Singleton<MonsterTableAccessor>.Instance;
+			result = monsterTable.getMaxContinue(CommandData.MonsterStatus.MonsterId);
 			break;
 		}
 		case BattleCmdData.CommandType.Dragon:
 		{
-			DragonTableAccessor instance = Singleton<DragonTableAccessor>.Instance;
-			result = (int)instance.getMaxContinue(CommandData.MonsterStatus.MonsterId);
+			DragonTableAccessor dragonTable = Singleton<DragonTableAccessor>.Instance;
+			result = (int)dragonTable.getMaxContinue(CommandData.MonsterStatus.MonsterId);
 			break;
 		}
 		}
