@@ -690,11 +690,11 @@ public abstract class BossBehaviorBase
 	{
 		Boss_nodeTableAccessor nodeTable	= Singleton<Boss_nodeTableAccessor>.Instance;
 		BossTableAccessor table				= Singleton<BossTableAccessor>.Instance;
-		string path2						= table.getNodeTable(bossBase_.bossName_);
+		string nodeTablePath						= table.getNodeTable(bossBase_.bossName_);
 		Configs configs						= ServiceLocator<Configs>.Instance;
 		string ownerbossName				= bossBase_.parent_ == null ? bossBase_.bossName_ : bossBase_.parent_.bossName_;
 		bool isUsingPhotonQuest             = Singleton<PoliticQuestSettings>.Instance.IsUsingPhotonQuest;
-		nodeTable.setup(path2);
+		nodeTable.setup(nodeTablePath);
 
 		string fp							= table.getWeakTable(ownerbossName);
 		boss_weakTableAccessor weakListAccessor	= null;
@@ -888,8 +888,8 @@ public abstract class BossBehaviorBase
 								continue;
 							}
 
-							string value				= nodeTable.getHp(i.ToString());
-							points.MaxHpL				= (long)table.getParamByLabel( ownerbossName, value );
+							string hpLabel				= nodeTable.getHp(i.ToString());
+							points.MaxHpL				= (long)table.getParamByLabel( ownerbossName, hpLabel );
 							points.HpL					= points.MaxHpL;
 							points.belongParts_			= i.ToString();		// どこの部位に属しているか
 							points.setRaidNodeId((byte)nodeTable.getNodeId(i.ToString()));
@@ -921,20 +921,20 @@ public abstract class BossBehaviorBase
 							string ordinal				= nodeTable.getOrdinal(i.ToString());		// 弱点状態設定秒数
 							if (ordinal != string.Empty)
 							{
-								int value2 = 0;
+								int weakOrder = 0;
 								if( weakListAccessor != null )
 								{
 									// Only the first weak table decides whether this part starts
 									// as the weak point. An ordinal whose index is 0 makes it the
 									// initial weak point.
-									value2 = weakListAccessor.getNodeIndex( "0", ordinal );
+									weakOrder = weakListAccessor.getNodeIndex( "0", ordinal );
 								}
 								else
 								{
-									value2 = Mathf.FloorToInt(table.getFloatParamByLabel( ownerbossName, ordinal ));
+									weakOrder = Mathf.FloorToInt(table.getFloatParamByLabel( ownerbossName, ordinal ));
 								}
 								
-								if( value2 == 0 )
+								if( weakOrder == 0 )
 								{
 									setWeakPoint();
 									bossBase_.zoomCnt = 0;
