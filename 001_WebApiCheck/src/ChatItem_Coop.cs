@@ -19,20 +19,20 @@ public class ChatItem_Coop : ChatItem
 		base.setup(statement);
 		
 		var msg          = statement_.Statement;
-		var hash         = statement_.Options;
-		userID = hash.getString("0");
-		var questID      = hash.getString("1");
-		var stageID      = hash.getString("2");
-		var userName     = hash.getString("5");
+		var options      = statement_.Options;
+		userID = options.getString("0");
+		var questID      = options.getString("1");
+		var stageID      = options.getString("2");
+		var userName     = options.getString("5");
 		var table        = string.Format("quest_{0}_list", questID);
 		Quest_stage_listTableAccessor	quest_stage_listTable   = new Quest_stage_listTableAccessor(table);
-		var hash2 = new Hashtable( ){
+		var msgArgs = new Hashtable( ){
 			{"0",userName},
 			{"1",userID},
 			{"2",string.Empty},
 			{"3",quest_stage_listTable.getName(stageID)},
 		};
-		var accessor = new HashAccessor(hash2);
+		var accessor = new HashAccessor(msgArgs);
 		
 		// Chat times are in seconds, so the window is 10 * 60 = 600 seconds after posting.
 		endTime_ = statement.ChatTime + (LIMIT_MIN * 60);
