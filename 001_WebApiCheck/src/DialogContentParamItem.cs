@@ -81,12 +81,12 @@ public class DialogContentParamItem : DialogContentBase
 		{
 			// Pushes the title background to the left edge of a row of the given width; e.g. width
 			// 400, bg 100 gives x = -150.
-			float posX = (0f - width + rootBg_.width) / 2f;
-			rootBg_.transform.SetLocalPosX(posX);
+			float titleBgX = (0f - width + rootBg_.width) / 2f;
+			rootBg_.transform.SetLocalPosX(titleBgX);
 			// The param text starts 12 past the background's half width, so it relies on the
 			// background sitting centred on the item origin.
-			float posX2 = rootBg_.width / 2f + spanFromTitleBgToParamText_g;
-			paramText_.transform.SetLocalPosX(posX2);
+			float paramTextX = rootBg_.width / 2f + spanFromTitleBgToParamText_g;
+			paramText_.transform.SetLocalPosX(paramTextX);
 		}
 	}
 
