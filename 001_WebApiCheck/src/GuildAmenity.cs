@@ -30,8 +30,8 @@ public class GuildAmenity : MonoBehaviour
 		this.destroyListObject();
 		if (null == this.statusPanel_)
 		{
-			GameObject gameObject = SceneResources.load<GameObject>("guildStatusPanel");
-			GameObject statusPanelObject = UnityEngine.Object.Instantiate<GameObject>(gameObject);
+			GameObject statusPanelPrefab = SceneResources.load<GameObject>("guildStatusPanel");
+			GameObject statusPanelObject = UnityEngine.Object.Instantiate<GameObject>(statusPanelPrefab);
 			statusPanelObject.transform.parent = this.statusPanelRoot_;
 			statusPanelObject.transform.localPosition = Vector3.zero;
 			this.statusPanel_ = statusPanelObject.GetComponent<GuildStatusPanel>();
@@ -39,7 +39,7 @@ public class GuildAmenity : MonoBehaviour
 		this.statusPanel_.setup(dataHolder.Info);
 		// Each entry holds one value per guild level, index 0 being level 1.
 		Dictionary<string, List<int>> amenityDict = this.getAmenityDict();
-		GameObject original = SceneResources.load<GameObject>("guildAmenityObject");
+		GameObject amenityPrefab = SceneResources.load<GameObject>("guildAmenityObject");
 		int level = dataHolder.Info.Level;
 		int amenityIndex = 0;
 		foreach (string text in amenityDict.Keys)
@@ -51,10 +51,10 @@ public class GuildAmenity : MonoBehaviour
 			// Assumes amenityTexts_ has at least one slot per perk, in sort order.
 			GuildAmenity.AmenityText amenityText = this.amenityTexts_[amenityIndex];
 			this.setAmenityText(amenityText, text, currentValue, currentValue == maxValue);
-			GameObject amenityObject = UnityEngine.Object.Instantiate<GameObject>(original);
-			GuildAmenityObject component = amenityObject.GetComponent<GuildAmenityObject>();
+			GameObject amenityObject = UnityEngine.Object.Instantiate<GameObject>(amenityPrefab);
+			GuildAmenityObject amenityComponent = amenityObject.GetComponent<GuildAmenityObject>();
 			// True only when the perk's value changes at exactly the next level.
-			bool changesAtNextLevel = component.setup(text, list, level);
+			bool changesAtNextLevel = amenityComponent.setup(text, list, level);
 			UIListItemContainer listItem = amenityObject.GetComponent<UIListItemContainer>();
 			this.allAmenityObjectList_.Add(listItem);
 			if (changesAtNextLevel)
@@ -80,67 +80,67 @@ public class GuildAmenity : MonoBehaviour
 	/// </summary>
 	private Dictionary<string, List<int>> getAmenityDict()
 	{
-		Dictionary<string, List<int>> dictionary = new Dictionary<string, List<int>>();
+		Dictionary<string, List<int>> amenityValues = new Dictionary<string, List<int>>();
 		Guild_amenityTableAccessor amenityTa = Singleton<Guild_amenityTableAccessor>.Instance;
 		List<string> sortedAmenityIds = new List<string>(amenityTa.Keys);
 		sortedAmenityIds.Sort(delegate(string x, string y)
 		{
-			int sortId = (int)amenityTa.getSortId(x);
-			int sortId2 = (int)amenityTa.getSortId(y);
-			return sortId - sortId2;
+			int xSortId = (int)amenityTa.getSortId(x);
+			int ySortId = (int)amenityTa.getSortId(y);
+			return xSortId - ySortId;
 		});
-		Guild_levelupTableAccessor instance = Singleton<Guild_levelupTableAccessor>.Instance;
-		for (int i = 0; i < instance.Count; i++)
+		Guild_levelupTableAccessor levelupTable = Singleton<Guild_levelupTableAccessor>.Instance;
+		for (int i = 0; i < levelupTable.Count; i++)
 		{
 			int levelNumber = i + 1;
-			ParameterTable.Map map = instance.get(levelNumber.ToString());
+			ParameterTable.Map map = levelupTable.get(levelNumber.ToString());
 			for (int j = 0; j < sortedAmenityIds.Count; j++)
 			{
 				string text = sortedAmenityIds[j];
 				int levelValue = (int)((double)map[text]);
-				if (!dictionary.ContainsKey(text))
+				if (!amenityValues.ContainsKey(text))
 				{
-					dictionary.Add(text, new List<int>());
+					amenityValues.Add(text, new List<int>());
 				}
-				List<int> valuesByLevel = dictionary[text];
+				List<int> valuesByLevel = amenityValues[text];
 				valuesByLevel.Add(levelValue);
 			}
 		}
-		return dictionary;
+		return amenityValues;
 	}
 
 	private void setAmenityText(GuildAmenity.AmenityText amenityText, string amenityId, int value, bool isMax)
 	{
-		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		Guild_amenityTableAccessor instance2 = Singleton<Guild_amenityTableAccessor>.Instance;
-		amenityText.nameText_.Text = instance.getMessage(StringUtil.format(this.amenityNameFormat_, new object[]
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+		Guild_amenityTableAccessor amenityTable = Singleton<Guild_amenityTableAccessor>.Instance;
+		amenityText.nameText_.Text = messageTable.getMessage(StringUtil.format(this.amenityNameFormat_, new object[]
 		{
 			amenityId
 		}));
-		string format = string.Empty;
-		string format2 = string.Empty;
+		string formatMsgId = string.Empty;
+		string valueFormat = string.Empty;
 		float arg = 0f;
-		string valueType = instance2.getValueType(amenityId);
+		string valueType = amenityTable.getValueType(amenityId);
 		switch (valueType)
 		{
 		// "per" values are stored in hundredths: 2500 shows as 25.
 		case "per":
-			format = ((!isMax) ? "SystemMsg_DestructionRatio" : "GuildBattleMsg_AmenityMaxPer");
+			formatMsgId = ((!isMax) ? "SystemMsg_DestructionRatio" : "GuildBattleMsg_AmenityMaxPer");
 			arg = (float)value / 100f;
-			format2 = instance.getMessage(format);
+			valueFormat = messageTable.getMessage(formatMsgId);
 			break;
 		case "lv":
-			format = ((!isMax) ? "SystemMsg_LevelValue" : "GuildBattleMsg_AmenityMaxLv");
+			formatMsgId = ((!isMax) ? "SystemMsg_LevelValue" : "GuildBattleMsg_AmenityMaxLv");
 			arg = (float)value;
-			format2 = instance.getMessage(format);
+			valueFormat = messageTable.getMessage(formatMsgId);
 			break;
 		case "sec":
 			// "sec" values are stored in ten-thousandths: 50000 shows as 5.
 			arg = (float)value / 10000f;
-			format2 = ((!isMax) ? instance.getLocalMessageFormat("GuildBattleMsg_AmenityMaxSec2", (int)arg) : instance.getMessage("GuildBattleMsg_AmenityMaxSec"));
+			valueFormat = ((!isMax) ? messageTable.getLocalMessageFormat("GuildBattleMsg_AmenityMaxSec2", (int)arg) : messageTable.getMessage("GuildBattleMsg_AmenityMaxSec"));
 			break;
 		}
-		amenityText.valueText_.Text = " " + StringUtil.format(format2, new object[]
+		amenityText.valueText_.Text = " " + StringUtil.format(valueFormat, new object[]
 		{
 			arg
 		});
