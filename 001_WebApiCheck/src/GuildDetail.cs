@@ -188,8 +188,8 @@ public class GuildDetail : MonoBehaviour
 			HudUtil.setButtonDelegate(this.helpRequestButton_.Button, null, delegate
 			{
 				HudMain.Instance.Politic.ChatViewObj.sendRequest();
-				int ownYellRequestCount2 = ServiceLocator<ChatMain>.Instance.OwnYellRequestCount;
-				this.helpRequestButton_.setActiveTypeAlpha(0 < ownYellRequestCount2);
+				int requestCountAfterSend = ServiceLocator<ChatMain>.Instance.OwnYellRequestCount;
+				this.helpRequestButton_.setActiveTypeAlpha(0 < requestCountAfterSend);
 			}, false);
 			this.descActivateButton_.gameObject.SetActive(true);
 			HudUtil.setButtonDelegate(this.descActivateButton_, "nt_sys_000", delegate
@@ -211,12 +211,12 @@ public class GuildDetail : MonoBehaviour
 			HudUtil.setButtonDelegate(this.announceButton_, "nt_sys_000", delegate
 			{
 				MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
-				string message = messageTable.getMessage("WindowMsg_349_Title");
-				string message2 = messageTable.getMessage("WindowMsg_349_Body");
+				string title = messageTable.getMessage("WindowMsg_349_Title");
+				string body = messageTable.getMessage("WindowMsg_349_Body");
 				// The announce window returns the saved text and time, which overwrite the local
 				// copy. Missing keys become an empty string and 0. The button then drops its
 				// new-item highlight.
-				commonWindow.pushGuildAnnounceWindow(message, message2, this.dataHolder_.Info.Announce, this.dataHolder_.Info.AnnounceUpdateTime, null, delegate(Hashtable resultHash)
+				commonWindow.pushGuildAnnounceWindow(title, body, this.dataHolder_.Info.Announce, this.dataHolder_.Info.AnnounceUpdateTime, null, delegate(Hashtable resultHash)
 				{
 					HashAccessor hashAccessor = new HashAccessor(resultHash);
 					string savedAnnounce = hashAccessor.getString("announceText", string.Empty);
