@@ -130,10 +130,10 @@ public class HeroStatusView : MonoBehaviour
 	/// </summary>
 	public void createSuppinEffective(DragonDataContainer dataContainer)
 	{
-		DragonDataContainer.Data data = dataContainer.dataDic[DragonDataContainer.UnpaintFaceDrgonId_g];
+		DragonDataContainer.Data suppinData = dataContainer.dataDic[DragonDataContainer.UnpaintFaceDrgonId_g];
 		// A locked suppin hero gets no extra pages. updateData never shows them in that case
 		// either, because it checks bLock_ the same way.
-		if (data.bLock_)
+		if (suppinData.bLock_)
 		{
 			return;
 		}
@@ -145,14 +145,14 @@ public class HeroStatusView : MonoBehaviour
 		packedSprite.transform.localPosition = Vector3.right * 16f * (float)this.pageSprites_.Count;
 		packedSprite.gameObject.SetActive(false);
 		this.pageSprites_.Add(packedSprite);
-		HashAccessor hashAccessor = data.normalAnimaBoost.naHash_["effects"];
+		HashAccessor effectsHash = suppinData.normalAnimaBoost.naHash_["effects"];
 		List<string> effectLevels = new List<string>();
-		List<string> keyList = hashAccessor.getKeyList();
+		List<string> keyList = effectsHash.getKeyList();
 		foreach (string current in keyList)
 		{
 			// Each level value from the current effects hash is stored as a string, so
 			// HeroSuppinEffectText can compare it against state table keys.
-			string value = hashAccessor.getInt(current).ToString();
+			string value = effectsHash.getInt(current).ToString();
 			effectLevels.Add(value);
 		}
 		List<string> stateKeys = new List<string>(this.dragonStateTable_.Keys);
@@ -217,7 +217,7 @@ public class HeroStatusView : MonoBehaviour
 		{
 			return;
 		}
-		DragonDataContainer instance = Singleton<DragonDataContainer>.Instance;
+		DragonDataContainer dragonContainer = Singleton<DragonDataContainer>.Instance;
 		this.data_ = in_data;
 		if (DragonDataContainer.IsSuppin(this.data_.id_) && !this.data_.bLock_)
 		{
@@ -235,61 +235,61 @@ public class HeroStatusView : MonoBehaviour
 			this.pageSprites_[0].transform.parent.localPosition += Vector3.left * 16f * (float)(this.suppinEffects_.Count + 1) * 0.5f;
 		}
 		MonsterBaseStatusContainer monsterBaseStatusContainer = MonsterBaseStatusContainer.createMonsterStatusTextContainer(in_data.id_);
-		MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
 		// A locked hero always shows the level 1 values.
 		int lv = (!in_data.bLock_) ? in_data.level_ : 1;
 		int levelMax_ = in_data.levelMax_;
 		// Total exp needed for the next level. If the next level has no row (for example at max
 		// level), the name is null.
-		string dragonLvTableIdNaem = HeroStatusView.getDragonLvTableIdNaem(lv + 1, in_data);
-		int nextLevelTotalExp = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(dragonLvTableIdNaem);
-		string dragonLvTableIdNaem2 = HeroStatusView.getDragonLvTableIdNaem(lv, in_data);
-		int levelStartExp = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(dragonLvTableIdNaem2);
+		string nextLevelRowId = HeroStatusView.getDragonLvTableIdNaem(lv + 1, in_data);
+		int nextLevelTotalExp = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(nextLevelRowId);
+		string levelRowId = HeroStatusView.getDragonLvTableIdNaem(lv, in_data);
+		int levelStartExp = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(levelRowId);
 		// This is exp gained inside the current level, clamped at 0. For example, exp 1200 at a
 		// level that starts at 1000 gives 200.
 		int expInLevel = Mathf.Max(0, in_data.exp_ - levelStartExp);
 		this.paramObj_.nameSpriteText.Text = monsterBaseStatusContainer.name_;
 		this.paramObj_.exNumSpriteText.Text = this.getDispCurrentExp(expInLevel, lv, levelMax_);
-		this.paramObj_.exNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Exp");
+		this.paramObj_.exNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_Exp");
 		this.paramObj_.lvNumSpriteText.Text = StringUtil.format("{0}/{1}", new object[]
 		{
 			lv,
 			levelMax_
 		});
-		this.paramObj_.lvNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Level");
-		this.paramObj_.hpNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Hp");
-		this.paramObj_.atkNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Atk");
-		this.paramObj_.defNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Def");
-		this.paramObj_.moveSpeedSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Speed");
+		this.paramObj_.lvNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_Level");
+		this.paramObj_.hpNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_Hp");
+		this.paramObj_.atkNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_Atk");
+		this.paramObj_.defNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_Def");
+		this.paramObj_.moveSpeedSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_Speed");
 		int attack = 0;
 		if (in_data.bLock_)
 		{
-			Dragon_levelupTableAccessor instance3 = Singleton<Dragon_levelupTableAccessor>.Instance;
-			int tableHp = (int)instance3.getHp(dragonLvTableIdNaem2);
+			Dragon_levelupTableAccessor levelupTable = Singleton<Dragon_levelupTableAccessor>.Instance;
+			int tableHp = (int)levelupTable.getHp(levelRowId);
 			// A locked hero has no current HP, so the table HP fills both the current and the
 			// maximum slot.
-			this.paramObj_.hpNumSpriteText.Text = StringUtil.format(instance2.getMessage("SystemMsg_AnimaHP"), new object[]
+			this.paramObj_.hpNumSpriteText.Text = StringUtil.format(messageTable.getMessage("SystemMsg_AnimaHP"), new object[]
 			{
 				StringUtil.ToSeparatorString(tableHp),
 				StringUtil.ToSeparatorString(tableHp)
 			});
-			attack = (int)instance3.getAtk(dragonLvTableIdNaem2);
-			this.paramObj_.defNumSpriteText.Text = instance3.getDef(dragonLvTableIdNaem2).ToString();
-			this.paramObj_.moveSpeedSpriteText.Text = instance3.getMov(dragonLvTableIdNaem2).ToString();
+			attack = (int)levelupTable.getAtk(levelRowId);
+			this.paramObj_.defNumSpriteText.Text = levelupTable.getDef(levelRowId).ToString();
+			this.paramObj_.moveSpeedSpriteText.Text = levelupTable.getMov(levelRowId).ToString();
 		}
 		else
 		{
-			if (instance.isDefeated)
+			if (dragonContainer.isDefeated)
 			{
-				this.paramObj_.hpNumSpriteText.Text = StringUtil.format(instance2.getMessage("SystemMsg_AnimaIsDeadHP"), new object[]
+				this.paramObj_.hpNumSpriteText.Text = StringUtil.format(messageTable.getMessage("SystemMsg_AnimaIsDeadHP"), new object[]
 				{
 					StringUtil.ToSeparatorString(in_data.getNowHp()),
 					StringUtil.ToSeparatorString(in_data.hp_)
-				}) + " " + instance2.getMessage("SystemMsg_AnimaIsDead");
+				}) + " " + messageTable.getMessage("SystemMsg_AnimaIsDead");
 			}
 			else
 			{
-				this.paramObj_.hpNumSpriteText.Text = StringUtil.format(instance2.getMessage("SystemMsg_AnimaHP"), new object[]
+				this.paramObj_.hpNumSpriteText.Text = StringUtil.format(messageTable.getMessage("SystemMsg_AnimaHP"), new object[]
 				{
 					StringUtil.ToSeparatorString(this.data_.getNowHp()),
 					StringUtil.ToSeparatorString(this.data_.hp_)
@@ -301,9 +301,9 @@ public class HeroStatusView : MonoBehaviour
 		// its absolute value.
 		if (0 > attack)
 		{
-			this.paramObj_.atkNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_Heal");
+			this.paramObj_.atkNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_Heal");
 		}
-		string @string = instance2.getMessage("SystemMsg_AnimaAttackNumber");
+		string @string = messageTable.getMessage("SystemMsg_AnimaAttackNumber");
 		string text = string.Empty;
 		// The hit count suffix is added only for more than one hit.
 		if (in_data.atkNum_ > 1)
@@ -327,13 +327,13 @@ public class HeroStatusView : MonoBehaviour
 			this.paramObj_.moveSpeedSpriteText.Text = in_data.mov_.ToString();
 		}
 		this.paramObj_.moveTypeSpriteText.Text = monsterBaseStatusContainer.moveType_;
-		this.paramObj_.moveTypeSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_MoveType");
+		this.paramObj_.moveTypeSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_MoveType");
 		this.paramObj_.atkTypeSpriteText.Text = monsterBaseStatusContainer.atkType_;
-		this.paramObj_.atkTypeSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_AttackType");
+		this.paramObj_.atkTypeSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_AttackType");
 		this.paramObj_.targetSpriteText.Text = monsterBaseStatusContainer.targetRange_;
-		this.paramObj_.targetSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_AttackTarget");
+		this.paramObj_.targetSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_AttackTarget");
 		this.paramObj_.rangeNumSpriteText.Text = monsterBaseStatusContainer.status_.Range.ToString();
-		this.paramObj_.rangeNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = instance2.getMessage("SystemMsg_AtkRange");
+		this.paramObj_.rangeNumSpriteText.transform.parent.GetComponent<SpriteText>().Text = messageTable.getMessage("SystemMsg_AtkRange");
 		DamageParameter.ElementType elementType = this.data_.element_;
 		if (0 < this.data_.battleEquipList_.Count)
 		{
@@ -357,7 +357,7 @@ public class HeroStatusView : MonoBehaviour
 		this.paramObj_.exProgressBar.Rate = 0f;
 		// Only the current level's row name is checked here. If the next level's row is missing,
 		// nextLevelTotalExp is taken as 0, so levelExpSpan goes negative and the bar stays at 0.
-		if (null != dragonLvTableIdNaem2)
+		if (null != levelRowId)
 		{
 			int levelExpSpan = nextLevelTotalExp - levelStartExp;
 			if (0 < expInLevel && 0 < levelExpSpan)
@@ -383,14 +383,14 @@ public class HeroStatusView : MonoBehaviour
 		{
 			return null;
 		}
-		DragonTableAccessor instance = Singleton<DragonTableAccessor>.Instance;
-		Dragon_levelupTableAccessor instance2 = Singleton<Dragon_levelupTableAccessor>.Instance;
-		string growType = instance.getGrowType(in_dragonData.id_);
-		foreach (string current in instance2.Keys)
+		DragonTableAccessor dragonTable = Singleton<DragonTableAccessor>.Instance;
+		Dragon_levelupTableAccessor levelupTable = Singleton<Dragon_levelupTableAccessor>.Instance;
+		string growType = dragonTable.getGrowType(in_dragonData.id_);
+		foreach (string current in levelupTable.Keys)
 		{
-			if (instance2.getType(current) == growType)
+			if (levelupTable.getType(current) == growType)
 			{
-				if (instance2.getLevel(current) == in_lvNum)
+				if (levelupTable.getLevel(current) == in_lvNum)
 				{
 					return current;
 				}
@@ -405,14 +405,14 @@ public class HeroStatusView : MonoBehaviour
 		{
 			return null;
 		}
-		DragonTableAccessor instance = Singleton<DragonTableAccessor>.Instance;
-		Dragon_levelupTableAccessor instance2 = Singleton<Dragon_levelupTableAccessor>.Instance;
-		string growType = instance.getGrowType(id);
-		foreach (string current in instance2.Keys)
+		DragonTableAccessor dragonTable = Singleton<DragonTableAccessor>.Instance;
+		Dragon_levelupTableAccessor levelupTable = Singleton<Dragon_levelupTableAccessor>.Instance;
+		string growType = dragonTable.getGrowType(id);
+		foreach (string current in levelupTable.Keys)
 		{
-			if (instance2.getType(current) == growType)
+			if (levelupTable.getType(current) == growType)
 			{
-				if (instance2.getLevel(current) == in_lvNum)
+				if (levelupTable.getLevel(current) == in_lvNum)
 				{
 					return current;
 				}
