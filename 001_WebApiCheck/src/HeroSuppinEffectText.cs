@@ -27,12 +27,12 @@ public class HeroSuppinEffectText : MonoBehaviour
 	{
 		this.DrgId = drgId;
 		StringBuilder stringBuilder = new StringBuilder();
-		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
 		Dragon_levelup_stateTableAccessor stateTable = Singleton<Dragon_levelup_stateTableAccessor>.Instance;
-		this.effDrgName_.Text = instance.getMessage(Singleton<MonsterTableAccessor>.Instance.getNameId(drgMonsterId)) + instance.getMessage("EquipmentMsg_HerolevelBonus");
+		this.effDrgName_.Text = messageTable.getMessage(Singleton<MonsterTableAccessor>.Instance.getNameId(drgMonsterId)) + messageTable.getMessage("EquipmentMsg_HerolevelBonus");
 		bool wasReached = false;
-		string colorTag = StringUtil.getColorTag(ColorTmp.Black_);
-		string colorTag2 = StringUtil.getColorTag(ColorTmp.LightRedGray_);
+		string reachedColorTag = StringUtil.getColorTag(ColorTmp.Black_);
+		string unreachedColorTag = StringUtil.getColorTag(ColorTmp.LightRedGray_);
 		// Finds which entry of the current effect list belongs to this hero. If there is none,
 		// lastCheckDrgIndex stays -1, so every line is drawn as not reached.
 		int nowEffDrgIndex = nowEffect.FindIndex((string id) => stateTable.getDragonID(id) == this.DrgId);
@@ -47,18 +47,18 @@ public class HeroSuppinEffectText : MonoBehaviour
 			bool isReached = i <= lastCheckDrgIndex;
 			if (isReached && !wasReached)
 			{
-				stringBuilder.Append(colorTag);
+				stringBuilder.Append(reachedColorTag);
 			}
 			else if (!isReached && wasReached)
 			{
-				stringBuilder.Append(colorTag2);
+				stringBuilder.Append(unreachedColorTag);
 			}
 			else if (stringBuilder.Length == 0)
 			{
-				stringBuilder.Append(colorTag2);
+				stringBuilder.Append(unreachedColorTag);
 			}
 			wasReached = isReached;
-			stringBuilder.AppendFormat(this.effectInfoFormat, stateTable.getLevel(text), instance.getMessage(stateTable.getMessageId(text)));
+			stringBuilder.AppendFormat(this.effectInfoFormat, stateTable.getLevel(text), messageTable.getMessage(stateTable.getMessageId(text)));
 			if (i < drgEffect.Count - 1)
 			{
 				// No newline is added after the last line, so the text does not end in a blank
