@@ -378,12 +378,12 @@ public class HudGeneric : SceneHudBase
 		htmlTable_ = Singleton<Html_placeTableAccessor>.Instance;
 		HeaderTipsList.init();
 		MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-		string format = messageTableAccessor.getMessage("SystemMsg_AnimaHpGaugeMaxFormat");
-		HeroHpGauge.MaxTextFormat = format;
-		string format2 = messageTableAccessor.getMessage("SystemMsg_ResourceGaugeMaxFormat");
-		GoldGauge.MaxTextFormat = format2;
-		ManaGauge.MaxTextFormat = format2;
-		GranGauge.MaxTextFormat = format2;
+		string hpGaugeMaxFormat = messageTableAccessor.getMessage("SystemMsg_AnimaHpGaugeMaxFormat");
+		HeroHpGauge.MaxTextFormat = hpGaugeMaxFormat;
+		string resourceGaugeMaxFormat = messageTableAccessor.getMessage("SystemMsg_ResourceGaugeMaxFormat");
+		GoldGauge.MaxTextFormat = resourceGaugeMaxFormat;
+		ManaGauge.MaxTextFormat = resourceGaugeMaxFormat;
+		GranGauge.MaxTextFormat = resourceGaugeMaxFormat;
 		leadMissionAnnouncePanel_.init();
 		grandMenu_.init();
 	}
@@ -535,13 +535,13 @@ public class HudGeneric : SceneHudBase
 		}
 		backDel += delegate
 		{
-			InsertEventUIManager instance6 = Singleton<InsertEventUIManager>.Instance;
-			instance6.call(backButton_.gameObject.name);
+			InsertEventUIManager backInsertEventUI = Singleton<InsertEventUIManager>.Instance;
+			backInsertEventUI.call(backButton_.gameObject.name);
 		};
 		homeDel += delegate
 		{
-			InsertEventUIManager instance5 = Singleton<InsertEventUIManager>.Instance;
-			instance5.call(homeButton_.gameObject.name);
+			InsertEventUIManager homeInsertEventUI = Singleton<InsertEventUIManager>.Instance;
+			homeInsertEventUI.call(homeButton_.gameObject.name);
 		};
 		if (title != null)
 		{
@@ -551,10 +551,10 @@ public class HudGeneric : SceneHudBase
 		HudUtil.setButtonDelegate(HomeButton, "nt_sys_001", homeDel, false);
 		HudUtil.setButtonDelegate(HelpButton, "nt_sys_000", helpDel, false);
 		setHeaderLayout(null != helpDel);
-		InsertEventParameter instance = Singleton<InsertEventParameter>.Instance;
+		InsertEventParameter insertEventParameter = Singleton<InsertEventParameter>.Instance;
 		// Only under auto layout is the state recorded on the stack; otherwise the header is set
 		// without being restorable by popHeaderData.
-		if (instance.isAutoLayout)
+		if (insertEventParameter.isAutoLayout)
 		{
 			replaceHeaderData(title, backDel, homeDel, helpDel);
 		}
@@ -647,17 +647,17 @@ public class HudGeneric : SceneHudBase
 		if (beginnerShopNoticeWrapper_ != null && beginnerShopNoticeWrapper_.IsShowable)
 		{
 			UserStatus status = UserDataHolder.Own.Status;
-			ClockTimer instance = ServiceLocator<ClockTimer>.Instance;
-			long serverSec = instance.ServerSec;
+			ClockTimer clockTimer = ServiceLocator<ClockTimer>.Instance;
+			long serverSec = clockTimer.ServerSec;
 			long beginnerShopFinishTime = status.BeginnerShopFinishTime;
 			if (serverSec < beginnerShopFinishTime && 0 < status.BeginnerShopItemCountCanBuy)
 			{
-				MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
+				MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
 				// Hours left are rounded up by whole hours plus one: 3599 s gives 1, 3600 s gives
 				// 2.
 				int hoursLeft = (int)(beginnerShopFinishTime - serverSec) / 3600 + 1;
-				string format = instance2.getMessage("SystemMsg_BeginnerShopNotice");
-				beginnerShopNoticeText_.Text = StringUtil.format(format, StringUtil.format(instance2.getLocalMessageFormat("SystemMsg_Hours", hoursLeft), hoursLeft));
+				string noticeFormat = messageTable.getMessage("SystemMsg_BeginnerShopNotice");
+				beginnerShopNoticeText_.Text = StringUtil.format(noticeFormat, StringUtil.format(messageTable.getLocalMessageFormat("SystemMsg_Hours", hoursLeft), hoursLeft));
 				// The left piece only ever widens, by the shortfall, while the text plus 24 units
 				// of padding is wider than the three pieces together. Shifting the piece and the
 				// text left by half that amount keeps them centred.
@@ -680,33 +680,33 @@ public class HudGeneric : SceneHudBase
 				beginnerShopNoticeWrapper_.IsShowable = false;
 			}
 		}
-		RecordManager instance3 = ServiceLocator<RecordManager>.Instance;
-		if (instance3.IsUseRecord)
+		RecordManager recordManager = ServiceLocator<RecordManager>.Instance;
+		if (recordManager.IsUseRecord)
 		{
 			lobiRecWrapper_.IsShowable = true;
-			if (!instance3.isShowLayout())
+			if (!recordManager.isShowLayout())
 			{
-				instance3.lobiRecStartButtonActive = false;
+				recordManager.lobiRecStartButtonActive = false;
 				// While a recording plays, the start button's visibility is left alone, so the
 				// stop button swapped in by the prompt keeps its place.
-				if (!instance3.IsPlay)
+				if (!recordManager.IsPlay)
 				{
 					lobiRecStartButton_.gameObject.SetActive(false);
 				}
 			}
 			else
 			{
-				if (!instance3.IsPlay)
+				if (!recordManager.IsPlay)
 				{
 					lobiRecStartButton_.gameObject.SetActive(true);
 				}
-				instance3.lobiRecStartButtonActive = true;
+				recordManager.lobiRecStartButtonActive = true;
 			}
 		}
 		else
 		{
 			lobiRecWrapper_.IsShowable = false;
-			instance3.lobiRecStartButtonActive = false;
+			recordManager.lobiRecStartButtonActive = false;
 		}
 	}
 
