@@ -335,8 +335,8 @@ public class HudUtil
 			}
 			
 			{// 施設効果値文字生成 
-				string messageLabel	 = string.Empty;
-				string messageLabel2 = string.Empty;
+				string formatMsgId	 = string.Empty;
+				string valueFormat = string.Empty;
 				float amenityValue = 0;
 				
 				string valueType = guildAmenityTable.getValueType( amenityKey );
@@ -362,31 +362,31 @@ public class HudUtil
 							amenityValue = curAmenityValue / 10000f;
 
 							if( isMax ) {
-								messageLabel2 = msgAcc.getMessage( "GuildBattleMsg_AmenityMaxSec" );
+								valueFormat = msgAcc.getMessage( "GuildBattleMsg_AmenityMaxSec" );
 							}
 							else {
-								messageLabel2 = msgAcc.getLocalMessageFormat( "SystemMsg_Seconds", (int)amenityValue );
+								valueFormat = msgAcc.getLocalMessageFormat( "SystemMsg_Seconds", (int)amenityValue );
 							}
 							break;
 							
 						case 0: // 破壊率
-							messageLabel = isMax ? "GuildBattleMsg_AmenityMaxPer" : "SystemMsg_DestructionRatio";
-							messageLabel2 = msgAcc.getMessage( messageLabel );
+							formatMsgId = isMax ? "GuildBattleMsg_AmenityMaxPer" : "SystemMsg_DestructionRatio";
+							valueFormat = msgAcc.getMessage( formatMsgId );
 							amenityValue = curAmenityValue / 100f;
 							break;
 							
 						case 1: // レベル
-							messageLabel = isMax ? "GuildBattleMsg_AmenityMaxLv" : "SystemMsg_LevelValue";
-							messageLabel2 = msgAcc.getMessage( messageLabel );
+							formatMsgId = isMax ? "GuildBattleMsg_AmenityMaxLv" : "SystemMsg_LevelValue";
+							valueFormat = msgAcc.getMessage( formatMsgId );
 							amenityValue = curAmenityValue;
 							break;
 						}
 					}
 				}	
 				
-				// If the value type is missing or unknown, messageLabel2 stays empty and only a
+				// If the value type is missing or unknown, valueFormat stays empty and only a
 				// leading space remains.
-				info.valueString_ = " " + StringUtil.format( messageLabel2, amenityValue );
+				info.valueString_ = " " + StringUtil.format( valueFormat, amenityValue );
 			}
 
 			// Text holding an inline RGBA colour tag is drawn on a white base, and plain text on
