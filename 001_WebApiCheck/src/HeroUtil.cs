@@ -102,9 +102,9 @@ public static class HeroUtil
 
 	public static void startCureFlow(MonoBehaviour behaviour, Action<bool> callback, bool openFullWindow = false)
 	{
-		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		DragonDataContainer instance2 = Singleton<DragonDataContainer>.Instance;
-		PoliticTimeCharge cureTimeCharge = instance2.getCureTimeCharge();
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+		DragonDataContainer dragonContainer = Singleton<DragonDataContainer>.Instance;
+		PoliticTimeCharge cureTimeCharge = dragonContainer.getCureTimeCharge();
 		int gemForCutTime = cureTimeCharge.GemForCutTime;
 		// A cost of zero or less means there is nothing to heal. The flow is skipped, and a notice
 		// is shown only when openFullWindow is set.
@@ -112,9 +112,9 @@ public static class HeroUtil
 		{
 			if (openFullWindow)
 			{
-				string title = instance.getMessage("WindowMsg_545_Title");
-				string body = instance.getMessage("WindowMsg_545_Body");
-				string message = instance.getMessage("WindowMsg_OK");
+				string title = messageTable.getMessage("WindowMsg_545_Title");
+				string body = messageTable.getMessage("WindowMsg_545_Body");
+				string message = messageTable.getMessage("WindowMsg_OK");
 				commonWindow.pushOneButtonWindow(title, body, message, null, null, -30f, null, true, false);
 			}
 		}
