@@ -182,14 +182,14 @@ public class GuildBattleMain
 				HashAccessor raidCountHash = acs.getHashAccessor("raid_cnt");
 				if (raidCountHash != null)
 				{
-					int value = raidCountHash.getInt("count", -1);
-					int value2 = raidCountHash.getInt("local_count", -1);
-					int value3 = raidCountHash.getInt("type", 0);
+					int raidCount = raidCountHash.getInt("count", -1);
+					int localRaidCount = raidCountHash.getInt("local_count", -1);
+					int raidType = raidCountHash.getInt("type", 0);
 					// A value of -1 means the server sent no count, so raid data is pushed only
 					// when at least one count is present.
-					if (value >= 0 || value2 >= 0)
+					if (raidCount >= 0 || localRaidCount >= 0)
 					{
-						HudMain.Instance.Politic.setRaidBossData(value, value2, value3);
+						HudMain.Instance.Politic.setRaidBossData(raidCount, localRaidCount, raidType);
 					}
 				}
 			}
@@ -305,20 +305,20 @@ public class GuildBattleMain
 		case GuildBattleMain.Kind.Normal:
 			if (Singleton<MainteAnnounce>.Instance.isMaintenannce(MainteAnnounce.MainteType.GuildBattle)) {
 				MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-				string message = messageTableAccessor.getMessage("WindowMsg_173_Title");
-				string message2 = Singleton<MainteAnnounce>.Instance.Message;
-				string message3 = messageTableAccessor.getMessage("WindowMsg_OK");
-				commonWindow.pushOneButtonWindow(message, message2, message3, null, null, 0f, null, true, false);
+				string title = messageTableAccessor.getMessage("WindowMsg_173_Title");
+				string body = Singleton<MainteAnnounce>.Instance.Message;
+				string buttonText = messageTableAccessor.getMessage("WindowMsg_OK");
+				commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, true, false);
 				return;
 			}
 			break;
 		case GuildBattleMain.Kind.Tournament:
 			if (Singleton<MainteAnnounce>.Instance.isMaintenannce(MainteAnnounce.MainteType.GuildTournament)) {
 				MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-				string message = messageTableAccessor.getMessage("WindowMsg_173_Title");
-				string message2 = Singleton<MainteAnnounce>.Instance.Message;
-				string message3 = messageTableAccessor.getMessage("WindowMsg_OK");
-				commonWindow.pushOneButtonWindow(message, message2, message3, null, null, 0f, null, true, false);
+				string title = messageTableAccessor.getMessage("WindowMsg_173_Title");
+				string body = Singleton<MainteAnnounce>.Instance.Message;
+				string buttonText = messageTableAccessor.getMessage("WindowMsg_OK");
+				commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, true, false);
 				return;
 			}
 			break;
@@ -334,19 +334,19 @@ public class GuildBattleMain
 		case GuildBattleDataHolder.BattleState.NotHoldTournament:
 			{
 				MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-				string message = messageTableAccessor.getMessage("WindowMsg_555_Title");
-				string message2 = messageTableAccessor.getMessage("WindowMsg_555_Body");
-				string message3 = messageTableAccessor.getMessage("WindowMsg_OK");
-				commonWindow.pushOneButtonWindow(message, message2, message3, null, null, 0f, null, true, false);
+				string title = messageTableAccessor.getMessage("WindowMsg_555_Title");
+				string body = messageTableAccessor.getMessage("WindowMsg_555_Body");
+				string buttonText = messageTableAccessor.getMessage("WindowMsg_OK");
+				commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, true, false);
 				return;
 			}
 		case GuildBattleDataHolder.BattleState.FinishedTournamentEntry:
 			{
 				MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-				string message = messageTableAccessor.getMessage("WindowMsg_557_Title");
-				string message2 = messageTableAccessor.getMessage("WindowMsg_557_Body");
-				string message3 = messageTableAccessor.getMessage("WindowMsg_OK");
-				commonWindow.pushOneButtonWindow(message, message2, message3, null, null, 0f, null, true, false);
+				string title = messageTableAccessor.getMessage("WindowMsg_557_Title");
+				string body = messageTableAccessor.getMessage("WindowMsg_557_Body");
+				string buttonText = messageTableAccessor.getMessage("WindowMsg_OK");
+				commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, true, false);
 				return;
 			}
 		case GuildBattleDataHolder.BattleState.NotGuildMember:
@@ -360,10 +360,10 @@ public class GuildBattleMain
 		case GuildBattleDataHolder.BattleState.NotMatchTournament:
 			{
 				MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-				string message = messageTableAccessor.getMessage("WindowMsg_556_Title");
-				string message2 = messageTableAccessor.getMessage("WindowMsg_556_Body");
-				string message3 = messageTableAccessor.getMessage("WindowMsg_OK");
-				commonWindow.pushOneButtonWindow(message, message2, message3, null, null, 0f, null, true, false);
+				string title = messageTableAccessor.getMessage("WindowMsg_556_Title");
+				string body = messageTableAccessor.getMessage("WindowMsg_556_Body");
+				string buttonText = messageTableAccessor.getMessage("WindowMsg_OK");
+				commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, true, false);
 				return;
 			}
 		case GuildBattleDataHolder.BattleState.WaitJudge:
@@ -372,19 +372,19 @@ public class GuildBattleMain
 			case GuildBattleMain.Kind.Normal:
 				{
 					MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-					string message = messageTableAccessor.getMessage("WindowMsg_393_Title");
-					string message2 = messageTableAccessor.getMessage("WindowMsg_393_Body");
-					string message3 = messageTableAccessor.getMessage("WindowMsg_OK");
-					commonWindow.pushOneButtonWindow(message, message2, message3, null, null, 0f, null, true, false);
+					string title = messageTableAccessor.getMessage("WindowMsg_393_Title");
+					string body = messageTableAccessor.getMessage("WindowMsg_393_Body");
+					string buttonText = messageTableAccessor.getMessage("WindowMsg_OK");
+					commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, true, false);
 					return;
 				}
 			case GuildBattleMain.Kind.Tournament:
 				{
 						MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-						string message = messageTableAccessor.getMessage("WindowMsg_565_Title");
-						string message2 = messageTableAccessor.getMessage("WindowMsg_565_Body");
-						string message3 = messageTableAccessor.getMessage("WindowMsg_OK");
-						commonWindow.pushOneButtonWindow(message, message2, message3, null, null, 0f, null, true, false);
+						string title = messageTableAccessor.getMessage("WindowMsg_565_Title");
+						string body = messageTableAccessor.getMessage("WindowMsg_565_Body");
+						string buttonText = messageTableAccessor.getMessage("WindowMsg_OK");
+						commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, true, false);
 						return;
 				}
 			}
