@@ -69,31 +69,31 @@ public class LoginCampaignStampWindow : MonoBehaviour
 		for ( int i = 0, count = this.itemsPos_.Length; i < count; i++ ) 
 		{
 			string key = "day" + ( i + 1 + times * 7 );
-			var rewardItem = rewardsHash.getHash(key);
-			var rewardAccessor = new HashAccessor(rewardItem);
+			var dayRewardHash = rewardsHash.getHash(key);
+			var rewardAccessor = new HashAccessor(dayRewardHash);
 			// The reward is read from item_id and amount. The third constructor argument is 0.
-			var rewardItem2 = new RewardItem(rewardAccessor.getString("item_id"), rewardAccessor.getInt("amount"), 0);
+			var reward = new RewardItem(rewardAccessor.getString("item_id"), rewardAccessor.getInt("amount"), 0);
 			var go1 = GameObject.Instantiate(itemPrefab)as GameObject; 
 			go1.transform.parent = this.itemsPos_[i]; 
 			go1.transform.localPosition = Vector3.zero;
-			var item = go1.GetComponent< LoginCampaignStampItem >();
+			var stampItem = go1.GetComponent< LoginCampaignStampItem >();
 			// Every slot up to and including today is shown as already stamped.
-			item.setup(i + 1, rewardAccessor.getString("anniversary"), rewardItem2, (i <= today_) );
-			items_.Add(item);
+			stampItem.setup(i + 1, rewardAccessor.getString("anniversary"), reward, (i <= today_) );
+			items_.Add(stampItem);
 
 			// Today's reward also gets a second, larger copy. It is added to items_ so that
 			// clear() releases it as well.
 			if(i == today_)
 			{
-				var today = rewardItem2;
+				var today = reward;
 
 				var go2 = GameObject.Instantiate(itemPrefab)as GameObject; 
 				go2.transform.parent = this.todayItemsPos_; 
 				go2.transform.localPosition = Vector3.zero;
-				var item2 = go2.GetComponent< LoginCampaignStampItem >();
-				item2.setupTodayRewardIcon(today, this.todayItemsPos_.transform);
-				item2.BgBottom.SetActive(false);
-				items_.Add(item2);
+				var todayItem = go2.GetComponent< LoginCampaignStampItem >();
+				todayItem.setupTodayRewardIcon(today, this.todayItemsPos_.transform);
+				todayItem.BgBottom.SetActive(false);
+				items_.Add(todayItem);
 
 				todayDesc_.Text = StringUtil.format(this.msgTable_.getMessage("SystemMsg_CmLoginBonus_Reward"), today.Name, today.Amount);
 			}
@@ -102,8 +102,8 @@ public class LoginCampaignStampWindow : MonoBehaviour
 			// the summary text.
 			if(i == count - 1)
 			{
-				var localize = Singleton< ItemTableAccessor >.Instance.getNameId(rewardItem2.ItemId) + "_s";
-				var itemText = Singleton< MessageTableAccessor >.Instance.getLocalMessageFormat(localize, rewardItem2.Amount);
+				var localize = Singleton< ItemTableAccessor >.Instance.getNameId(reward.ItemId) + "_s";
+				var itemText = Singleton< MessageTableAccessor >.Instance.getLocalMessageFormat(localize, reward.Amount);
 				rewardsDesc_.Text = StringUtil.format(this.msgTable_.getMessage("SystemMsg_CampaignLoginBonusLastRewardDesc"), itemText );
 			}
 		}
