@@ -82,10 +82,10 @@ public class MiniRankingObject_Receive : MonoBehaviour
 			nestGrade_.gameObject.SetActive(false);
 		}
 		// Start and end are Unix times, formatted as year/month/day for the period text.
-		long unixTime = ha.getLong("start_at");
-		long unixTime2 = ha.getLong("end_at");
+		long startUnixTime = ha.getLong("start_at");
+		long endUnixTime = ha.getLong("end_at");
 		TimeFormatter instance = Singleton<TimeFormatter>.Instance;
-		termText_.Text = StringUtil.format(msgTable_.getMessage("SystemMsg_RankingTermInfo"), instance.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(unixTime)), instance.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(unixTime2)));
+		termText_.Text = StringUtil.format(msgTable_.getMessage("SystemMsg_RankingTermInfo"), instance.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(startUnixTime)), instance.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(endUnixTime)));
 		// An "is_reward" value of 0 means not yet claimed, so only then is the claim button
 		// enabled.
 		bool canReceive = ha.getInt("is_reward") == 0;
