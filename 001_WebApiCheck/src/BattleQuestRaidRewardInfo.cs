@@ -93,10 +93,10 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 	/// </summary>
 	public void setup(string bossId, string goldRewardId, string silverRewardId, int lv, string bossName, string bossMasterId)
 	{
-		Reward01_raidboss_winTableAccessor instance = Singleton<Reward01_raidboss_winTableAccessor>.Instance;
+		Reward01_raidboss_winTableAccessor winRewardTable = Singleton<Reward01_raidboss_winTableAccessor>.Instance;
 		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
-		string mostValueableItem = instance.getMostValueableItem(goldRewardId);
-		string silverMostValueableItem = instance.getMostValueableItem(silverRewardId);
+		string mostValueableItem = winRewardTable.getMostValueableItem(goldRewardId);
+		string silverMostValueableItem = winRewardTable.getMostValueableItem(silverRewardId);
 		PoliticQuestSettings questSettings = Singleton<PoliticQuestSettings>.Instance;
 		HashAccessor raidFindReward = questSettings.RaidFindReward;
 		rewardInfoText1_.Text = messageTable.getMessage("SystemMsg_RaidReward_1");
@@ -165,7 +165,7 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			}
 			else if (Singleton<PoliticQuestSettings>.Instance.IsRaidbossOwn && firstFindTable.isNextLevel(lv, int.Parse(bossId)))
 			{
-				setIcon(mostValueableItem, silverMostValueableItem, instance.getItemId1(firstFindTable.getRewardId(bossMasterId)));
+				setIcon(mostValueableItem, silverMostValueableItem, winRewardTable.getItemId1(firstFindTable.getRewardId(bossMasterId)));
 				rewardFindText_.Text = "RGBA(0.31,0.24,0.24,1)" + messageTable.getMessage(bossName) + "Lv" + lv.ToString() + Environment.NewLine + messageTable.getMessage("SystemMsg_RewardFirstFindComment");
 			}
 			else
@@ -190,12 +190,12 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 	private void setIcon(string gold, string silver, string reward = "")
 	{
 		iconFree();
-		ItemTableAccessor instance = Singleton<ItemTableAccessor>.Instance;
+		ItemTableAccessor itemTable = Singleton<ItemTableAccessor>.Instance;
 		// icon_ holds only the last item icon created. When gold, silver and reward are all items,
 		// iconFree destroys only that last one.
 		icon_ = null;
 		monsterIcon_gold = null;
-		string category = instance.getCategory(gold);
+		string category = itemTable.getCategory(gold);
 		Vector3 localScale = new Vector3(0.7f, 0.7f, 1f);
 		if (category == "monster")
 		{
@@ -205,7 +205,7 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			monsterIcon_gold.transform.localScale = localScale;
 			monsterIcon_gold.SetSize(30f, 30f);
 			monsterIcon_gold.gameObject.SetActive(true);
-			monsterIcon_gold.setup(instance.getParameterId(gold));
+			monsterIcon_gold.setup(itemTable.getParameterId(gold));
 		}
 		else
 		{
@@ -214,11 +214,11 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			icon_.transform.localPosition = new Vector3(40f, 0f, -1f);
 			icon_.transform.localScale = localScale;
 			icon_.SetActive(true);
-			SimpleSprite component = icon_.GetComponent<SimpleSprite>();
-			component.SetSize(30f, 30f);
+			SimpleSprite goldIconSprite = icon_.GetComponent<SimpleSprite>();
+			goldIconSprite.SetSize(30f, 30f);
 			icon_.GetComponent<itemObject>().setSprite(gold, -1, -1);
 		}
-		category = instance.getCategory(silver);
+		category = itemTable.getCategory(silver);
 		// monsterIcon_silver is not reset here the way monsterIcon_gold is, but iconFree has
 		// already cleared it.
 		if (category == "monster")
@@ -229,7 +229,7 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			monsterIcon_silver.transform.localScale = localScale;
 			monsterIcon_silver.SetSize(30f, 30f);
 			monsterIcon_silver.gameObject.SetActive(true);
-			monsterIcon_silver.setup(instance.getParameterId(silver));
+			monsterIcon_silver.setup(itemTable.getParameterId(silver));
 		}
 		else
 		{
@@ -248,7 +248,7 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			return;
 		}
 		rewardPanel_.Color = new Color(1f, 0.95f, 0.77f, 1f);
-		category = instance.getCategory(reward);
+		category = itemTable.getCategory(reward);
 		if (category == "monster")
 		{
 			monsterIcon_reward = ServiceLocator<summonMonsterCache>.Instance.MonsterIconPool.alloc();
@@ -257,7 +257,7 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 			monsterIcon_reward.transform.localScale = localScale;
 			monsterIcon_reward.SetSize(30f, 30f);
 			monsterIcon_reward.gameObject.SetActive(true);
-			monsterIcon_reward.setup(instance.getParameterId(reward));
+			monsterIcon_reward.setup(itemTable.getParameterId(reward));
 		}
 		else
 		{
