@@ -198,7 +198,7 @@ public class BattleQuestRaidSubRewardWindow : MonoBehaviour
 			this.icon_.transform.localPosition = monsterIconPos;
 			this.icon_.transform.localScale = iconScale;
 			this.icon_.SetActive(true);
-			SimpleSprite	sprite		= this.icon_.GetComponent< SimpleSprite >();
+			SimpleSprite	goldIconSprite		= this.icon_.GetComponent< SimpleSprite >();
 			this.icon_.GetComponent<itemObject>().setSprite(gold);
 		}
 		category = cacheItemTable.getCategory(silver);
