@@ -37,25 +37,25 @@ public class ReviveMonsterStatus
 
 	public void setup(string baseMonsterId, int baseMonsterLevel, int baseMonsterMaxLevel)
 	{
-		MonsterTableAccessor instance = Singleton<MonsterTableAccessor>.Instance;
-		Monster_reviveTableAccessor instance2 = Singleton<Monster_reviveTableAccessor>.Instance;
-		string reviveId = instance.getReviveId(baseMonsterId);
+		MonsterTableAccessor monsterTable = Singleton<MonsterTableAccessor>.Instance;
+		Monster_reviveTableAccessor reviveTable = Singleton<Monster_reviveTableAccessor>.Instance;
+		string reviveId = monsterTable.getReviveId(baseMonsterId);
 		// Keys are the revive id plus a level padded to three digits, e.g. level 7 gives "_007".
 		string format = reviveId + "_{0:D3}";
-		string key = StringUtil.format(format, baseMonsterLevel);
-		string key2 = StringUtil.format(format, baseMonsterMaxLevel);
-		string monster_id = instance2.getMonster_id(key);
+		string levelKey = StringUtil.format(format, baseMonsterLevel);
+		string maxLevelKey = StringUtil.format(format, baseMonsterMaxLevel);
+		string monster_id = reviveTable.getMonster_id(levelKey);
 		// The revive row supplies both the new monster id and its level, which may differ from the
 		// base monster's.
-		int level = (int)instance2.getLevel(key);
+		int level = (int)reviveTable.getLevel(levelKey);
 		status_ = new summonMonsterStatus();
 		// Must be initialised before setParameterByLevel, which fills the stats for that level.
 		status_.setupInitMonster(0, monster_id, null);
 		status_.setParameterByLevel(level);
-		ReviveUnit = (int)instance2.getNum(key);
-		ReviveDistance = (int)instance2.getDistance(key);
+		ReviveUnit = (int)reviveTable.getNum(levelKey);
+		ReviveDistance = (int)reviveTable.getDistance(levelKey);
 		// Max level comes from the row keyed by the base monster's max level.
-		MaxLevel = (int)instance2.getLevel(key2);
+		MaxLevel = (int)reviveTable.getLevel(maxLevelKey);
 		// Built last because the texts are read from the fully set-up status.
 		textContainer_ = MonsterBaseStatusContainer.createMonsterStatusTextContainer(status_);
 	}
