@@ -29,8 +29,8 @@ public class WebViewBase : HudScenePrefab
 			}
 			else if (msg.StartsWith("open-external:"))
 			{
-				string url3 = msg.Substring("open-external:".Length);
-				Application.OpenURL(url3);
+				string externalUrl = msg.Substring("open-external:".Length);
+				Application.OpenURL(externalUrl);
 			}
 			else if (msg == toMypageMsg_g)
 			{
@@ -61,16 +61,16 @@ public class WebViewBase : HudScenePrefab
 		{
 			onLinkJumpCallback();
 		}
-		PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
+		PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
 		HudMain instance2 = HudMain.Instance;
-		SceneManager instance3 = ServiceLocator<SceneManager>.Instance;
+		SceneManager sceneManager = ServiceLocator<SceneManager>.Instance;
 		// When the map editor is still in its init state, the jump is queued to run when the
 		// editor enters its normal state, and the layout is left alone. Running it right away
 		// would act on a map that is not ready yet.
-		if (instance.IsModeEdit && instance.Edit.Fsm.equals(instance.Edit.StateInit))
+		if (politicMap.IsModeEdit && politicMap.Edit.Fsm.equals(politicMap.Edit.StateInit))
 		{
-			instance3.removeAllScene();
-			instance.Edit.NormalStateEnterAction = delegate
+			sceneManager.removeAllScene();
+			politicMap.Edit.NormalStateEnterAction = delegate
 			{
 				instance2.Politic.toMyPage();
 			};
@@ -79,7 +79,7 @@ public class WebViewBase : HudScenePrefab
 		// The order matters here: scenes are removed first, then the layouts and back-key actions
 		// are cleared, then "politic" is set as the base layout. Only after that does the
 		// destination screen open.
-		instance3.removeAllScene();
+		sceneManager.removeAllScene();
 		instance2.clearLayout();
 		instance2.clearAndroidBackKeyAction();
 		instance2.replaceLayout("politic");
@@ -93,8 +93,8 @@ public class WebViewBase : HudScenePrefab
 		{
 			onLinkJumpCallback();
 		}
-		HudMain instance = HudMain.Instance;
-		instance.Generic.goHome();
+		HudMain hudMain = HudMain.Instance;
+		hudMain.Generic.goHome();
 	}
 
 	private void toBattle()
@@ -103,20 +103,20 @@ public class WebViewBase : HudScenePrefab
 		{
 			onLinkJumpCallback();
 		}
-		PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
+		PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
 		HudMain instance2 = HudMain.Instance;
-		SceneManager instance3 = ServiceLocator<SceneManager>.Instance;
+		SceneManager sceneManager = ServiceLocator<SceneManager>.Instance;
 		// Uses the same deferral rule as toMypage, with the battle menu as the destination.
-		if (instance.IsModeEdit && instance.Edit.Fsm.equals(instance.Edit.StateInit))
+		if (politicMap.IsModeEdit && politicMap.Edit.Fsm.equals(politicMap.Edit.StateInit))
 		{
-			instance3.removeAllScene();
-			instance.Edit.NormalStateEnterAction = delegate
+			sceneManager.removeAllScene();
+			politicMap.Edit.NormalStateEnterAction = delegate
 			{
 				instance2.Generic.GrandMenu.onBattle();
 			};
 			return;
 		}
-		instance3.removeAllScene();
+		sceneManager.removeAllScene();
 		instance2.clearLayout();
 		instance2.clearAndroidBackKeyAction();
 		instance2.replaceLayout("politic");
@@ -129,9 +129,9 @@ public class WebViewBase : HudScenePrefab
 		removeAllScenes();
 		ServiceLocator<SceneManager>.Instance.pushScenePrefab_visiblePrev(SceneResources.load<GameObject>("globalAssets.unity3d", prefab), initHash, null, delegate
 		{
-			HudMain instance = HudMain.Instance;
-			instance.CallbackHolder.DefaultSceneEndCallback();
-			instance.Politic.setPoliticHudLayout();
+			HudMain hudMain = HudMain.Instance;
+			hudMain.CallbackHolder.DefaultSceneEndCallback();
+			hudMain.Politic.setPoliticHudLayout();
 		});
 	}
 
