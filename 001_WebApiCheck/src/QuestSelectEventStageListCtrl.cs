@@ -99,24 +99,24 @@ public class QuestSelectEventStageListCtrl : QuestSelectExpandListCtrlBase
 	{
 		base.free();
 		// 展開アイテムの解放
-		QuestSelectStageItemExpand item =  getStageItemExpand();
-		item.free();
+		QuestSelectStageItemExpand expandItem =  getStageItemExpand();
+		expandItem.free();
 
-		// base.free() runs first so the expanded item is detached from the current choice before
+		// base.free() runs first so the expanded expandItem is detached from the current choice before
 		// the stage items go back to the pool.
 		for( int i = 0; i < activeItemList_.Count; ++i )
 		{
-			var item2 = activeItemList_[ i ] as QuestSelectStageItem;
-			if( null == item2 )
+			var stageItem = activeItemList_[ i ] as QuestSelectStageItem;
+			if( null == stageItem )
 			{
 				continue;
 			}
 			
-			scrollListPanel_.ScrollList.RemoveItem( item2.ItemContainer, false );
+			scrollListPanel_.ScrollList.RemoveItem( stageItem.ItemContainer, false );
 			
-			item2.free();
+			stageItem.free();
 			
-			objectHolder_.StageItemPool.free( item2 );
+			objectHolder_.StageItemPool.free( stageItem );
 		}
 		activeItemList_.Clear();
 		
