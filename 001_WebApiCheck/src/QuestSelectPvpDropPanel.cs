@@ -97,51 +97,51 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 		// parameter by sort id.
 		dropList_.Sort(delegate(string x, string y)
 		{
-			string parameterId = itemTable.getParameterId(x);
-			string parameterId2 = itemTable.getParameterId(y);
-			if (parameterId == parameterId2)
+			string xParameterId = itemTable.getParameterId(x);
+			string yParameterId = itemTable.getParameterId(y);
+			if (xParameterId == yParameterId)
 			{
 				return (int)itemTable.getSortId(x) - (int)itemTable.getSortId(y);
 			}
-			if (parameterId == none)
+			if (xParameterId == none)
 			{
 				return -1;
 			}
-			if (parameterId2 == none)
+			if (yParameterId == none)
 			{
 				return 1;
 			}
-			int rareDiff = monsTable.getRare(parameterId) - monsTable.getRare(parameterId2);
+			int rareDiff = monsTable.getRare(xParameterId) - monsTable.getRare(yParameterId);
 			return (rareDiff != 0) ? rareDiff : ((int)itemTable.getSortId(x) - (int)itemTable.getSortId(y));
 		});
 	}
 
 	private void createList()
 	{
-		summonMonsterCache instance = ServiceLocator<summonMonsterCache>.Instance;
-		ItemTableAccessor instance2 = Singleton<ItemTableAccessor>.Instance;
+		summonMonsterCache monsterCache = ServiceLocator<summonMonsterCache>.Instance;
+		ItemTableAccessor itemTable = Singleton<ItemTableAccessor>.Instance;
 		string text = "none";
 		for (int i = 0; i < highlightList_.Count; i++)
 		{
-			string parameterId = instance2.getParameterId(highlightList_[i]);
-			if (parameterId == text)
+			string highlightParameterId = itemTable.getParameterId(highlightList_[i]);
+			if (highlightParameterId == text)
 			{
-				GameObject gameObject = UnityEngine.Object.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
-				gameObject.GetComponent<itemObject>().setSprite(highlightList_[i], -1, -1);
-				gameObject.GetComponent<SimpleSprite>().SetSize(80f, 80f);
-				gameObject.transform.parent = highlightRoot_;
+				GameObject highlightIconObject = UnityEngine.Object.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
+				highlightIconObject.GetComponent<itemObject>().setSprite(highlightList_[i], -1, -1);
+				highlightIconObject.GetComponent<SimpleSprite>().SetSize(80f, 80f);
+				highlightIconObject.transform.parent = highlightRoot_;
 				// Centres the row: with 3 icons, offsets are 82 units left, 0 and 82 right.
-				gameObject.transform.localPosition = Vector3.back + Vector3.left * itemSizeBig_g * ((float)(highlightList_.Count - 1) / 2f - (float)i);
-				gameObject.transform.localScale = Vector3.one;
+				highlightIconObject.transform.localPosition = Vector3.back + Vector3.left * itemSizeBig_g * ((float)(highlightList_.Count - 1) / 2f - (float)i);
+				highlightIconObject.transform.localScale = Vector3.one;
 				continue;
 			}
-			monsterIcon monsterIcon = instance.MonsterIconPool.alloc();
-			monsterIcon.setup(parameterId);
-			monsterIcon.SetSize(80f, 80f);
-			monsterIcon.transform.parent = highlightRoot_;
-			monsterIcon.transform.localPosition = Vector3.back + Vector3.left * itemSizeBig_g * ((float)(highlightList_.Count - 1) / 2f - (float)i);
-			monsterIcon.transform.localScale = Vector3.one;
-			monsterIcons_.Add(monsterIcon);
+			monsterIcon highlightMonsterIcon = monsterCache.MonsterIconPool.alloc();
+			highlightMonsterIcon.setup(highlightParameterId);
+			highlightMonsterIcon.SetSize(80f, 80f);
+			highlightMonsterIcon.transform.parent = highlightRoot_;
+			highlightMonsterIcon.transform.localPosition = Vector3.back + Vector3.left * itemSizeBig_g * ((float)(highlightList_.Count - 1) / 2f - (float)i);
+			highlightMonsterIcon.transform.localScale = Vector3.one;
+			monsterIcons_.Add(highlightMonsterIcon);
 		}
 		GameObject containerPrefab = SceneResources.load<GameObject>("globalAssets.unity3d", "monsterListContainerPvpDrop");
 		GameObject emptyBgPrefab = SceneResources.load<GameObject>("globalAssets.unity3d", "summonMonsterEmptyBg");
@@ -161,8 +161,8 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 			}
 			// Walks dropList_ from the end, so the list shows the sort order reversed.
 			int index = dropList_.Count - j - 1;
-			string parameterId2 = instance2.getParameterId(dropList_[index]);
-			if (parameterId2 == text)
+			string dropParameterId = itemTable.getParameterId(dropList_[index]);
+			if (dropParameterId == text)
 			{
 				GameObject itemIconObject = UnityEngine.Object.Instantiate(SceneResources.load<GameObject>("globalAssets.unity3d", "itemIcon"));
 				itemIconObject.GetComponent<itemObject>().setSprite(dropList_[index], -1, -1);
@@ -175,8 +175,8 @@ public class QuestSelectPvpDropPanel : QuestSelectPanelBase
 			}
 			else
 			{
-				monsterIcon dropMonsterIcon = instance.MonsterIconPool.alloc();
-				dropMonsterIcon.setup(parameterId2);
+				monsterIcon dropMonsterIcon = monsterCache.MonsterIconPool.alloc();
+				dropMonsterIcon.setup(dropParameterId);
 				dropMonsterIcon.SetSize(94f, 94f);
 				dropMonsterIcon.transform.parent = summonMonsterScrollContainer.transform;
 				dropMonsterIcon.transform.localPosition = Vector3.down * summonMonsterScrollContainer.DistanceH * (j % 2) + Vector3.back;
