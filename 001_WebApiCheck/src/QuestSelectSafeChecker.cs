@@ -30,13 +30,13 @@ public class QuestSelectSafeChecker
 	/// </summary>
 	public static void checkMaintenanceByCommonWindow(MainteAnnounce.MainteType type, Action<bool> resultCalback)
 	{
-		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		MainteAnnounce instance2 = Singleton<MainteAnnounce>.Instance;
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+		MainteAnnounce mainteAnnounce = Singleton<MainteAnnounce>.Instance;
 		bool arg = true;
 		// A battle-wide maintenance blocks every quest type as well as the specific one.
-		if (instance2.isMaintenannce(type) || instance2.isMaintenannce(MainteAnnounce.MainteType.AllBattle))
+		if (mainteAnnounce.isMaintenannce(type) || mainteAnnounce.isMaintenannce(MainteAnnounce.MainteType.AllBattle))
 		{
-			commonWindow.pushOneButtonWindow(instance.getMessage("WindowMsg_173_Title"), instance2.Message, instance.getMessage("SystemMsg_OK"), null, null, 0f, null, isReturn: true, isUnlimited: false);
+			commonWindow.pushOneButtonWindow(messageTable.getMessage("WindowMsg_173_Title"), mainteAnnounce.Message, messageTable.getMessage("SystemMsg_OK"), null, null, 0f, null, isReturn: true, isUnlimited: false);
 			arg = false;
 		}
 		if (resultCalback != null)
@@ -50,11 +50,11 @@ public class QuestSelectSafeChecker
 	/// </summary>
 	public static void checkMaintenanceByCommonWindow(MainteAnnounce.MainteType type, Action successCalback)
 	{
-		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		MainteAnnounce instance2 = Singleton<MainteAnnounce>.Instance;
-		if (instance2.isMaintenannce(type) || instance2.isMaintenannce(MainteAnnounce.MainteType.AllBattle))
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+		MainteAnnounce mainteAnnounce = Singleton<MainteAnnounce>.Instance;
+		if (mainteAnnounce.isMaintenannce(type) || mainteAnnounce.isMaintenannce(MainteAnnounce.MainteType.AllBattle))
 		{
-			commonWindow.pushOneButtonWindow(instance.getMessage("WindowMsg_173_Title"), instance2.Message, instance.getMessage("SystemMsg_OK"), null, null, 0f, null, isReturn: true, isUnlimited: false);
+			commonWindow.pushOneButtonWindow(messageTable.getMessage("WindowMsg_173_Title"), mainteAnnounce.Message, messageTable.getMessage("SystemMsg_OK"), null, null, 0f, null, isReturn: true, isUnlimited: false);
 			return;
 		}
 		if (successCalback != null)
@@ -69,10 +69,10 @@ public class QuestSelectSafeChecker
 	/// </summary>
 	public static void checkMaintenanceByGameRestarter(MainteAnnounce.MainteType type, Action successCalback)
 	{
-		MainteAnnounce instance = Singleton<MainteAnnounce>.Instance;
-		if (instance.isMaintenannce(type) || instance.isMaintenannce(MainteAnnounce.MainteType.AllBattle))
+		MainteAnnounce mainteAnnounce = Singleton<MainteAnnounce>.Instance;
+		if (mainteAnnounce.isMaintenannce(type) || mainteAnnounce.isMaintenannce(MainteAnnounce.MainteType.AllBattle))
 		{
-			GameRestarter instance2 = ServiceLocator<GameRestarter>.Instance;
+			GameRestarter gameRestarter = ServiceLocator<GameRestarter>.Instance;
 			string restartKey = string.Empty;
 			switch (type)
 			{
@@ -92,7 +92,7 @@ public class QuestSelectSafeChecker
 				restartKey = "coop";
 				break;
 			}
-			instance2.notifyForce(instance.Message, instance.Time, restartKey);
+			gameRestarter.notifyForce(mainteAnnounce.Message, mainteAnnounce.Time, restartKey);
 		}
 		else if (successCalback != null)
 		{
@@ -116,19 +116,19 @@ public class QuestSelectSafeChecker
 				if (result != null)
 				{
 					HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-					DefinesTableAccessor instance = Singleton<DefinesTableAccessor>.Instance;
-					int valueInt = instance.getValueInt("inboxAlertNum");
+					DefinesTableAccessor definesTable = Singleton<DefinesTableAccessor>.Instance;
+					int alertThreshold = definesTable.getValueInt("inboxAlertNum");
 					int @int = hashAccessor.getInt("present_inbox");
 					// Warns once the inbox reaches the alert threshold, showing the count against
 					// the inbox maximum.
-					if (valueInt <= @int)
+					if (alertThreshold <= @int)
 					{
-						int valueInt2 = instance.getValueInt("inboxMax");
-						MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
-						string message = instance2.getMessage("WindowMsg_289_Title");
-						string header = StringUtil.format(message, @int, valueInt2);
-						string message2 = instance2.getMessage("WindowMsg_289_Body");
-						commonWindow.pushYesNoWindow(header, message2, delegate(GameObject prefabObj)
+						int inboxMax = definesTable.getValueInt("inboxMax");
+						MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+						string titleFormat = messageTable.getMessage("WindowMsg_289_Title");
+						string header = StringUtil.format(titleFormat, @int, inboxMax);
+						string body = messageTable.getMessage("WindowMsg_289_Body");
+						commonWindow.pushYesNoWindow(header, body, delegate(GameObject prefabObj)
 						{
 							// Clears the button's invoke target in the window prefab.
 							prefabObj.GetComponentInChildren<UIButton>().methodToInvoke = string.Empty;
@@ -144,7 +144,7 @@ public class QuestSelectSafeChecker
 							{
 								successCalback();
 							}
-						}, 0f, null, instance2.getMessage("WindowMsg_End"), instance2.getMessage("SystemMsg_InboxLater"));
+						}, 0f, null, messageTable.getMessage("WindowMsg_End"), messageTable.getMessage("SystemMsg_InboxLater"));
 					}
 					else if (successCalback != null)
 					{
@@ -262,11 +262,11 @@ public class QuestSelectSafeChecker
 	/// </summary>
 	public static void checkEndAt(long endAt, string title, string body, Action successCallback)
 	{
-		ClockTimer instance = ServiceLocator<ClockTimer>.Instance;
-		if (instance.isTimeEndByServerSec(endAt))
+		ClockTimer clockTimer = ServiceLocator<ClockTimer>.Instance;
+		if (clockTimer.isTimeEndByServerSec(endAt))
 		{
-			MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
-			string message = instance2.getMessage("WindowMsg_OK");
+			MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+			string message = messageTable.getMessage("WindowMsg_OK");
 			commonWindow.pushOneButtonWindow(title, body, message, null, null, 0f, null, isReturn: true, isUnlimited: false);
 		}
 		else if (successCallback != null)
@@ -280,9 +280,9 @@ public class QuestSelectSafeChecker
 	/// </summary>
 	public static void checkCanUsedDeckAnyOne(Action successCallback)
 	{
-		summonMonsterCache instance = ServiceLocator<summonMonsterCache>.Instance;
-		instance.checkLegendData();
-		if (instance.canUsedNormalDeckAnyOne())
+		summonMonsterCache monsterCache = ServiceLocator<summonMonsterCache>.Instance;
+		monsterCache.checkLegendData();
+		if (monsterCache.canUsedNormalDeckAnyOne())
 		{
 			if (successCallback != null)
 			{
@@ -291,10 +291,10 @@ public class QuestSelectSafeChecker
 		}
 		else
 		{
-			MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
-			string title = instance2.getMessage("WindowMsg_423_Title");
-			string body = instance2.getMessage("WindowMsg_423_Body");
-			string message = instance2.getMessage("WindowMsg_OK");
+			MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+			string title = messageTable.getMessage("WindowMsg_423_Title");
+			string body = messageTable.getMessage("WindowMsg_423_Body");
+			string message = messageTable.getMessage("WindowMsg_OK");
 			commonWindow.pushOneButtonWindow(title, body, message, null, null, 0f, null, isReturn: true, isUnlimited: false);
 		}
 	}
@@ -305,13 +305,13 @@ public class QuestSelectSafeChecker
 	/// </summary>
 	public static void checkCanUsedCoopDeck(Action successCallback, Action failedCallback, Action deckEditEndCallback)
 	{
-		summonMonsterCache instance = ServiceLocator<summonMonsterCache>.Instance;
-		if (instance.CoopDeckData.IsEmpty())
+		summonMonsterCache monsterCache = ServiceLocator<summonMonsterCache>.Instance;
+		if (monsterCache.CoopDeckData.IsEmpty())
 		{
-			MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
-			string title = instance2.getMessage("SystemMsg_Coop_PartyEmpty");
-			string body = instance2.getMessage("WindowMsg_030_Body");
-			string message = instance2.getMessage("WindowMsg_ToMonsterRegist");
+			MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+			string title = messageTable.getMessage("SystemMsg_Coop_PartyEmpty");
+			string body = messageTable.getMessage("WindowMsg_030_Body");
+			string message = messageTable.getMessage("WindowMsg_ToMonsterRegist");
 			SceneManager.PrefabEndCallback onEnd = delegate(Hashtable hash)
 			{
 				if (hash != null)
@@ -334,11 +334,11 @@ public class QuestSelectSafeChecker
 
 	public static void checkCanUseMiniRankingDeck(Action successCallback)
 	{
-		summonMonsterCache instance = ServiceLocator<summonMonsterCache>.Instance;
-		instance.checkLegendData();
+		summonMonsterCache monsterCache = ServiceLocator<summonMonsterCache>.Instance;
+		monsterCache.checkLegendData();
 		// The out value selects which message explains the failure.
 		bool canUseLength = true;
-		if (instance.canUseMiniRankingDeckAnyone(out canUseLength))
+		if (monsterCache.canUseMiniRankingDeckAnyone(out canUseLength))
 		{
 			if (successCallback != null)
 			{
@@ -347,10 +347,10 @@ public class QuestSelectSafeChecker
 		}
 		else
 		{
-			MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
-			string title = (!canUseLength) ? instance2.getMessage("WindowMsg_423_Title") : instance2.getMessage("WindowMsg_559_Title");
-			string body = (!canUseLength) ? instance2.getMessage("WindowMsg_423_Body") : instance2.getMessage("WindowMsg_559_Body");
-			string message = instance2.getMessage("WindowMsg_OK");
+			MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+			string title = (!canUseLength) ? messageTable.getMessage("WindowMsg_423_Title") : messageTable.getMessage("WindowMsg_559_Title");
+			string body = (!canUseLength) ? messageTable.getMessage("WindowMsg_423_Body") : messageTable.getMessage("WindowMsg_559_Body");
+			string message = messageTable.getMessage("WindowMsg_OK");
 			commonWindow.pushOneButtonWindow(title, body, message, null, null, 0f, null, isReturn: true, isUnlimited: false);
 		}
 	}
@@ -387,9 +387,9 @@ public class QuestSelectSafeChecker
 		{
 			MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 			string title = instance.getMessage("SystemMsg_Coop_Room");
-			string message = instance.getMessage("SystemMsg_Coop_Error_NotOpenStage");
-			string message2 = instance.getMessage("WindowMsg_OK");
-			commonWindow.pushOneButtonWindow(title, message, message2, null, null, 0f, null, isReturn: true, isUnlimited: false);
+			string body = instance.getMessage("SystemMsg_Coop_Error_NotOpenStage");
+			string buttonText = instance.getMessage("WindowMsg_OK");
+			commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, isReturn: true, isUnlimited: false);
 		}
 		if (resultCallback != null)
 		{
@@ -412,9 +412,9 @@ public class QuestSelectSafeChecker
 		}
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
 		string title = instance.getMessage("SystemMsg_Coop_Room");
-		string message = instance.getMessage("SystemMsg_Coop_Error_NotOpenStage");
-		string message2 = instance.getMessage("WindowMsg_OK");
-		commonWindow.pushOneButtonWindow(title, message, message2, null, null, 0f, null, isReturn: true, isUnlimited: false);
+		string body = instance.getMessage("SystemMsg_Coop_Error_NotOpenStage");
+		string buttonText = instance.getMessage("WindowMsg_OK");
+		commonWindow.pushOneButtonWindow(title, body, buttonText, null, null, 0f, null, isReturn: true, isUnlimited: false);
 	}
 
 	/// <summary>
