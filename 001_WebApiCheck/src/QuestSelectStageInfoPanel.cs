@@ -177,28 +177,28 @@ public class QuestSelectStageInfoPanel : MonoBehaviour
 
 	private void setReward(QuestSelectDataHolder.StageData data)
 	{
-		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		string message = instance.getMessage("SystemMsg_QuestMissionCleared");
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+		string clearedLabel = messageTable.getMessage("SystemMsg_QuestMissionCleared");
 		completeRewardObj_.setReward(data.CompleteRewardData);
 		// When the stage is fully cleared, the medal is hidden and the slot is grayed with the
 		// cleared label. The else branch must restore every property set here, because the same
 		// objects are reused across stages.
 		if (data.isAllBrokenClear())
 		{
-			Color color = ColorTmp.Gray;
+			Color completeClearedColor = ColorTmp.Gray;
 			completeRewardObj_.setMedalIconActive(false);
-			completeRewardObj_.setValueText(message, ColorTmp.PastelYellow_);
-			completeRewardObj_.setTitleColor(color);
-			completeRewardObj_.setButtonColor(color);
+			completeRewardObj_.setValueText(clearedLabel, ColorTmp.PastelYellow_);
+			completeRewardObj_.setTitleColor(completeClearedColor);
+			completeRewardObj_.setButtonColor(completeClearedColor);
 			completeRewardObj_.rewardIconGrayout();
 		}
 		else
 		{
-			Color color2 = ColorTmp.White;
+			Color completeUnclearedColor = ColorTmp.White;
 			completeRewardObj_.setMedalIconActive(true);
 			completeRewardObj_.setValueText(string.Empty, ColorTmp.LightOrange_);
-			completeRewardObj_.setTitleColor(color2);
-			completeRewardObj_.setButtonColor(color2);
+			completeRewardObj_.setTitleColor(completeUnclearedColor);
+			completeRewardObj_.setButtonColor(completeUnclearedColor);
 		}
 		// With missions, the complete reward moves to the left slot beside the cost and time
 		// rewards. Without them, it is centered alone and the other two are hidden.
@@ -206,44 +206,44 @@ public class QuestSelectStageInfoPanel : MonoBehaviour
 		{
 			completeRewardObj_.RootLocalPosition = rewardObjLeftPos_;
 			costRewardObj_.setReward(data.CostRewardData);
-			string message2 = instance.getMessage("SystemMsg_CostLimitRewardPopUp");
-			costRewardObj_.BalloonHeaderMsg = StringUtil.format(message2, StringUtil.ToSeparatorString(data.CostMissionValue));
+			string costBalloonFormat = messageTable.getMessage("SystemMsg_CostLimitRewardPopUp");
+			costRewardObj_.BalloonHeaderMsg = StringUtil.format(costBalloonFormat, StringUtil.ToSeparatorString(data.CostMissionValue));
 			if (data.CostMissionCleared)
 			{
-				Color color3 = ColorTmp.Gray;
-				costRewardObj_.setValueText(message, ColorTmp.PastelYellow_);
-				costRewardObj_.setTitleColor(color3);
-				costRewardObj_.setButtonColor(color3);
+				Color costClearedColor = ColorTmp.Gray;
+				costRewardObj_.setValueText(clearedLabel, ColorTmp.PastelYellow_);
+				costRewardObj_.setTitleColor(costClearedColor);
+				costRewardObj_.setButtonColor(costClearedColor);
 				costRewardObj_.rewardIconGrayout();
 			}
 			else
 			{
-				Color color4 = ColorTmp.White;
+				Color costUnclearedColor = ColorTmp.White;
 				costRewardObj_.setValueText(StringUtil.format(costValueFormat_, data.CostMissionValue), ColorTmp.LightOrange_);
-				costRewardObj_.setTitleColor(color4);
-				costRewardObj_.setButtonColor(color4);
+				costRewardObj_.setTitleColor(costUnclearedColor);
+				costRewardObj_.setButtonColor(costUnclearedColor);
 			}
-			TimeFormatter instance2 = Singleton<TimeFormatter>.Instance;
+			TimeFormatter timeFormatter = Singleton<TimeFormatter>.Instance;
 			// The time limit is formatted once, as minutes and seconds, and used in both the
 			// balloon header and the uncleared value text.
-			string text = instance2.formatTimeSpan_MS(data.TimeMissionValue);
+			string text = timeFormatter.formatTimeSpan_MS(data.TimeMissionValue);
 			timeRewardObj_.setReward(data.TimeRewardData);
-			string message3 = instance.getMessage("SystemMsg_TimeLimitRewardPopUp");
-			timeRewardObj_.BalloonHeaderMsg = StringUtil.format(message3, text);
+			string timeBalloonFormat = messageTable.getMessage("SystemMsg_TimeLimitRewardPopUp");
+			timeRewardObj_.BalloonHeaderMsg = StringUtil.format(timeBalloonFormat, text);
 			if (data.TimeMissionCleared)
 			{
-				Color color5 = ColorTmp.Gray;
-				timeRewardObj_.setValueText(message, ColorTmp.PastelYellow_);
-				timeRewardObj_.setTitleColor(color5);
-				timeRewardObj_.setButtonColor(color5);
+				Color timeClearedColor = ColorTmp.Gray;
+				timeRewardObj_.setValueText(clearedLabel, ColorTmp.PastelYellow_);
+				timeRewardObj_.setTitleColor(timeClearedColor);
+				timeRewardObj_.setButtonColor(timeClearedColor);
 				timeRewardObj_.rewardIconGrayout();
 			}
 			else
 			{
-				Color color6 = ColorTmp.White;
+				Color timeUnclearedColor = ColorTmp.White;
 				timeRewardObj_.setValueText(text, ColorTmp.LightOrange_);
-				timeRewardObj_.setTitleColor(color6);
-				timeRewardObj_.setButtonColor(color6);
+				timeRewardObj_.setTitleColor(timeUnclearedColor);
+				timeRewardObj_.setButtonColor(timeUnclearedColor);
 			}
 		}
 		else
