@@ -222,9 +222,9 @@ public class QuestSelectSceneChanger
     public static void openFirstWinRewardDetailWnd(QuestSelectDataHolder.RaidbossData bossData)
     {
         MessageTableAccessor messageTableAccessor = Singleton<MessageTableAccessor>.Instance;
-        string message = messageTableAccessor.getMessage("SystemMsg_RewardFirstFindList");
-        string message2 = messageTableAccessor.getMessage("SystemMsg_RewardFirstFindBody");
-        commonWindow.pushRaidRewardList(message, message2, null, null, bossData.BossId, bossData.GetFirstWinRewardLevelList);
+        string listTitle = messageTableAccessor.getMessage("SystemMsg_RewardFirstFindList");
+        string listBody = messageTableAccessor.getMessage("SystemMsg_RewardFirstFindBody");
+        commonWindow.pushRaidRewardList(listTitle, listBody, null, null, bossData.BossId, bossData.GetFirstWinRewardLevelList);
     }
 
     public static void openMiniRanking(global::System.Action finishCallback)
