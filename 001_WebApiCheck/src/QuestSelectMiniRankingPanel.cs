@@ -121,9 +121,9 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 	/// </summary>
 	private void setupStateNoEntry(QuestSelectDataHolder.MiniRankingData data, LeagueBattleCommonData commonData)
 	{
-		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		DefinesTableAccessor instance2 = Singleton<DefinesTableAccessor>.Instance;
-		int valueInt = instance2.getValueInt("miniRankingNeedCrown");
+		MessageTableAccessor messageTable = Singleton<MessageTableAccessor>.Instance;
+		DefinesTableAccessor definesTable = Singleton<DefinesTableAccessor>.Instance;
+		int needCrown = definesTable.getValueInt("miniRankingNeedCrown");
 		string detailMessageKey = string.Empty;
 		string endAtMessageKey = string.Empty;
 		if (commonData.Champion.IsNonSurviveInChampionsLeague())
@@ -131,7 +131,7 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 			detailMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry";
 			endAtMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry_Desc";
 		}
-		else if (UserDataHolder.Own.Status.BattleScore < valueInt)
+		else if (UserDataHolder.Own.Status.BattleScore < needCrown)
 		{
 			detailMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry";
 			endAtMessageKey = "SystemMsg_MiniRanking_Q_CanNotEntry_Desc";
@@ -160,9 +160,9 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 				break;
 			}
 		}
-		setDetailText(instance.getMessage(detailMessageKey));
-		endAtText_.Text = instance.getMessage(endAtMessageKey);
-		toMiniRankingButton_.Text = instance.getMessage("SystemMsg_MiniRanking_Q_Check");
+		setDetailText(messageTable.getMessage(detailMessageKey));
+		endAtText_.Text = messageTable.getMessage(endAtMessageKey);
+		toMiniRankingButton_.Text = messageTable.getMessage("SystemMsg_MiniRanking_Q_Check");
 		// The no-entry view never shows the story panel, only the default background.
 		setupDefaultBg(data, commonData);
 	}
@@ -185,11 +185,11 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 	private void setupStateReady(QuestSelectDataHolder.MiniRankingData data, LeagueBattleCommonData commonData)
 	{
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		string message = instance.getMessage("SystemMsg_MiniRanking_Q_MakingMap");
-		setDetailText(message);
-		string message2 = instance.getMessage("SystemMsg_MiniRanking_Q_ReadyEndTime");
+		string detailMessage = instance.getMessage("SystemMsg_MiniRanking_Q_MakingMap");
+		setDetailText(detailMessage);
+		string endTimeFormat = instance.getMessage("SystemMsg_MiniRanking_Q_ReadyEndTime");
 		string arg = Singleton<TimeFormatter>.Instance.formatTimeSpan_DH_to_S(commonData.GetRestTime());
-		endAtText_.Text = StringUtil.format(message2, arg);
+		endAtText_.Text = StringUtil.format(endTimeFormat, arg);
 		toMiniRankingButton_.Text = instance.getMessage("SystemMsg_MiniRanking_Q_Ready");
 		setupStoryPanel(data, commonData);
 	}
@@ -197,11 +197,11 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 	private void setupStateMatching(QuestSelectDataHolder.MiniRankingData data, LeagueBattleCommonData commonData)
 	{
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		string message = instance.getMessage("SystemMsg_MiniRanking_Q_WaitMatching");
-		setDetailText(message);
-		string message2 = instance.getMessage("SystemMsg_MiniRanking_Q_StartTime");
+		string detailMessage = instance.getMessage("SystemMsg_MiniRanking_Q_WaitMatching");
+		setDetailText(detailMessage);
+		string endTimeFormat = instance.getMessage("SystemMsg_MiniRanking_Q_StartTime");
 		string arg = Singleton<TimeFormatter>.Instance.formatTimeSpan_DH_to_S(commonData.GetRestTime());
-		endAtText_.Text = StringUtil.format(message2, arg);
+		endAtText_.Text = StringUtil.format(endTimeFormat, arg);
 		toMiniRankingButton_.Text = instance.getMessage("SystemMsg_MiniRanking_Q_Check");
 		setupStoryPanel(data, commonData);
 	}
