@@ -181,32 +181,32 @@ public class PoliticStageBackground : MonoBehaviour
 		{
 			stageName
 		});
-		string name = StringUtil.format("{0}_3_0001", new object[]
+		string lawnTextureName = StringUtil.format("{0}_3_0001", new object[]
 		{
 			stageName
 		});
-		string name2 = StringUtil.format("{0}_3_0001_mask", new object[]
+		string lawnMaskName = StringUtil.format("{0}_3_0001_mask", new object[]
 		{
 			stageName
 		});
-		GameObject original = objectArray.find<GameObject>(groundName);
-		GameObject original2 = objectArray.find<GameObject>(shadowName);
-		Texture2D texture2D = objectArray.find<Texture2D>(name);
-		Texture2D lawnMaskTexture = objectArray.find<Texture2D>(name2);
+		GameObject groundPrefab = objectArray.find<GameObject>(groundName);
+		GameObject shadowPrefab = objectArray.find<GameObject>(shadowName);
+		Texture2D lawnTexture = objectArray.find<Texture2D>(lawnTextureName);
+		Texture2D lawnMaskTexture = objectArray.find<Texture2D>(lawnMaskName);
 		// The lawn texture is applied only when both it and its mask are present.
-		if (null != texture2D && null != lawnMaskTexture)
+		if (null != lawnTexture && null != lawnMaskTexture)
 		{
-			map.Field.setupLawnGridMeshTexture(texture2D, lawnMaskTexture);
+			map.Field.setupLawnGridMeshTexture(lawnTexture, lawnMaskTexture);
 		}
-		this.graundModel_ = (GameObject)UnityEngine.Object.Instantiate(original);
-		this.shadowModel_ = (GameObject)UnityEngine.Object.Instantiate(original2);
+		this.graundModel_ = (GameObject)UnityEngine.Object.Instantiate(groundPrefab);
+		this.shadowModel_ = (GameObject)UnityEngine.Object.Instantiate(shadowPrefab);
 		Vector3 stageBackgroundPosition = map.Field.StageBackgroundPosition;
-		Transform transform = map.transform;
-		this.graundModel_.transform.parent = transform;
+		Transform mapTransform = map.transform;
+		this.graundModel_.transform.parent = mapTransform;
 		// The ground sits 3000 units of render priority below the shadow's 1000, so the shadow
 		// draws over it.
 		this.graundModel_.transform.localPosition = stageBackgroundPosition + PoliticUtil.getRenderPriorityUpper(-3000f);
-		this.shadowModel_.transform.parent = transform;
+		this.shadowModel_.transform.parent = mapTransform;
 		this.shadowModel_.transform.localPosition = stageBackgroundPosition + PoliticUtil.getRenderPriorityUpper(-1000f);
 		this.sortGraundPriority(this.graundModel_);
 		this.sortShadowPriority(this.shadowModel_);
@@ -217,10 +217,10 @@ public class PoliticStageBackground : MonoBehaviour
 			Transform shadowRoot = this.shadowModel_.transform.FindChild(this.shadowModelRootName_g);
 			if (null != shadowRoot && null != shadowRoot.gameObject.GetComponent<Animation>())
 			{
-				Animation component = shadowRoot.gameObject.GetComponent<Animation>();
-				this.animationClip_ = component.clip;
+				Animation shadowAnimation = shadowRoot.gameObject.GetComponent<Animation>();
+				this.animationClip_ = shadowAnimation.clip;
 				this.animationClip_.wrapMode = WrapMode.Loop;
-				this.animationState_ = component[this.animationClip_.name];
+				this.animationState_ = shadowAnimation[this.animationClip_.name];
 				// Speed 0 stops Unity from advancing the clip; Update moves the time by hand so
 				// the frame index can pick the matching shadow mask.
 				this.animationState_.speed = 0f;
@@ -258,18 +258,18 @@ public class PoliticStageBackground : MonoBehaviour
 		List<KeyValuePair<int, Transform>> numberedChildren = new List<KeyValuePair<int, Transform>>();
 		List<Transform> unnumberedChildren = new List<Transform>();
 		Regex regex = new Regex(".*_p([0-9]+)", RegexOptions.IgnoreCase);
-		foreach (Transform transform in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
+		foreach (Transform child in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
 		{
-			Match match = regex.Match(transform.name);
+			Match match = regex.Match(child.name);
 			if (match.Success && 1 < match.Groups.Count)
 			{
-				string value = match.Groups[1].ToString();
-				int key = int.Parse(value);
-				numberedChildren.Add(new KeyValuePair<int, Transform>(key, transform));
+				string numberText = match.Groups[1].ToString();
+				int key = int.Parse(numberText);
+				numberedChildren.Add(new KeyValuePair<int, Transform>(key, child));
 			}
 			else
 			{
-				unnumberedChildren.Add(transform);
+				unnumberedChildren.Add(child);
 			}
 		}
 		// Ascending order by N; equal numbers keep no guaranteed order because List.Sort is
@@ -277,10 +277,10 @@ public class PoliticStageBackground : MonoBehaviour
 		numberedChildren.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
 		for (int j = 0; j < numberedChildren.Count; j++)
 		{
-			Transform value2 = numberedChildren[j].Value;
-			Vector3 position = value2.position;
+			Transform numberedChild = numberedChildren[j].Value;
+			Vector3 position = numberedChild.position;
 			Vector3 renderPriorityUpper = PoliticUtil.getRenderPriorityUpper(position.y);
-			value2.position = position + renderPriorityUpper + PoliticUtil.getRenderPriorityUpper((float)((j + 1) * -460));
+			numberedChild.position = position + renderPriorityUpper + PoliticUtil.getRenderPriorityUpper((float)((j + 1) * -460));
 		}
 	}
 
@@ -294,34 +294,34 @@ public class PoliticStageBackground : MonoBehaviour
 		List<KeyValuePair<int, Transform>> numberedChildren = new List<KeyValuePair<int, Transform>>();
 		List<Transform> unnumberedChildren = new List<Transform>();
 		Regex regex = new Regex(".*_p([0-9]+)", RegexOptions.IgnoreCase);
-		foreach (Transform transform in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
+		foreach (Transform child in shadowObject.transform.GetComponentsInChildren(typeof(Transform), true))
 		{
-			Match match = regex.Match(transform.name);
+			Match match = regex.Match(child.name);
 			if (match.Success && 1 < match.Groups.Count)
 			{
-				string value = match.Groups[1].ToString();
-				int key = int.Parse(value);
-				numberedChildren.Add(new KeyValuePair<int, Transform>(key, transform));
+				string numberText = match.Groups[1].ToString();
+				int key = int.Parse(numberText);
+				numberedChildren.Add(new KeyValuePair<int, Transform>(key, child));
 			}
 			else
 			{
-				unnumberedChildren.Add(transform);
+				unnumberedChildren.Add(child);
 			}
 		}
 		numberedChildren.Sort((KeyValuePair<int, Transform> lhs, KeyValuePair<int, Transform> rhs) => (lhs.Key != rhs.Key) ? ((lhs.Key <= rhs.Key) ? -1 : 1) : 0);
 		for (int j = 0; j < unnumberedChildren.Count; j++)
 		{
 			Transform unnumberedChild = unnumberedChildren[j];
-			Vector3 position = unnumberedChild.position;
-			Vector3 renderPriorityUpper = PoliticUtil.getRenderPriorityUpper(position.y);
-			unnumberedChild.position = position - renderPriorityUpper;
+			Vector3 unnumberedPosition = unnumberedChild.position;
+			Vector3 unnumberedPriorityUpper = PoliticUtil.getRenderPriorityUpper(unnumberedPosition.y);
+			unnumberedChild.position = unnumberedPosition - unnumberedPriorityUpper;
 		}
 		for (int k = 0; k < numberedChildren.Count; k++)
 		{
-			Transform value2 = numberedChildren[k].Value;
-			Vector3 position2 = value2.position;
-			Vector3 renderPriorityUpper2 = PoliticUtil.getRenderPriorityUpper(position2.y);
-			value2.position = position2 - renderPriorityUpper2 + PoliticUtil.getRenderPriorityUpper((float)((k + 1) * 500)) - PoliticUtil.getRenderPriorityUpper(500f);
+			Transform numberedChild = numberedChildren[k].Value;
+			Vector3 numberedPosition = numberedChild.position;
+			Vector3 numberedPriorityUpper = PoliticUtil.getRenderPriorityUpper(numberedPosition.y);
+			numberedChild.position = numberedPosition - numberedPriorityUpper + PoliticUtil.getRenderPriorityUpper((float)((k + 1) * 500)) - PoliticUtil.getRenderPriorityUpper(500f);
 		}
 	}
 
