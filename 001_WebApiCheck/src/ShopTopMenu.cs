@@ -227,8 +227,8 @@ public class ShopTopMenu : MultiMenuBase
 			int newItemCount = 0;
 			for (int i = 0; i < ids.Count; i++)
 			{
-				string id = ids[i].ToString();
-				if (newIds.Contains(id))
+				string itemId = ids[i].ToString();
+				if (newIds.Contains(itemId))
 				{
 					newItemCount++;
 				}
@@ -239,8 +239,8 @@ public class ShopTopMenu : MultiMenuBase
 				UserStatus us = UserDataHolder.Own.Status;
 				if (us.isBeginnerShopAvailable(false) && null == onSaleLimited_)
 				{
-					string languageAssetName2 = ServiceLocator<Configs>.Instance.getLanguageAssetName();
-					GameObject onSaleLimitedPrefab = SceneResources.load<GameObject>(languageAssetName2, "shopTopMenuOnSaleLimited");
+					string languageAssetName = ServiceLocator<Configs>.Instance.getLanguageAssetName();
+					GameObject onSaleLimitedPrefab = SceneResources.load<GameObject>(languageAssetName, "shopTopMenuOnSaleLimited");
 					onSaleLimited_ = UnityEngine.Object.Instantiate(onSaleLimitedPrefab);
 					onSaleLimited_.transform.parent = item.Button.transform;
 					// This anchors the badge at the button's top-left corner, in front of it. For
@@ -261,9 +261,9 @@ public class ShopTopMenu : MultiMenuBase
 			}
 			List<string> packageIds = mainpackage.getKeyList();
 			bool validPackage = false;
-			foreach (string id2 in packageIds)
+			foreach (string packageId in packageIds)
 			{
-				HashAccessor package = mainpackage[id2];
+				HashAccessor package = mainpackage[packageId];
 				long start = package.getLong("p_start");
 				long end = package.getLong("p_end");
 				int max = package.getInt("max_cnt");
@@ -341,7 +341,7 @@ public class ShopTopMenu : MultiMenuBase
 		}
 		HudMain.Instance.pushLayout("none", delegate
 		{
-			GameObject shopRootPrefab2 = SceneResources.load<GameObject>("globalAssets.unity3d", "shopRoot");
+			GameObject shopRootPrefab = SceneResources.load<GameObject>("globalAssets.unity3d", "shopRoot");
 			Hashtable args = new Hashtable
 			{
 				{
@@ -353,7 +353,7 @@ public class ShopTopMenu : MultiMenuBase
 					new HashAccessor(packages_)["limited"]
 				}
 			};
-			ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(shopRootPrefab2, args, null, delegate(Hashtable hash)
+			ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(shopRootPrefab, args, null, delegate(Hashtable hash)
 			{
 				// A to-map result closes the whole shop top and restores the map HUD, instead of
 				// returning to the tiles.
@@ -759,15 +759,15 @@ public class ShopTopMenu : MultiMenuBase
 		}
 		HudMain.Instance.pushLayout("none", delegate
 		{
-			GameObject shopRootPrefab3 = SceneResources.load<GameObject>("globalAssets.unity3d", "shopRoot");
-			Hashtable args2 = new Hashtable
+			GameObject shopRootPrefab = SceneResources.load<GameObject>("globalAssets.unity3d", "shopRoot");
+			Hashtable args = new Hashtable
 			{
 				{
 					ShopRoot.categoryKey_g,
 					ShopRoot.ShopCategory.Produce
 				}
 			};
-			ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(shopRootPrefab3, args2, null, delegate(Hashtable hash)
+			ServiceLocator<SceneManager>.Instance.pushScenePrefab_invisiblePrev(shopRootPrefab, args, null, delegate(Hashtable hash)
 			{
 				if (ShopRoot.isResultToMap(hash))
 				{
