@@ -416,8 +416,8 @@ public class HeroSkillList : MonoBehaviour
 var idName = getHaveSkillId(allFrame_[i]);
 if (null != idName)
 {
-	int limitedSkillFlag2 = dragonSkillTable.getLimited_flag(idName);
-	if (limitedSkillFlag2 == limitedSkillFlag)
+	int frameLimitedSkillFlag = dragonSkillTable.getLimited_flag(idName);
+	if (frameLimitedSkillFlag == limitedSkillFlag)
 	{
 		sameFlagCount++;
 	}
