@@ -582,16 +582,16 @@ public class TimeFormatter {
 
     MessageTableAccessor mta = Singleton<MessageTableAccessor>.Instance;
 		if(hour < 24) {
-			string msgFormat = mta.convertToLocalMessageFormat(
+			string hourFormat = mta.convertToLocalMessageFormat(
           this.btFormatH_, (int)hour);
-			return string.Format(msgFormat, hour);
+			return string.Format(hourFormat, hour);
 		}
 
 		// From 24 hours on the count is in whole days, e.g. 50 hours shows 2.
 		long day = hour / 24L;
-		string msgFormat2 = mta.convertToLocalMessageFormat(
+		string dayFormat = mta.convertToLocalMessageFormat(
         this.btFormatD_, (int)day);
-		return string.Format(msgFormat2, day);
+		return string.Format(dayFormat, day);
 	}
 
 	/// <summary>
