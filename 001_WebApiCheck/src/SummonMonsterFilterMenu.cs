@@ -285,10 +285,10 @@ public class SummonMonsterFilterMenu : MonoBehaviour
 							{
 								if (btnIndex != index)
 								{
-									SummonMonsterFilterData.Pot targetPot2 = (SummonMonsterFilterData.Pot)(1 << btnIndex - 1);
-									if (filterData.IsStandingBit(targetPot2))
+									SummonMonsterFilterData.Pot otherPot = (SummonMonsterFilterData.Pot)(1 << btnIndex - 1);
+									if (filterData.IsStandingBit(otherPot))
 									{
-										filterData.SetPot(targetPot2);
+										filterData.SetPot(otherPot);
 										setNonSelectedBtn(btnIndex, true, potBtn_);
 									}
 								}
