@@ -152,17 +152,17 @@ public partial class PoliticMapBattle : MonoBehaviour
 			get
 			{
 				Hashtable hashtable = new Hashtable();
-				foreach (KeyValuePair<string, EntangledInt> item in goldMakersRobbedResourceCount_)
+				foreach (KeyValuePair<string, EntangledInt> goldEntry in goldMakersRobbedResourceCount_)
 				{
-					hashtable.Add(item.Key, item.Value.Value);
+					hashtable.Add(goldEntry.Key, goldEntry.Value.Value);
 				}
-				foreach (KeyValuePair<string, EntangledInt> item2 in manaMakersRobbedResourceCount_)
+				foreach (KeyValuePair<string, EntangledInt> manaEntry in manaMakersRobbedResourceCount_)
 				{
-					hashtable.Add(item2.Key, item2.Value.Value);
+					hashtable.Add(manaEntry.Key, manaEntry.Value.Value);
 				}
-				foreach (KeyValuePair<string, EntangledInt> item3 in granMakersRobbedResourceCount_)
+				foreach (KeyValuePair<string, EntangledInt> granEntry in granMakersRobbedResourceCount_)
 				{
-					hashtable.Add(item3.Key, item3.Value.Value);
+					hashtable.Add(granEntry.Key, granEntry.Value.Value);
 				}
 				return hashtable;
 			}
@@ -820,8 +820,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 	/// </summary>
 	public void onDestroyBuilding(PoliticBuilding build)
 	{
-		PoliticQuestSettings instance = Singleton<PoliticQuestSettings>.Instance;
-		if (instance.QType == PoliticQuestSettings.QuestType.Raid)
+		PoliticQuestSettings questSettings = Singleton<PoliticQuestSettings>.Instance;
+		if (questSettings.QType == PoliticQuestSettings.QuestType.Raid)
 		{
 			if (isStartBattle())
 			{
@@ -832,8 +832,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 		{
 			addScore(build.Score);
 		}
-		PoliticMap instance2 = PoliticMap.Instance;
-		if (instance2.BuildingManager.isNestSymbol(build))
+		PoliticMap politicMap = PoliticMap.Instance;
+		if (politicMap.BuildingManager.isNestSymbol(build))
 		{
 			destoryNestSymbol(build);
 		}
@@ -871,7 +871,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 		{
 		case "Skill":
 		{
-			PoliticMap instance2 = ServiceLocator<PoliticMap>.Instance;
+			PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
 			Dictionary<string, string> obj = objectPacker.Unpack<Dictionary<string, string>>(bin);
 			SkillParam skillParam = new SkillParam();
 			skillParam.loadSkillLiner(obj["skill_id"], int.Parse(obj["level"]));
@@ -881,8 +881,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 			{
 				int key = int.Parse(obj["skill_user_id"]);
 				double boostRatio = int.Parse(obj["skill_equip_boost"]);
-				instance2.MonsterManager.resetDragonEquipBoost(key);
-				instance2.MonsterManager.registerDragonSkillBoost(key, obj["skill_id"], boostRatio);
+				politicMap.MonsterManager.resetDragonEquipBoost(key);
+				politicMap.MonsterManager.registerDragonSkillBoost(key, obj["skill_id"], boostRatio);
 				skillParam.loadSkillBoostRate(key);
 			}
 			// Buff skills are dropped while buffs may not be updated. No HUD event is raised for
@@ -896,7 +896,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 			// only the HUD announcement runs here.
 			if (!Singleton<PoliticQuestSettings>.Instance.IsActiveSyncPhoton)
 			{
-				instance2.MonsterManager.doOtherPlayerSkill(skillParam, damage);
+				politicMap.MonsterManager.doOtherPlayerSkill(skillParam, damage);
 			}
 			bool isOwner = int.Parse(UserDataHolder.Own.Status.UserId) == userId;
 			BattleHud.eventUseSkill(userName, skillParam.Id_, isOwner);
@@ -910,8 +910,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 			int skillDamage = dictionary["skill_damage"];
 			if (0 < skillDamage && IsVisibleDamage)
 			{
-				PoliticMap instance3 = ServiceLocator<PoliticMap>.Instance;
-				instance3.MonsterManager.dispSkillDamage(userName, skillDamage);
+				PoliticMap skillEndMap = ServiceLocator<PoliticMap>.Instance;
+				skillEndMap.MonsterManager.dispSkillDamage(userName, skillDamage);
 			}
 			break;
 		}
@@ -1086,13 +1086,13 @@ public partial class PoliticMapBattle : MonoBehaviour
 	/// </summary>
 	private void setupBattle()
 	{
-		PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
-		PoliticMonsterManager monsterManager = instance.MonsterManager;
-		PoliticQuestSettings instance2 = Singleton<PoliticQuestSettings>.Instance;
-		totalScore_.Value = instance.Score + instance2.BossBuildingSpace;
+		PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
+		PoliticMonsterManager monsterManager = politicMap.MonsterManager;
+		PoliticQuestSettings questSettings = Singleton<PoliticQuestSettings>.Instance;
+		totalScore_.Value = politicMap.Score + questSettings.BossBuildingSpace;
 		// The original zone mesh color is saved so clear() can restore it with alpha 0.
-		zocMeshDefaultColor_ = instance.Field.ZocMesh.MeshColor;
-		instance.Field.ZocMesh.MeshColor = Color.red;
+		zocMeshDefaultColor_ = politicMap.Field.ZocMesh.MeshColor;
+		politicMap.Field.ZocMesh.MeshColor = Color.red;
 		BattleHud.initGoldReaveGauge(battleInformation_.GoldResourceCount);
 		BattleHud.initManaReaveGauge(battleInformation_.ManaResourceCount);
 		BattleHud.initGranReaveGauge(battleInformation_.GranResourceCount);
@@ -1104,8 +1104,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 		BattleHud.TimeupBattleCallback = onTimeupBattle;
 		if (mapMode_ == PoliticMap.MapMode.GuildPvpBattle)
 		{
-			GuildBattleDataHolder instance3 = Singleton<GuildBattleDataHolder>.Instance;
-			GuildMemberInfo memberInfo = instance3.EnemyGuild.getMemberInfo(int.Parse(instance.OwnerUser.UserId));
+			GuildBattleDataHolder guildBattleData = Singleton<GuildBattleDataHolder>.Instance;
+			GuildMemberInfo memberInfo = guildBattleData.EnemyGuild.getMemberInfo(int.Parse(politicMap.OwnerUser.UserId));
 			if (memberInfo != null)
 			{
 				BattleHud.initGuildReward(memberInfo);
@@ -1116,44 +1116,44 @@ public partial class PoliticMapBattle : MonoBehaviour
 				}
 				else
 				{
-					BattleHud.setMaxAttackInfo(defBattleInfo, instance3.OwnGuild.getMemberInfo(defBattleInfo.UserId).Name);
+					BattleHud.setMaxAttackInfo(defBattleInfo, guildBattleData.OwnGuild.getMemberInfo(defBattleInfo.UserId).Name);
 				}
 			}
 		}
-		instance.BuildingManager.setOptionRenderType(PoliticBuildingOptionRoot.RenderTypes.Battle);
+		politicMap.BuildingManager.setOptionRenderType(PoliticBuildingOptionRoot.RenderTypes.Battle);
 		isSyncCountDownFinished_ = false;
 		NestPhotonManager instanceOrNull = ServiceLocator<NestPhotonManager>.InstanceOrNull;
 		// Photon callbacks are switched to this battle. The broadcast handler is cleared and skill
 		// messages are routed to onSyncBinary.
-		if (null != instanceOrNull && instance2.IsUsingPhotonQuest)
+		if (null != instanceOrNull && questSettings.IsUsingPhotonQuest)
 		{
 			instanceOrNull.EvtBroadcastDataDel_ = null;
 			instanceOrNull.EvtSyncBinaryDel_ = onSyncBinary;
 		}
-		PoliticQuestSettings instance4 = Singleton<PoliticQuestSettings>.Instance;
-		if (instance4.QType == PoliticQuestSettings.QuestType.Raid && null != instanceOrNull)
+		PoliticQuestSettings questTypeSettings = Singleton<PoliticQuestSettings>.Instance;
+		if (questTypeSettings.QType == PoliticQuestSettings.QuestType.Raid && null != instanceOrNull)
 		{
 			instanceOrNull.ErrorJoinDel_ = photonErrJoinCoop;
 		}
 		monsterManager.loadDamagePrefab();
 		// Each coop member who has a dragon gets a cached model. Members with an empty dragon id
 		// are skipped.
-		if (instance4.QType == PoliticQuestSettings.QuestType.Coop)
+		if (questTypeSettings.QType == PoliticQuestSettings.QuestType.Coop)
 		{
-			foreach (PoliticQuestSettings.CoopMember coopMember in instance4.CoopMemberList)
+			foreach (PoliticQuestSettings.CoopMember coopMember in questTypeSettings.CoopMemberList)
 			{
 				if (!(coopMember.dragonId != string.Empty))
 				{
 					continue;
 				}
-				DragonTableAccessor instance5 = Singleton<DragonTableAccessor>.Instance;
-				string[] keys = instance5.Keys;
-				foreach (string tableDragonId in keys)
+				DragonTableAccessor coopDragonTable = Singleton<DragonTableAccessor>.Instance;
+				string[] coopDragonIds = coopDragonTable.Keys;
+				foreach (string tableDragonId in coopDragonIds)
 				{
 					if (tableDragonId == coopMember.dragonId)
 					{
-						string monstart_id = instance5.getMonstart_id(tableDragonId);
-						monsterManager.addDragonCache(coopMember.userId, monstart_id);
+						string coopModelId = coopDragonTable.getMonstart_id(tableDragonId);
+						monsterManager.addDragonCache(coopMember.userId, coopModelId);
 						break;
 					}
 				}
@@ -1165,8 +1165,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 			{
 				int offenseUserId = int.Parse(battleUserBag_.offense_.udh_.UserId);
 				monsterManager.addDragonCache(offenseUserId, battleUserBag_.offense_.dragon_.dragonId_);
-				GameObject dragonCache2 = monsterManager.getDragonCache(offenseUserId);
-				monsterManager.dressAvatarEquipment(dragonCache2, battleUserBag_.offense_.dragon_.dragonId_, offenseUserId);
+				GameObject offenseDragonCache = monsterManager.getDragonCache(offenseUserId);
+				monsterManager.dressAvatarEquipment(offenseDragonCache, battleUserBag_.offense_.dragon_.dragonId_, offenseUserId);
 			}
 		}
 		// Defender dragon models are cached for PvP-style and live view modes. The dragon id is
@@ -1182,22 +1182,22 @@ public partial class PoliticMapBattle : MonoBehaviour
 		case PoliticMap.MapMode.LiveViewPvp:
 		case PoliticMap.MapMode.RevengeBattle:
 		{
-			PoliticBattleUser.Dragon dragon_ = instance.Battle.battleUserBag_.defense_.dragon_;
+			PoliticBattleUser.Dragon dragon_ = politicMap.Battle.battleUserBag_.defense_.dragon_;
 			string defenseModelId = dragon_.dragonId_;
-			DragonTableAccessor instance6 = Singleton<DragonTableAccessor>.Instance;
-			string[] keys2 = instance6.Keys;
-			foreach (string defenseTableDragonId in keys2)
+			DragonTableAccessor defenseDragonTable = Singleton<DragonTableAccessor>.Instance;
+			string[] defenseDragonIds = defenseDragonTable.Keys;
+			foreach (string defenseTableDragonId in defenseDragonIds)
 			{
 				if (defenseTableDragonId == dragon_.dragonId_)
 				{
-					defenseModelId = instance6.getMonstart_id(defenseTableDragonId);
+					defenseModelId = defenseDragonTable.getMonstart_id(defenseTableDragonId);
 					break;
 				}
 			}
-			int id_num = int.Parse(battleUserBag_.defense_.udh_.UserId);
-			monsterManager.addDragonCache(id_num, defenseModelId);
-			GameObject dragonCache = monsterManager.getDragonCache(id_num);
-			monsterManager.dressAvatarEquipment(dragonCache, defenseModelId, id_num);
+			int defenseUserId = int.Parse(battleUserBag_.defense_.udh_.UserId);
+			monsterManager.addDragonCache(defenseUserId, defenseModelId);
+			GameObject defenseDragonCache = monsterManager.getDragonCache(defenseUserId);
+			monsterManager.dressAvatarEquipment(defenseDragonCache, defenseModelId, defenseUserId);
 			break;
 		}
 		// Replays cache models from the log itself. Only entries with command type 0 and an id of
@@ -1208,23 +1208,23 @@ public partial class PoliticMapBattle : MonoBehaviour
 		case PoliticMap.MapMode.MiniRankingPvpReplay:
 		case PoliticMap.MapMode.ChampLeaguePvpReplay:
 		{
-			MonsterTableAccessor instance7 = Singleton<MonsterTableAccessor>.Instance;
-			string[] keys3 = instance7.Keys;
-			List<PoliticBattleReplayLog> replayLog = instance.Battle.MonsterOperator.ReplayLog;
+			MonsterTableAccessor monsterTable = Singleton<MonsterTableAccessor>.Instance;
+			string[] monsterIds = monsterTable.Keys;
+			List<PoliticBattleReplayLog> replayLog = politicMap.Battle.MonsterOperator.ReplayLog;
 			for (int i = 0; i < replayLog.Count; i++)
 			{
 				if (replayLog[i].commandType_ != 0 || replayLog[i].id_ < 800000)
 				{
 					continue;
 				}
-				for (int k = 0; k < keys3.Length; k++)
+				for (int k = 0; k < monsterIds.Length; k++)
 				{
-					int id_num2 = instance7.getId_num(keys3[k]);
-					if (id_num2 == replayLog[i].id_)
+					int idNum = monsterTable.getId_num(monsterIds[k]);
+					if (idNum == replayLog[i].id_)
 					{
-						monsterManager.addDragonCache(replayLog[i].viewerId_, keys3[k]);
-						GameObject dragonCache2 = monsterManager.getDragonCache(replayLog[i].viewerId_);
-						monsterManager.dressAvatarEquipment(dragonCache2, keys3[k], replayLog[i].viewerId_);
+						monsterManager.addDragonCache(replayLog[i].viewerId_, monsterIds[k]);
+						GameObject replayDragonCache = monsterManager.getDragonCache(replayLog[i].viewerId_);
+						monsterManager.dressAvatarEquipment(replayDragonCache, monsterIds[k], replayLog[i].viewerId_);
 						break;
 					}
 				}
@@ -1240,15 +1240,15 @@ public partial class PoliticMapBattle : MonoBehaviour
 		case PoliticMap.MapMode.DebugLogBattle:
 			break;
 		}
-		PoliticBuildingManager buildingManager = instance.BuildingManager;
+		PoliticBuildingManager buildingManager = politicMap.BuildingManager;
 		// Building machines are created only once. A map that is already set up keeps its
 		// instances.
 		if (!buildingManager.IsInitialized)
 		{
 			buildingManager.createMachineInstance();
 		}
-		PoliticBuildingManager buildingManager2 = instance.BuildingManager;
-		List<PoliticBuilding> buildings = buildingManager2.Buildings;
+		PoliticBuildingManager muzzleBuildingManager = politicMap.BuildingManager;
+		List<PoliticBuilding> buildings = muzzleBuildingManager.Buildings;
 		for (int l = 0; l < buildings.Count; l++)
 		{
 			PoliticBuildingCannon cannon = buildings[l].Cannon;
@@ -1278,11 +1278,11 @@ public partial class PoliticMapBattle : MonoBehaviour
 	{
 		PoliticMap instance = PoliticMap.Instance;
 		battleUserBag_.clear();
-		PoliticBattleUser politicBattleUser = new PoliticBattleUser();
-		politicBattleUser.udh_ = instance.OwnerUser;
-		politicBattleUser.sideType_ = Side.Type.Defense;
-		politicBattleUser.belong_ = PoliticMonster.Belong.Own;
-		battleUserBag_.addUser(politicBattleUser);
+		PoliticBattleUser defenseUser = new PoliticBattleUser();
+		defenseUser.udh_ = instance.OwnerUser;
+		defenseUser.sideType_ = Side.Type.Defense;
+		defenseUser.belong_ = PoliticMonster.Belong.Own;
+		battleUserBag_.addUser(defenseUser);
 		PoliticBattleUser offenseUser = new PoliticBattleUser();
 		offenseUser.udh_ = instance.ViewerUser;
 		offenseUser.sideType_ = Side.Type.Offense;
@@ -1316,21 +1316,21 @@ public partial class PoliticMapBattle : MonoBehaviour
 		PoliticMap instance = PoliticMap.Instance;
 		battleUserBag_.clear();
 		bool isLiveView = Singleton<PoliticQuestSettings>.Instance.IsLiveView;
-		PoliticBattleUser politicBattleUser = new PoliticBattleUser();
+		PoliticBattleUser offenseUser = new PoliticBattleUser();
 		if (!isLiveView)
 		{
-			politicBattleUser.udh_ = instance.ViewerUser;
+			offenseUser.udh_ = instance.ViewerUser;
 		}
 		else
 		{
-			HashAccessor hashAccessor = new HashAccessor(offenseData["profile"] as Hashtable);
-			int @int = hashAccessor.getInt("user_id");
-			politicBattleUser.udh_ = new UserDataHolder(@int.ToString());
+			HashAccessor offenseProfileHash = new HashAccessor(offenseData["profile"] as Hashtable);
+			int profileUserId = offenseProfileHash.getInt("user_id");
+			offenseUser.udh_ = new UserDataHolder(profileUserId.ToString());
 		}
-		politicBattleUser.sideType_ = Side.Type.Offense;
-		politicBattleUser.belong_ = PoliticMonster.Belong.Own;
-		politicBattleUser.loadByHashForViewer(new HashAccessor(offenseData));
-		int offenseUserId = int.Parse(politicBattleUser.udh_.UserId);
+		offenseUser.sideType_ = Side.Type.Offense;
+		offenseUser.belong_ = PoliticMonster.Belong.Own;
+		offenseUser.loadByHashForViewer(new HashAccessor(offenseData));
+		int offenseUserId = int.Parse(offenseUser.udh_.UserId);
 		HashAccessor defenseHash = new HashAccessor(defenseData);
 		int defenseUserId = defenseHash.getInt("user_id");
 		PoliticBattleUser defenseUser = new PoliticBattleUser();
@@ -1351,7 +1351,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 		int gainTrophy = defenseHash.getInt("get_score");
 		int loseTrophy = defenseHash.getInt("lose_score");
 		// The defender is added first and the attacker second.
-		battleUserBag_.addUser(politicBattleUser);
+		battleUserBag_.addUser(offenseUser);
 		PoliticBattleResourceDistributeProcessor politicBattleResourceDistributeProcessor = new PoliticBattleResourceDistributeProcessor();
 		// Mini-ranking and champion league battles carry no loot, so every pool is 0.
 		if (mapMode_ == PoliticMap.MapMode.MiniRankingPvpBattle || mapMode_ == PoliticMap.MapMode.MiniRankingPvpReplay || mapMode_ == PoliticMap.MapMode.ChampLeaguePvpReplay)
@@ -1411,15 +1411,15 @@ public partial class PoliticMapBattle : MonoBehaviour
 	{
 		PoliticMap instance = PoliticMap.Instance;
 		battleUserBag_.clear();
-		HashAccessor hashAccessor = new HashAccessor(defenseData);
-		int @int = hashAccessor.getInt("user_id");
-		PoliticBattleUser politicBattleUser = new PoliticBattleUser();
-		politicBattleUser.udh_ = instance.OwnerUser;
-		politicBattleUser.sideType_ = Side.Type.Defense;
-		politicBattleUser.belong_ = PoliticMonster.Belong.Own;
-		politicBattleUser.udh_.UserId = @int.ToString();
-		politicBattleUser.loadByHash(new HashAccessor(defenseData));
-		battleUserBag_.addUser(politicBattleUser);
+		HashAccessor defenseHash = new HashAccessor(defenseData);
+		int defenseUserId = defenseHash.getInt("user_id");
+		PoliticBattleUser defenseUser = new PoliticBattleUser();
+		defenseUser.udh_ = instance.OwnerUser;
+		defenseUser.sideType_ = Side.Type.Defense;
+		defenseUser.belong_ = PoliticMonster.Belong.Own;
+		defenseUser.udh_.UserId = defenseUserId.ToString();
+		defenseUser.loadByHash(new HashAccessor(defenseData));
+		battleUserBag_.addUser(defenseUser);
 		HashAccessor offenseProfileHash = new HashAccessor(offenseData["profile"] as Hashtable);
 		int offenseUserId = offenseProfileHash.getInt("user_id");
 		PoliticBattleUser offenseUser = new PoliticBattleUser();
@@ -1607,21 +1607,21 @@ public partial class PoliticMapBattle : MonoBehaviour
 	/// </summary>
 	public bool onCheckBattleDefeat()
 	{
-		PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
-		PoliticMapBattle battle = instance.Battle;
+		PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
+		PoliticMapBattle battle = politicMap.Battle;
 		HudBattle battleHud = battle.BattleHud;
 		NestPhotonManager instanceOrNull = ServiceLocator<NestPhotonManager>.InstanceOrNull;
 		if (null != instanceOrNull)
 		{
-			PoliticQuestSettings instance2 = Singleton<PoliticQuestSettings>.Instance;
-			if (instance2.QType == PoliticQuestSettings.QuestType.Raid)
+			PoliticQuestSettings questSettings = Singleton<PoliticQuestSettings>.Instance;
+			if (questSettings.QType == PoliticQuestSettings.QuestType.Raid)
 			{
 				if (isBattleRunning_ && raidPhotonDisconnectCheckWithHud(instanceOrNull))
 				{
 					battleHud.photonDisconnect(false);
 				}
 			}
-			else if (instance2.IsLiveView && liveViewPhotonDisconnectCheckWithHud(instanceOrNull))
+			else if (questSettings.IsLiveView && liveViewPhotonDisconnectCheckWithHud(instanceOrNull))
 			{
 				disconnectPhotonForLiveView();
 				return false;
@@ -1641,7 +1641,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 		{
 			return true;
 		}
-		if (!instance.MonsterManager.isAliveQuestMonsters(Side.Type.Offense))
+		if (!politicMap.MonsterManager.isAliveQuestMonsters(Side.Type.Offense))
 		{
 			startResult(false);
 			return false;
@@ -1826,8 +1826,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 		{
 			return false;
 		}
-		PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
-		PoliticMapBattle battle = instance.Battle;
+		PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
+		PoliticMapBattle battle = politicMap.Battle;
 		HudBattle battleHud = battle.BattleHud;
 		if (battleHud.isTimeupBattle)
 		{
@@ -1838,21 +1838,21 @@ public partial class PoliticMapBattle : MonoBehaviour
 			if (battleHud.isCoopForceOut(out int _))
 			{
 				isPhotonDisconect_ = true;
-				MessageTableAccessor instance2 = Singleton<MessageTableAccessor>.Instance;
+				MessageTableAccessor kickMessageTable = Singleton<MessageTableAccessor>.Instance;
 				string message = "SystemMsg_Coop_Error_KickRoom";
 				if (!battleHud.IsCoopRoomOwener())
 				{
 					message = "SystemMsg_Coop_Error_KickRoomByOwnerOut";
 				}
-				disconnectPhotonAndQuitCoopBattle(string.Empty, instance2.getMessage(message), instance2.getMessage("SystemMsg_OK"));
+				disconnectPhotonAndQuitCoopBattle(string.Empty, kickMessageTable.getMessage(message), kickMessageTable.getMessage("SystemMsg_OK"));
 				return false;
 			}
 			NestPhotonManager instanceOrNull = ServiceLocator<NestPhotonManager>.InstanceOrNull;
 			if (null == instanceOrNull || instanceOrNull.ConnectState == NestPhotonPeerListener.State.None)
 			{
 				isPhotonDisconect_ = true;
-				MessageTableAccessor instance3 = Singleton<MessageTableAccessor>.Instance;
-				disconnectPhotonAndQuitCoopBattle(string.Empty, instance3.getMessage("SystemMsg_Coop_Error_KickRoom"), instance3.getMessage("SystemMsg_OK"));
+				MessageTableAccessor disconnectMessageTable = Singleton<MessageTableAccessor>.Instance;
+				disconnectPhotonAndQuitCoopBattle(string.Empty, disconnectMessageTable.getMessage("SystemMsg_Coop_Error_KickRoom"), disconnectMessageTable.getMessage("SystemMsg_OK"));
 				return false;
 			}
 			if (!battleHud.isCoopDeadSelf)
@@ -1861,7 +1861,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 				{
 					return true;
 				}
-				if (instance.MonsterManager.isAliveMonsters(Side.Type.Offense))
+				if (politicMap.MonsterManager.isAliveMonsters(Side.Type.Offense))
 				{
 					return true;
 				}
@@ -2591,11 +2591,11 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 		Action action = delegate
 		{
-			InsertEventUIManager instance = Singleton<InsertEventUIManager>.Instance;
-			instance.call("returnPoliticMap");
+			InsertEventUIManager insertEventUI = Singleton<InsertEventUIManager>.Instance;
+			insertEventUI.call("returnPoliticMap");
 		};
-		PoliticMap instance2 = ServiceLocator<PoliticMap>.Instance;
-		if (instance2.IsLiveView)
+		PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
+		if (politicMap.IsLiveView)
 		{
 			// Live view returns also re-enable chat input after the load finishes.
 			callback = (Action)Delegate.Combine(callback, new Action(delegate
@@ -2606,23 +2606,23 @@ public partial class PoliticMapBattle : MonoBehaviour
 			}));
 		}
 		HudMain.Instance.Generic.LobiRecStop.controlIsEnabled = true;
-		PoliticMapLoader instance3 = ServiceLocator<PoliticMapLoader>.Instance;
-		Configs instance4 = ServiceLocator<Configs>.Instance;
-		PoliticMap.MapMode mode = instance2.Mode;
+		PoliticMapLoader mapLoader = ServiceLocator<PoliticMapLoader>.Instance;
+		Configs configs = ServiceLocator<Configs>.Instance;
+		PoliticMap.MapMode mode = politicMap.Mode;
 		if (mode == PoliticMap.MapMode.LiveViewPvp)
 		{
 			ServiceLocator<ConnectingPanel>.Instance.onDisable();
-			HudRoot instance5 = ServiceLocator<HudRoot>.Instance;
-			Transform transform = instance5.transform.FindChild("commonWindow");
+			HudRoot hudRoot = ServiceLocator<HudRoot>.Instance;
+			Transform transform = hudRoot.transform.FindChild("commonWindow");
 			if (transform != null)
 			{
 				UnityEngine.Object.Destroy(transform.gameObject);
 			}
-			instance3.recoveryAndLoadFromPlayer(instance4.UserId, callback, action, PoliticMap.MapMode.Edit);
+			mapLoader.recoveryAndLoadFromPlayer(configs.UserId, callback, action, PoliticMap.MapMode.Edit);
 		}
 		else
 		{
-			instance3.loadFromPlayer(instance4.UserId, callback, action, PoliticMap.MapMode.Edit, false, -1);
+			mapLoader.loadFromPlayer(configs.UserId, callback, action, PoliticMap.MapMode.Edit, false, -1);
 		}
 		BattleChatMain.battleChatLogsClear();
 		isReturnMap_ = true;
@@ -2680,15 +2680,15 @@ public partial class PoliticMapBattle : MonoBehaviour
 		map.isLoadOnBackGround = true;
 		Action onBack = delegate
 		{
-			InsertEventUIManager instance = Singleton<InsertEventUIManager>.Instance;
-			instance.call("returnPoliticMap");
+			InsertEventUIManager insertEventUI = Singleton<InsertEventUIManager>.Instance;
+			insertEventUI.call("returnPoliticMap");
 			map.isLoadOnBackGround = false;
 		};
 		HudMain.Instance.Generic.LobiRecStop.controlIsEnabled = true;
-		PoliticMapLoader instance2 = ServiceLocator<PoliticMapLoader>.Instance;
-		Configs instance3 = ServiceLocator<Configs>.Instance;
+		PoliticMapLoader mapLoader = ServiceLocator<PoliticMapLoader>.Instance;
+		Configs configs = ServiceLocator<Configs>.Instance;
 		callback = (Action)Delegate.Combine(callback, new Action(setupGuildBattle));
-		instance2.loadFromPlayer(instance3.UserId, callback, onBack, PoliticMap.MapMode.Edit, false, -1);
+		mapLoader.loadFromPlayer(configs.UserId, callback, onBack, PoliticMap.MapMode.Edit, false, -1);
 		BattleChatMain.battleChatLogsClear();
 		isReturnMap_ = true;
 	}
@@ -2714,11 +2714,11 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 		Action onBack = delegate
 		{
-			InsertEventUIManager instance = Singleton<InsertEventUIManager>.Instance;
-			instance.call("returnPoliticMap");
+			InsertEventUIManager insertEventUI = Singleton<InsertEventUIManager>.Instance;
+			insertEventUI.call("returnPoliticMap");
 		};
-		PoliticMap instance2 = ServiceLocator<PoliticMap>.Instance;
-		if (instance2.IsLiveView)
+		PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
+		if (politicMap.IsLiveView)
 		{
 			callback = (Action)Delegate.Combine(callback, new Action(delegate
 			{
@@ -2728,8 +2728,8 @@ public partial class PoliticMapBattle : MonoBehaviour
 			}));
 		}
 		HudMain.Instance.Generic.LobiRecStop.controlIsEnabled = true;
-		PoliticMapLoader instance3 = ServiceLocator<PoliticMapLoader>.Instance;
-		instance3.restart(callback, onBack);
+		PoliticMapLoader mapLoader = ServiceLocator<PoliticMapLoader>.Instance;
+		mapLoader.restart(callback, onBack);
 		BattleChatMain.battleChatLogsClear();
 		isReturnMap_ = true;
 	}
@@ -2783,15 +2783,15 @@ public partial class PoliticMapBattle : MonoBehaviour
 		map.isLoadOnBackGround = true;
 		Action onBack = delegate
 		{
-			InsertEventUIManager instance = Singleton<InsertEventUIManager>.Instance;
-			instance.call("returnPoliticMap");
+			InsertEventUIManager insertEventUI = Singleton<InsertEventUIManager>.Instance;
+			insertEventUI.call("returnPoliticMap");
 			map.isLoadOnBackGround = false;
 		};
 		HudMain.Instance.Generic.LobiRecStop.controlIsEnabled = true;
-		PoliticMapLoader instance2 = ServiceLocator<PoliticMapLoader>.Instance;
-		Configs instance3 = ServiceLocator<Configs>.Instance;
+		PoliticMapLoader mapLoader = ServiceLocator<PoliticMapLoader>.Instance;
+		Configs configs = ServiceLocator<Configs>.Instance;
 		callback = (Action)Delegate.Combine(callback, new Action(setupLeagueBattleTop));
-		instance2.loadFromPlayer(instance3.UserId, callback, onBack, PoliticMap.MapMode.Edit, false, -1);
+		mapLoader.loadFromPlayer(configs.UserId, callback, onBack, PoliticMap.MapMode.Edit, false, -1);
 		BattleChatMain.battleChatLogsClear();
 		isReturnMap_ = true;
 	}
@@ -2816,15 +2816,15 @@ public partial class PoliticMapBattle : MonoBehaviour
 		map.isLoadOnBackGround = true;
 		Action onBack = delegate
 		{
-			InsertEventUIManager instance = Singleton<InsertEventUIManager>.Instance;
-			instance.call("returnPoliticMap");
+			InsertEventUIManager insertEventUI = Singleton<InsertEventUIManager>.Instance;
+			insertEventUI.call("returnPoliticMap");
 			map.isLoadOnBackGround = false;
 		};
 		HudMain.Instance.Generic.LobiRecStop.controlIsEnabled = true;
-		PoliticMapLoader instance2 = ServiceLocator<PoliticMapLoader>.Instance;
-		Configs instance3 = ServiceLocator<Configs>.Instance;
+		PoliticMapLoader mapLoader = ServiceLocator<PoliticMapLoader>.Instance;
+		Configs configs = ServiceLocator<Configs>.Instance;
 		callback = (Action)Delegate.Combine(callback, new Action(setupChampTop));
-		instance2.loadFromPlayer(instance3.UserId, callback, onBack, PoliticMap.MapMode.Edit, false, -1);
+		mapLoader.loadFromPlayer(configs.UserId, callback, onBack, PoliticMap.MapMode.Edit, false, -1);
 		BattleChatMain.battleChatLogsClear();
 		isReturnMap_ = true;
 	}
@@ -2899,36 +2899,36 @@ public partial class PoliticMapBattle : MonoBehaviour
 	/// </summary>
 	private void onResult(Hashtable param)
 	{
-		Action<Action> value = delegate(Action callback)
+		Action<Action> onBackAction = delegate(Action callback)
 		{
 			onReturnMyMap(callback);
 		};
-		Action<Action> value2 = delegate(Action callback)
+		Action<Action> onNextAction = delegate(Action callback)
 		{
 			onReturnOtherMap(callback);
 		};
-		Action<Action> value3 = delegate(Action callback)
+		Action<Action> retryAction = delegate(Action callback)
 		{
 			onPvpRetry(callback);
 		};
-		Action<Action> value4 = delegate(Action callback)
+		Action<Action> toGuildBattleAction = delegate(Action callback)
 		{
 			onToGuildBattle(callback);
 		};
-		Action<Action> value5 = delegate(Action callback)
+		Action<Action> toLeagueTopAction = delegate(Action callback)
 		{
 			onLeagueBattleTop(callback);
 		};
-		Action<Action> value6 = delegate(Action callback)
+		Action<Action> toChampLogAction = delegate(Action callback)
 		{
 			onChampLeagueLog(callback);
 		};
-		param.Add("OnBack", value);
-		param.Add("OnNext", value2);
-		param.Add("Retry", value3);
-		param.Add("ToGuildBattle", value4);
-		param.Add("ToLeagueTop", value5);
-		param.Add("ToChampLog", value6);
+		param.Add("OnBack", onBackAction);
+		param.Add("OnNext", onNextAction);
+		param.Add("Retry", retryAction);
+		param.Add("ToGuildBattle", toGuildBattleAction);
+		param.Add("ToLeagueTop", toLeagueTopAction);
+		param.Add("ToChampLog", toChampLogAction);
 		param.Add("mapMode", (int)mapMode_);
 		raidHashKey = string.Empty;
 		BattleHud.onResult(param);
@@ -3055,21 +3055,21 @@ public partial class PoliticMapBattle : MonoBehaviour
 		{
 			isReceivedApiResponse_ = true;
 			ServiceLocator<ConnectingPanel>.Instance.onDisable();
-			HashAccessor hashAccessor = new HashAccessor((Hashtable)result);
-			int @int = hashAccessor.getInt("result", 0);
+			HashAccessor resultHash = new HashAccessor((Hashtable)result);
+			int resultCode = resultHash.getInt("result", 0);
 			// A negative result shows an error, and the input lock is fully reset because
 			// playFinishEvent will not run.
-			if (0 > @int)
+			if (0 > resultCode)
 			{
-				BattleHud.openErrorBattleFinishWindow(@int);
+				BattleHud.openErrorBattleFinishWindow(resultCode);
 				UIManager.instance.UnlockInput();
 				UIManager.instance.blockInput = false;
 				UIManager.instance.InputLockCount = 0;
 			}
 			else
 			{
-				HashAccessor walletResources = hashAccessor["resources"];
-				HashAccessor walletCapacities = hashAccessor["max_resources"];
+				HashAccessor walletResources = resultHash["resources"];
+				HashAccessor walletCapacities = resultHash["max_resources"];
 				if (walletResources != null)
 				{
 					// The wallet capacity is set before its value, for each money type the server
@@ -3086,22 +3086,22 @@ public partial class PoliticMapBattle : MonoBehaviour
 				}
 				if (mapMode_ == PoliticMap.MapMode.GuildPvpBattle)
 				{
-					summonMonsterCache instance3 = ServiceLocator<summonMonsterCache>.Instance;
-					GuildBattleDataHolder instance4 = Singleton<GuildBattleDataHolder>.Instance;
+					summonMonsterCache monsterCache = ServiceLocator<summonMonsterCache>.Instance;
+					GuildBattleDataHolder guildBattleData = Singleton<GuildBattleDataHolder>.Instance;
 					switch (Singleton<GuildBattleMain>.Instance.kind_)
 					{
 					case GuildBattleMain.Kind.Normal:
-						instance3.setGuildBattleIdToDeckData(BattleHud.SelectedDeckId, instance4.GuildBattleId);
+						monsterCache.setGuildBattleIdToDeckData(BattleHud.SelectedDeckId, guildBattleData.GuildBattleId);
 						break;
 					case GuildBattleMain.Kind.Tournament:
-						instance3.setGuildTournamentIdToDeckData(BattleHud.SelectedDeckId, instance4.GuildBattleId);
+						monsterCache.setGuildTournamentIdToDeckData(BattleHud.SelectedDeckId, guildBattleData.GuildBattleId);
 						break;
 					}
 				}
 				Hashtable hashtable = (Hashtable)result;
 				hashtable.Add("isContinue", battleInformation_.continue_);
-				summonMonsterCache instance5 = ServiceLocator<summonMonsterCache>.Instance;
-				instance5.refleshLegendData(hashtable, null);
+				summonMonsterCache legendCache = ServiceLocator<summonMonsterCache>.Instance;
+				legendCache.refleshLegendData(hashtable, null);
 				PoliticMapBattle battle = map.Battle;
 				HudBattle battleHud = battle.BattleHud;
 				UIManager.instance.UnlockInput();
@@ -3178,42 +3178,42 @@ public partial class PoliticMapBattle : MonoBehaviour
 			}
 			else
 			{
-				PoliticQuestSettings instance = Singleton<PoliticQuestSettings>.Instance;
-				switch (instance.QType)
+				PoliticQuestSettings questSettings = Singleton<PoliticQuestSettings>.Instance;
+				switch (questSettings.QType)
 				{
 				case PoliticQuestSettings.QuestType.Event:
-					webApiClient.finishEventBattle(instance.AreaId, instance.StageId, gainStarCount, GainScorePercent, questBrokenIds, battleInformation_.GainGoldResourceCount, battleInformation_.GainManaResourceCount, battleInformation_.GainGranResourceCount, battleInformation_.nowDragonHp_.Value, battleInformation_.brokenPartsCount_, battleInformation_.clearProcessTime_, battleInformation_.UseAnimaSlots, battleInformation_.continue_, battleLog, useUnitLog, response);
+					webApiClient.finishEventBattle(questSettings.AreaId, questSettings.StageId, gainStarCount, GainScorePercent, questBrokenIds, battleInformation_.GainGoldResourceCount, battleInformation_.GainManaResourceCount, battleInformation_.GainGranResourceCount, battleInformation_.nowDragonHp_.Value, battleInformation_.brokenPartsCount_, battleInformation_.clearProcessTime_, battleInformation_.UseAnimaSlots, battleInformation_.continue_, battleLog, useUnitLog, response);
 					// Event and quest finishes record the resources still left on the map, not the
 					// amount gained.
-					instance.GoldGainCount = battleInformation_.goldTankResourceCount_ + battleInformation_.goldMakerResourceCount_;
-					instance.ManaGainCount = battleInformation_.manaTankResourceCount_ + battleInformation_.manaMakerResourceCount_;
+					questSettings.GoldGainCount = battleInformation_.goldTankResourceCount_ + battleInformation_.goldMakerResourceCount_;
+					questSettings.ManaGainCount = battleInformation_.manaTankResourceCount_ + battleInformation_.manaMakerResourceCount_;
 					break;
 				case PoliticQuestSettings.QuestType.Raid:
 				{
 					ClockTimer clockTimer = ServiceLocator<ClockTimer>.Instance;
 					long serverSec = clockTimer.ServerSec;
-					int overTimeState = (instance.RaidIsOverTime ? 1 : 0);
+					int overTimeState = (questSettings.RaidIsOverTime ? 1 : 0);
 					// The flag bits are: 1 = retreated, 2 = photon disconnected.
 					int retreatFlags = 0;
 					retreatFlags |= (BattleHud.IsRetreated ? 1 : 0);
 					retreatFlags |= (isPhotonDisconect_ ? 2 : 0);
-					if (instance.IsGlobalRaid)
+					if (questSettings.IsGlobalRaid)
 					{
-						webApiClient.globalRaidFinish(instance.RaidBossId, battleInformation_.nowDragonHp_.Value, raidHashKey, useUnitLog, serverSec, response);
+						webApiClient.globalRaidFinish(questSettings.RaidBossId, battleInformation_.nowDragonHp_.Value, raidHashKey, useUnitLog, serverSec, response);
 					}
 					else
 					{
-						webApiClient.raidFinish(instance.RaidBossId, instance.RaidBossOwnDamage, battleInformation_.nowDragonHp_.Value, questBrokenIds, battleInformation_.continue_, battleLog, useUnitLog, serverSec, response, overTimeState, retreatFlags);
+						webApiClient.raidFinish(questSettings.RaidBossId, questSettings.RaidBossOwnDamage, battleInformation_.nowDragonHp_.Value, questBrokenIds, battleInformation_.continue_, battleLog, useUnitLog, serverSec, response, overTimeState, retreatFlags);
 					}
 					break;
 				}
 				case PoliticQuestSettings.QuestType.Coop:
-					webApiClient.coopQuestFinish(instance.CoopRoomId, gainStarCount, GainScorePercent, questBrokenIds, battleInformation_.GainGoldResourceCount, battleInformation_.GainManaResourceCount, battleInformation_.GainGranResourceCount, battleInformation_.nowDragonHp_.Value, battleInformation_.brokenPartsCount_, battleInformation_.UseAnimaSlots, battleInformation_.continue_, battleLog, useUnitLog, response);
+					webApiClient.coopQuestFinish(questSettings.CoopRoomId, gainStarCount, GainScorePercent, questBrokenIds, battleInformation_.GainGoldResourceCount, battleInformation_.GainManaResourceCount, battleInformation_.GainGranResourceCount, battleInformation_.nowDragonHp_.Value, battleInformation_.brokenPartsCount_, battleInformation_.UseAnimaSlots, battleInformation_.continue_, battleLog, useUnitLog, response);
 					break;
 				default:
-					webApiClient.finishQuestBattle(instance.AreaId, instance.StageId, gainStarCount, GainScorePercent, battleInformation_.nowDragonHp_.Value, battleInformation_.brokenPartsCount_, battleInformation_.clearProcessTime_, questBrokenIds, battleInformation_.GainGoldResourceCount, battleInformation_.GainManaResourceCount, battleInformation_.GainGranResourceCount, battleInformation_.UseAnimaSlots, battleInformation_.continue_, battleLog, useUnitLog, response);
-					instance.GoldGainCount = battleInformation_.goldTankResourceCount_ + battleInformation_.goldMakerResourceCount_;
-					instance.ManaGainCount = battleInformation_.manaTankResourceCount_ + battleInformation_.manaMakerResourceCount_;
+					webApiClient.finishQuestBattle(questSettings.AreaId, questSettings.StageId, gainStarCount, GainScorePercent, battleInformation_.nowDragonHp_.Value, battleInformation_.brokenPartsCount_, battleInformation_.clearProcessTime_, questBrokenIds, battleInformation_.GainGoldResourceCount, battleInformation_.GainManaResourceCount, battleInformation_.GainGranResourceCount, battleInformation_.UseAnimaSlots, battleInformation_.continue_, battleLog, useUnitLog, response);
+					questSettings.GoldGainCount = battleInformation_.goldTankResourceCount_ + battleInformation_.goldMakerResourceCount_;
+					questSettings.ManaGainCount = battleInformation_.manaTankResourceCount_ + battleInformation_.manaMakerResourceCount_;
 					break;
 				}
 			}
@@ -3304,14 +3304,14 @@ public partial class PoliticMapBattle : MonoBehaviour
 		}
 		if (ServiceLocator<PoliticMap>.Valid)
 		{
-			PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
+			PoliticMap politicMap = ServiceLocator<PoliticMap>.Instance;
 			zocMeshDefaultColor_.a = 0f;
-			instance.Field.ZocMesh.MeshColor = zocMeshDefaultColor_;
-			instance.ViewerUser.Status.ChangeHandler -= onResourceChange;
+			politicMap.Field.ZocMesh.MeshColor = zocMeshDefaultColor_;
+			politicMap.ViewerUser.Status.ChangeHandler -= onResourceChange;
 		}
 		Singleton<PoliticBattleRewardDistributeProcessor>.clear();
-		DragonDataContainer instance2 = Singleton<DragonDataContainer>.Instance;
-		instance2.resumeNowDragon();
+		DragonDataContainer dragonData = Singleton<DragonDataContainer>.Instance;
+		dragonData.resumeNowDragon();
 	}
 
 	/// <summary>
