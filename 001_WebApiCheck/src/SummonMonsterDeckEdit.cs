@@ -205,8 +205,8 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       }), -1);
       slotGroup.setSlotInput(SummonMonsterScrollItem.DraggableDirection.Down);
       this.groups_[id] = slotGroup;
-      UIListItemContainer component = slotGroupObj.GetComponent<UIListItemContainer>();
-      this.scrollList_.AddItem((IUIListObject) component);
+      UIListItemContainer slotGroupContainer = slotGroupObj.GetComponent<UIListItemContainer>();
+      this.scrollList_.AddItem((IUIListObject) slotGroupContainer);
     }
     this.setupListPage(true, this.option_.CostSortIndex);
     this.dontSelectListIcon_ = new Dictionary<int, summonMonsterStatus>();
@@ -298,12 +298,12 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
     }
     else
     {
-      int count = this.parties_.Count;
-      for (int index1 = 0; index1 < count; ++index1)
+      int partyCount = this.parties_.Count;
+      for (int index1 = 0; index1 < partyCount; ++index1)
       {
         List<summonMonsterStatus> parties = this.parties_[index1];
-        int count1 = parties.Count;
-        for (int index2 = 0; index2 < count1; ++index2)
+        int memberCount = parties.Count;
+        for (int index2 = 0; index2 < memberCount; ++index2)
         {
           summonMonsterStatus summonMonsterStatus = parties[index2];
           if (summonMonsterStatus != null)
