@@ -104,18 +104,18 @@ public class inboxItem
         if (message.StartsWith("INBOX_MSG_"))
         {
             MessageTableAccessor msgTable = Singleton<MessageTableAccessor>.Instance;
-            string str2 = msgTable.getMessage(message);
+            string messageFormat = msgTable.getMessage(message);
             if (this.options_ == null)
             {
-                return str2;
+                return messageFormat;
             }
-            string str4;
+            string formattedMessage;
             switch (message)
             {
                 case "INBOX_MSG_001":
                     {
                         object key = this.options_.Hashtable["0"];
-                        str4 = StringUtil.format(str2, key);
+                        formattedMessage = StringUtil.format(messageFormat, key);
                         break;
                     }
                 case "INBOX_MSG_002":
@@ -124,12 +124,12 @@ public class inboxItem
                 case "INBOX_MSG_051":
                 case "INBOX_MSG_052":
                     {
-                        string local1 = this.options_.getString("0");
+                        string stageId = this.options_.getString("0");
                         // Cuts at the last underscore to find the quest list name; an option
                         // without "_" makes LastIndexOf return -1 and Substring throw.
-                        string str9 = local1.Substring(0, local1.LastIndexOf("_"));
-                        string str10 = StringUtil.format("quest_{0}_list", str9);
-                        str4 = StringUtil.format(str2, new Quest_stage_listTableAccessor(str10).getName(local1));
+                        string areaId = stageId.Substring(0, stageId.LastIndexOf("_"));
+                        string listTableName = StringUtil.format("quest_{0}_list", areaId);
+                        formattedMessage = StringUtil.format(messageFormat, new Quest_stage_listTableAccessor(listTableName).getName(stageId));
                         break;
                     }
                 case "INBOX_MSG_005":
@@ -138,32 +138,32 @@ public class inboxItem
                 case "INBOX_MSG_046":
                 case "INBOX_MSG_047":
                 case "INBOX_MSG_048":
-                    str4 = StringUtil.format(str2, msgTable.getMessage(this.options_.getString("0")));
+                    formattedMessage = StringUtil.format(messageFormat, msgTable.getMessage(this.options_.getString("0")));
                     break;
 
                 case "INBOX_MSG_008":
                     {
                         object secondOption = this.options_.Hashtable["1"];
-                        str4 = StringUtil.format(str2, this.options_.getString("0"), secondOption);
+                        formattedMessage = StringUtil.format(messageFormat, this.options_.getString("0"), secondOption);
                         break;
                     }
                 case "INBOX_MSG_010":
                 case "INBOX_MSG_011":
                 case "INBOX_MSG_012":
-                    str4 = StringUtil.format(str2, this.options_.getString("0"));
+                    formattedMessage = StringUtil.format(messageFormat, this.options_.getString("0"));
                     break;
 
                 case "INBOX_MSG_015":
                     {
-                        string str6 = "SPACK_MSG_000";
-                        string str7 = msgTable.getMessage(this.options_.getString("0"));
+                        string fallbackMessageId = "SPACK_MSG_000";
+                        string packMessage = msgTable.getMessage(this.options_.getString("0"));
                         // Falls back to SPACK_MSG_000 when the option's message id gives empty
                         // text.
-                        if (str7.Length <= 0)
+                        if (packMessage.Length <= 0)
                         {
-                            str7 = msgTable.getMessage(str6);
+                            packMessage = msgTable.getMessage(fallbackMessageId);
                         }
-                        str4 = StringUtil.format(str2, str7);
+                        formattedMessage = StringUtil.format(messageFormat, packMessage);
                         break;
                     }
                 case "INBOX_MSG_020":
@@ -175,7 +175,7 @@ public class inboxItem
                         int thirdOption = this.options_.getInt("2");
                         TimeFormatter formatter = Singleton<TimeFormatter>.Instance;
                         object[] args = new object[] { formatter.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(startUnixTime)), formatter.formatDateTime_YMD_diagonal(ClockTimer.getDateTimeByUnixTime(endUnixTime)), thirdOption };
-                        str4 = StringUtil.format(str2, args);
+                        formattedMessage = StringUtil.format(messageFormat, args);
                         break;
                     }
                 case "INBOX_MSG_022":
@@ -183,32 +183,32 @@ public class inboxItem
                     switch (this.options_.getInt("0"))
                     {
                         case 1:
-                            str4 = StringUtil.format(str2, msgTable.getMessage("SystemMsg_TourRank1"));
+                            formattedMessage = StringUtil.format(messageFormat, msgTable.getMessage("SystemMsg_TourRank1"));
                             break;
 
                         case 2:
-                            str4 = StringUtil.format(str2, msgTable.getMessage("SystemMsg_TourRank2"));
+                            formattedMessage = StringUtil.format(messageFormat, msgTable.getMessage("SystemMsg_TourRank2"));
                             break;
 
                         case 3:
-                            str4 = StringUtil.format(str2, msgTable.getMessage("SystemMsg_TourRank3"));
+                            formattedMessage = StringUtil.format(messageFormat, msgTable.getMessage("SystemMsg_TourRank3"));
                             break;
 
                         case 4:
-                            str4 = StringUtil.format(str2, msgTable.getMessage("SystemMsg_TourRank4"));
+                            formattedMessage = StringUtil.format(messageFormat, msgTable.getMessage("SystemMsg_TourRank4"));
                             break;
 
                         // Ranks outside 1 to 4 give an empty message.
                         default:
-                            str4 = string.Empty;
+                            formattedMessage = string.Empty;
                             break;
                     }
                     break;
                 default:
-                    str4 = StringUtil.format(str2, this.options_.getString("0"));
+                    formattedMessage = StringUtil.format(messageFormat, this.options_.getString("0"));
                     break;
             }
-            return str4;
+            return formattedMessage;
         }
         return message;
     }
