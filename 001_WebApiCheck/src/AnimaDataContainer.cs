@@ -124,7 +124,7 @@ public class AnimaDataContainer {
 				// The server is told about the finish only when the time was cut short with gems.
 				if(obj.Src.IsEndCutTime){
 					//! Check WebAPI
-					long finishUnixTime = (long)ClockTimer.getUnixTime (ServiceLocator<ClockTimer>.Instance.Date);
+					long finishUnixTime = ClockTimer.getUnixTime (ServiceLocator<ClockTimer>.Instance.Date);
 					int useGem = upgradeAnimaData.upgradeTimeLevel_.UsedGemForCutTime;
 					WebApiCheck.Checkers.AnimaUpgradeFinishChecker checker = new WebApiCheck.Checkers.AnimaUpgradeFinishChecker();
 					checker.load();
@@ -179,7 +179,7 @@ public class AnimaDataContainer {
 				
 				if(obj.Src.IsEndCutTime){
 					//! Check WebAPI
-					long finishUnixTime = (long)ClockTimer.getUnixTime (ServiceLocator<ClockTimer>.Instance.Date);
+					long finishUnixTime = ClockTimer.getUnixTime (ServiceLocator<ClockTimer>.Instance.Date);
 					int useGem = chargeSlot.chargeTimeLevel_.UsedGemForCutTime;
 					WebApiCheck.Checkers.AnimaChargeFinishChecker checker = new WebApiCheck.Checkers.AnimaChargeFinishChecker();
 					checker.load();
