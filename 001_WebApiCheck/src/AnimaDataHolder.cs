@@ -65,14 +65,14 @@ public class AnimaDataHolder
 			int totalExpMinus;				// 指定したレベルになるまでに必要な累計経験値(1減ったレベル)
 
 			int calcLevel;
-			calcLevel = (int)(i + 1);
+			calcLevel = (i + 1);
 			if (calcLevel > levelMax) {
-				calcLevel = (int)levelMax;
+				calcLevel = levelMax;
 			}
 			tableId = HeroStatusView.getDragonLvTableIdNaem(calcLevel, currentData);
 			totalExp = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(tableId);
 
-			tableId = HeroStatusView.getDragonLvTableIdNaem((int)i, currentData);
+			tableId = HeroStatusView.getDragonLvTableIdNaem(i, currentData);
 			totalExpMinus = (int)Singleton<Dragon_levelupTableAccessor>.Instance.getTotal_exp(tableId);
 			levelUpNewList.Add(totalExp - totalExpMinus);
 			if (i == level_n) {
@@ -167,7 +167,7 @@ public class AnimaDataHolder
 			attack_n = de.getInt("atk");
 			exp_n = de.getInt("exp");
 			if (de.hasKey ("h")) {
-				skillData = (HashAccessor)de.getHashAccessor ("h");
+				skillData = de.getHashAccessor ("h");
 			} else{
 				// Without skill data "h", the prefab is deleted and construction stops, leaving
 				// the remaining fields at their init values.
