@@ -420,16 +420,16 @@ public class AvatarBuilder : MonoBehaviour
 		
 		for (int i = 0; i < equipmentIds.Length; ++i)
 		{
-			setEquipment(pTable.getPrefabName((string)equipmentIds[i]),
-				pTable.getTexName1((string)equipmentIds[i]),
-				pTable.getTexName2((string)equipmentIds[i]),
-				arrayToColor(pTable.getColorName1((string)equipmentIds[i])),
-				arrayToColor(pTable.getColorName2((string)equipmentIds[i])),
-				arrayToColor(pTable.getColorName3((string)equipmentIds[i])));
+			setEquipment(pTable.getPrefabName(equipmentIds[i]),
+				pTable.getTexName1(equipmentIds[i]),
+				pTable.getTexName2(equipmentIds[i]),
+				arrayToColor(pTable.getColorName1(equipmentIds[i])),
+				arrayToColor(pTable.getColorName2(equipmentIds[i])),
+				arrayToColor(pTable.getColorName3(equipmentIds[i])));
 
-			int kind = (int)pTable.getPartsId ((string)equipmentIds[i]);
+			int kind = (int)pTable.getPartsId (equipmentIds[i]);
 			// One id per part kind; a later id of the same kind overwrites the earlier.
-			equipIds[kind] = (string)equipmentIds[i];
+			equipIds[kind] = equipmentIds[i];
 		}
 
 		// Run after all parts are replaced so the hidden state is applied to the final set.
