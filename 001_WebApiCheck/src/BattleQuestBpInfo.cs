@@ -41,7 +41,7 @@ public class BattleQuestBpInfo : MonoBehaviour
 		}
 		msgTable_ = Singleton<MessageTableAccessor>.Instance;
 		timeFormatter_ = Singleton<TimeFormatter>.Instance;
-		point_ = (UserBattlePoint)UserDataHolder.Own.Status.BattlePoint;
+		point_ = UserDataHolder.Own.Status.BattlePoint;
 		// This handler is only attached on the first setup call, and OnDestroy removes it under
 		// the same isSetup_ check.
 		point_.OncePointTimeCharge.EndChargeHandler += endAction;
@@ -136,7 +136,7 @@ public class BattleQuestBpInfo : MonoBehaviour
 		if (!isSetup_) {
 			return;
 		}
-		point_ = (UserBattlePoint)UserDataHolder.Own.Status.BattlePoint;
+		point_ = UserDataHolder.Own.Status.BattlePoint;
 
 		if(point_ == null) {
 			return;
