@@ -622,7 +622,7 @@ public class BattleQuestCoopDebugHud : MonoBehaviour
 							int userId = profile.getInt("user_id");
 							// The local player is left out of memberList. UserId must parse as an
 							// int or this throws.
-							if (int.Parse(UserDataHolder.Own.UserId) != (int)userId) 
+							if (int.Parse(UserDataHolder.Own.UserId) != userId) 
 							{
 								var data = new PoliticQuestSettings.CoopMember();
 								data.userId = userId;
