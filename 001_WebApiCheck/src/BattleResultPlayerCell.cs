@@ -295,7 +295,7 @@ public class BattleResultDropCharacter : MonoBehaviour
         }
         var status = new summonMonsterStatus();
         status.setupInitMonster(0, reward_.ParameterId);
-        return (int)status.Rare;
+        return status.Rare;
     }
 
     public int getIsNew()
