@@ -264,7 +264,7 @@ public class BossAnimationController {
 		animationName_ = name;
 		
 		float blendTime	= fadeTime;
-		int blendType = (int)table_.getBlendType(name);
+		int blendType = table_.getBlendType(name);
 		float blendWeight = table_.getBlendWeight(name);
 		
 		// fadeTime負値はDefault.
