@@ -256,7 +256,7 @@ public class BossBase : PoliticMonsterModel, IPoliticTarget
                 PoliticMap map = PoliticMap.Instance;
                 if (map.Mode == PoliticMap.MapMode.QuestBattle)
                 {
-                    HudBattle hudBattle = (HudBattle)map.Battle.BattleHud;
+                    HudBattle hudBattle = map.Battle.BattleHud;
                     hudBattle.callDropCrystal(rareity);
                 }
             }
@@ -1195,7 +1195,7 @@ public class BossBase : PoliticMonsterModel, IPoliticTarget
                     }
                     // Weak buildings add to this object's own-damage total directly, without
                     // updating the quest settings.
-                    raidBossOwnDamage_ += (int)damage;
+                    raidBossOwnDamage_ += damage;
                     bossWeakHit = true;
 
                     addBuildingDamageL(id, remainHpL);
