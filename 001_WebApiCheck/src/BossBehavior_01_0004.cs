@@ -1994,7 +1994,7 @@ public class BossBehavior_01_0004 : BossBehaviorBase
             if (monster.IsDead) continue;
 
             v = bossBase_.transform.InverseTransformPoint(monster.Position);
-            float arg = (Mathf.Atan2(v.x, v.z) * (float)Mathf.Rad2Deg);
+            float arg = (Mathf.Atan2(v.x, v.z) * Mathf.Rad2Deg);
             if (Mathf.Abs(arg) < degree)
             {
                 target = monster.Position;
