@@ -739,7 +739,7 @@ public class BossBehavior_01_0007_core : BossBehaviorBase
         Vector3 pos = rootNode_.transform.position;
         float fcsX = pos.x;
         // coreWait is converted to frames at 60 per second, so 2 seconds gives 120 frames.
-        setCameraFocus(rootNode_.position, zoom - 100, (int)(coreWait * 60), true);
+        setCameraFocus(rootNode_.position, zoom - 100, (coreWait * 60), true);
 
         while (FixedFrameToSec(elapsedFrame_) < coreWait)
         {
