@@ -90,7 +90,7 @@ public class BossObject_01_0008_FlareBomb : BossObjectBase
 			
 			// The yaw offset turns the boss's forward direction, and one unit of up is added so
 			// the bomb flies in an arc.
-			Quaternion q = Quaternion.Euler((Vector3)Vector3.up * rotation);
+			Quaternion q = Quaternion.Euler(Vector3.up * rotation);
 			velocity = q * bossBody.transform.forward + Vector3.up * UpperVelocity;	// ボスの正面をを基準にroatateオフセットで方向を決める。また放物線を描くために上に向ける。
 			// Normalising makes force the exact speed per fixed step, whatever the angle.
 			velocity = velocity.normalized * force;	// 速度を設定
