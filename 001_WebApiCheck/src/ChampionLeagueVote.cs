@@ -267,7 +267,7 @@ public class ChampionLeagueVotePanel_Log : MonoBehaviour
         // During maintenance, the replay is refused and the window sends the player back.
         if (Singleton<MainteAnnounce>.Instance.isMaintenannce(MainteAnnounce.MainteType.MiniRanking))
         {
-            commonWindow.pushOneButtonWindow(msgTbl.getMessage("WindowMsg_173_Title"), Singleton<MainteAnnounce>.Instance.Message, msgTbl.getMessage("SystemMsg_OK"), null, (SceneManager.PrefabEndCallback)(delegate(Hashtable hash0) { toBack_() ; return; }), 0.0f, null, (bool)true, (bool)false);
+            commonWindow.pushOneButtonWindow(msgTbl.getMessage("WindowMsg_173_Title"), Singleton<MainteAnnounce>.Instance.Message, msgTbl.getMessage("SystemMsg_OK"), null, (SceneManager.PrefabEndCallback)(delegate(Hashtable hash0) { toBack_() ; return; }), 0.0f, null, true, false);
             return;
         }
 
