@@ -17,7 +17,7 @@ public class CommonBlownState : StateBase
 
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			{
 				// Collision is switched off and the collided flag cleared so only a wall hit made
 				// during this flight ends the state.
@@ -28,7 +28,7 @@ public class CommonBlownState : StateBase
 			}
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			{
 				// ポジション更新
 				PoliticSimpleDynamics.Vector position = dynamics.getPosition( monster_.DynamicsHandle );
@@ -75,7 +75,7 @@ public class CommonBlownState : StateBase
 			}
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			{
 				if( monster_.WindAilmentData.isAvailable() )
 				{
@@ -98,7 +98,7 @@ public class CommonBlownState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.HeightControlType = CommonMonster.HeightControl.TypeNone;
 			// Both counters are raised here and lowered on Leave; the pairs must stay balanced or
 			// the monster stays immune.
@@ -107,11 +107,11 @@ public class CommonBlownState : StateBase
 			changeSequence( sequenceBlown );
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			updateSequence();
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			--monster_.KnockBackRejection;
 			--monster_.ParalyzeRejection;
 			changeSequence( sequenceNoOperation );
