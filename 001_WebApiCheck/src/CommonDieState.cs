@@ -13,15 +13,15 @@ public class CommonDieState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			{
 				monster_.suspend();
 				// Enter runs the Update step at once, so a monster allowed to die is removed in
 				// the same frame.
-				return sequenceDie( (int)Signal.Update );
+				return sequenceDie( Signal.Update );
 			}
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			{
 				// ネットワーク種類で分岐
 				bool self = true;
@@ -44,7 +44,7 @@ public class CommonDieState : StateBase
 			}
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			break;
 		}
 
@@ -55,16 +55,16 @@ public class CommonDieState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.HeightControlType = CommonMonster.HeightControl.TypeFixed;
 			changeSequence( sequenceDie );
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			updateSequence();
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			changeSequence( sequenceNoOperation );
 			break;
 		}
