@@ -55,13 +55,13 @@ public class CommonIdleState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			// The coroutine is made once per entry and stepped one MoveNext per frame so the
 			// search is spread over frames.
 			processHandle = monster_.AILogic.updateAssaultTarget();
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			// Interrupts are checked in priority order: battle end, forced death, forced
 			// paralysis, specific interruption, then guide.
 			if( monster_.IsEndOfBattle )
@@ -112,7 +112,7 @@ public class CommonIdleState : StateBase
 			}
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			processHandle = null;
 			break;
 		}
@@ -124,11 +124,11 @@ public class CommonIdleState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			resetInterval();
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			if( monster_.IsEndOfBattle )
 			{
 				monster_.changeResultState();
@@ -167,7 +167,7 @@ public class CommonIdleState : StateBase
 			}
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			break;
 		}
 		
@@ -178,7 +178,7 @@ public class CommonIdleState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.setIdleAnimation();
 			monster_.HeightControlType = CommonMonster.HeightControl.TypeFixed;
 
@@ -196,11 +196,11 @@ public class CommonIdleState : StateBase
 			}
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			updateSequence();
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			changeSequence( sequenceNoOperation );
 			break;
 		}
