@@ -12,15 +12,15 @@ public class CommonNullState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			changeSequence( sequenceWait );
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			updateSequence();
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			changeSequence( sequenceNoOperation );
 			break;
 		}
@@ -62,11 +62,11 @@ public class CommonNullState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			resetInterval();
 			break;
 			
-		case (int)Signal.Update:
+		case Signal.Update:
 			// nullStateで一定時間滞在後, idleに移行
 			if( updateInterval() )
 			{
@@ -74,7 +74,7 @@ public class CommonNullState : StateBase
 			}
 			break;
 			
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			break;
 		}
 
