@@ -11,13 +11,13 @@ public class CommonParalyzeState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.pauseAnimation();
 			// Frame count for half a second; at a 1/60 step, 0.5 / (1/60) rounds to 30 frames.
 			paralyzedFrame_ = Rounder.ToInt( 0.5f / PoliticUtil.fixedDeltaTime );
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			// 死亡処理
 			if( monster_.AILogic.ForcedDestructSignal )
 			{
@@ -42,7 +42,7 @@ public class CommonParalyzeState : StateBase
 			}
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			monster_.resumeAnimation();
 			break;
 		}
@@ -54,17 +54,17 @@ public class CommonParalyzeState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.HeightControlType = CommonMonster.HeightControl.TypeFixed;
 			++monster_.KnockBackRejection;
 			changeSequence( sequenceParalyze );
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			updateSequence();
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			--monster_.KnockBackRejection;
 			changeSequence( sequenceNoOperation );
 			break;
