@@ -12,14 +12,14 @@ public class CommonResultState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.setStandAnimation();
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			break;
 		}
 
@@ -30,16 +30,16 @@ public class CommonResultState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.HeightControlType = CommonMonster.HeightControl.TypeFixed;
 			changeSequence( sequenceResult );
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			updateSequence();
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			changeSequence( sequenceNoOperation );
 			break;
 		}
