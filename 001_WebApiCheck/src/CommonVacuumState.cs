@@ -28,7 +28,7 @@ public class CommonVacuumState : StateBase
 
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			// A random start angle keeps monsters pulled at once from circling in step.
 			fluctuationAngle = monster_.AILogic.Random.Range( 0.0f, 360.0f );
 			force = Vector3.zero;
@@ -39,7 +39,7 @@ public class CommonVacuumState : StateBase
 			monster_.setIdleAnimation( true );
 			break;
 		
-		case (int)Signal.Update:
+		case Signal.Update:
 			{
 				// ゲームは終わりましたの巻
 				if( monster_.IsEndOfBattle )
@@ -110,7 +110,7 @@ public class CommonVacuumState : StateBase
 			}
 			break;
 		
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			dynamics.freeze( monster_.DynamicsHandle );
 			break;
 		}
@@ -122,17 +122,17 @@ public class CommonVacuumState : StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			monster_.HeightControlType = CommonMonster.HeightControl.TypeFixed;
 			++monster_.KnockBackRejection;
 			changeSequence( sequenceVacuum );
 			break;
 
-		case (int)Signal.Update:
+		case Signal.Update:
 			updateSequence();
 			break;
 
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			--monster_.KnockBackRejection;
 			changeSequence( sequenceNoOperation );
 			break;
