@@ -2194,7 +2194,7 @@ public class Configs : MonoBehaviour
 		pvpMatchMode_ = ( PvpMatchType )PlayerPrefs.GetInt( pvpMatchTypeKeyName_g, ( int )PvpMatchType.NonDummyUser );
 		visibleDamageMode_ = ( VisibleDamage )PlayerPrefs.GetInt( visibleDamageKeyName_g, ( int ) VisibleDamage.Visible );
 		multiTapMode_ = ( MultiTapEnable )PlayerPrefs.GetInt( multiTapKeyName_g, ( int )MultiTapEnable.Enable );
-		enableVibrateMode_ = PlayerPrefs.GetInt( enableVibrateKeyName_g, ( int )0 ) == 1 ? true : false;
+		enableVibrateMode_ = PlayerPrefs.GetInt( enableVibrateKeyName_g, 0 ) == 1 ? true : false;
 				
 		// エラー回避
 		if ( string.IsNullOrEmpty( hostName_ ) )
