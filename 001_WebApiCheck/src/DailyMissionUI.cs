@@ -312,7 +312,7 @@ public class DailyMissionUI : MonoBehaviour
 				}
 
 				// 0 progress still shows; only the -1 "unknown" value is skipped.
-				if(mission_.nowNum_ >= (int)0) {
+				if(mission_.nowNum_ >= 0) {
 					curValue_.Text = StringUtil.ToSeparatorString(mission_.nowNum_);
 					progressGauge_.Value = mission_.nowNum_;
 				}
@@ -344,7 +344,7 @@ public class DailyMissionUI : MonoBehaviour
 					progressGauge_.Max = mission_.targetNum_;
 				}
 
-				if(mission_.nowNum_ >= (int)0) {
+				if(mission_.nowNum_ >= 0) {
 					curValue_.Text = StringUtil.ToSeparatorString(mission_.nowNum_);
 					progressGauge_.Value = mission_.nowNum_;
 				}
@@ -365,7 +365,7 @@ public class DailyMissionUI : MonoBehaviour
 					progressGauge_.Max = mission_.targetNum_;
 				}
 
-				if(mission_.nowNum_ >= (int)0) {
+				if(mission_.nowNum_ >= 0) {
 					curValue_.Text = StringUtil.ToSeparatorString(mission_.nowNum_);
 					progressGauge_.Value = mission_.nowNum_;
 				}
