@@ -176,7 +176,7 @@ public class DragonDataContainer
 		makeByHash( ha );
 		nowUseDragonId = ha.getString("now_dragon_id");
 		// "rt" may arrive as any numeric type, so it is parsed through its string form.
-		object rt = (object)ha.get<object>("rt");
+		object rt = ha.get<object>("rt");
 		complete_recovery_at_unit_time = long.Parse(rt.ToString());
 
 		// The recovery timer and its end handler are created only on the first conversion.
@@ -845,7 +845,7 @@ public class DragonDataContainer
 		data.isInvalidBoss_    = dragonSkillTable.getInvalid_boss( tableId );
 		data.bLock_     = true;
 		data.skillId_     = dragonSkillTable.getSkillId( tableId );
-		data.unlockLvNum_ = (int) dragonSkillTable.getUnlockDragonLevel( tableId );
+		data.unlockLvNum_ = dragonSkillTable.getUnlockDragonLevel( tableId );
 		return data;
 	}
 	
