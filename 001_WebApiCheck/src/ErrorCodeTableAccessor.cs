@@ -11,7 +11,7 @@ public class ErrorcodeTableAccessor : JsonTableAccessorCore
 	}
 
 	public string getMessage(string key) {
-		Hashtable data = (Hashtable)get (key);
+		Hashtable data = get (key);
 		if (null == data) {
 			return string.Empty;
 		}
@@ -19,7 +19,7 @@ public class ErrorcodeTableAccessor : JsonTableAccessorCore
 	}
 
 	public bool getIsRetransmission(string key) {
-		Hashtable data = (Hashtable)get (key);
+		Hashtable data = get (key);
 		if (null == data) {
 			return false;
 		}
