@@ -24,7 +24,7 @@ public class ErrorMessageTableAccessor : JsonTableAccessorCore
 
 	public string getMessage(string key) {
 		
-		Hashtable targetTable_ = (Hashtable)get (key);
+		Hashtable targetTable_ = get (key);
 		if (targetTable_ == null) {
 			return string.Empty;
 		}
