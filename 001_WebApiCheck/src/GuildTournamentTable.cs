@@ -121,7 +121,7 @@ public class GuildTournamentTable : GuildTournamentTableBase {
     }
 
     private void setColorFinalRoundWinnerGuild(GuildTournamentDataHolder.TableData data) {
-        var match = ((GuildTournamentDataHolder.TableData.Match)(GuildTournamentDataHolder.TableData.Match.Final));
+        var match = ((GuildTournamentDataHolder.TableData.Match.Final));
         bool isExistMatch = data.IsExistMatch(GuildTournamentDataHolder.Round.Final, match);
         if (!isExistMatch) {
             return;
