@@ -499,8 +499,8 @@ public class HudView : SceneHudBase
 					commonWindow.pushOneButtonWindow(msgTa.getMessage("WindowMsg_287_Title"), msgTa.getMessage("WindowMsg_287_Body_4"), msgTa.getMessage("SystemMsg_OK"), null, null);
 				} else if(param.hasKey("demo")) {
 					if( param["demo"].hasKey("c2")) {
-						int demoMax   = (int)param.getHashAccessor("demo").getInt("max");
-						int demoCount = (int)param.getHashAccessor("demo").getInt("c2");
+						int demoMax   = param.getHashAccessor("demo").getInt("max");
+						int demoCount = param.getHashAccessor("demo").getInt("c2");
 
 						if(demoCount > 0) { 
 							commonWindow.pushYesNoWindow(
