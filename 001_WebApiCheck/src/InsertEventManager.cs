@@ -200,7 +200,7 @@ public class InsertEventManager : MonoBehaviour
 									if (key == "-1") { // 0件時の判定
 										string[] groupIds = eventData [key].ToString ().Split ('|');
 										foreach (string groupId in groupIds) {
-											groupHash.Add (groupId , (int) -1);
+											groupHash.Add (groupId , -1);
 										}
 									} else {
 										// Numeric values arrive as double from the JSON result and
