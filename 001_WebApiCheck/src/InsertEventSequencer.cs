@@ -3250,7 +3250,7 @@ public class InsertEventSequencer
             this.Phase      = phase;
             // Frame decides when this row runs after the row before it. See forwardCommand.
             this.Frame      = (int)sequenceTA.getFrame(phase);
-            this.CommandId  = (string)sequenceTA.getCommand(phase);
+            this.CommandId  = sequenceTA.getCommand(phase);
         }
 
         public int    Phase    {get; private set;}
