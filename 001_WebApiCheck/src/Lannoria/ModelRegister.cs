@@ -53,7 +53,7 @@ namespace Lannoria
                 // The bytes are pinned so their address stays fixed while the plugin reads them.
                 handleArray[i]   = System.Runtime.InteropServices.GCHandle.Alloc( model.bytes, System.Runtime.InteropServices.GCHandleType.Pinned );
                 modelAddrs[i]    = handleArray[i].AddrOfPinnedObject().ToInt64();
-                modelSizes[i]    = (int)(model.bytes.Length);
+                modelSizes[i]    = (model.bytes.Length);
             }
             AppPlugin.PluginFunction_addModel( nameHashArray, modelAddrs, modelSizes, models.Length );
             // The pins are released as soon as the plugin call returns, so the addresses are valid
