@@ -8,7 +8,7 @@ namespace ParameterTable
 	{
 		private IntPtr array_;
 		private Handle handle_;
-		private int count_ = (int)-1;
+		private int count_ = -1;
 		
 		public Array( Handle handle, IntPtr val )
 		{
