@@ -440,7 +440,7 @@ public class PoliticBuildingCannon : PoliticBuildingComponent
 	{
 		if( param.hasKey( "attr" ) )
 		{
-			building_.setElementAndEndTime( ( DamageParameter.ElementType )param.getInt( "attr" ), ( long )param.getLong( "end_at" ) );
+			building_.setElementAndEndTime( ( DamageParameter.ElementType )param.getInt( "attr" ), param.getLong( "end_at" ) );
 		}
 		
 		if( param.hasKey( "amount" ) )
