@@ -197,7 +197,7 @@ public class PoliticBuildingTrap : PoliticBuildingComponent {
 	/// </summary>
 	public IEnumerator routineFire (IPoliticTarget target, int targetIndex) {
 		bool isGoNext = false;
-		int targetMid = (int)((PoliticMonster)target).mapMonsterId_;
+		int targetMid = ((PoliticMonster)target).mapMonsterId_;
 		Vector3 targetPos = target.getTargetPoints()[targetIndex].WorldPosition;
 		
 		fireReady();
