@@ -145,7 +145,7 @@ public class PoliticHudLayoutModeInventoryItem : MonoBehaviour {
 			GameObject bg_ = UnityEngine.Object.Instantiate(obj_) as GameObject;
 			bg_.transform.parent = this.levelBgRoot_.transform;
 			bg_.transform.localPosition = Vector3.zero;
-			this.levelBg_ = (PackedSprite)bg_.GetComponent<PackedSprite>();
+			this.levelBg_ = bg_.GetComponent<PackedSprite>();
 		}
 
 		// 新規作成時に、不要な呼び出しを抑制する
