@@ -916,7 +916,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 
 				fsmSub_.transition(new FSMBase.State(stateWalkAround_findTarget));
 				playMotion(motionName.idle_);
@@ -930,10 +930,10 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					this.bodyModel_.transform.localScale = Vector3.zero;
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				IsRenderShadow = true;
 				model_.IsActive = true ;
 				if (isRender_)
@@ -953,14 +953,14 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				this.arrivedSubState_ = stateWalkAround_action_;
 				fsmSub_.transition(stateWalkAround_findTarget_);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsmSub_.update();
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				tl_.clear();
 				break;
 		}
@@ -971,14 +971,14 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				arrivedSubState_ = new FSMBase.State(stateWalkAround_building);
 				fsmSub_.transition(stateWalkAround_findTarget_);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsmSub_.update();
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				tl_.clear();
 				break;
 		}
@@ -989,13 +989,13 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 			break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				emotionalSign_.play(PoliticEmotionalSign.Emotion.CoverFire);
 				fsm_.transition(stateWalkAround_);
 			break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				tl_.clear();
 			break;
 		}
@@ -1006,17 +1006,17 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				arrivedSubState_ = new FSMBase.State(stateWalkAround_inHouse);
 				fsmSub_.transition(stateWalkAround_findTarget_);
 				this.MoveSpeedScale = 4.0f;
 				// The help emotion shows only when id_ is below 1.
 				if (id_ < 1) emotionalSign_.play(PoliticEmotionalSign.Emotion.Help);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsmSub_.update();
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				tl_.clear();
 				this.MoveSpeedScale = 1.0f;
 				break;
@@ -1028,7 +1028,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				arrivedSubState_ = new FSMBase.State(stateWalkAround_building);
 				fsmSub_.transition(stateWalkAround_building_);
 				this.MoveSpeedScale = 4.0f;
@@ -1040,10 +1040,10 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				Position = targetPosition_;
 				Rotation = nextLookAtXZ(target_.Position);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsmSub_.update();
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				 tl_.clear();
 				 this.MoveSpeedScale = 1.0f;
 				Vector3 pos = Position;
@@ -1058,7 +1058,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				// A new working position is picked before the path request, so the walk heads to a
 				// fresh spot.
 				changeWorkingPosition();
@@ -1071,10 +1071,10 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				// 走っているときはスピードをアップさせてはいけない
 				MoveSpeedScale = 1.5f;
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsmSub_.update();
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				tl_.clear();
 				MoveSpeedScale = 1.0f;
 				Vector3 pos = Position;
@@ -1191,7 +1191,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				this.isNeedRefreshPath_ = false;
 				// The cheer voice is allowed once per trip to a target.
 				this.isPlayCheerVoice_ = true;
@@ -1242,7 +1242,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				
 				break;
 				
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 
 				if(target_ == null)
 				{
@@ -1287,7 +1287,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					tl_.step();	// Move Around time
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -1297,7 +1297,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				playMotion(motionName.move_);
 				tl_.clear();
 				if (path_.Count == 0)
@@ -1311,7 +1311,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				else						{ this.nextRotate_ = nextLookAtXZ(this.path_[0]); }
 
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 			{				
 				// リプレース(モンスターチェンジ)し直しになる場合
 				if(target_ == null || isNeedRefreshPath_)
@@ -1419,7 +1419,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 
 			}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -1434,7 +1434,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 		
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				if(path_ == null || path_.Count == 0)
 				{
 					fsmSub_.transition(stateWalkAround_findTarget_);//最初からやり直し
@@ -1507,7 +1507,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 
 				// The jump does not start until the turn toward the landing point has finished.
 				if(isNeedLerpRotation_)
@@ -1551,7 +1551,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				Vector3 pos2 = Position;
 				pos2.y = DefaultAirHeight;
 				Position = pos2;
@@ -1565,7 +1565,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				playMotion(motionName.move_);
 				tl_.clear();
 				{
@@ -1603,7 +1603,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				{
 					float moveSpeed = moveSpeed_;
 					while( 0.0f < moveSpeed )
@@ -1624,7 +1624,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -1634,13 +1634,13 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				nextRotate_ = nextLookAtXZ(target_.Position);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsm_.transition(stateInHouse_);
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -1650,7 +1650,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				//if one of target is collapsed || distance between target and hero > range
 				if(noahHouse_.TargetBuilding == null || ( isCheer_ && (noahHouse_.TargetBuilding.Position - Position).magnitude > getTargetDist(noahHouse_.TargetBuilding) + 50.0f))
 				{
@@ -1685,7 +1685,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					this.waitIdleState_ = this.stateWalkAround_building_;
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 
 				tl_.step();
 				if(!noahHouse_.TargetBuilding.IsOnGrid)
@@ -1743,7 +1743,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				tl_.clear();
 				Vector3 pos = Position;
 				pos.y = DefaultAirHeight;
@@ -1759,13 +1759,13 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				playMotion(MotionName.INDEX.idle);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsmSub_.update();
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -1775,7 +1775,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				playMotion(MotionName.INDEX.idle);
 				tl_.clear();
 				// The delay is given in seconds and turned into steps. 0.5 to 5 s at
@@ -1786,7 +1786,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				enableReact_ = true;
 
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				tl_.step();
 				if ( tl_.IsEmpty )
 				{
@@ -1812,7 +1812,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -1821,18 +1821,18 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				Rotation = Quaternion.Euler(0, -135, 0);
 				playMotion(MotionName.INDEX.wavehand);
 				waveNum = Random.Range(3,10);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(animationController_.loopTimes > waveNum)
 				{
 					fsm_.transition(new FSMBase.State(stateIdlingWait));
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2022,7 +2022,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				Vector3 rightZ = Vector3.zero; rightZ.x = -500; rightZ.z = -500;
 				isQuickRotate_ = false;
 				if ( false == fsm_.equals( stateBuilding_ ) )
@@ -2041,7 +2041,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				isWaitApiResponse_ = true;
 				StartCoroutine(callCheckNoahReward());
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				// The reaction waits for both the turn to end and the server reply, so the
 				// received rewards are shown together with the motion.
 				if( !isNeedLerpRotation_		// 回ってる回ってる
@@ -2064,7 +2064,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					showRewardResultInfobar();
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2101,7 +2101,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	// Waits for a turn in progress to end, then goes on to the reaction waitReactState_ holds.
 	int stateReactWait(int signal)
 	{
-		if (signal == (int)FSMBase.Signal.Update && !isNeedLerpRotation_)
+		if (signal == FSMBase.Signal.Update && !isNeedLerpRotation_)
 		{
 			fsmSub_.transition(waitReactState_);
 		}
@@ -2112,7 +2112,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				if( this.nextReaction_ != MotionName.INDEX.NONE )
 				{
 					playMotion(this.nextReaction_);
@@ -2155,7 +2155,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				isReact_ = true;
 				this.enableReact_ = false;
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(animationController_.isMotionEnd)// 読み込んだモーションが終了したら
 				{
 					if(animationController_.PlayPos == 0)
@@ -2172,7 +2172,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				}
 				tl_.step();
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2183,12 +2183,12 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				playMotion(MotionName.INDEX.idle);
 				enableReact_ = true;
 				this.enableSiesta_ = true;
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(actReload_ > 0)
 				{	
 					actReload_--;
@@ -2200,7 +2200,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					fsmSub_.transition(this.waitIdleState_);
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:this.enableSiesta_ = false;break;
+			case FSMBase.Signal.Exit:this.enableSiesta_ = false;break;
 		}
 		return 0;
 	}
@@ -2208,7 +2208,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				// Wait times come from the stand_crouch entry. Half to the full value is used, in
 				// steps.
 				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[4])/ UnityEngine.Time.fixedDeltaTime);
@@ -2229,7 +2229,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					nextRotate_ = nextLookAtXZ(targetPosition_);
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(isNeedLerpRotation_)
 					break;
 				counter_++;
@@ -2239,7 +2239,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					break;
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2247,7 +2247,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[4])/ UnityEngine.Time.fixedDeltaTime);
 				playMotion(MotionName.INDEX.idle);
 				
@@ -2260,7 +2260,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2, wait);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				
 				if(isNeedLerpRotation_)
 					break;
@@ -2272,7 +2272,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					break;
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2281,13 +2281,13 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				playMotion(MotionName.INDEX.stand_crouch);
 				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[5])/ UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2, wait);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(motionName.nowPlay_ == motionName.nameList[4])
 				{
 					if(animationController_.isMotionEnd)
@@ -2316,7 +2316,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				
 				
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2330,7 +2330,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[14]) / UnityEngine.Time.fixedDeltaTime);
 				playMotion(MotionName.INDEX.idle);
 				
@@ -2346,7 +2346,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 
 					nextRotate_ = nextLookAtXZ(target_.Position);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(isNeedLerpRotation_)
 					break;
 					counter_ ++;
@@ -2356,7 +2356,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 						break;
 					}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2365,14 +2365,14 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				playMotion(MotionName.INDEX.stand_siesta);
 				
 				int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[15])/ UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait2 / 2,wait2);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(motionName.nowPlay_ == motionName.nameList[14])
 				{
 					if(animationController_.isMotionEnd)
@@ -2393,7 +2393,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					break;
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2401,12 +2401,12 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[16]) / UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2,wait);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if(motionName.nowPlay_ == motionName.nameList[16])
 				{
 					if(animationController_.isMotionEnd)
@@ -2429,7 +2429,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				}
 				
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2437,7 +2437,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				isReact_ = true;
 				enableReact_ = false;
 				playMotion(MotionName.INDEX.crouch_sulky);
@@ -2449,7 +2449,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				if ( target_ != null )	{ quickLookAtXZ(target_.Position); }
 				
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				
 
 				if(motionName.nowPlay_ == motionName.nameList[12])
@@ -2484,7 +2484,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					break;
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2492,7 +2492,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				isReact_ = true;
 				enableReact_ = true;
 				playMotion(MotionName.INDEX.lookup_sky);
@@ -2500,7 +2500,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2, wait);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				
 				counter_++;
 				if(counter_ >= waitTime_)
@@ -2511,7 +2511,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				}
 					
 				break;
-			case (int)FSMBase.Signal.Exit:break;
+			case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2519,7 +2519,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				isReact_ = true;
 
 				// 案山子状態では表示されてしまうため、以前同様ここで判定する
@@ -2563,7 +2563,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					waitTime_ = Random.Range( wait / 2, wait);
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				counter_++;
 				
 				if(counter_ >= waitTime_ && animationController_.PlayPos == 0)
@@ -2573,7 +2573,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					fsmSub_.transition(new FSMBase.State(this.stateReactReload));
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				isReact_ = false;
 				break;
 		}
@@ -2692,10 +2692,10 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			playMotion(MotionName.INDEX.mons_powerup_come);
 			break;
-		case (int)FSMBase.Signal.Update:
+		case FSMBase.Signal.Update:
 			if(animationController_.isMotionEnd)
 			{
 				// exit ends the sub-state, which lets a callback registered through
@@ -2703,7 +2703,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				fsmSub_.exit();
 			}
 			break;
-		case (int)FSMBase.Signal.Exit:
+		case FSMBase.Signal.Exit:
 			break;
 		}
 		
@@ -2713,11 +2713,11 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			playMotion(MotionName.INDEX.mons_powerup_come_loop);
 			break;
-		case (int)FSMBase.Signal.Update:break;
-		case (int)FSMBase.Signal.Exit:break;
+		case FSMBase.Signal.Update:break;
+		case FSMBase.Signal.Exit:break;
 		}
 		
 		return 0;
@@ -2726,13 +2726,13 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			if(this.isPowerup_)
 				playMotion(MotionName.INDEX.mons_powerup_come_point);
 			else
 				playMotion(MotionName.INDEX.mons_evo_come_point);
 			break;
-		case (int)FSMBase.Signal.Update:
+		case FSMBase.Signal.Update:
 			if(animationController_.isMotionEnd)
 			{
 				if(this.isPowerup_)
@@ -2741,7 +2741,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					fsmSub_.transition(new FSMBase.State(state_monsterBringItemAnim));
 			}
 			break;
-		case (int)FSMBase.Signal.Exit:
+		case FSMBase.Signal.Exit:
 			break;
 		}
 		return 0;
@@ -2750,14 +2750,14 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			if(this.isPowerup_)
 				playMotion(MotionName.INDEX.mons_powerup_view);
 			else
 				playMotion(MotionName.INDEX.mons_evo_view);
 			break;
-		case (int)FSMBase.Signal.Update:break;
-		case (int)FSMBase.Signal.Exit:break;
+		case FSMBase.Signal.Update:break;
+		case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2765,17 +2765,17 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			playMotion(MotionName.INDEX.mons_evo_bring);
 			break;
-		case (int)FSMBase.Signal.Update:
+		case FSMBase.Signal.Update:
 			if(animationController_.isMotionEnd && !animationController_.isLoop)
 			{
 				fsmSub_.exit();
 				playMotion(MotionName.INDEX.mons_evo_bring_loop);
 			}
 			break;
-		case (int)FSMBase.Signal.Exit:break;
+		case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2783,21 +2783,21 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			this.waitTime_ = 0;
 			if(this.isPowerup_)
 				playMotion(MotionName.INDEX.mons_powerup_magic);
 			else
 				playMotion(MotionName.INDEX.mons_evo_magic);
 			break;
-		case (int)FSMBase.Signal.Update:
+		case FSMBase.Signal.Update:
 			if(animationController_.isMotionEnd)
 			{
 				fsmSub_.exit();
 				fsmSub_.transition(new FSMBase.State(state_monsterMagicLoopAnim));
 			}
 			break;
-		case (int)FSMBase.Signal.Exit:break;
+		case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2805,15 +2805,15 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			if(this.isPowerup_)
 				playMotion(MotionName.INDEX.mons_powerup_magic_loop);
 			else
 				playMotion(MotionName.INDEX.mons_evo_magic_loop);
 
 			break;
-		case (int)FSMBase.Signal.Update:break;
-		case (int)FSMBase.Signal.Exit:break;
+		case FSMBase.Signal.Update:break;
+		case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
@@ -2821,13 +2821,13 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 	{
 		switch(signal)
 		{
-		case (int)FSMBase.Signal.Enter:
+		case FSMBase.Signal.Enter:
 			if(this.isPowerup_)
 				playMotion(MotionName.INDEX.mons_powerup_tofun);
 			else
 				playMotion(MotionName.INDEX.mons_evo_tofun);
 			break;
-		case (int)FSMBase.Signal.Update:
+		case FSMBase.Signal.Update:
 			if(animationController_.isMotionEnd && !animationController_.isLoop)
 			{
 				if(this.isPowerup_)
@@ -2836,7 +2836,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					playMotion(MotionName.INDEX.mons_evo_fun);
 			}
 			break;
-		case (int)FSMBase.Signal.Exit:break;
+		case FSMBase.Signal.Exit:break;
 		}
 		return 0;
 	}
