@@ -723,7 +723,7 @@ public class PoliticMapEdit : MonoBehaviour
 			// 通信中表示
 			//-----------------
 			ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
-            WebApiClient client = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+            WebApiClient client = ServiceLocator<RpcQueue>.Instance.Sender;
             panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
 			// Waits for any earlier request to finish before changing local state, so this boost
 			// is sent after it.
@@ -1031,7 +1031,7 @@ public class PoliticMapEdit : MonoBehaviour
 	
 		ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 		panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-		WebApiClient client = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+		WebApiClient client = ServiceLocator<RpcQueue>.Instance.Sender;
 		while (client.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 		
 		bool isGoNext = false;
@@ -1259,7 +1259,7 @@ public class PoliticMapEdit : MonoBehaviour
 		
 		// サーバに対して強化開始
 		bool isCompleteUpgrade = false;
-        WebApiClient client = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+        WebApiClient client = ServiceLocator<RpcQueue>.Instance.Sender;
 		ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 		// The panel is shown while an earlier request is running and again afterwards, so it is
 		// visible before startUpgrade.
@@ -1944,7 +1944,7 @@ public class PoliticMapEdit : MonoBehaviour
 		// まずはサーバと通信
 		ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 		panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-		WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+		WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
 		while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 
 		ServiceLocator<RpcQueue>.Instance.sequential(
@@ -2027,7 +2027,7 @@ public class PoliticMapEdit : MonoBehaviour
         //----------------
         ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
         panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-        WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+        WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
         while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 
         ServiceLocator<RpcQueue>.Instance.sequential(
@@ -2547,7 +2547,7 @@ public class PoliticMapEdit : MonoBehaviour
 
             ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 			panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-			WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+			WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
 			while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 
             // The sale price is credited locally. The server's resources then overwrite the
@@ -2650,7 +2650,7 @@ public class PoliticMapEdit : MonoBehaviour
 
 			ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 			panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-			WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+			WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
 			while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 
 			building.Trap.repair();
@@ -2693,7 +2693,7 @@ public class PoliticMapEdit : MonoBehaviour
     {
         ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
         panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-        WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+        WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
         while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 
         for(int i = traps.Count-1; 0 <= i; i--)
@@ -2877,7 +2877,7 @@ public class PoliticMapEdit : MonoBehaviour
 			
 			ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 			panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-			WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+			WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
 			while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 			
 			building.Cannon.reload();
@@ -3019,7 +3019,7 @@ public class PoliticMapEdit : MonoBehaviour
 
         ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
         panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-        WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+        WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
         while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 
 		wallet.Value -= cost.amount_;
@@ -3121,7 +3121,7 @@ public class PoliticMapEdit : MonoBehaviour
     {
         ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
         panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-        WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+        WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
         while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 
         for(int i = cannons.Count-1; 0 <= i; i--)
@@ -3355,7 +3355,7 @@ public class PoliticMapEdit : MonoBehaviour
 			// 通信中表示
 			//-----------------
 			ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
-            WebApiClient apiclient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+            WebApiClient apiclient = ServiceLocator<RpcQueue>.Instance.Sender;
 			panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
 			while (apiclient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 			
@@ -3744,7 +3744,7 @@ public class PoliticMapEdit : MonoBehaviour
 		{
 			// 通信表示
             ServiceLocator<ConnectingPanel>.Instance.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-			WebApiClient apiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+			WebApiClient apiClient = ServiceLocator<RpcQueue>.Instance.Sender;
 			while (apiClient.IsRunning) { yield return null; } // RpcQueue内部で通信後ロックがかかる
 			
 			// cancelUpgrade raises the cancel event; onCancelUpgrade sends the request.
