@@ -387,7 +387,7 @@ namespace PoliticMapEditModules
 				ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 				panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
 
-				WebApiClient client = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+				WebApiClient client = ServiceLocator<RpcQueue>.Instance.Sender;
 				while (client.IsRunning)
 				{
 					yield return null;
