@@ -152,7 +152,7 @@ namespace PoliticMapEditModules
 			// With two or more stacked buildings, the search starts in the direction they are laid
 			// out, snapped to four directions; otherwise it starts at -X.
 			if(2 <= buildings.Count) {
-				Vector2 dirTmp = (Vector2)(buildings[1].GridPos - buildings[0].GridPos);
+				Vector2 dirTmp = (buildings[1].GridPos - buildings[0].GridPos);
 				dir = PoliticUtil.getDir4(dirTmp, dir);
 			}
 
@@ -304,7 +304,7 @@ namespace PoliticMapEditModules
 			ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 			panel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
 
-			WebApiClient client = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+			WebApiClient client = ServiceLocator<RpcQueue>.Instance.Sender;
 			// Waits for any request still running so the upgrade request is not queued behind it.
 			while(client.IsRunning) {
 				yield return null;
