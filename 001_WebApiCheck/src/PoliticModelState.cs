@@ -48,9 +48,9 @@ public static class PoliticModelState
 		// The master table holds triples of id, group and width; its length must stay a multiple
 		// of three.
 		for (int i = 0, n = shadowTypesMaster_g.Length; i < n; i += 3) {
-			int type = (int)shadowTypesMaster_g[i];
-			int group = (int)shadowTypesMaster_g[i+1];
-			int width = (int)shadowTypesMaster_g[i+2];
+			int type = shadowTypesMaster_g[i];
+			int group = shadowTypesMaster_g[i+1];
+			int width = shadowTypesMaster_g[i+2];
 
 			// A new list starts whenever the group changes, so entries of one group must be
 			// adjacent and in ascending width.
@@ -59,9 +59,9 @@ public static class PoliticModelState
 				shadowGroups_g[group] = shadowGroup;
 			}
 			ShadowType shadowType = new ShadowType();
-			shadowType.id_ = (int)type;
-			shadowType.groupId_ = (int)group;
-			shadowType.width_ = (int)width;
+			shadowType.id_ = type;
+			shadowType.groupId_ = group;
+			shadowType.width_ = width;
 			shadowGroup.Add(shadowType);
 			shadowTypes_g[shadowType.id_] = shadowType;
 
@@ -85,7 +85,7 @@ public static class PoliticModelState
 			return ShadowTypeId.None;
 		}
 
-		return (int)type;
+		return type;
 	}
 
 	/// <summary>
