@@ -4721,7 +4721,7 @@ public class PoliticMonster : PoliticCharacter, IPoliticTarget
 				&&
 				attacker.attack_.attack_ >= 0
 				)
-			|| ( (int)attacker.base_.AttackRange & (int)range_ ) == 0 )
+			|| ( attacker.base_.AttackRange & (int)range_ ) == 0 )
     		{ return 0L; }
     	
 
