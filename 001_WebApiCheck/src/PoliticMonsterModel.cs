@@ -355,7 +355,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				if (brain_.CurrentPurpose == MonsterBrain.Purpose.AttackBuilding)
 				{
 					// Replanning waits 1500 frames against buildings. Against monsters or cover
@@ -372,10 +372,10 @@ public class PoliticMonsterModel : PoliticMonster
 					replanningInterval_ = ope_.FrameCount + brain_.Random.Range(30, 180) * 50;
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				fsmSub_.update();
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				// Leaving this state always clears IsUsingActiveSkill, whatever interrupted it.
 				endActiveSkill();
 				break;
@@ -1405,7 +1405,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				fsmSub_.transition(stateEmpty_);
 				tl_.clear();
 				// The first replanning happens skillMax_ frames after entering idle.
@@ -1416,7 +1416,7 @@ public class PoliticMonsterModel : PoliticMonster
 					brain_.decideNextPurpose();
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				brain_.step();
 				tl_.step();
 				if (brain_.receiveRequest())
@@ -1471,7 +1471,7 @@ public class PoliticMonsterModel : PoliticMonster
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -1483,7 +1483,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				// Without a path, or when the target point died or left the attack range, a new
 				// purpose is chosen and the path is searched again.
 				if (brain_.Path == null || brain_.Path.Count == 0 || (brain_.PurposeObject != null && (brain_.PurposeTargetPoint.IsDead || (brain_.PurposeTargetPoint.Range & AttackRange) == 0)))
@@ -1616,7 +1616,7 @@ public class PoliticMonsterModel : PoliticMonster
 				}
 				updateAnimation_(PoliticCharacter.movePtns_g);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				brain_.step();
 				if (ope_.FrameCount >= pathFindingInterval_)
 				{	//中目的地が撃たれて消失する対策
@@ -1949,7 +1949,7 @@ public class PoliticMonsterModel : PoliticMonster
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -1961,7 +1961,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				updateAnimation_(PoliticCharacter.movePtns_g);
 				tl_.clear();
 				var map = ServiceLocator<PoliticMap>.Instance;
@@ -1999,7 +1999,7 @@ public class PoliticMonsterModel : PoliticMonster
 				}
 				nextRotate_ = LookRotate_(avoidingPath_[0]);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				brain_.step();
 				if (brain_.receiveRequest())
 				{
@@ -2062,7 +2062,7 @@ public class PoliticMonsterModel : PoliticMonster
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2074,7 +2074,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				fsmSub_.transition(stateAttacking_FindingPath_);
 				if (brain_.CurrentPurpose == MonsterBrain.Purpose.AttackBuilding)
 				{
@@ -2089,7 +2089,7 @@ public class PoliticMonsterModel : PoliticMonster
 					replanningInterval_ = ope_.FrameCount + brain_.Random.Range(30, 180) * 50;
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if (ope_.FrameCount >= replanningInterval_)
 				{
 					resetFindPathOptionParameter();
@@ -2121,7 +2121,7 @@ public class PoliticMonsterModel : PoliticMonster
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2138,7 +2138,7 @@ public class PoliticMonsterModel : PoliticMonster
 				// The 1000 roll is split evenly among the voices. With three voices each gets 333
 				// and rolls 0–332 pick the first. Rolls at or above voicePer×voiceCount (999 here)
 				// match no slot and play nothing.
-				int voicePer = (int)(voiceTemp / voiceCount);
+				int voicePer = (voiceTemp / voiceCount);
 				int voice = PoliticMap.Instance.RandomForEffect.Range( 0, voiceTemp );
 				for(int vIndex = 0; vIndex < voiceCount; vIndex++){
 					if((voice < voicePer * (vIndex + 1))){
@@ -2166,7 +2166,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				// The dragon takes no damage while it appears; leaving the state clears this and
 				// flags a scale restore.
 				isInvincible_ = true;
@@ -2183,7 +2183,7 @@ public class PoliticMonsterModel : PoliticMonster
 				isHPGaugeRender_ = true; addHPGauge();
 
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				tl_.step();
 				// Appearing ends after the first completed loop of the motion.
 				if (animationLoopCount_() > 0)
@@ -2191,7 +2191,7 @@ public class PoliticMonsterModel : PoliticMonster
 					fsm_.transition(stateIdlingFunc_);
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				isInvincible_ = false;
 				currentState = currentAnimaState.Fight;
 				isNeedScale_ = true;
@@ -2208,7 +2208,7 @@ public class PoliticMonsterModel : PoliticMonster
 		//広告塔のみ以下設定として死体を残す。削除しない。InvalidなAliveObjectの状態として残す
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 			{
 				isInvincible_ = true;
 				Transform[] tr = bodyModel_.GetComponentsInChildren<Transform>();
@@ -2246,7 +2246,7 @@ public class PoliticMonsterModel : PoliticMonster
 				}
 				break;
 			}
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if (DefaultAirHeight > 0)
 				{
 					Vector3 t = Position;
@@ -2265,7 +2265,7 @@ public class PoliticMonsterModel : PoliticMonster
 					fsm_.transition(new FSMBase.State(stateDie_DeadWait));
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2279,7 +2279,7 @@ public class PoliticMonsterModel : PoliticMonster
 		//広告塔のみ以下設定として死体を残す。削除しない。InvalidなAliveObjectの状態として残す
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 			{
 				isInvincible_ = true;
 				Transform[] tr = bodyModel_.GetComponentsInChildren<Transform>();
@@ -2296,7 +2296,7 @@ public class PoliticMonsterModel : PoliticMonster
 				updateAnimation_(PoliticCharacter.standPtns_g);
 				break;
 			}
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				bool dieAllowed = true;
 
 				switch(this.getLogNetworkMode()){
@@ -2316,7 +2316,7 @@ public class PoliticMonsterModel : PoliticMonster
 				}
 				break;
 			
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2328,7 +2328,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 			{
 				isInvincible_ = true;
 				// HP is zeroed before dieRealy runs.
@@ -2366,7 +2366,7 @@ public class PoliticMonsterModel : PoliticMonster
 				}
 				break;
 			}
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if (DefaultAirHeight > 0)
 				{
 					Vector3 t = Position;
@@ -2383,7 +2383,7 @@ public class PoliticMonsterModel : PoliticMonster
 					fsm_.transition(new FSMBase.State(stateDie_DeadWait));
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2395,15 +2395,15 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				// The host permission is consumed here, so the next death waits again.
 				hostDieAllowed_ = 0;
 				animationController_.play("dead_idle", 1f);
 				monsterMgr_.setNeedDragonAliveCheck(summonUserId_, false);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2416,12 +2416,12 @@ public class PoliticMonsterModel : PoliticMonster
 		//生き返し演出
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				animationController_.play("retire", 1f);
 				monsterMgr_.setNeedDragonAliveCheck(summonUserId_, true);
 				currentState = currentAnimaState.Appear;
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				// Revival has two phases: "retire" ends by restoring position, HP and every target
 				// point, then "restart" ends by returning to idle.
 				if (animationController_.PlayingAnimation == "retire" && animationController_.isMotionEnd)
@@ -2449,7 +2449,7 @@ public class PoliticMonsterModel : PoliticMonster
 					fsm_.transition(stateIdlingFunc_);
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				isInvincible_ = false;
 				monsterMgr_.setNeedDragonAliveCheck(summonUserId_, false);
 				tl_.clear();
@@ -2478,7 +2478,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				//ただ攻撃するだけの障害物になるのでコリジョンを削除
 				setColliderActive(false);
 				targetManager_.activateAll(false);
@@ -2493,7 +2493,7 @@ public class PoliticMonsterModel : PoliticMonster
 				//ゲージ解放
 				dieRealy();
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if (DefaultAirHeight > 0)
 				{
 					Vector3 t = Position;
@@ -2515,7 +2515,7 @@ public class PoliticMonsterModel : PoliticMonster
 					decoration_.playParticle(PoliticDecoration.Purpose.Die, pos);
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2527,7 +2527,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 			{
 				fsmSub_.transition(stateEmpty_);
 				animationController_.play(motionName.damage_, 1f);
@@ -2546,14 +2546,14 @@ public class PoliticMonsterModel : PoliticMonster
 				
 				break;
 			}
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				tl_.step();
 				if (animationLoopCount_() > 0)
 				{
 					fsm_.transition(stateIdlingFunc_);
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2565,16 +2565,16 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				isMove = false;
 				if (!IsDead)
 				{
 					updateAnimation_(PoliticCharacter.standPtns_g);
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2600,12 +2600,12 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				actuateActiveSkill();
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2617,7 +2617,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 			{
 				for (int i = 0; i < skillMax_; i++)
 				{
@@ -2630,9 +2630,9 @@ public class PoliticMonsterModel : PoliticMonster
 				afterPassiveDp_.event_ = this.DamageParameter.event_;
 				break;
 			}
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2644,15 +2644,15 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				for (int i = 0; i < skillMax_; i++)
 				{
 					skillList_[i].actuateSkill_(this, brain_.Random.Range(0, 99));
 				}
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2703,16 +2703,16 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				if (animationController_.isMotionEnd)
 				{
 					updateAnimation_(PoliticCharacter.idlePtns_g);
 					fsm_.transition(stateEmpty_);
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -2724,7 +2724,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				if (brain_.Path == null || brain_.Path.Count == 0 || (brain_.PurposeObject != null && brain_.PurposeTargetPoint.IsDead))
 				{
 					brain_.decideNextPurpose();
@@ -2828,7 +2828,7 @@ public class PoliticMonsterModel : PoliticMonster
 				}
 				updateAnimation_(PoliticCharacter.movePtns_g);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				brain_.step();
 				if (ope_.FrameCount >= pathFindingInterval_)
 				{   //中目的地が撃たれて消失する対策
@@ -3096,7 +3096,7 @@ public class PoliticMonsterModel : PoliticMonster
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -3108,7 +3108,7 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				updateAnimation_(PoliticCharacter.movePtns_g);
 				tl_.clear();
 				var map = ServiceLocator<PoliticMap>.Instance;
@@ -3142,7 +3142,7 @@ public class PoliticMonsterModel : PoliticMonster
 				}
 				nextRotate_ = LookRotate_(avoidingPath_[0]);
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				brain_.step();
 				if (brain_.receiveRequest())
 				{
@@ -3195,7 +3195,7 @@ public class PoliticMonsterModel : PoliticMonster
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				break;
 		}
 		return 0;
@@ -3298,14 +3298,14 @@ public class PoliticMonsterModel : PoliticMonster
 	{
 		switch (signal)
 		{
-			case (int)FSMBase.Signal.Enter:
+			case FSMBase.Signal.Enter:
 				fsmSub_.transition(stateNothing_);
 				tl_.clear();
 				replanningInterval_ = 0;
 				paralyzingCount_ = ope_.FrameCount + monsterMgr_.ParalyzingSpan;//規定フレーム数でupdateさせたいのでカウンター追加
 				this.AnimationController.isPause = true;
 				break;
-			case (int)FSMBase.Signal.Update:
+			case FSMBase.Signal.Update:
 				// While paralysed, thinking happens only once every ParalyzingSpan frames, with
 				// the animation paused.
 				if (paralyzingCount_ >= ope_.FrameCount)
@@ -3335,7 +3335,7 @@ public class PoliticMonsterModel : PoliticMonster
 					}
 				}
 				break;
-			case (int)FSMBase.Signal.Exit:
+			case FSMBase.Signal.Exit:
 				this.AnimationController.isPause = false;
 				break;
 		}
