@@ -438,7 +438,7 @@ public class PoliticMonsterTargetNode : PoliticTargetPoint, IPoliticTarget
         this.dp_.event_.attackerSide_ = side;
 
         // Node HP restarts from the parameter's full HP, so calling this again refills the part.
-        long hp = (long)this.dp_.base_.hitPointL_;
+        long hp = this.dp_.base_.hitPointL_;
         this.MaxHpL = hp;
         this.HpL = hp;
     }
@@ -448,7 +448,7 @@ public class PoliticMonsterTargetNode : PoliticTargetPoint, IPoliticTarget
         this.dp_ = DamageParameter.createFromMonster(monsterId);
         this.dp_.event_.attackerSide_ = side;
 
-        long hp = (long)this.dp_.base_.hitPointL_;
+        long hp = this.dp_.base_.hitPointL_;
         this.MaxHpL = hp;
         this.HpL = hp;
     }
