@@ -289,7 +289,7 @@ public class PoliticSettingWindow : HudScenePrefab
 
 		ConnectingPanel panel = ServiceLocator<ConnectingPanel>.Instance;
 		panel.onEnablePolitic( ConnectingPanel.PanelType.Connecting );
-		WebApiClient client = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+		WebApiClient client = ServiceLocator<RpcQueue>.Instance.Sender;
 		// Waits until the queue's client is idle so the local deduction and the purchase request
 		// come after any call still in flight.
 		while( client.IsRunning ){
