@@ -107,7 +107,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     int stateInit( int signal )
     {
         switch( signal ) {
-        case (int)Signal.Enter:
+        case Signal.Enter:
             System.Action<HashAccessor>	cb = (areaListHa) => {
                 // The area list is read from the "events" key of the reply. The view is only built
                 // once this callback fires.
@@ -121,10 +121,10 @@ public class QuestSelectStateEvent : QuestSelectStateBase
             // 通知待ちのシグナル
             break;
 
-        case (int)Signal.Update:
+        case Signal.Update:
             break;
           
-        case (int)Signal.Leave:
+        case Signal.Leave:
             break;
         }
 
@@ -135,7 +135,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     {
         switch( signal )
         {
-            case (int)Signal.Enter:
+            case Signal.Enter:
 
                 objectHolder_.showPanel( rightScrollListPanel_ );
                 objectHolder_.showPanel( leftScrollListPanel_ );
@@ -184,10 +184,10 @@ public class QuestSelectStateEvent : QuestSelectStateBase
                 objectHolder_.ViewRoot.openOnTimeGuide( OneTimeGuideManager.Type.EventQuest, dataHolder_.EventData.IsOpen );
                 break;
 
-            case (int)Signal.Update:
+            case Signal.Update:
                 break;
           
-            case (int)Signal.Leave:
+            case Signal.Leave:
                 break;            
         }
 
@@ -198,7 +198,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     {
         switch( signal )
         {
-            case (int)Signal.Enter:
+            case Signal.Enter:
                 string requestAreaId = currentChoiceAreaId_;
                 System.Action<HashAccessor>	cb = (stageListHa) => {
                     // ステージ 全リストの取得
@@ -240,10 +240,10 @@ public class QuestSelectStateEvent : QuestSelectStateBase
                 // 通知待ちのシグナル
                 break;
 
-            case (int)Signal.Update:
+            case Signal.Update:
                 break;
           
-            case (int)Signal.Leave:
+            case Signal.Leave:
                 break;            
         }
 
@@ -254,7 +254,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     {
         switch( signal )
         {
-            case (int)Signal.Enter:
+            case Signal.Enter:
                 {
                     stageListController_.free();
                     rightAreaListController_.free();
@@ -280,10 +280,10 @@ public class QuestSelectStateEvent : QuestSelectStateBase
                 }
                 break;
 
-            case (int)Signal.Update:
+            case Signal.Update:
                 break;
           
-            case (int)Signal.Leave:
+            case Signal.Leave:
                 break;            
         }
 
@@ -415,7 +415,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     {
         switch( signal )
         {
-            case (int)Signal.Enter:
+            case Signal.Enter:
                 {
                     stageListController_.free();
                     rightAreaListController_.free();
@@ -440,10 +440,10 @@ public class QuestSelectStateEvent : QuestSelectStateBase
                 }
                 break;
 
-            case (int)Signal.Update:
+            case Signal.Update:
                 break;
           
-            case (int)Signal.Leave:
+            case Signal.Leave:
                 break;            
         }
 
@@ -454,7 +454,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     {
         switch( signal )
         {
-            case ( int )Signal.Enter:
+            case Signal.Enter:
 
                 // playEvents is stepped by hand, one MoveNext per Update, so the state machine
                 // decides when its yields resume. It does not run as a Unity coroutine.
@@ -468,7 +468,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
                 }
                 break;
 
-            case ( int )Signal.Update:
+            case Signal.Update:
 
                 if( !insertEventEnumerator_.MoveNext() ) {
                     insertEventEnumerator_ = null;
@@ -477,7 +477,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
                 }
                 break;
 
-            case ( int )Signal.Leave:
+            case Signal.Leave:
                 break;
         }
 
@@ -488,10 +488,10 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     {
         switch( signal )
         {
-            case (int)Signal.Enter:
+            case Signal.Enter:
                 break;
 
-            case (int)Signal.Update:
+            case Signal.Update:
             {
                 float   delta   = Time.deltaTime;
                 stageListController_.update( delta );
@@ -512,7 +512,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
             }
             break;
 
-            case (int)Signal.Leave:
+            case Signal.Leave:
                 break;            
         }
 
@@ -523,7 +523,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
     {
         switch( signal )
         {
-            case (int)Signal.Enter:
+            case Signal.Enter:
             {
                 stageListController_.free();
 
@@ -546,7 +546,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
             }
             break;
 
-            case (int)Signal.Update:
+            case Signal.Update:
             {
                 if( isBackFromStageMap_ ) {
                     isBackFromStageMap_ = false;
@@ -563,7 +563,7 @@ public class QuestSelectStateEvent : QuestSelectStateBase
             }
             break;
 
-            case (int)Signal.Leave:
+            case Signal.Leave:
                 break;            
         }
 
