@@ -984,7 +984,7 @@ public class RankingRoot : HudScenePrefab {
 		ret[sceneConditions_topRanking] = stateMng.IsTopRanking;
 		// On restore this value goes to changePage, the same method the prev and next buttons call
 		// with plus or minus one.
-		ret[sceneConditions_pageIndex]  = (int)stateMng.CurPageIndex;
+		ret[sceneConditions_pageIndex]  = stateMng.CurPageIndex;
 
 		return ret;
 	}
