@@ -693,7 +693,7 @@ public class ReinforcementList : HudScenePrefab
 		}
 		ConnectingPanel connectingPanel = ServiceLocator<ConnectingPanel>.Instance;
 		connectingPanel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-		WebApiClient webApiClient = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+		WebApiClient webApiClient = ServiceLocator<RpcQueue>.Instance.Sender;
 		// Wait for any request in flight before deducting locally and queuing the purchase.
 		while (webApiClient.IsRunning)
 		{
