@@ -134,7 +134,7 @@ public class ServiceLocatorRoot : MonoBehaviour {
 	{
 		foreach (UnityEngine.GameObject obj in FindObjectsOfType(typeof(UnityEngine.GameObject)))
 		{
-			GameObject gObj = (UnityEngine.GameObject) obj;
+			GameObject gObj = obj;
 			// Only top-level objects: the whole tree is switched off, then the top object alone is
 			// switched back on, leaving its children inactive.
 			if (gObj.transform.parent != null)
