@@ -1752,7 +1752,7 @@ public class SoundPlayer : MonoBehaviour
 			// The pitch offset is chosen from lowCent to highCent in steps of stepCent, and the
 			// integer division trims any leftover range. For example low -100, high 100, step 50
 			// gives one of -100, -50, 0, 50, 100. A stepCent of 0 throws a divide-by-zero.
-			int cent = lowCent + random_g.Range (0, (int)((highCent - lowCent) / stepCent) +1) * stepCent;
+			int cent = lowCent + random_g.Range (0, ((highCent - lowCent) / stepCent) +1) * stepCent;
 			float pitch = 1;
 			if (cent != 0) 
 			{
@@ -1771,7 +1771,7 @@ public class SoundPlayer : MonoBehaviour
 	
 	public AudioSource sePlayWithClip(AudioClip clip, float volume = 1f, bool isLoop = false, int lowCent = 0, int highCent = 0, int stepCent = 1)
 	{
-		int cent = lowCent + random_g.Range(0, (int)((highCent - lowCent) / stepCent) + 1) * stepCent;
+		int cent = lowCent + random_g.Range(0, ((highCent - lowCent) / stepCent) + 1) * stepCent;
 		
 		float pitch = 1;
 		if (cent != 0)
@@ -1872,7 +1872,7 @@ public class SoundPlayer : MonoBehaviour
 		}
 		else
 		{
-			int cent = lowCent + random_g.Range(0, (int)((highCent - lowCent) / stepCent) + 1) * stepCent;
+			int cent = lowCent + random_g.Range(0, ((highCent - lowCent) / stepCent) + 1) * stepCent;
 			
 			float pitch = 1;
 			if (cent != 0)
