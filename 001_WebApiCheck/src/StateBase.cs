@@ -33,14 +33,14 @@ public class StateBase
 	{
 		switch( signal )
 		{
-		case (int)Signal.Enter:
+		case Signal.Enter:
 			IsWorking = false;
 			break;
 			
-		case (int)Signal.Update:
+		case Signal.Update:
 			break;
 			
-		case (int)Signal.Leave:
+		case Signal.Leave:
 			IsWorking = true;
 			break;
 		}
