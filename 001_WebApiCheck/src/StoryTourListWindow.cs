@@ -49,7 +49,7 @@ public class StoryTourListWindow : HudScenePrefab
             new localizeTextScale.LangScale("fr", 0.7f),
             new localizeTextScale.LangScale("es", 0.7f)
         };
-        ((Component)fotterText_).transform.localScale = (Vector3)( (Vector2)ltc.getScale(langList, ((Component)fotterText_).transform) );
+        ((Component)fotterText_).transform.localScale = (Vector3)( ltc.getScale(langList, ((Component)fotterText_).transform) );
         ((Component)fotterAchievementNum_).gameObject.SetActive(false);
         initTabBtns();
         // The element prefab must be loaded before any list is built in createScrollList.
