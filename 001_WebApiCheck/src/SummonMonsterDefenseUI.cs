@@ -350,7 +350,7 @@ public class SummonMonsterDefenseUI : SummonMonsterDefenseUIBase
         // ConnectingPanel待ち制御
         ConnectingPanel connectingPanel = ServiceLocator<ConnectingPanel>.Instance;
         connectingPanel.onEnablePolitic(ConnectingPanel.PanelType.Connecting);
-        WebApiClient webApi = (WebApiClient)ServiceLocator<RpcQueue>.Instance.Sender;
+        WebApiClient webApi = ServiceLocator<RpcQueue>.Instance.Sender;
         while (webApi.IsRunning) { yield return null; }
 
         // 購入を行うAPIの実行
