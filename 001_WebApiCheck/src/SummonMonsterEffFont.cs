@@ -69,7 +69,7 @@ public class SummonMonsterEffFont : MonoBehaviour
 	public void setNumber ( int num )
 	{
 		int onesDigit = num%10;
-		int tensDigit = (int)( num/10 );
+		int tensDigit = ( num/10 );
 		
 		// 10^1の位が0なら空目にする
 		if( tensDigit == 0 )
