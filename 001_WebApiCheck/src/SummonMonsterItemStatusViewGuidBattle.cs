@@ -135,7 +135,7 @@ public class SummonMonsterItemStatusViewGuidBattle : SummonMonsterItemStatusView
 				// A slot that cannot be filled plays animation 1, and its button gets an empty
 				// delegate so taps do nothing.
 				slot_.Sprite.PlayAnim(1);
-				((UIButton)slot_.GetComponent<UIButton>()).SetInputDelegate(new EZInputDelegate(delegate (ref POINTER_INFO ptr){}));
+				(slot_.GetComponent<UIButton>()).SetInputDelegate(new EZInputDelegate(delegate (ref POINTER_INFO ptr){}));
 			}
 
 			if(slot_.transform.FindChild("summonMonsterScrollItem"))
