@@ -625,7 +625,7 @@ public class SummonMonsterLegendItem_EvolItem : SummonMonsterLegendItem
 			yield return new WaitForSeconds(changeSec);
 			// Steps through the states in a loop; with three states plus size this cycles 0, 1, 2,
 			// 0 every changeSec seconds.
-			textNo = (int)((textNo + 1) % (int)SwitchIndex.size);
+			textNo = ((textNo + 1) % (int)SwitchIndex.size);
 		}
 	}
 
