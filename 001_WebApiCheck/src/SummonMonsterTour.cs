@@ -358,7 +358,7 @@ public class SummonMonsterTour : SummonMonsterListPage
 		for (int i = 0; i < guildDeckList.Count; i++) {
 			// The first guild deck maps to Guild1 and every later one to Guild2; the tournament
 			// block below uses the same rule.
-			DeckType tp = (DeckType)(i == 0 ? DeckType.Guild1 : DeckType.Guild2);
+			DeckType tp = (i == 0 ? DeckType.Guild1 : DeckType.Guild2);
 			for (int j = 0; j < guildDeckList[i].MonsterIds.Count; j++) {
 				int monsterId = guildDeckList[i].MonsterIds[j];
 				if (monsterId >= 0 && !deckMonsters_.ContainsKey (monsterId)) {
@@ -370,7 +370,7 @@ public class SummonMonsterTour : SummonMonsterListPage
 		//トーナメントデッキ
 		System.Collections.Generic.List<GuildBattleDeckData> tournamentDeckList = cache_.GuildTournamentDeckList;
 		for (int i = 0; i < tournamentDeckList.Count; i++) {
-			DeckType tp = (DeckType)(i == 0 ? DeckType.Tournament1 : DeckType.Tournament2);
+			DeckType tp = (i == 0 ? DeckType.Tournament1 : DeckType.Tournament2);
 			for (int j = 0; j < tournamentDeckList[i].MonsterIds.Count; j++) {
 				int monsterId = tournamentDeckList[i].MonsterIds[j];
 				if (monsterId >= 0 && !deckMonsters_.ContainsKey (monsterId)) {
