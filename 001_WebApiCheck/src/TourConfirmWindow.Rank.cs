@@ -21,7 +21,7 @@ public partial class TourConfirmWindow
 			}
 			float monsterPoint = monsterTable.getTourPoint(status.MonsterId) * status.Level;
 			for(int k = 0; k < bestCharaIds.Count; k++) {
-				if((int)(double)bestCharaIds[k] == (int)monsterTable.getId_num(status.MonsterId)) {
+				if((int)(double)bestCharaIds[k] == monsterTable.getId_num(status.MonsterId)) {
 					monsterPoint *= (int)(double)pointUp[k];
 					recommendIcons_[recommendIconCount].gameObject.SetActive(true);
 					break;
