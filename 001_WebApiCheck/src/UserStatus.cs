@@ -309,7 +309,7 @@ public class UserStatus
 		public void setNext(HashAccessor hash)
 		{
 			if (hash.hasKey ("next_time"))
-				nextTime_ = (long)hash.getLong ("next_time");
+				nextTime_ = hash.getLong ("next_time");
 
 			// The list is replaced even when the reply has no items, so earlier rewards are
 			// dropped.
@@ -445,12 +445,12 @@ public class UserStatus
 			return rewardItem.Amount;
         }
 
-		int result_amount = (int)rewardItem.Amount;
+		int result_amount = rewardItem.Amount;
 
 		switch (rewardItem.SubCategory)
 		{
 		case "exp":
-			Exp += (int)rewardItem.Amount;
+			Exp += rewardItem.Amount;
 			calcLevelup();
 			break;
 
@@ -467,13 +467,13 @@ public class UserStatus
 			// Reports the amount actually gained after clamping. Example: value 90, capacity 100,
 			// reward 30 gives 10.
 			int tmSavedAmount = wallet.Value;
-			wallet.Value += (int)rewardItem.Amount;
+			wallet.Value += rewardItem.Amount;
 			result_amount = wallet.Value - tmSavedAmount;
 			break;
 		}
 		case "bp":
 			// setter内でダイアログを表示する。
-			BattlePoint.Value += (int)rewardItem.Amount;
+			BattlePoint.Value += rewardItem.Amount;
 			break;
 		}
 
