@@ -492,7 +492,7 @@ namespace WebApiCheck
 
 			foreach( KeyValuePair<string, int> kvp in clMonsterIds )
 			{
-				if( !svMonsterIds.ContainsKey( (string)kvp.Key ) )
+				if( !svMonsterIds.ContainsKey( kvp.Key ) )
 					throw new CheckerException( "2001", StringUtil.format( "key not found. {0}", kvp.Key ) );
 
 				Util.checkIntDiff( kvp.Value, svMonsterIds[kvp.Key], 0, "monster add count");
