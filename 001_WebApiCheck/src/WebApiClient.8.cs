@@ -84,8 +84,8 @@ public partial class WebApiClient : UnityEngine.MonoBehaviour {
 			"guild_tournament/get_guild_ranking",
 			new Hashtable {
 				{ "session_id",	SessionId },
-				{ "offset",		(int)startIndex },
-				{ "limit",		(int)count },
+				{ "offset",		startIndex },
+				{ "limit",		count },
 			},
 			responder);
 	}
