@@ -175,7 +175,7 @@ public class SummonMonsterDeckEdit : SummonMonsterListPage
       slotGroupObj.name = StringUtil.replaceClone(slotGroupObj.name) + "_" + (object) id;
       SummonMonsterListPage.SlotGroup slotGroup = new SummonMonsterListPage.SlotGroup();
       slotGroup.id_ = id;
-      slotGroup.slots_ = (SummonMonsterScrollItemSlot[]) slotGroupObj.GetComponentsInChildren<SummonMonsterScrollItemSlot>();
+      slotGroup.slots_ = slotGroupObj.GetComponentsInChildren<SummonMonsterScrollItemSlot>();
       slotGroup.dropMaskObj_ = ((Component) slotGroupObj.transform.FindChild("deckSlotMask")).gameObject;
       if (this.option_.CanSetAnima)
       {
