@@ -156,7 +156,7 @@ public class GlobalRaidFinish : HudScenePrefab
         {
             switch (errorCode)
             {
-                case 26011:
+                case (int)RESULT_CODE.NINJA_RAID_RESULT_CLEAR_REWARD_ALREADY_RECEIVED:
                     // 救援失敗
                     title = msgTA.getMessage("WindowMsg_320_Title");
                     body = msgTA.getMessage("WindowMsg_320_Body");
