@@ -306,7 +306,7 @@ public class GlobalRaidResult : HudScenePrefab
 			HashAccessor rewardHash = resultAccessor.getHashAccessor("reward");
 			// When the result code equals hasAlreadyRecivedRewards, the reveal runs through the
 			// skip path in stateDrop.
-			this.isSkipAnimation = (resultAccessor.getInt("result") == 26036);
+			this.isSkipAnimation = (resultAccessor.getInt("result") == hasAlreadyRecivedRewards);
 			this.dropItem_.create(rewardHash, 10f, this.dropItem_.gameObject);
 			this.cantGetMask_.gameObject.SetActive(false);
 		}
