@@ -23,13 +23,13 @@ public class inboxCategoryReceiveMenu : MonoBehaviour
 
         // Entry order must match InboxReceiveCategory, since buttons are indexed by that enum
         // below.
-        this.btnDatas = new BtnData[6];
-        this.btnDatas[0] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Item"), new Action(receiveMain.allReceiveItem));
-        this.btnDatas[1] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Char"), new Action(receiveMain.allReceiveMonster));
-        this.btnDatas[2] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Mana"), new Action(receiveMain.allReceiveMana));
-        this.btnDatas[3] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Gold"), new Action(receiveMain.allReceiveGold));
-        this.btnDatas[4] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Gem"), new Action(receiveMain.allReceiveGem));
-        this.btnDatas[5] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Gran"), new Action(receiveMain.allReceiveGranMana));
+        this.btnDatas = new BtnData[(int)InboxReceiveCategory.Num];
+        this.btnDatas[(int)InboxReceiveCategory.Item] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Item"), new Action(receiveMain.allReceiveItem));
+        this.btnDatas[(int)InboxReceiveCategory.Character] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Char"), new Action(receiveMain.allReceiveMonster));
+        this.btnDatas[(int)InboxReceiveCategory.Mana] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Mana"), new Action(receiveMain.allReceiveMana));
+        this.btnDatas[(int)InboxReceiveCategory.Gold] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Gold"), new Action(receiveMain.allReceiveGold));
+        this.btnDatas[(int)InboxReceiveCategory.Gem] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Gem"), new Action(receiveMain.allReceiveGem));
+        this.btnDatas[(int)InboxReceiveCategory.GranMana] = new BtnData(accessor.getMessage("SystemMsg_Btn_Mailbox_Gran"), new Action(receiveMain.allReceiveGranMana));
 
         // Assumes buttons has no more than six entries; a longer array would index past btnDatas.
         for (int i = 0; i < this.buttons.Length; i++)
