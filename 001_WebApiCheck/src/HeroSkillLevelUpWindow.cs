@@ -317,7 +317,7 @@ public class HeroSkillLevelUpWindow : HudScenePrefab {
 			string elemKey2 = this.elementMsgIds_ [element];
 
 			// For a second element id of 0, the second element name is left blank.
-			string val	= ((int)element == 0) ? string.Empty: messageTable.getMessage(elemKey2);
+			string val	= ((int)element == (int)DamageParameter.ElementType.None) ? string.Empty: messageTable.getMessage(elemKey2);
 			string elem = messageTable.getMessage(elemKey1) +" "+ val;
 			valueTextList_[index].Text = StringUtil.format(valueFmt, elem);
 
