@@ -151,7 +151,7 @@ public class ShopTopMenu : MultiMenuBase
 			new localizeTextScale.LangScale("es".ToString(), 0.7f)
 		};
 		// Only the MonsterBox tile's title shrinks, to 0.7 scale when the language is "es".
-		menuItems_[2].spriteText.transform.localScale = localizeTextScale.Instance.getScale(langList, menuItems_[2].spriteText.transform);
+		menuItems_[(int)CategoryOrder.MonsterBox].spriteText.transform.localScale = localizeTextScale.Instance.getScale(langList, menuItems_[(int)CategoryOrder.MonsterBox].spriteText.transform);
 		// A 3 by 2 grid holds exactly the six tiles built above.
 		base.column_ = 3;
 		base.row_ = 2;
@@ -162,11 +162,11 @@ public class ShopTopMenu : MultiMenuBase
 		{
 			// These grade thresholds equal granTankReleaseCoreSymbolGrade_g (7) and
 			// legendReleaseCoreSymbolGrade_g (8). A grade of 8 or more opens both guides in turn.
-			if (7 <= UserDataHolder.Own.HomeMap.NestGrade)
+			if (granTankReleaseCoreSymbolGrade_g <= UserDataHolder.Own.HomeMap.NestGrade)
 			{
 				yield return StartCoroutine(Singleton<OneTimeGuideManager>.Instance.Open(OneTimeGuideManager.Type.GranMana, null, null));
 			}
-			if (8 <= UserDataHolder.Own.HomeMap.NestGrade)
+			if (legendReleaseCoreSymbolGrade_g <= UserDataHolder.Own.HomeMap.NestGrade)
 			{
 				yield return StartCoroutine(Singleton<OneTimeGuideManager>.Instance.Open(OneTimeGuideManager.Type.LegendBuilding, null, null));
 			}
@@ -367,13 +367,13 @@ public class ShopTopMenu : MultiMenuBase
 				{
 					StartCoroutine(getShopPackageData(delegate
 					{
-						updateNewIcon(ShopRoot.ShopCategory.Resource, menuItems_[0]);
+						updateNewIcon(ShopRoot.ShopCategory.Resource, menuItems_[(int)CategoryOrder.Resources]);
 						HudMain.Instance.popLayout();
 					}));
 				}
 				else
 				{
-					updateNewIcon(ShopRoot.ShopCategory.Resource, menuItems_[0]);
+					updateNewIcon(ShopRoot.ShopCategory.Resource, menuItems_[(int)CategoryOrder.Resources]);
 					HudMain.Instance.popLayout();
 				}
 			});
@@ -406,7 +406,7 @@ public class ShopTopMenu : MultiMenuBase
 				}
 				else
 				{
-					updateNewIcon(ShopRoot.ShopCategory.Shield, menuItems_[1]);
+					updateNewIcon(ShopRoot.ShopCategory.Shield, menuItems_[(int)CategoryOrder.Shield]);
 					HudMain.Instance.popLayout();
 				}
 			});
@@ -465,11 +465,11 @@ public class ShopTopMenu : MultiMenuBase
 			// colour tag.
 			if (us.MonsterCapacity >= (int)Singleton<DefinesTableAccessor>.Instance.getValue("limitMonsters"))
 			{
-				menuItems_[2].MonsterCountText = StringUtil.format(msgTable2.getMessage(key), us.MonsterCount, "RGBA(1,0.59,0.17,1)" + us.MonsterCapacity);
+				menuItems_[(int)CategoryOrder.MonsterBox].MonsterCountText = StringUtil.format(msgTable2.getMessage(key), us.MonsterCount, "RGBA(1,0.59,0.17,1)" + us.MonsterCapacity);
 			}
 			else
 			{
-				menuItems_[2].MonsterCountText = StringUtil.format(msgTable2.getMessage(key), us.MonsterCount, us.MonsterCapacity);
+				menuItems_[(int)CategoryOrder.MonsterBox].MonsterCountText = StringUtil.format(msgTable2.getMessage(key), us.MonsterCount, us.MonsterCapacity);
 			}
 		}));
 		foreach (ShopTopMenuItem item in menuItems_)
@@ -777,7 +777,7 @@ public class ShopTopMenu : MultiMenuBase
 				}
 				else
 				{
-					updateNewIcon(ShopRoot.ShopCategory.Produce, menuItems_[3]);
+					updateNewIcon(ShopRoot.ShopCategory.Produce, menuItems_[(int)CategoryOrder.Produce]);
 					HudMain.Instance.popLayout();
 				}
 			});
@@ -810,7 +810,7 @@ public class ShopTopMenu : MultiMenuBase
 				}
 				else
 				{
-					updateNewIcon(ShopRoot.ShopCategory.Army, menuItems_[4]);
+					updateNewIcon(ShopRoot.ShopCategory.Army, menuItems_[(int)CategoryOrder.Army]);
 					HudMain.Instance.popLayout();
 				}
 			});
@@ -843,7 +843,7 @@ public class ShopTopMenu : MultiMenuBase
 				}
 				else
 				{
-					updateNewIcon(ShopRoot.ShopCategory.Decorate, menuItems_[5]);
+					updateNewIcon(ShopRoot.ShopCategory.Decorate, menuItems_[(int)CategoryOrder.Decorate]);
 					HudMain.Instance.popLayout();
 				}
 			});
