@@ -69,7 +69,7 @@ public class SummonMonsterStoryData
             // A zero or negative configured wrap length falls back to 40 bytes.
             if (wrapLength <= 0)
             {
-                wrapLength = 40;
+                wrapLength = FlavorLineMaxLength;
             }
             text = StringUtil.GetWraptextByByte(text, wrapLength, -1);
         }
@@ -85,7 +85,7 @@ public class SummonMonsterStoryData
         // the list always holds exactly 4 chapters.
         if (tourStory != null && tourStory.Count > 0)
         {
-            for (int i = 0; i < 4; i++)
+            for (int i = 0; i < maxStoryCount_g; i++)
             {
                 List<string> item = null;
                 // Chapters past the table's entries, or not yet opened, show the locked-page
@@ -121,7 +121,7 @@ public class SummonMonsterStoryData
             int wrapLength = Singleton<DefinesTableAccessor>.Instance.getValueInt("StoryWrapLength");
             if (wrapLength <= 0)
             {
-                wrapLength = 40;
+                wrapLength = StoryLineMaxLength;
             }
             for (int i = 0; i < array.Length; i++)
             {
