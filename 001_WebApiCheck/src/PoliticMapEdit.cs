@@ -4346,7 +4346,7 @@ public class PoliticMapEdit : MonoBehaviour
 
 		// Walks every array slot, 0 to 6, and maps each back to its map id. Example: slot 3 checks
 		// map 11.
-		for (int i = 0; i < 7; i ++) {
+		for (int i = 0; i < MapCount_g; i ++) {
 
 			int editMap = getArrayIdToMapId(i);
 			// The layout the player is currently on is never re-evaluated here.
