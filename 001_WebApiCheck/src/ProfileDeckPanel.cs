@@ -74,7 +74,7 @@ public class ProfileDeckPanel : MonoBehaviour
 		Transform transform = monsterIcon.gameObject.transform;
 		transform.parent = base.gameObject.transform;
 		transform.localPosition = gameObject.transform.localPosition + Vector3.back;
-		monsterIcon.setup(status, 96, 96, global::monsterIcon.ParameterView.None);
+		monsterIcon.setup(status, iconWidth_, iconHeight_, global::monsterIcon.ParameterView.None);
 		this.monsterIcons_.Add(monsterIcon);
 		// Only the renderer is hidden, so the slot object and its summonToDetailButton stay
 		// active.
