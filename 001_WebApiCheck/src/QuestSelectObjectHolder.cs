@@ -319,19 +319,19 @@ public class QuestSelectObjectHolder
 		original = SceneResources.load<GameObject>("questSelectAreaItem");
 		areaItemPool_ = new FlexibleGameObjectPool<QuestSelectAreaItem>();
 		// Each pool starts empty, with an upper bound of 128, and spawns under poolObjectParent_.
-		areaItemPool_.setup(0, 128, original, poolObjectParent_, -1);
+		areaItemPool_.setup(0, maxPoolCapacity, original, poolObjectParent_, -1);
 		original = SceneResources.load<GameObject>("questSelectStageItem");
 		stageItemPool_ = new FlexibleGameObjectPool<QuestSelectStageItem>();
-		stageItemPool_.setup(0, 128, original, poolObjectParent_, -1);
+		stageItemPool_.setup(0, maxPoolCapacity, original, poolObjectParent_, -1);
 		original = SceneResources.load<GameObject>("questSelectRaidSearchItem");
 		raidSearchItemPool_ = new FlexibleGameObjectPool<QuestSelectRaidSearchItem>();
-		raidSearchItemPool_.setup(0, 128, original, poolObjectParent_, -1);
+		raidSearchItemPool_.setup(0, maxPoolCapacity, original, poolObjectParent_, -1);
 		original = SceneResources.load<GameObject>("questSelectRaidDifficultyItem");
 		raidDifficultyItemPool_ = new FlexibleGameObjectPool<QuestSelectRaidDifficultyItem>();
-		raidDifficultyItemPool_.setup(0, 128, original, poolObjectParent_, -1);
+		raidDifficultyItemPool_.setup(0, maxPoolCapacity, original, poolObjectParent_, -1);
 		original = SceneResources.load<GameObject>("questSelectCalledRaidItem");
 		calledRaidItemPool_ = new FlexibleGameObjectPool<QuestSelectCalledRaidItem>();
-		calledRaidItemPool_.setup(0, 128, original, poolObjectParent_, -1);
+		calledRaidItemPool_.setup(0, maxPoolCapacity, original, poolObjectParent_, -1);
 		rewardBalloonController_ = new RewardObjectBalloonController();
 		rewardBalloonController_.create(view.transform);
 		rewardBalloonController_.hide();
