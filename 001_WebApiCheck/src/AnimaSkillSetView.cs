@@ -285,7 +285,7 @@ public class AnimaSkillSetView : MonoBehaviour
 			}
 			PackedSprite packedSprite = UnityEngine.Object.Instantiate(pageSprite_);
 			packedSprite.transform.parent = pageSprite_.transform.parent;
-			packedSprite.transform.localPosition = Vector3.right * (x + 16f * (float)i);
+			packedSprite.transform.localPosition = Vector3.right * (x + pageObjectDistance * (float)i);
 			pageSprites_.Add(packedSprite);
 		}
 	}
