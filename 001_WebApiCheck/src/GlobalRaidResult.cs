@@ -556,7 +556,7 @@ public class GlobalRaidResult : HudScenePrefab
 		}
 		// Each reward waits 0.7 s unless a tap has set noEffect. Once noEffect is true it stays
 		// true for this screen, so the remaining items open one per frame without the movie.
-		if (this.time_ >= 0.7f || this.noEffect)
+		if (this.time_ >= openWait_ || this.noEffect)
 		{
 			if (!this.dropItem_.hasId(this.dropId_))
 			{
