@@ -205,7 +205,7 @@ public class HeroSkillItem : MonoBehaviour
 		}
 		// Below level 20 the button follows powerupButtonEnable_; at 20 or above it keeps whatever
 		// active state it already had.
-		if (skillData_.lvNum_ < 20)
+		if (skillData_.lvNum_ < skillLvMax_g)
 		{
 			((Component)powerupButton_).gameObject.SetActive(powerupButtonEnable_);
 		}
