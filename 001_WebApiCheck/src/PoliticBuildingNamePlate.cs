@@ -67,13 +67,13 @@ public class PoliticBuildingNamePlate : MonoBehaviour
         // The width is the scaled text width plus 64 of padding, never less than 96 (minWidth_g).
         // Example: text 40 wide at scale 1 gives 104; at 20 it gives 84, which is raised to 96.
         plateWidth = plateWidth * this.name_.transform.localScale.x + 64f;
-        if (plateWidth > 96f)
+        if (plateWidth > minWidth_g)
         {
             this.bg_.SetSize(plateWidth, this.bg_.height);
         }
         else
         {
-            this.bg_.SetSize(96f, this.bg_.height);
+            this.bg_.SetSize(minWidth_g, this.bg_.height);
         }
         this.bg_.CalcSize();
         // The collider is turned off so the background button does not catch taps.
