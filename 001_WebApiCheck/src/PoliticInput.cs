@@ -148,7 +148,7 @@ public class PoliticInput : MonoBehaviour {
 			float dst2 = dif.x*dif.x + dif.y*dif.y;
 			if (IsMultiTouch) {
 				dst2 = 0;
-				for (int i = 0; i < 5; ++i) {
+				for (int i = 0; i < FingerNumMax; ++i) {
 					if (touches_[i].GetButtonRelease()) {
 						continue;
 					}
@@ -496,7 +496,7 @@ public class PoliticInput : MonoBehaviour {
 
 	private int getValidTouchCount() {
 		int validCnt = 0;
-		for (int i = 0; i < 5; ++i) {
+		for (int i = 0; i < FingerNumMax; ++i) {
 			if (touches_[i].GetButtonRelease()) {
 				continue;
 			}
@@ -519,7 +519,7 @@ public class PoliticInput : MonoBehaviour {
 			} else {
 				int validCnt = 0;
 
-				for (int i = 0; i < 5; ++i) {
+				for (int i = 0; i < FingerNumMax; ++i) {
 					if (touches_[i].GetButton()) {
 						++validCnt;
 					}
