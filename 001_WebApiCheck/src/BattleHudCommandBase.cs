@@ -234,7 +234,7 @@ public class BattleHudCommandBase : MonoBehaviour
 	public bool updateContinue(float deltaTime)
 	{
 		intervalTimer_.update(deltaTime);
-		intervalGauge_.CurrentValue = (int)(intervalTimer_.RemainingTime * 100f);
+		intervalGauge_.CurrentValue = (int)(intervalTimer_.RemainingTime * intervalGaugeFactor);
 		return intervalTimer_.IsFinish;
 	}
 
@@ -315,7 +315,7 @@ public class BattleHudCommandBase : MonoBehaviour
 		intervalTimer_.play(continueInterval, callback);
 		// Gauge maximum and start value use the same x100 scale as updateContinue, so a 3 s
 		// interval starts a full gauge at 300.
-		intervalGauge_.init((int)(continueInterval * 100f), (int)(continueInterval * 100f));
+		intervalGauge_.init((int)(continueInterval * intervalGaugeFactor), (int)(continueInterval * intervalGaugeFactor));
 		setButtonActive(active: false);
 		setIconActive(active: false);
 		BattleHudContinueManager.Instance.addIntervalCmd(this);
