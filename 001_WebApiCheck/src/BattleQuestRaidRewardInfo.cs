@@ -321,10 +321,10 @@ public class BattleQuestRaidRewardInfo : MonoBehaviour
 		float time = 0f;
 		// Lasts 0.1 s no matter the frame rate. The last frame can overshoot, so the scale is set
 		// to the end value exactly afterwards.
-		while (time < 0.1f)
+		while (time < scaleTime_)
 		{
 			time += Time.deltaTime;
-			transform.localScale = Mathf.Lerp(start, end, time / 0.1f) * Vector3.one;
+			transform.localScale = Mathf.Lerp(start, end, time / scaleTime_) * Vector3.one;
 			yield return null;
 		}
 		transform.localScale = end * Vector3.one;
