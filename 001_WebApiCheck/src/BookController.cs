@@ -241,14 +241,14 @@ public class BookController : MonoBehaviour
     {
         float deltaX = this.curPos_.x - this.origPos_.x;
         float distance = Mathf.Abs(deltaX);
-        return deltaX < 0f && distance >= 30f && this.pressHoldTime_ <= 0.5f;
+        return deltaX < 0f && distance >= flickWidth_g && this.pressHoldTime_ <= flickTime_g;
     }
 
     private bool isFlickLtoR()
     {
         float deltaX = this.curPos_.x - this.origPos_.x;
         float distance = Mathf.Abs(deltaX);
-        return deltaX > 0f && distance >= 30f && this.pressHoldTime_ <= 0.5f;
+        return deltaX > 0f && distance >= flickWidth_g && this.pressHoldTime_ <= flickTime_g;
     }
 
     private bool isFinishCurAnim()
@@ -344,7 +344,7 @@ public class BookController : MonoBehaviour
         switch (signal)
         {
             case -3:
-                this.setAnimSpeedToCurAnim(3f);
+                this.setAnimSpeedToCurAnim(flipSpeed_g);
                 break;
             case -2:
                 if (this.isFinishCurAnim())
@@ -367,7 +367,7 @@ public class BookController : MonoBehaviour
             case -3:
                 // Negative speed plays the turn backwards to its start, undoing a drag that was
                 // not committed.
-                this.setAnimSpeedToCurAnim(-3f);
+                this.setAnimSpeedToCurAnim(-flipSpeed_g);
                 break;
             case -2:
                 if (this.isFinishCurAnim())
