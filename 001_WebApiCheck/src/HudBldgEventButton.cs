@@ -903,7 +903,7 @@ public class HudBldgEventButton : MonoBehaviour
 		this.isCoroutineActive_ = true;
 		// Computed from the first frame's deltaTime only. Alpha grows by this fixed step each
 		// frame, about 1 / 0.075 per second at a steady frame rate.
-		float updateFactor      = (1.0f / 0.075f ) * Time.deltaTime;
+		float updateFactor      = (1.0f / updateTime ) * Time.deltaTime;
 		float alpha             = 0.0f;
 		float targetAlpha       = targetAlpha_;
 
@@ -925,7 +925,7 @@ public class HudBldgEventButton : MonoBehaviour
 
 		while( true )
 		{
-			float posUpdateVelue = this.moveLength * ( 1.0f / 0.075f ) * Time.deltaTime;
+			float posUpdateVelue = this.moveLength * ( 1.0f / updateTime ) * Time.deltaTime;
 			// Re-read every frame, so setButtonEnable during the animation changes the alpha it
 			// ends at.
 			targetAlpha = this.targetAlpha_;
@@ -981,7 +981,7 @@ public class HudBldgEventButton : MonoBehaviour
 		Action callBack = (Action)param[1];
 		this.isEnding_ = true;
 		this.isCoroutineActive_ = true;
-		float updateFactor      = (1.0f / 0.075f ) * Time.deltaTime;
+		float updateFactor      = (1.0f / updateTime ) * Time.deltaTime;
 
 		//メニューを出している時にはボタンを押せなくする
 		funcButton_.Button.SetControlState( UIButton.CONTROL_STATE.DISABLED );
