@@ -85,7 +85,7 @@ public class HudClock : MonoBehaviour
 		// The leading space makes "H" a custom format string rather than a standard one, so hours
 		// come out unpadded, e.g. " 9".
 		hourFormat_ = " H";
-		textRoot_.SetLocalPosX(1f);
+		textRoot_.SetLocalPosX(clockPosXJp_g);
 		meridiemText_.gameObject.SetActive(false);
 	}
 
@@ -93,7 +93,7 @@ public class HudClock : MonoBehaviour
 	{
 		updateFunc_ = update12;
 		hourFormat_ = " h";
-		textRoot_.SetLocalPosX(-17f);
+		textRoot_.SetLocalPosX(clockPosXEn_g);
 		icon_.SetActive(false);
 	}
 
