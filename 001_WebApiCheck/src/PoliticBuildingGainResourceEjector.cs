@@ -108,7 +108,7 @@ public class PoliticBuildingGainResourceEjector
 			float sinceLastGain = UnityEngine.Time.time - gainResourceEffectLastTime_;
 			// Effects and sound are throttled to one burst per 0.3 seconds of continuous
 			// collection.
-			if (0.3f < sinceLastGain)
+			if (gainResourceEffectInterval_g < sinceLastGain)
 			{
 				ParticlePlayer particlePlayer = ServiceLocator<PoliticMap>.Instance.ParticlePlayer;
 				particlePlayer.play(gainResourceParticleName_, building_.Position, UnityEngine.Vector3.one, PoliticBuilding.defaultColor_g);
@@ -138,7 +138,7 @@ public class PoliticBuildingGainResourceEjector
 			tankInterface.Value -= value;
 			gainResourceCallback_(building_.UserBuildingId, value);
 			float sinceLastGain = UnityEngine.Time.time - gainResourceEffectLastTime_;
-			if (0.3f < sinceLastGain)
+			if (gainResourceEffectInterval_g < sinceLastGain)
 			{
 				ParticlePlayer particlePlayer = ServiceLocator<PoliticMap>.Instance.ParticlePlayer;
 				particlePlayer.play(gainResourceParticleName_, building_.Position, UnityEngine.Vector3.one, PoliticBuilding.defaultColor_g);
