@@ -67,7 +67,7 @@ public class QuestSelectRaidSearchItem : QuestSelectListItemBase
 
 	protected override void setName(string name)
 	{
-		float y = isGlobal_ ? (-47f) : ((!isLimited_) ? (-43f) : (-26f));
+		float y = isGlobal_ ? globalNameTextPosY : ((!isLimited_) ? normalNameTextPosY : limitedNameTextPosY);
 		Vector3 localPosition = nameText_.transform.localPosition;
 		nameText_.transform.localPosition = new Vector3(localPosition.x, y, localPosition.z);
 		base.setName(name);
