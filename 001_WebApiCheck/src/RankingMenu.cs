@@ -56,7 +56,7 @@ public class RankingMenu : MonoBehaviour
         }
         else
         {
-            base.transform.localPosition = Vector3.back * 800f;
+            base.transform.localPosition = Vector3.back * zPos;
         }
         this.isOpen_ = true;
         this.guildId_ = guildId;
