@@ -691,7 +691,7 @@ public class BattleHudCommandBase : MonoBehaviour
 
 	protected void setIconSprite(GameObject go, SpriteRoot sprite)
 	{
-		setIconSprite(go, sprite, 74f, 74f);
+		setIconSprite(go, sprite, cardIconWidth, cardIconHeight);
 	}
 
 	/// <summary>
