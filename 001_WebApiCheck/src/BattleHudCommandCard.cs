@@ -173,7 +173,7 @@ public class BattleHudCommandCard : BattleHudCommandBase
         SimpleSprite msObj = monsterIcon_.GetComponentInChildren<monsterObject>().GetComponent<SimpleSprite>();
         monsterIcon_.setup(status.MonsterId);
         // Replay cards use a smaller 60 by 60 icon than live cards.
-        setIconSprite(iconObj, msObj, 60f, 60f);
+        setIconSprite(iconObj, msObj, replayCardIconWidth, replayCardIconHeight);
 
         // リプレイではドラッグしない
         setButtonDelegate(() =>
