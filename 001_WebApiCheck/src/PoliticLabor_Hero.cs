@@ -1495,7 +1495,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				}
 				else
 				{
-					float jumpLength = animationController_.getAnimLength(motionName.nameList[19]);
+					float jumpLength = animationController_.getAnimLength(motionName.nameList[(int)MotionName.INDEX.jump]);
 					// The per-step speed is set so the jump covers distanceToLandingPoint_ in one
 					// play of the jump motion. For a 150-unit jump over a 1.5 s motion with
 					// fixedDeltaTime 0.02, that is 150 / 1.5 * 0.02 = 2 units per step. Below 1
@@ -1513,7 +1513,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				if(isNeedLerpRotation_)
 					return 0;
 
-				if(this.motionName.nowPlay_ != motionName.nameList[19])
+				if(this.motionName.nowPlay_ != motionName.nameList[(int)MotionName.INDEX.jump])
 				{
 					playMotion(MotionName.INDEX.jump);
 				}
@@ -1544,7 +1544,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					}
 					if(animationController_.isMotionEnd)//ジャンプ終わったなら
 					{
-						if(this.motionName.nowPlay_ == motionName.nameList[19])
+						if(this.motionName.nowPlay_ == motionName.nameList[(int)MotionName.INDEX.jump])
 						{
 							playMotion(MotionName.INDEX.idle);
 						}
@@ -1839,7 +1839,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 
 	bool isRotateMotion(string motion)
 	{
-		if( motion == motionName.rotation_l_ || motion == motionName.rotation_r_ || motion == motionName.nameList[20])
+		if( motion == motionName.rotation_l_ || motion == motionName.rotation_r_ || motion == motionName.nameList[(int)MotionName.INDEX.turn_r])
 		{
 			return true;
 		}
@@ -1888,7 +1888,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				if(squareness.y > 120.0f)
 				{
 					playMotion(MotionName.INDEX.turn_r);
-					rotateSpeed = animationTable_.getSpeed( this.motionName.nameList[20]);
+					rotateSpeed = animationTable_.getSpeed( this.motionName.nameList[(int)MotionName.INDEX.turn_r]);
 				}
 				else if(squareness.y < 0.0f)
 				{
@@ -1952,7 +1952,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 							if(sub.y > 120.0f)
 							{
 								playMotion(MotionName.INDEX.turn_r);
-								spd = animationTable_.getSpeed( this.motionName.nameList[20]);
+								spd = animationTable_.getSpeed( this.motionName.nameList[(int)MotionName.INDEX.turn_r]);
 							}
 							else if(sub.y < 0.0f)
 							{
@@ -1978,7 +1978,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					if(sub.y > 120.0f)
 					{
 						playMotion(MotionName.INDEX.turn_r);
-						rotateSpeed = animationTable_.getSpeed( this.motionName.nameList[20]);
+						rotateSpeed = animationTable_.getSpeed( this.motionName.nameList[(int)MotionName.INDEX.turn_r]);
 					}
 					else if(sub.y < 0.0f)
 					{
@@ -2211,7 +2211,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 			case FSMBase.Signal.Enter:
 				// Wait times come from the stand_crouch entry. Half to the full value is used, in
 				// steps.
-				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[4])/ UnityEngine.Time.fixedDeltaTime);
+				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.stand_crouch])/ UnityEngine.Time.fixedDeltaTime);
 				playMotion(MotionName.INDEX.idle);
 				
 				isMove = false;
@@ -2248,7 +2248,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 		switch (signal)
 		{
 			case FSMBase.Signal.Enter:
-				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[4])/ UnityEngine.Time.fixedDeltaTime);
+				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.stand_crouch])/ UnityEngine.Time.fixedDeltaTime);
 				playMotion(MotionName.INDEX.idle);
 				
 				isMove = false;
@@ -2283,12 +2283,12 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 		{
 			case FSMBase.Signal.Enter:
 				playMotion(MotionName.INDEX.stand_crouch);
-				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[5])/ UnityEngine.Time.fixedDeltaTime);
+				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.crouch])/ UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2, wait);
 				break;
 			case FSMBase.Signal.Update:
-				if(motionName.nowPlay_ == motionName.nameList[4])
+				if(motionName.nowPlay_ == motionName.nameList[(int)MotionName.INDEX.stand_crouch])
 				{
 					if(animationController_.isMotionEnd)
 					{
@@ -2297,11 +2297,11 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					
 					break;
 				}
-				if(motionName.nowPlay_ == motionName.nameList[6])
+				if(motionName.nowPlay_ == motionName.nameList[(int)MotionName.INDEX.crouch_stand])
 				{
 					 if(animationController_.isMotionEnd)
 					{
-						int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[6])/ UnityEngine.Time.fixedDeltaTime);
+						int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.crouch_stand])/ UnityEngine.Time.fixedDeltaTime);
 						actReload_ = Random.Range( wait2 / 2, wait2);
 						fsmSub_.transition(new FSMBase.State(this.stateReactReload));
 					}
@@ -2331,7 +2331,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 		switch (signal)
 		{
 			case FSMBase.Signal.Enter:
-				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[14]) / UnityEngine.Time.fixedDeltaTime);
+				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.stand_siesta]) / UnityEngine.Time.fixedDeltaTime);
 				playMotion(MotionName.INDEX.idle);
 				
 				isReact_ = false;
@@ -2368,12 +2368,12 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 			case FSMBase.Signal.Enter:
 				playMotion(MotionName.INDEX.stand_siesta);
 				
-				int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[15])/ UnityEngine.Time.fixedDeltaTime);
+				int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.siesta])/ UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait2 / 2,wait2);
 				break;
 			case FSMBase.Signal.Update:
-				if(motionName.nowPlay_ == motionName.nameList[14])
+				if(motionName.nowPlay_ == motionName.nameList[(int)MotionName.INDEX.stand_siesta])
 				{
 					if(animationController_.isMotionEnd)
 					{
@@ -2402,16 +2402,16 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 		switch (signal)
 		{
 			case FSMBase.Signal.Enter:
-				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[16]) / UnityEngine.Time.fixedDeltaTime);
+				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.siesta_stand]) / UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2,wait);
 				break;
 			case FSMBase.Signal.Update:
-				if(motionName.nowPlay_ == motionName.nameList[16])
+				if(motionName.nowPlay_ == motionName.nameList[(int)MotionName.INDEX.siesta_stand])
 				{
 					if(animationController_.isMotionEnd)
 					{
-						int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[16]) / UnityEngine.Time.fixedDeltaTime);
+						int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.siesta_stand]) / UnityEngine.Time.fixedDeltaTime);
 						actReload_ = Random.Range( wait2 / 2,wait2);
 						nextReaction_ = MotionName.INDEX.NONE;
 						waitReactState_ = new FSMBase.State(stateReactMotion);
@@ -2441,7 +2441,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				isReact_ = true;
 				enableReact_ = false;
 				playMotion(MotionName.INDEX.crouch_sulky);
-				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[12])/ UnityEngine.Time.fixedDeltaTime);
+				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.crouch_sulky])/ UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2,wait);
 				this.Rotation = Quaternion.Euler(0.0f, Random.Range(-180, 180), 0.0f);
@@ -2452,7 +2452,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 			case FSMBase.Signal.Update:
 				
 
-				if(motionName.nowPlay_ == motionName.nameList[12])
+				if(motionName.nowPlay_ == motionName.nameList[(int)MotionName.INDEX.crouch_sulky])
 				{
 					if(touched >= 0)
 					{
@@ -2469,11 +2469,11 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 					}
 					break;
 				}
-				if(motionName.nowPlay_ == motionName.nameList[13])
+				if(motionName.nowPlay_ == motionName.nameList[(int)MotionName.INDEX.crouch_sulky_stand])
 				{
 					if(animationController_.isMotionEnd)
 					{
-						int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[13])/ UnityEngine.Time.fixedDeltaTime);
+						int wait2 = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.crouch_sulky_stand])/ UnityEngine.Time.fixedDeltaTime);
 						actReload_ = Random.Range( wait2 / 2,wait2);
 						
 						// After the sulky stand-up, the next reaction is fixed to jump_fun.
@@ -2496,7 +2496,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				isReact_ = true;
 				enableReact_ = true;
 				playMotion(MotionName.INDEX.lookup_sky);
-				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[9])/ UnityEngine.Time.fixedDeltaTime);
+				int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.lookup_sky])/ UnityEngine.Time.fixedDeltaTime);
 				counter_ = 0;
 				waitTime_ = Random.Range( wait / 2, wait);
 				break;
@@ -2558,7 +2558,7 @@ public partial class PoliticLabor_Hero : PoliticCharacter, IPoliticTarget
 				else
 				{
 					playMotion(MotionName.INDEX.cheerup);
-					int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[7])/ UnityEngine.Time.fixedDeltaTime);
+					int wait = (int)(this.animationTable_.getAction_wait(motionName.nameList[(int)MotionName.INDEX.cheerup])/ UnityEngine.Time.fixedDeltaTime);
 					counter_ = 0;
 					waitTime_ = Random.Range( wait / 2, wait);
 				}
