@@ -73,7 +73,7 @@ public class GuildSubMenu : MonoBehaviour
 			bool status  = false;
 			// Authority 0 or 1 can manage others. The switch in getPromoteAuthority treats 0 as
 			// the top rank and 1 as the one below it.
-			if (dataHolder_.SelfMemberInfo.Authority == 0 || dataHolder_.SelfMemberInfo.Authority == 1)
+			if (dataHolder_.SelfMemberInfo.Authority == (int)GuildDataHolder.AuthorityId.LEADER || dataHolder_.SelfMemberInfo.Authority == (int)GuildDataHolder.AuthorityId.SUB_LEADER)
 			{
 				status  = true;
 			}
@@ -90,10 +90,10 @@ public class GuildSubMenu : MonoBehaviour
 					buttonList.Add(SubMenu.ButtonId.GuildConfirmation);
 
 				}
-				else if (dataHolder_.SelfMemberInfo.Authority == 0)
+				else if (dataHolder_.SelfMemberInfo.Authority == (int)GuildDataHolder.AuthorityId.LEADER)
 				{
 					// 昇進と降格と会長指定 (対象が副会長の場合)
-					if(memberInfo.Authority == 1)
+					if(memberInfo.Authority == (int)GuildDataHolder.AuthorityId.SUB_LEADER)
 					{
                         // Designation is switched by a defines-table flag. When it is off, a
                         // top-rank viewer sees only promote and demote for an authority-1 member.
@@ -397,7 +397,7 @@ public class GuildSubMenu : MonoBehaviour
 		string promoteAuthorityName = GuildDataHolder.getAuthorityName(promoteAuthority);
 		string msg;
         // 昇進(会長に上げる)
-        if (promoteAuthority == 0)
+        if (promoteAuthority == (int)GuildDataHolder.AuthorityId.LEADER)
         {
              msg = StringUtil.format(msgTA.getMessage("WindowMsg_231_Body"), nowAuthorityName, promoteAuthorityName);
             
@@ -861,13 +861,13 @@ public class GuildSubMenu : MonoBehaviour
 				break;
 				
 				// 副会長 -> 会長
-			case 1:
-				promoteAuthority = 0;
+			case (int)GuildDataHolder.AuthorityId.SUB_LEADER:
+				promoteAuthority = (int)GuildDataHolder.AuthorityId.LEADER;
 				break;
 
 				// メンバー -> 副会長
             case 8:
-                promoteAuthority = 1;
+                promoteAuthority = (int)GuildDataHolder.AuthorityId.SUB_LEADER;
                 break;
                 
 				// ギルド長 -> エラー
@@ -887,11 +887,11 @@ public class GuildSubMenu : MonoBehaviour
 		switch (authority)
 		{
 				// 副会長 -> 幹部
-			case 1:
+			case (int)GuildDataHolder.AuthorityId.SUB_LEADER:
 				demoteAuthority = 8;
 				break;
 				// 会長 -> 幹部
-			case 0:
+			case (int)GuildDataHolder.AuthorityId.LEADER:
 				demoteAuthority = 8;
 				break;
 
