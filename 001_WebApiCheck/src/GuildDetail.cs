@@ -523,7 +523,7 @@ public class GuildDetail : MonoBehaviour
 		// A merger application needs the player in a guild with authority 0, and the target guild
 		// at no more than half the member cap. With a cap of 50, 50 / 2 = 25, so 25 members passes
 		// and 26 fails. With an odd cap of 51, integer division also gives 25.
-		if (UserDataHolder.Own.Status.GuildId == 0 || UserDataHolder.Own.Status.GuildMemberAuthority != 0 || this.dataHolder_.Info.MemberCount > (int)setting.getMax_members() / 2)
+		if (UserDataHolder.Own.Status.GuildId == 0 || UserDataHolder.Own.Status.GuildMemberAuthority != (int)GuildDataHolder.AuthorityId.LEADER || this.dataHolder_.Info.MemberCount > (int)setting.getMax_members() / 2)
 		{
 			return false;
 		}
@@ -688,7 +688,7 @@ public class GuildDetail : MonoBehaviour
 			// When mergers are enabled and the player is in a guild with authority 0, another
 			// guild's detail view offers merger actions instead of joining. A positive MergerId
 			// means a merger request is already pending and can be accepted.
-			if (valueBool && joinGuild && guildMemberAuthority == 0)
+			if (valueBool && joinGuild && guildMemberAuthority == (int)GuildDataHolder.AuthorityId.LEADER)
 			{
 				if (this.dataHolder_.Info.MergerId > 0)
 				{
@@ -740,7 +740,7 @@ public class GuildDetail : MonoBehaviour
 		// The handoff button replaces settings only when the feature is enabled, a designation id
 		// is pending, the guild is the player's own, and the player's authority is 1.
 		// SelfMemberInfo is only read after IsOwn has passed, because && short-circuits.
-		if (valueBool && 0 < this.dataHolder_.DesignationId && this.dataHolder_.IsOwn && this.dataHolder_.SelfMemberInfo.Authority == 1)
+		if (valueBool && 0 < this.dataHolder_.DesignationId && this.dataHolder_.IsOwn && this.dataHolder_.SelfMemberInfo.Authority == (int)GuildDataHolder.AuthorityId.SUB_LEADER)
 		{
 			state = GuildDetail.SubButtonState.Designation;
 		}
