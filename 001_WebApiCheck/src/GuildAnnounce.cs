@@ -88,7 +88,7 @@ public class GuildAnnounce : MonoBehaviour {
 		int memberAuthority = UserDataHolder.Own.Status.GuildMemberAuthority;
 		// Only a leader of an actual guild may edit; everyone else gets the button and timer
 		// hidden.
-		bool active = 0 < guildId && 0 == memberAuthority;
+		bool active = 0 < guildId && (int)GuildDataHolder.AuthorityId.LEADER == memberAuthority;
 		if( active )
 		{
 			MessageTableAccessor msgTa = Singleton<MessageTableAccessor>.Instance;
@@ -125,7 +125,7 @@ public class GuildAnnounce : MonoBehaviour {
 		{
 			int guildId = UserDataHolder.Own.Status.GuildId;
 			int memberAuthority = UserDataHolder.Own.Status.GuildMemberAuthority;
-			bool active = 0 < guildId && 0 == memberAuthority;
+			bool active = 0 < guildId && (int)GuildDataHolder.AuthorityId.LEADER == memberAuthority;
 			if( active )
 			{
 				outTextAddBaseText = msgTa.getMessage( "SystemMsg_GuildPolicyAnnounceComment" );
