@@ -78,11 +78,11 @@ public abstract class ChatItem : MonoBehaviour {
 			// stops the background animation.
 			switch (statement_.GuildAuthority)
 			{
-				case 0: //ギルド長
+				case (int)GuildDataHolder.AuthorityId.LEADER: //ギルド長
 					guildAuthority_.Text = msgTable.getMessage("SystemMsg_GuildLeader");
 					guildAuthBg_.PlayAnim("leader");
 					break;
-				case 1: //副ギルド長
+				case (int)GuildDataHolder.AuthorityId.SUB_LEADER: //副ギルド長
 					guildAuthority_.Text = msgTable.getMessage("SystemMsg_GuildSubLeader");
 					guildAuthBg_.PlayAnim("subleader");
 					break;
