@@ -337,11 +337,11 @@ public class ChatItemBase : UIBehaviour
 		{
 			// Only ranks 0, 1 and 8 have a label. Any other rank, including 99 for boss calls,
 			// shows an empty string.
-			case 0:
+			case (int)GuildDataHolder.AuthorityId.LEADER:
 				guildAuthority_.text = msgTable.getMessage( "SystemMsg_GuildLeader" );
 				break;
 
-			case 1:
+			case (int)GuildDataHolder.AuthorityId.SUB_LEADER:
 				guildAuthority_.text = msgTable.getMessage( "SystemMsg_GuildSubLeader" );
 				break;
 
