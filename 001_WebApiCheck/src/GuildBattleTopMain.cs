@@ -301,7 +301,7 @@ public class GuildBattleTopMain : HudScenePrefab
 		GuildBattleTopMain.state_ = gbMain.State;
 		// A tournament already in state 0x66 goes straight home with error -21. No data is loaded
 		// and no layout is changed.
-		if (gbMain.IsTournament() && GuildBattleTopMain.state_ == 0x66)
+		if (gbMain.IsTournament() && GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.WaitJudge)
 		{
 			Fader toHomefader = ServiceLocator<Fader>.Instance;
 			this.toHome();
@@ -363,7 +363,7 @@ public class GuildBattleTopMain : HudScenePrefab
 					this.isFirstLoadFinished = true;
 					// Data counts as a log when a past battle id was given or the state is 103. In
 					// a log, timed refreshes stop.
-					bool isLog = GuildBattleTopMain.guildBattleId != -1 || 103 == GuildBattleTopMain.state_;
+					bool isLog = GuildBattleTopMain.guildBattleId != -1 || (int)GuildBattleDataHolder.BattleState.Result == GuildBattleTopMain.state_;
 					this.dataHolder_.setInfo((Hashtable)result, isLog);
 				});
 			});
@@ -426,17 +426,17 @@ public class GuildBattleTopMain : HudScenePrefab
 		HudGeneric hud = HudMain.Instance.Generic;
 		// State 0x64 shows the own guild first and 0x65 shows the enemy first. The later id check
 		// overrides both and shows the own guild with "Result" tips.
-		if (GuildBattleTopMain.state_ == 0x64)
+		if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.StandBy)
 		{
 			GuildBattleTopMain.isOwnGuild = true;
 			hud.HeaderTipsList.setup(GuildBattleMain.getHeaderTipsTexts("Setting"));
 		}
-		else if (GuildBattleTopMain.state_ == 0x65)
+		else if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Battle)
 		{
 			GuildBattleTopMain.isOwnGuild = false;
 			hud.HeaderTipsList.setup(GuildBattleMain.getHeaderTipsTexts("Battle"));
 		}
-		else if (GuildBattleTopMain.state_ == 0x67 || GuildBattleTopMain.state_ == 0x66)
+		else if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Result || GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.WaitJudge)
 		{
 			GuildBattleTopMain.isOwnGuild = true;
 			hud.HeaderTipsList.setup(GuildBattleMain.getHeaderTipsTexts("Result"));
@@ -448,7 +448,7 @@ public class GuildBattleTopMain : HudScenePrefab
 		}
 		// Opens the result automatically when a live battle is found already finished (state 103)
 		// on entry.
-		if (this.dataHolder_.IsLog && GuildBattleTopMain.guildBattleId == -1 && gbMain.State == 103)
+		if (this.dataHolder_.IsLog && GuildBattleTopMain.guildBattleId == -1 && gbMain.State == (int)GuildBattleDataHolder.BattleState.Result)
 		{
 			this.openResultWindow();
 		}
@@ -704,7 +704,7 @@ public class GuildBattleTopMain : HudScenePrefab
 					}
 					// Unlike the first load, a refresh is a log only by state. The past-battle id
 					// is ignored here because refreshes always ask for id -1.
-					bool isLog = 103 == GuildBattleTopMain.state_;
+					bool isLog = (int)GuildBattleDataHolder.BattleState.Result == GuildBattleTopMain.state_;
 					this.dataHolder_.setInfo(this.totalAccessor.Hashtable, isLog);
 					if (Singleton<GuildBattleMain>.Instance.IsTournament())
 					{
@@ -824,7 +824,7 @@ public class GuildBattleTopMain : HudScenePrefab
 			data.UpdateLatestBattleState();
 			// A tournament that reaches state 0x66 on time-over leaves for home and then shows the
 			// finish message. hasExit stops the timers first.
-			if (gbmData.State == 0x66)
+			if (gbmData.State == (int)GuildBattleDataHolder.BattleState.WaitJudge)
 			{
 				this.hasExit = true;
 				this.toHomeAndFinishMessage();
@@ -849,7 +849,7 @@ public class GuildBattleTopMain : HudScenePrefab
 		GuildBattleTopMain.state_ = Singleton<GuildBattleMain>.Instance.State;
 		string tipsKey = "Setting";
 		MessageTableAccessor instance = Singleton<MessageTableAccessor>.Instance;
-		if (GuildBattleTopMain.state_ == 0x64 && GuildBattleTopMain.guildBattleId == -1)
+		if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.StandBy && GuildBattleTopMain.guildBattleId == -1)
 		{
 			this.setDeckIcon();
 			leftSec = this.dataHolder_.StandByEndAt - ServiceLocator<ClockTimer>.Instance.ServerSec;
@@ -861,7 +861,7 @@ public class GuildBattleTopMain : HudScenePrefab
 			}
 			this.battleLeftTime_.play((float)leftSec, 0f, new Action(this.updateApiDelegateTimeOver));
 		}
-		else if (GuildBattleTopMain.state_ == 0x65 && GuildBattleTopMain.guildBattleId == -1)
+		else if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Battle && GuildBattleTopMain.guildBattleId == -1)
 		{
 			this.setDeckIcon();
 			leftSec = this.dataHolder_.EndAt - ServiceLocator<ClockTimer>.Instance.ServerSec;
@@ -871,7 +871,7 @@ public class GuildBattleTopMain : HudScenePrefab
 			}
 			this.battleLeftTime_.play((float)leftSec, 0f, new Action(this.updateApiDelegateTimeOver));
 		}
-		else if (GuildBattleTopMain.state_ == 0x67 || GuildBattleTopMain.state_ == 0x66)
+		else if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Result || GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.WaitJudge)
 		{
 			this.battleLeftTime_.transform.parent.gameObject.SetActive(false);
 			leftSec = 0L;
@@ -882,7 +882,7 @@ public class GuildBattleTopMain : HudScenePrefab
 		{
 			this.lastState_ = GuildBattleTopMain.state_;
 			// States 3 and 2 take the same setup path as 0x64.
-			if (GuildBattleTopMain.state_ == 0x64 || GuildBattleTopMain.state_ == 3 || GuildBattleTopMain.state_ == 2)
+			if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.StandBy || GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.EntryYet || GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.EntryNow)
 			{
 				headerText = this.getHeaderText(GuildBattleTopMain.state_);
 				if (this.dataHolder_.OwnGuild.IsOwn)
@@ -893,7 +893,7 @@ public class GuildBattleTopMain : HudScenePrefab
 				}
 				tipsKey = "Setting";
 			}
-			else if (GuildBattleTopMain.state_ == 0x65)
+			else if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Battle)
 			{
 				headerText = this.getHeaderText(GuildBattleTopMain.state_);
 				if (this.dataHolder_.OwnGuild.IsOwn)
@@ -902,7 +902,7 @@ public class GuildBattleTopMain : HudScenePrefab
 				}
 				tipsKey = "Battle";
 			}
-			else if (GuildBattleTopMain.state_ == 0x66)
+			else if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.WaitJudge)
 			{
 				this.commonWindowKill();
 				headerText = this.getHeaderText(GuildBattleTopMain.state_);
@@ -927,7 +927,7 @@ public class GuildBattleTopMain : HudScenePrefab
 					this.toHome();
 				}, 0f, null, true, false);
 			}
-			else if (GuildBattleTopMain.state_ == 0x67)
+			else if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Result)
 			{
 				// Marking the data as a log here stops FixedUpdate from requesting further
 				// refreshes.
@@ -1003,11 +1003,11 @@ public class GuildBattleTopMain : HudScenePrefab
 		int attackCount = 0;
 		int attackMax = 0;
 		GuildDataHolder ownGuild = this.dataHolder_.OwnGuild;
-		if (GuildBattleTopMain.state_ != 0x64 || GuildBattleTopMain.guildBattleId != 1)
+		if (GuildBattleTopMain.state_ != (int)GuildBattleDataHolder.BattleState.StandBy || GuildBattleTopMain.guildBattleId != 1)
 		{
 			this.memberGuildScore_.Text = ownGuild.Info.StarCount.ToString();
 		}
-		if (GuildBattleTopMain.state_ != 0x64 || GuildBattleTopMain.guildBattleId != 1)
+		if (GuildBattleTopMain.state_ != (int)GuildBattleDataHolder.BattleState.StandBy || GuildBattleTopMain.guildBattleId != 1)
 		{
 			// The medal gauge allows 3 medals per member of the own guild, for both sides. For
 			// example, 10 members give a maximum of 30.
@@ -1018,22 +1018,22 @@ public class GuildBattleTopMain : HudScenePrefab
 		attackCount = ownGuild.Info.AttackInfoWinCount + ownGuild.Info.AttackInfoLoseCount;
 		// Each member has 2 attacks, so 10 members show x/20.
 		attackMax = ownGuild.MemberInfoDict.Count * 2;
-		if (GuildBattleTopMain.state_ != 0x64 || GuildBattleTopMain.guildBattleId != 1)
+		if (GuildBattleTopMain.state_ != (int)GuildBattleDataHolder.BattleState.StandBy || GuildBattleTopMain.guildBattleId != 1)
 		{
 			this.memberGuildAttackTimes.Text = attackCount + "/" + attackMax;
 		}
 		GuildDataHolder enemyGuild = this.dataHolder_.EnemyGuild;
-		if (GuildBattleTopMain.state_ != 0x64 || GuildBattleTopMain.guildBattleId != 1)
+		if (GuildBattleTopMain.state_ != (int)GuildBattleDataHolder.BattleState.StandBy || GuildBattleTopMain.guildBattleId != 1)
 		{
 			this.enemyGuildScore_.Text = enemyGuild.Info.StarCount.ToString();
 		}
-		if (GuildBattleTopMain.state_ != 0x64 || GuildBattleTopMain.guildBattleId != 1)
+		if (GuildBattleTopMain.state_ != (int)GuildBattleDataHolder.BattleState.StandBy || GuildBattleTopMain.guildBattleId != 1)
 		{
 			this.enmeyMedalGauge_.Value = enemyGuild.Info.StarCount;
 		}
 		attackCount = enemyGuild.Info.AttackInfoWinCount + enemyGuild.Info.AttackInfoLoseCount;
 		attackMax = enemyGuild.MemberInfoDict.Count * 2;
-		if (GuildBattleTopMain.state_ != 0x64 || GuildBattleTopMain.guildBattleId != 1)
+		if (GuildBattleTopMain.state_ != (int)GuildBattleDataHolder.BattleState.StandBy || GuildBattleTopMain.guildBattleId != 1)
 		{
 			this.enemyGuildAttackTimes.Text = attackCount + "/" + attackMax;
 		}
@@ -1370,7 +1370,7 @@ public class GuildBattleTopMain : HudScenePrefab
 	{
 		// Emblems only react to score while the battle runs, after it ends, or when viewing a past
 		// battle by id. In the other states they keep whatever scale they already have.
-		if (GuildBattleTopMain.state_ == 0x65 || GuildBattleTopMain.state_ == 0x67 || GuildBattleTopMain.guildBattleId != -1)
+		if (GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Battle || GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Result || GuildBattleTopMain.guildBattleId != -1)
 		{
 			GuildInfo memberGuild = this.dataHolder_.OwnGuild.Info;
 			GuildInfo enemyGuild = this.dataHolder_.EnemyGuild.Info;
@@ -1719,7 +1719,7 @@ public class GuildBattleTopMain : HudScenePrefab
 						return;
 					}
 					this.isFirstLoadFinished = true;
-					bool isLog = GuildBattleTopMain.guildBattleId != -1 || 103 == GuildBattleTopMain.state_;
+					bool isLog = GuildBattleTopMain.guildBattleId != -1 || (int)GuildBattleDataHolder.BattleState.Result == GuildBattleTopMain.state_;
 					this.dataHolder_.setInfo((Hashtable)result, isLog);
 					data.UpdateTimeInGuildBattleDataHolderCheckedLatestRound();
 				});
