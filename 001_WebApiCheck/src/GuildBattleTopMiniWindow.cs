@@ -365,16 +365,16 @@ public class GuildBattleTopMiniWindow : HudScenePrefab
 			mode = Mode.TounamentWatch;
 			switch (guildMain.State)
 			{
-				case 100:
+				case (int)GuildBattleDataHolder.BattleState.StandBy:
 					state = TounamentWatchState.Ready;
 					break;
-				case 101:
+				case (int)GuildBattleDataHolder.BattleState.Battle:
 					state = TounamentWatchState.Battle;
 					break;
-				case 102:
+				case (int)GuildBattleDataHolder.BattleState.WaitJudge:
 					state = TounamentWatchState.Result;
 					break;
-				case 103:
+				case (int)GuildBattleDataHolder.BattleState.Result:
 					state = TounamentWatchState.Result;
 					break;
 				default:
@@ -384,7 +384,7 @@ public class GuildBattleTopMiniWindow : HudScenePrefab
 		}
 		else
 		{
-			if (guildMain.State == 100)
+			if (guildMain.State == (int)GuildBattleDataHolder.BattleState.StandBy)
 			{
 				maxResult_.transform.parent.gameObject.SetActive(false);
 				if (isOwnGuildShip)
@@ -618,7 +618,7 @@ public class GuildBattleTopMiniWindow : HudScenePrefab
 				HudUtil.setButtonDelegate(leftBtn_, null, () => returnScoutHash(), false);
 				// Live view takes priority over replay, but only while GuildBattleTopMain.state_
 				// is 101 and a room id exists. With neither, the middle button is disabled.
-				if (!string.IsNullOrEmpty(member.LiveViewRoomId) && GuildBattleTopMain.state_ == 101)
+				if (!string.IsNullOrEmpty(member.LiveViewRoomId) && GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Battle)
 				{
 					midBtnText_.Text = mag.getMessage("GuildBattleMsg_Btn_LiveReplay");
 					HudUtil.setButtonDelegate(midBtn_, null, () => returnLiveViewHash(), false);
@@ -651,7 +651,7 @@ public class GuildBattleTopMiniWindow : HudScenePrefab
 				{
 					rightBtn_.controlIsEnabled = false;
 				}
-				if (!string.IsNullOrEmpty(member.LiveViewRoomId) && GuildBattleTopMain.state_ == 101)
+				if (!string.IsNullOrEmpty(member.LiveViewRoomId) && GuildBattleTopMain.state_ == (int)GuildBattleDataHolder.BattleState.Battle)
 				{
 					midBtnText_.Text = mag.getMessage("GuildBattleMsg_Btn_LiveReplay");
 					HudUtil.setButtonDelegate(midBtn_, null, () => returnLiveViewHash(), false);
