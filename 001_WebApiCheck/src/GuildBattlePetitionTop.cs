@@ -346,12 +346,12 @@ public class GuildBattlePetitionTop : MonoBehaviour
                     int gvgResult = resultHA.getInt("result");
 
                     //マッチング終了判定
-                    if (gvgResult >= 100)		// マッチング終了.
+                    if (gvgResult >= (int)GuildBattleDataHolder.BattleState.StandBy)		// マッチング終了.
                     {
                         matchingState_ = MatchingState.Matched;
                     }
                     //マッチング継続
-                    else if (gvgResult == 2)	// マッチング中.
+                    else if (gvgResult == (int)GuildBattleDataHolder.BattleState.EntryNow)	// マッチング中.
                     {
                         matchingState_ = MatchingState.Matching;
                     }
