@@ -745,7 +745,7 @@ public class PoliticBuildingOptionRoot : MonoBehaviour
             ParameterTable.Array optionsY = Singleton<Building_gradeTableAccessor>.Instance.getOptionsY(this.parent_.Building.BuildingGradeId);
             // Always reads optionsY[2], the TimeGauge height, so the icon sits above the time
             // gauge. Unlike the base method there is no bounds check.
-            return PoliticUtil.screenToWorldPos(new Vector2(0f, (float)((double)optionsY[2]) + this.distanceFromTimeGauge_));
+            return PoliticUtil.screenToWorldPos(new Vector2(0f, (float)((double)optionsY[(int)PoliticBuildingOptionRoot.OptionTypes.TimeGauge]) + this.distanceFromTimeGauge_));
         }
     }
 
@@ -805,7 +805,7 @@ public class PoliticBuildingOptionRoot : MonoBehaviour
         {
             ParameterTable.Array optionsY = Singleton<Building_gradeTableAccessor>.Instance.getOptionsY(this.parent_.Building.BuildingGradeId);
             // Uses optionsY[0], the Balloon height, in place of this option's own index (11).
-            return PoliticUtil.screenToWorldPos(new Vector2(0f, (float)((double)optionsY[0])));
+            return PoliticUtil.screenToWorldPos(new Vector2(0f, (float)((double)optionsY[(int)PoliticBuildingOptionRoot.OptionTypes.Balloon])));
         }
     }
 
