@@ -245,7 +245,7 @@ public class QuestSelectMiniRankingPanel : QuestSelectPanelBase
 		}
 		else
 		{
-			animIndex = 2;
+			animIndex = (int)BgType.ChampionLeague;
 		}
 		defaultBgPanel_.GetComponent<PackedSprite>().PlayAnim(animIndex);
 	}
