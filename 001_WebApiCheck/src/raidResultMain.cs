@@ -646,7 +646,7 @@ public class raidResultMain : HudScenePrefab {
 			goHome ();
 			break;
 		default:
-				commonWindowOpen (2);
+				commonWindowOpen (LEFT);
 				break;
 		}
 	}
@@ -674,7 +674,7 @@ public class raidResultMain : HudScenePrefab {
                 case ClearCondition.Lose:
                 case ClearCondition.LoseRetreat:
                 case ClearCondition.Retreat:
-                    commonWindowOpen(1);
+                    commonWindowOpen(RIGHT);
                     break;
                 case ClearCondition.Win:
                     goRaid();
