@@ -1946,7 +1946,7 @@ public class GuildBattleTopMain : HudScenePrefab
 				if (round == GuildTournamentDataHolder.Round.Final)
 				{
 					int matchId = tournamentData.WatchingBattle.MatchId;
-					if (matchId == 65500)
+					if (matchId == (int)GuildTournamentDataHolder.TableData.Match.Final)
 					{
 						result = instance.getMessage("GuildBattleMsg_TournamentFinal");
 					}
