@@ -1343,7 +1343,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 		// map monsters.
 		if (offenseUserId == int.Parse(defenseUser.udh_.UserId))
 		{
-			int substituteDefenseUserId = 999999;
+			int substituteDefenseUserId = PoliticMonster.sameViewerId_g;
 			defenseUser.udh_.UserId = substituteDefenseUserId.ToString();
 		}
 		defenseUser.loadByHash(new HashAccessor(defenseData));
@@ -2402,7 +2402,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 			map.MonsterManager.setThisSummonerId(num2);
 			int num3 = int.Parse(battleUserBag_.defense_.udh_.UserId);
 			map.MonsterManager.addMapMonsterIdUser(num3);
-			if (num3 == 999999)
+			if (num3 == PoliticMonster.sameViewerId_g)
 			{
 				map.MonsterManager.addMapMonsterIdUser(0);
 			}
@@ -2542,7 +2542,7 @@ public partial class PoliticMapBattle : MonoBehaviour
 		// matching the id substitution made at setup.
 		if (viewerId == defenseUserId)
 		{
-			map.MonsterManager.addMapMonsterIdUser(999999);
+			map.MonsterManager.addMapMonsterIdUser(PoliticMonster.sameViewerId_g);
 		}
 		hud.playBattleTimer();
 		startBattle(null);
