@@ -3561,28 +3561,28 @@ public partial class PoliticMapBattle : MonoBehaviour
 		PoliticMap instance = ServiceLocator<PoliticMap>.Instance;
 		switch (evt.Id)
 		{
-		case 1:
+		case UserStatus.Change.Exp:
 			instance.Hud.PlayerGauge.Exp = evt.UserStatus.Exp;
 			break;
-		case 4:
+		case UserStatus.Change.LocalWalletValueMana:
 			instance.Hud.ManaGauge.ValueL = evt.Wallet.Value;
 			break;
-		case 5:
+		case UserStatus.Change.LocalWalletMaxMana:
 			instance.Hud.ManaGauge.MaxL = evt.Wallet.Capacity;
 			break;
-		case 6:
+		case UserStatus.Change.LocalWalletValueGold:
 			instance.Hud.GoldGauge.ValueL = evt.Wallet.Value;
 			break;
-		case 7:
+		case UserStatus.Change.LocalWalletMaxGold:
 			instance.Hud.GoldGauge.MaxL = evt.Wallet.Capacity;
 			break;
-		case 11:
+		case UserStatus.Change.LocalWalletValueGran:
 			instance.Hud.GranGauge.ValueL = evt.Wallet.Value;
 			break;
-		case 12:
+		case UserStatus.Change.LocalWalletMaxGran:
 			instance.Hud.GranGauge.MaxL = evt.Wallet.Capacity;
 			break;
-		case 8:
+		case UserStatus.Change.LocalWalletValueGem:
 			instance.Hud.GemGauge.ValueL = evt.Wallet.Value;
 			break;
 		}
