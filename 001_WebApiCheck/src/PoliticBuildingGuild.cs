@@ -332,11 +332,11 @@ public class PoliticBuildingGuild : PoliticBuildingComponent {
 		// A full wallet shows the invalid balloon for gold, mana and gran.
 		if( UserDataHolder.Own.Status.getWallet(moneyType).IsCapacityOver){
 			switch(moneyType.Id){
-			case 1:
+			case MoneyType.idGold_g:
 				return PoliticBalloon.BalloonType.InvalidGold;
-			case 2:
+			case MoneyType.idMana_g:
 				return PoliticBalloon.BalloonType.InvalidMana;
-			case 5:
+			case MoneyType.idGran_g:
 				return PoliticBalloon.BalloonType.InvalidGran;
 			default:
 				break;
@@ -344,11 +344,11 @@ public class PoliticBuildingGuild : PoliticBuildingComponent {
 		}
 		
 		switch(moneyType.Id){
-		case 1:
+		case MoneyType.idGold_g:
 			return PoliticBalloon.BalloonType.Gold;
-		case 2:
+		case MoneyType.idMana_g:
 			return PoliticBalloon.BalloonType.Mana;
-		case 5:
+		case MoneyType.idGran_g:
 			return PoliticBalloon.BalloonType.Gran;
 		}
 		return PoliticBalloon.BalloonType.CompleteIncrease;
