@@ -1441,21 +1441,21 @@ public class commonWindow_ContentPowerupBuilding : commonWindow_ContentBase
             // here, before the title is set, so its row stays empty.
             switch (type.Id)
             {
-            case 1:
+            case DataModel.MoneyType.idGold_g:
                 func = (key) => {
                     return PoliticBuildingGuild.calcCapacity((int)accessor.getGvg_gold(key), upRatio);
                 };
                 color = new Color32(254, 219, 53, 255);
                 break;
 
-            case 2:
+            case DataModel.MoneyType.idMana_g:
                 func = (key) => {
                     return PoliticBuildingGuild.calcCapacity((int)accessor.getGvg_mana(key), upRatio);
                 };
                 color = new Color32(0, 200, 230, 255);
                 break;
 
-            case 5:
+            case DataModel.MoneyType.idGran_g:
                 func = (key) => {
                     return PoliticBuildingGuild.calcCapacity((int)accessor.getGvg_gran(key), upRatio);
                 };
