@@ -6,8 +6,8 @@ using Lannoria;
 /// </summary>
 public class GfxTest : MonoBehaviour
 {
-	Vector3[] modelWorkArray_ = new Vector3[512];
-	float[] rotateWorkArray_ = new float[512];
+	Vector3[] modelWorkArray_ = new Vector3[modelCount_g];
+	float[] rotateWorkArray_ = new float[modelCount_g];
 	private const int modelCount_g = 512;
 
 	private ObjectPool<LannoriaModel> modelPool_;
