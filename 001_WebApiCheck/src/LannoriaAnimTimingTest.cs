@@ -19,11 +19,11 @@ public class LannoriaAnimTimingTest : MonoBehaviour
 	{
 		Application.targetFrameRate = 60;
 		binder_ = new Lannoria.ModelBinder();
-		binder_.setup(512);
+		binder_.setup(modelCount_g);
 		LannoriaRenderCore.Instance.addBinder(binder_);
 		assetPool_ = new PoliticAssetPool();
 		modelPool_ = new ObjectPool<LannoriaModel>();
-		modelPool_.setup(512, null, null);
+		modelPool_.setup(modelCount_g, null, null);
 	}
 
 	private void OnDestroy()
