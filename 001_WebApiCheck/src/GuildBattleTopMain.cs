@@ -1011,8 +1011,8 @@ public class GuildBattleTopMain : HudScenePrefab
 		{
 			// The medal gauge allows 3 medals per member of the own guild, for both sides. For
 			// example, 10 members give a maximum of 30.
-			this.memberMedalGauge_.Max = GuildBattleTopMain.shipCnt * 3;
-			this.enmeyMedalGauge_.Max = GuildBattleTopMain.shipCnt * 3;
+			this.memberMedalGauge_.Max = GuildBattleTopMain.shipCnt * GuildBattleTopMain.individualMedalCount_g;
+			this.enmeyMedalGauge_.Max = GuildBattleTopMain.shipCnt * GuildBattleTopMain.individualMedalCount_g;
 			this.memberMedalGauge_.Value = ownGuild.Info.StarCount;
 		}
 		attackCount = ownGuild.Info.AttackInfoWinCount + ownGuild.Info.AttackInfoLoseCount;
