@@ -305,7 +305,7 @@ public class GuildBattleTopMain : HudScenePrefab
 		{
 			Fader toHomefader = ServiceLocator<Fader>.Instance;
 			this.toHome();
-			this.errorWindow(-21);
+			this.errorWindow(GUILD_BATTLE_RESPONSE_CODE.NOT_BATTLE_DAY);
 			toHomefader.play(0f, 1f, true, null);
 			yield break;
 		}
@@ -1541,15 +1541,15 @@ public class GuildBattleTopMain : HudScenePrefab
 			title = instance.getMessage("WindowMsg_405_Title");
 			msg = instance.getMessage("WindowMsg_405_Body");
 			break;
-		case -41:
+		case GUILD_BATTLE_RESPONSE_CODE.ERROR_BATTLE_NOT_FINISH:
 			title = instance.getMessage("WindowMsg_406_Title");
 			msg = instance.getMessage("WindowMsg_406_Body");
 			break;
-		case -21:
+		case GUILD_BATTLE_RESPONSE_CODE.NOT_BATTLE_DAY:
 			title = instance.getMessage("WindowMsg_393_Title");
 			msg = instance.getMessage("WindowMsg_393_Body");
 			break;
-		case -10:
+		case GUILD_BATTLE_RESPONSE_CODE.NOT_BELONG_GUILD:
 			title = instance.getMessage("WindowMsg_404_Title");
 			msg = instance.getMessage("WindowMsg_404_Body");
 			break;
