@@ -866,11 +866,11 @@ public class HudBattle : SceneHudBase
 
         switch (resultCode)
         {
-            case -21:
+            case GUILD_BATTLE_RESPONSE_CODE.NOT_BATTLE_DAY:
                 title = msgTA.getMessage("WindowMsg_375_Title");
                 body = msgTA.getMessage("WindowMsg_375_Body");
                 break;
-            case -10:
+            case GUILD_BATTLE_RESPONSE_CODE.NOT_BELONG_GUILD:
                 title = msgTA.getMessage("WindowMsg_374_Title");
                 body = msgTA.getMessage("WindowMsg_374_Body");
                 break;
