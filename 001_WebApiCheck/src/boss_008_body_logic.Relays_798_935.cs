@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class @boss_008_body_logic : uScriptLogic
+public partial class boss_008_body_logic : uScriptLogic
 {
     private void Relay_True_798()
     {
