@@ -5,7 +5,7 @@ using UnityEngine;
 
 [FriendlyName("Untitled", "")]
 [System.Serializable]
-public partial class @boss_021_logic : uScriptLogic
+public partial class boss_021_logic : uScriptLogic
 {
 /// <summary>
 /// The GameObject this graph runs on. Every owner_Connection field and every node input that
