@@ -425,8 +425,8 @@ public class ChatView : MonoBehaviour
 		}else
 		{
 			// 経過時間の更新だけしておく
-			for(int i = 0; i < chatList_.Count; ++i)	( chatList_.GetItem(i).gameObject.GetComponent<ChatItem>() ).updateTimeText();
-			for(int i = 0; i < battleList_.Count; ++i)	( battleList_.GetItem(i).gameObject.GetComponent<ChatItem>() ).updateTimeText();
+			for(int i = 0; i < chatList_.Count; ++i)	chatList_.GetItem(i).gameObject.GetComponent<ChatItem>().updateTimeText();
+			for(int i = 0; i < battleList_.Count; ++i)	battleList_.GetItem(i).gameObject.GetComponent<ChatItem>().updateTimeText();
 			
 			// NEW数初期化
 			chatTab_.setNewCount(0);
@@ -506,8 +506,8 @@ public class ChatView : MonoBehaviour
 	{
 		IsTapEventEnable = isEnable;
 		
-		for(int i = 0; i < chatList_.Count; ++i)	( chatList_.GetItem(i).gameObject.GetComponent<ChatItem>() ).setTapEventEnable(isEnable);
-		for(int i = 0; i < battleList_		.Count; ++i)	( battleList_.		GetItem(i).gameObject.GetComponent<ChatItem>() ).setTapEventEnable(isEnable);
+		for(int i = 0; i < chatList_.Count; ++i)	chatList_.GetItem(i).gameObject.GetComponent<ChatItem>().setTapEventEnable(isEnable);
+		for(int i = 0; i < battleList_		.Count; ++i)	battleList_.		GetItem(i).gameObject.GetComponent<ChatItem>().setTapEventEnable(isEnable);
 	}
 	
 	#region -- バトルリプレイ --
