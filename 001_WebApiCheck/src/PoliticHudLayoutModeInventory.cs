@@ -45,7 +45,7 @@ public class PoliticHudLayoutModeInventory : MonoBehaviour
 	{
 		// Called when a pooled list object is rebound to entry id; count and name come from the
 		// sorted key list, not from the object.
-		PoliticHudLayoutModeInventoryItem item = (obj.gameObject).GetComponent<PoliticHudLayoutModeInventoryItem>();
+		PoliticHudLayoutModeInventoryItem item = obj.gameObject.GetComponent<PoliticHudLayoutModeInventoryItem>();
 		if ( null != item ){
 			item.Move = false;
 			string strKey = scrollItemIdList_[id];
@@ -62,7 +62,7 @@ public class PoliticHudLayoutModeInventory : MonoBehaviour
 	{
 		// addItem is true when the object was just inserted for a new grade, and false when it is
 		// reused during scrolling.
-		PoliticHudLayoutModeInventoryItem item = (obj.gameObject).GetComponent<PoliticHudLayoutModeInventoryItem>();
+		PoliticHudLayoutModeInventoryItem item = obj.gameObject.GetComponent<PoliticHudLayoutModeInventoryItem>();
 		if ( null != item ){
 			string strKey = scrollItemIdList_[id];
 			if ( addItem ) {
@@ -168,7 +168,7 @@ public class PoliticHudLayoutModeInventory : MonoBehaviour
 			int topIndex = inventory_.getTopItemIndex();
 			int viewIndex = baseIndex - topIndex;
 			if ( 0 <= viewIndex && viewIndex < inventory_.Count) {
-				var script = (inventory_.GetItem(viewIndex).gameObject).GetComponent<PoliticHudLayoutModeInventoryItem>();
+				var script = inventory_.GetItem(viewIndex).gameObject.GetComponent<PoliticHudLayoutModeInventoryItem>();
 				return script;
 			}
 		}
