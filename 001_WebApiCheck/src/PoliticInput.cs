@@ -45,7 +45,7 @@ public class PoliticInput : MonoBehaviour {
 		}
 
 		set {
-			swipeThreshold_g = value;
+			setSwipeThreshold(value);
 		}
 	}
 	
