@@ -19,16 +19,16 @@ public class FloatingShip : MonoBehaviour {
 		// f has a period of 2 seconds; the shadow scale runs from 0.4 at f = 1 up to 0.5 at f =
 		// -1.
 		float f = Mathf.Sin(Time.time * Mathf.PI);
-		ship_.transform.localPosition = new Vector3(0, f, 0);
 		if (!isFlyAway_) {
-			// After flyAway the shadow scale is left to the iTween tween, so Update stops setting
-			// it.
+			// After flyAway the ship position and the shadow scale are left to the iTween tweens,
+			// so Update stops setting them.
+			ship_.transform.localPosition = new Vector3(0, f, 0);
 			shadow_.transform.localScale = Vector3.one * (f * -0.1f + 0.9f) * 0.5f;
 		}
 	}
 	
 	/// <summary>
-	/// Update keeps writing localPosition every frame while the move tween is running.
+	/// From here on Update leaves the ship to the move tween.
 	/// </summary>
 	public void flyAway() {
 		isFlyAway_ = true;
