@@ -111,8 +111,8 @@ public class AnimationFader : MonoBehaviour
         }
         IsRunning = true;
         // Time -1 fires the callback at the end of the clip. The event goes on that clip's asset,
-        // so each play adds another event to it.
-        AnimationCallback.add(currentModel_, anim.clip.name, -1, delegate()
+        // so each play adds another event to it; as a one-shot the callback still runs only once.
+        AnimationCallback.addOneShot(currentModel_, anim.clip.name, -1, delegate()
         {
             IsRunning = false;
             if (null != callback)
