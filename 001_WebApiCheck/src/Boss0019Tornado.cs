@@ -31,11 +31,11 @@ public class Boss0019Tornado : BossObjectBase
 		this.radian_ = 0;
 		this.radius_ = 0;
 
+		gameObject.transform.position = position;
 		this.map_.EffectPlayer.play("eff_bo01_19_07", this.attachNode_.position, this.attachNode_.rotation);
 		particle_ = Behavior.playDamageEffect("eff_bo01_19_08", this.attachNode_.position);
 		ServiceLocator<SoundPlayer>.Instance.sePlay("nt_bat_280");
 		
-		gameObject.transform.position = position;
 		gameObject.SetActive(true);
 	}
 
