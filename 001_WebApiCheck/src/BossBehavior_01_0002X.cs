@@ -1522,10 +1522,10 @@ public class BossBehavior_01_0002X : BossBehaviorBase
 			idleWait_ = idleWait_fly_g;
 			switchWait_ = switchWait_fly_g;
 
-			// The ground-to-fly branch copies grd_dp values and the fly-to-ground branch copies
-			// fly_dp values, each into bossBase_.DamageParameter.
-			bossBase_.DamageParameter.attack_.attack_ = grd_dp.attack_.attack_;
-			bossBase_.DamageParameter.defense_.defense_ = grd_dp.defense_.defense_;
+			// The ground-to-fly branch copies fly_dp values and the fly-to-ground branch copies
+			// grd_dp values, each into bossBase_.DamageParameter.
+			bossBase_.DamageParameter.attack_.attack_ = fly_dp.attack_.attack_;
+			bossBase_.DamageParameter.defense_.defense_ = fly_dp.defense_.defense_;
 
 			ori_shadowSize_ = fly_shadowSize_;
 
@@ -1544,8 +1544,8 @@ public class BossBehavior_01_0002X : BossBehaviorBase
 			idleWait_ = idleWait_grd_g;
 			switchWait_ = switchWait_grd_g;
 
-			bossBase_.DamageParameter.attack_.attack_ = fly_dp.attack_.attack_;
-			bossBase_.DamageParameter.defense_.defense_ = fly_dp.defense_.defense_;
+			bossBase_.DamageParameter.attack_.attack_ = grd_dp.attack_.attack_;
+			bossBase_.DamageParameter.defense_.defense_ = grd_dp.defense_.defense_;
 
 			ori_shadowSize_ = grd_shadowSize_;
 
