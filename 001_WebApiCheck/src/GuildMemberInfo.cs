@@ -277,7 +277,7 @@ public class GuildMemberInfo {
 		hash.Add( "last_login_at", LastLogin );
 		hash.Add( "monster", monsterHash_ );
 		hash.Add( "symbol_lv", this.SymbolLv );
-		hash.Add( "is_ranker_guild", this.SymbolLv );
+		hash.Add( "is_ranker_guild", guildInfo.IsRankerGuild );
 		PlayerInfo playerInfo = new PlayerInfo(new HashAccessor(hash));
 
 		return playerInfo;
