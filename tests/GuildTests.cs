@@ -375,6 +375,12 @@ public class GuildTests
 			Device.tapInvoking(Device.open<commonWindow_ContentYesNo>(), "returnYesHash");
 			Assert.True(EngineLoop.RunUntil(() => own.guildSupports["guild_battle"].Exists(s => s.type == 1 && s.viewerId.ToString() == member.UserId && s.monsterId == 4) && Device.open<SummonMonsterGuildReinforce>() == null, 60 * 10));
 			Assert.True(EngineLoop.RunUntil(() => Device.open<GuildBattleTopMiniWindow>() == window && Device.field<GameObject>(lent, "rein_").activeSelf && Device.field<SummonMonsterScrollItemSlot>(lent, "slot_").MonsterItem.Status.Id == 4, 60 * 10));
+			// A member who joins later lends its own monster to that ship in the player's place: the top's refresh takes
+			// the player's lend off the battle's lends.
+			Device.Player late = new Device.Player(device.Server);
+			late.Call("guild/join_in_guild", "guild_id", UserDataHolder.Own.Status.GuildId);
+			late.Call("guild_battle/set_support_monsters", "target_id", int.Parse(member.UserId), "user_monster_id", 1);
+			Assert.True(EngineLoop.RunUntil(() => !ServiceLocator<summonMonsterCache>.Instance.GuildBattleReinforcements.ContainsKey(int.Parse(member.UserId)), 60 * 20));
 			// Its arrow turns it to the player's ship, whose guild slot holds no monster: none shows.
 			Device.tap(Device.field<UIButton>(window, "leftArrow_"));
 			Assert.True(EngineLoop.RunUntil(() => !Device.field<GameObject>(lent, "rein_").activeSelf, 60 * 10));

@@ -1777,10 +1777,10 @@ public class GuildBattleTopMain : HudScenePrefab
 		switch (Singleton<GuildBattleMain>.Instance.kind_)
 		{
 		case GuildBattleMain.Kind.Normal:
-			ServiceLocator<summonMonsterCache>.Instance.updateGuildTournamentReinforce(ownGuild.MemberSortList);
+			ServiceLocator<summonMonsterCache>.Instance.updateGuildBattleReinforce(ownGuild.MemberSortList);
 			break;
 		case GuildBattleMain.Kind.Tournament:
-			ServiceLocator<summonMonsterCache>.Instance.updateGuildBattleReinforce(ownGuild.MemberSortList);
+			ServiceLocator<summonMonsterCache>.Instance.updateGuildTournamentReinforce(ownGuild.MemberSortList);
 			break;
 		}
 	}
