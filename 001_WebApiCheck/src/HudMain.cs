@@ -505,7 +505,6 @@ public class HudMain : MonoBehaviour
 	{
 		// InsertEvent中はレイアウトを変更しない
 		if (! insertEventParam_.isAutoLayout) {
-			Generic.pushHeaderData( string.Empty );
 			if (onComplete != null) {
 				onComplete(new HudLayoutSwitcher.LayoutEndEvent(true));
 			}
