@@ -66,11 +66,11 @@ public class LeadMissionManager
 		for (int i = 0; i < missionList.Count; i++) {
 			string viewTitle = StringUtil.clamp(missionList[i].TitleMsg, 10);
 			
-			HudMain.Instance.Generic.LeadMissionAnnounce.show(viewTitle, endCallback);
-			
-			// Set after show so a close that fires inside show is not lost; the loop still re-arms
+			// Set before show so a close that fires inside show is not lost; the loop still re-arms
 			// for the next mission.
 			isWait = true;
+			HudMain.Instance.Generic.LeadMissionAnnounce.show(viewTitle, endCallback);
+			
 			while(isWait)
 			{
 				yield return null;
