@@ -28,6 +28,8 @@ public class LinkListItem : MonoBehaviour
 		titleLabel_.Text = Singleton<MessageTableAccessor>.Instance.getMessage( itemData.MsgId );
 
 		actionUrl_ = itemData.Url;
+		isUseScheme = itemData.IsUseScheme;
+		scheme_ = itemData.UrlScheme;
 
 		string assetName = ServiceLocator< Configs >.Instance.getLanguageAssetName();
 
@@ -108,7 +110,7 @@ public class LinkListItem : MonoBehaviour
 	}
 
 
-	private void OnApplicatioinPause( bool isPause )
+	private void OnApplicationPause( bool isPause )
 	{
 		if ( isPause )
 		{
