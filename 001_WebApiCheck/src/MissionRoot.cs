@@ -152,7 +152,7 @@ public class MissionRoot : HudScenePrefab
 			delegate(IUIObject obj) 
 			{
 				// The field names are crossed with their labels: achievementTab_ shows the
-				// daily-mission text and drives currentRoot_ = achievementView_, so the enum cases
+				// daily-mission text and drives dailyMissionView_, so the enum cases
 				// below map that way too.
 				UIPanelTab tab = (UIPanelTab)obj;
 
@@ -163,7 +163,7 @@ public class MissionRoot : HudScenePrefab
 					// The previous view's list is cleared before currentRoot_ changes, otherwise
 					// the old items would stay in the shared scroll list.
 					this.clearCurrentList();
-					this.currentRoot_ = this.achievementView_;
+					this.currentRoot_ = this.dailyMissionView_;
 
 					this.calSizeList();
 
@@ -189,7 +189,7 @@ public class MissionRoot : HudScenePrefab
 					this.setScrollListSize(380f);
 
 					this.clearCurrentList();
-					this.currentRoot_ = this.dailyMissionView_;
+					this.currentRoot_ = this.achievementView_;
 
 					this.achievementView_.setup();
 					this.calSizeList();
