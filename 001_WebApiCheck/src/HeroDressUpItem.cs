@@ -50,9 +50,7 @@ public class HeroDressUpItem : MonoBehaviour
 		public void setItemFromEquipId(string equipId, int partsId = 0)
 		{
 				ItemData = new EquipmentItem();
-				// This builds from the equip id through the same item-id path as
-				// setItemFromItemId.
-				ItemData.createFromItemId(equipId, partsId);
+				ItemData.createFromEquipId(equipId, partsId);
 				setItemIcon();
 		}
 
