@@ -312,8 +312,8 @@ public class SummonMonsterSubDetailController
 			paramC.setup(DialogContentParamItem.Side.Right, table.getMessage("SystemMsg_Hp"), StringUtil.ToSeparatorString(reviveState.Hp));;
 		}
 
-		// A negative Atk marks a healer. The heal, heal interval and HPS rows are shown with the
-		// sign flipped to positive.
+		// A negative Atk marks a healer. The heal and HPS rows are shown with the sign flipped
+		// to positive.
 		if(reviveState.Atk < 0) {
 			content = contentManager_.createContent(DialogContentManager.ContentType.ParamItem);
 			paramC = (DialogContentParamItem)content;
@@ -330,7 +330,7 @@ public class SummonMonsterSubDetailController
 
 			paramC.setBaseSize(412.0f, 40.0f);
 			string format = table.getMessage("WindowMsg_AtkInterval");
-			string message = string.Format(format, -reviveState.AtkInterval);
+			string message = string.Format(format, reviveState.AtkInterval);
 			paramC.setup(DialogContentParamItem.Side.Left, table.getMessage("SystemMsg_HealInterval"), message);
 
 			string hpsFormat = string.Format(table.getMessage("WindowMsg_DPS"), StringUtil.ToSeparatorString(-reviveState.DPS));
