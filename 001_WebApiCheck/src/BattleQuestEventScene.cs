@@ -24,6 +24,7 @@ public class BattleQuestEventScene : HudScenePrefab
         HudMain.MultiTouchEnable = false;
         isMaintenannce = false;
         MessageTableAccessor msgTable = MessageTableAccessor.Instance;
+        btlQuestEvSelectHud_ = BattleQuestEventAreaSelectHud.create(String.Empty, null);
         // Reparenting keeps the HUD's local offset by saving and restoring localPosition around
         // the parent change.
         Vector3 tmpLocalPos = btlQuestEvSelectHud_.transform.localPosition;
